@@ -1,0 +1,10 @@
+namespace DPMS.Business.Insurance
+{
+    public class DentalToothMarkUpService : IDentalToothMarkUpService
+    {
+        public IDentalToothMarkUp NewTDentalToothMarkUp()
+        {
+            return TDentalToothMarkUp.NewTDentalToothMarkUp();
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using DPMS.Business.Infrastructure;
+
+namespace DPMS.Business.Insurance
+{
+    /// <summary>
+    /// Creates new check-user records.
+    /// </summary>
+    public interface IInsCheckUserService
+    {
+        IInsCheckUser NewTInsCheckUser();
+    }
+}

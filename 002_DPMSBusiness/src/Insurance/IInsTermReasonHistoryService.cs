@@ -1,0 +1,12 @@
+using DPMS.Business.Infrastructure;
+
+namespace DPMS.Business.Insurance
+{
+    /// <summary>
+    /// Creates new history records.
+    /// </summary>
+    public interface IInsTermReasonHistoryService
+    {
+        IInsTermReasonHistory NewTInsTermReasonHistory();
+    }
+}

@@ -1,0 +1,13 @@
+using DPMS.Business.Infrastructure;
+using DPMS.Business.Interfaces;
+
+namespace DPMS.Business.Insurance
+{
+    /// <summary>
+    /// Returns the detail lines for a check.
+    /// </summary>
+    public interface IInsuranceCheckService
+    {
+        IInsCheckDetailList GetByCheckID(int CheckID);
+    }
+}

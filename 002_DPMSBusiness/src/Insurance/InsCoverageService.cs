@@ -1,0 +1,10 @@
+namespace DPMS.Business.Insurance
+{
+    public class InsCoverageService : IInsCoverageService
+    {
+        public IInsCoverage NewTInsCoverage()
+        {
+            return TInsCoverage.NewTInsCoverage();
+        }
+    }
+}

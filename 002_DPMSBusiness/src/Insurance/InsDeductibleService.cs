@@ -1,0 +1,10 @@
+namespace DPMS.Business.Insurance
+{
+    public class InsDeductibleService : IInsDeductibleService
+    {
+        public IInsDeductible NewTInsDeductible()
+        {
+            return TInsDeductible.NewTInsDeductible();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace DPMS.Business.Insurance
+{
+    public class InsExplosionService : IInsExplosionService
+    {
+        public IInsExplosion NewTInsExplosion()
+        {
+            return TInsExplosion.NewTInsExplosion();
+        }
+    }
+}

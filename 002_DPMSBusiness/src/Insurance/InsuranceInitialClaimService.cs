@@ -1,0 +1,6 @@
+namespace DPMS.Business.Insurance
+{
+    public class InsuranceInitialClaimService : IInsuranceInitialClaimService
+    {
+    }
+}

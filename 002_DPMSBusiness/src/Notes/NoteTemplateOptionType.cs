@@ -1,0 +1,15 @@
+namespace DPMS.Business.Notes
+{
+    /// <summary>
+    /// None is 0, the default; append new members at the end to keep stored values.
+    /// </summary>
+    public enum NoteTemplateOptionType : int
+    {
+        None,
+        CheckBox,
+        RadioGroup,
+        TextBox,
+        Field,
+        CheckboxGroup
+    }
+}

@@ -1,0 +1,10 @@
+namespace DPMS.Business.Personal
+{
+    /// <summary>
+    /// Creates new employer records.
+    /// </summary>
+    public interface IEmployerService
+    {
+        IEmployer NewTEmployer();
+    }
+}

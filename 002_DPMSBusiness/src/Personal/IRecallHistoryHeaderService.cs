@@ -1,0 +1,12 @@
+namespace DPMS.Business.Personal
+{
+    /// <summary>
+    /// Factory for blank recall history headers.
+    /// </summary>
+    public interface IRecallHistoryHeaderService
+    {
+        #region Method List
+        IRecallHistoryHeader NewTRecallHistoryHeader();
+        #endregion
+    }
+}

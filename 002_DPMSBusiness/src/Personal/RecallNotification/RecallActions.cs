@@ -1,0 +1,18 @@
+namespace DPMS.Business.Personal.RecallNotification
+{
+    /// <summary>
+    /// These numeric values are stored, for example in IRecallHistoryHeader.Action, so they must
+    /// not be renumbered.
+    /// </summary>
+    public enum RecallActions
+    {
+        RECALL_ACTION_DEFAULT = 0,
+        RECALL_ACTION_LABEL = 1,
+        RECALL_ACTION_LETTER = 2,
+        RECALL_ACTION_ENOTIFY = 3,
+        RECALL_ACTION_HOUSECALLS = 4,
+        RECALL_ACTION_POSTCARD = 5,
+        RECALL_ACTION_NO_DEFAULT = 6,
+        RECALL_ACTION_QUEUE = 7
+    }
+}

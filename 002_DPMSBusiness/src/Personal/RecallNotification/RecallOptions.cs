@@ -1,0 +1,14 @@
+namespace DPMS.Business.Personal.RecallNotification
+{
+    /// <summary>
+    /// Numbering differs from RecallActions; do not cast between the two enums.
+    /// </summary>
+    public enum RecallOptions
+    {
+        RECALL_OPTION_DEFAULT = 0,
+        RECALL_OPTION_HOUSECALLS = 1,
+        RECALL_OPTION_LETTER = 2,
+        RECALL_OPTION_POSTCARD = 3,
+        RECALL_OPTION_EMAIL = 4
+    }
+}

@@ -1,0 +1,13 @@
+namespace DPMS.Business.Services
+{
+    /// <summary>
+    /// Connection settings for the statement vendor SFTP server.
+    /// </summary>
+    public interface ISFtpConfig
+    {
+        string Hostname();
+        int Port();
+        string Username();
+        string Password();
+    }
+}

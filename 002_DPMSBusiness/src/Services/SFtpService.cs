@@ -1,0 +1,60 @@
+using Newtonsoft.Json;
+using Renci.SshNet;
+using System;
+using System.IO;
+
+namespace DPMS.Business.Services
+{
+    public interface ISFtpService
+    {
+        SftpClient Connect();
+        T ConnectAnd<T>(Func<SftpClient, T> func);
+        void ConnectAnd(Action<SftpClient> action);
+        ulong Upload(SftpClient client, Stream fileStream, string path);
+    }
+
+
+    public class SFtpService : ISFtpService
+    {
+        private readonly ISFtpConfig _sFtpConfig;
+
+        public SFtpService(ISFtpConfig sFtpConfig)
+        {
+            _sFtpConfig = sFtpConfig;
+        }
+
+
+        public SftpClient Connect()
+        {
+            var (hostname, port, username, password) = _sFtpConfig;
+            var client = new SftpClient(new ConnectionInfo(hostname, port, username, new PasswordAuthenticationMethod(username, password)));
+            client.Connect();
+            return client;
+        }
+        public T ConnectAnd<T>(Func<SftpClient, T> func)
+        {
+            var (hostname, port, username, password) = _sFtpConfig;
+            using (var client = new SftpClient(new ConnectionInfo(hostname, port, username, new PasswordAuthenticationMethod(username, password))))
+            {
+                client.Connect();
+                return func(client);
+            }
+        }
+        public void ConnectAnd(Action<SftpClient> action)
+        {
+            var (hostname, port, username, password) = _sFtpConfig;
+            using (var client = new SftpClient(new ConnectionInfo(hostname, port, username, new PasswordAuthenticationMethod(username, password))))
+            {
+                client.Connect();
+                action(client);
+            }
+        }
+
+        public ulong Upload(SftpClient client, Stream fileStream, string path)
+        {
+            ulong bytesUploaded = 0;
+            client.UploadFile(fileStream, path, uploadedLength => bytesUploaded = uploadedLength);
+            return bytesUploaded;
+        }
+    }
+}

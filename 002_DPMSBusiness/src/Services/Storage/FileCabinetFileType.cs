@@ -1,0 +1,11 @@
+namespace DPMS.Business.Services.Storage
+{
+    /// <summary>
+    /// Whether a cabinet file is an image or a PDF.
+    /// </summary>
+    public enum FileCabinetFileType
+    {
+        Image,
+        Pdf
+    }
+}

@@ -1,0 +1,11 @@
+namespace DPMS.Business.Services.Storage
+{
+	/// <summary>
+	/// None is 0, the default.
+	/// </summary>
+	public enum SpecialFileType
+	{
+		None = 0,
+		Statements
+	}
+}

@@ -1,0 +1,9 @@
+using System.Net.Mail;
+
+namespace Pritavik.Email
+{
+    public interface ISmtpClientService
+    {
+        void Send(MailMessage message);
+    }
+}

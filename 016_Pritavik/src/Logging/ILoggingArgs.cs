@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+
+namespace Pritavik.Logging
+{
+    public interface ILoggingArgs
+    {
+        Dictionary<string, string> GetArgs();
+        void ClearArgs();
+    }
+}

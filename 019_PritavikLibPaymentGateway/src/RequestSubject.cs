@@ -1,0 +1,13 @@
+namespace Pritavik.Lib.PaymentGateway
+{
+	/// <summary>
+	/// Values are explicit and skip 1 to 4, so don't renumber existing members.
+	/// </summary>
+	public enum RequestSubject
+	{
+		PGRequest = 0,
+		SavePaymentDataRequest = 5,
+		PaymentDataRequest = 6,
+		ProcessPaymentDataRequest = 7
+	}
+}
