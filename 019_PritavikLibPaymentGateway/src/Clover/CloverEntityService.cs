@@ -1,5 +1,4 @@
 using Microsoft.Extensions.Caching.Memory;
-using Pritavik.Lib.PaymentGateway.Services.CacheManager;
 using System;
 using System.Collections.Generic;
 using System.Linq;

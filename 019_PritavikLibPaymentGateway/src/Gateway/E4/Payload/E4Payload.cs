@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Dynamic;
-using Pritavik.Lib.PaymentGateway.Extensions;
 
 namespace Pritavik.Lib.PaymentGateway.Gateway.E4.Payload
 {

@@ -93,6 +93,15 @@ namespace Pritavik.Lib.PaymentGateway.Gateway.E4.Response
             result.BankReference = _xmlService.Get(xmlDoc, "SequenceNo");
             return result;
         }
+
+        /// <summary>
+        /// A GET reply (a transaction read back by its tag) carries the same transaction XML as a
+        /// POST reply, so it is read the same way.
+        /// </summary>
+        public GatewayResponseModel ParseResponse_GET(string response)
+        {
+            return ParseResponse_POST(response);
+        }
         #endregion
 
     }
