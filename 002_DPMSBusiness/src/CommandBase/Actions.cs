@@ -164,7 +164,7 @@ namespace DPMS.Business.CommandBase
         protected override void DataPortal_Execute()
         {
 
-            using (var connection = new SqlConnection(DPMS.Business.Interfaces.ADOHelper.ConnectionString))
+            using (var connection = new SqlConnection(DPMS.Business.ADOHelper.ConnectionString))
             {
                 connection.Open();
                 using (var cmd = new SqlCommand(CommandText, connection) { CommandType = _CommandType, CommandText = CommandText })

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Xml;
-using DPMS.Business.Demographic;
 using DPMS.Business.Insurance;
-using DPMS.Business.Logs;
 using DPMS.Business.Treatment;
 
 

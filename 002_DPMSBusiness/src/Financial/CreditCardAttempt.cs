@@ -1,8 +1,6 @@
 using Csla;
 using Csla.Data;
 
-using DPMS.Business.Data;
-using DPMS.Business.Financial.Cards;
 using DPMS.Business.Interfaces;
 using System;
 using System.ComponentModel;

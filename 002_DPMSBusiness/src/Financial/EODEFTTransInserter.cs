@@ -1,4 +1,3 @@
-using DPMS.Business.Csla;
 using DPMS.Business.Maint;
 using DPMS.Business.Security;
 using DPMS.Business.Services;

@@ -1,4 +1,3 @@
-using DPMS.Business.Csla;
 using DPMS.Business.Services;
 using System;
 using System.Data;

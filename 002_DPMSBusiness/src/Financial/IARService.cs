@@ -1,9 +1,7 @@
 namespace DPMS.Business.Financial
 {
   using Csla;
-  using DAL;
   using Security;
-  using PritavikITServiceClient;
 
   /// <summary>
   /// Creates new ledger records.

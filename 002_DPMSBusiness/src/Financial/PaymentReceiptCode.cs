@@ -1,6 +1,5 @@
 using DPMS.Business.Financial.Ledger;
 using DPMS.Business.Financial.Ledger.Utility;
-using DPMS.Business.Financial.Utility;
 using DPMS.Business.Maint;
 using DPMS.Business.Security;
 using System;

@@ -5,7 +5,6 @@ using Csla;
 using Csla.Data;
 using Csla.Rules.CommonRules;
 using DPMS.Business.Interfaces;
-using Pritavik.ADO.Helper;
 
 namespace DPMS.Business.Financial
 {

@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using DPMS.Business.Interfaces;
-using Pritavik.ADO.Helper;
 
 namespace DPMS.Business.Financial
 {

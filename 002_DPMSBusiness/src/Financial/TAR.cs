@@ -13,7 +13,6 @@ using System.Collections.Generic;
 using AccountReceivable = DPMS.Business.Financial.TAR;
 using DPMS.Business.Insurance;
 using DPMS.Business.Financial.Ledger;
-using DPMS.Business.Log;
 using DPMS.Business.Maint;
 using DPMS.Business.Letters;
 using DPMS.Business.Treatment;

@@ -6,15 +6,10 @@ using System.Data.SqlClient;
 using DPMS.Business.Maint;
 using DPMS.Business.Financial.Ledger.Utility;
 using DPMS.Business.Financial.Ledger;
-using DPMS.Business.Financial.Collections;
-using DPMS.Business.Reports;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using DPMS.Business.Patient;
 using DPMS.Business.Security;
-using DPMS.Business.Dic;
-using DPMS.Business.Financial.Utility;
 
 namespace DPMS.Business.Financial
 {

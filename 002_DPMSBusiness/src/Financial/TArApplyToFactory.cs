@@ -1,10 +1,8 @@
 using DPMS.Business.Financial.Ledger.Utility;
 using DPMS.Business.Financial.Ledger;
-using DPMS.Business.Patient;
 using Csla;
 using Csla.Data;
 using DPMS.Business.Maint;
-using DPMS.Business.Financial.Utility;
 using DPMS.Business;
 
 namespace DPMS.Business.Financial

@@ -10,7 +10,6 @@ using System.Collections.Generic;
 using DPMS.Business;
 using DPMS.Business.Interfaces;
 using DPMS.Business.Maint;
-using DPMSServices.Utility;
 
 namespace DPMS.Business.Financial
 {

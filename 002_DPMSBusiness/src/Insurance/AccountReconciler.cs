@@ -1,5 +1,4 @@
 using DPMS.Business.Financial;
-using DPMS.Business.Patients;
 using DPMS.Business.Security;
 using DPMS.Business.Treatment;
 using NLog;

@@ -1,5 +1,5 @@
 using System.ComponentModel;
-using InsuranceCoverageEstimator;
+using static DPMS.Business.Insurance.InsuranceCoverageEstimator;
 
 namespace DPMS.Business.Insurance
 {

@@ -1,4 +1,3 @@
-using DPMS.Business.Infrastructure;
 using DPMS.Business.Interfaces;
 
 namespace DPMS.Business.Insurance

@@ -1,4 +1,3 @@
-using DPMS.Business.Infrastructure;
 
 namespace DPMS.Business.Insurance
 {

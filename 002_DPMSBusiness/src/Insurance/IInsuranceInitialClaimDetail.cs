@@ -1,8 +1,7 @@
-using DPMO;
 using DPMS.Business.Utilities;
 using DPMS.Business.Interfaces;
 using System;
-using InsuranceCoverageEstimator;
+using static DPMS.Business.Insurance.InsuranceCoverageEstimator;
 
 namespace DPMS.Business.Insurance
 {

@@ -1,5 +1,4 @@
 using ToothCharting.Library;
-using DPMO;
 using DPMS.Business.Utilities;
 using DPMS.Business.Interfaces;
 using System;

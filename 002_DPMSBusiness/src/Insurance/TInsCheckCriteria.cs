@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Csla;
 using Csla.Data;
-using DPMS.Business.Classes;
 using DPMS.Business.Interfaces;
 
 namespace DPMS.Business.Insurance

@@ -10,13 +10,11 @@ using Csla.Rules;
 using Csla.Rules.CommonRules;
 
 using DPMS.Business.Interfaces;
-using DPMS.Business.Enums;
 using DPMS.Business.Financial;
 using DPMS.Business.Letters;
 using DPMS.Business.Maint;
 using DPMS.Business.Treatment;
 
-using Pritavik.SyncoTrack.Logging;
 using System.Linq;
 
 namespace DPMS.Business.Insurance

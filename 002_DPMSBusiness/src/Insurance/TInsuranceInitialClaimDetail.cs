@@ -10,9 +10,8 @@ using Csla.Rules;
 using Csla.Rules.CommonRules;
 using Csla.Serialization;
 using System.ComponentModel;
-using DPMS.Business.Insurance.ReadOnly;
 using Maint = DPMS.Business.Maint;
-using InsuranceCoverageEstimator = DPMS.Business.Insurance.ReadOnly.InsuranceCoverageEstimator;
+using InsuranceCoverageEstimator = DPMS.Business.Insurance.InsuranceCoverageEstimator;
 
 
 namespace DPMS.Business.Insurance

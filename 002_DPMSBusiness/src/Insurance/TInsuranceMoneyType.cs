@@ -14,7 +14,6 @@ namespace DPMS.Business.Insurance
     using DPMS.Business.Resources;
     using System.ComponentModel;
     using DPMS.Business;
-    using DPMS.Business.Lib;
     using DPMS.Business.Interfaces;
     
     /// <summary>

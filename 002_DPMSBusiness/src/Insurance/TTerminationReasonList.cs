@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Csla;
 using Csla.Data;
-using DPMS.Business.Collection;
 using DPMS.Business.Interfaces;
 using System.Data.SqlClient;
 using System.Collections;

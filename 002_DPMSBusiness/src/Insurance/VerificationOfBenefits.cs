@@ -1,12 +1,9 @@
 using Csla;
 using Csla.Data;
 using DPMS.Business.Extensions;
-using DPMS.Business.Insurance.Importers;
 using DPMS.Business.Maint;
 using DPMS.Extensions;
 using Ionic.Zip;
-using Pritavik.Core.Extensions;
-using Pritavik.Lib.Core.Extensions;
 using Pritavik.SystemServices.Encryption;
 using System;
 using System.Collections.Generic;

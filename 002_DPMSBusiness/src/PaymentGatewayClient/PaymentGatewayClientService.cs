@@ -1,7 +1,6 @@
 using DPMS.Business.Financial;
 using DPMS.Business.Financial.Actions;
 using DPMS.Business.Financial.TARSubType;
-using DPMS.Business.Mobiles;
 using DPMS.Business.Security;
 using DPMS.Business.Services;
 using DPMS.Business.Utilities;

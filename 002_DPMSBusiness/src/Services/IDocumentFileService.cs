@@ -8,7 +8,7 @@ namespace DPMS.Business.Services
     /// </summary>
     public interface IDocumentFileService
     {
-        (string filePath, string fileName) GetNewFilename(int patientId, bool isPdf = false);
+        (string filename, string thumbnailFilename) GetNewFilename(int patientId, bool isPdf = false);
         void DeleteFile(string filePath);
         /// <summary>
         /// Streams are handed to callbacks, so they are only valid inside the callback.

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using DPMS.Business.CommandBase;
-using DPMS.Business.DataAccess.CompleteRepository;
 
 namespace DPMS.Business.Financial.Ageing
 {

@@ -1,5 +1,4 @@
 using Csla.Data;
-using DPMS.Business.Financial.AutomatedDrafts;
 using DPMS.Business.Maint;
 using DPMS.Business.Personal;
 using System.Collections.Generic;

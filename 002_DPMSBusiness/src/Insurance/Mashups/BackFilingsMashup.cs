@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using DPMS.Business.Financial;
-using DPMS.Business.Lookup;
 using DPMS.Business.Personal;
 
 namespace DPMS.Business.Insurance.Mashups

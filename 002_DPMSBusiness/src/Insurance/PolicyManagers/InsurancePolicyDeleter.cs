@@ -3,7 +3,6 @@ using System.Linq;
 using Csla;
 using DPMS.Business.CommandBase;
 using DPMS.Business.Financial;
-using DPMS.Business.Lookup;
 using DPMS.Business.Personal;
 using DPMS.Business.Security;
 using DPMS.Extensions;

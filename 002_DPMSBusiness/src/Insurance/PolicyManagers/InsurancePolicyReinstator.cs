@@ -1,9 +1,7 @@
 using System;
 using System.Linq;
-using DPMS.Business.BrokenRules;
 using DPMS.Business.CommandBase;
 using DPMS.Business.Financial;
-using DPMS.Business.Lookup;
 using DPMS.Business.Personal;
 using DPMS.Business.Security;
 

@@ -15,6 +15,6 @@ namespace DPMS.Business.Services.Statements
         /// When sftpClient is null, the implementation handles the connection itself.
         /// </summary>
         void Process(string filePath, Renci.SshNet.SftpClient sftpClient = null);
-        (string subject, string body) GeneratePendingStatementsEmail(IEnumerable<string> pendingStatements);
+        (string subject, string message) GeneratePendingStatementsEmail(IEnumerable<string> pendingStatements);
     }
 }

@@ -1,4 +1,3 @@
-using DPMS.Business.Services.Exceptions;
 using DPMS.Business.Services.Family;
 using DPMS.Business.Services.Patient;
 using System;

@@ -8,10 +8,10 @@ using Csla.Rules;
 using Csla.Rules.CommonRules;
 using Csla.Serialization;
 
-using GALVOFEN.Business.Interfaces;
-using GALVOFEN.Extensions;
+using DPMS.Business.Interfaces;
+using DPMS.Extensions;
 
-namespace GALVOFEN.Business.Financial
+namespace DPMS.Business.Financial
 {
 	/// <summary>
 	/// TDefaultFinancialTransSetting (editable business object).

@@ -1,4 +1,3 @@
-using DPMS.Business.ClassicalEntities;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf.IO;
 using Pritavik.Lib.PaymentGateway;

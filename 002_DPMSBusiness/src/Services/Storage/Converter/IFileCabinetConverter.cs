@@ -5,8 +5,8 @@ namespace DPMS.Business.Services.Storage.Converter
     /// </summary>
     public interface IFileCabinetConverter
     {
-        (int successful, int total) AttachAppointmentsToFiles();
-        (int successful, int total) ConvertFileCabinet();
-        (int successful, int total) RotateDocuments();
+        (int Processed, int Count) AttachAppointmentsToFiles();
+        (int FileCount, int TotalCount) ConvertFileCabinet();
+        (int Processed, int Count) RotateDocuments();
     }
 }

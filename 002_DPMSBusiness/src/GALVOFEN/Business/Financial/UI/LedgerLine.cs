@@ -1,13 +1,13 @@
 using System;
 using System.Linq;
-using GALVOFEN.Business.Financial.Ledger;
+using DPMS.Business.Financial.Ledger;
 
 using System.Drawing;
 using System.ComponentModel;
 
-using GALVOFEN.Business.Treatment;
+using DPMS.Business.Treatment;
 
-namespace GALVOFEN.Business.Financial.UI
+namespace DPMS.Business.Financial.UI
 {
     public class LedgerLine
     {
