@@ -10,6 +10,7 @@ using Pritavik.Core;
 using System.Data.SqlClient;
 using System.Data;
 using DPMS.Business.Interfaces;
+using DPMS.Business.Insurance;
 
 
 namespace DPMS.Business

@@ -1,4 +1,4 @@
-namespace DPMS.Business
+namespace DPMS.Business.Letters
 {
     using System;
     using System.Collections;

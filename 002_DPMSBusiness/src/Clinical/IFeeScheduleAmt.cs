@@ -3,13 +3,9 @@ namespace DPMS.Business.Clinical
   using System;
 
   using Csla;
-  using SmartDate;
   using System.Data.SqlClient;
   using Interfaces;
-  using DAL;
   using Security;
-  using Library;
-  using EntLib;
   using DPMS.Business.Personal;
   using Caching;
   using Caching.Digest;

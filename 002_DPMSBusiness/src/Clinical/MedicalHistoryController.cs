@@ -1,7 +1,6 @@
 using Csla;
 using Csla.Rules;
 using DPMS.Business.Maint;
-using DPMS.Business.Security.Credential;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using DPMS.Business;
 using DPMS.Business.Interfaces;
-using DPMS.Business.SecurityRoles;
 using DPMS.Business.Maint;
-using DPMS.Business.Maint.TRx;
 using DPMS.Extensions;
 
 

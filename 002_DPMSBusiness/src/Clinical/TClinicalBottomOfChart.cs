@@ -6,7 +6,6 @@ using Csla.Data;
 using DPMS.Business.Clinical;
 using DPMS.Business.Interfaces;
 using DPMS.Business.Security;
-using DPMS.Business.UserServices;
 
 namespace DPMS.Business.Clinical
 {

@@ -38,7 +38,7 @@ private void DataPortal_Fetch(TClinicalBottomOfChartCriteria criteria)
 				query = string.Format(@"SELECT {2} [BOCChartNumber], [BOCPatsNumber], [BOCChartDate], [BOCProcedureCode], [BOCTxStatus], [BOCUpperArch], [BOCLowerArch], [BOCUpperChain], [BOCLowerChain], [BOCHeadGear], [BOCElastics], [BOCLeftElastics], [BOCRightElastics], [BOCConsult], [BOCTreatment], [BOCDoctor], [BOCStaff], [BOCWeeks], [BOCFutureApptNotes], [BOCNextApptID], [BOCNextApptDateCount], [BOCNextApptDateValue], [BOCFutureApptProcedure], [BOCHygieneGrade], [BOCCooperationGrade], [BOCGradingNotes], [BOCColor], [BOCIsNote], [dtmodfd], [Deleted], [BOCTxCompletionDate], [BOCVisit], [BOCTOrthoReference], [BOCTUserID], [PrescriptionID], [OfficeID] FROM [dbo].[tClinicalBottomOfChart] {0} {1}", criteria.GetWhereClause(), criteria.GetOrderByClause(), criteria.GetTopNClause());
 			}
 
-			using (var connection = new System.Data.SqlClient.SqlConnection(DPMS.Business.Interfaces.ADOHelper.ConnectionString))
+			using (var connection = new System.Data.SqlClient.SqlConnection(DPMS.Business.ADOHelper.ConnectionString))
 				{
 					connection.Open();
 
@@ -51,7 +51,7 @@ private void DataPortal_Fetch(TClinicalBottomOfChartCriteria criteria)
 
 						// The same criteria parameters are sent whether the command is the
 						// procedure or the generated query, so names must match both.
-						cmd.Parameters.AddRange( Interfaces.ADOHelper.SqlParameters(criteria.StateBag));
+						cmd.Parameters.AddRange( ADOHelper.SqlParameters(criteria.StateBag));
 
 						using (var dataReader = new Csla.Data.SafeDataReader(cmd.ExecuteReader()))
 						{

@@ -1,6 +1,5 @@
 using Csla;
 using DPMS.Business.Interfaces;
-using DpmsService.Lib;
 using DPMS.Extensions;
 using System;
 using System.Collections.Generic;

@@ -36,7 +36,7 @@ private void DataPortal_Fetch(TClinicalCategoryCriteria criteria)
 				query = string.Format(@"SELECT {2} [CatID], [CatParentID], [CatName], [CatMode], [CatActive], [CatTextChangable], [CatWidth], [CatHeight], [CatLocation], [ChangeRequired], [FieldRequired], [dtmodfd] FROM [dbo].[tClinicalCategories] {0} {1}", criteria.GetWhereClause(), criteria.GetOrderByClause(), criteria.GetTopNClause());
 			}
 
-			using (var connection = new System.Data.SqlClient.SqlConnection(DPMS.Business.Interfaces.ADOHelper.ConnectionString))
+			using (var connection = new System.Data.SqlClient.SqlConnection(DPMS.Business.ADOHelper.ConnectionString))
 				{
 					connection.Open();
 
@@ -49,7 +49,7 @@ private void DataPortal_Fetch(TClinicalCategoryCriteria criteria)
 
 						// Parameters come from the criteria state bag and must match the names
 						// used in its where clause or procedure.
-						cmd.Parameters.AddRange( Interfaces.ADOHelper.SqlParameters(criteria.StateBag));
+						cmd.Parameters.AddRange( ADOHelper.SqlParameters(criteria.StateBag));
 
 						using (var dataReader = new Csla.Data.SafeDataReader(cmd.ExecuteReader()))
 						{

@@ -6,7 +6,6 @@ using System.Data.SqlTypes;
 using Csla;
 using Csla.Validation;
 using Csla.Data;
-using DPMS.Common.Library;
 using DPMS.Business.Interfaces;
 
 namespace DPMS.Business.Clinical

@@ -8,7 +8,6 @@ using Csla.Rules.CommonRules;
 using DPMS.Business.Interfaces;
 using Pritavik.Data.SmileLink;
 using DPMS.Extensions;
-using Pritavik.SystemServices.Encryption;
 using Pritavik.Core;
 
 namespace DPMS.Business.Clinical

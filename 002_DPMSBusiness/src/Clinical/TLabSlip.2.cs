@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using Csla;
 using Csla.Data;
 using DPMS.Business.Interfaces;
-using DPMS.Classes.Enums;
 
 namespace DPMS.Business.Clinical
 {

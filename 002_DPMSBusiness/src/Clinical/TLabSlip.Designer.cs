@@ -9,9 +9,6 @@ namespace DPMS.Business.Clinical {
   using Csla.Data;
   using Csla.Rules;
   using Csla.Rules.CommonRules;
-  using DPMS.Business.Clinical.Validation;
-  using DPMS.Business.Core;
-  using DPMS.Business.Core.Web.DataPortalControllers.ParameterCriterias;
   using Config = Csla.Configuration.ConfigurationManager;
 
   /// <summary>

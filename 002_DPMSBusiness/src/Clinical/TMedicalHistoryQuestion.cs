@@ -5,13 +5,11 @@ using System.Data;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
-using DPMS.Business.Dbif.ClinicalTableAdapters;
 using DPMS.Business.Maint;
-using DPMS.Business.Session;
 using System.Data.SqlClient;
 using Csla;
 using Csla.Data;
-using ADOHelper = Pritavik.Db.MelvaLor.ADOHelper;
+using ADOHelper = DPMS.Business.ADOHelper;
 
 namespace DPMS.Business.Clinical
 {

@@ -6,7 +6,6 @@ using System.Data.Common;
 using DPMS;
 using DPMS.Business;
 using DPMS.Business.Interfaces;
-using Pritavik.ApplicationFramework;
 
 namespace DPMS.Business.Clinical
 {

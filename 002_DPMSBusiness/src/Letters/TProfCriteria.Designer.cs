@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Csla;
-using DPMS.Business.DevExpress;
 using DPMS.Business.Interfaces;
 using DPMS.Business.Security;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using Csla;
-using DPMS.Business.MenuControl;
 using DPMS.Business.Interfaces;
 using System.Xml.Serialization;
 

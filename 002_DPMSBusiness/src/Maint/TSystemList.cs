@@ -2,7 +2,6 @@ using System;
 using Csla;
 using DPMS.Business.Interfaces;
 using System.Data.SqlClient;
-using DPMS.Business.MenuControl;
 
 namespace DPMS.Business.Maint
 {

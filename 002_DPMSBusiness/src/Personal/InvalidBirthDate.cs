@@ -1,6 +1,5 @@
 using Csla.Core;
 using Csla.Rules;
-using Pritavik.Utilities;
 using System;
 
 namespace DPMS.Business.Personal

@@ -1,6 +1,5 @@
 using DPMS.Business.Financial;
 using DPMS.Business.Maint;
-using DPMS.Business.Providers;
 using Csla;
 using Csla.Data;
 using SD = System.Data;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using Csla;
 using Csla.Data;
-using DPMS.Extensions.Business;
 using DPMS.Business.Interfaces;
 using System.Data.SqlClient;
 

@@ -1,5 +1,4 @@
 using System;
-using DPMS.Business.Classes;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;

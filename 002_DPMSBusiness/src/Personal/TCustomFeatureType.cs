@@ -7,7 +7,6 @@ using DPMS.Business.Interfaces;
 
 using System.Data;
 using System.Data.SqlTypes;
-using DPMS.Business.Helpers;
 
 
 namespace DPMS.Business.Personal

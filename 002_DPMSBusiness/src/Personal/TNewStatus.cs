@@ -7,7 +7,6 @@ using System.Data.Common;
 using System.Data.SqlClient;
 using Csla.Data;
 using System.ComponentModel;
-using Pritavik.SystemServices.Encryption;
 using DPMS.Business.Maint;
 using DPMS.Business.Personal;
 using Newtonsoft.Json;

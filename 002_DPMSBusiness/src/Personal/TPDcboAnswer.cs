@@ -9,7 +9,6 @@ using Csla.Rules.CommonRules;
 using DPMS.Business.Interfaces;
 using System.ComponentModel;
 using DPMS.Business.Maint;
-using DPMS.Business.Billing;
 
 namespace DPMS.Business.Personal
 {

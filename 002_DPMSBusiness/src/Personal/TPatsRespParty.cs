@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
 using DPMS.Business.Maint;
-using DPMS.Business.Other;
 using DPMS.Business.Interfaces;
 
 namespace DPMS.Business.Personal

@@ -4,8 +4,6 @@ using Csla;
 using Csla.Data;
 using DPMS.Business.Maint;
 using DPMS.Business.Security;
-using Pritavik.Lib.ICDCodeSelect;
-using Pritavik.SystemServices.Encryption;
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -5,7 +5,6 @@ using Csla.Data;
 using System.ComponentModel.DataAnnotations; 
 using System.Data.SqlClient; 
 using System.Data; 
-using DPMS.ObjectLibrary;
 using System.Linq;
 using DPMS.Business.Maint;
 

@@ -1,6 +1,5 @@
 using Csla;
 using Csla.Data;
-using DPMS.Business.Appointments;
 using DPMS.Business.Maint;
 using DPMS.Business.Personal;
 using DPMS.Business.Utilities;

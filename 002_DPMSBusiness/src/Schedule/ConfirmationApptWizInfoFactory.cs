@@ -3,7 +3,6 @@ using Csla.Data;
 using DPMS.Business.Financial;
 using DPMS.Business.Interfaces;
 using DPMS.Business.Personal;
-using DPMS.Business.Security.Credential;
 using DPMS.Business.Treatment;
 using System;
 using System.Data.SqlClient;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DPMS.Business;
 using DPMS.Business.Clinical;
-using DPMS.Business.Data;
 using DPMS.Business.EOD.Services;
 using DPMS.Business.Financial;
 using DPMS.Business.Letters;

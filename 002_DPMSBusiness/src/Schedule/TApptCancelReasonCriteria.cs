@@ -6,9 +6,6 @@ using System.Xml.Schema;
 using DPMS.Business.Interfaces;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
-using DPMS.Business.DataContextMgr;
-using DPMS.CommonExceptions.v1_0;
-using DPMS.OperationalDataLogger.v1_0;
 
 
 

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Security.Principal;
 using Csla;
 using Csla.Data;
-using DPMS.Common;
 using DPMS.Business.Maint;
 using Pritavik.Data.SmileLink;
 using System.Linq;

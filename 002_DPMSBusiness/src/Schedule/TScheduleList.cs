@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using DPMS.Extensions;
-using Pritavik.Lib.Security;
 using Csla.Data;
 using System.ComponentModel;
 using System.Data;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using DPMS.Extensions;
-using Pritavik.Lib.Security;
 using Csla.Data;
 using System.ComponentModel;
 using System.Data;

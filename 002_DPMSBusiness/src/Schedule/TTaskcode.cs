@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using Csla;
-using SQLib;
 using System.Data.SqlClient;
 using Csla.Data;
 using Csla.Rules;

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using Csla;
 using Csla.Data;
-using DPMS.Converter;
 using DPMS.Business;
 using DPMS.Business.Interfaces;
 

@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using Csla;
 using Csla.Data;
-using DPMS.Converter;
 using DPMS.Business.Maint;
 using DPMS.Business.Interfaces;
 

@@ -1,6 +1,5 @@
 using Csla;
 using Csla.Data;
-using DPMS.Business.Security.Credential;
 using System;
 using System.Data.SqlClient;
 using System.Drawing;

@@ -6,7 +6,6 @@ using Csla.Rules.CommonRules;
 
 using System.Data;
 using DPMS.Business.Interfaces;
-using Pritavik.Lib.PaymentGateway.Helpers;
 
 namespace DPMS.Business.Schedule{
   /// <summary>

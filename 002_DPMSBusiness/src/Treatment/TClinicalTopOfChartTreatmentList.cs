@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using Csla;
 using Csla.Data;
-using DPMS.Business.Attributes;
 using DPMS.Business.Interfaces;
 
 namespace DPMS.Business.Treatment

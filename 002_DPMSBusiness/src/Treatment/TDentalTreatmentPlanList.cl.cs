@@ -3,7 +3,6 @@ using Csla;
 using Csla.Data;
 using System.Data;
 using System.Data.SqlClient;
-using DPMS.Business.Attributes;
 using System.Linq;
 
 namespace DPMS.Business.Treatment

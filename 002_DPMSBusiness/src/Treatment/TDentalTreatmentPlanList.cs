@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using Csla;
 using Csla.Data;
-using DPMS.Business.Attributes;
 using DPMS.Business.Interfaces;
 
 namespace DPMS.Business.Treatment

@@ -6,7 +6,6 @@ using Csla.Data;
 using Csla.Security;
 using Csla.Serialization;
 using ToothCharting.Library;
-using DPMS.Business.Query;
 using DPMS.Business;
 using DPMS.Business.Maint;
 

@@ -1,11 +1,8 @@
 using Csla;
 using DPMS.Business.Insurance;
 using DPMS.Business.Letters;
-using DPMS.Business.Patient.ChargeSlip;
 using DPMS.Business.Personal;
-using DPMS.Business.Recalls;
 using DPMS.Business.Security;
-using DPMS.Extensions.Security;
 using System;
 using System.Collections.Generic;
 using System.Linq;

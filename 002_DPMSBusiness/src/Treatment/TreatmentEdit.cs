@@ -1,4 +1,3 @@
-using DPMS.Business.Scheduling;
 using DPMS.Business.Security;
 using System;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DPMS.Business.Financial;
 using Csla;
-using DPMS.Utility.Database;
 
 namespace DPMS.Business.Treatment
 {

@@ -9,7 +9,6 @@ using DPMS.Business.Utilities;
 using Newtonsoft.Json;
 using NLog;
 using Pritavik.Core;
-using Pritavik.Lib.PaymentGateway.Library;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -7,7 +7,6 @@ using Csla.Validation;
 using System.Xml.Serialization;
 using DPMS.Business.Security;
 using DPMS.Extensions;
-using Pritavik.Lib.Query;
 using DPMS.Business.Financial;
 using DPMS.Business.Financial.Ledger;
 using DPMS.Business.Insurance;

@@ -1,9 +1,7 @@
 using Csla;
 using DPMS.Business.Clinical;
 using DPMS.Business.Extensions;
-using DPMS.Business.Info;
 using DPMS.Business.Insurance;
-using DPMS.Config;
 using System;
 using System.Collections.Generic;
 using System.Linq;

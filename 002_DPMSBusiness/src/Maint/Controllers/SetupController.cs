@@ -2,7 +2,6 @@ using static DPMS.Business.Financial.Ledger.FinLine;
 using DPMS.Business.Letters;
 using DPMS.Business.Personal;
 using DPMS.Business.Personal.RecallNotification;
-using DPMS.Config;
 using System.ComponentModel;
 using System.Linq;
 using System;
@@ -10,7 +9,6 @@ using System.Collections.Generic;
 using Csla;
 using System.Data.SqlClient;
 using System.Data;
-using DPMS.Business.Info;
 using DPMS.Business.Security;
 
 namespace DPMS.Business.Maint.Controllers

@@ -1,7 +1,6 @@
 using Csla;
 using Csla.Data;
 using DPMS.Business.CommandBase;
-using DPMS.Business.DevExpress;
 using DPMS.Business.Letters;
 using DPMS.Business.Maint;
 using DPMS.Business.Security;

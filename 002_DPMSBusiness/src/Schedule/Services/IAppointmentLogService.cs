@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Pritavik.Data.SmileLink.SmileLink;
-using Pritavik.Db.MelvaLor.SmileLink;
 
 namespace DPMS.Business.Schedule.Services
 {

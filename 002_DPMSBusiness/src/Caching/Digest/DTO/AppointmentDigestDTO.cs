@@ -2,8 +2,6 @@ namespace DPMS.Business.Caching.Digest.DTO
 {
     using System;
     using System.Data.SqlClient;
-    using DPMS.Business.ApptConfirm;
-    using DPMS.Business.Library;
 
     /// <summary>
     /// One row of the appointment digest, filled from a data reader whose columns are read by name,

@@ -8,10 +8,10 @@ using System.Web;
 using System.Data.SqlClient;
 using System.Data;
 
-using GALVOFEN.Business.Interfaces;
-using GALVOFEN.Business;
+using DPMS.Business.Interfaces;
+using DPMS.Business;
 
-namespace GALVOFEN.Business.Personal
+namespace DPMS.Business.Personal
 {
 	/// <summary>
 	/// Cached list of employer rows, with a lookup that falls back to a single-row fetch on a cache

@@ -7,10 +7,10 @@ using System.Web;
 using System.Data.SqlClient;
 using System.Data;
 
-using GALVOFEN.Business.Interfaces;
-using GALVOFEN.Business;
+using DPMS.Business.Interfaces;
+using DPMS.Business;
 
-namespace GALVOFEN.Business.Personal
+namespace DPMS.Business.Personal
 {
 	/// <summary>
 	/// Lookup list of the data types that custom patient fields can use.

@@ -7,10 +7,10 @@ using System.Web;
 using System.Data.SqlClient;
 using System.Data;
 
-using GALVOFEN.Business.Interfaces;
-using GALVOFEN.Business;
+using DPMS.Business.Interfaces;
+using DPMS.Business;
 
-namespace GALVOFEN.Business.Personal
+namespace DPMS.Business.Personal
 {
 	/// <summary>
 	/// Values entered for custom fields, keyed by patient number and field ID.

@@ -7,10 +7,10 @@ using System.Web;
 using System.Data.SqlClient;
 using System.Data;
 
-using GALVOFEN.Business.Interfaces;
-using GALVOFEN.Business;
+using DPMS.Business.Interfaces;
+using DPMS.Business;
 
-namespace GALVOFEN.Business.Personal
+namespace DPMS.Business.Personal
 {
 	/// <summary>
 	/// Answer choices for combo-box style custom fields; this list derives from a binding list

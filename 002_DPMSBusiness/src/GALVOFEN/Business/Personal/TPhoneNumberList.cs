@@ -6,10 +6,10 @@ using Csla.Data;
 using System.Web;
 using System.Data.SqlClient;
 
-using GALVOFEN.Business.Interfaces;
-using GALVOFEN.Business;
+using DPMS.Business.Interfaces;
+using DPMS.Business;
 
-namespace GALVOFEN.Business.Personal
+namespace DPMS.Business.Personal
 {
 	/// <summary>
 	/// Phone numbers for patients; this list derives from a binding list base.
