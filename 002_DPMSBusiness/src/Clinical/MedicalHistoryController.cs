@@ -1,6 +1,7 @@
 using Csla;
 using Csla.Rules;
 using DPMS.Business.Maint;
+using static DPMS.Business.Security.Credential;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -7,7 +7,6 @@ using DPMS.Business.Interfaces;
 
 namespace DPMS.Business.Clinical
 {
-   [Serializable]
 	public partial class TLabSlip : BusinessBase<TLabSlip>, ICRUD
 	{
 		#region Methods

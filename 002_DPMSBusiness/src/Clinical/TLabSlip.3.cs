@@ -9,7 +9,6 @@ namespace DPMS.Business.Clinical
     /// <summary>
     /// TLabSlip editable business object.
     /// </summary>
-    [Serializable]
     public partial class TLabSlip : BusinessBase<TLabSlip>, ICRUD
     {
         #region Properties

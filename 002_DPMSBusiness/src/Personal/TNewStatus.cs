@@ -43,7 +43,7 @@ namespace DPMS.Business.Personal
 
 			// AddedBy is the only required field. Every other string may be null and is sent to
 			// the database as null.
-			BusinessRules.AddRule(new Required(_newStatusAddedByProperty));
+			BusinessRules.AddRule(new Csla.Rules.CommonRules.Required(_newStatusAddedByProperty));
 			// These limits are checked before saving, so an overlong value is reported as a broken
 			// rule instead of failing in SQL. If a column width changes, the matching number here
 			// must change too.

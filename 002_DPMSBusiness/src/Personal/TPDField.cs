@@ -162,8 +162,8 @@ namespace DPMS.Business.Personal
                 return;
             }
 
-            BusinessRules.AddRule(new CommonRules.MaxLength(_fieldNameProperty, 50));
-            BusinessRules.AddRule(new CommonRules.MaxLength(_groupNameProperty, 50));
+            BusinessRules.AddRule(new Csla.Rules.CommonRules.MaxLength(_fieldNameProperty, 50));
+            BusinessRules.AddRule(new Csla.Rules.CommonRules.MaxLength(_groupNameProperty, 50));
         }
 
         /// <summary>
@@ -173,15 +173,15 @@ namespace DPMS.Business.Personal
         {
             // A new question starts with FieldName, FieldDataType and GroupName all null, so these
             // rules leave it invalid until each is set.
-            BusinessRules.AddRule(new CommonRules.Required(_fieldNameProperty, "Please enter a question."));
+            BusinessRules.AddRule(new Csla.Rules.CommonRules.Required(_fieldNameProperty, "Please enter a question."));
 
             BusinessRules.AddRule(
-                new CommonRules.Required(
+                new Csla.Rules.CommonRules.Required(
                     _fieldDataTypeProperty,
                     "Please select a question type."));
 
             BusinessRules.AddRule(
-                new CommonRules.Required(
+                new Csla.Rules.CommonRules.Required(
                     _groupNameProperty,
                     "Please enter a category."));
 

@@ -3,6 +3,7 @@ using Csla.Data;
 using DPMS.Business.Financial;
 using DPMS.Business.Interfaces;
 using DPMS.Business.Personal;
+using static DPMS.Business.Security.Credential;
 using DPMS.Business.Treatment;
 using System;
 using System.Data.SqlClient;

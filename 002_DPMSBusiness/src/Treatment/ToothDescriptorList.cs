@@ -23,7 +23,7 @@ namespace DPMS.Business.Treatment
         {
             get
             {
-                return this.Where(x => x.DescriptorType == ToothDescriptorType.PrimaryTooth).ToBusinessList();
+                return this.Where(x => x.DescriptorType == ToothDescriptorType.Primary).ToBusinessList();
             }
         }
 
