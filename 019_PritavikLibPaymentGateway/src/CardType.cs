@@ -47,7 +47,15 @@ namespace Pritavik.Lib.PaymentGateway
 		/// The jCB
 		/// </summary>
 		[Description("JCB")]
-		JCB = 7
+		JCB = 7,
+
+		/// <summary>
+		/// Other names of American Express and of no valid card, used by the auto-draft headers.
+		/// </summary>
+		[Description("American Express")]
+		American_Express = AmericanExpress,
+		[Description("Invalid")]
+		NoType = Invalid
 
 	}
 }

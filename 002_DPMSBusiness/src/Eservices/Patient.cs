@@ -115,7 +115,7 @@ namespace DPMS.Business.Eservices
         /// <summary>
         /// The second argument is compared against 19 as an age, despite its name.
         /// </summary>
-        private string StudentStatusCode(string studentCode, int patDOB)
+        private string StudentStatusCode(string studentCode, int? patDOB)
         {
 		string retVal;
 		switch (studentCode.ToUpper()) 

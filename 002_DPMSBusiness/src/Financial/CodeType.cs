@@ -12,6 +12,7 @@ namespace DPMS.Business.Financial
     NEW_DNS_CHARGE_11 = 11,
     NEW_LATE_CHARGE_12 = 12,
     NEW_NSF_REVERSAL_17 = 17,
+    REVERSE_ADJ_OR_PAY_GENERAL_17 = 17,
     NEW_PAYMENT_TRANSFER = 20,
     NEW_STOP_INS_PAYMENT = 22,
     NEW_GIFT_CERTIFICATE_24 = 24,
@@ -24,6 +25,7 @@ namespace DPMS.Business.Financial
     NEW_CHARGE_BACK_71 = 71,
     NEW_LOCKBOX_PAYMENT = 72,
     NEW_DENTAL_CODE_CHARGE_73 = 73,
+    ESTIMATED_TX_73 = 73,
     NEW_DENTAL_PAYMENT_74 = 74,
     NEW_DENTAL_INS_PAYMENT_75 = 75,
     NEW_LOCKBOX_TRANSFER = 76,
@@ -34,6 +36,7 @@ namespace DPMS.Business.Financial
     NEW_FIN_OFFICE_NOTE_82 = 82,
     NEW_APPT_CANCEL_86 = 86,
     NEW_DENTAL_ESTIMATE = 87,
+    POSTED_FUTURE_87 = 87,
     NEW_CREDIT_CARD_PAYMENT_92 = 92,
     NEW_DENTAL_PAYMENT_TRANSFER = 94,
     NEW_SUPPRESS_COLLECTION = 95,
@@ -45,6 +48,7 @@ namespace DPMS.Business.Financial
     NEW_SYSTEM_TERMINATE_POLICY = 102,
     NEW_TRANSACTION_REVERSAL = 105,
     POSTDATED_106 = 106,
+    AUTOPAY_106 = 106,
     /// <summary>
     /// The largest code, well outside the range of the others.
     /// </summary>

@@ -13,7 +13,6 @@ namespace DPMS.Business.Financial
   using Csla.Rules.CommonRules;
 
   using DPMS.Business.Interfaces;
-  using DPMS.Extensions.Dictionaries;
 
 
 

@@ -14,7 +14,6 @@ namespace DPMS.Business.Financial
   using Csla.Rules.CommonRules;
 
   using DPMS.Business.Interfaces;
-  using DPMS.Extensions.Dictionaries;
 
 
 

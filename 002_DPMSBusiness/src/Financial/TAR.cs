@@ -1166,6 +1166,11 @@ namespace DPMS.Business.Financial
                 return newRecord;
             }
 
+            public static TAR StartNewCore(CodeType ArCode)
+            {
+                return StartNewCore(ArCode, 0, "");
+            }
+
             public static TAR StartNewCore(CodeType ArCode, int ArType, Security.Credential cred)
             {
                 TAR newRecord = NewTAR();

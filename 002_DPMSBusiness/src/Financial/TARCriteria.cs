@@ -64,6 +64,12 @@ namespace DPMS.Business.Financial
             set { _bag["AdjLine"] = value; }
         }
 
+        public int? EODHeader
+        {
+            get { return GetValue<int?>("EODHeader"); }
+            set { _bag["EODHeader"] = value; }
+        }
+
         public Dictionary<string, Object> StateBag { get { return this._bag; } }
         public string TableFullName { get { return "[dbo].[tAR]"; } }
 

@@ -39,6 +39,21 @@ namespace DPMS.Business.Financial
             Credit = 2
         }
 
+        /// <summary>ARType of an auto-pay charge: the card auto-pay of an active account.</summary>
+        public enum CreditBillingChargeSubType_101
+        {
+            AUTO_PAY_ACTIVE = 1
+        }
+
+        /// <summary>ARType of a voided credit card payment (code 92), per card brand.</summary>
+        public enum CreditCardPaymentType_92
+        {
+            DISCOVER_VOID = Ledger.CreditCardSettlementType.CC_CREDIT_VOID_TYPE_CREDIT_DISCOVER_11,
+            AMEX_VOID = Ledger.CreditCardSettlementType.CC_CREDIT_VOID_TYPE_CREDIT_AMEX_12,
+            VISA_VOID = Ledger.CreditCardSettlementType.CC_CREDIT_VOID_TYPE_CREDIT_VISA_13,
+            MASTER_VOID = Ledger.CreditCardSettlementType.CC_CREDIT_VOID_TYPE_CREDIT_MASTER_CARD_14
+        }
+
         #region Properties
 
         private static readonly PropertyInfo<int> _aRCodeProperty = RegisterProperty<int>(p => p.ARCode, string.Empty, RelationshipTypes.PrivateField);
@@ -118,6 +133,12 @@ namespace DPMS.Business.Financial
         public bool IsPatientPayment()
         {
             return Classification == CLASS_Payment_3 && !IsIns;
+        }
+
+        /// <summary>The discount code, 3.</summary>
+        public bool IsDiscount()
+        {
+            return CodeType == CodeType.NEW_DISCOUNT_3;
         }
 
         /// <summary>The patient discount code, 47.</summary>

@@ -1,3 +1,4 @@
+using Csla.Data;
 using DPMS.Business.Financial;
 using DPMS.Business.Security;
 using DPMS.Business.Treatment;

@@ -219,7 +219,7 @@ namespace DPMS.Business.Insurance
 				// same group is therefore booked with the group's full amount.
 				var TotalAmount = ClaimList.Sum(t => t.TxAmount);
 
-				_ARRecord = TAR.Factory.StartInsuranceDentalClaim(_ClaimInfo.Policy, _ClaimInfo.Patient, _Claim, TotalAmount, null, csla_required: false, _user: _ClaimInfo.User).Save();
+				_ARRecord = TAR.Factory.StartInsuranceDentalClaim(_ClaimInfo.Policy, _ClaimInfo.Patient, _Claim, TotalAmount, null, blnIsAmend: false, User: _ClaimInfo.User).Save();
 			}
 
 			CreateDentalDetails(lstPlans, FilingType);

@@ -24,6 +24,15 @@ namespace DPMS.Business.Insurance
         /// <summary>
         /// Used for zero plans (they do not get filed)
         /// </summary>
-        FILING_NEVER_SENT = 3
+        FILING_NEVER_SENT = 3,
+
+        Paper = FILING_MANUAL,
+        FILING_PAPER = FILING_MANUAL,
+        Electronic = FILING_AUTO_UNSENT,
+
+        /// <summary>
+        /// The FileType (Insurance_Filing) of an initial claim.
+        /// </summary>
+        INITIAL_CLAIM = (int)Insurance_Filing.FILING_INITIAL_CLAIM
     }
 }

@@ -26,6 +26,8 @@ namespace DPMS.Business.Insurance
     {
         /// Coverage is active
         INS_STATUS_ACTIVE = 0,
+        /// Status never set: the same stored value as active
+        INS_STATUS_NULL = INS_STATUS_ACTIVE,
         /// Deleted out
         INS_STATUS_DELETED = 1,
         /// policy terminated must have and end date

@@ -45,6 +45,12 @@ namespace DPMS.Business.Insurance
         TERM_REIN_TYPE_VERIFIED_EDIT = 0,
         TERM_REIN_TYPE_VERIFIED_NO_EDIT,
         TERM_REIN_TYPE_REVISED_EDIT,
-        TERM_REIN_TYPE_REVISED_NO_EDIT
+        TERM_REIN_TYPE_REVISED_NO_EDIT,
+        TERM_REIN_TYPE_NOTSPECIFIED = TERM_REIN_TYPE_VERIFIED_EDIT,
+        // The final (no-edit) status of each system termination type.
+        TERM_REIN_TYPE_OOT = (int)SysTermTypes.TERM_TYPE_OOT_NO_EDIT,
+        TERM_REIN_TYPE_DOT = (int)SysTermTypes.TERM_TYPE_DOT_NO_EDIT,
+        TERM_REIN_TYPE_COLLECTIONS = (int)SysTermTypes.TERM_TYPE_COLLECTIONS_NO_EDIT,
+        TERM_REIN_TYPE_NB = (int)SysTermTypes.TERM_TYPE_NB_NO_EDIT
     }
 }

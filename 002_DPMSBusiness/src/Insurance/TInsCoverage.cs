@@ -8,7 +8,7 @@ using Csla.Data;
 using Csla.Rules;
 using Csla.Core;
 using Csla.Rules.CommonRules;
-using static DPMS.Business.Insurance.CommonRules;
+using static DPMS.Business.CommonRules;
 using DPMS.Business.Interfaces;
 
 namespace DPMS.Business.Insurance

@@ -658,7 +658,7 @@ namespace DPMS.Business.Insurance
             {
                 // The clock is read through DateTimer.Now rather than DateTime.Now, so this check
                 // uses the same time source as the Dtmodfd stamps below.
-                DateTime today = Pritavik.Utilities.DateTimer.Now;
+                DateTime today = DateTimer.Now;
                 // This is the last second of the 24 hours that start at the current moment. For
                 // example, 10:30:00 today gives 10:29:59 tomorrow.
                 DateTime endOfToday = today.AddDays(1).AddSeconds(-1);
@@ -1075,14 +1075,14 @@ namespace DPMS.Business.Insurance
         {
             // Every insert stamps the modification time, and OfficeID is always overwritten with
             // the current office's id, whatever the caller set.
-            this.Dtmodfd = Pritavik.Utilities.DateTimer.Now;
+            this.Dtmodfd = DateTimer.Now;
             this.OfficeID = DPMS.Business.Maint.TConfig.Current.OfficeId;
         }
 
         private void OnUpdating(ref bool cancel)
         {
             // Every update refreshes the modification time before the row is written.
-            this.Dtmodfd = Pritavik.Utilities.DateTimer.Now;
+            this.Dtmodfd = DateTimer.Now;
 
             // Runs before the UPDATE is sent, so both letter logs are saved before the claim row
             // is written. The test needs the filing type as it was at the last load or save

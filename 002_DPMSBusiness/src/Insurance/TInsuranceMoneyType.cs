@@ -8,10 +8,10 @@ namespace DPMS.Business.Insurance
     using Csla;
     using Csla.Data;
     using Csla.Rules;
+    using CommonRules = Csla.Rules.CommonRules;
     using System.Resources;
     using System.Collections.Generic;
     using System.Data.SqlTypes;
-    using DPMS.Business.Resources;
     using System.ComponentModel;
     using DPMS.Business;
     using DPMS.Business.Interfaces;

@@ -3,7 +3,6 @@ using Csla.Serialization;
 using Csla.Security;
 using Csla.Data;
 using Csla.OSI;
-using DPMS.Business.Resources;
 using DPMS.Business.Interfaces;
 
 #if SILVERLIGHT

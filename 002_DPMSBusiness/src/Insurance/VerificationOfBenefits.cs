@@ -4,7 +4,6 @@ using DPMS.Business.Extensions;
 using DPMS.Business.Maint;
 using DPMS.Extensions;
 using Ionic.Zip;
-using Pritavik.SystemServices.Encryption;
 using System;
 using System.Collections.Generic;
 using System.Data;

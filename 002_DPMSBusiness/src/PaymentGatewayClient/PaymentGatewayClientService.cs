@@ -1,11 +1,12 @@
 using DPMS.Business.Financial;
 using DPMS.Business.Financial.Actions;
-using DPMS.Business.Financial.TARSubType;
+using static DPMS.Business.Financial.TARSubType;
 using DPMS.Business.Security;
 using DPMS.Business.Services;
 using DPMS.Business.Utilities;
 using Newtonsoft.Json;
 using Pritavik.Lib.PaymentGateway;
+using LocalMD5 = Pritavik.Lib.PaymentGateway.Encryption.MD5;
 using System;
 using System.IO;
 using System.Net.Http;

@@ -20,7 +20,7 @@ namespace DPMS.Business.Security
         }
 
         public string UserID { get; private set; }
-        public DPMS.Business.Userlevel UserLevel { get; private set; }
+        public DPMS.Business.Security.Userlevel UserLevel { get; private set; }
         public bool UserCloseOutAllowed { get; private set; }
         public bool AllowEditPrescription { get; private set; }
         public bool AllowPrintPrescription { get; private set; }
@@ -28,9 +28,9 @@ namespace DPMS.Business.Security
 
         public static Credential CarpenterCredential(string CarpenterUser)
         {
-            return new Credential() { UserID = CarpenterUser, UserLevel = DPMS.Business.Userlevel.CARPENTER_0, AllowDeletePrescription = true, AllowEditPrescription = false, AllowPrintPrescription = true, UserCloseOutAllowed = true };
+            return new Credential() { UserID = CarpenterUser, UserLevel = DPMS.Business.Security.Userlevel.CARPENTER_0, AllowDeletePrescription = true, AllowEditPrescription = false, AllowPrintPrescription = true, UserCloseOutAllowed = true };
         }
 
-        public static Credential SystemUser = new Credential() { UserID = "System", UserLevel = DPMS.Business.Userlevel.SYSTEM_10, UserCloseOutAllowed = false, AllowEditPrescription = false, AllowDeletePrescription = false, AllowPrintPrescription = false };
+        public static Credential SystemUser = new Credential() { UserID = "System", UserLevel = DPMS.Business.Security.Userlevel.SYSTEM_10, UserCloseOutAllowed = false, AllowEditPrescription = false, AllowDeletePrescription = false, AllowPrintPrescription = false };
     }
 }

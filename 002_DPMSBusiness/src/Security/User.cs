@@ -22,7 +22,7 @@ namespace DPMS.Business.Security
             CurrentUser = null;
 
             if (!minimumLevel.HasValue)
-                minimumLevel = DPMS.Business.Userlevel.SYSTEM_10;
+                minimumLevel = DPMS.Business.Security.Userlevel.SYSTEM_10;
 
             if (CarpenterAccess.IsValidCredentials(UserID, Password))
             {

@@ -6,6 +6,7 @@ using System;
 using System.Linq;
 using SL = DPMS.Business.Financial;
 using TSL = DPMS.Business.Financial.TARSubType;
+using static DPMS.Business.Financial.TARSubType;
 
 namespace DPMS.Business.Financial.Actions
 {

@@ -13,7 +13,7 @@ namespace DPMS.Business.Insurance.PolicyManagers
         /// Zeroes the expected insurance on claim lines of the policy's primary claims whose
         /// procedure date is on or after Start and, if End is given, on or before End.
         /// </summary>
-        public static void TerminateBalances(TInsurancePol Policy, DateTime Start, DateTime? End)
+        public static void TerminateBalances(TInsurancePol Policy, DateTime Start, DateTime? End = null)
         {
             // Both ends are inclusive, so Start equal to End is allowed and covers a single
             // instant.
@@ -116,7 +116,7 @@ namespace DPMS.Business.Insurance.PolicyManagers
         /// Restores expected amounts on the same date-filtered claim lines; unlike
         /// TerminateBalances, End before Start is not rejected and simply matches nothing.
         /// </summary>
-        public static void ReinstateBalances(TInsurancePol Policy, DateTime Start, DateTime? End)
+        public static void ReinstateBalances(TInsurancePol Policy, DateTime Start, DateTime? End = null)
         {
             InsuranceBalanceAdjusterArgs args = new InsuranceBalanceAdjusterArgs
             {

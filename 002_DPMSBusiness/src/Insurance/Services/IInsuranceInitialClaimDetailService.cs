@@ -1,0 +1,7 @@
+namespace DPMS.Business.Insurance.Services {
+    /// <summary>
+    /// Service of initial claim details; it has no members of its own yet.
+    /// </summary>
+    internal interface IInsuranceInitialClaimDetailService {
+    }
+}
