@@ -138,6 +138,13 @@ namespace Csla
             get { return _deletedList; }
         }
 
+        /// <summary>Adds the items in order.</summary>
+        public void AddRange(System.Collections.Generic.IEnumerable<C> range)
+        {
+            foreach (var item in range)
+                Add(item);
+        }
+
         public bool ContainsDeleted(C item)
         {
             return _deletedList.Contains(item);

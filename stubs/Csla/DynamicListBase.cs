@@ -131,6 +131,13 @@ namespace Csla
             get { foreach (var item in this) if (!item.IsValid) return false; return true; }
         }
 
+        /// <summary>Adds the items in order.</summary>
+        public void AddRange(System.Collections.Generic.IEnumerable<T> range)
+        {
+            foreach (var item in range)
+                Add(item);
+        }
+
         public void SaveItem(int index)
         {
             var item = this[index];

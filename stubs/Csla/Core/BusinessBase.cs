@@ -454,6 +454,19 @@ namespace Csla.Core
             get { return BusinessRules.GetBrokenRules(); }
         }
 
+        /// <summary>The rules that currently fail for this object.</summary>
+        public BrokenRulesCollection GetBrokenRules()
+        {
+            return BusinessRules.GetBrokenRules();
+        }
+
+        /// <summary>Runs the rules that belong to the object rather than to a property.</summary>
+        protected void CheckObjectRules()
+        {
+            BusinessRules.CheckObjectRules();
+            OnValidationComplete();
+        }
+
         public virtual bool CanReadProperty(IPropertyInfo property)
         {
             return BusinessRules.HasPermission(AuthorizationActions.ReadProperty, property);

@@ -42,6 +42,13 @@ namespace Csla.Core
         public bool AllowEdit { get; set; }
         public bool AllowRemove { get; set; }
 
+        /// <summary>Adds the items in order.</summary>
+        public void AddRange(System.Collections.Generic.IEnumerable<T> range)
+        {
+            foreach (var item in range)
+                Add(item);
+        }
+
         /// <summary>Makes a new item, adds it and returns it.</summary>
         public T AddNew()
         {
