@@ -47,6 +47,14 @@ namespace DPMS.Extensions
         }
 
         /// <summary>
+        /// Whether the text holds the value under the given comparison; null text holds nothing.
+        /// </summary>
+        public static bool Contains(this string me, string value, StringComparison comparison)
+        {
+            return me != null && me.IndexOf(value, comparison) >= 0;
+        }
+
+        /// <summary>
         /// The member's Description attribute text; null when it has none.
         /// </summary>
         public static string GetDescription(this Enum me)

@@ -114,6 +114,10 @@ namespace DPMS.Business.Letters
             LETTER_TURN_OVER_TO_COLLECTIONS = 52,
             LETTER_POSTCARD_RECALL_NOTIFICATION = 100,
             LETTER_EMAIL_RECALL_NOTIFICATION = 101,
+            // The names the letter log uses: the no-show letter is sent once a DNS charge is
+            // taken back or waived, and a claim entry logs an insurance filing.
+            NoShow = LETTER_DNS_NO_CHARGE,
+            ClaimEntry = LETTER_INS_FILING,
         }
     }
 }

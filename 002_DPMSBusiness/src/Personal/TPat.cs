@@ -167,6 +167,53 @@ namespace DPMS.Business.Personal
         }
 
         /// <summary>
+        /// A patient not marked adult.
+        /// </summary>
+        public bool IsChild
+        {
+            get { return !PatsAdult; }
+        }
+
+        /// <summary>
+        /// The patient's e-mail addresses that are filled in: the patient's own, the parents' and
+        /// the other family member's.
+        /// </summary>
+        public System.Collections.Generic.List<EmailAddress> GetAllEmails()
+        {
+            var emails = new System.Collections.Generic.List<EmailAddress>();
+            if (!string.IsNullOrWhiteSpace(PatsEMail)) emails.Add(new EmailAddress("Patient", PatsEMail));
+            if (!string.IsNullOrWhiteSpace(PatsDadsEmail)) emails.Add(new EmailAddress("Dad", PatsDadsEmail));
+            if (!string.IsNullOrWhiteSpace(PatsMomsEmail)) emails.Add(new EmailAddress("Mom", PatsMomsEmail));
+            if (!string.IsNullOrWhiteSpace(PatsOtherFamEmail))
+                emails.Add(new EmailAddress(string.IsNullOrWhiteSpace(PatsOtherFamEmailNote) ? "Other" : PatsOtherFamEmailNote, PatsOtherFamEmail));
+            return emails;
+        }
+
+        /// <summary>
+        /// The primary insurance policy, or null when the patient has none; loaded on each read.
+        /// </summary>
+        public Insurance.TInsurancePol PrimaryPolicy
+        {
+            get { return PatsPrimaryInsPolID.HasValue ? Insurance.TInsurancePol.GetByPolicyID(PatsPrimaryInsPolID.Value) : null; }
+        }
+
+        /// <summary>
+        /// The fee schedule of the primary policy's coverage, or null when the patient has no
+        /// primary policy or its coverage names no fee schedule; loaded on each read.
+        /// </summary>
+        public Insurance.TFeeSchedule PrimaryFeeSchedule
+        {
+            get
+            {
+                var policy = PrimaryPolicy;
+                if (policy == null || !policy.PolCoverageID.HasValue)
+                    return null;
+                var coverage = Insurance.TInsCoverage.GetByCoverageID(policy.PolCoverageID.Value);
+                return coverage.InsFeeSchedule.HasValue ? Insurance.TFeeSchedule.GetByFeeID(coverage.InsFeeSchedule.Value) : null;
+            }
+        }
+
+        /// <summary>
         /// The patient's appointments, loaded on each read.
         /// </summary>
         public TApptList Appointments

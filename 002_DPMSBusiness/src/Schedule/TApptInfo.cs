@@ -279,7 +279,7 @@ namespace DPMS.Business.Schedule
     /// </summary>
     /// <param name="StartDate">Start date and time in DateTime format</param>
     public static TAppt CreateNewAppointment(int? ApptID, DateTime? StartDate, short ChairID, short Minutes, int? ProviderID, short Taskcd
-                                              , string ApptNotes, short TaskSubType, int? patsnumber)
+                                              , string ApptNotes, short TaskSubType, int? patsnumber = null)
     {
       // Callers must pass a patsnumber that resolves to a patient, because its confirmation
       // preference is read before anything else.

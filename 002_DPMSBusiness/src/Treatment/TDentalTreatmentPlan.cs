@@ -145,6 +145,25 @@ namespace DPMS.Business.Treatment
             get { return TxStatus == (int)TxStatusENUM.STATUS_REVERSED || TxStatus == (int)TxStatusENUM.STATUS_REVERSE_RESUBMIT; }
         }
 
+        /// <summary>
+        /// The treatment statuses by the names the plan views use, numbered as TxStatus stores them.
+        /// </summary>
+        public enum TreatmentStatus
+        {
+            Planned = TxStatusENUM.STATUS_UNSCHEDULED,
+            Scheduled = TxStatusENUM.STATUS_SCHEDULED,
+            Completed = TxStatusENUM.STATUS_COMPLETED,
+            Recorded = TxStatusENUM.STATUS_RECORD,
+            Referred = TxStatusENUM.STATUS_REFERRED_OUT,
+            PreAuthQuoted = 24,
+            PreAuthDenied = 25
+        }
+
+        public enum TxStatusType
+        {
+            REFERRED = TxStatusENUM.STATUS_REFERRED_OUT
+        }
+
         public TxStatusENUM TxStatus_Enum
         {
             // A cast with no range check, so a TxStatus that is not defined in TxStatusENUM still
@@ -245,13 +264,13 @@ namespace DPMS.Business.Treatment
                     string s = c.ToString().ToUpper();
                     switch (s)
                     {
-                        case "M": { result += (int)TDentalTreatmentPlan.ToothSurfaces.SURFACE_MESIAL; break; }
-                        case "O": { result += (int)TDentalTreatmentPlan.ToothSurfaces.SURFACE_OCCLUSAL; break; }
-                        case "I": { result += (int)TDentalTreatmentPlan.ToothSurfaces.SURFACE_INCISAL; break; }
-                        case "D": { result += (int)TDentalTreatmentPlan.ToothSurfaces.SURFACE_DISTAL; break; }
-                        case "F": { result += (int)TDentalTreatmentPlan.ToothSurfaces.SURFACE_FACIAL; break; }
-                        case "B": { result += (int)TDentalTreatmentPlan.ToothSurfaces.SURFACE_BUCCAL; break; }
-                        case "L": { result += (int)TDentalTreatmentPlan.ToothSurfaces.SURFACE_LINGUAL; break; }
+                        case "M": { result += (int)ToothSurfaces.SURFACE_MESIAL; break; }
+                        case "O": { result += (int)ToothSurfaces.SURFACE_OCCLUSAL; break; }
+                        case "I": { result += (int)ToothSurfaces.SURFACE_INCISAL; break; }
+                        case "D": { result += (int)ToothSurfaces.SURFACE_DISTAL; break; }
+                        case "F": { result += (int)ToothSurfaces.SURFACE_FACIAL; break; }
+                        case "B": { result += (int)ToothSurfaces.SURFACE_BUCCAL; break; }
+                        case "L": { result += (int)ToothSurfaces.SURFACE_LINGUAL; break; }
                     }
                 }
             }

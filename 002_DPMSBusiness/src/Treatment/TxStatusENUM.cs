@@ -24,6 +24,19 @@ namespace DPMS.Business.Treatment
         STATUS_EXISTING_OUT_OF_OFFICE = 15,
         STATUS_PRESCRIPTION = 16,
         STATUS_NOTES_ARCHIVED = 17,
-        STATUS_CONDITION = 18
+        STATUS_CONDITION = 18,
+        STATUS_REVERSE_RESUBMIT = 19,
+        STATUS_CUSTOM_CHARGE = 20,
+        STATUS_ERROR = 21,
+        STATUS_IN_PROGRESS = 22,
+        STATUS_OUT_TO_LAB = 23,
+
+        // Other names in use for the statuses above: a note, a completed treatment, a treatment
+        // not (or no longer) scheduled, and one scheduled on an appointment.
+        STATUS_NOTE = STATUS_NOTES,
+        STATUS_COMPLETE = STATUS_COMPLETED,
+        STATUS_NOT_SCHEDULED = STATUS_UNSCHEDULED,
+        STATUS_INACTIVE = STATUS_UNSCHEDULED,
+        STATUS_ACTIVE = STATUS_SCHEDULED
     }
 }

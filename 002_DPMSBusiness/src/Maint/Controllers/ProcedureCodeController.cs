@@ -103,8 +103,8 @@ namespace DPMS.Business.Maint.Controllers
 
             // The supernumerary code IDs are copied out of the config here and only written back
             // in Save, so edits on the window stay local until then.
-            SupernumeraryProcCodeID  = DPMS.Config.TConfig.TxEntrySettings.SupernumeraryProcCodeID;
-            SupernumeraryExtractionCodeID = DPMS.Config.TConfig.TxEntrySettings.SupernumeraryExtractionProcCodeID;
+            SupernumeraryProcCodeID  = TConfig.TxEntrySettings.SupernumeraryProcCodeID;
+            SupernumeraryExtractionCodeID = TConfig.TxEntrySettings.SupernumeraryExtractionProcCodeID;
         }
         #endregion
 

@@ -35,6 +35,16 @@ namespace DPMS.Business.Personal.RecallNotification
         public DateTime? Appt { get; private set; }
 
         /// <summary>
+        /// The patient's own recall action (a RecallActions value).
+        /// </summary>
+        public int DefaultAction { get; private set; }
+
+        /// <summary>
+        /// Chosen on the screen for processing.
+        /// </summary>
+        public bool Selected { get; set; }
+
+        /// <summary>
         /// The patient's first and last name, e.g. "Ann Smith".
         /// </summary>
         public string PatientName
@@ -67,6 +77,7 @@ namespace DPMS.Business.Personal.RecallNotification
             LastKeptAppt = reader.IsDBNull("LastKeptAppt") ? (DateTime?)null : reader.GetDateTime("LastKeptAppt");
             NextAppt = reader.IsDBNull("NextAppt") ? (DateTime?)null : reader.GetDateTime("NextAppt");
             Appt = reader.IsDBNull("Appt") ? (DateTime?)null : reader.GetDateTime("Appt");
+            DefaultAction = reader.GetInt32("DefaultAction");
         }
     }
 }
