@@ -523,7 +523,7 @@ namespace DPMS.Business.Insurance
                     insuranceCheckDetail.TreatmentDate = DateTime.MinValue;
                 }
                 insuranceCheckDetail.TxStatus = tDentalTreatmentPlanList.First<DPMS.Business.Treatment.TDentalTreatmentPlan>((DPMS.Business.Treatment.TDentalTreatmentPlan x) => x.TxNumber == insuranceCheckDetail.TxNumber).TxStatus;
-                DPMS.Business.Treatment.ToothSurfaces value = tDentalTreatmentPlanList.First<DPMS.Business.Treatment.TDentalTreatmentPlan>((DPMS.Business.Treatment.TDentalTreatmentPlan x) => x.TxNumber == insuranceCheckDetail.TxNumber).TxSurface.GetValueOrDefault();
+                DPMS.Business.Treatment.ToothSurfaces value = (DPMS.Business.Treatment.ToothSurfaces)tDentalTreatmentPlanList.First<DPMS.Business.Treatment.TDentalTreatmentPlan>((DPMS.Business.Treatment.TDentalTreatmentPlan x) => x.TxNumber == insuranceCheckDetail.TxNumber).TxSurface.GetValueOrDefault();
                 insuranceCheckDetail.ToothSurface = Convert.ToString(tDentalTreatmentPlanList.First<DPMS.Business.Treatment.TDentalTreatmentPlan>((DPMS.Business.Treatment.TDentalTreatmentPlan x) => x.TxNumber == insuranceCheckDetail.TxNumber).TxTooth) + (string.Compare(DPMS.Business.Treatment.TDentalTreatmentPlan.GetToothSurfaceDesc(value), "") == 0 ? "" : " - " + DPMS.Business.Treatment.TDentalTreatmentPlan.GetToothSurfaceDesc(value));
             }
         }
@@ -566,7 +566,7 @@ namespace DPMS.Business.Insurance
                 // Example: a 200.00 fee with 140.00 expected gives a 60.00 discount.
                 detailsAddedToChk.InsuranceDiscount = tDentalTreatmentPlanList.First<DPMS.Business.Treatment.TDentalTreatmentPlan>((DPMS.Business.Treatment.TDentalTreatmentPlan x) => x.TxNumber == detailsAddedToChk.TxNumber).TxAmount - detailsAddedToChk.InsExpectedAmt;
                 detailsAddedToChk.StandardFee = tDentalTreatmentPlanList.First<DPMS.Business.Treatment.TDentalTreatmentPlan>((DPMS.Business.Treatment.TDentalTreatmentPlan x) => x.TxNumber == detailsAddedToChk.TxNumber).TxAmount;
-                DPMS.Business.Treatment.ToothSurfaces value = tDentalTreatmentPlanList.First<DPMS.Business.Treatment.TDentalTreatmentPlan>((DPMS.Business.Treatment.TDentalTreatmentPlan x) => x.TxNumber == detailsAddedToChk.TxNumber).TxSurface.GetValueOrDefault();
+                DPMS.Business.Treatment.ToothSurfaces value = (DPMS.Business.Treatment.ToothSurfaces)tDentalTreatmentPlanList.First<DPMS.Business.Treatment.TDentalTreatmentPlan>((DPMS.Business.Treatment.TDentalTreatmentPlan x) => x.TxNumber == detailsAddedToChk.TxNumber).TxSurface.GetValueOrDefault();
                 detailsAddedToChk.ToothSurface = Convert.ToString(tDentalTreatmentPlanList.First<DPMS.Business.Treatment.TDentalTreatmentPlan>((DPMS.Business.Treatment.TDentalTreatmentPlan x) => x.TxNumber == detailsAddedToChk.TxNumber).TxTooth) + (string.Compare(DPMS.Business.Treatment.TDentalTreatmentPlan.GetToothSurfaceDesc(value), "") == 0 ? "" : " - " + DPMS.Business.Treatment.TDentalTreatmentPlan.GetToothSurfaceDesc(value));
             }
         }
