@@ -333,14 +333,7 @@ namespace Csla
             try
             {
                 if (transactional != null && transactional.TransactionType == TransactionalTypes.TransactionScope && Transaction.Current == null)
-                {
-                    using (var scope = new TransactionScope(TransactionScopeOption.Required,
-                        new TransactionOptions { IsolationLevel = IsolationLevel.ReadCommitted }))
-                    {
-                        method.Invoke(obj, callArgs);
-                        scope.Complete();
-                    }
-                }
+                    InvokeInScope(obj, method, callArgs);
                 else
                     method.Invoke(obj, callArgs);
             }
@@ -348,6 +341,56 @@ namespace Csla
             {
                 throw Unwrap(ex);
             }
+        }
+
+        /// <summary>
+        /// Runs the method in a TransactionScope that commits when it returns and rolls back when it
+        /// throws. Mono's SqlClient faults after the commit or rollback itself has been carried out
+        /// when the enlisted connection was closed before the scope ended (the usual pattern of the
+        /// data portal methods); that fault in its clean-up is not a failure of the transaction.
+        /// </summary>
+        private static void InvokeInScope(object obj, System.Reflection.MethodInfo method, object[] callArgs)
+        {
+            var scope = new TransactionScope(TransactionScopeOption.Required,
+                new TransactionOptions { IsolationLevel = IsolationLevel.ReadCommitted });
+            try
+            {
+                method.Invoke(obj, callArgs);
+                scope.Complete();
+            }
+            catch
+            {
+                try
+                {
+                    scope.Dispose();
+                }
+                catch (Exception cleanup)
+                {
+                    if (!IsCleanupFault(cleanup))
+                        throw;
+                }
+                throw;
+            }
+            try
+            {
+                scope.Dispose();
+            }
+            catch (TransactionAbortedException ex)
+            {
+                if (!IsCleanupFault(ex))
+                    throw;
+            }
+        }
+
+        private static bool IsCleanupFault(Exception ex)
+        {
+            for (var e = ex; e != null; e = e.InnerException)
+            {
+                if (e is ObjectDisposedException && e.StackTrace != null
+                    && e.StackTrace.Contains("SqlDelegatedTransaction") && e.StackTrace.Contains("GetValidConnection"))
+                    return true;
+            }
+            return false;
         }
 
         private static Exception Unwrap(TargetInvocationException ex)
