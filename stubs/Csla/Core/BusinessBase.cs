@@ -182,7 +182,6 @@ namespace Csla.Core
 
         internal void PortalMarkNew() { MarkNew(); }
         internal void PortalMarkOld() { MarkOld(); }
-        internal void PortalMarkAsChild() { MarkAsChild(); }
 
         /// <summary>Marks the object for deletion; the next Save removes it from the database.</summary>
         public virtual void Delete()

@@ -18,11 +18,10 @@ namespace Csla.Core
             return items.All(i => i.IsValid);
         }
 
-        /// <summary>Takes a child into a list: it becomes a child of the list.</summary>
+        /// <summary>Takes an item into a list: the list becomes its parent (children are marked as such by the child data portal or by themselves).</summary>
         public static void Adopt(object list, BusinessBase child)
         {
             if (child == null) return;
-            child.PortalMarkAsChild();
             ((IEditableChild)child).SetParent(list);
         }
 
