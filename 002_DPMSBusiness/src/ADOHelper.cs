@@ -55,7 +55,7 @@ namespace DPMS.Business
         /// <summary>
         /// One parameter "@Name" per entry of the bag, with null sent as DBNull.
         /// </summary>
-        public static SqlParameter[] SqlParameters(Dictionary<string, object> stateBag)
+        public static SqlParameter[] SqlParameters(this Dictionary<string, object> stateBag)
         {
             if (stateBag == null)
                 return new SqlParameter[0];

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
+using DPMS.Business.Insurance;
 using DPMS.Business.Treatment;
 
 namespace DPMS.Extensions
@@ -25,6 +26,16 @@ namespace DPMS.Extensions
             return me.ToBusinessList<ToothDescriptor, ToothDescriptorList>();
         }
 
+        public static TInsProcCodeList ToBusinessList(this IEnumerable<TInsProcCode> me)
+        {
+            return me.ToBusinessList<TInsProcCode, TInsProcCodeList>();
+        }
+
+        public static TInsExplosionList ToBusinessList(this IEnumerable<TInsExplosion> me)
+        {
+            return me.ToBusinessList<TInsExplosion, TInsExplosionList>();
+        }
+
         /// <summary>
         /// "Name: value" for every public readable property, one a line.
         /// </summary>
@@ -34,24 +45,6 @@ namespace DPMS.Extensions
                 .GetProperties(BindingFlags.Public | BindingFlags.Instance)
                 .Where(p => p.CanRead && p.GetIndexParameters().Length == 0)
                 .Select(p => string.Format("{0}: {1}", p.Name, p.GetValue(me, null))));
-        }
-
-        /// <summary>
-        /// The first length characters, or the whole text when it is shorter; null stays null.
-        /// </summary>
-        public static string Left(this string me, int length)
-        {
-            if (me == null || me.Length <= length)
-                return me;
-            return me.Substring(0, length);
-        }
-
-        /// <summary>
-        /// Whether the text holds the value under the given comparison; null text holds nothing.
-        /// </summary>
-        public static bool Contains(this string me, string value, StringComparison comparison)
-        {
-            return me != null && me.IndexOf(value, comparison) >= 0;
         }
 
         /// <summary>

@@ -21,5 +21,13 @@ namespace DPMS.Business.Extensions
     {
       return me.Replace("~", "").Replace("*", "");
     }
+
+    /// <summary>
+    /// The first length characters, or the whole text when it is shorter; null stays null.
+    /// </summary>
+    public static string Left(this string me, int length)
+    {
+      return DPMS.Extensions.StringExtensions.Left(me, length);
+    }
   }
 }

@@ -13,7 +13,7 @@ namespace DPMS.Business.Personal
     /// The patient (editable root object over [dbo].[tPats]).
     /// </summary>
     [Serializable]
-    public class TPat : BusinessBase<TPat>, IPat, IPatient, Interfaces.ICRUD
+    public class TPat : BusinessBase<TPat>, IPat, IPatient, IHasPolicyInformation, Interfaces.ICRUD
     {
         #region Calculated Properties
 
@@ -228,6 +228,28 @@ namespace DPMS.Business.Personal
         {
             get { return TPatList.GetFamily(this); }
         }
+
+        #endregion
+
+        #region IHasPolicyInformation
+
+        string IHasPolicyInformation.FirstName { get { return PatsFirstName; } }
+        string IHasPolicyInformation.MiddleInit { get { return PatsMiddleInit; } }
+        string IHasPolicyInformation.LastName { get { return PatsLastName; } }
+        string IHasPolicyInformation.Address1 { get { return PatsAddress1; } }
+        string IHasPolicyInformation.Address2 { get { return PatsAddress2; } }
+        string IHasPolicyInformation.City { get { return PatsCity; } }
+        string IHasPolicyInformation.State { get { return PatsState; } }
+        string IHasPolicyInformation.Zip { get { return PatsZip; } }
+        string IHasPolicyInformation.WorkPhone { get { return PatsWorkPhone; } }
+        string IHasPolicyInformation.WorkPhoneExt { get { return PatsWorkExt; } }
+        DateTime? IHasPolicyInformation.BirthDate { get { return PatsBirthDate; } }
+        string IHasPolicyInformation.Gender { get { return PatsGender; } }
+
+        /// <summary>
+        /// The patient holds the policy: the relationship code of self.
+        /// </summary>
+        string IHasPolicyInformation.RelationShip { get { return "S"; } }
 
         #endregion
 
