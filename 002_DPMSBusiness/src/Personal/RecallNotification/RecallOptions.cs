@@ -9,6 +9,8 @@ namespace DPMS.Business.Personal.RecallNotification
         RECALL_OPTION_HOUSECALLS = 1,
         RECALL_OPTION_LETTER = 2,
         RECALL_OPTION_POSTCARD = 3,
-        RECALL_OPTION_EMAIL = 4
+        RECALL_OPTION_EMAIL = 4,
+        // As the office's own default, 0 means no recall action.
+        RECALL_OPTION_OFF = RECALL_OPTION_DEFAULT
     }
 }
