@@ -36,6 +36,11 @@ namespace DPMS.Business.Financial
         /// instances just switch to that rule set and re-check.
         /// </summary>
         static List<int> LoadedArCodes = new List<int>();
+
+        /// <summary>
+        /// ARType of a regular (non-insurance) adjustment.
+        /// </summary>
+        public const int RTYPE_ADJUSTMENT_5 = 5;
         public TARList GetOffSettingEntries()
         {
             return TARList.Get(new TARCriteria { ARPatsNumber = this.ARPatsNumber, AdjLine = this.ARTransNumber });

@@ -725,9 +725,8 @@ namespace DPMS.Business.Insurance
                 _feeScheduleID = reader.IsDBNull("FeeScheduleID") ? null : (int?)reader.GetInt32("FeeScheduleID");
                 _officeID = reader.GetInt32("OfficeID");
             }
-            // This SafeDataReader doesn't mark the object old - use this
-            // technique instead
-            ((Csla.Core.BusinessBase)this).MarkOld();
+            // Reading from the SafeDataReader doesn't mark the object old, so it is marked here
+            MarkOld();
         }
 
         #endregion

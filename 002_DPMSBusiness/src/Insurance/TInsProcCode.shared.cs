@@ -45,6 +45,13 @@ namespace DPMS.Business.Insurance
             STATUS_ARCH = 4,
             STATUS_WHOLEMOUTH = 5
         }
+        /// <summary>
+        /// ProcedureType as the charting code kind.
+        /// </summary>
+        public enum PcCodeType
+        {
+            pcTooth = (int)ProcedureTypes.STATUS_TOOTH
+        }
         public enum SurfaceAllowed
         {
             SURFACE_ALLOWED_NO_RESTRICTION = 0,
