@@ -116,7 +116,7 @@ namespace Csla
             if (_fieldManager != null && _fieldManager.FieldExists(propertyInfo))
                 return _fieldManager.GetValue(propertyInfo);
             if ((propertyInfo.RelationshipType & RelationshipTypes.PrivateField) != 0)
-                return PropertyAccess.Read(this, propertyInfo);
+                return PropertyAccess.ReadOnce(this, propertyInfo);
             return propertyInfo.DefaultValue;
         }
 

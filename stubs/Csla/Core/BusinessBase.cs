@@ -264,7 +264,7 @@ namespace Csla.Core
             if (_fieldManager != null && _fieldManager.FieldExists(propertyInfo))
                 return _fieldManager.GetValue(propertyInfo);
             if ((propertyInfo.RelationshipType & RelationshipTypes.PrivateField) != 0)
-                return PropertyAccess.Read(this, propertyInfo);
+                return PropertyAccess.ReadOnce(this, propertyInfo);
             return propertyInfo.DefaultValue;
         }
 
@@ -300,7 +300,7 @@ namespace Csla.Core
             }
             CheckWrite(propertyInfo);
             var old = ReadProperty(propertyInfo);
-            if (FieldManager.FieldExists(propertyInfo) && Equals(old, newValue))
+            if (Equals(old, newValue))
                 return;
             OnPropertyChanging(propertyInfo);
             StoreManaged(propertyInfo, newValue, false);
@@ -463,7 +463,6 @@ namespace Csla.Core
         protected void CheckObjectRules()
         {
             BusinessRules.CheckObjectRules();
-            OnValidationComplete();
         }
 
         public virtual bool CanReadProperty(IPropertyInfo property)
@@ -563,6 +562,7 @@ namespace Csla.Core
                 item.Key.SetValue(this, item.Value);
             foreach (var data in snapshot.Managed)
                 data.Restore();
+            BusinessRules.RestoreBrokenRules(snapshot.BrokenRules);
             OnUnknownPropertyChanged();
         }
 
@@ -576,6 +576,7 @@ namespace Csla.Core
         private Snapshot TakeSnapshot()
         {
             var snapshot = new Snapshot();
+            snapshot.BrokenRules = BusinessRules.SaveBrokenRules();
             for (var t = GetType(); t != null && t != typeof(object); t = t.BaseType)
             {
                 foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
@@ -599,6 +600,7 @@ namespace Csla.Core
         {
             public readonly Dictionary<FieldInfo, object> Fields = new Dictionary<FieldInfo, object>();
             public readonly List<FieldSnapshot> Managed = new List<FieldSnapshot>();
+            public object BrokenRules;
         }
 
         private sealed class FieldSnapshot

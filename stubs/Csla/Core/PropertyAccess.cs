@@ -50,6 +50,30 @@ namespace Csla.Core
                 return pi.GetValue(target, null);
         }
 
+        [ThreadStatic]
+        private static List<KeyValuePair<object, string>> _reading;
+
+        /// <summary>
+        /// Reads a private-field property through its .NET property for the object's own
+        /// ReadProperty; a getter that itself reads the property the managed way gets the default.
+        /// </summary>
+        public static object ReadOnce(object target, IPropertyInfo property)
+        {
+            if (_reading == null)
+                _reading = new List<KeyValuePair<object, string>>();
+            if (_reading.Exists(r => ReferenceEquals(r.Key, target) && r.Value == property.Name))
+                return property.DefaultValue;
+            _reading.Add(new KeyValuePair<object, string>(target, property.Name));
+            try
+            {
+                return Read(target, property);
+            }
+            finally
+            {
+                _reading.RemoveAt(_reading.Count - 1);
+            }
+        }
+
         public static void Load(object target, IPropertyInfo property, object value)
         {
             var managed = target as IManagedProperties;

@@ -152,6 +152,17 @@ namespace Csla.Rules
             return affected;
         }
 
+        internal object SaveBrokenRules()
+        {
+            return _brokenRules.ToList();
+        }
+
+        internal void RestoreBrokenRules(object saved)
+        {
+            _brokenRules.Clear();
+            _brokenRules.AddRange((List<BrokenRule>)saved);
+        }
+
         public BrokenRulesCollection GetBrokenRules()
         {
             return new BrokenRulesCollection(_brokenRules.ToList());
