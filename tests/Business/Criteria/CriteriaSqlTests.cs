@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using DPMS.Business;
-using DPMS.Business.Queuing;
+using DPMS.Business.Personal;
 using Xunit;
 
 namespace DPMS.Tests.Business
@@ -14,14 +14,13 @@ namespace DPMS.Tests.Business
         [Fact]
         public void Criteria_GivesWhereClauseAndMatchingParameter()
         {
-            var criteria = new TQueuingInfoCriteria { ApptID = 7 };
+            var criteria = new TPatCriteria { PatsBillPartyNumber = 12, OfficeID = 1 };
 
             var parameters = ADOHelper.SqlParameters(criteria.StateBag);
 
-            Assert.Equal("WHERE [ApptID] = @ApptID", criteria.GetWhereClause());
-            var parameter = Assert.Single(parameters);
-            Assert.Equal("@ApptID", parameter.ParameterName);
-            Assert.Equal(7, parameter.Value);
+            Assert.Equal("WHERE [PatsBillPartyNumber] = @PatsBillPartyNumber AND [OfficeID] = @OfficeID", criteria.GetWhereClause());
+            Assert.Equal(new[] { "@PatsBillPartyNumber", "@OfficeID" }, parameters.Select(p => p.ParameterName));
+            Assert.Equal(new object[] { 12, 1 }, parameters.Select(p => p.Value));
         }
 
         [Fact]
@@ -40,11 +39,15 @@ namespace DPMS.Tests.Business
         [Fact]
         public void ExplicitWhereClause_ReplacesBagButBagStillGivesParameters()
         {
-            var criteria = new TQueuingInfoCriteria { WhereClause = "WHERE [ApptID] > @ApptID" };
-            criteria.StateBag["ApptID"] = 10;
+            // As TPatList.CheckDuplicatePatName builds it.
+            var criteria = new TPatCriteria
+            {
+                WhereClause = " WHERE PatsLastName = @PatsLastName AND PatsFirstName = @PatsFirstName",
+                StateBag = { { "PatsLastName", "Smith" }, { "PatsFirstName", "Ann" } }
+            };
 
-            Assert.Equal("WHERE [ApptID] > @ApptID", criteria.GetWhereClause());
-            Assert.Equal(10, ADOHelper.SqlParameters(criteria.StateBag).Single().Value);
+            Assert.Equal(" WHERE PatsLastName = @PatsLastName AND PatsFirstName = @PatsFirstName", criteria.GetWhereClause());
+            Assert.Equal("Smith", ADOHelper.SqlParameters(criteria.StateBag).Single(p => p.ParameterName == "@PatsLastName").Value);
         }
 
         [Fact]
