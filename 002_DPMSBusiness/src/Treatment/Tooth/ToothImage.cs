@@ -12,16 +12,16 @@ namespace DPMS.Business.Treatment.Tooth
     public class ToothImage
     {
         /// <summary>
-        /// Declaration order matters: the range checks in GetTooth compare enum values, so _1.._32
-        /// and A..T must stay in this sequence.
+        /// Declaration order matters: the range checks in GetTooth compare enum values, so T1..T32
+        /// and TA..TT must stay in this sequence.
         /// </summary>
         public enum Tooth
         {
-            _1, _2, _3, _4, _5, _6, _7, _8, _9, _10,
-            _11, _12, _13, _14, _15, _16, _17, _18, _19, _20,
-            _21, _22, _23, _24, _25, _26, _27, _28, _29, _30,
-            _31, _32, A, B, C, D, E, F, G, H, I,
-            J, K, L, M, N, O, P, Q, R, S, T
+            T1, T2, T3, T4, T5, T6, T7, T8, T9, T10,
+            T11, T12, T13, T14, T15, T16, T17, T18, T19, T20,
+            T21, T22, T23, T24, T25, T26, T27, T28, T29, T30,
+            T31, T32, TA, TB, TC, TD, TE, TF, TG, TH, TI,
+            TJ, TK, TL, TM, TN, TO, TP, TQ, TR, TS, TT
         };
 
 
@@ -31,67 +31,67 @@ namespace DPMS.Business.Treatment.Tooth
         /// </summary>
         static Dictionary<Tooth, int> toothAngles = new Dictionary<Tooth, int>()
         {
-            { Tooth._1, -45 },
-            { Tooth._2, -45 },
-            { Tooth._3, -45 },
-            { Tooth._4, -45 },
-            { Tooth._5, 0 },
+            { Tooth.T1, -45 },
+            { Tooth.T2, -45 },
+            { Tooth.T3, -45 },
+            { Tooth.T4, -45 },
+            { Tooth.T5, 0 },
 
-            { Tooth._6, 0 },
-            { Tooth._7, 45 },
-            { Tooth._8, 45 },
-            { Tooth._9, 45 },
-            { Tooth._10, 45 },
+            { Tooth.T6, 0 },
+            { Tooth.T7, 45 },
+            { Tooth.T8, 45 },
+            { Tooth.T9, 45 },
+            { Tooth.T10, 45 },
 
-            { Tooth._11, 0 },
-            { Tooth._12, 0 },
-            { Tooth._13, -45 },
-            { Tooth._14, -45 },
-            { Tooth._15, -45 },
+            { Tooth.T11, 0 },
+            { Tooth.T12, 0 },
+            { Tooth.T13, -45 },
+            { Tooth.T14, -45 },
+            { Tooth.T15, -45 },
 
-            { Tooth._16, -45 },
-            { Tooth._17, -45 },
-            { Tooth._18, -45 },
-            { Tooth._19, -45 },
-            { Tooth._20, -45 },
+            { Tooth.T16, -45 },
+            { Tooth.T17, -45 },
+            { Tooth.T18, -45 },
+            { Tooth.T19, -45 },
+            { Tooth.T20, -45 },
 
-            { Tooth._21, 0 },
-            { Tooth._22, 0 },
-            { Tooth._23, 45 },
-            { Tooth._24, 45 },
-            { Tooth._25, 45 },
+            { Tooth.T21, 0 },
+            { Tooth.T22, 0 },
+            { Tooth.T23, 45 },
+            { Tooth.T24, 45 },
+            { Tooth.T25, 45 },
 
-            { Tooth._26, 45 },
-            { Tooth._27, 0 },
-            { Tooth._28, 0 },
-            { Tooth._29, -45 },
-            { Tooth._30, -45 },
-            { Tooth._31, -45 },
-            { Tooth._32, -45 },
+            { Tooth.T26, 45 },
+            { Tooth.T27, 0 },
+            { Tooth.T28, 0 },
+            { Tooth.T29, -45 },
+            { Tooth.T30, -45 },
+            { Tooth.T31, -45 },
+            { Tooth.T32, -45 },
 
-            { Tooth.A, -45 },
-            { Tooth.B, -45 },
-            { Tooth.C, 0 },
-            { Tooth.D, 0 },
-            { Tooth.E, 45 },
+            { Tooth.TA, -45 },
+            { Tooth.TB, -45 },
+            { Tooth.TC, 0 },
+            { Tooth.TD, 0 },
+            { Tooth.TE, 45 },
 
-            { Tooth.F, 45 },
-            { Tooth.G, 0 },
-            { Tooth.H, 0 },
-            { Tooth.I, -45 },
-            { Tooth.J, -45 },
+            { Tooth.TF, 45 },
+            { Tooth.TG, 0 },
+            { Tooth.TH, 0 },
+            { Tooth.TI, -45 },
+            { Tooth.TJ, -45 },
 
-            { Tooth.K, -45 },
-            { Tooth.L, -45 },
-            { Tooth.M, 0 },
-            { Tooth.N, 0 },
-            { Tooth.O, 45 },
+            { Tooth.TK, -45 },
+            { Tooth.TL, -45 },
+            { Tooth.TM, 0 },
+            { Tooth.TN, 0 },
+            { Tooth.TO, 45 },
 
-            { Tooth.P, 45 },
-            { Tooth.Q, 0 },
-            { Tooth.R, 0 },
-            { Tooth.S, -45 },
-            { Tooth.T, -45 }
+            { Tooth.TP, 45 },
+            { Tooth.TQ, 0 },
+            { Tooth.TR, 0 },
+            { Tooth.TS, -45 },
+            { Tooth.TT, -45 }
         };
 
         /// <summary>
@@ -117,9 +117,9 @@ namespace DPMS.Business.Treatment.Tooth
         /// </summary>
         static Tooth[] AnteriorTeeth = new Tooth[]
         {
-            Tooth._6, Tooth._7, Tooth._8, Tooth._9, Tooth._10, Tooth._11, Tooth._22, Tooth._23, Tooth._24,
-            Tooth._25, Tooth._26, Tooth._27, Tooth.C, Tooth.D, Tooth.E, Tooth.F, Tooth.G, Tooth.H, Tooth.M,
-            Tooth.N, Tooth.O, Tooth.P, Tooth.Q, Tooth.R
+            Tooth.T6, Tooth.T7, Tooth.T8, Tooth.T9, Tooth.T10, Tooth.T11, Tooth.T22, Tooth.T23, Tooth.T24,
+            Tooth.T25, Tooth.T26, Tooth.T27, Tooth.TC, Tooth.TD, Tooth.TE, Tooth.TF, Tooth.TG, Tooth.TH, Tooth.TM,
+            Tooth.TN, Tooth.TO, Tooth.TP, Tooth.TQ, Tooth.TR
         };
 
         private ToothImage() { }
@@ -162,16 +162,16 @@ namespace DPMS.Business.Treatment.Tooth
             // direction, e.g. -45 becomes +45 on screen after RotateNoneFlipX.
             RotateImage(image, angle);
 
-            // Positions below _9 and A..E fall through with no flip; the three branches cover the
+            // Positions below T9 and TA..TE fall through with no flip; the three branches cover the
             // remaining quadrants by enum order.
-            if (position >= Tooth._9 && position <= Tooth._16 ||
-                    position >= Tooth.F && position <= Tooth.J )
+            if (position >= Tooth.T9 && position <= Tooth.T16 ||
+                    position >= Tooth.TF && position <= Tooth.TJ )
                 image.RotateFlip(RotateFlipType.RotateNoneFlipX);
-            else if (position >= Tooth._17 && position <= Tooth._24 ||
-                    position >= Tooth.K && position <= Tooth.O)
+            else if (position >= Tooth.T17 && position <= Tooth.T24 ||
+                    position >= Tooth.TK && position <= Tooth.TO)
                 image.RotateFlip(RotateFlipType.Rotate180FlipNone);
-            else if (position >= Tooth._25 && position <= Tooth._32 ||
-                    position >= Tooth.P && position <= Tooth.T)
+            else if (position >= Tooth.T25 && position <= Tooth.T32 ||
+                    position >= Tooth.TP && position <= Tooth.TT)
                 image.RotateFlip(RotateFlipType.Rotate180FlipX);
             
             return image;
