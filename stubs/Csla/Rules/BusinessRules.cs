@@ -255,14 +255,11 @@ namespace Csla.Rules
                         if (!rules._initialized)
                         {
                             rules._initialized = true;
+                            // The rules go into the rule set the object is using; an object
+                            // may switch rule sets while adding them and keeps the last one.
                             var owner = target as IRulesOwner;
                             if (owner != null)
-                            {
-                                var saved = owner.Rules.RuleSet;
-                                owner.Rules.RuleSet = DefaultRuleSet;
                                 owner.AddRules();
-                                owner.Rules.RuleSet = saved;
-                            }
                         }
                     }
                 }
