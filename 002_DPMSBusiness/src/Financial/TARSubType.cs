@@ -172,7 +172,8 @@ namespace DPMS.Business.Financial
                 _aRType = reader.GetInt32("ARType");
                 _typeDesc = reader.GetString("TypeDesc");
                 _typeDescAbbrev = reader.GetString("TypeDescAbbrev");
-                _classification = reader.GetByte("Classification");
+                // tinyint in some databases, int in others
+                _classification = reader.IsDBNull("Classification") ? (byte)0 : Convert.ToByte(reader.GetValue("Classification"));
                 _isIns = reader.GetBoolean("IsIns");
                 _isCreditDebit = reader.GetBoolean("IsCreditDebit");
                 _codeDesc = reader.GetString("CodeDesc");
