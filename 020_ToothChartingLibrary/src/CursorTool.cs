@@ -8,6 +8,7 @@ namespace ToothCharting.Library
         Pointer,
         Pen,
         Eraser,
-        ColorChanger
+        ColorChanger,
+        Pick
     }
 }

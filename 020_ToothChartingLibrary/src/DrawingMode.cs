@@ -7,6 +7,7 @@ namespace ToothCharting.Library
         /// </summary>
         DirectX,
         Simple2D,
-        OpenGL
+        OpenGL,
+        GDIPlus
     }
 }

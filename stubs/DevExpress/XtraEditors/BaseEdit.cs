@@ -1,0 +1,117 @@
+// Stand-in for DevExpress (no registry serves it): written from the project's calls only.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Registrator;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors
+{
+    /// <summary>
+    /// An editor: a Windows Forms text box holding an EditValue, with its settings in Properties. The settings class
+    /// is the one registered under the editor's EditorTypeName.
+    /// </summary>
+    public class BaseEdit : TextBox
+    {
+        private RepositoryItem _properties;
+        private object _editValue;
+        private ToolTip _toolTip;
+        private string _toolTipText;
+
+        public virtual string EditorTypeName => "BaseEdit";
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public RepositoryItem Properties
+        {
+            get
+            {
+                if (_properties == null)
+                {
+                    EditorClassInfo info = EditorRegistrationInfo.Default.Editors[EditorTypeName];
+                    _properties = info != null ? (RepositoryItem)Activator.CreateInstance(info.PropertiesType) : CreateDefaultProperties();
+                    _properties.OwnerEdit = this;
+                    OnPropertiesChanged();
+                }
+                return _properties;
+            }
+        }
+
+        /// <summary>Settings used when no editor is registered under this editor's name.</summary>
+        protected virtual RepositoryItem CreateDefaultProperties() => new RepositoryItem();
+
+        [Bindable(true)]
+        public virtual object EditValue
+        {
+            get => _editValue;
+            set
+            {
+                bool changed = !Equals(_editValue, value);
+                _editValue = value;
+                UpdateText();
+                if (changed)
+                    OnEditValueChanged(EventArgs.Empty);
+            }
+        }
+
+        /// <summary>Stores a value that came from the text itself (typing), without the EditValue setter.</summary>
+        protected void SetEditValueFromText(object value)
+        {
+            if (Equals(_editValue, value))
+                return;
+            _editValue = value;
+            OnEditValueChanged(EventArgs.Empty);
+        }
+
+        /// <summary>The value as stored, before any getter of a derived editor reshapes it.</summary>
+        protected object StoredEditValue => _editValue;
+
+        public event EventHandler EditValueChanged;
+
+        protected virtual void OnEditValueChanged(EventArgs e)
+        {
+            EditValueChanged?.Invoke(this, e);
+        }
+
+        public string ToolTip
+        {
+            get => _toolTipText;
+            set
+            {
+                _toolTipText = value;
+                if (_toolTip == null)
+                    _toolTip = new ToolTip();
+                _toolTip.SetToolTip(this, value);
+            }
+        }
+
+        /// <summary>Shows the current value as text.</summary>
+        protected virtual void UpdateText()
+        {
+            Text = _editValue == null ? string.Empty : _editValue.ToString();
+        }
+
+        /// <summary>Applies the settings (appearance, read-only) to the control.</summary>
+        protected internal virtual void OnPropertiesChanged()
+        {
+            AppearanceObject a = Properties.Appearance;
+            if (a.TextOptions.HAlignment != HorzAlignment.Default)
+                TextAlign = AlignmentConvert.ToHorizontal(a.TextOptions.HAlignment);
+            if (!a.BackColor.IsEmpty)
+                BackColor = a.BackColor;
+            if (!a.ForeColor.IsEmpty)
+                ForeColor = a.ForeColor;
+            if (a.Font != null)
+                Font = a.Font;
+            base.ReadOnly = Properties.ReadOnly;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                _toolTip?.Dispose();
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,90 @@
+// Stand-in for DevExpress (no registry serves it): written from the project's calls only.
+using System;
+using System.ComponentModel;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Registrator;
+
+namespace DevExpress.XtraEditors.Repository
+{
+    /// <summary>
+    /// The settings of an editor (its "Properties"), kept apart from the control so one set can also make new editors.
+    /// Changes are passed on to the editor that owns them.
+    /// </summary>
+    public class RepositoryItem : Component, ISupportInitialize
+    {
+        private int _initCount;
+        private readonly AppearanceObject _appearance = new AppearanceObject();
+        private bool _readOnly;
+
+        public RepositoryItem()
+        {
+            _appearance.Changed += (s, e) => OnPropertiesChanged();
+        }
+
+        /// <summary>The editor whose settings these are, if any.</summary>
+        public BaseEdit OwnerEdit { get; internal set; }
+
+        public virtual string EditorTypeName => string.Empty;
+
+        public AppearanceObject Appearance => _appearance;
+
+        public FormatInfo DisplayFormat { get; } = new FormatInfo();
+
+        public FormatInfo EditFormat { get; } = new FormatInfo();
+
+        public DefaultBoolean AllowNullInput { get; set; } = DefaultBoolean.Default;
+
+        public bool ReadOnly { get => _readOnly; set { _readOnly = value; OnPropertiesChanged(); } }
+
+        public string Name { get; set; }
+
+        public object Tag { get; set; }
+
+        public bool IsLoading => _initCount > 0;
+
+        /// <summary>A new editor of the registered kind for <see cref="EditorTypeName"/>, carrying these settings.</summary>
+        public virtual BaseEdit CreateEditor()
+        {
+            EditorClassInfo info = EditorRegistrationInfo.Default.Editors[EditorTypeName];
+            if (info == null)
+                throw new InvalidOperationException("No editor is registered as '" + EditorTypeName + "'.");
+            var editor = (BaseEdit)Activator.CreateInstance(info.EditorType);
+            editor.Properties.Assign(this);
+            return editor;
+        }
+
+        /// <summary>Copies the settings of another item.</summary>
+        public virtual void Assign(RepositoryItem item)
+        {
+            if (item == null || item == this)
+                return;
+            BeginInit();
+            DisplayFormat.Assign(item.DisplayFormat);
+            EditFormat.Assign(item.EditFormat);
+            AllowNullInput = item.AllowNullInput;
+            _readOnly = item.ReadOnly;
+            _appearance.BackColor = item.Appearance.BackColor;
+            _appearance.ForeColor = item.Appearance.ForeColor;
+            _appearance.Font = item.Appearance.Font;
+            _appearance.TextOptions.HAlignment = item.Appearance.TextOptions.HAlignment;
+            EndInit();
+        }
+
+        public void BeginInit()
+        {
+            _initCount++;
+        }
+
+        public void EndInit()
+        {
+            if (_initCount > 0 && --_initCount == 0)
+                OnPropertiesChanged();
+        }
+
+        protected internal void OnPropertiesChanged()
+        {
+            if (_initCount == 0)
+                OwnerEdit?.OnPropertiesChanged();
+        }
+    }
+}

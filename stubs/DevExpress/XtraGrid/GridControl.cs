@@ -1,0 +1,105 @@
+// Stand-in for DevExpress (no registry serves it): written from the project's calls only.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Base;
+
+namespace DevExpress.XtraGrid
+{
+    /// <summary>
+    /// A grid showing its DataSource through its main view. The rows are shown by a Windows Forms DataGridView
+    /// inside; a row handle is the row's index there.
+    /// </summary>
+    public class GridControl : UserControl, ISupportInitialize
+    {
+        private BaseView _mainView;
+        private object _dataSource;
+        private string _dataMember = string.Empty;
+        private int _initCount;
+
+        public GridControl()
+        {
+            Grid = new DataGridView
+            {
+                Dock = DockStyle.Fill,
+                AllowUserToAddRows = false,
+                AllowUserToDeleteRows = false,
+                ReadOnly = true,
+                RowHeadersVisible = false,
+                SelectionMode = DataGridViewSelectionMode.FullRowSelect,
+                MultiSelect = false,
+                AutoGenerateColumns = true
+            };
+            Controls.Add(Grid);
+        }
+
+        /// <summary>The Windows Forms grid that shows the rows.</summary>
+        internal DataGridView Grid { get; }
+
+        public BaseView MainView
+        {
+            get => _mainView;
+            set
+            {
+                if (_mainView == value)
+                    return;
+                _mainView?.Detach();
+                _mainView = value;
+                if (value != null)
+                {
+                    if (!ViewCollection.Contains(value))
+                        ViewCollection.Add(value);
+                    value.Attach(this);
+                }
+            }
+        }
+
+        public List<BaseView> ViewCollection { get; } = new List<BaseView>();
+
+        [AttributeProvider(typeof(IListSource))]
+        public object DataSource
+        {
+            get => _dataSource;
+            set
+            {
+                _dataSource = value;
+                RefreshDataSource();
+            }
+        }
+
+        public string DataMember
+        {
+            get => _dataMember;
+            set
+            {
+                _dataMember = value ?? string.Empty;
+                RefreshDataSource();
+            }
+        }
+
+        /// <summary>Shows the current rows of the data source again.</summary>
+        public void RefreshDataSource()
+        {
+            if (_initCount > 0)
+                return;
+            _mainView?.PopulateColumns();
+            Grid.DataSource = null;
+            Grid.DataMember = _dataMember;
+            Grid.DataSource = _dataSource;
+            _mainView?.OnDataSourceChanged();
+        }
+
+        public void BeginUpdate() => _initCount++;
+
+        public void EndUpdate()
+        {
+            if (_initCount > 0 && --_initCount == 0)
+                RefreshDataSource();
+        }
+
+        public void BeginInit() => BeginUpdate();
+
+        public void EndInit() => EndUpdate();
+    }
+}
