@@ -1,0 +1,162 @@
+-- Procedures that fill the generated business lists: each returns the rows of the list's own
+-- table (so every column its Map reads is there) for the family, patient or day asked for.
+-- A family is every patient whose PatsBillPartyNumber is the bill party.
+DELIMITER //
+
+CREATE PROCEDURE usp_tInsurancePol_ByFamily(IN BillPartyNumber INT)
+BEGIN
+    SELECT pol.* FROM tInsurancePol pol
+    JOIN tPats p ON p.PatsNumber = pol.PolPatientID
+    WHERE p.PatsBillPartyNumber = BillPartyNumber
+    ORDER BY pol.PolPatientID, pol.PolPrimary DESC, pol.PolicyID;
+END //
+
+CREATE PROCEDURE usp_tInsCoverage_ByPatient(IN PatsNumber INT)
+BEGIN
+    SELECT DISTINCT cov.* FROM tInsCoverage cov
+    JOIN tInsurancePol pol ON pol.PolCoverageID = cov.CoverageID
+    WHERE pol.PolPatientID = PatsNumber;
+END //
+
+CREATE PROCEDURE usp_tInsCoverage_ByFamily(IN BillPartyNumber INT)
+BEGIN
+    SELECT DISTINCT cov.* FROM tInsCoverage cov
+    JOIN tInsurancePol pol ON pol.PolCoverageID = cov.CoverageID
+    JOIN tPats p ON p.PatsNumber = pol.PolPatientID
+    WHERE p.PatsBillPartyNumber = BillPartyNumber;
+END //
+
+-- The callers pass a patient of the family under this name; its family is used.
+CREATE PROCEDURE usp_tInsuranceInitialClaim_ByFamily(IN BillPartyNumber INT)
+BEGIN
+    SELECT c.* FROM tInsuranceInitialClaim c
+    JOIN tPats p ON p.PatsNumber = c.PatsNumber
+    WHERE p.PatsBillPartyNumber = BillPartyNumber
+       OR p.PatsBillPartyNumber = (SELECT x.PatsBillPartyNumber FROM tPats x WHERE x.PatsNumber = BillPartyNumber)
+    ORDER BY c.ClaimNumber;
+END //
+
+CREATE PROCEDURE usp_tInsuranceInitialClaimDetails_ByFamily(IN BillPartyNumber INT)
+BEGIN
+    SELECT d.* FROM tInsuranceInitialClaimDetails d
+    JOIN tInsuranceInitialClaim c ON c.ClaimNumber = d.ProcedureClaimNum
+    JOIN tPats p ON p.PatsNumber = c.PatsNumber
+    WHERE p.PatsBillPartyNumber = BillPartyNumber
+       OR p.PatsBillPartyNumber = (SELECT x.PatsBillPartyNumber FROM tPats x WHERE x.PatsNumber = BillPartyNumber)
+    ORDER BY d.ProcedureClaimNum, d.ProcedureOrder;
+END //
+
+CREATE PROCEDURE usp_tInsTermReasonHistoryList_ByFamily(IN BillPartyNumber INT)
+BEGIN
+    SELECT h.* FROM tInsTermReasonHistory h
+    JOIN tAR a ON a.ARTransNumber = h.ARTransNumber
+    JOIN tPats p ON p.PatsNumber = a.ARPatsNumber
+    WHERE p.PatsBillPartyNumber = BillPartyNumber;
+END //
+
+CREATE PROCEDURE usp_TArApplyTo_ByFamily(IN BillPartyNumber INT)
+BEGIN
+    SELECT t.* FROM tArApplyTo t
+    JOIN tAR a ON a.ARTransNumber = t.ArTransNumber
+    JOIN tPats p ON p.PatsNumber = a.ARPatsNumber
+    WHERE p.PatsBillPartyNumber = BillPartyNumber
+    ORDER BY t.ID;
+END //
+
+CREATE PROCEDURE usp_tARTxLookup_ByFamily(IN BillPartyNumber INT)
+BEGIN
+    SELECT l.* FROM tARTxLookup l
+    JOIN tAR a ON a.ARTransNumber = l.ARTransNumber
+    JOIN tPats p ON p.PatsNumber = a.ARPatsNumber
+    WHERE p.PatsBillPartyNumber = BillPartyNumber
+       OR p.PatsBillPartyNumber = (SELECT x.PatsBillPartyNumber FROM tPats x WHERE x.PatsNumber = BillPartyNumber);
+END //
+
+CREATE PROCEDURE usp_tDentalTreatmentPlan_ByFamily(IN BillPartyNumber INT)
+BEGIN
+    SELECT tp.* FROM tDentalTreatmentPlan tp
+    JOIN tPats p ON p.PatsNumber = tp.TxPatsNumber
+    WHERE p.PatsBillPartyNumber = BillPartyNumber
+       OR p.PatsBillPartyNumber = (SELECT x.PatsBillPartyNumber FROM tPats x WHERE x.PatsNumber = BillPartyNumber)
+    ORDER BY tp.TxPatsNumber, tp.TxDate, tp.TxNumber;
+END //
+
+CREATE PROCEDURE usp_tTurnOverToCollectionsHistory_ByFamily(IN BillPartyNumber INT)
+BEGIN
+    SELECT h.* FROM tTurnOverToCollectionsHistory h
+    JOIN tAR a ON a.ARTransNumber = h.TOCArTransNumber
+    JOIN tPats p ON p.PatsNumber = a.ARPatsNumber
+    WHERE p.PatsBillPartyNumber = BillPartyNumber;
+END //
+
+-- Letters sent to the patient, and the insurance letters of the patient's claims.
+CREATE PROCEDURE usp_TLetterLog_ByPatient(IN PatientNumber INT)
+BEGIN
+    SELECT l.*, il.InsLetterID, il.InsLetterType, il.ClaimNumber, il.Instance, il.Method
+    FROM tLetterLog l
+    LEFT JOIN tInsLetterLog il ON 1 = 0
+    WHERE l.EntityID = PatientNumber
+    UNION ALL
+    SELECT NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, il.OfficeID, NULL,
+           il.InsLetterID, il.InsLetterType, il.ClaimNumber, il.Instance, il.Method
+    FROM tInsLetterLog il
+    JOIN tInsuranceInitialClaim c ON c.ClaimNumber = il.ClaimNumber
+    WHERE c.PatsNumber = PatientNumber;
+END //
+
+CREATE PROCEDURE usp_TLetterLog_DeleteByClaimNum(IN ClaimNumber INT)
+BEGIN
+    DELETE FROM tInsLetterLog WHERE tInsLetterLog.ClaimNumber = ClaimNumber;
+END //
+
+-- The schedule days from the given day on.
+CREATE PROCEDURE usp_tSchedule_GetAllSchedule(IN ApptDate DATETIME)
+BEGIN
+    SELECT s.* FROM tSchedule s
+    WHERE s.apptdate >= DATE(ApptDate) AND IFNULL(s.delid, 0) = 0
+    ORDER BY s.apptdate, s.timestart;
+END //
+
+-- The whole queue with the appointment's patient, as the queuing board lists it.
+CREATE PROCEDURE usp_tQueuing_Details()
+BEGIN
+    SELECT q.* FROM tQueuing q ORDER BY q.CheckInTime;
+END //
+
+-- Clears the queue of earlier days and returns what is left.
+CREATE PROCEDURE usp_tQueuing_TruncateTQueuingList()
+BEGIN
+    DELETE FROM tQueuing WHERE CheckInTime < CURDATE() OR CheckInTime IS NULL;
+    DELETE FROM tQueuingInfo WHERE CheckInTime < CURDATE() OR CheckInTime IS NULL;
+    SELECT q.* FROM tQueuing q ORDER BY q.CheckInTime;
+END //
+
+-- The letters waiting in the queue, with the patient and the letter's name.
+CREATE PROCEDURE usp_tLettersQueue_GetAllLetters()
+BEGIN
+    SELECT q.`Order`, p.PatsOfficeAccount, p.PatsFirstName, p.PatsLastName, p.PatsBillPartyNumber,
+           d.OCADocsName, d.OCADocPrimary, q.LetterID, q.PatsNumber, l.LetterName AS lettername,
+           q.SendTo, q.Printed, CONCAT(IFNULL(p.PatsFirstName, ''), ' ', IFNULL(p.PatsLastName, '')) AS PatsFirstLastName,
+           l.LetterClass
+    FROM tLettersQueue q
+    LEFT JOIN tPats p ON p.PatsNumber = q.PatsNumber
+    LEFT JOIN tOCADocs d ON d.OCADocPrimary = p.PatsOCADocNumber
+    LEFT JOIN tLetters l ON l.LetterID = q.LetterID
+    ORDER BY q.`Order`;
+END //
+
+-- Scheduled treatment that is neither completed nor deleted (status 1 = planned).
+CREATE PROCEDURE usp_tDentalTreatmentPlan_ByUnresolvedTreatments()
+BEGIN
+    SELECT tp.*, pc.ProcedureCodeDesc, pc.ProcedureCode, pc.ProphyRecall, pc.ProcedureCodeID,
+           d.OCADocsName, d.OCADocsInitials, CONCAT(IFNULL(p.PatsLastName, ''), ', ', IFNULL(p.PatsFirstName, '')) AS Patient
+    FROM tDentalTreatmentPlan tp
+    JOIN tPats p ON p.PatsNumber = tp.TxPatsNumber
+    LEFT JOIN tInsProcCodes pc ON pc.ProcedureCodeID = tp.TxProcNumber
+    LEFT JOIN tOCADocs d ON d.OCADocPrimary = tp.TxProvider
+    WHERE tp.TxApptID IS NOT NULL AND tp.TxApptID <> 0
+      AND IFNULL(tp.TxStatus, 0) NOT IN (2, 3)
+      AND tp.TxCompletionDate IS NULL;
+END //
+
+DELIMITER ;
