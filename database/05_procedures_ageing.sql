@@ -1,0 +1,290 @@
+-- Ageing: a family's balance split by the age of what is owed, for the patient's own part and
+-- for what insurance is expected to pay.
+--
+-- The lines of a patient are the patient's ledger rows (tAR) up to the day, leaving out notes
+-- (81, 82), estimates (87) and policy events (98, 99, 102). A policy's lines are the amounts its
+-- claims still expect (AmtExpected less AmtReceived); the same amounts come off the patient's
+-- own part. Credits are taken off the oldest amounts first; what is left of them stays in the
+-- current bucket as a credit.
+CREATE TABLE tAgeingSnapshotHeader (
+  SnapshotID INT NOT NULL AUTO_INCREMENT,
+  SnapshotDate DATETIME NOT NULL,
+  SnapshotUserID VARCHAR(255),
+  PRIMARY KEY (SnapshotID)
+);
+
+CREATE TABLE tAgeingSnapshotDetail (
+  ID INT NOT NULL AUTO_INCREMENT,
+  SnapshotID INT NOT NULL,
+  FamilyID INT,
+  PatientID INT,
+  BillPartyName VARCHAR(255),
+  HomePhone VARCHAR(255),
+  WorkPhone VARCHAR(255),
+  WorkExt VARCHAR(255),
+  CellPhone VARCHAR(255),
+  Email VARCHAR(255),
+  Status VARCHAR(255),
+  Note LONGTEXT,
+  `DueNow` DECIMAL(19,4) DEFAULT 0,
+  `Current` DECIMAL(19,4) DEFAULT 0,
+  `30Day` DECIMAL(19,4) DEFAULT 0,
+  `60Day` DECIMAL(19,4) DEFAULT 0,
+  `90Day` DECIMAL(19,4) DEFAULT 0,
+  `120Day` DECIMAL(19,4) DEFAULT 0,
+  InsDueNow DECIMAL(19,4) DEFAULT 0,
+  InsCurrent DECIMAL(19,4) DEFAULT 0,
+  Ins30Day DECIMAL(19,4) DEFAULT 0,
+  Ins60Day DECIMAL(19,4) DEFAULT 0,
+  Ins90Day DECIMAL(19,4) DEFAULT 0,
+  Ins120Day DECIMAL(19,4) DEFAULT 0,
+  FamilyPostDatedPaymentSum DECIMAL(19,4) DEFAULT 0,
+  TagType INT DEFAULT 0,
+  LastTagged DATETIME,
+  PRIMARY KEY (ID),
+  KEY (SnapshotID)
+);
+
+DELIMITER //
+
+-- Fills the temporary table dpms_age (FamilyID, PatientID, PolID, B00 .. B120) for one family
+-- (or every family when Family is NULL) as of the day OnDay. PolID 0 is the patient's own part.
+CREATE PROCEDURE dpms_ageing(IN OnDay DATETIME, IN Family INT)
+BEGIN
+    DECLARE d DATETIME DEFAULT IFNULL(OnDay, NOW());
+    DROP TEMPORARY TABLE IF EXISTS dpms_age_lines;
+    DROP TEMPORARY TABLE IF EXISTS dpms_age;
+    CREATE TEMPORARY TABLE dpms_age_lines (FamilyID INT, PatientID INT, PolID INT, Age INT, Amount DECIMAL(19,4));
+    INSERT INTO dpms_age_lines
+        SELECT p.PatsBillPartyNumber, a.ARPatsNumber, 0, DATEDIFF(d, a.ARRecordDate), a.ARAmount
+        FROM tAR a JOIN tPats p ON p.PatsNumber = a.ARPatsNumber
+        WHERE a.ARRecordDate <= d AND a.ARCode NOT IN (81, 82, 87, 98, 99, 102)
+          AND (Family IS NULL OR p.PatsBillPartyNumber = Family);
+    INSERT INTO dpms_age_lines
+        SELECT p.PatsBillPartyNumber, c.PatsNumber, IFNULL(c.PrimaryInsPol, 0), DATEDIFF(d, IFNULL(cd.ProcedureDate, c.FilingDateTime)),
+               cd.AmtExpected - IFNULL(cd.AmtReceived, 0)
+        FROM tInsuranceInitialClaimDetails cd
+        JOIN tInsuranceInitialClaim c ON c.ClaimNumber = cd.ProcedureClaimNum
+        JOIN tPats p ON p.PatsNumber = c.PatsNumber
+        WHERE IFNULL(cd.ClaimProcedureDenied, 0) = 0 AND IFNULL(cd.PaymentReceived, 0) = 0
+          AND cd.AmtExpected - IFNULL(cd.AmtReceived, 0) > 0
+          AND (Family IS NULL OR p.PatsBillPartyNumber = Family);
+    INSERT INTO dpms_age_lines
+        SELECT FamilyID, PatientID, 0, Age, -Amount FROM (SELECT * FROM dpms_age_lines WHERE PolID <> 0) ins;
+    CREATE TEMPORARY TABLE dpms_age AS
+        SELECT FamilyID, PatientID, PolID,
+               SUM(IF(Amount > 0 AND Age < 30, Amount, 0)) AS B00,
+               SUM(IF(Amount > 0 AND Age >= 30 AND Age < 60, Amount, 0)) AS B30,
+               SUM(IF(Amount > 0 AND Age >= 60 AND Age < 90, Amount, 0)) AS B60,
+               SUM(IF(Amount > 0 AND Age >= 90 AND Age < 120, Amount, 0)) AS B90,
+               SUM(IF(Amount > 0 AND Age >= 120, Amount, 0)) AS B120,
+               -SUM(IF(Amount < 0, Amount, 0)) AS Cr
+        FROM dpms_age_lines GROUP BY FamilyID, PatientID, PolID;
+    -- Credits come off the oldest bucket first.
+    UPDATE dpms_age SET Cr = Cr - (@t := LEAST(B120, Cr)), B120 = B120 - @t;
+    UPDATE dpms_age SET Cr = Cr - (@t := LEAST(B90, Cr)), B90 = B90 - @t;
+    UPDATE dpms_age SET Cr = Cr - (@t := LEAST(B60, Cr)), B60 = B60 - @t;
+    UPDATE dpms_age SET Cr = Cr - (@t := LEAST(B30, Cr)), B30 = B30 - @t;
+    UPDATE dpms_age SET B00 = B00 - Cr, Cr = 0;
+    DROP TEMPORARY TABLE dpms_age_lines;
+END //
+
+-- Brings tAgeing up to date (one row per patient). Rows whose figures did not change are not
+-- touched, so a second run right after reports no rows changed.
+CREATE PROCEDURE usp_Update_Ageing_ByFamily(IN `All` TINYINT(1))
+BEGIN
+    CALL dpms_ageing(NOW(), NULL);
+    DELETE FROM tAgeing WHERE PatientID NOT IN (SELECT PatsNumber FROM tPats);
+    INSERT INTO tAgeing (FamilyID, PatientID, FamDueNow, FamCurrent, Fam30Day, Fam60Day, Fam90Day, Fam120Day,
+                         InsDueNow, InsCurrent, Ins30Day, Ins60Day, Ins90Day, Ins120Day, LastPdDate, LastPdAmt)
+    SELECT p.PatsBillPartyNumber, p.PatsNumber,
+           IFNULL(f.B00 + f.B30 + f.B60 + f.B90 + f.B120, 0), IFNULL(f.B00, 0), IFNULL(f.B30, 0), IFNULL(f.B60, 0), IFNULL(f.B90, 0), IFNULL(f.B120, 0),
+           IFNULL(i.B00 + i.B30 + i.B60 + i.B90 + i.B120, 0), IFNULL(i.B00, 0), IFNULL(i.B30, 0), IFNULL(i.B60, 0), IFNULL(i.B90, 0), IFNULL(i.B120, 0),
+           (SELECT MAX(a.ARRecordDate) FROM tAR a WHERE a.ARPatsNumber = p.PatsNumber AND a.ARAmount < 0 AND a.ARCode IN (74, 75, 92)),
+           IFNULL((SELECT -a.ARAmount FROM tAR a WHERE a.ARPatsNumber = p.PatsNumber AND a.ARAmount < 0 AND a.ARCode IN (74, 75, 92)
+                   ORDER BY a.ARRecordDate DESC, a.ARTransNumber DESC LIMIT 1), 0)
+    FROM tPats p
+    LEFT JOIN dpms_age f ON f.PatientID = p.PatsNumber AND f.PolID = 0
+    LEFT JOIN (SELECT PatientID, SUM(B00) B00, SUM(B30) B30, SUM(B60) B60, SUM(B90) B90, SUM(B120) B120
+               FROM dpms_age WHERE PolID <> 0 GROUP BY PatientID) i ON i.PatientID = p.PatsNumber
+    ON DUPLICATE KEY UPDATE FamilyID = VALUES(FamilyID), FamDueNow = VALUES(FamDueNow), FamCurrent = VALUES(FamCurrent),
+        Fam30Day = VALUES(Fam30Day), Fam60Day = VALUES(Fam60Day), Fam90Day = VALUES(Fam90Day), Fam120Day = VALUES(Fam120Day),
+        InsDueNow = VALUES(InsDueNow), InsCurrent = VALUES(InsCurrent), Ins30Day = VALUES(Ins30Day), Ins60Day = VALUES(Ins60Day),
+        Ins90Day = VALUES(Ins90Day), Ins120Day = VALUES(Ins120Day), LastPdDate = VALUES(LastPdDate), LastPdAmt = VALUES(LastPdAmt);
+    -- The upsert is the last statement, so the call reports the rows it changed; dpms_age is
+    -- dropped by the next dpms_ageing.
+END //
+
+-- Every patient's ageing as of the day: one row for the patient's own part (polid 0) and one
+-- for each policy that still expects money, with the family's contact and the next appointment.
+CREATE PROCEDURE usp_AgeingUtility(IN EffectiveDate DATETIME)
+BEGIN
+    CALL dpms_ageing(EffectiveDate, NULL);
+    SELECT g.FamilyID, g.PatientID, g.PolID AS polid, IFNULL(ic.CarrierName, '') AS CarrierName,
+           dpms_money(g.B00 + g.B30 + g.B60 + g.B90 + g.B120) AS DueNow, dpms_money(g.B00) AS `Current`,
+           dpms_money(g.B30) AS `30Day`, dpms_money(g.B60) AS `60Day`, dpms_money(g.B90) AS `90Day`, dpms_money(g.B120) AS `120Day`,
+           CASE WHEN g.B120 > 0 THEN '120 Days' WHEN g.B90 > 0 THEN '90 Days' WHEN g.B60 > 0 THEN '60 Days'
+                WHEN g.B30 > 0 THEN '30 Days' ELSE 'Current' END AS Status,
+           CONCAT(IFNULL(bp.BillPartyLastName, ''), ', ', IFNULL(bp.BillPartyFirstName, '')) AS BillParty,
+           bp.BillPartyHomePhone, bp.BillPartyWorkPhone, p.PatsOfficeAccount AS Chart,
+           CONCAT(IFNULL(p.PatsLastName, ''), ', ', IFNULL(p.PatsFirstName, '')) AS Patient, p.PatsHomePhone, p.PatsWorkPhone,
+           (SELECT MIN(a.dtappt) FROM tAppt a WHERE a.PatsNumber = g.PatientID AND a.dtappt > IFNULL(EffectiveDate, NOW())) AS NextAppt,
+           (SELECT MAX(a.ARRecordDate) FROM tAR a WHERE a.ARPatsNumber = g.PatientID AND a.ARAmount < 0 AND a.ARCode IN (74, 75, 92)) AS LastPdDate,
+           dpms_money(IFNULL((SELECT -a.ARAmount FROM tAR a WHERE a.ARPatsNumber = g.PatientID AND a.ARAmount < 0 AND a.ARCode IN (74, 75, 92)
+                   ORDER BY a.ARRecordDate DESC, a.ARTransNumber DESC LIMIT 1), 0)) AS LastPdAmt
+    FROM dpms_age g
+    JOIN tPats p ON p.PatsNumber = g.PatientID
+    LEFT JOIN tBillParty bp ON bp.BillPartyNumber = g.FamilyID
+    LEFT JOIN tInsurancePol pol ON pol.PolicyID = g.PolID
+    LEFT JOIN tInsuranceCarrier ic ON ic.CarrierID = pol.PolCarrierID
+    WHERE g.B00 <> 0 OR g.B30 <> 0 OR g.B60 <> 0 OR g.B90 <> 0 OR g.B120 <> 0
+    ORDER BY g.FamilyID, g.PatientID, g.PolID;
+    DROP TEMPORARY TABLE dpms_age;
+END //
+
+-- The collections list as it stands now (snapshot 0): one row per family that owes money.
+CREATE PROCEDURE usp_AgeingUtility_Collections_GetCurrentSnapshot()
+BEGIN
+    CALL dpms_ageing(NOW(), NULL);
+    SELECT dpms_int(0) AS ID, dpms_int(0) AS SnapshotID, g.FamilyID, dpms_int(MIN(g.PatientID)) AS PatientID,
+           CONCAT(IFNULL(bp.BillPartyLastName, ''), ', ', IFNULL(bp.BillPartyFirstName, '')) AS BillPartyName,
+           bp.BillPartyHomePhone AS HomePhone, bp.BillPartyWorkPhone AS WorkPhone, bp.BillPartyWorkExt AS WorkExt,
+           bp.BillPartyCellPhone AS CellPhone, bp.BillPartyEMail AS Email,
+           CASE WHEN SUM(g.B120) > 0 THEN '120 Days' WHEN SUM(g.B90) > 0 THEN '90 Days' WHEN SUM(g.B60) > 0 THEN '60 Days'
+                WHEN SUM(g.B30) > 0 THEN '30 Days' ELSE 'Current' END AS Status, '' AS Note,
+           dpms_money(SUM(IF(g.PolID = 0, g.B00 + g.B30 + g.B60 + g.B90 + g.B120, 0))) AS DueNow,
+           dpms_money(SUM(IF(g.PolID = 0, g.B00, 0))) AS `Current`, dpms_money(SUM(IF(g.PolID = 0, g.B30, 0))) AS `30Day`,
+           dpms_money(SUM(IF(g.PolID = 0, g.B60, 0))) AS `60Day`, dpms_money(SUM(IF(g.PolID = 0, g.B90, 0))) AS `90Day`,
+           dpms_money(SUM(IF(g.PolID = 0, g.B120, 0))) AS `120Day`,
+           dpms_money(SUM(IF(g.PolID <> 0, g.B00 + g.B30 + g.B60 + g.B90 + g.B120, 0))) AS InsDueNow,
+           dpms_money(SUM(IF(g.PolID <> 0, g.B00, 0))) AS InsCurrent, dpms_money(SUM(IF(g.PolID <> 0, g.B30, 0))) AS Ins30Day,
+           dpms_money(SUM(IF(g.PolID <> 0, g.B60, 0))) AS Ins60Day, dpms_money(SUM(IF(g.PolID <> 0, g.B90, 0))) AS Ins90Day,
+           dpms_money(SUM(IF(g.PolID <> 0, g.B120, 0))) AS Ins120Day,
+           dpms_money(SUM(IF(g.PolID = 0, g.B00 + g.B30 + g.B60 + g.B90 + g.B120, 0))) AS SnapshotDueNow,
+           dpms_money(SUM(IF(g.PolID = 0, g.B00, 0))) AS SnapshotCurrent, dpms_money(SUM(IF(g.PolID = 0, g.B30, 0))) AS Snapshot30Day,
+           dpms_money(SUM(IF(g.PolID = 0, g.B60, 0))) AS Snapshot60Day, dpms_money(SUM(IF(g.PolID = 0, g.B90, 0))) AS Snapshot90Day,
+           dpms_money(SUM(IF(g.PolID = 0, g.B120, 0))) AS Snapshot120Day,
+           dpms_money(IFNULL((SELECT -SUM(a.ARAmount) FROM tAR a JOIN tPats x ON x.PatsNumber = a.ARPatsNumber
+                              WHERE x.PatsBillPartyNumber = g.FamilyID AND a.ARCode = 106 AND a.ARRecordDate > NOW()), 0)) AS FamilyPostDatedPaymentSum,
+           dpms_int(0) AS TagType, dpms_int(0) AS TageType, dpms_date(NULL) AS LastTagged
+    FROM dpms_age g
+    LEFT JOIN tBillParty bp ON bp.BillPartyNumber = g.FamilyID
+    GROUP BY g.FamilyID
+    HAVING SUM(g.B00 + g.B30 + g.B60 + g.B90 + g.B120) <> 0;
+    DROP TEMPORARY TABLE dpms_age;
+END //
+
+-- The rows of a stored snapshot, with the families' ageing as it stands now beside them.
+CREATE PROCEDURE usp_AgeingUtility_Collections(IN SnapshotHeaderID INT)
+BEGIN
+    CALL dpms_ageing(NOW(), NULL);
+    SELECT s.ID, s.SnapshotID, s.FamilyID, s.PatientID, s.BillPartyName, s.HomePhone, s.WorkPhone, s.WorkExt, s.CellPhone, s.Email,
+           s.Status, s.Note,
+           dpms_money(IFNULL(SUM(IF(g.PolID = 0, g.B00 + g.B30 + g.B60 + g.B90 + g.B120, 0)), 0)) AS DueNow,
+           dpms_money(IFNULL(SUM(IF(g.PolID = 0, g.B00, 0)), 0)) AS `Current`, dpms_money(IFNULL(SUM(IF(g.PolID = 0, g.B30, 0)), 0)) AS `30Day`,
+           dpms_money(IFNULL(SUM(IF(g.PolID = 0, g.B60, 0)), 0)) AS `60Day`, dpms_money(IFNULL(SUM(IF(g.PolID = 0, g.B90, 0)), 0)) AS `90Day`,
+           dpms_money(IFNULL(SUM(IF(g.PolID = 0, g.B120, 0)), 0)) AS `120Day`,
+           dpms_money(IFNULL(SUM(IF(g.PolID <> 0, g.B00 + g.B30 + g.B60 + g.B90 + g.B120, 0)), 0)) AS InsDueNow,
+           dpms_money(IFNULL(SUM(IF(g.PolID <> 0, g.B00, 0)), 0)) AS InsCurrent, dpms_money(IFNULL(SUM(IF(g.PolID <> 0, g.B30, 0)), 0)) AS Ins30Day,
+           dpms_money(IFNULL(SUM(IF(g.PolID <> 0, g.B60, 0)), 0)) AS Ins60Day, dpms_money(IFNULL(SUM(IF(g.PolID <> 0, g.B90, 0)), 0)) AS Ins90Day,
+           dpms_money(IFNULL(SUM(IF(g.PolID <> 0, g.B120, 0)), 0)) AS Ins120Day,
+           s.DueNow AS SnapshotDueNow, s.`Current` AS SnapshotCurrent, s.`30Day` AS Snapshot30Day, s.`60Day` AS Snapshot60Day,
+           s.`90Day` AS Snapshot90Day, s.`120Day` AS Snapshot120Day, s.FamilyPostDatedPaymentSum,
+           s.TagType, s.TagType AS TageType, s.LastTagged
+    FROM tAgeingSnapshotDetail s
+    LEFT JOIN dpms_age g ON g.FamilyID = s.FamilyID
+    WHERE s.SnapshotID = SnapshotHeaderID
+    GROUP BY s.ID;
+    DROP TEMPORARY TABLE dpms_age;
+END //
+
+-- One header when an id is given, else all of them, newest first.
+CREATE PROCEDURE usp_AgeingUtility_Collections_GetSnapshotHeaders(IN SnapshotHeaderID INT)
+BEGIN
+    SELECT h.SnapshotID, h.SnapshotDate, h.SnapshotUserID FROM tAgeingSnapshotHeader h
+    WHERE SnapshotHeaderID IS NULL OR h.SnapshotID = SnapshotHeaderID
+    ORDER BY h.SnapshotDate DESC, h.SnapshotID DESC;
+END //
+
+-- Stores the current collections list as a new snapshot and returns its header.
+CREATE PROCEDURE usp_AgeingUtility_Collections_TakeSnapshot(IN UserID VARCHAR(255))
+BEGIN
+    DECLARE id INT;
+    INSERT INTO tAgeingSnapshotHeader (SnapshotDate, SnapshotUserID) VALUES (NOW(), UserID);
+    SET id = LAST_INSERT_ID();
+    CALL dpms_ageing(NOW(), NULL);
+    INSERT INTO tAgeingSnapshotDetail (SnapshotID, FamilyID, PatientID, BillPartyName, HomePhone, WorkPhone, WorkExt, CellPhone, Email,
+        Status, Note, DueNow, `Current`, `30Day`, `60Day`, `90Day`, `120Day`, InsDueNow, InsCurrent, Ins30Day, Ins60Day, Ins90Day, Ins120Day)
+    SELECT id, g.FamilyID, MIN(g.PatientID), CONCAT(IFNULL(bp.BillPartyLastName, ''), ', ', IFNULL(bp.BillPartyFirstName, '')),
+           bp.BillPartyHomePhone, bp.BillPartyWorkPhone, bp.BillPartyWorkExt, bp.BillPartyCellPhone, bp.BillPartyEMail,
+           CASE WHEN SUM(g.B120) > 0 THEN '120 Days' WHEN SUM(g.B90) > 0 THEN '90 Days' WHEN SUM(g.B60) > 0 THEN '60 Days'
+                WHEN SUM(g.B30) > 0 THEN '30 Days' ELSE 'Current' END, '',
+           SUM(IF(g.PolID = 0, g.B00 + g.B30 + g.B60 + g.B90 + g.B120, 0)), SUM(IF(g.PolID = 0, g.B00, 0)), SUM(IF(g.PolID = 0, g.B30, 0)),
+           SUM(IF(g.PolID = 0, g.B60, 0)), SUM(IF(g.PolID = 0, g.B90, 0)), SUM(IF(g.PolID = 0, g.B120, 0)),
+           SUM(IF(g.PolID <> 0, g.B00 + g.B30 + g.B60 + g.B90 + g.B120, 0)), SUM(IF(g.PolID <> 0, g.B00, 0)), SUM(IF(g.PolID <> 0, g.B30, 0)),
+           SUM(IF(g.PolID <> 0, g.B60, 0)), SUM(IF(g.PolID <> 0, g.B90, 0)), SUM(IF(g.PolID <> 0, g.B120, 0))
+    FROM dpms_age g LEFT JOIN tBillParty bp ON bp.BillPartyNumber = g.FamilyID
+    GROUP BY g.FamilyID
+    HAVING SUM(g.B00 + g.B30 + g.B60 + g.B90 + g.B120) <> 0;
+    DROP TEMPORARY TABLE dpms_age;
+    SELECT h.SnapshotID, h.SnapshotDate, h.SnapshotUserID FROM tAgeingSnapshotHeader h WHERE h.SnapshotID = id;
+END //
+
+CREATE PROCEDURE usp_AgeingUtility_Collections_UpdateTag(IN ID INT, IN TagType INT)
+BEGIN
+    UPDATE tAgeingSnapshotDetail SET tAgeingSnapshotDetail.TagType = TagType, LastTagged = NOW()
+    WHERE tAgeingSnapshotDetail.ID = ID;
+END //
+
+-- Carries the tags of the earlier snapshot over to the same families in the later one.
+CREATE PROCEDURE usp_AgeingUtility_Collections_ImportTag(IN CurrentTag INT, IN PreviousTag INT)
+BEGIN
+    UPDATE tAgeingSnapshotDetail cur
+    JOIN tAgeingSnapshotDetail prev ON prev.FamilyID = cur.FamilyID AND prev.SnapshotID = PreviousTag
+    SET cur.TagType = prev.TagType, cur.LastTagged = prev.LastTagged, cur.Note = prev.Note
+    WHERE cur.SnapshotID = CurrentTag;
+END //
+
+-- Statements: one row per family that owes money (and does not suppress statements), then the
+-- ledger lines of those families since their last statement (or the last 90 days).
+CREATE PROCEDURE usp_Statements_2019()
+BEGIN
+    CALL dpms_ageing(NOW(), NULL);
+    DROP TEMPORARY TABLE IF EXISTS dpms_stmt;
+    CREATE TEMPORARY TABLE dpms_stmt AS
+        SELECT g.FamilyID, MIN(g.PatientID) AS APatientId,
+               SUM(IF(g.PolID = 0, g.B00 + g.B30 + g.B60 + g.B90 + g.B120, 0)) AS Fam,
+               SUM(IF(g.PolID = 0, g.B00, 0)) AS C00, SUM(IF(g.PolID = 0, g.B30, 0)) AS C30, SUM(IF(g.PolID = 0, g.B60, 0)) AS C60,
+               SUM(IF(g.PolID = 0, g.B90, 0)) AS C90, SUM(IF(g.PolID = 0, g.B120, 0)) AS C120,
+               SUM(IF(g.PolID <> 0, g.B00 + g.B30 + g.B60 + g.B90 + g.B120, 0)) AS Ins
+        FROM dpms_age g GROUP BY g.FamilyID;
+    DROP TEMPORARY TABLE dpms_age;
+    SELECT CONCAT(IFNULL(bp.BillPartyFirstName, ''), ' ', IFNULL(bp.BillPartyLastName, '')) AS BillPartyName,
+           s.FamilyID, dpms_int(s.APatientId) AS APatientId,
+           dpms_money(GREATEST(s.Fam, 0)) AS AmountDue, dpms_money(s.C120) AS Ageing120, dpms_money(s.C90) AS Ageing90,
+           dpms_money(s.C60) AS Ageing60, dpms_money(s.C30) AS Ageing30, dpms_money(s.C00) AS AgeingCurrent,
+           dpms_money(s.Fam + s.Ins) AS AgeingDueNow, dpms_money(s.Ins) AS InsAgeingDueNow,
+           bp.BillPartyAddress1, bp.BillPartyAddress2, bp.BillPartyCity, bp.BillPartyState, bp.BillPartyZip,
+           (SELECT MAX(ll.LetLogDate) FROM tLetterLog ll WHERE ll.EntityID = s.FamilyID AND ll.LetLogLetterID = 100) AS LastStatementDate,
+           c.ConfigOfficeName AS OfficeName, c.ConfigOfficeAddress1 AS OfficeAddress1, c.ConfigOfficeAddress2 AS OfficeAddress2,
+           c.ConfigOfficeCity AS OfficeCity, c.ConfigOfficeState AS OfficeState, c.ConfigOfficeZIP AS OfficeZip
+    FROM dpms_stmt s
+    JOIN tBillParty bp ON bp.BillPartyNumber = s.FamilyID AND IFNULL(bp.BPSupressStatements, 0) = 0
+    LEFT JOIN tConfig c ON c.OfficeID = (SELECT MIN(OfficeID) FROM tConfig)
+    WHERE s.Fam > 0
+    ORDER BY s.FamilyID;
+    SELECT a.ARAmount, a.ARRecordDate, IFNULL(st.CodeDesc, CONCAT('Code ', a.ARCode)) AS Description,
+           CONCAT(IFNULL(p.PatsFirstName, ''), ' ', IFNULL(p.PatsLastName, '')) AS PatientName, p.PatsBillPartyNumber AS FamilyId
+    FROM tAR a
+    JOIN tPats p ON p.PatsNumber = a.ARPatsNumber
+    JOIN tBillParty bp ON bp.BillPartyNumber = p.PatsBillPartyNumber AND IFNULL(bp.BPSupressStatements, 0) = 0
+    LEFT JOIN tARSubTypes st ON st.ARCode = a.ARCode AND st.ARType = a.ARType
+    WHERE p.PatsBillPartyNumber IN (SELECT FamilyID FROM dpms_stmt WHERE Fam > 0)
+      AND a.ARCode NOT IN (81, 82, 87, 98, 99, 102)
+      AND a.ARRecordDate >= IFNULL((SELECT MAX(ll.LetLogDate) FROM tLetterLog ll WHERE ll.EntityID = p.PatsBillPartyNumber AND ll.LetLogLetterID = 100),
+                                   NOW() - INTERVAL 90 DAY)
+    ORDER BY p.PatsBillPartyNumber, a.ARRecordDate, a.ARTransNumber;
+    DROP TEMPORARY TABLE dpms_stmt;
+END //
+
+DELIMITER ;
