@@ -89,30 +89,66 @@ BEGIN
     DROP TEMPORARY TABLE dpms_age_lines;
 END //
 
--- Brings tAgeing up to date (one row per patient). Rows whose figures did not change are not
--- touched, so a second run right after reports no rows changed.
+-- One bucket of one patient's ageing as of the day, worked out as dpms_ageing does: Pol 0 is
+-- the patient's own part, a policy id that policy's part, -1 all policies together; Which is
+-- 0, 30, 60, 90 or 120 for a bucket and -1 for the total. It only reads, so a procedure that
+-- uses it reports no rows for it.
+CREATE FUNCTION dpms_bucket(Pat INT, Pol INT, Which INT, OnDay DATETIME) RETURNS DECIMAL(19,4) READS SQL DATA
+    -- One query with no SELECT ... INTO, since every row a statement inside a procedure touches
+    -- (a SELECT INTO too) adds to the count the call reports.
+    RETURN (SELECT CASE Which
+                     WHEN 120 THEN GREATEST(z.b120 - z.cr, 0)
+                     WHEN 90 THEN GREATEST(z.b90 - GREATEST(z.cr - z.b120, 0), 0)
+                     WHEN 60 THEN GREATEST(z.b60 - GREATEST(z.cr - z.b120 - z.b90, 0), 0)
+                     WHEN 30 THEN GREATEST(z.b30 - GREATEST(z.cr - z.b120 - z.b90 - z.b60, 0), 0)
+                     WHEN 0 THEN z.b00 - GREATEST(z.cr - z.b120 - z.b90 - z.b60 - z.b30, 0)
+                     ELSE z.b00 + z.b30 + z.b60 + z.b90 + z.b120 - z.cr END
+      FROM (SELECT IFNULL(SUM(IF(x.Amount > 0 AND x.Age < 30, x.Amount, 0)), 0) AS b00,
+                   IFNULL(SUM(IF(x.Amount > 0 AND x.Age >= 30 AND x.Age < 60, x.Amount, 0)), 0) AS b30,
+                   IFNULL(SUM(IF(x.Amount > 0 AND x.Age >= 60 AND x.Age < 90, x.Amount, 0)), 0) AS b60,
+                   IFNULL(SUM(IF(x.Amount > 0 AND x.Age >= 90 AND x.Age < 120, x.Amount, 0)), 0) AS b90,
+                   IFNULL(SUM(IF(x.Amount > 0 AND x.Age >= 120, x.Amount, 0)), 0) AS b120,
+                   IFNULL(-SUM(IF(x.Amount < 0, x.Amount, 0)), 0) AS cr
+              FROM (SELECT DATEDIFF(OnDay, a.ARRecordDate) AS Age, a.ARAmount AS Amount
+                      FROM tAR a
+                     WHERE Pol = 0 AND a.ARPatsNumber = Pat AND a.ARRecordDate <= OnDay AND a.ARCode NOT IN (81, 82, 87, 98, 99, 102)
+                    UNION ALL
+                    SELECT DATEDIFF(OnDay, IFNULL(cd.ProcedureDate, c.FilingDateTime)),
+                           IF(Pol = 0, -1, 1) * (cd.AmtExpected - IFNULL(cd.AmtReceived, 0))
+                      FROM tInsuranceInitialClaimDetails cd
+                      JOIN tInsuranceInitialClaim c ON c.ClaimNumber = cd.ProcedureClaimNum
+                     WHERE c.PatsNumber = Pat AND (Pol IN (0, -1) OR c.PrimaryInsPol = Pol)
+                       AND IFNULL(cd.ClaimProcedureDenied, 0) = 0 AND IFNULL(cd.PaymentReceived, 0) = 0
+                       AND cd.AmtExpected - IFNULL(cd.AmtReceived, 0) > 0) x) z) //
+
+-- Brings tAgeing up to date (one row per patient). It changes only rows whose figures moved, and
+-- all its work is in these three statements, so the call reports just the rows it changed: a
+-- second run right after reports none (AgeingUpdater repeats it until then).
 CREATE PROCEDURE usp_Update_Ageing_ByFamily(IN `All` TINYINT(1))
 BEGIN
-    CALL dpms_ageing(NOW(), NULL);
     DELETE FROM tAgeing WHERE PatientID NOT IN (SELECT PatsNumber FROM tPats);
-    INSERT INTO tAgeing (FamilyID, PatientID, FamDueNow, FamCurrent, Fam30Day, Fam60Day, Fam90Day, Fam120Day,
-                         InsDueNow, InsCurrent, Ins30Day, Ins60Day, Ins90Day, Ins120Day, LastPdDate, LastPdAmt)
-    SELECT p.PatsBillPartyNumber, p.PatsNumber,
-           IFNULL(f.B00 + f.B30 + f.B60 + f.B90 + f.B120, 0), IFNULL(f.B00, 0), IFNULL(f.B30, 0), IFNULL(f.B60, 0), IFNULL(f.B90, 0), IFNULL(f.B120, 0),
-           IFNULL(i.B00 + i.B30 + i.B60 + i.B90 + i.B120, 0), IFNULL(i.B00, 0), IFNULL(i.B30, 0), IFNULL(i.B60, 0), IFNULL(i.B90, 0), IFNULL(i.B120, 0),
-           (SELECT MAX(a.ARRecordDate) FROM tAR a WHERE a.ARPatsNumber = p.PatsNumber AND a.ARAmount < 0 AND a.ARCode IN (74, 75, 92)),
-           IFNULL((SELECT -a.ARAmount FROM tAR a WHERE a.ARPatsNumber = p.PatsNumber AND a.ARAmount < 0 AND a.ARCode IN (74, 75, 92)
-                   ORDER BY a.ARRecordDate DESC, a.ARTransNumber DESC LIMIT 1), 0)
-    FROM tPats p
-    LEFT JOIN dpms_age f ON f.PatientID = p.PatsNumber AND f.PolID = 0
-    LEFT JOIN (SELECT PatientID, SUM(B00) B00, SUM(B30) B30, SUM(B60) B60, SUM(B90) B90, SUM(B120) B120
-               FROM dpms_age WHERE PolID <> 0 GROUP BY PatientID) i ON i.PatientID = p.PatsNumber
-    ON DUPLICATE KEY UPDATE FamilyID = VALUES(FamilyID), FamDueNow = VALUES(FamDueNow), FamCurrent = VALUES(FamCurrent),
-        Fam30Day = VALUES(Fam30Day), Fam60Day = VALUES(Fam60Day), Fam90Day = VALUES(Fam90Day), Fam120Day = VALUES(Fam120Day),
-        InsDueNow = VALUES(InsDueNow), InsCurrent = VALUES(InsCurrent), Ins30Day = VALUES(Ins30Day), Ins60Day = VALUES(Ins60Day),
-        Ins90Day = VALUES(Ins90Day), Ins120Day = VALUES(Ins120Day), LastPdDate = VALUES(LastPdDate), LastPdAmt = VALUES(LastPdAmt);
-    -- The upsert is the last statement, so the call reports the rows it changed; dpms_age is
-    -- dropped by the next dpms_ageing.
+    INSERT IGNORE INTO tAgeing (FamilyID, PatientID) SELECT p.PatsBillPartyNumber, p.PatsNumber FROM tPats p;
+    UPDATE tAgeing t
+    JOIN (SELECT p.PatsBillPartyNumber AS FamilyID, p.PatsNumber AS PatientID,
+                 dpms_bucket(p.PatsNumber, 0, -1, NOW()) AS FamDueNow, dpms_bucket(p.PatsNumber, 0, 0, NOW()) AS FamCurrent,
+                 dpms_bucket(p.PatsNumber, 0, 30, NOW()) AS Fam30Day, dpms_bucket(p.PatsNumber, 0, 60, NOW()) AS Fam60Day,
+                 dpms_bucket(p.PatsNumber, 0, 90, NOW()) AS Fam90Day, dpms_bucket(p.PatsNumber, 0, 120, NOW()) AS Fam120Day,
+                 dpms_bucket(p.PatsNumber, -1, -1, NOW()) AS InsDueNow, dpms_bucket(p.PatsNumber, -1, 0, NOW()) AS InsCurrent,
+                 dpms_bucket(p.PatsNumber, -1, 30, NOW()) AS Ins30Day, dpms_bucket(p.PatsNumber, -1, 60, NOW()) AS Ins60Day,
+                 dpms_bucket(p.PatsNumber, -1, 90, NOW()) AS Ins90Day, dpms_bucket(p.PatsNumber, -1, 120, NOW()) AS Ins120Day,
+                 (SELECT MAX(a.ARRecordDate) FROM tAR a WHERE a.ARPatsNumber = p.PatsNumber AND a.ARAmount < 0 AND a.ARCode IN (74, 75, 92)) AS LastPdDate,
+                 IFNULL((SELECT -a.ARAmount FROM tAR a WHERE a.ARPatsNumber = p.PatsNumber AND a.ARAmount < 0 AND a.ARCode IN (74, 75, 92)
+                         ORDER BY a.ARRecordDate DESC, a.ARTransNumber DESC LIMIT 1), 0) AS LastPdAmt
+          FROM tPats p) s ON s.PatientID = t.PatientID
+    SET t.FamilyID = s.FamilyID, t.FamDueNow = s.FamDueNow, t.FamCurrent = s.FamCurrent, t.Fam30Day = s.Fam30Day,
+        t.Fam60Day = s.Fam60Day, t.Fam90Day = s.Fam90Day, t.Fam120Day = s.Fam120Day, t.InsDueNow = s.InsDueNow,
+        t.InsCurrent = s.InsCurrent, t.Ins30Day = s.Ins30Day, t.Ins60Day = s.Ins60Day, t.Ins90Day = s.Ins90Day,
+        t.Ins120Day = s.Ins120Day, t.LastPdDate = s.LastPdDate, t.LastPdAmt = s.LastPdAmt, t.dtmodfd = NOW()
+    WHERE NOT (t.FamilyID <=> s.FamilyID AND t.FamDueNow <=> s.FamDueNow AND t.FamCurrent <=> s.FamCurrent
+               AND t.Fam30Day <=> s.Fam30Day AND t.Fam60Day <=> s.Fam60Day AND t.Fam90Day <=> s.Fam90Day
+               AND t.Fam120Day <=> s.Fam120Day AND t.InsDueNow <=> s.InsDueNow AND t.InsCurrent <=> s.InsCurrent
+               AND t.Ins30Day <=> s.Ins30Day AND t.Ins60Day <=> s.Ins60Day AND t.Ins90Day <=> s.Ins90Day
+               AND t.Ins120Day <=> s.Ins120Day AND t.LastPdDate <=> s.LastPdDate AND t.LastPdAmt <=> s.LastPdAmt);
 END //
 
 -- Every patient's ageing as of the day: one row for the patient's own part (polid 0) and one
