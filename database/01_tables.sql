@@ -62,6 +62,11 @@ CREATE TABLE `DocumentPage` (
   `XmlPage` LONGTEXT,
   `Deleted` TINYINT(1) DEFAULT 0,
   `UploadDate` DATETIME,
+  `Comment` LONGTEXT,
+  `FileCabinetType` TINYINT(1) DEFAULT 0,
+  `Folders` VARCHAR(255),
+  `Signature` LONGBLOB,
+  `SignatureLocation` LONGTEXT,
   PRIMARY KEY (`PageID`)
 );
 

@@ -210,9 +210,14 @@ BEGIN
     DROP TEMPORARY TABLE dpms_age;
 END //
 
--- The rows of a stored snapshot, with the families' ageing as it stands now beside them.
+-- The rows of a stored snapshot, with the families' ageing as it stands now beside them;
+-- without a snapshot, the list as it stands now.
 CREATE PROCEDURE usp_AgeingUtility_Collections(IN SnapshotHeaderID INT)
-BEGIN
+proc: BEGIN
+    IF SnapshotHeaderID IS NULL THEN
+        CALL usp_AgeingUtility_Collections_GetCurrentSnapshot();
+        LEAVE proc;
+    END IF;
     CALL dpms_ageing(NOW(), NULL);
     SELECT s.ID, s.SnapshotID, s.FamilyID, s.PatientID, s.BillPartyName, s.HomePhone, s.WorkPhone, s.WorkExt, s.CellPhone, s.Email,
            s.Status, s.Note,
