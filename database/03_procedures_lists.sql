@@ -145,7 +145,8 @@ BEGIN
     ORDER BY q.`Order`;
 END //
 
--- Scheduled treatment that is neither completed nor deleted (status 1 = planned).
+-- Treatment attached to an appointment that is not completed, deleted, reversed or voided
+-- (TxStatusENUM 3, 6, 9, 12).
 CREATE PROCEDURE usp_tDentalTreatmentPlan_ByUnresolvedTreatments()
 BEGIN
     SELECT tp.*, pc.ProcedureCodeDesc, pc.ProcedureCode, pc.ProphyRecall, pc.ProcedureCodeID,
@@ -155,7 +156,7 @@ BEGIN
     LEFT JOIN tInsProcCodes pc ON pc.ProcedureCodeID = tp.TxProcNumber
     LEFT JOIN tOCADocs d ON d.OCADocPrimary = tp.TxProvider
     WHERE tp.TxApptID IS NOT NULL AND tp.TxApptID <> 0
-      AND IFNULL(tp.TxStatus, 0) NOT IN (2, 3)
+      AND IFNULL(tp.TxStatus, 0) NOT IN (3, 6, 9, 12)
       AND tp.TxCompletionDate IS NULL;
 END //
 

@@ -1,0 +1,170 @@
+-- The rows a fresh office needs to sign in and work: the office's configuration, one user and
+-- the reference lists the program loads at sign-in. No patients.
+
+-- The office. TConfig.Current takes the first row; settings kept in the MiscSettings XML start
+-- at their defaults (NULL).
+INSERT INTO tConfig (ConfigRecord, ConfigOfficeNumber, ConfigOfficeName, ConfigOfficeAddress1, ConfigOfficeCity, ConfigOfficeState,
+    ConfigOfficeZIP, ConfigOfficePhone, ConfigReceiptNumber, DefaultAreaCode, DNSFee, NSFFee, DentistName, ConfigPrimaryDentistName,
+    ConfigDNSWaiveCount, ConfigPrintStatements, ConfigQueuing, ConfigQClearCheckedOut, ConfigQClearMinutes, ConfigClinicalCharting,
+    ConfigCenterType, ConfigStatementsInsSuppressTime, ConfigShowAlertIndicators, ConfigDefaultRecallOption, ConfigApptCancelDuration,
+    ConfigApptCancelDurationUnit, ConfigApptCancelFee, ConfigDefaultFinancialTrans, DefaultEOBPercentage, DefaultEOBMaxAmount,
+    ConfigUseNewDentalChart, CollectionFee, CollectionPercent, CollectionOption, OfficeLogo, OfficeID, DefaultDoctorID,
+    EnablePatientImages, EnablePatientDocuments, dtmodfd)
+VALUES (1, '1', 'Dental Office', '1 Main Street', 'Springfield', 'IL', '62701', '2175550100', 1, '217', 0, 0, 'Doctor', 'Doctor',
+    0, 0, 1, 1, 60, 1, 1, 0, 1, 0, 24, 0, 0, 0, 0, 0, 1, 0, 0, 0, 0, 1, 1, 1, 1, NOW());
+
+-- The user to sign in with (the login compares UserPassword as stored): admin / admin.
+-- Level 2 (DOCTOR_2) passes every check up to SYSTEM_10; close-out is allowed.
+INSERT INTO tUsers (UserID, UserPassword, UserLevel, UserRealName, UserCloseOutAllowed, UserDeleted, AllowEditPrescription,
+    AllowPrintPrescription, AllowDeletePrescription, Usermodfd, dtmodfd)
+VALUES ('admin', 'admin', 2, 'Administrator', 1, 0, 1, 1, 1, 'admin', NOW());
+
+-- The office's doctor (provider 1).
+INSERT INTO tOCADocs (OCADocPrimary, OCADocsNumber, OCADocsName, OCADoctor, Deleted, OCADocsColor, OCADocsInitials,
+    OCADocsFirstName, OCADocsLastName, OfficeID)
+VALUES (1, '1', 'Doctor', 1, 0, 16777215, 'DR', 'Office', 'Doctor', 1);
+
+-- Appointment statuses as TApptInfo numbers them (negative: template cells).
+INSERT INTO tStatuscodes (statcd, statdesc, IsKept, IsFuture) VALUES
+    (-2, 'Template', 0, 1), (-1, 'None', 0, 1), (0, 'New Appointment', 0, 1), (1, 'Kept', 1, 0), (2, 'Cancelled', 0, 0),
+    (3, 'Rescheduled', 0, 0), (4, 'Recalled', 0, 0), (5, 'Did Not Show', 0, 0), (6, 'Office Cancelled', 0, 0),
+    (7, 'Resolved', 1, 0), (8, 'Office Rescheduled', 0, 0);
+
+-- Appointment types (task codes as TTaskcode.SchedTaskType numbers them), with minutes and colour.
+INSERT INTO tTaskcodes (taskcd, minutes, taskdesclong, taskdescshort, taskred, taskgreen, taskblue, taskclass, DentalOffice,
+    PedoOffice, ShowOnNewPatsApptDental, ShowOnNewPatsApptPedo, IsDental, IsProphy) VALUES
+    (2, 30, 'Consultation', 'CONS', 255, 255, 128, 902, 1, 1, 1, 1, 1, 0),
+    (3, 30, 'Emergency', 'EMER', 255, 128, 128, 903, 1, 1, 0, 0, 1, 0),
+    (34, 60, 'Basic Dental', 'BASIC', 128, 200, 255, 900, 1, 1, 0, 0, 1, 0),
+    (35, 90, 'Major Dental', 'MAJOR', 128, 128, 255, 900, 1, 1, 0, 0, 1, 0),
+    (37, 30, 'Child Prophy', 'CPRO', 200, 255, 200, 918, 1, 1, 0, 1, 1, 1),
+    (38, 60, 'Adult Prophy', 'APRO', 160, 255, 160, 918, 1, 1, 1, 0, 1, 1),
+    (44, 30, 'Extraction', 'EXT', 255, 200, 128, 900, 1, 1, 0, 0, 1, 0),
+    (45, 30, 'Dental Evaluation', 'EVAL', 255, 255, 200, 900, 1, 1, 1, 1, 1, 0),
+    (46, 60, 'New Patient', 'NEW', 200, 200, 255, 900, 1, 1, 1, 1, 1, 0),
+    (47, 60, 'Recare', 'RCR', 160, 230, 160, 918, 1, 1, 0, 0, 1, 1),
+    (48, 15, 'X-Ray', 'XRAY', 220, 220, 220, 900, 1, 1, 0, 0, 1, 0);
+
+-- Treatment statuses as TxStatusENUM numbers them.
+INSERT INTO tDentalTreatmentStatus (StatusID, StatusDesc, StatusShortDesc) VALUES
+    (0, 'Unscheduled', 'U'), (1, 'Generate Estimate', 'E'), (2, 'Scheduled', 'S'), (3, 'Completed', 'C'),
+    (4, 'Patient Cancelled', 'PC'), (5, 'Ignore', 'I'), (6, 'Deleted', 'D'), (7, 'Proposed', 'P'), (8, 'Notes', 'N'),
+    (9, 'Reversed', 'R'), (10, 'Record', 'RC'), (11, 'Follow Up', 'F'), (12, 'Voided', 'V'), (13, 'Referred Out', 'RO'),
+    (14, 'Existing In Office', 'EI'), (15, 'Existing Out Of Office', 'EO'), (16, 'Prescription', 'RX'),
+    (17, 'Notes Archived', 'NA'), (18, 'Condition', 'CN');
+
+-- Ledger codes (CodeType) with their sub-types. Classification: 1 charge, 2 payment,
+-- 3 adjustment, 4 other (notes, policy events, end of day). AmountFactor is the sign an amount
+-- takes on the ledger.
+INSERT INTO tARSubTypes (ARCode, ARType, TypeDesc, TypeDescAbbrev, Classification, IsIns, AmountFactor, IsCreditDebit, CodeDesc, CodeDescAbbrev) VALUES
+    (3, 1, 'Discount', 'DISC', 3, 0, -1, 0, 'Discount', 'DISC'),
+    (3, 7, 'Courtesy Discount', 'CRT', 3, 0, -1, 0, 'Discount', 'DISC'),
+    (3, 8, 'Insurance Write-off', 'WO', 3, 1, -1, 0, 'Discount', 'DISC'),
+    (4, 1, 'Referral Credit', 'REF', 3, 0, -1, 0, 'Referral Credit', 'REF'),
+    (7, 1, 'Refund', 'RFND', 3, 0, 1, 0, 'Refund Adjustment', 'RFND'),
+    (10, 1, 'NSF Charge', 'NSF', 1, 0, 1, 0, 'NSF Charge', 'NSF'),
+    (11, 1, 'Did Not Show Charge', 'DNS', 1, 0, 1, 0, 'DNS Charge', 'DNS'),
+    (12, 1, 'Late Charge', 'LATE', 1, 0, 1, 0, 'Late Charge', 'LATE'),
+    (17, 1, 'NSF Reversal', 'NSFR', 3, 0, 1, 0, 'NSF Reversal', 'NSFR'),
+    (20, 1, 'Payment Transfer', 'XFER', 2, 0, -1, 0, 'Payment Transfer', 'XFER'),
+    (22, 1, 'Stop Insurance Payment', 'STOP', 4, 1, 0, 0, 'Stop Insurance Payment', 'STOP'),
+    (24, 1, 'Gift Certificate', 'GIFT', 2, 0, -1, 0, 'Gift Certificate', 'GIFT'),
+    (28, 1, 'Miscellaneous Adjustment', 'MISC', 3, 0, 1, 0, 'Miscellaneous Adjustment', 'MISC'),
+    (32, 1, 'End of Day', 'EOD', 4, 0, 0, 0, 'End of Day', 'EOD'),
+    (36, 1, 'Insurance Owes Balance', 'INSO', 4, 1, 0, 0, 'Insurance Owes Balance', 'INSO'),
+    (44, 1, 'End of Month', 'EOM', 4, 0, 0, 0, 'End of Month', 'EOM'),
+    (47, 1, 'Charge Discount', 'CDSC', 3, 0, -1, 0, 'Charge Discount', 'CDSC'),
+    (64, 1, 'Insurance EOB', 'EOB', 4, 1, 0, 0, 'Insurance EOB', 'EOB'),
+    (71, 1, 'Charge Back', 'CB', 3, 0, 1, 0, 'Charge Back', 'CB'),
+    (72, 1, 'Lockbox Payment', 'LBOX', 2, 0, -1, 0, 'Lockbox Payment', 'LBOX'),
+    (73, 1, 'Dental Charge', 'CHG', 1, 0, 1, 0, 'Dental Code Charge', 'CHG'),
+    (74, 1, 'Cash', 'CASH', 2, 0, -1, 0, 'Patient Payment', 'PMT'),
+    (74, 2, 'Check', 'CHK', 2, 0, -1, 0, 'Patient Payment', 'PMT'),
+    (74, 3, 'Offline Visa', 'VISA', 2, 0, -1, 1, 'Patient Payment', 'PMT'),
+    (74, 4, 'Offline Master Card', 'MC', 2, 0, -1, 1, 'Patient Payment', 'PMT'),
+    (74, 5, 'Offline Discover', 'DISC', 2, 0, -1, 1, 'Patient Payment', 'PMT'),
+    (74, 6, 'Offline Amex', 'AMEX', 2, 0, -1, 1, 'Patient Payment', 'PMT'),
+    (74, 10, 'Third Party Financing', 'TPF', 2, 0, -1, 0, 'Patient Payment', 'PMT'),
+    (75, 1, 'Insurance Check', 'ICHK', 2, 1, -1, 0, 'Insurance Payment', 'IPMT'),
+    (76, 1, 'Lockbox Transfer', 'LBXT', 2, 0, -1, 0, 'Lockbox Transfer', 'LBXT'),
+    (78, 1, 'Dental Claim', 'CLM', 4, 1, 0, 0, 'Insurance Dental Claim', 'CLM'),
+    (79, 1, 'Card Holder Not Present', 'CHNP', 2, 0, -1, 1, 'Card Holder Not Present', 'CHNP'),
+    (80, 1, 'ACH Transaction', 'ACH', 2, 0, -1, 0, 'ACH Transaction', 'ACH'),
+    (81, 1, 'Financial Note', 'NOTE', 4, 0, 0, 0, 'Financial Note', 'NOTE'),
+    (82, 1, 'Office Note', 'ONOTE', 4, 0, 0, 0, 'Office Note', 'ONOTE'),
+    (86, 1, 'Appointment Cancel Charge', 'CANC', 1, 0, 1, 0, 'Appointment Cancel', 'CANC'),
+    (87, 1, 'Dental Estimate', 'EST', 4, 0, 0, 0, 'Dental Estimate', 'EST'),
+    (92, 1, 'Credit Card', 'CC', 2, 0, -1, 1, 'Credit Card Payment', 'CC'),
+    (92, 2, 'Credit Card Refund', 'CCR', 2, 0, 1, 1, 'Credit Card Payment', 'CC'),
+    (92, 3, 'Offline Visa', 'VISA', 2, 0, -1, 1, 'Credit Card Payment', 'CC'),
+    (92, 4, 'AutoPay', 'AUTO', 2, 0, -1, 1, 'Credit Card Payment', 'CC'),
+    (92, 20, 'Credit Card', 'CC', 2, 0, -1, 1, 'Credit Card Payment', 'CC'),
+    (94, 1, 'Dental Payment Transfer', 'DXFR', 2, 0, -1, 0, 'Dental Payment Transfer', 'DXFR'),
+    (95, 1, 'Suppress Collection', 'SUPP', 4, 0, 0, 0, 'Suppress Collection', 'SUPP'),
+    (96, 1, 'Insurance Interest Payment', 'IINT', 2, 1, -1, 0, 'Insurance Interest Payment', 'IINT'),
+    (97, 1, 'Turned Over to Collections', 'COLL', 4, 0, 0, 0, 'Turn Over to Collections', 'COLL'),
+    (98, 1, 'Policy Terminated', 'TERM', 4, 1, 0, 0, 'Terminate Policy', 'TERM'),
+    (99, 1, 'Policy Reinstated', 'REIN', 4, 1, 0, 0, 'Reinstate Policy', 'REIN'),
+    (100, 1, 'Online Payment Transfer', 'OXFR', 2, 0, -1, 0, 'Online Payment Transfer', 'OXFR'),
+    (102, 1, 'Policy Terminated by System', 'STRM', 4, 1, 0, 0, 'System Terminate Policy', 'STRM'),
+    (105, 1, 'Transaction Reversal', 'REV', 3, 0, 1, 0, 'Transaction Reversal', 'REV'),
+    (106, 1, 'Post-dated Check', 'PDCK', 2, 0, -1, 0, 'Post-dated Payment', 'PD'),
+    (106, 2, 'Post-dated Credit Card', 'PDCC', 2, 0, -1, 1, 'Post-dated Payment', 'PD'),
+    (106, 3, 'Post-dated Card Declined', 'PDDC', 2, 0, 0, 1, 'Post-dated Payment', 'PD'),
+    (801, 1, 'Conversion Balance', 'CONV', 1, 0, 1, 0, 'Conversion Balance', 'CONV');
+
+-- Fee schedules: 1001 is the standard (office) schedule the code updates treatment from.
+INSERT INTO tFeeScheduleTypes (ScheduleTypeID, ScheduleTypeDescription, PatientSchedule, InsGroupSchedule) VALUES
+    (1, 'Patient', 1, 0), (2, 'Insurance Group', 0, 1);
+INSERT INTO tFeeSchedule (FeeID, ScheduleName, PerDiscount, ScheduleType, OfficeID, AcceptsCoPay) VALUES
+    (1001, 'Standard', '0', 1, 1, 0);
+
+INSERT INTO tAlertCategories (ID, Name, AlertsNotification, AlertsBlinks, AlertsEnableSound, Translation) VALUES
+    (1, 'Medical', 1, 0, 0, 0), (2, 'Financial', 1, 0, 0, 0), (3, 'General', 1, 0, 0, 0);
+
+INSERT INTO tClinicalImportance (ImportanceID, ImportanceDesc, ImportanceColor, ImportanceOrder, Translation) VALUES
+    (1, 'High', 'Red', 1, 0), (2, 'Medium', 'Orange', 2, 0), (3, 'Low', 'Black', 3, 0);
+
+INSERT INTO tTitles (TitleID, Title) VALUES (1, 'Mr.'), (2, 'Mrs.'), (3, 'Ms.'), (4, 'Miss'), (5, 'Dr.');
+
+-- The queuing board's stations, in the order a visit moves through them.
+INSERT INTO tQueuingStations (StationID, StationName, StationUsed, StationEnforced, StationColor, AutoMinutes, MinutesToAlert,
+    StationBlink, MoveToOtherStation, OfficeID) VALUES
+    (1, 'Waiting Room', 1, 0, 'White', 0, 15, 0, 0, 1), (2, 'Chair', 1, 0, 'LightGreen', 0, 30, 0, 0, 1),
+    (3, 'Check Out', 1, 0, 'LightBlue', 0, 10, 0, 0, 1);
+
+INSERT INTO tMedicalHistoryQuestions (MedQuestionID, MedQuestion, MedAnswerType, MedAlert, MedDeleted, OfficeID) VALUES
+    (1, 'Are you allergic to any medicine?', 'YesNo', 1, 0, 1),
+    (2, 'Are you taking any medicine?', 'YesNo', 0, 0, 1),
+    (3, 'Do you have a heart condition?', 'YesNo', 1, 0, 1),
+    (4, 'Are you pregnant?', 'YesNo', 1, 0, 1);
+
+-- Letters the office prints: 100 the statement, 101 the recall e-mail (ids the code uses).
+INSERT INTO tLetters (LetterID, LetterName, LetterVSReportName, LetterClass, ToPatient, ToBilling, IsDPMSLetter, IsBillPartyLetter, LetterType) VALUES
+    (100, 'Statement', 'Statement', 1, 0, 1, 1, 1, 1),
+    (101, 'Recall E-mail', 'RecallEmail', 3, 1, 0, 1, 0, 5);
+
+INSERT INTO tInsLetterTypes (LetterTypeID, LetterName) VALUES ('1', 'Initial Claim'), ('2', 'Pre-Authorization');
+
+-- Keys of the tables that forms open through the DAO recordsets (Recordset.Seek): cslaTable is
+-- the business object the recordset maps the table to, cslaKey the property of each key.
+INSERT INTO import_TableIndexes (SchemaName, TableName, IndexName, PK, IndexUnique, IndexType, IndexSort1, IndexSort2, Key1, Key2,
+    cslaTable, cslaIndex, cslaKey1, cslaKey2, CreateIndex, Category) VALUES
+    ('dbo', 'tPats', 'PrimaryKey', 'PK', 'UNIQUE', 'CLUSTERED', 'ASC', NULL, 'PatsNumber', NULL, 'tPat', 'PrimaryKey', 'PatsNumber', NULL, 0, 0),
+    ('dbo', 'tInsurancePol', 'PrimaryKey', 'PK', 'UNIQUE', 'CLUSTERED', 'ASC', NULL, 'PolicyID', NULL, 'tInsurancePol', 'PrimaryKey', 'PolicyID', NULL, 0, 0),
+    ('dbo', 'tInsCoverage', 'PrimaryKey', 'PK', 'UNIQUE', 'CLUSTERED', 'ASC', NULL, 'CoverageID', NULL, 'tInsCoverage', 'PrimaryKey', 'CoverageID', NULL, 0, 0),
+    ('dbo', 'tInsuranceCarrier', 'PrimaryKey', 'PK', 'UNIQUE', 'CLUSTERED', 'ASC', NULL, 'CarrierID', NULL, 'tInsuranceCarrier', 'PrimaryKey', 'CarrierID', NULL, 0, 0),
+    ('dbo', 'tFeeSchedule', 'PrimaryKey', 'PK', 'UNIQUE', 'CLUSTERED', 'ASC', NULL, 'FeeID', NULL, 'tFeeSchedule', 'PrimaryKey', 'FeeID', NULL, 0, 0),
+    ('dbo', 'tDentalTreatmentPlan', 'PrimaryKey', 'PK', 'UNIQUE', 'CLUSTERED', 'ASC', NULL, 'TxNumber', NULL, 'tDentalTreatmentPlan', 'PrimaryKey', 'TxNumber', NULL, 0, 0),
+    ('dbo', 'tInsuranceInitialClaim', 'PrimaryKey', 'PK', 'UNIQUE', 'CLUSTERED', 'ASC', NULL, 'ClaimNumber', NULL, 'tInsuranceInitialClaim', 'PrimaryKey', 'ClaimNumber', NULL, 0, 0),
+    ('dbo', 'tInsuranceInitialClaimDetails', 'PrimaryKey', 'PK', 'UNIQUE', 'CLUSTERED', 'ASC', NULL, 'DetailID', NULL, 'tInsuranceInitialClaimDetail', 'PrimaryKey', 'DetailID', NULL, 0, 0),
+    ('dbo', 'tInsuranceInitialClaimDetails', 'TxNumKey', NULL, NULL, 'NONCLUSTERED', 'ASC', NULL, 'ProcedureTxNumber', NULL, 'tInsuranceInitialClaimDetail', 'TxNumKey', 'ProcedureTxNumber', NULL, 0, 0),
+    ('dbo', 'tCustomDataDesign', 'PrimaryKey', 'PK', 'UNIQUE', 'CLUSTERED', 'ASC', NULL, 'FieldID', NULL, 'tCustomDataDesign', 'PrimaryKey', 'FieldID', NULL, 0, 0),
+    ('dbo', 'tCustomDataOptions', 'PrimaryKey', 'PK', 'UNIQUE', 'CLUSTERED', 'ASC', NULL, 'OptionID', NULL, 'tCustomDataOption', 'PrimaryKey', 'OptionID', NULL, 0, 0),
+    ('dbo', 'tPDFields', 'PrimaryKey', 'PK', 'UNIQUE', 'CLUSTERED', 'ASC', NULL, 'FieldID', NULL, 'tPDField', 'PrimaryKey', 'FieldID', NULL, 0, 0),
+    ('dbo', 'tPDcboAnswers', 'PrimaryKey', 'PK', 'UNIQUE', 'CLUSTERED', 'ASC', NULL, 'cboAnswerID', NULL, 'tPDcboAnswer', 'PrimaryKey', 'cboAnswerID', NULL, 0, 0),
+    ('dbo', 'tPDData', 'PrimaryKey', 'PK', 'UNIQUE', 'CLUSTERED', 'ASC', NULL, 'ID', NULL, 'tPDDatum', 'PrimaryKey', 'ID', NULL, 0, 0),
+    ('dbo', 'tQueuingChairs', 'PrimaryKey', 'PK', 'UNIQUE', 'CLUSTERED', 'ASC', NULL, 'ChairID', NULL, 'tQueuingChair', 'PrimaryKey', 'ChairID', NULL, 0, 0),
+    ('dbo', 'tClinicalSetting', 'PrimaryKey', 'PK', 'UNIQUE', 'CLUSTERED', 'ASC', NULL, 'SetID', NULL, 'tClinicalSetting', 'PrimaryKey', 'SetID', NULL, 0, 0),
+    ('dbo', 'tInsProcCodes', 'PrimaryKey', 'PK', 'UNIQUE', 'CLUSTERED', 'ASC', NULL, 'ProcedureCodeID', NULL, 'tInsProcCode', 'PrimaryKey', 'ProcedureCodeID', NULL, 0, 0),
+    ('dbo', 'tQueuingConfig', 'PrimaryKey', 'PK', 'UNIQUE', 'CLUSTERED', 'ASC', NULL, 'QueuingConfigID', NULL, 'tQueuingConfig', 'PrimaryKey', 'QueuingConfigID', NULL, 0, 0);
