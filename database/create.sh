@@ -1,14 +1,18 @@
 #!/bin/bash
 # Creates the program's database from database/*.sql (in name order) when it is absent.
 # Usage: bash database/create.sh [name]   (name defaults to DPMS)
+# DPMS_SQL_DIR names another folder of .sql files (the tests use it for a broken copy).
 # Root signs in through the private MariaDB's socket (see stubs/start-services.sh).
 # A file that fails drops the half-made database again, so the next run starts afresh.
 set -u
 DB="${1:-DPMS}"
 SOCK="${DPMS_MARIADB_SOCKET:-/tmp/dpms-mariadb.sock}"
-DIR="$(cd "$(dirname "$0")" && pwd)"
+DIR="${DPMS_SQL_DIR:-$(cd "$(dirname "$0")" && pwd)}"
 if ! [[ "$DB" =~ ^[A-Za-z0-9_]+$ ]]; then echo "create.sh: bad database name '$DB'" >&2; exit 2; fi
 SQL=(mariadb "--socket=$SOCK" -uroot --batch)
+# One run at a time, so a second caller waits and then finds the database made.
+exec 9>"/tmp/dpms-create-database.lock"
+flock 9
 
 found="$("${SQL[@]}" -N -e "SELECT COUNT(*) FROM information_schema.SCHEMATA WHERE SCHEMA_NAME = '$DB'")" || exit 1
 if [ "$found" != "0" ]; then
