@@ -169,7 +169,7 @@ CREATE TABLE `PhoneNote` (
   `PatientID` INT,
   `Message` LONGTEXT,
   `Status` INT,
-  `Type` VARCHAR(255),
+  `Type` INT,
   `DateAdded` DATETIME,
   `Username` VARCHAR(255),
   PRIMARY KEY (`NoteID`)
@@ -244,7 +244,7 @@ CREATE TABLE `tAppt` (
   `minutes` SMALLINT,
   `statcd` SMALLINT,
   `apptnotes` LONGTEXT,
-  `userid` VARCHAR(255),
+  `userid` INT,
   `dtmodfd` DATETIME DEFAULT CURRENT_TIMESTAMP,
   `uploaded` TINYINT(1) DEFAULT 0,
   `Provider` INT,
@@ -292,7 +292,7 @@ CREATE TABLE `tApptDNSWaived` (
   `minutes` SMALLINT,
   `statcd` SMALLINT,
   `apptnotes` LONGTEXT,
-  `userid` VARCHAR(255),
+  `userid` INT,
   `dtmodfd` DATETIME DEFAULT CURRENT_TIMESTAMP,
   `uploaded` TINYINT(1) DEFAULT 0,
   `Provider` INT,
@@ -357,7 +357,7 @@ CREATE TABLE `tApptTemp` (
   `OCADocsColor` INT,
   `OCADocsName` VARCHAR(255),
   `HasAlerts` TINYINT(1) DEFAULT 0,
-  `PatsAge` INT,
+  `PatsAge` SMALLINT,
   `PatsHomePhone` VARCHAR(255),
   PRIMARY KEY (`Apptid`)
 );
@@ -459,7 +459,7 @@ CREATE TABLE `tAutoDraftDetails` (
   `NumberOfPayments` SMALLINT,
   `StopAtRetainerBalance` TINYINT(1) DEFAULT 0,
   `PayOutBalance` TINYINT(1) DEFAULT 0,
-  `ARTransNumber` INT,
+  `ARTransNumber` VARCHAR(255),
   `FinalAmount` DECIMAL(19,4),
   `AllowPayAhead` TINYINT(1) DEFAULT 0,
   `ClosedCode` TINYINT UNSIGNED,
@@ -989,7 +989,7 @@ CREATE TABLE `tCustomDataValue` (
 );
 
 CREATE TABLE `tCustomFeatureType` (
-  `FeatureID` INT NOT NULL,
+  `FeatureID` VARCHAR(255) NOT NULL,
   `FeatureName` VARCHAR(255),
   `StartLeft` INT,
   `StartTop` INT,
@@ -1004,7 +1004,7 @@ CREATE TABLE `tCustomFeatureType` (
 );
 
 CREATE TABLE `tDefaultFinancialTransSetting` (
-  `TransID` VARCHAR(255) NOT NULL,
+  `TransID` INT NOT NULL,
   `Description` LONGTEXT,
   PRIMARY KEY (`TransID`)
 );
@@ -1065,7 +1065,7 @@ CREATE TABLE `tDentalTreatmentPlan` (
   `TxFacilityId` VARCHAR(255),
   `TxFollowUpUserID` VARCHAR(255),
   `TxFollowUpCompleteDate` DATETIME,
-  `InsuranceCategory` INT,
+  `InsuranceCategory` VARCHAR(255),
   `PreAuthID` VARCHAR(255),
   `PreAuthDenied` TINYINT(1) DEFAULT 0,
   `EncounterId` VARCHAR(255),
@@ -1876,7 +1876,7 @@ CREATE TABLE `tLetterProcessor` (
   `StartDate` DATETIME,
   `CompletedDate` DATETIME,
   `FileName` VARCHAR(255),
-  `Type` VARCHAR(255),
+  `Type` SMALLINT,
   `Info1` VARCHAR(255),
   `Info2` VARCHAR(255),
   `Info3` VARCHAR(255),
@@ -1936,7 +1936,7 @@ CREATE TABLE `tLettersQueueInfo` (
 CREATE TABLE `tLetterTriggers` (
   `ID` INT NOT NULL AUTO_INCREMENT,
   `LetterName` VARCHAR(255),
-  `LetterShortKey` VARCHAR(255),
+  `LetterShortKey` SMALLINT,
   `LetterID` INT,
   `Deleted` TINYINT(1) DEFAULT 0,
   `SendToPrinter` TINYINT(1) DEFAULT 0,
@@ -2350,7 +2350,7 @@ CREATE TABLE `tQueuing` (
 );
 
 CREATE TABLE `tQueuingChairs` (
-  `ChairID` SMALLINT NOT NULL,
+  `ChairID` VARCHAR(255) NOT NULL,
   `ChairName` VARCHAR(255),
   `ChairUsed` TINYINT(1) DEFAULT 0,
   `ChairEnforced` TINYINT(1) DEFAULT 0,
@@ -2572,7 +2572,7 @@ CREATE TABLE `tTaskcodes` (
 CREATE TABLE `tTasklink` (
   `taskcd` SMALLINT NOT NULL,
   `taskclass` SMALLINT,
-  `dtmodfd` VARCHAR(255) DEFAULT CURRENT_TIMESTAMP,
+  `dtmodfd` DATETIME DEFAULT CURRENT_TIMESTAMP,
   `uploaded` TINYINT(1) DEFAULT 0,
   PRIMARY KEY (`taskcd`)
 );
