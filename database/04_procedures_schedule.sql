@@ -202,7 +202,7 @@ BEGIN
     SELECT CONCAT(IFNULL(p.PatsLastName, ''), ', ', IFNULL(p.PatsFirstName, '')) AS DockPatsName,
            IFNULL(t.taskdesclong, '') AS DockTaskName, dk.DockPatsNumber, dk.DockNotes, dk.DockMinutes,
            dk.DockTaskCode AS DockTaskcd, dk.DockTaskSubType, IFNULL(dk.Provider, 0) AS Provider,
-           IFNULL(t.taskred, 0) AS taskred, IFNULL(t.taskgreen, 0) AS taskgreen, IFNULL(t.taskblue, 0) AS taskblue,
+           dpms_smallint(IFNULL(t.taskred, 0)) AS taskred, dpms_smallint(IFNULL(t.taskgreen, 0)) AS taskgreen, dpms_smallint(IFNULL(t.taskblue, 0)) AS taskblue,
            dpms_smallint(IFNULL(dpms_age(p.PatsBirthDate, NOW()), 0)) AS PatsAge, IFNULL(dk.OldApptID, 0) AS DockOldApptID,
            dpms_int((SELECT COUNT(*) FROM tClinicalAlerts al WHERE al.AlertsPatsNumber = dk.DockPatsNumber AND IFNULL(al.AlertsDeleted, 0) = 0)) AS HasAlerts,
            p.PatsHomePhone, p.PatsWorkPhone, p.PatsCellPhone, p.PatsConfirmation AS Confirm
@@ -225,13 +225,13 @@ BEGIN
     END IF;
     IF ApptLastModified IS NOT NULL THEN
         SELECT a.apptid AS ApptID, a.dtappt AS Dtappt, a.PatsNumber, a.chairid AS ChairID, a.taskcd AS Taskcd,
-               a.minutes AS Minutes, a.statcd, a.apptnotes AS ApptNotes, a.Provider, IFNULL(a.tasksubtype, 0) AS TaskSubType,
+               a.minutes AS Minutes, a.statcd, a.apptnotes AS ApptNotes, a.Provider, dpms_smallint(IFNULL(a.tasksubtype, 0)) AS TaskSubType,
                dpms_bit(EXISTS(SELECT 1 FROM tNeedsAppt n WHERE n.NeedsApptPatsNumber = a.PatsNumber AND n.NeedsApptPending = 1)) AS NeedsApptPending,
                dpms_bit(EXISTS(SELECT 1 FROM tRecall r WHERE r.RecallPatsNumber = a.PatsNumber AND r.RecallEnabled = 1)) AS RecallEnabled,
                IFNULL(a.ConfirmStatus, 0) AS ConfirmStatus, a.dtcreated AS DtCreated, a.dtresolved AS Dtresolved,
                a.dtappt AS TimeStart, a.dtappt + INTERVAL a.minutes MINUTE AS TimeEnd,
                t.taskdesclong AS Taskdesclong, t.taskdescshort AS Taskdescshort,
-               IFNULL(t.taskgreen, 0) AS Taskgreen, IFNULL(t.taskred, 0) AS Taskred, IFNULL(t.taskblue, 0) AS Taskblue,
+               dpms_smallint(IFNULL(t.taskgreen, 0)) AS Taskgreen, dpms_smallint(IFNULL(t.taskred, 0)) AS Taskred, dpms_smallint(IFNULL(t.taskblue, 0)) AS Taskblue,
                'S' AS ApptType, IFNULL(d.OCADocsColor, 0) AS OCADocsColor, d.OCADocsName,
                dpms_bit(EXISTS(SELECT 1 FROM tClinicalAlerts al WHERE al.AlertsPatsNumber = a.PatsNumber AND IFNULL(al.AlertsDeleted, 0) = 0)) AS HasAlerts,
                p.PatsHomePhone

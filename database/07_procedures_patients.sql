@@ -71,7 +71,7 @@ BEGIN
            dpms_int(IFNULL(n.NeedsApptTaskCode, 0)) AS taskcd, dpms_int(IFNULL(n.NeedsApptTaskCode, 0)) AS OriginialTaskcd,
            dpms_int(0) AS TaskSubType, IFNULL(t.taskdescshort, '') AS taskdescshort, IFNULL(t.taskdesclong, '') AS ApptType,
            dpms_smallint(IFNULL(n.NeedsApptFFMinutes, t.minutes)) AS minutes,
-           IFNULL(t.taskred, 0) AS taskred, IFNULL(t.taskgreen, 0) AS taskgreen, IFNULL(t.taskblue, 0) AS taskblue,
+           dpms_smallint(IFNULL(t.taskred, 0)) AS taskred, dpms_smallint(IFNULL(t.taskgreen, 0)) AS taskgreen, dpms_smallint(IFNULL(t.taskblue, 0)) AS taskblue,
            dpms_int((SELECT COUNT(*) FROM tClinicalAlerts al WHERE al.AlertsPatsNumber = p.PatsNumber AND IFNULL(al.AlertsDeleted, 0) = 0)) AS Alerts,
            (SELECT MAX(a.dtappt) FROM tAppt a WHERE a.PatsNumber = p.PatsNumber AND a.dtappt < NOW()) AS LastAppt,
            (SELECT MIN(a.dtappt) FROM tAppt a WHERE a.PatsNumber = p.PatsNumber AND a.dtappt >= NOW()) AS NextAppt
@@ -94,7 +94,7 @@ BEGIN
            dpms_int(IFNULL(n.NeedsApptTaskCode, 0)) AS taskcd, dpms_int(IFNULL(n.NeedsApptTaskCode, 0)) AS OriginialTaskcd,
            dpms_int(0) AS TaskSubType, IFNULL(t.taskdescshort, '') AS taskdescshort, IFNULL(t.taskdesclong, '') AS ApptType,
            dpms_smallint(IFNULL(n.NeedsApptFFMinutes, t.minutes)) AS minutes,
-           IFNULL(t.taskred, 0) AS taskred, IFNULL(t.taskgreen, 0) AS taskgreen, IFNULL(t.taskblue, 0) AS taskblue,
+           dpms_smallint(IFNULL(t.taskred, 0)) AS taskred, dpms_smallint(IFNULL(t.taskgreen, 0)) AS taskgreen, dpms_smallint(IFNULL(t.taskblue, 0)) AS taskblue,
            dpms_int((SELECT COUNT(*) FROM tClinicalAlerts al WHERE al.AlertsPatsNumber = p.PatsNumber AND IFNULL(al.AlertsDeleted, 0) = 0)) AS Alerts,
            (SELECT MAX(a.dtappt) FROM tAppt a WHERE a.PatsNumber = p.PatsNumber AND a.dtappt < NOW()) AS LastAppt,
            dpms_date(NULL) AS NextAppt
@@ -118,7 +118,7 @@ BEGIN
            dpms_int(IFNULL(n.NeedsApptTaskCode, 0)) AS taskcd, dpms_int(IFNULL(n.NeedsApptTaskCode, 0)) AS OriginialTaskcd,
            dpms_int(0) AS TaskSubType, IFNULL(t.taskdescshort, '') AS taskdescshort, IFNULL(t.taskdesclong, '') AS ApptType,
            dpms_smallint(IFNULL(n.NeedsApptFFMinutes, t.minutes)) AS minutes,
-           IFNULL(t.taskred, 0) AS taskred, IFNULL(t.taskgreen, 0) AS taskgreen, IFNULL(t.taskblue, 0) AS taskblue,
+           dpms_smallint(IFNULL(t.taskred, 0)) AS taskred, dpms_smallint(IFNULL(t.taskgreen, 0)) AS taskgreen, dpms_smallint(IFNULL(t.taskblue, 0)) AS taskblue,
            dpms_int((SELECT COUNT(*) FROM tClinicalAlerts al WHERE al.AlertsPatsNumber = p.PatsNumber AND IFNULL(al.AlertsDeleted, 0) = 0)) AS Alerts,
            (SELECT MAX(a.dtappt) FROM tAppt a WHERE a.PatsNumber = p.PatsNumber AND a.dtappt < NOW()) AS LastAppt,
            (SELECT MIN(a.dtappt) FROM tAppt a WHERE a.PatsNumber = p.PatsNumber AND a.dtappt >= NOW()) AS NextAppt
