@@ -185,8 +185,8 @@ BEGIN
     ORDER BY td.chairid, td.timebegin;
 END //
 
--- Slots whose template is gone.
-CREATE PROCEDURE usp_tTemplateDetail_GetOrphaned()
+-- Slots whose template is gone (the caller sends its tmplid too; it plays no part).
+CREATE PROCEDURE usp_tTemplateDetail_GetOrphaned(IN tmplid INT)
 BEGIN
     SELECT t.taskdesclong AS taskdescLong, t.taskdescshort, td.minutes, td.timebegin, dpms_date(NULL) AS tmpldefaultstart,
            td.chairid, td.taskcd, td.tmplid, dpms_smallint(0) AS tmplchairs, '' AS tmpldesc, t.taskred, t.taskgreen, t.taskblue,
