@@ -1,3 +1,42 @@
 #!/usr/bin/env bash
-# Starts what the tests and the programs need on this machine: (later) MariaDB and the stand-ins under stubs/.
+# Starts what the tests and the programs need on this machine: a private MariaDB (datadir /var/tmp/dpms-mariadb,
+# socket /tmp/dpms-mariadb.sock, 127.0.0.1:3307), the program's database (database/create.sh), and the SQL Server
+# stand-in (stubs/SqlServer, TDS on 127.0.0.1:1433, log /tmp/sqlserver-stub.log). Running it again is harmless.
 set -euo pipefail
+cd "$(dirname "$0")/.."
+datadir=/var/tmp/dpms-mariadb
+sock=/tmp/dpms-mariadb.sock
+root_sql() { mariadb --protocol=socket -S "$sock" -uroot "$@"; }
+port_open() { (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null; }
+
+# MariaDB
+if ! root_sql -e 'SELECT 1' >/dev/null 2>&1; then
+  if [ ! -d "$datadir/mysql" ]; then
+    mkdir -p "$datadir"
+    mariadb-install-db --user=root --datadir="$datadir" --auth-root-authentication-method=socket \
+      --lower-case-table-names=1 >/tmp/dpms-mariadb-install.log 2>&1
+  fi
+  nohup mariadbd --user=root --datadir="$datadir" --socket="$sock" --port=3307 --bind-address=127.0.0.1 \
+    --lower-case-table-names=1 >/tmp/dpms-mariadb.log 2>&1 </dev/null &
+  for _ in $(seq 1 60); do root_sql -e 'SELECT 1' >/dev/null 2>&1 && break; sleep 1; done
+  root_sql -e 'SELECT 1' >/dev/null
+fi
+root_sql <<'SQL'
+CREATE USER IF NOT EXISTS 'dpms'@'127.0.0.1' IDENTIFIED BY 'dpms';
+CREATE USER IF NOT EXISTS 'dpms'@'localhost' IDENTIFIED BY 'dpms';
+GRANT ALL PRIVILEGES ON *.* TO 'dpms'@'127.0.0.1' WITH GRANT OPTION;
+GRANT ALL PRIVILEGES ON *.* TO 'dpms'@'localhost' WITH GRANT OPTION;
+SQL
+
+# The program's database
+if [ -f database/create.sh ]; then bash database/create.sh; fi
+
+# The SQL Server stand-in
+if ! port_open 1433; then
+  flock /tmp/dpms-build.lock dotnet build stubs/SqlServer/SqlServer.csproj -nologo -v q -clp:ErrorsOnly \
+    >/tmp/sqlserver-stub-build.log 2>&1 || { cat /tmp/sqlserver-stub-build.log >&2; exit 1; }
+  nohup dotnet stubs/SqlServer/bin/Debug/SqlServer.dll --settings stubs/SqlServer/settings.json \
+    >>/tmp/sqlserver-stub.log 2>&1 </dev/null &
+  for _ in $(seq 1 60); do port_open 1433 && break; sleep 0.5; done
+  port_open 1433 || { echo "SQL Server stand-in did not start; see /tmp/sqlserver-stub.log" >&2; exit 1; }
+fi
