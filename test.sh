@@ -4,7 +4,7 @@ set -euo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
 bash stubs/start-services.sh
-dotnet build DPMS.sln -nologo -v q -clp:ErrorsOnly
+flock /tmp/dpms-build.lock dotnet build DPMS.sln -nologo -v q -clp:ErrorsOnly
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48*/xunit.console.exe | head -1)
 rm -f tests/results.xml
 set +e
