@@ -14,6 +14,8 @@ namespace DevExpress.Utils
     {
         private Color _backColor = Color.Empty, _foreColor = Color.Empty;
         private Font _font;
+        private Image _image;
+        private Color _borderColor = Color.Empty;
 
         public AppearanceObject()
         {
@@ -25,6 +27,11 @@ namespace DevExpress.Utils
         public Color BackColor { get => _backColor; set { _backColor = value; OnChanged(); } }
         public Color ForeColor { get => _foreColor; set { _foreColor = value; OnChanged(); } }
         public Font Font { get => _font; set { _font = value; OnChanged(); } }
+        public Image Image { get => _image; set { _image = value; OnChanged(); } }
+        public Color BorderColor { get => _borderColor; set { _borderColor = value; OnChanged(); } }
+
+        /// <summary>Which of the values are meant to be used (setting a value already uses it).</summary>
+        public AppearanceOptions Options { get; } = new AppearanceOptions();
 
         public TextOptions TextOptions { get; }
 
@@ -32,6 +39,16 @@ namespace DevExpress.Utils
         {
             Changed?.Invoke(this, EventArgs.Empty);
         }
+    }
+
+    public class AppearanceOptions
+    {
+        public bool UseFont { get; set; }
+        public bool UseForeColor { get; set; }
+        public bool UseBackColor { get; set; }
+        public bool UseTextOptions { get; set; }
+        public bool UseImage { get; set; }
+        public bool UseBorderColor { get; set; }
     }
 
     [TypeConverter(typeof(ExpandableObjectConverter))]

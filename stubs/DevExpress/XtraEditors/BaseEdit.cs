@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Registrator;
 using DevExpress.XtraEditors.Repository;
 
@@ -48,11 +49,38 @@ namespace DevExpress.XtraEditors
             set
             {
                 bool changed = !Equals(_editValue, value);
+                if (changed && EditValueChanging != null)
+                {
+                    var args = new ChangingEventArgs(_editValue, value);
+                    EditValueChanging(this, args);
+                    if (args.Cancel)
+                    {
+                        UpdateText();
+                        return;
+                    }
+                    value = args.NewValue;
+                }
                 _editValue = value;
                 UpdateText();
                 if (changed)
                     OnEditValueChanged(EventArgs.Empty);
             }
+        }
+
+        /// <summary>Raised before EditValue changes; a handler may cancel the change.</summary>
+        public event ChangingEventHandler EditValueChanging;
+
+        /// <summary>Lets a handler replace the text shown for the value.</summary>
+        public event CustomDisplayTextEventHandler CustomDisplayText;
+
+        /// <summary>The text to show for a value after CustomDisplayText handlers had their say.</summary>
+        protected string RaiseCustomDisplayText(object value, string text)
+        {
+            if (CustomDisplayText == null)
+                return text;
+            var args = new CustomDisplayTextEventArgs(value, text);
+            CustomDisplayText(this, args);
+            return args.DisplayText ?? string.Empty;
         }
 
         /// <summary>Stores a value that came from the text itself (typing), without the EditValue setter.</summary>

@@ -82,6 +82,8 @@ namespace DevExpress.XtraEditors
         /// <summary>The text of a value when not editing: the mask when it is the display format, else DisplayFormat.</summary>
         protected virtual string GetDisplayText(object value)
         {
+            if ((value == null || value is DBNull) && !string.IsNullOrEmpty(Properties.NullText))
+                return Properties.NullText;
             MaskManager mask = MaskManager;
             if (mask != null && Properties.Mask.UseMaskAsDisplayFormat)
                 return mask.GetDisplayText(value);
@@ -93,7 +95,7 @@ namespace DevExpress.XtraEditors
         protected override void UpdateText()
         {
             object value = StoredEditValue;
-            SetTextQuietly(_editing ? GetEditText(value) : GetDisplayText(value), -1);
+            SetTextQuietly(_editing ? GetEditText(value) : RaiseCustomDisplayText(value, GetDisplayText(value)), -1);
         }
 
         private void SetTextQuietly(string text, int caret)

@@ -8,8 +8,7 @@ using DevExpress.XtraGrid.Views.Base;
 namespace DevExpress.XtraGrid
 {
     /// <summary>
-    /// A grid showing its DataSource through its main view. The rows are shown by a Windows Forms DataGridView
-    /// inside; a row handle is the row's index there.
+    /// A grid showing its DataSource through its main view, which fills a Windows Forms DataGridView inside.
     /// </summary>
     public class GridControl : UserControl, ISupportInitialize
     {
@@ -29,10 +28,18 @@ namespace DevExpress.XtraGrid
                 RowHeadersVisible = false,
                 SelectionMode = DataGridViewSelectionMode.FullRowSelect,
                 MultiSelect = false,
-                AutoGenerateColumns = true
+                AutoGenerateColumns = false
             };
+            Grid.KeyPress += (s, e) => OnKeyPress(e);
+            Grid.KeyDown += (s, e) => OnKeyDown(e);
+            Grid.KeyUp += (s, e) => OnKeyUp(e);
+            Grid.MouseDown += (s, e) => OnMouseDown(e);
+            Grid.MouseUp += (s, e) => OnMouseUp(e);
             Controls.Add(Grid);
         }
+
+        /// <summary>The handle of no row.</summary>
+        public const int InvalidRowHandle = int.MinValue;
 
         /// <summary>The Windows Forms grid that shows the rows.</summary>
         internal DataGridView Grid { get; }
@@ -83,10 +90,6 @@ namespace DevExpress.XtraGrid
         {
             if (_initCount > 0)
                 return;
-            _mainView?.PopulateColumns();
-            Grid.DataSource = null;
-            Grid.DataMember = _dataMember;
-            Grid.DataSource = _dataSource;
             _mainView?.OnDataSourceChanged();
         }
 

@@ -9,6 +9,18 @@ namespace DevExpress.XtraEditors.Registrator
     {
         public static EditorRegistrationInfo Default { get; } = new EditorRegistrationInfo();
 
+        private EditorRegistrationInfo()
+        {
+            Register("TextEdit", typeof(TextEdit), typeof(Repository.RepositoryItemTextEdit));
+            Register("ButtonEdit", typeof(ButtonEdit), typeof(Repository.RepositoryItemButtonEdit));
+            Register("LookUpEdit", typeof(LookUpEdit), typeof(Repository.RepositoryItemLookUpEdit));
+        }
+
+        private void Register(string name, Type editor, Type properties)
+        {
+            Editors.Add(new EditorClassInfo(name, editor, properties, typeof(ViewInfo.TextEditViewInfo), new Drawing.TextEditPainter(), true, 0, typeof(Accessibility.PopupEditAccessible)));
+        }
+
         public EditorClassInfoCollection Editors { get; } = new EditorClassInfoCollection();
     }
 

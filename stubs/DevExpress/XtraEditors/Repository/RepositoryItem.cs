@@ -32,6 +32,9 @@ namespace DevExpress.XtraEditors.Repository
 
         public FormatInfo EditFormat { get; } = new FormatInfo();
 
+        /// <summary>Text shown when the value is empty.</summary>
+        public string NullText { get; set; } = string.Empty;
+
         public DefaultBoolean AllowNullInput { get; set; } = DefaultBoolean.Default;
 
         public bool ReadOnly { get => _readOnly; set { _readOnly = value; OnPropertiesChanged(); } }
@@ -62,6 +65,7 @@ namespace DevExpress.XtraEditors.Repository
             DisplayFormat.Assign(item.DisplayFormat);
             EditFormat.Assign(item.EditFormat);
             AllowNullInput = item.AllowNullInput;
+            NullText = item.NullText;
             _readOnly = item.ReadOnly;
             _appearance.BackColor = item.Appearance.BackColor;
             _appearance.ForeColor = item.Appearance.ForeColor;
@@ -69,6 +73,10 @@ namespace DevExpress.XtraEditors.Repository
             _appearance.TextOptions.HAlignment = item.Appearance.TextOptions.HAlignment;
             EndInit();
         }
+
+        public void BeginUpdate() => BeginInit();
+
+        public void EndUpdate() => EndInit();
 
         public void BeginInit()
         {

@@ -1,25 +1,44 @@
 // Stand-in for DevExpress (no registry serves it): written from the project's calls only.
+using System;
 using System.ComponentModel;
 
 namespace DevExpress.XtraGrid.Views.Base
 {
-    /// <summary>A way of showing a grid's rows; attached to a GridControl as its main view.</summary>
+    /// <summary>A way of showing a grid's rows; the GridControl shows its MainView.</summary>
     public class BaseView : Component, ISupportInitialize
     {
-        public GridControl GridControl { get; private set; }
+        private GridControl _grid;
+        private int _initCount;
+
+        /// <summary>The grid the view belongs to; a grid without a main view takes this one.</summary>
+        public GridControl GridControl
+        {
+            get => _grid;
+            set
+            {
+                if (_grid == value)
+                    return;
+                _grid = value;
+                if (value != null && value.MainView == null)
+                    value.MainView = this;
+            }
+        }
 
         public string Name { get; set; }
 
+        public event EventHandler DoubleClick;
+
+        public event EventHandler Click;
+
         internal void Attach(GridControl grid)
         {
-            GridControl = grid;
+            _grid = grid;
             OnAttached();
         }
 
         internal void Detach()
         {
             OnDetaching();
-            GridControl = null;
         }
 
         protected virtual void OnAttached()
@@ -30,20 +49,26 @@ namespace DevExpress.XtraGrid.Views.Base
         {
         }
 
-        /// <summary>Sets up the grid's columns before the data source is shown.</summary>
-        internal virtual void PopulateColumns()
-        {
-        }
+        protected void RaiseDoubleClick() => DoubleClick?.Invoke(this, EventArgs.Empty);
 
+        protected void RaiseClick() => Click?.Invoke(this, EventArgs.Empty);
+
+        /// <summary>Reads the grid's data source again.</summary>
         internal virtual void OnDataSourceChanged()
         {
         }
 
-        public void BeginInit()
-        {
-        }
+        protected bool IsInitializing => _initCount > 0;
+
+        public void BeginInit() => _initCount++;
 
         public void EndInit()
+        {
+            if (_initCount > 0 && --_initCount == 0)
+                OnEndInit();
+        }
+
+        protected virtual void OnEndInit()
         {
         }
     }

@@ -1,0 +1,176 @@
+// Stand-in for DevExpress (no registry serves it): written from the project's calls only.
+using System;
+using System.Collections.ObjectModel;
+using System.Drawing;
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public enum ButtonPredefines
+    {
+        Glyph,
+        Close,
+        Combo,
+        Delete,
+        DropDown,
+        Ellipsis,
+        OK,
+        Plus,
+        Minus,
+        Search,
+        Clear
+    }
+
+    /// <summary>A button shown at the right of an editor: a predefined kind (drop-down, close, delete …) or a caption/image.</summary>
+    public class EditorButton
+    {
+        public EditorButton()
+        {
+        }
+
+        public EditorButton(ButtonPredefines kind)
+        {
+            Kind = kind;
+        }
+
+        public ButtonPredefines Kind { get; set; }
+        public string Caption { get; set; } = string.Empty;
+        public Image Image { get; set; }
+        public bool Visible { get; set; } = true;
+        public bool Enabled { get; set; } = true;
+        public object Tag { get; set; }
+        public string ToolTip { get; set; }
+
+        /// <summary>The text the button shows for its kind.</summary>
+        internal string DisplayText
+        {
+            get
+            {
+                if (!string.IsNullOrEmpty(Caption))
+                    return Caption;
+                switch (Kind)
+                {
+                    case ButtonPredefines.Combo:
+                    case ButtonPredefines.DropDown: return "▾";
+                    case ButtonPredefines.Close: return "×";
+                    case ButtonPredefines.Delete: return "✕";
+                    case ButtonPredefines.Ellipsis: return "…";
+                    case ButtonPredefines.Plus: return "+";
+                    case ButtonPredefines.Minus: return "-";
+                    case ButtonPredefines.OK: return "OK";
+                    case ButtonPredefines.Search: return "?";
+                    case ButtonPredefines.Clear: return "×";
+                    default: return string.Empty;
+                }
+            }
+        }
+    }
+
+    public class EditorButtonCollection : Collection<EditorButton>
+    {
+        public event EventHandler Changed;
+
+        public void AddRange(EditorButton[] buttons)
+        {
+            foreach (EditorButton b in buttons)
+                Add(b);
+        }
+
+        protected override void InsertItem(int index, EditorButton item)
+        {
+            base.InsertItem(index, item);
+            Changed?.Invoke(this, EventArgs.Empty);
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            base.RemoveItem(index);
+            Changed?.Invoke(this, EventArgs.Empty);
+        }
+
+        protected override void ClearItems()
+        {
+            base.ClearItems();
+            Changed?.Invoke(this, EventArgs.Empty);
+        }
+    }
+
+    public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
+
+    public class ButtonPressedEventArgs : EventArgs
+    {
+        public ButtonPressedEventArgs(EditorButton button)
+        {
+            Button = button;
+        }
+
+        public EditorButton Button { get; }
+    }
+
+    public delegate void CustomDisplayTextEventHandler(object sender, CustomDisplayTextEventArgs e);
+
+    /// <summary>Lets a handler replace the text shown for a value.</summary>
+    public class CustomDisplayTextEventArgs : EventArgs
+    {
+        public CustomDisplayTextEventArgs(object value, string displayText)
+        {
+            Value = value;
+            DisplayText = displayText;
+        }
+
+        public object Value { get; }
+
+        public string DisplayText { get; set; }
+    }
+
+    public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
+
+    /// <summary>Raised before a value changes; Cancel keeps the old value.</summary>
+    public class ChangingEventArgs : System.ComponentModel.CancelEventArgs
+    {
+        public ChangingEventArgs(object oldValue, object newValue)
+        {
+            OldValue = oldValue;
+            NewValue = newValue;
+        }
+
+        public object OldValue { get; }
+
+        public object NewValue { get; set; }
+    }
+
+    public enum BestFitMode
+    {
+        None,
+        BestFit,
+        BestFitResizePopup
+    }
+
+    public enum TextEditStyles
+    {
+        Standard,
+        DisableTextEditor,
+        HideTextEditor
+    }
+
+    public enum BorderStyles
+    {
+        Default,
+        NoBorder,
+        Simple,
+        Flat,
+        HotFlat,
+        UltraFlat,
+        Style3D,
+        Office2003,
+        Office,
+        Style
+    }
+
+    public enum SearchMode
+    {
+        OnlyInPopup,
+        AutoComplete,
+        AutoFilter,
+        AutoSearch
+    }
+}

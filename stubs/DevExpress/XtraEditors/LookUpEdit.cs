@@ -1,0 +1,120 @@
+// Stand-in for DevExpress (no registry serves it): written from the project's calls only.
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors
+{
+    /// <summary>
+    /// Chooses a row of Properties.DataSource: the value is the row's ValueMember field, the text its DisplayMember
+    /// field. The drop-down lists the rows in the editor's columns; Up and Down step through them.
+    /// </summary>
+    public class LookUpEdit : PopupBaseEdit
+    {
+        public override string EditorTypeName => "LookUpEdit";
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public new RepositoryItemLookUpEdit Properties => (RepositoryItemLookUpEdit)base.Properties;
+
+        protected override RepositoryItem CreateDefaultProperties() => new RepositoryItemLookUpEdit();
+
+        protected internal override void OnPropertiesChanged()
+        {
+            base.OnPropertiesChanged();
+            ReadOnly = true; // the value is chosen from the rows, not typed
+            BackColor = Properties.ReadOnly || !Enabled ? SystemColors.Control : SystemColors.Window;
+        }
+
+        /// <summary>The row of the data source that is the value, or null.</summary>
+        public object GetSelectedDataRow() => Properties.GetDataSourceRowByKeyValue(EditValue);
+
+        protected override string GetEditText(object value) => GetDisplayText(value);
+
+        protected override string GetDisplayText(object value)
+        {
+            object shown = Properties.GetDisplayValueByKeyValue(value);
+            return shown == null ? Properties.NullText ?? string.Empty : Convert.ToString(shown);
+        }
+
+        protected override object ParseText(string text)
+        {
+            return string.IsNullOrEmpty(text) ? null : Properties.GetKeyValueByDisplayText(text);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (e.Handled || Properties.ReadOnly)
+                return;
+            IList rows = Properties.GetRows();
+            if ((e.KeyCode == Keys.Down || e.KeyCode == Keys.Up) && !e.Alt && rows.Count > 0)
+            {
+                int index = IndexOf(rows, GetSelectedDataRow());
+                index = e.KeyCode == Keys.Down ? Math.Min(rows.Count - 1, index + 1) : Math.Max(0, index - 1);
+                EditValue = Properties.GetFieldValue(rows[index], Properties.ValueMember);
+                e.Handled = true;
+            }
+            else if ((e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back) && Properties.AllowNullInput != Utils.DefaultBoolean.False)
+            {
+                EditValue = null;
+                e.Handled = true;
+            }
+        }
+
+        private static int IndexOf(IList rows, object row)
+        {
+            for (int i = 0; i < rows.Count; i++)
+                if (Equals(rows[i], row))
+                    return i;
+            return -1;
+        }
+
+        protected override Control CreatePopupControl()
+        {
+            IList rows = Properties.GetRows();
+            var columns = Properties.Columns.Where(c => c.Visible).ToList();
+            if (columns.Count == 0)
+                columns.Add(new LookUpColumnInfo(Properties.DisplayFieldName));
+            var grid = new DataGridView
+            {
+                ReadOnly = true,
+                AllowUserToAddRows = false,
+                AllowUserToDeleteRows = false,
+                RowHeadersVisible = false,
+                ColumnHeadersVisible = Properties.ShowHeader,
+                SelectionMode = DataGridViewSelectionMode.FullRowSelect,
+                MultiSelect = false,
+                AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill
+            };
+            foreach (LookUpColumnInfo c in columns)
+                grid.Columns.Add(c.FieldName, c.Caption);
+            foreach (object row in rows)
+                grid.Rows.Add(columns.Select(c => (object)c.Format(Properties.GetFieldValue(row, c.FieldName))).ToArray());
+            int selected = IndexOf(rows, GetSelectedDataRow());
+            if (selected >= 0)
+                grid.CurrentCell = grid[0, selected];
+            int rowHeight = grid.RowTemplate.Height;
+            grid.Size = new Size(Math.Max(Width, Properties.PopupWidth), rowHeight * (Math.Min(Properties.DropDownRows, Math.Max(1, rows.Count)) + 1) + 4);
+            void Choose()
+            {
+                if (grid.CurrentRow == null)
+                    return;
+                object row = rows[grid.CurrentRow.Index];
+                ClosePopup();
+                EditValue = Properties.GetFieldValue(row, Properties.ValueMember);
+            }
+            grid.CellClick += (s, e) => { if (e.RowIndex >= 0) Choose(); };
+            grid.KeyDown += (s, e) =>
+            {
+                if (e.KeyCode == Keys.Enter) { Choose(); e.Handled = true; }
+                else if (e.KeyCode == Keys.Escape) { ClosePopup(); e.Handled = true; }
+            };
+            return grid;
+        }
+    }
+}

@@ -1,0 +1,122 @@
+// Stand-in for DevExpress (no registry serves it): written from the project's calls only.
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraEditors
+{
+    public enum ImageLocation
+    {
+        Default,
+        TopCenter,
+        TopLeft,
+        TopRight,
+        MiddleCenter,
+        MiddleLeft,
+        MiddleRight,
+        BottomCenter,
+        BottomLeft,
+        BottomRight
+    }
+
+    /// <summary>A Windows Forms button with DevExpress' image options, appearance and tooltip.</summary>
+    public class SimpleButton : Button
+    {
+        private readonly AppearanceObject _appearance = new AppearanceObject();
+        private ToolTip _toolTip;
+        private string _toolTipText;
+        private ImageLocation _imageLocation;
+
+        public SimpleButton()
+        {
+            ImageOptions = new SimpleButtonImageOptions(this);
+            _appearance.Changed += (s, e) => ControlAppearance.Apply(this, _appearance);
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public AppearanceObject Appearance => _appearance;
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public SimpleButtonImageOptions ImageOptions { get; }
+
+        /// <summary>Where the image sits against the text.</summary>
+        public ImageLocation ImageLocation
+        {
+            get => _imageLocation;
+            set
+            {
+                _imageLocation = value;
+                switch (value)
+                {
+                    case ImageLocation.MiddleRight: TextImageRelation = TextImageRelation.TextBeforeImage; break;
+                    case ImageLocation.TopCenter: TextImageRelation = TextImageRelation.ImageAboveText; break;
+                    case ImageLocation.BottomCenter: TextImageRelation = TextImageRelation.TextAboveImage; break;
+                    case ImageLocation.MiddleCenter: TextImageRelation = TextImageRelation.Overlay; break;
+                    default: TextImageRelation = TextImageRelation.ImageBeforeText; break;
+                }
+            }
+        }
+
+        /// <summary>Whether the button takes focus when clicked or tabbed to.</summary>
+        public bool AllowFocus
+        {
+            get => GetStyle(ControlStyles.Selectable);
+            set
+            {
+                SetStyle(ControlStyles.Selectable, value);
+                TabStop = value;
+            }
+        }
+
+        public string ToolTip
+        {
+            get => _toolTipText;
+            set
+            {
+                _toolTipText = value;
+                (_toolTip ?? (_toolTip = new ToolTip())).SetToolTip(this, value);
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                _toolTip?.Dispose();
+            base.Dispose(disposing);
+        }
+    }
+
+    /// <summary>The image of a button, from an image or an image list.</summary>
+    public class SimpleButtonImageOptions
+    {
+        private readonly SimpleButton _owner;
+
+        internal SimpleButtonImageOptions(SimpleButton owner)
+        {
+            _owner = owner;
+        }
+
+        public Image Image { get => _owner.Image; set => _owner.Image = value; }
+
+        public ImageList ImageList { get => _owner.ImageList; set => _owner.ImageList = value; }
+
+        public int ImageIndex { get => _owner.ImageIndex; set => _owner.ImageIndex = value; }
+
+        public ImageLocation Location { get => _owner.ImageLocation; set => _owner.ImageLocation = value; }
+    }
+
+    /// <summary>Puts the set values of an appearance onto a control.</summary>
+    internal static class ControlAppearance
+    {
+        public static void Apply(Control control, AppearanceObject a)
+        {
+            if (!a.BackColor.IsEmpty)
+                control.BackColor = a.BackColor;
+            if (!a.ForeColor.IsEmpty)
+                control.ForeColor = a.ForeColor;
+            if (a.Font != null)
+                control.Font = a.Font;
+        }
+    }
+}

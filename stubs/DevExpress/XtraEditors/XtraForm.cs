@@ -1,0 +1,40 @@
+// Stand-in for DevExpress (no registry serves it): written from the project's calls only.
+using System.ComponentModel;
+using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraEditors
+{
+    /// <summary>A Windows Forms form with DevExpress' look-and-feel and appearance settings.</summary>
+    public class XtraForm : Form
+    {
+        private readonly AppearanceObject _appearance = new AppearanceObject();
+
+        public XtraForm()
+        {
+            _appearance.Changed += (s, e) => ControlAppearance.Apply(this, _appearance);
+        }
+
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public AppearanceObject Appearance => _appearance;
+    }
+
+    /// <summary>A Windows Forms user control with DevExpress' look-and-feel and appearance settings.</summary>
+    public class XtraUserControl : UserControl
+    {
+        private readonly AppearanceObject _appearance = new AppearanceObject();
+
+        public XtraUserControl()
+        {
+            _appearance.Changed += (s, e) => ControlAppearance.Apply(this, _appearance);
+        }
+
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public AppearanceObject Appearance => _appearance;
+    }
+}

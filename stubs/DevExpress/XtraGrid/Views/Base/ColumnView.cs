@@ -1,0 +1,516 @@
+// Stand-in for DevExpress (no registry serves it): written from the project's calls only.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.XtraGrid.Columns;
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    /// <summary>
+    /// A view of rows and columns. It reads the grid's data source, keeps the rows that pass ActiveFilterString in
+    /// the order of its sorted columns, and shows them in the grid; a row handle is a row's place in that order.
+    /// </summary>
+    public class ColumnView : BaseView
+    {
+        private readonly List<object> _rows = new List<object>();
+        private IList _list;
+        private PropertyDescriptorCollection _props;
+        private IBindingList _bindingList;
+        private Func<Func<string, object>, bool> _filter;
+        private string _filterString = string.Empty;
+        private int _sortLock, _updateLock;
+        private bool _columnsDirty = true, _dataDirty;
+        private int _focusedRowHandle = GridControl.InvalidRowHandle;
+        private bool _syncingFocus;
+
+        public ColumnView()
+        {
+            Columns = new GridColumnCollection(this);
+            SortInfo = new GridColumnSortInfoCollection(this);
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public GridColumnCollection Columns { get; }
+
+        public GridColumnSortInfoCollection SortInfo { get; }
+
+        internal List<GridColumn> SortList { get; } = new List<GridColumn>();
+
+        /// <summary>The columns the rows are sorted by, first key first.</summary>
+        public ReadOnlyCollection<GridColumn> SortedColumns => SortList.AsReadOnly();
+
+        /// <summary>Raised before the rows are sorted again.</summary>
+        public event EventHandler StartSorting;
+
+        public event EventHandler EndSorting;
+
+        public event FocusedRowChangedEventHandler FocusedRowChanged;
+
+        protected DataGridView Grid => GridControl?.Grid;
+
+        /// <summary>Number of rows shown (after filtering).</summary>
+        public int RowCount => _rows.Count;
+
+        public int DataRowCount => _rows.Count;
+
+        #region Data
+
+        internal override void OnDataSourceChanged()
+        {
+            if (_bindingList != null)
+                _bindingList.ListChanged -= List_ListChanged;
+            object ds = GridControl?.DataSource;
+            string dm = GridControl?.DataMember ?? string.Empty;
+            _list = ds == null ? null : ListBindingHelper.GetList(ds, dm) as IList;
+            _props = _list == null ? null : ListBindingHelper.GetListItemProperties(_list);
+            _bindingList = _list as IBindingList;
+            if (_bindingList != null)
+                _bindingList.ListChanged += List_ListChanged;
+            if (Columns.Count == 0 && _props != null && _props.Count > 0)
+                PopulateColumns();
+            _columnsDirty = true;
+            RefreshData();
+        }
+
+        private void List_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.PropertyDescriptorChanged)
+                _props = ListBindingHelper.GetListItemProperties(_list);
+            if (e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex >= 0 && _filter == null && SortList.Count == 0)
+                Grid?.Invalidate();
+            else
+                RefreshData();
+        }
+
+        /// <summary>Makes a visible column for each field of the data source.</summary>
+        public void PopulateColumns()
+        {
+            if (_props == null)
+                return;
+            BeginUpdate();
+            Columns.Clear();
+            foreach (PropertyDescriptor p in _props)
+                if (!typeof(IList).IsAssignableFrom(p.PropertyType) || p.PropertyType == typeof(byte[]))
+                    Columns.AddField(p.Name).Caption = p.DisplayName;
+            EndUpdate();
+        }
+
+        /// <summary>The value of a field of a data row, or null.</summary>
+        internal object GetFieldValue(object row, string fieldName)
+        {
+            if (row == null || string.IsNullOrEmpty(fieldName))
+                return null;
+            object value = row;
+            foreach (string part in fieldName.Split('.'))
+            {
+                if (value == null)
+                    return null;
+                PropertyDescriptor p = (value == row ? _props?.Find(part, true) : null) ?? TypeDescriptor.GetProperties(value).Find(part, true);
+                if (p == null)
+                    return null;
+                value = p.GetValue(value);
+            }
+            return value is DBNull ? null : value;
+        }
+
+        internal Type GetFieldType(string fieldName)
+        {
+            PropertyDescriptor p = _props?.Find(fieldName ?? string.Empty, true);
+            return p == null ? typeof(object) : Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
+        }
+
+        internal void SetFieldValue(object row, string fieldName, object value)
+        {
+            PropertyDescriptor p = _props?.Find(fieldName, true) ?? (row == null ? null : TypeDescriptor.GetProperties(row).Find(fieldName, true));
+            if (p == null || p.IsReadOnly)
+                return;
+            Type t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
+            if (value != null && !t.IsInstanceOfType(value))
+            {
+                if (value is string s && s.Length == 0 && (t.IsValueType && p.PropertyType != t))
+                    value = null;
+                else if (value is IConvertible && typeof(IConvertible).IsAssignableFrom(t) && !t.IsEnum)
+                    value = Convert.ChangeType(value, t);
+                else
+                    value = TypeDescriptor.GetConverter(t).ConvertFrom(value);
+            }
+            p.SetValue(row, value ?? (p.PropertyType.IsValueType && Nullable.GetUnderlyingType(p.PropertyType) == null ? Activator.CreateInstance(p.PropertyType) : null));
+        }
+
+        /// <summary>Filters and sorts the rows of the data source again and shows them.</summary>
+        public void RefreshData()
+        {
+            if (_updateLock > 0 || IsInitializing)
+            {
+                _dataDirty = true;
+                return;
+            }
+            _dataDirty = false;
+            object focused = GetRow(_focusedRowHandle);
+            _rows.Clear();
+            if (_list != null)
+                foreach (object item in _list)
+                    if (_filter == null || _filter(f => GetFieldValue(item, f)))
+                        _rows.Add(item);
+            if (SortList.Count > 0)
+            {
+                var keys = SortList.ToArray();
+                var ordered = _rows.Select((r, i) => new { r, i }).ToList();
+                ordered.Sort((a, b) =>
+                {
+                    foreach (GridColumn c in keys)
+                    {
+                        int cmp = FilterCriteria.Compare(GetFieldValue(a.r, c.FieldName), GetFieldValue(b.r, c.FieldName));
+                        if (cmp != 0)
+                            return c.SortOrder == ColumnSortOrder.Descending ? -cmp : cmp;
+                    }
+                    return a.i.CompareTo(b.i);
+                });
+                _rows.Clear();
+                _rows.AddRange(ordered.Select(o => o.r));
+            }
+            SyncGrid();
+            int index = focused == null ? -1 : _rows.IndexOf(focused);
+            SetFocusedRow(index >= 0 ? index : (_rows.Count > 0 ? Math.Max(0, Math.Min(_focusedRowHandle, _rows.Count - 1)) : GridControl.InvalidRowHandle));
+        }
+
+        public void BeginUpdate() => _updateLock++;
+
+        public void EndUpdate()
+        {
+            if (_updateLock > 0 && --_updateLock == 0)
+                RefreshData();
+        }
+
+        protected override void OnEndInit()
+        {
+            _columnsDirty = true;
+            RefreshData();
+        }
+
+        /// <summary>Filter of the rows, e.g. "[LastName] LIKE 'Sm%' OR [ChartNumber] LIKE 'Sm%'"; empty shows all rows.</summary>
+        public string ActiveFilterString
+        {
+            get => _filterString;
+            set
+            {
+                _filterString = value ?? string.Empty;
+                _filter = FilterCriteria.Parse(_filterString);
+                RefreshData();
+            }
+        }
+
+        #endregion
+
+        #region Rows
+
+        /// <summary>The data row at the handle, or null.</summary>
+        public object GetRow(int rowHandle) => rowHandle >= 0 && rowHandle < _rows.Count ? _rows[rowHandle] : null;
+
+        public object GetFocusedRow() => GetRow(_focusedRowHandle);
+
+        public object GetRowCellValue(int rowHandle, string fieldName) => GetFieldValue(GetRow(rowHandle), fieldName);
+
+        public object GetRowCellValue(int rowHandle, GridColumn column) => column == null ? null : GetRowCellValue(rowHandle, column.FieldName);
+
+        public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(_focusedRowHandle, fieldName);
+
+        public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(_focusedRowHandle, column);
+
+        public void SetRowCellValue(int rowHandle, GridColumn column, object value)
+        {
+            object row = GetRow(rowHandle);
+            if (row == null || column == null)
+                return;
+            SetFieldValue(row, column.FieldName, value);
+            Grid?.InvalidateRow(rowHandle);
+        }
+
+        /// <summary>The focused row; setting it keeps it within the rows shown.</summary>
+        public int FocusedRowHandle
+        {
+            get => _focusedRowHandle;
+            set => SetFocusedRow(_rows.Count == 0 ? GridControl.InvalidRowHandle : Math.Max(0, Math.Min(value, _rows.Count - 1)));
+        }
+
+        private void SetFocusedRow(int handle)
+        {
+            int previous = _focusedRowHandle;
+            _focusedRowHandle = handle;
+            DataGridView grid = Grid;
+            if (grid != null && handle >= 0 && handle < grid.RowCount && grid.ColumnCount > 0)
+            {
+                _syncingFocus = true;
+                try
+                {
+                    int col = grid.CurrentCell?.ColumnIndex ?? FirstDisplayedColumn(grid);
+                    if (grid.CurrentCell == null || grid.CurrentCell.RowIndex != handle)
+                        grid.CurrentCell = grid[col, handle];
+                }
+                catch (InvalidOperationException)
+                {
+                }
+                finally
+                {
+                    _syncingFocus = false;
+                }
+                grid.Invalidate();
+            }
+            if (previous != handle)
+                FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, handle));
+        }
+
+        private static int FirstDisplayedColumn(DataGridView grid)
+        {
+            DataGridViewColumn c = grid.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+            return c?.Index ?? 0;
+        }
+
+        #endregion
+
+        #region Sorting
+
+        public void BeginSort() => _sortLock++;
+
+        public void EndSort()
+        {
+            if (_sortLock > 0 && --_sortLock == 0)
+                ApplySort();
+        }
+
+        public void ClearSorting()
+        {
+            foreach (GridColumn c in SortList)
+                c.SetSortOrderQuietly(ColumnSortOrder.None);
+            SortList.Clear();
+            ApplySort();
+        }
+
+        internal void SetSortIndex(GridColumn column, int index)
+        {
+            SortList.Remove(column);
+            if (index < 0)
+                column.SetSortOrderQuietly(ColumnSortOrder.None);
+            else
+            {
+                SortList.Insert(Math.Min(index, SortList.Count), column);
+                if (column.SortOrder == ColumnSortOrder.None)
+                    column.SetSortOrderQuietly(ColumnSortOrder.Ascending);
+            }
+            ApplySort();
+        }
+
+        internal void OnColumnSortOrderChanged(GridColumn column)
+        {
+            if (column.SortOrder == ColumnSortOrder.None)
+                SortList.Remove(column);
+            else if (!SortList.Contains(column))
+                SortList.Add(column);
+            ApplySort();
+        }
+
+        private void ApplySort()
+        {
+            if (_sortLock > 0)
+                return;
+            StartSorting?.Invoke(this, EventArgs.Empty);
+            RefreshData();
+            EndSorting?.Invoke(this, EventArgs.Empty);
+        }
+
+        #endregion
+
+        #region Showing the rows
+
+        internal void OnColumnChanged()
+        {
+            _columnsDirty = true;
+            if (_updateLock == 0 && !IsInitializing)
+                SyncGrid();
+        }
+
+        protected override void OnAttached()
+        {
+            DataGridView g = Grid;
+            g.VirtualMode = true;
+            g.AutoGenerateColumns = false;
+            g.CellValueNeeded += Grid_CellValueNeeded;
+            g.CellValuePushed += Grid_CellValuePushed;
+            g.CellFormatting += Grid_CellFormatting;
+            g.CurrentCellChanged += Grid_CurrentCellChanged;
+            g.ColumnHeaderMouseClick += Grid_ColumnHeaderMouseClick;
+            g.DoubleClick += Grid_DoubleClick;
+            g.Click += Grid_Click;
+            _columnsDirty = true;
+            OnDataSourceChanged();
+        }
+
+        protected override void OnDetaching()
+        {
+            DataGridView g = Grid;
+            g.CellValueNeeded -= Grid_CellValueNeeded;
+            g.CellValuePushed -= Grid_CellValuePushed;
+            g.CellFormatting -= Grid_CellFormatting;
+            g.CurrentCellChanged -= Grid_CurrentCellChanged;
+            g.ColumnHeaderMouseClick -= Grid_ColumnHeaderMouseClick;
+            g.DoubleClick -= Grid_DoubleClick;
+            g.Click -= Grid_Click;
+            g.RowCount = 0;
+            g.Columns.Clear();
+        }
+
+        /// <summary>Whether the user may change cell values.</summary>
+        protected virtual bool IsEditable => false;
+
+        /// <summary>Whether clicking a column header sorts by it.</summary>
+        protected virtual bool AllowSort => true;
+
+        private void SyncGrid()
+        {
+            DataGridView g = Grid;
+            if (g == null)
+                return;
+            if (_columnsDirty)
+            {
+                _columnsDirty = false;
+                g.RowCount = 0;
+                g.Columns.Clear();
+                var shown = Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
+                foreach (GridColumn c in shown)
+                {
+                    Type t = GetFieldType(c.FieldName);
+                    DataGridViewColumn dc = t == typeof(bool) ? new DataGridViewCheckBoxColumn()
+                        : typeof(Image).IsAssignableFrom(t) ? new DataGridViewImageColumn()
+                        : (DataGridViewColumn)new DataGridViewTextBoxColumn();
+                    dc.HeaderText = c.Caption;
+                    dc.Width = Math.Max(5, c.Width);
+                    dc.Tag = c;
+                    dc.SortMode = DataGridViewColumnSortMode.Programmatic;
+                    dc.ReadOnly = !IsColumnEditable(c);
+                    g.Columns.Add(dc);
+                }
+            }
+            g.ReadOnly = !IsEditable;
+            if (g.ColumnCount == 0)
+                g.RowCount = 0;
+            else if (g.RowCount != _rows.Count)
+            {
+                g.RowCount = 0;
+                g.RowCount = _rows.Count;
+            }
+            foreach (DataGridViewColumn dc in g.Columns)
+            {
+                var c = (GridColumn)dc.Tag;
+                dc.HeaderCell.SortGlyphDirection = c.SortOrder == ColumnSortOrder.Ascending ? SortOrder.Ascending
+                    : c.SortOrder == ColumnSortOrder.Descending ? SortOrder.Descending : SortOrder.None;
+            }
+            g.Invalidate();
+        }
+
+        protected virtual bool IsColumnEditable(GridColumn column) => IsEditable;
+
+        private GridColumn ColumnAt(int index) => Grid != null && index >= 0 && index < Grid.ColumnCount ? Grid.Columns[index].Tag as GridColumn : null;
+
+        private void Grid_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
+        {
+            GridColumn c = ColumnAt(e.ColumnIndex);
+            e.Value = c == null ? null : GetRowCellValue(e.RowIndex, c);
+        }
+
+        private void Grid_CellValuePushed(object sender, DataGridViewCellValueEventArgs e)
+        {
+            GridColumn c = ColumnAt(e.ColumnIndex);
+            object row = GetRow(e.RowIndex);
+            if (c == null || row == null)
+                return;
+            SetFieldValue(row, c.FieldName, e.Value);
+            OnCellValueChanged(e.RowIndex, c, GetFieldValue(row, c.FieldName));
+        }
+
+        protected virtual void OnCellValueChanged(int rowHandle, GridColumn column, object value)
+        {
+        }
+
+        private void Grid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            GridColumn c = ColumnAt(e.ColumnIndex);
+            if (c == null || e.RowIndex < 0)
+                return;
+            if (c.DisplayFormat.FormatType != DevExpress.Utils.FormatType.None && c.DisplayFormat.FormatString.Length > 0 && !(e.Value is bool) && !(e.Value is Image))
+            {
+                e.Value = c.DisplayFormat.GetDisplayText(e.Value);
+                e.FormattingApplied = true;
+            }
+            if (e.RowIndex == _focusedRowHandle)
+            {
+                e.CellStyle.SelectionBackColor = SystemColors.Highlight;
+            }
+            OnCellStyle(e.RowIndex, c, e.CellStyle);
+        }
+
+        /// <summary>Lets a view style a cell as it is drawn.</summary>
+        protected virtual void OnCellStyle(int rowHandle, GridColumn column, DataGridViewCellStyle style)
+        {
+        }
+
+        private void Grid_CurrentCellChanged(object sender, EventArgs e)
+        {
+            if (_syncingFocus || Grid?.CurrentCell == null)
+                return;
+            int row = Grid.CurrentCell.RowIndex;
+            if (row != _focusedRowHandle)
+            {
+                int previous = _focusedRowHandle;
+                _focusedRowHandle = row;
+                FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, row));
+            }
+        }
+
+        private void Grid_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            GridColumn c = ColumnAt(e.ColumnIndex);
+            if (c == null || !AllowSort)
+                return;
+            BeginSort();
+            ColumnSortOrder next = c.SortOrder == ColumnSortOrder.Ascending ? ColumnSortOrder.Descending : ColumnSortOrder.Ascending;
+            if ((Control.ModifierKeys & Keys.Shift) == 0)
+                ClearSorting();
+            c.SortOrder = next;
+            EndSort();
+        }
+
+        private void Grid_DoubleClick(object sender, EventArgs e) => RaiseDoubleClick();
+
+        private void Grid_Click(object sender, EventArgs e) => RaiseClick();
+
+        #endregion
+    }
+
+    public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
+
+    public class FocusedRowChangedEventArgs : EventArgs
+    {
+        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle)
+        {
+            PrevFocusedRowHandle = prevFocusedRowHandle;
+            FocusedRowHandle = focusedRowHandle;
+        }
+
+        public int PrevFocusedRowHandle { get; }
+
+        public int FocusedRowHandle { get; }
+    }
+
+    public enum ShowFilterPanelMode
+    {
+        Default,
+        ShowAlways,
+        Never
+    }
+}
