@@ -96,3 +96,16 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 }
+
+namespace DevExpress.XtraEditors.Repository
+{
+    /// <summary>Editor settings kept by a grid or ribbon for its in-place editors.</summary>
+    public class RepositoryItemCollection : System.Collections.ObjectModel.Collection<RepositoryItem>
+    {
+        public void AddRange(RepositoryItem[] items)
+        {
+            foreach (RepositoryItem i in items)
+                Add(i);
+        }
+    }
+}
