@@ -26,3 +26,29 @@ namespace DevExpress.Skins
         public Color GetColor(string name) => Color.FromName(name);
     }
 }
+
+namespace DevExpress.Skins
+{
+    /// <summary>The skins known to the program. The stand-in draws no skins; it lists the default skin only.</summary>
+    public class SkinManager
+    {
+        public static SkinManager Default { get; } = new SkinManager();
+
+        public System.Collections.Generic.List<SkinContainer> Skins { get; } = new System.Collections.Generic.List<SkinContainer> { new SkinContainer("DevExpress Style") };
+
+        /// <summary>Lets forms take the skin (accepted; forms keep the Windows look).</summary>
+        public static void EnableFormSkins()
+        {
+        }
+    }
+
+    public class SkinContainer
+    {
+        public SkinContainer(string skinName)
+        {
+            SkinName = skinName;
+        }
+
+        public string SkinName { get; }
+    }
+}

@@ -100,7 +100,13 @@ namespace DevExpress.XtraEditors
         protected virtual void OnEditValueChanged(EventArgs e)
         {
             EditValueChanged?.Invoke(this, e);
+            Properties.RaiseEditValueChanged(this);
         }
+
+        /// <summary>Settings shared by several editors (kept; the stand-in's editors take their own settings).</summary>
+        public StyleController StyleController { get; set; }
+
+        public object MenuManager { get; set; }
 
         public string ToolTip
         {
@@ -133,6 +139,18 @@ namespace DevExpress.XtraEditors
             if (a.Font != null)
                 Font = a.Font;
             base.ReadOnly = Properties.ReadOnly;
+        }
+
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            Properties.RaiseClick(this);
+        }
+
+        protected override void OnLeave(EventArgs e)
+        {
+            base.OnLeave(e);
+            Properties.RaiseLeave(this);
         }
 
         protected override void Dispose(bool disposing)

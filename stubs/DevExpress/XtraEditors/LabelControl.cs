@@ -18,6 +18,35 @@ namespace DevExpress.XtraEditors
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public AppearanceObject Appearance => _appearance;
 
+        /// <summary>How the label sizes to its text: None keeps the set size.</summary>
+        public LabelAutoSizeMode AutoSizeMode
+        {
+            get => _autoSizeMode;
+            set
+            {
+                _autoSizeMode = value;
+                AutoSize = value != LabelAutoSizeMode.None && value != LabelAutoSizeMode.Vertical;
+            }
+        }
+
+        public ImageAlignToText ImageAlignToText { get; set; }
+
+        public string ToolTip
+        {
+            get => _toolTipText;
+            set
+            {
+                _toolTipText = value;
+                (_toolTip ?? (_toolTip = new System.Windows.Forms.ToolTip())).SetToolTip(this, value);
+            }
+        }
+
+        public ToolTipIconType ToolTipIconType { get; set; }
+
+        private LabelAutoSizeMode _autoSizeMode;
+        private System.Windows.Forms.ToolTip _toolTip;
+        private string _toolTipText;
+
         private void ApplyAppearance()
         {
             if (!_appearance.BackColor.IsEmpty)
@@ -27,6 +56,8 @@ namespace DevExpress.XtraEditors
             if (_appearance.Font != null)
                 Font = _appearance.Font;
             TextAlign = AlignmentConvert.ToContent(_appearance.TextOptions.HAlignment, _appearance.TextOptions.VAlignment);
+            if (_appearance.Image != null)
+                Image = _appearance.Image;
         }
     }
 }

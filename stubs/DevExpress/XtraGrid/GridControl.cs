@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Base;
 
@@ -10,8 +11,10 @@ namespace DevExpress.XtraGrid
     /// <summary>
     /// A grid showing its DataSource through its main view, which fills a Windows Forms DataGridView inside.
     /// </summary>
-    public class GridControl : UserControl, ISupportInitialize
+    public class GridControl : UserControl, ISupportInitialize, XtraPrinting.IPrintable, XtraPrinting.ITableSource
     {
+        private readonly Label _footer = new Label { Dock = DockStyle.Bottom, AutoSize = false, Height = 20, Visible = false, TextAlign = System.Drawing.ContentAlignment.MiddleRight };
+
         private BaseView _mainView;
         private object _dataSource;
         private string _dataMember = string.Empty;
@@ -36,6 +39,34 @@ namespace DevExpress.XtraGrid
             Grid.MouseDown += (s, e) => OnMouseDown(e);
             Grid.MouseUp += (s, e) => OnMouseUp(e);
             Controls.Add(Grid);
+            Controls.Add(_footer);
+        }
+
+        /// <summary>Shows the footer text under the rows, or hides the footer for null.</summary>
+        internal void ShowFooter(string text)
+        {
+            _footer.Visible = text != null;
+            _footer.Text = text ?? string.Empty;
+        }
+
+        public object MenuManager { get; set; }
+
+        public bool UseEmbeddedNavigator { get; set; }
+
+        public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
+
+        /// <summary>Editor settings the grid's columns use.</summary>
+        public XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new XtraEditors.Repository.RepositoryItemCollection();
+
+        string[] XtraPrinting.ITableSource.GetHeader()
+            => Grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText).ToArray();
+
+        System.Collections.Generic.IEnumerable<string[]> XtraPrinting.ITableSource.GetRows()
+        {
+            var view = MainView as Views.Base.ColumnView;
+            var columns = Grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Tag as Columns.GridColumn).ToList();
+            for (int r = 0; view != null && r < view.RowCount; r++)
+                yield return columns.Select(c => c == null ? string.Empty : view.GetRowCellDisplayText(r, c)).ToArray();
         }
 
         /// <summary>The handle of no row.</summary>

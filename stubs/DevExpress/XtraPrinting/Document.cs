@@ -392,3 +392,17 @@ namespace DevExpress.XtraPrinting
         }
     }
 }
+
+namespace DevExpress.XtraPrinting
+{
+    /// <summary>Gives the Windows Forms print document about to print.</summary>
+    public class PrintDocumentEventArgs : EventArgs
+    {
+        public PrintDocumentEventArgs(PrintDocument printDocument)
+        {
+            PrintDocument = printDocument;
+        }
+
+        public PrintDocument PrintDocument { get; }
+    }
+}

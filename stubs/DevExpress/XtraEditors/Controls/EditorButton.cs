@@ -32,6 +32,24 @@ namespace DevExpress.XtraEditors.Controls
             Kind = kind;
         }
 
+        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
+            EditorButtonImageOptions imageOptions, Utils.KeyShortcut shortcut, Utils.SerializableAppearanceObject appearance,
+            Utils.SerializableAppearanceObject appearanceHovered, Utils.SerializableAppearanceObject appearancePressed,
+            Utils.SerializableAppearanceObject appearanceDisabled, string toolTip, object tag, Utils.SuperToolTip superTip,
+            Utils.ToolTipAnchor toolTipAnchor)
+        {
+            Kind = kind;
+            Caption = caption ?? string.Empty;
+            Enabled = enabled;
+            Visible = visible;
+            Image = imageOptions?.Image;
+            Shortcut = shortcut;
+            ToolTip = string.IsNullOrEmpty(toolTip) ? superTip?.ToString() : toolTip;
+            Tag = tag;
+        }
+
+        public Utils.KeyShortcut Shortcut { get; set; }
+
         public ButtonPredefines Kind { get; set; }
         public string Caption { get; set; } = string.Empty;
         public Image Image { get; set; }

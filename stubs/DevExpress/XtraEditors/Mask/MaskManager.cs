@@ -141,6 +141,19 @@ namespace DevExpress.XtraEditors.Mask
 
         public DateMaskManager(string format)
         {
+            if (format.Length == 1)
+            {
+                DateTimeFormatInfo dtf = CultureInfo.CurrentCulture.DateTimeFormat;
+                switch (format[0])
+                {
+                    case 'D': format = dtf.LongDatePattern; break;
+                    case 't': format = dtf.ShortTimePattern; break;
+                    case 'T': format = dtf.LongTimePattern; break;
+                    case 'g': format = dtf.ShortDatePattern + " " + dtf.ShortTimePattern; break;
+                    case 'G': format = dtf.ShortDatePattern + " " + dtf.LongTimePattern; break;
+                    default: format = dtf.ShortDatePattern; break;
+                }
+            }
             _format = format;
             var sb = new StringBuilder();
             for (int i = 0; i < format.Length;)

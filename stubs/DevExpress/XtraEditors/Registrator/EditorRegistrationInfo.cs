@@ -14,6 +14,13 @@ namespace DevExpress.XtraEditors.Registrator
             Register("TextEdit", typeof(TextEdit), typeof(Repository.RepositoryItemTextEdit));
             Register("ButtonEdit", typeof(ButtonEdit), typeof(Repository.RepositoryItemButtonEdit));
             Register("LookUpEdit", typeof(LookUpEdit), typeof(Repository.RepositoryItemLookUpEdit));
+            Register("MemoEdit", typeof(MemoEdit), typeof(Repository.RepositoryItemMemoEdit));
+            Register("SpinEdit", typeof(SpinEdit), typeof(Repository.RepositoryItemSpinEdit));
+            Register("DateEdit", typeof(DateEdit), typeof(Repository.RepositoryItemDateEdit));
+            Register("ComboBoxEdit", typeof(ComboBoxEdit), typeof(Repository.RepositoryItemComboBox));
+            Register("ImageComboBoxEdit", typeof(ImageComboBoxEdit), typeof(Repository.RepositoryItemImageComboBox));
+            Register("ColorEdit", typeof(ColorEdit), typeof(Repository.RepositoryItemColorEdit));
+            Register("HyperLinkEdit", typeof(HyperLinkEdit), typeof(Repository.RepositoryItemHyperLinkEdit));
         }
 
         private void Register(string name, Type editor, Type properties)

@@ -1,6 +1,7 @@
 // Stand-in for DevExpress (no registry serves it): written from the project's calls only.
 using System;
 using System.ComponentModel;
+using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Registrator;
 
@@ -91,9 +92,41 @@ namespace DevExpress.XtraEditors.Repository
 
         protected internal void OnPropertiesChanged()
         {
-            if (_initCount == 0)
-                OwnerEdit?.OnPropertiesChanged();
+            if (_initCount != 0)
+                return;
+            OwnerEdit?.OnPropertiesChanged();
+            PropertiesChanged?.Invoke(this, EventArgs.Empty);
         }
+
+        /// <summary>Raised after a setting changed, for owners that are not text editors (check boxes, pictures …).</summary>
+        internal event EventHandler PropertiesChanged;
+
+        /// <summary>A new control edited with these settings (used by bars for their edit items).</summary>
+        internal virtual System.Windows.Forms.Control CreateControl() => CreateEditor();
+
+        public bool AutoHeight { get; set; } = true;
+
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+
+        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
+
+        public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
+
+        public XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+
+        /// <summary>Raised when an editor made from these settings changes its value.</summary>
+        public event EventHandler EditValueChanged;
+
+        internal void RaiseEditValueChanged(object editor) => EditValueChanged?.Invoke(editor, EventArgs.Empty);
+
+        /// <summary>Raised when an editor made from these settings is clicked or left.</summary>
+        public event EventHandler Click;
+
+        public event EventHandler Leave;
+
+        internal void RaiseClick(object editor) => Click?.Invoke(editor, EventArgs.Empty);
+
+        internal void RaiseLeave(object editor) => Leave?.Invoke(editor, EventArgs.Empty);
     }
 }
 

@@ -25,6 +25,8 @@ namespace DevExpress.XtraEditors.Repository
 
         public TextEditStyles TextEditStyle { get => _textEditStyle; set { _textEditStyle = value; OnPropertiesChanged(); } }
 
+        public BorderStyles ButtonsStyle { get; set; }
+
         public event ButtonPressedEventHandler ButtonClick;
 
         public event ButtonPressedEventHandler ButtonPressed;

@@ -36,6 +36,8 @@ namespace DevExpress.XtraEditors.Repository
 
         public int MaxLength { get => _maxLength; set { _maxLength = value; OnPropertiesChanged(); } }
 
+        public bool AllowMouseWheel { get; set; } = true;
+
         public CharacterCasing CharacterCasing { get => _casing; set { _casing = value; OnPropertiesChanged(); } }
 
         public override void Assign(RepositoryItem item)

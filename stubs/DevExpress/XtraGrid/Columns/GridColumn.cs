@@ -66,6 +66,32 @@ namespace DevExpress.XtraGrid.Columns
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public ColumnFormatInfo DisplayFormat { get; } = new ColumnFormatInfo();
 
+        public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
+
+        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
+
+        public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
+
+        public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
+
+        /// <summary>How the column sorts: by value, by shown text, or by the view's CustomColumnSort handler.</summary>
+        public ColumnSortMode SortMode { get; set; }
+
+        /// <summary>The field the column sorts and groups by, when not its own.</summary>
+        public string FieldNameSortGroup { get; set; }
+
+        public int MinWidth { get; set; }
+
+        public int MaxWidth { get; set; }
+
+        /// <summary>Totals shown under the column in the view's footer.</summary>
+        public GridColumnSummaryItemCollection Summary { get; } = new GridColumnSummaryItemCollection();
+
+        /// <summary>Not Bound: the column's values come from the view's CustomUnboundColumnData handler.</summary>
+        public UnboundColumnType UnboundType { get; set; }
+
+        public object Tag { get; set; }
+
         /// <summary>The editor settings used for the column's cells.</summary>
         public RepositoryItem ColumnEdit { get => _columnEdit; set { _columnEdit = value; Changed(); } }
 

@@ -9,6 +9,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid;
 
 namespace DevExpress.XtraGrid.Views.Base
 {
@@ -28,6 +29,36 @@ namespace DevExpress.XtraGrid.Views.Base
         private bool _columnsDirty = true, _dataDirty;
         private int _focusedRowHandle = GridControl.InvalidRowHandle;
         private bool _syncingFocus;
+        private Dictionary<object, int> _listIndex = new Dictionary<object, int>();
+
+        /// <summary>Asks for (and hands back) the values of unbound columns.</summary>
+        public event CustomColumnDataEventHandler CustomUnboundColumnData;
+
+        /// <summary>Compares two values of a column whose SortMode is Custom.</summary>
+        public event CustomColumnSortEventHandler CustomColumnSort;
+
+        /// <summary>Lets a handler replace a cell's shown text.</summary>
+        public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
+
+        /// <summary>The row's place in the data source, or -1.</summary>
+        public int GetDataSourceRowIndex(int rowHandle)
+        {
+            object row = GetRow(rowHandle);
+            return row != null && _listIndex.TryGetValue(row, out int i) ? i : -1;
+        }
+
+        /// <summary>A value of a row for a field: an unbound column's from its handler, else the data field's.</summary>
+        internal object GetValue(object row, string fieldName)
+        {
+            GridColumn column = Columns.ColumnByFieldName(fieldName);
+            if (column != null && column.UnboundType != UnboundColumnType.Bound && CustomUnboundColumnData != null)
+            {
+                var e = new CustomColumnDataEventArgs(column, row != null && _listIndex.TryGetValue(row, out int i) ? i : -1, row, null, true);
+                CustomUnboundColumnData(this, e);
+                return e.Value;
+            }
+            return GetFieldValue(row, fieldName);
+        }
 
         public ColumnView()
         {
@@ -154,10 +185,19 @@ namespace DevExpress.XtraGrid.Views.Base
             _dataDirty = false;
             object focused = GetRow(_focusedRowHandle);
             _rows.Clear();
+            _listIndex = new Dictionary<object, int>(ReferenceComparer.Instance);
             if (_list != null)
+            {
+                int n = 0;
                 foreach (object item in _list)
-                    if (_filter == null || _filter(f => GetFieldValue(item, f)))
+                    if (item != null && !_listIndex.ContainsKey(item))
+                        _listIndex[item] = n++;
+                    else
+                        n++;
+                foreach (object item in _list)
+                    if (_filter == null || _filter(f => GetValue(item, f)))
                         _rows.Add(item);
+            }
             if (SortList.Count > 0)
             {
                 var keys = SortList.ToArray();
@@ -166,7 +206,20 @@ namespace DevExpress.XtraGrid.Views.Base
                 {
                     foreach (GridColumn c in keys)
                     {
-                        int cmp = FilterCriteria.Compare(GetFieldValue(a.r, c.FieldName), GetFieldValue(b.r, c.FieldName));
+                        string field = string.IsNullOrEmpty(c.FieldNameSortGroup) ? c.FieldName : c.FieldNameSortGroup;
+                        object v1 = GetValue(a.r, field), v2 = GetValue(b.r, field);
+                        int cmp;
+                        var custom = c.SortMode == ColumnSortMode.Custom && CustomColumnSort != null
+                            ? new CustomColumnSortEventArgs(c, v1, v2, _listIndex.TryGetValue(a.r, out int i1) ? i1 : -1, _listIndex.TryGetValue(b.r, out int i2) ? i2 : -1, c.SortOrder)
+                            : null;
+                        if (custom != null)
+                            CustomColumnSort(this, custom);
+                        if (custom != null && custom.Handled)
+                            cmp = custom.Result;
+                        else if (c.SortMode == ColumnSortMode.DisplayText)
+                            cmp = string.Compare(DisplayText(c, v1), DisplayText(c, v2), StringComparison.CurrentCultureIgnoreCase);
+                        else
+                            cmp = FilterCriteria.Compare(v1, v2);
                         if (cmp != 0)
                             return c.SortOrder == ColumnSortOrder.Descending ? -cmp : cmp;
                     }
@@ -176,6 +229,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 _rows.AddRange(ordered.Select(o => o.r));
             }
             SyncGrid();
+            OnRowsShown();
             int index = focused == null ? -1 : _rows.IndexOf(focused);
             SetFocusedRow(index >= 0 ? index : (_rows.Count > 0 ? Math.Max(0, Math.Min(_focusedRowHandle, _rows.Count - 1)) : GridControl.InvalidRowHandle));
         }
@@ -215,7 +269,28 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public object GetFocusedRow() => GetRow(_focusedRowHandle);
 
-        public object GetRowCellValue(int rowHandle, string fieldName) => GetFieldValue(GetRow(rowHandle), fieldName);
+        public object GetRowCellValue(int rowHandle, string fieldName) => GetValue(GetRow(rowHandle), fieldName);
+
+        /// <summary>The text a cell shows.</summary>
+        public string GetRowCellDisplayText(int rowHandle, GridColumn column) => column == null ? string.Empty : DisplayText(column, GetRowCellValue(rowHandle, column), rowHandle);
+
+        internal string DisplayText(GridColumn c, object value, int rowHandle = -1)
+        {
+            string text = c.DisplayFormat.FormatType != DevExpress.Utils.FormatType.None && c.DisplayFormat.FormatString.Length > 0
+                ? c.DisplayFormat.GetDisplayText(value)
+                : value is DevExpress.XtraEditors.Repository.RepositoryItem ? string.Empty : Convert.ToString(value, System.Globalization.CultureInfo.CurrentCulture);
+            if (c.ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemLookUpEditBase lookup)
+                text = Convert.ToString(lookup.GetDisplayValueByKeyValue(value) ?? (value == null ? lookup.NullText : text));
+            else if (c.ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox combo)
+                text = combo.GetItem(value)?.Description ?? text;
+            if (CustomColumnDisplayText != null)
+            {
+                var e = new CustomColumnDisplayTextEventArgs(c, value, text, GetDataSourceRowIndex(rowHandle));
+                CustomColumnDisplayText(this, e);
+                text = e.DisplayText;
+            }
+            return text ?? string.Empty;
+        }
 
         public object GetRowCellValue(int rowHandle, GridColumn column) => column == null ? null : GetRowCellValue(rowHandle, column.FieldName);
 
@@ -228,8 +303,16 @@ namespace DevExpress.XtraGrid.Views.Base
             object row = GetRow(rowHandle);
             if (row == null || column == null)
                 return;
-            SetFieldValue(row, column.FieldName, value);
+            SetValue(row, column, value);
             Grid?.InvalidateRow(rowHandle);
+        }
+
+        private void SetValue(object row, GridColumn column, object value)
+        {
+            if (column.UnboundType != UnboundColumnType.Bound)
+                CustomUnboundColumnData?.Invoke(this, new CustomColumnDataEventArgs(column, _listIndex.TryGetValue(row, out int i) ? i : -1, row, value, false));
+            else
+                SetFieldValue(row, column.FieldName, value);
         }
 
         /// <summary>The focused row; setting it keeps it within the rows shown.</summary>
@@ -393,6 +476,13 @@ namespace DevExpress.XtraGrid.Views.Base
                     dc.Tag = c;
                     dc.SortMode = DataGridViewColumnSortMode.Programmatic;
                     dc.ReadOnly = !IsColumnEditable(c);
+                    if (c.MinWidth > 0)
+                        dc.MinimumWidth = c.MinWidth;
+                    if (!c.AppearanceHeader.BackColor.IsEmpty || c.AppearanceHeader.Font != null)
+                    {
+                        dc.HeaderCell.Style.BackColor = c.AppearanceHeader.BackColor;
+                        dc.HeaderCell.Style.Font = c.AppearanceHeader.Font;
+                    }
                     g.Columns.Add(dc);
                 }
             }
@@ -413,7 +503,12 @@ namespace DevExpress.XtraGrid.Views.Base
             g.Invalidate();
         }
 
-        protected virtual bool IsColumnEditable(GridColumn column) => IsEditable;
+        /// <summary>Called after the rows are shown again.</summary>
+        internal virtual void OnRowsShown()
+        {
+        }
+
+        protected virtual bool IsColumnEditable(GridColumn column) => IsEditable && column.OptionsColumn.AllowEdit && !column.OptionsColumn.ReadOnly;
 
         private GridColumn ColumnAt(int index) => Grid != null && index >= 0 && index < Grid.ColumnCount ? Grid.Columns[index].Tag as GridColumn : null;
 
@@ -429,8 +524,8 @@ namespace DevExpress.XtraGrid.Views.Base
             object row = GetRow(e.RowIndex);
             if (c == null || row == null)
                 return;
-            SetFieldValue(row, c.FieldName, e.Value);
-            OnCellValueChanged(e.RowIndex, c, GetFieldValue(row, c.FieldName));
+            SetValue(row, c, e.Value);
+            OnCellValueChanged(e.RowIndex, c, GetValue(row, c.FieldName));
         }
 
         protected virtual void OnCellValueChanged(int rowHandle, GridColumn column, object value)
@@ -442,11 +537,18 @@ namespace DevExpress.XtraGrid.Views.Base
             GridColumn c = ColumnAt(e.ColumnIndex);
             if (c == null || e.RowIndex < 0)
                 return;
-            if (c.DisplayFormat.FormatType != DevExpress.Utils.FormatType.None && c.DisplayFormat.FormatString.Length > 0 && !(e.Value is bool) && !(e.Value is Image))
+            if (!(e.Value is bool) && !(e.Value is Image))
             {
-                e.Value = c.DisplayFormat.GetDisplayText(e.Value);
+                e.Value = DisplayText(c, e.Value, e.RowIndex);
                 e.FormattingApplied = true;
             }
+            DevExpress.Utils.AppearanceObject a = c.AppearanceCell;
+            if (!a.BackColor.IsEmpty)
+                e.CellStyle.BackColor = a.BackColor;
+            if (!a.ForeColor.IsEmpty)
+                e.CellStyle.ForeColor = a.ForeColor;
+            if (a.Font != null)
+                e.CellStyle.Font = a.Font;
             if (e.RowIndex == _focusedRowHandle)
             {
                 e.CellStyle.SelectionBackColor = SystemColors.Highlight;
@@ -475,7 +577,7 @@ namespace DevExpress.XtraGrid.Views.Base
         private void Grid_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             GridColumn c = ColumnAt(e.ColumnIndex);
-            if (c == null || !AllowSort)
+            if (c == null || !AllowSort || !c.OptionsColumn.AllowSort)
                 return;
             BeginSort();
             ColumnSortOrder next = c.SortOrder == ColumnSortOrder.Ascending ? ColumnSortOrder.Descending : ColumnSortOrder.Ascending;
@@ -512,5 +614,18 @@ namespace DevExpress.XtraGrid.Views.Base
         Default,
         ShowAlways,
         Never
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    /// <summary>Compares rows by reference, so equal-looking rows keep their own places.</summary>
+    internal sealed class ReferenceComparer : System.Collections.Generic.IEqualityComparer<object>
+    {
+        public static readonly ReferenceComparer Instance = new ReferenceComparer();
+
+        public new bool Equals(object x, object y) => ReferenceEquals(x, y);
+
+        public int GetHashCode(object obj) => System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(obj);
     }
 }

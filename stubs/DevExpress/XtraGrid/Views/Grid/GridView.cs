@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
@@ -31,6 +32,65 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public DrawFocusRectStyle FocusRectStyle { get; set; }
 
+        public GridOptionsFilter OptionsFilter { get; } = new GridOptionsFilter();
+
+        public GridViewAppearances Appearance { get; } = new GridViewAppearances();
+
+        public GridViewAppearances AppearancePrint { get; } = new GridViewAppearances();
+
+        public XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+
+        public int ColumnPanelRowHeight { get; set; } = -1;
+
+        public Rectangle CustomizationFormBounds { get; set; }
+
+        /// <summary>Rules that colour cells or rows whose values meet them.</summary>
+        public GridFormatRuleCollection FormatRules { get; } = new GridFormatRuleCollection();
+
+        /// <summary>Totals of groups (kept; the stand-in shows rows ungrouped).</summary>
+        public GridGroupSummaryItemCollection GroupSummary { get; } = new GridGroupSummaryItemCollection();
+
+        /// <summary>Number of grouping columns (kept; rows are shown ungrouped).</summary>
+        public int GroupCount { get; set; }
+
+        public void ExpandAllGroups()
+        {
+        }
+
+        public void CollapseAllGroups()
+        {
+        }
+
+        public event RowClickEventHandler RowClick;
+
+        public event MouseEventHandler MouseDown;
+
+        public event MouseEventHandler MouseUp;
+
+        public event EventHandler GotFocus;
+
+        /// <summary>Raised when the first row shown changes (the grid scrolled).</summary>
+        public event EventHandler TopRowChanged;
+
+        public event RowCellCustomDrawEventHandler CustomDrawCell;
+
+        public event CustomRowCellEditEventHandler CustomRowCellEdit;
+
+        public event ValidateRowEventHandler ValidateRow;
+
+        /// <summary>Raised before the view's context menu shows; handlers add items or cancel it.</summary>
+        public event PopupMenuShowingEventHandler PopupMenuShowing;
+
+        public int TopRowIndex
+        {
+            get => Grid?.FirstDisplayedScrollingRowIndex ?? 0;
+            set
+            {
+                if (Grid != null && value >= 0 && value < Grid.RowCount)
+                    Grid.FirstDisplayedScrollingRowIndex = value;
+            }
+        }
+
         /// <summary>Raised for each row as it is drawn; the handler may set the row's Appearance.</summary>
         public event RowStyleEventHandler RowStyle;
 
@@ -45,6 +105,116 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             base.OnAttached();
             ApplyOptions();
+            DataGridView g = Grid;
+            g.CellMouseClick += Grid_CellMouseClick;
+            g.MouseDown += Grid_MouseDown;
+            g.MouseUp += Grid_MouseUp;
+            g.GotFocus += Grid_GotFocus;
+            g.Scroll += Grid_Scroll;
+            g.CellPainting += Grid_CellPainting;
+            g.CellBeginEdit += Grid_CellBeginEdit;
+            g.RowValidating += Grid_RowValidating;
+        }
+
+        protected override void OnDetaching()
+        {
+            DataGridView g = Grid;
+            g.CellMouseClick -= Grid_CellMouseClick;
+            g.MouseDown -= Grid_MouseDown;
+            g.MouseUp -= Grid_MouseUp;
+            g.GotFocus -= Grid_GotFocus;
+            g.Scroll -= Grid_Scroll;
+            g.CellPainting -= Grid_CellPainting;
+            g.CellBeginEdit -= Grid_CellBeginEdit;
+            g.RowValidating -= Grid_RowValidating;
+            base.OnDetaching();
+        }
+
+        private void Grid_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            if (e.RowIndex >= 0)
+                RowClick?.Invoke(this, new RowClickEventArgs(e, e.RowIndex));
+        }
+
+        private void Grid_MouseDown(object sender, MouseEventArgs e) => MouseDown?.Invoke(this, e);
+
+        private void Grid_MouseUp(object sender, MouseEventArgs e)
+        {
+            MouseUp?.Invoke(this, e);
+            if (e.Button != MouseButtons.Right || !OptionsMenu.EnableColumnMenu && PopupMenuShowing == null)
+                return;
+            GridHitInfo hit = CalcHitInfo(e.Location);
+            var args = new PopupMenuShowingEventArgs(new GridViewMenu(this), hit, hit.InRow ? GridMenuType.Row : hit.InColumn ? GridMenuType.Column : GridMenuType.User, e.Location);
+            PopupMenuShowing?.Invoke(this, args);
+            if (args.Allow && args.Menu != null)
+                args.Menu.ShowAt(Grid, e.Location);
+        }
+
+        private void Grid_GotFocus(object sender, EventArgs e) => GotFocus?.Invoke(this, e);
+
+        private void Grid_Scroll(object sender, ScrollEventArgs e)
+        {
+            if (e.ScrollOrientation == ScrollOrientation.VerticalScroll)
+                TopRowChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        private void Grid_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            if (CustomDrawCell == null || e.RowIndex < 0 || e.ColumnIndex < 0)
+                return;
+            var column = Grid.Columns[e.ColumnIndex].Tag as GridColumn;
+            var appearance = new AppearanceObject();
+            var args = new Base.RowCellCustomDrawEventArgs(e.Graphics, e.CellBounds, e.RowIndex, column, GetRowCellValue(e.RowIndex, column), Convert.ToString(e.FormattedValue), appearance);
+            CustomDrawCell(this, args);
+            if (args.Handled)
+            {
+                e.Handled = true;
+                return;
+            }
+            if (!appearance.BackColor.IsEmpty)
+                e.CellStyle.BackColor = appearance.BackColor;
+            if (!appearance.ForeColor.IsEmpty)
+                e.CellStyle.ForeColor = appearance.ForeColor;
+            if (appearance.Font != null)
+                e.CellStyle.Font = appearance.Font;
+            if (args.DisplayText != Convert.ToString(e.FormattedValue))
+            {
+                e.PaintBackground(e.CellBounds, (e.State & DataGridViewElementStates.Selected) != 0);
+                TextRenderer.DrawText(e.Graphics, args.DisplayText, e.CellStyle.Font, e.CellBounds, e.CellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+                e.Handled = true;
+            }
+        }
+
+        private void Grid_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            var column = Grid.Columns[e.ColumnIndex].Tag as GridColumn;
+            if (CustomRowCellEdit != null)
+                CustomRowCellEdit(this, new CustomRowCellEditEventArgs(e.RowIndex, column, column?.ColumnEdit));
+        }
+
+        private void Grid_RowValidating(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            if (ValidateRow == null || e.RowIndex < 0 || !Grid.IsCurrentRowDirty)
+                return;
+            var args = new Base.ValidateRowEventArgs(e.RowIndex, GetRow(e.RowIndex));
+            ValidateRow(this, args);
+            if (!args.Valid)
+            {
+                e.Cancel = true;
+                Grid.Rows[e.RowIndex].ErrorText = args.ErrorText;
+            }
+            else
+                Grid.Rows[e.RowIndex].ErrorText = string.Empty;
+        }
+
+        /// <summary>Shows the column totals in the grid's footer.</summary>
+        internal override void OnRowsShown()
+        {
+            GridControl?.ShowFooter(OptionsView.ShowFooter ? string.Join("    ", Columns.Where(c => c.Visible).SelectMany(c => c.Summary.Select(item =>
+            {
+                object total = item.Compute(Enumerable.Range(0, RowCount).Select(h => GetRowCellValue(h, string.IsNullOrEmpty(item.FieldName) ? c.FieldName : item.FieldName)));
+                return c.Caption + ": " + item.Format(total);
+            }))) : null);
         }
 
         protected override void OnEndInit()
@@ -59,6 +229,14 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (g == null)
                 return;
             g.RowHeadersVisible = OptionsView.ShowIndicator;
+            g.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+            g.AutoSizeRowsMode = OptionsView.RowAutoHeight ? DataGridViewAutoSizeRowsMode.AllCells : DataGridViewAutoSizeRowsMode.None;
+            g.AllowUserToResizeColumns = OptionsCustomization.AllowColumnResizing;
+            g.AllowUserToOrderColumns = OptionsCustomization.AllowColumnMoving;
+            if (ColumnPanelRowHeight > 0)
+                g.ColumnHeadersHeight = ColumnPanelRowHeight;
+            if (Appearance.HeaderPanel.Font != null)
+                g.ColumnHeadersDefaultCellStyle.Font = Appearance.HeaderPanel.Font;
             g.MultiSelect = OptionsSelection.MultiSelect;
             g.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
             g.StandardTab = !OptionsNavigation.UseTabKey;
@@ -66,6 +244,21 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         protected override void OnCellStyle(int rowHandle, GridColumn column, DataGridViewCellStyle style)
         {
+            Apply(Appearance.Row, style);
+            if (OptionsView.EnableAppearanceEvenRow && rowHandle % 2 == 1)
+                Apply(Appearance.EvenRow, style);
+            if (OptionsView.EnableAppearanceOddRow && rowHandle % 2 == 0)
+                Apply(Appearance.OddRow, style);
+            if (rowHandle == FocusedRowHandle && OptionsSelection.EnableAppearanceFocusedRow)
+                Apply(Appearance.FocusedRow, style);
+            foreach (GridFormatRule rule in FormatRules)
+            {
+                if (!rule.Enabled || rule.Rule == null || !(rule.ApplyToRow || rule.Column == column || rule.ColumnApplyTo == column))
+                    continue;
+                object row = GetRow(rowHandle);
+                if (rule.Rule.IsMet(rule.Column == null ? null : GetRowCellValue(rowHandle, rule.Column), f => GetValue(row, f)))
+                    Apply(rule.Rule.Appearance, style);
+            }
             if (RowStyle != null)
             {
                 var args = new RowStyleEventArgs(rowHandle, new AppearanceObject());
@@ -148,6 +341,10 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class GridOptionsBehavior
     {
+        public bool AllowFixedGroups { get; set; }
+        public EditorShowMode EditorShowMode { get; set; }
+        public bool ImmediateUpdateRowPosition { get; set; } = true;
+        public bool KeepFocusedRowOnUpdate { get; set; } = true;
         public DefaultBoolean AllowAddRows { get; set; } = DefaultBoolean.Default;
         public DefaultBoolean AllowDeleteRows { get; set; } = DefaultBoolean.Default;
         public bool Editable { get; set; } = true;
@@ -162,6 +359,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowGroup { get; set; } = true;
         public bool AllowQuickHideColumns { get; set; } = true;
         public bool AllowSort { get; set; } = true;
+        public bool AllowColumnResizing { get; set; } = true;
     }
 
     public class GridOptionsMenu
@@ -169,11 +367,16 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool EnableColumnMenu { get; set; } = true;
         public bool EnableFooterMenu { get; set; } = true;
         public bool EnableGroupPanelMenu { get; set; } = true;
+        public bool ShowAutoFilterRowItem { get; set; } = true;
+        public bool ShowDateTimeGroupIntervalItems { get; set; } = true;
+        public bool ShowGroupSortSummaryItems { get; set; } = true;
+        public bool ShowSplitItem { get; set; } = true;
     }
 
     public class GridOptionsNavigation
     {
         public bool UseTabKey { get; set; } = true;
+        public bool AutoFocusNewRow { get; set; }
     }
 
     public class GridOptionsSelection
@@ -181,6 +384,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool InvertSelection { get; set; }
         public bool MultiSelect { get; set; }
         public bool EnableAppearanceFocusedCell { get; set; } = true;
+        public bool EnableAppearanceFocusedRow { get; set; } = true;
+        public bool EnableAppearanceHideSelection { get; set; } = true;
+        public bool UseIndicatorForSelection { get; set; } = true;
     }
 
     public class GridOptionsView
@@ -189,6 +395,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowGroupPanel { get; set; } = true;
         public bool ShowIndicator { get; set; } = true;
         public bool ShowColumnHeaders { get; set; } = true;
+        public bool ColumnAutoWidth { get; set; } = true;
+        public bool EnableAppearanceEvenRow { get; set; }
+        public bool EnableAppearanceOddRow { get; set; }
+        public bool RowAutoHeight { get; set; }
+        public bool ShowFooter { get; set; }
+        public bool ShowGroupExpandCollapseButtons { get; set; } = true;
     }
 
     public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);

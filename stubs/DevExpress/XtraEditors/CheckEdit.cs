@@ -1,0 +1,144 @@
+// Stand-in for DevExpress (no registry serves it): written from the project's calls only.
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public enum CheckStyles
+    {
+        Standard,
+        Radio,
+        UserDefined
+    }
+
+    public enum StyleIndeterminate
+    {
+        Unchecked,
+        Inactive,
+        Grayed
+    }
+}
+
+namespace DevExpress.XtraEditors.Repository
+{
+    /// <summary>Settings of a check box: caption, check style and the radio group it belongs to.</summary>
+    public class RepositoryItemCheckEdit : RepositoryItem
+    {
+        private string _caption = "Check";
+
+        public override string EditorTypeName => "CheckEdit";
+
+        public string Caption { get => _caption; set { _caption = value ?? string.Empty; OnPropertiesChanged(); } }
+
+        public CheckStyles CheckStyle { get; set; }
+
+        public int RadioGroupIndex { get; set; } = -1;
+
+        public HorzAlignment GlyphAlignment { get; set; }
+
+        public StyleIndeterminate NullStyle { get; set; }
+
+        public bool AllowGrayed { get; set; }
+
+        internal override Control CreateControl()
+        {
+            var edit = new CheckEdit();
+            edit.Properties.Caption = Caption;
+            edit.Properties.CheckStyle = CheckStyle;
+            return edit;
+        }
+    }
+}
+
+namespace DevExpress.XtraEditors
+{
+    /// <summary>A Windows Forms check box whose EditValue is its checked state; check boxes sharing a RadioGroupIndex act as radio buttons.</summary>
+    public class CheckEdit : CheckBox
+    {
+        public CheckEdit()
+        {
+            Properties = new RepositoryItemCheckEdit();
+            Properties.PropertiesChanged += (s, e) => ApplyProperties();
+            Properties.Appearance.Changed += (s, e) => ControlAppearance.Apply(this, Properties.Appearance);
+            ApplyProperties();
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public RepositoryItemCheckEdit Properties { get; }
+
+        public StyleController StyleController { get; set; }
+
+        public object MenuManager { get; set; }
+
+        [Bindable(true)]
+        public object EditValue
+        {
+            get => CheckState == CheckState.Indeterminate ? null : (object)Checked;
+            set
+            {
+                if (value == null || value is DBNull)
+                    CheckState = Properties.AllowGrayed ? CheckState.Indeterminate : CheckState.Unchecked;
+                else
+                    Checked = Convert.ToBoolean(value);
+            }
+        }
+
+        public event EventHandler EditValueChanged;
+
+        private void ApplyProperties()
+        {
+            Text = Properties.Caption;
+            AutoCheck = !Properties.ReadOnly;
+            ThreeState = Properties.AllowGrayed;
+        }
+
+        protected override void OnCheckStateChanged(EventArgs e)
+        {
+            base.OnCheckStateChanged(e);
+            if (Checked && Properties.RadioGroupIndex >= 0 && Parent != null)
+                foreach (Control c in Parent.Controls)
+                    if (c != this && c is CheckEdit other && other.Properties.RadioGroupIndex == Properties.RadioGroupIndex)
+                        other.Checked = false;
+            EditValueChanged?.Invoke(this, EventArgs.Empty);
+            Properties.RaiseEditValueChanged(this);
+        }
+
+        protected override void OnClick(EventArgs e)
+        {
+            if (Properties.RadioGroupIndex >= 0 && Checked)
+            {
+                // a checked radio stays checked when clicked again
+                AutoCheck = false;
+                base.OnClick(e);
+                AutoCheck = !Properties.ReadOnly;
+                return;
+            }
+            base.OnClick(e);
+        }
+    }
+
+    /// <summary>A button that stays down when clicked (a check box drawn as a button).</summary>
+    public class CheckButton : CheckBox
+    {
+        public CheckButton()
+        {
+            Appearance = System.Windows.Forms.Appearance.Button;
+            TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+        }
+
+        public int GroupIndex { get; set; } = -1;
+
+        protected override void OnCheckedChanged(EventArgs e)
+        {
+            if (Checked && GroupIndex >= 0 && Parent != null)
+                foreach (Control c in Parent.Controls)
+                    if (c != this && c is CheckButton other && other.GroupIndex == GroupIndex)
+                        other.Checked = false;
+            base.OnCheckedChanged(e);
+        }
+    }
+}

@@ -1,0 +1,252 @@
+// Stand-in for DevExpress (no registry serves it): written from the project's calls only.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraTab
+{
+    public enum TabHeaderLocation
+    {
+        Top,
+        Bottom,
+        Left,
+        Right
+    }
+
+    public enum TabOrientation
+    {
+        Default,
+        Horizontal,
+        Vertical
+    }
+
+    public enum TabButtonShowMode
+    {
+        Default,
+        Always,
+        WhenNeeded,
+        Never
+    }
+
+    public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
+
+    public class TabPageChangedEventArgs : EventArgs
+    {
+        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page)
+        {
+            PrevPage = prevPage;
+            Page = page;
+        }
+
+        public XtraTabPage PrevPage { get; }
+
+        public XtraTabPage Page { get; }
+    }
+
+    public delegate void TabPageChangingEventHandler(object sender, TabPageChangingEventArgs e);
+
+    public class TabPageChangingEventArgs : CancelEventArgs
+    {
+        public TabPageChangingEventArgs(XtraTabPage prevPage, XtraTabPage page)
+        {
+            PrevPage = prevPage;
+            Page = page;
+        }
+
+        public XtraTabPage PrevPage { get; }
+
+        public XtraTabPage Page { get; }
+    }
+
+    /// <summary>
+    /// A Windows Forms tab control of XtraTabPages. Hidden pages (PageVisible false) are taken out of the tabs and
+    /// put back in their place; the tab headers themselves can be hidden (ShowTabHeader).
+    /// </summary>
+    public class XtraTabControl : TabControl, ISupportInitialize
+    {
+        private XtraTabPage _previous;
+        private DefaultBoolean _showTabHeader = DefaultBoolean.Default;
+        private TabHeaderLocation _headerLocation;
+        private bool _changing;
+
+        /// <summary>All pages in order, shown or hidden.</summary>
+        internal List<XtraTabPage> AllPages { get; } = new List<XtraTabPage>();
+
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+
+        public TabOrientation HeaderOrientation { get; set; }
+
+        public TabButtonShowMode HeaderButtonsShowMode { get; set; }
+
+        public int TabPageWidth { get; set; }
+
+        public TabHeaderLocation HeaderLocation
+        {
+            get => _headerLocation;
+            set
+            {
+                _headerLocation = value;
+                Alignment = value == TabHeaderLocation.Bottom ? TabAlignment.Bottom : value == TabHeaderLocation.Left ? TabAlignment.Left : value == TabHeaderLocation.Right ? TabAlignment.Right : TabAlignment.Top;
+            }
+        }
+
+        public DefaultBoolean ShowTabHeader
+        {
+            get => _showTabHeader;
+            set
+            {
+                _showTabHeader = value;
+                if (value == DefaultBoolean.False)
+                {
+                    Appearance = TabAppearance.FlatButtons;
+                    ItemSize = new Size(0, 1);
+                    SizeMode = TabSizeMode.Fixed;
+                }
+                else
+                {
+                    Appearance = TabAppearance.Normal;
+                    SizeMode = TabSizeMode.Normal;
+                }
+            }
+        }
+
+        public XtraTabPage SelectedTabPage
+        {
+            get => SelectedTab as XtraTabPage;
+            set => SelectedTab = value;
+        }
+
+        public int SelectedTabPageIndex
+        {
+            get => SelectedIndex;
+            set => SelectedIndex = value;
+        }
+
+        public event TabPageChangedEventHandler SelectedPageChanged;
+
+        public event TabPageChangingEventHandler SelectedPageChanging;
+
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            if (e.Control is XtraTabPage page && !AllPages.Contains(page))
+            {
+                AllPages.Add(page);
+                page.Owner = this;
+            }
+            if (_previous == null)
+                _previous = SelectedTab as XtraTabPage;
+        }
+
+        protected override void OnSelecting(TabControlCancelEventArgs e)
+        {
+            base.OnSelecting(e);
+            if (_changing || SelectedPageChanging == null)
+                return;
+            var args = new TabPageChangingEventArgs(_previous, e.TabPage as XtraTabPage);
+            SelectedPageChanging(this, args);
+            e.Cancel = args.Cancel;
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            XtraTabPage page = SelectedTab as XtraTabPage;
+            if (page == _previous)
+                return;
+            XtraTabPage previous = _previous;
+            _previous = page;
+            SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(previous, page));
+        }
+
+        /// <summary>Shows or hides a page in its place among the pages.</summary>
+        internal void SetPageShown(XtraTabPage page, bool shown)
+        {
+            _changing = true;
+            try
+            {
+                if (!shown && TabPages.Contains(page))
+                    TabPages.Remove(page);
+                else if (shown && !TabPages.Contains(page))
+                {
+                    int index = AllPages.Where(p => p.PageVisible && TabPages.Contains(p)).Count(p => AllPages.IndexOf(p) < AllPages.IndexOf(page));
+                    TabPages.Insert(index, page);
+                }
+            }
+            finally
+            {
+                _changing = false;
+            }
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+    }
+
+    /// <summary>A page of an XtraTabControl.</summary>
+    public class XtraTabPage : TabPage
+    {
+        private bool _pageVisible = true;
+        private bool _pageEnabled = true;
+
+        public XtraTabPage()
+        {
+            Appearance.PageClient.Changed += (s, e) =>
+            {
+                if (!Appearance.PageClient.BackColor.IsEmpty)
+                    BackColor = Appearance.PageClient.BackColor;
+            };
+        }
+
+        internal XtraTabControl Owner { get; set; }
+
+        public bool PageVisible
+        {
+            get => _pageVisible;
+            set
+            {
+                _pageVisible = value;
+                (Owner ?? Parent as XtraTabControl)?.SetPageShown(this, value);
+            }
+        }
+
+        public bool PageEnabled
+        {
+            get => _pageEnabled;
+            set
+            {
+                _pageEnabled = value;
+                Enabled = value;
+            }
+        }
+
+        public string Tooltip { get => ToolTipText; set => ToolTipText = value; }
+
+        public bool FireScrollEventOnMouseWheel { get; set; }
+
+        public PageAppearance Appearance { get; } = new PageAppearance();
+
+        public TabPageImageOptions ImageOptions { get; } = new TabPageImageOptions();
+    }
+
+    public class PageAppearance
+    {
+        public AppearanceObject Header { get; } = new AppearanceObject();
+        public AppearanceObject PageClient { get; } = new AppearanceObject();
+    }
+
+    public class TabPageImageOptions
+    {
+        public Image Image { get; set; }
+    }
+}
