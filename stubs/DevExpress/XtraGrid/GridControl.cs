@@ -2,17 +2,19 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Base;
 
 namespace DevExpress.XtraGrid
 {
     /// <summary>
-    /// A grid showing its DataSource through its main view. The rows are shown by a Windows Forms DataGridView
-    /// inside; a row handle is the row's index there.
+    /// A grid showing its DataSource through its main view, which fills a Windows Forms DataGridView inside.
     /// </summary>
-    public class GridControl : UserControl, ISupportInitialize
+    public class GridControl : UserControl, ISupportInitialize, XtraPrinting.IPrintable, XtraPrinting.ITableSource
     {
+        private readonly Label _footer = new Label { Dock = DockStyle.Bottom, AutoSize = false, Height = 20, Visible = false, TextAlign = System.Drawing.ContentAlignment.MiddleRight };
+
         private BaseView _mainView;
         private object _dataSource;
         private string _dataMember = string.Empty;
@@ -29,10 +31,46 @@ namespace DevExpress.XtraGrid
                 RowHeadersVisible = false,
                 SelectionMode = DataGridViewSelectionMode.FullRowSelect,
                 MultiSelect = false,
-                AutoGenerateColumns = true
+                AutoGenerateColumns = false
             };
+            Grid.KeyPress += (s, e) => OnKeyPress(e);
+            Grid.KeyDown += (s, e) => OnKeyDown(e);
+            Grid.KeyUp += (s, e) => OnKeyUp(e);
+            Grid.MouseDown += (s, e) => OnMouseDown(e);
+            Grid.MouseUp += (s, e) => OnMouseUp(e);
             Controls.Add(Grid);
+            Controls.Add(_footer);
         }
+
+        /// <summary>Shows the footer text under the rows, or hides the footer for null.</summary>
+        internal void ShowFooter(string text)
+        {
+            _footer.Visible = text != null;
+            _footer.Text = text ?? string.Empty;
+        }
+
+        public object MenuManager { get; set; }
+
+        public bool UseEmbeddedNavigator { get; set; }
+
+        public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
+
+        /// <summary>Editor settings the grid's columns use.</summary>
+        public XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new XtraEditors.Repository.RepositoryItemCollection();
+
+        string[] XtraPrinting.ITableSource.GetHeader()
+            => Grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText).ToArray();
+
+        System.Collections.Generic.IEnumerable<string[]> XtraPrinting.ITableSource.GetRows()
+        {
+            var view = MainView as Views.Base.ColumnView;
+            var columns = Grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Tag as Columns.GridColumn).ToList();
+            for (int r = 0; view != null && r < view.RowCount; r++)
+                yield return columns.Select(c => c == null ? string.Empty : view.GetRowCellDisplayText(r, c)).ToArray();
+        }
+
+        /// <summary>The handle of no row.</summary>
+        public const int InvalidRowHandle = int.MinValue;
 
         /// <summary>The Windows Forms grid that shows the rows.</summary>
         internal DataGridView Grid { get; }
@@ -83,10 +121,6 @@ namespace DevExpress.XtraGrid
         {
             if (_initCount > 0)
                 return;
-            _mainView?.PopulateColumns();
-            Grid.DataSource = null;
-            Grid.DataMember = _dataMember;
-            Grid.DataSource = _dataSource;
             _mainView?.OnDataSourceChanged();
         }
 
