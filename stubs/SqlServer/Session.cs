@@ -153,7 +153,8 @@ namespace DPMS.Stubs.SqlServer
                 if (cbSspi > 0 || _user.Length == 0) throw new SqlError(18456, "Login failed. The stand-in accepts only SQL Server authentication (User ID and Password).");
                 var csb = new MySqlConnectionStringBuilder(_settings.MariaDb)
                 {
-                    UserID = _user, Password = password, Database = _database,
+                    UserID = _user, Password = password,
+                    Database = _database.Equals("master", StringComparison.OrdinalIgnoreCase) ? "" : _database,
                     AllowUserVariables = true, ConvertZeroDateTime = true, DefaultCommandTimeout = 600,
                     CharacterSet = "utf8mb4", IgnoreCommandTransaction = true,
                 };
@@ -233,6 +234,7 @@ namespace DPMS.Stubs.SqlServer
             var w = new TdsWriter();
             var done = new DoneTracker();
             _tr.OutputParams.Clear();
+            _tr.BitColumns.Clear();
             try { RunStatements(sql, null, w, TokDone, done); }
             catch (Exception ex) { WriteError(w, ex); done.Last = w.Length; w.Done(TokDone, DoneError, 0, 0); }
             Finish(w, done);
@@ -293,6 +295,7 @@ namespace DPMS.Stubs.SqlServer
             string sql = ps.Count > 0 ? ps[0].Value as string ?? "" : "";
             var user = ps.Skip(2).ToList();
             _tr.OutputParams.Clear();
+            _tr.BitColumns.Clear();
             var inputs = new List<MySqlParameter>();
             foreach (var p in user)
             {
@@ -597,7 +600,7 @@ namespace DPMS.Stubs.SqlServer
             for (int i = 0; i < n; i++)
             {
                 var c = schema[i];
-                types[i] = ColumnType(c, rows, i);
+                types[i] = string.IsNullOrEmpty(c.BaseTableName) && _tr.BitColumns.Contains(c.ColumnName ?? "") ? TdsType.Of(TdsType.BitN, 1) : ColumnType(c, rows, i);
                 bool nullable = (c.AllowDBNull ?? true) || rows.Any(r => r[i] is DBNull || r[i] == null);
                 // Like SQL Server, a NOT NULL column of a fixed-size type goes out as the fixed type (the client
                 // reads a non-nullable INTN & co. as fixed-length).

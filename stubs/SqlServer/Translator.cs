@@ -38,6 +38,8 @@ namespace DPMS.Stubs.SqlServer
         /// <summary>Output parameters of the current request: their @names are rewritten to session variables.</summary>
         public ISet<string> OutputParams = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         public static string OutVar(string name) => "@__o_" + name.TrimStart('@');
+        /// <summary>Result column names given to CAST(.. AS bit)/CONVERT(bit, ..): they go back to the client as bit.</summary>
+        public ISet<string> BitColumns = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
         // ---------------------------------------------------------------- tokenizer
 
@@ -289,11 +291,28 @@ namespace DPMS.Stubs.SqlServer
 
                 if (t.Is("COLLATE") && nt != null) { i = next; continue; }
 
+                // catalog views
+                if (t.IsName("sys") && nt != null && nt.IsOp(".") && NextSolid(seq, next + 1) is int dbs && dbs < seq.Count && seq[dbs].IsName("databases"))
+                {
+                    o.AddRange(Tokenize("(SELECT SCHEMA_NAME AS name FROM information_schema.SCHEMATA) AS sys_databases"));
+                    i = dbs; continue;
+                }
+
                 // function calls
                 if (t.Kind == K.Word && nt != null && nt.IsGroup)
                 {
                     var rep = Function(t.Text.ToUpperInvariant(), nt.Items);
-                    if (rep != null) { o.AddRange(rep); i = next; continue; }
+                    if (rep != null)
+                    {
+                        o.AddRange(rep);
+                        if ((t.Is("CAST") || t.Is("TRY_CAST")) && nt.Items.Count > 0 && nt.Items.Last(x => x.IsGroup || x.Kind != K.Space).Is("bit")
+                            || (t.Is("CONVERT") || t.Is("TRY_CONVERT")) && nt.Items.FirstOrDefault(x => x.IsGroup || x.Kind != K.Space)?.Is("bit") == true)
+                        {
+                            int asAt = NextSolid(seq, next + 1), alias = NextSolid(seq, asAt + 1);
+                            if (alias < seq.Count && seq[asAt].Is("AS") && !seq[alias].IsGroup) BitColumns.Add(seq[alias].Text.Trim('\''));
+                        }
+                        i = next; continue;
+                    }
                 }
                 o.Add(t);
             }
@@ -393,6 +412,14 @@ namespace DPMS.Stubs.SqlServer
                 case "EOMONTH": return a.Count == 1 ? Call("LAST_DAY", a[0]) : Call("LAST_DAY", Seq("DATE_ADD(", a[0], ", INTERVAL ", Paren(a[1]), " MONTH)"));
                 case "SCOPE_IDENTITY": case "IDENT_CURRENT": return Tokenize("CAST(LAST_INSERT_ID() AS DECIMAL(38,0))");
                 case "DB_NAME": return Tokenize("DATABASE()");
+                case "DB_ID": return Seq("(SELECT 1 FROM information_schema.SCHEMATA WHERE SCHEMA_NAME = ", a[0], ")");
+                case "OBJECT_ID":
+                {
+                    // OBJECT_ID(N'[dbo].[tName]'): 1 when the table/view exists, else NULL
+                    string obj = a[0].FirstOrDefault(x => x.Kind == K.Str)?.Text.TrimStart('N', 'n').Trim('\'') ?? "";
+                    string bare = Tokenize(obj).Where(x => x.Kind == K.Word || x.Kind == K.Ident).Select(x => x.Text).LastOrDefault() ?? obj;
+                    return Tokenize($"(SELECT 1 FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = '{bare.Replace("'", "''")}')");
+                }
                 case "SUSER_SNAME": case "SUSER_NAME": case "USER_NAME": return Tokenize("CURRENT_USER()");
                 case "STR": return Seq("CAST(", Paren(a[0]), " AS CHAR)");
                 case "SERVERPROPERTY":
