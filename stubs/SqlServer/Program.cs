@@ -31,9 +31,11 @@ namespace DPMS.Stubs.SqlServer
         {
             if (args.Length == 2 && args[0] == "--translate")
             {
-                // Prints the MariaDB statements a T-SQL batch becomes.
+                // Prints the MariaDB statements a T-SQL batch becomes ("-": NUL-separated batches from stdin).
                 var tr = new Translator();
-                foreach (var stmt in Translator.Split(args[1])) Console.WriteLine(stmt[0].Raw ? stmt[0].Text : tr.Translate(stmt));
+                var batches = args[1] == "-" ? Console.In.ReadToEnd().Split('\0') : new[] { args[1] };
+                foreach (var batch in batches)
+                    foreach (var stmt in Translator.Split(batch)) Console.WriteLine(stmt[0].Raw ? stmt[0].Text : tr.Translate(stmt));
                 return 0;
             }
             string settingsPath = Path.Combine(AppContext.BaseDirectory, "settings.json");
@@ -44,7 +46,7 @@ namespace DPMS.Stubs.SqlServer
                 else if (args[i] == "--port") port = int.Parse(args[++i]);
             }
             var settings = File.Exists(settingsPath)
-                ? JsonSerializer.Deserialize<Settings>(File.ReadAllText(settingsPath), new JsonSerializerOptions { PropertyNameCaseInsensitive = true })
+                ? JsonSerializer.Deserialize<Settings>(File.ReadAllText(settingsPath), new JsonSerializerOptions { PropertyNameCaseInsensitive = true, ReadCommentHandling = JsonCommentHandling.Skip })
                 : new Settings();
             if (port.HasValue) settings.Port = port.Value;
 

@@ -600,7 +600,7 @@ namespace DPMS.Stubs.SqlServer
             for (int i = 0; i < n; i++)
             {
                 var c = schema[i];
-                types[i] = string.IsNullOrEmpty(c.BaseTableName) && _tr.BitColumns.Contains(c.ColumnName ?? "") ? TdsType.Of(TdsType.BitN, 1) : ColumnType(c, rows, i);
+                types[i] = _tr.BitColumns.Contains(c.ColumnName ?? "") ? TdsType.Of(TdsType.BitN, 1) : ColumnType(c, rows, i);
                 bool nullable = (c.AllowDBNull ?? true) || rows.Any(r => r[i] is DBNull || r[i] == null);
                 // Like SQL Server, a NOT NULL column of a fixed-size type goes out as the fixed type (the client
                 // reads a non-nullable INTN & co. as fixed-length).

@@ -225,6 +225,7 @@ namespace DPMS.Stubs.SqlServer
             for (int i = 0; i < seq.Count; i++)
                 if (seq[i].IsGroup) seq[i] = Node.G(Rewrite(seq[i].Items));
 
+            NoteBitColumns(seq);
             var o = new List<Node>();
             string limit = null, offset = null;
             for (int i = 0; i < seq.Count; i++)
@@ -249,6 +250,12 @@ namespace DPMS.Stubs.SqlServer
                     if (OutputParams.Contains(t.Text)) { o.Add(new Node { Kind = K.Var, Text = OutVar(t.Text) }); continue; }
                 }
 
+                // DELETE [t] WHERE .. (no FROM)
+                if (t.Is("DELETE") && nt != null && !nt.Is("FROM") && !seq.Skip(next).Any(x => x.Is("FROM")))
+                {
+                    o.Add(t); o.Add(Node.Sp); o.Add(Node.W("FROM"));
+                    continue;
+                }
                 if (t.Is("CURRENT_TIMESTAMP")) { o.AddRange(Tokenize("NOW()")); continue; }
                 if (t.Is("SYSTEM_USER") || t.Is("SESSION_USER")) { o.AddRange(Tokenize("CURRENT_USER()")); continue; }
 
@@ -291,7 +298,19 @@ namespace DPMS.Stubs.SqlServer
 
                 if (t.Is("COLLATE") && nt != null) { i = next; continue; }
 
-                // catalog views
+                // catalog views: INFORMATION_SCHEMA.TABLES/COLUMNS of the current database, in schema dbo
+                if (t.IsName("INFORMATION_SCHEMA") && nt != null && nt.IsOp(".") && NextSolid(seq, next + 1) is int view && view < seq.Count
+                    && (seq[view].IsName("TABLES") || seq[view].IsName("COLUMNS")))
+                {
+                    bool tables = seq[view].IsName("TABLES");
+                    o.AddRange(Tokenize(tables
+                        ? "(SELECT TABLE_SCHEMA AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, TABLE_NAME, CASE TABLE_TYPE WHEN 'VIEW' THEN 'VIEW' ELSE 'BASE TABLE' END AS TABLE_TYPE FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE())"
+                        : "(SELECT TABLE_SCHEMA AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, TABLE_NAME, COLUMN_NAME, ORDINAL_POSITION, COLUMN_DEFAULT, IS_NULLABLE, DATA_TYPE, CHARACTER_MAXIMUM_LENGTH, NUMERIC_PRECISION, NUMERIC_SCALE FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE())"));
+                    int after = NextSolid(seq, view + 1);
+                    bool aliased = after < seq.Count && !seq[after].IsGroup && (seq[after].Kind == K.Ident || seq[after].Kind == K.Word && !AliasStops.Contains(seq[after].Text));
+                    if (!aliased) o.AddRange(Tokenize(tables ? " AS TABLES" : " AS COLUMNS"));
+                    i = view; continue;
+                }
                 if (t.IsName("sys") && nt != null && nt.IsOp(".") && NextSolid(seq, next + 1) is int dbs && dbs < seq.Count && seq[dbs].IsName("databases"))
                 {
                     o.AddRange(Tokenize("(SELECT SCHEMA_NAME AS name FROM information_schema.SCHEMATA) AS sys_databases"));
@@ -305,12 +324,6 @@ namespace DPMS.Stubs.SqlServer
                     if (rep != null)
                     {
                         o.AddRange(rep);
-                        if ((t.Is("CAST") || t.Is("TRY_CAST")) && nt.Items.Count > 0 && nt.Items.Last(x => x.IsGroup || x.Kind != K.Space).Is("bit")
-                            || (t.Is("CONVERT") || t.Is("TRY_CONVERT")) && nt.Items.FirstOrDefault(x => x.IsGroup || x.Kind != K.Space)?.Is("bit") == true)
-                        {
-                            int asAt = NextSolid(seq, next + 1), alias = NextSolid(seq, asAt + 1);
-                            if (alias < seq.Count && seq[asAt].Is("AS") && !seq[alias].IsGroup) BitColumns.Add(seq[alias].Text.Trim('\''));
-                        }
                         i = next; continue;
                     }
                 }
@@ -328,6 +341,39 @@ namespace DPMS.Stubs.SqlServer
             }
             return o;
         }
+
+        /// <summary>Select-list items that are CAST(.. AS bit)/CONVERT(bit, ..) (also inside CASE) and have an alias.</summary>
+        void NoteBitColumns(List<Node> seq)
+        {
+            int sel = seq.FindIndex(x => x.Is("SELECT"));
+            if (sel < 0) return;
+            var item = new List<Node>();
+            for (int i = sel + 1; i <= seq.Count; i++)
+            {
+                if (i == seq.Count || seq[i].IsOp(",") || seq[i].Is("FROM") || seq[i].Is("INTO"))
+                {
+                    var solid = item.Where(x => x.IsGroup || x.Kind != K.Space).ToList();
+                    bool isBit = false;
+                    for (int k = 0; k + 1 < solid.Count; k++)
+                    {
+                        if (!solid[k + 1].IsGroup) continue;
+                        var inner = solid[k + 1].Items.Where(x => x.IsGroup || x.Kind != K.Space).ToList();
+                        if (inner.Count == 0) continue;
+                        if ((solid[k].Is("CAST") || solid[k].Is("TRY_CAST")) && inner[inner.Count - 1].Is("bit")) isBit = true;
+                        if ((solid[k].Is("CONVERT") || solid[k].Is("TRY_CONVERT")) && inner[0].Is("bit")) isBit = true;
+                    }
+                    if (isBit && solid.Count >= 3 && solid[solid.Count - 2].Is("AS") && !solid[solid.Count - 1].IsGroup)
+                        BitColumns.Add(solid[solid.Count - 1].Kind == K.Str ? solid[solid.Count - 1].Text.Trim('\'') : solid[solid.Count - 1].Text);
+                    item.Clear();
+                    if (i == seq.Count || !seq[i].IsOp(",")) break;
+                    continue;
+                }
+                item.Add(seq[i]);
+            }
+        }
+
+        static readonly HashSet<string> AliasStops = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        { "WHERE", "ORDER", "GROUP", "HAVING", "JOIN", "INNER", "LEFT", "RIGHT", "FULL", "CROSS", "OUTER", "ON", "UNION", "LIMIT", "OFFSET", "EXCEPT", "INTERSECT" };
 
         static readonly HashSet<string> Hints = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
         { "NOLOCK", "ROWLOCK", "UPDLOCK", "HOLDLOCK", "READPAST", "READUNCOMMITTED", "READCOMMITTED", "TABLOCK", "TABLOCKX", "PAGLOCK", "XLOCK", "NOWAIT", "SERIALIZABLE", "REPEATABLEREAD" };
