@@ -170,6 +170,7 @@ namespace DPMS.Stubs.SqlServer
                 }
                 Exec("SET SESSION sql_mode = 'NO_ENGINE_SUBSTITUTION'");
                 Exec("SET SESSION TRANSACTION ISOLATION LEVEL READ COMMITTED");
+                Exec("SET SESSION wait_timeout = 31536000"); // a pooled SQL Server connection may idle for long
             }
             catch (Exception ex)
             {
@@ -212,6 +213,7 @@ namespace DPMS.Stubs.SqlServer
                 if (_inTx) { Exec("ROLLBACK"); _inTx = false; }
                 if (!string.Equals(_database, _loginDb, StringComparison.OrdinalIgnoreCase) && _loginDb.Length > 0) { Exec("USE `" + _loginDb + "`"); _database = _loginDb; }
                 Exec("SET SESSION TRANSACTION ISOLATION LEVEL READ COMMITTED");
+                Exec("SET SESSION wait_timeout = 31536000"); // a pooled SQL Server connection may idle for long
             }
             catch (Exception ex) { Log("reset failed: " + ex.Message); }
             _noCount = _fmtOnly = false;

@@ -6,32 +6,43 @@ using Xunit;
 namespace DPMS.Tests.SqlServer
 {
     /// <summary>
-    /// Creates the scratch database DPMS_TEST (table tScratch, procedure usp_tScratch_List) through the running
-    /// SQL Server stand-in (stubs/start-services.sh starts it), so these tests do not depend on database/.
+    /// Creates a scratch database of its own (table tScratch, procedure usp_tScratch_List) through the running
+    /// SQL Server stand-in (stubs/start-services.sh starts it), so these tests do not depend on database/;
+    /// drops it afterwards.
     /// </summary>
-    public sealed class ScratchDatabase
+    public sealed class StandInCatalog : IDisposable
     {
         public const string Server = "Data Source=127.0.0.1,1433;User ID=dpms;Password=dpms";
-        public const string ConnectionString = Server + ";Initial Catalog=DPMS_TEST";
+        public static readonly string Name = "DPMS_SQLTEST_" + System.Diagnostics.Process.GetCurrentProcess().Id;
+        public static string ConnectionString => Server + ";Initial Catalog=" + Name;
 
-        public ScratchDatabase()
+        public StandInCatalog()
         {
             using (var c = new SqlConnection(Server))
             {
                 c.Open();
                 // MariaDB DDL passes through the stand-in unchanged.
-                Run(c, "CREATE DATABASE IF NOT EXISTS DPMS_TEST");
-                c.ChangeDatabase("DPMS_TEST");
-                Run(c, "DROP TABLE IF EXISTS tScratch");
+                Run(c, "DROP DATABASE IF EXISTS " + Name);
+                Run(c, "CREATE DATABASE " + Name);
+                c.ChangeDatabase(Name);
                 Run(c, @"CREATE TABLE tScratch (ID INT AUTO_INCREMENT PRIMARY KEY, Name VARCHAR(50) NULL, Notes LONGTEXT NULL,
                          Amount DECIMAL(19,4) NULL, Rate DOUBLE NULL, Small SMALLINT NULL, Tiny TINYINT UNSIGNED NULL,
-                         Flag TINYINT(1) NOT NULL DEFAULT 0, Created DATETIME NULL, Photo LONGBLOB NULL, RowGuid CHAR(36) NULL)");
-                Run(c, "DROP PROCEDURE IF EXISTS usp_tScratch_List");
+                         Flag TINYINT(1) NOT NULL DEFAULT 0, Created DATETIME NULL, Photo LONGBLOB NULL, RowGuid UUID NULL)");
                 Run(c, @"CREATE PROCEDURE usp_tScratch_List(IN MinAmount DECIMAL(19,4), OUT RowTotal INT)
                          BEGIN
                            SELECT ID, Name FROM tScratch WHERE Amount >= MinAmount ORDER BY ID;
                            SELECT COUNT(*) INTO RowTotal FROM tScratch WHERE Amount >= MinAmount;
                          END");
+            }
+        }
+
+        public void Dispose()
+        {
+            SqlConnection.ClearAllPools();
+            using (var c = new SqlConnection(Server))
+            {
+                c.Open();
+                Run(c, "DROP DATABASE IF EXISTS " + Name);
             }
         }
 
@@ -41,11 +52,11 @@ namespace DPMS.Tests.SqlServer
         }
     }
 
-    public class SqlServerStandInTests : IClassFixture<ScratchDatabase>
+    public class SqlServerStandInTests : IClassFixture<StandInCatalog>
     {
         static SqlConnection Open()
         {
-            var c = new SqlConnection(ScratchDatabase.ConnectionString);
+            var c = new SqlConnection(StandInCatalog.ConnectionString);
             c.Open();
             return c;
         }
@@ -263,7 +274,7 @@ namespace DPMS.Tests.SqlServer
         [Fact]
         public void WrongPasswordIsRefused()
         {
-            using (var c = new SqlConnection("Data Source=127.0.0.1,1433;Initial Catalog=DPMS_TEST;User ID=dpms;Password=wrong;Pooling=false"))
+            using (var c = new SqlConnection(StandInCatalog.ConnectionString.Replace("Password=dpms", "Password=wrong") + ";Pooling=false"))
             {
                 var ex = Assert.Throws<SqlException>(() => c.Open());
                 Assert.Equal(18456, ex.Number);
