@@ -97,6 +97,12 @@ namespace DPMS.Stubs.SqlServer
                     while (i < n && (char.IsLetterOrDigit(sql[i]) || sql[i] == '_' || sql[i] == '$' || sql[i] == '#' || sql[i] == '@')) i++;
                     list.Add(new Node { Kind = K.Var, Text = sql.Substring(s, i - s) });
                 }
+                else if (c == '0' && i + 1 < n && (sql[i + 1] == 'x' || sql[i + 1] == 'X'))
+                {
+                    int s = i; i += 2;
+                    while (i < n && Uri.IsHexDigit(sql[i])) i++;
+                    list.Add(new Node { Kind = K.Num, Text = sql.Substring(s, i - s) });
+                }
                 else if (char.IsDigit(c) || (c == '.' && i + 1 < n && char.IsDigit(sql[i + 1])))
                 {
                     int s = i;
@@ -203,7 +209,7 @@ namespace DPMS.Stubs.SqlServer
             string w = word.Text.ToUpperInvariant();
             if (prev.Is("UNION") || prev.Is("ALL") || prev.Is("EXCEPT") || prev.Is("INTERSECT") || prev.Is("AS") || prev.Is("THEN") || prev.Is("ELSE")
                 || prev.Is("KEY") || prev.Is("FOR") || prev.Is("ON")) return false;
-            if (first == "CREATE" || first == "ALTER") return false;
+            if (first == "CREATE" || first == "ALTER" || first == "WITH") return false;
             if (w == "SET") return first != "UPDATE";
             if (w == "SELECT" && first == "INSERT" && !words.Any(x => x.Is("VALUES"))) return false;
             if (w == "SELECT" && (first == "IF" || first == "WHILE")) return false;
