@@ -262,6 +262,8 @@ namespace DPMS.Stubs.SqlServer
                     o.Add(t); o.Add(Node.Sp); o.Add(Node.W("FROM"));
                     continue;
                 }
+                // '12/31/2024 [1:05:00 PM]': SQL Server (us_english) reads such a literal as a date; MariaDB needs ISO
+                if (t.Kind == K.Str && !t.IsGroup && UsDate(t.Text) is string iso) { o.Add(new Node { Kind = K.Str, Text = iso }); continue; }
                 if (t.Is("CURRENT_TIMESTAMP")) { o.AddRange(Tokenize("NOW()")); continue; }
                 if (t.Is("SYSTEM_USER") || t.Is("SESSION_USER")) { o.AddRange(Tokenize("CURRENT_USER()")); continue; }
 
@@ -376,6 +378,27 @@ namespace DPMS.Stubs.SqlServer
                 }
                 item.Add(seq[i]);
             }
+        }
+
+        static readonly System.Text.RegularExpressions.Regex UsDatePattern = new System.Text.RegularExpressions.Regex(
+            @"^N?'\s*(\d{1,2})/(\d{1,2})/(\d{2}|\d{4})(?:\s+(\d{1,2}):(\d{2})(?::(\d{2})(?:\.(\d{1,3}))?)?\s*([AaPp][Mm])?)?\s*'$");
+
+        static string UsDate(string literal)
+        {
+            var m = UsDatePattern.Match(literal);
+            if (!m.Success) return null;
+            int month = int.Parse(m.Groups[1].Value), day = int.Parse(m.Groups[2].Value), year = int.Parse(m.Groups[3].Value);
+            if (m.Groups[3].Value.Length == 2) year += year < 50 ? 2000 : 1900;
+            int hour = m.Groups[4].Success ? int.Parse(m.Groups[4].Value) : 0, minute = m.Groups[5].Success ? int.Parse(m.Groups[5].Value) : 0;
+            int second = m.Groups[6].Success ? int.Parse(m.Groups[6].Value) : 0;
+            if (m.Groups[8].Success)
+            {
+                bool pm = char.ToUpperInvariant(m.Groups[8].Value[0]) == 'P';
+                if (hour == 12) hour = pm ? 12 : 0; else if (pm) hour += 12;
+            }
+            if (month < 1 || month > 12 || day < 1 || day > DateTime.DaysInMonth(year, month) || hour > 23 || minute > 59 || second > 59) return null;
+            string frac = m.Groups[7].Success ? "." + m.Groups[7].Value : "";
+            return $"'{year:0000}-{month:00}-{day:00} {hour:00}:{minute:00}:{second:00}{frac}'";
         }
 
         static readonly HashSet<string> AliasStops = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
