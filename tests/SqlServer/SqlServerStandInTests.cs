@@ -255,7 +255,7 @@ namespace DPMS.Tests.SqlServer
                 Insert(c, "zz-top-2", 2m);
                 using (var cmd = new SqlCommand(@"SELECT TOP 1 ISNULL([Notes], 'none') + ': ' + [Name] AS [Label],
                                                   CONVERT(varchar(10), DATEADD(day, 1, @Day), 101) AS [NextDay], LEN(@Padded) AS [Length]
-                                                  FROM [dbo].[tScratch] WITH (NOLOCK) WHERE [Name] LIKE 'zz-top-%' AND ISNULL([Created], '1/1/2000') < '12/31/2099 11:59 PM' ORDER BY [Name] DESC", c))
+                                                  FROM [dbo].[tScratch] WITH (NOLOCK) WHERE [Name] LIKE 'zz-top-%' AND ISNULL([Created], '9/1/2000') < '10/1/2000 1:00 PM' ORDER BY [Name] DESC", c))
                 {
                     cmd.Parameters.AddWithValue("@Day", new DateTime(2024, 12, 31));
                     cmd.Parameters.AddWithValue("@Padded", "abc   ");
