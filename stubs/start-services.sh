@@ -31,17 +31,20 @@ SQL
 # The program's database
 if [ -f database/create.sh ]; then bash database/create.sh; fi
 
-# The SQL Server stand-in (restarted when this script started it and its build is newer than that start)
+# The SQL Server stand-in. It runs from a copy of its build (so rebuilding never touches the running files) and is
+# restarted when this script started it and the build is newer than that start.
 pidfile=/tmp/sqlserver-stub.pid
-dll=stubs/SqlServer/bin/Debug/SqlServer.dll
+build=stubs/SqlServer/bin/Debug
 flock /tmp/dpms-build.lock dotnet build stubs/SqlServer/SqlServer.csproj -nologo -v q -clp:ErrorsOnly \
   >/tmp/sqlserver-stub-build.log 2>&1 || { cat /tmp/sqlserver-stub-build.log >&2; exit 1; }
-if port_open 1433 && [ -f "$pidfile" ] && [ "$dll" -nt "$pidfile" ] && kill -0 "$(cat "$pidfile")" 2>/dev/null; then
+if port_open 1433 && [ -f "$pidfile" ] && [ "$build/SqlServer.dll" -nt "$pidfile" ] && kill -0 "$(cat "$pidfile")" 2>/dev/null; then
   kill "$(cat "$pidfile")"
   for _ in $(seq 1 20); do port_open 1433 || break; sleep 0.25; done
 fi
 if ! port_open 1433; then
-  nohup dotnet "$dll" --settings stubs/SqlServer/settings.json >>/tmp/sqlserver-stub.log 2>&1 </dev/null &
+  rm -rf /tmp/sqlserver-stub && cp -r "$build" /tmp/sqlserver-stub
+  nohup dotnet /tmp/sqlserver-stub/SqlServer.dll --settings "$PWD/stubs/SqlServer/settings.json" \
+    >>/tmp/sqlserver-stub.log 2>&1 </dev/null &
   echo $! >"$pidfile"
   for _ in $(seq 1 60); do port_open 1433 && break; sleep 0.5; done
   port_open 1433 || { echo "SQL Server stand-in did not start; see /tmp/sqlserver-stub.log" >&2; exit 1; }
