@@ -581,6 +581,8 @@ namespace DPMS.Stubs.SqlServer
             _tr.RowCount = lastRows;
         }
 
+        static readonly DateTime MinDateTime = new DateTime(1753, 1, 1);
+
         long WriteResult(MySqlDataReader rd, TdsWriter w)
         {
             var schema = rd.GetColumnSchema();
@@ -593,6 +595,8 @@ namespace DPMS.Stubs.SqlServer
                 {
                     try { vals[i] = rd.GetValue(i); }
                     catch (Exception) { vals[i] = rd.IsDBNull(i) ? DBNull.Value : (object)rd.GetString(i); }
+                    // SQL Server's datetime starts in 1753 (the client refuses earlier days); MariaDB's zero date means "none"
+                    if (vals[i] is DateTime d && d < MinDateTime) vals[i] = DBNull.Value;
                 }
                 if (!_fmtOnly) rows.Add(vals);
             }
