@@ -153,7 +153,8 @@ namespace DPMS.Stubs.SqlServer
                 if (cbSspi > 0 || _user.Length == 0) throw new SqlError(18456, "Login failed. The stand-in accepts only SQL Server authentication (User ID and Password).");
                 var csb = new MySqlConnectionStringBuilder(_settings.MariaDb)
                 {
-                    UserID = _user, Password = password, Database = _database,
+                    UserID = _user, Password = password,
+                    Database = _database.Equals("master", StringComparison.OrdinalIgnoreCase) ? "" : _database,
                     AllowUserVariables = true, ConvertZeroDateTime = true, DefaultCommandTimeout = 600,
                     CharacterSet = "utf8mb4", IgnoreCommandTransaction = true,
                 };
@@ -169,6 +170,7 @@ namespace DPMS.Stubs.SqlServer
                 }
                 Exec("SET SESSION sql_mode = 'NO_ENGINE_SUBSTITUTION'");
                 Exec("SET SESSION TRANSACTION ISOLATION LEVEL READ COMMITTED");
+                Exec("SET SESSION wait_timeout = 31536000"); // a pooled SQL Server connection may idle for long
             }
             catch (Exception ex)
             {
@@ -211,6 +213,7 @@ namespace DPMS.Stubs.SqlServer
                 if (_inTx) { Exec("ROLLBACK"); _inTx = false; }
                 if (!string.Equals(_database, _loginDb, StringComparison.OrdinalIgnoreCase) && _loginDb.Length > 0) { Exec("USE `" + _loginDb + "`"); _database = _loginDb; }
                 Exec("SET SESSION TRANSACTION ISOLATION LEVEL READ COMMITTED");
+                Exec("SET SESSION wait_timeout = 31536000"); // a pooled SQL Server connection may idle for long
             }
             catch (Exception ex) { Log("reset failed: " + ex.Message); }
             _noCount = _fmtOnly = false;
@@ -233,6 +236,7 @@ namespace DPMS.Stubs.SqlServer
             var w = new TdsWriter();
             var done = new DoneTracker();
             _tr.OutputParams.Clear();
+            _tr.BitColumns.Clear();
             try { RunStatements(sql, null, w, TokDone, done); }
             catch (Exception ex) { WriteError(w, ex); done.Last = w.Length; w.Done(TokDone, DoneError, 0, 0); }
             Finish(w, done);
@@ -293,6 +297,7 @@ namespace DPMS.Stubs.SqlServer
             string sql = ps.Count > 0 ? ps[0].Value as string ?? "" : "";
             var user = ps.Skip(2).ToList();
             _tr.OutputParams.Clear();
+            _tr.BitColumns.Clear();
             var inputs = new List<MySqlParameter>();
             foreach (var p in user)
             {
@@ -576,6 +581,8 @@ namespace DPMS.Stubs.SqlServer
             _tr.RowCount = lastRows;
         }
 
+        static readonly DateTime MinDateTime = new DateTime(1753, 1, 1);
+
         long WriteResult(MySqlDataReader rd, TdsWriter w)
         {
             var schema = rd.GetColumnSchema();
@@ -588,6 +595,8 @@ namespace DPMS.Stubs.SqlServer
                 {
                     try { vals[i] = rd.GetValue(i); }
                     catch (Exception) { vals[i] = rd.IsDBNull(i) ? DBNull.Value : (object)rd.GetString(i); }
+                    // SQL Server's datetime starts in 1753 (the client refuses earlier days); MariaDB's zero date means "none"
+                    if (vals[i] is DateTime d && d < MinDateTime) vals[i] = DBNull.Value;
                 }
                 if (!_fmtOnly) rows.Add(vals);
             }
@@ -597,7 +606,7 @@ namespace DPMS.Stubs.SqlServer
             for (int i = 0; i < n; i++)
             {
                 var c = schema[i];
-                types[i] = ColumnType(c, rows, i);
+                types[i] = _tr.BitColumns.Contains(c.ColumnName ?? "") ? TdsType.Of(TdsType.BitN, 1) : ColumnType(c, rows, i);
                 bool nullable = (c.AllowDBNull ?? true) || rows.Any(r => r[i] is DBNull || r[i] == null);
                 // Like SQL Server, a NOT NULL column of a fixed-size type goes out as the fixed type (the client
                 // reads a non-nullable INTN & co. as fixed-length).

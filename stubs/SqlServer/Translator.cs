@@ -38,6 +38,8 @@ namespace DPMS.Stubs.SqlServer
         /// <summary>Output parameters of the current request: their @names are rewritten to session variables.</summary>
         public ISet<string> OutputParams = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         public static string OutVar(string name) => "@__o_" + name.TrimStart('@');
+        /// <summary>Result column names given to CAST(.. AS bit)/CONVERT(bit, ..): they go back to the client as bit.</summary>
+        public ISet<string> BitColumns = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
         // ---------------------------------------------------------------- tokenizer
 
@@ -94,6 +96,12 @@ namespace DPMS.Stubs.SqlServer
                     if (i < n && sql[i] == '@') i++;
                     while (i < n && (char.IsLetterOrDigit(sql[i]) || sql[i] == '_' || sql[i] == '$' || sql[i] == '#' || sql[i] == '@')) i++;
                     list.Add(new Node { Kind = K.Var, Text = sql.Substring(s, i - s) });
+                }
+                else if (c == '0' && i + 1 < n && (sql[i + 1] == 'x' || sql[i + 1] == 'X'))
+                {
+                    int s = i; i += 2;
+                    while (i < n && Uri.IsHexDigit(sql[i])) i++;
+                    list.Add(new Node { Kind = K.Num, Text = sql.Substring(s, i - s) });
                 }
                 else if (char.IsDigit(c) || (c == '.' && i + 1 < n && char.IsDigit(sql[i + 1])))
                 {
@@ -201,7 +209,7 @@ namespace DPMS.Stubs.SqlServer
             string w = word.Text.ToUpperInvariant();
             if (prev.Is("UNION") || prev.Is("ALL") || prev.Is("EXCEPT") || prev.Is("INTERSECT") || prev.Is("AS") || prev.Is("THEN") || prev.Is("ELSE")
                 || prev.Is("KEY") || prev.Is("FOR") || prev.Is("ON")) return false;
-            if (first == "CREATE" || first == "ALTER") return false;
+            if (first == "CREATE" || first == "ALTER" || first == "WITH") return false;
             if (w == "SET") return first != "UPDATE";
             if (w == "SELECT" && first == "INSERT" && !words.Any(x => x.Is("VALUES"))) return false;
             if (w == "SELECT" && (first == "IF" || first == "WHILE")) return false;
@@ -223,6 +231,7 @@ namespace DPMS.Stubs.SqlServer
             for (int i = 0; i < seq.Count; i++)
                 if (seq[i].IsGroup) seq[i] = Node.G(Rewrite(seq[i].Items));
 
+            NoteBitColumns(seq);
             var o = new List<Node>();
             string limit = null, offset = null;
             for (int i = 0; i < seq.Count; i++)
@@ -247,6 +256,14 @@ namespace DPMS.Stubs.SqlServer
                     if (OutputParams.Contains(t.Text)) { o.Add(new Node { Kind = K.Var, Text = OutVar(t.Text) }); continue; }
                 }
 
+                // DELETE [t] WHERE .. (no FROM)
+                if (t.Is("DELETE") && nt != null && !nt.Is("FROM") && !seq.Skip(next).Any(x => x.Is("FROM")))
+                {
+                    o.Add(t); o.Add(Node.Sp); o.Add(Node.W("FROM"));
+                    continue;
+                }
+                // '12/31/2024 [1:05:00 PM]': SQL Server (us_english) reads such a literal as a date; MariaDB needs ISO
+                if (t.Kind == K.Str && !t.IsGroup && UsDate(t.Text) is string iso) { o.Add(new Node { Kind = K.Str, Text = iso }); continue; }
                 if (t.Is("CURRENT_TIMESTAMP")) { o.AddRange(Tokenize("NOW()")); continue; }
                 if (t.Is("SYSTEM_USER") || t.Is("SESSION_USER")) { o.AddRange(Tokenize("CURRENT_USER()")); continue; }
 
@@ -289,11 +306,34 @@ namespace DPMS.Stubs.SqlServer
 
                 if (t.Is("COLLATE") && nt != null) { i = next; continue; }
 
+                // catalog views: INFORMATION_SCHEMA.TABLES/COLUMNS of the current database, in schema dbo
+                if (t.IsName("INFORMATION_SCHEMA") && nt != null && nt.IsOp(".") && NextSolid(seq, next + 1) is int view && view < seq.Count
+                    && (seq[view].IsName("TABLES") || seq[view].IsName("COLUMNS")))
+                {
+                    bool tables = seq[view].IsName("TABLES");
+                    o.AddRange(Tokenize(tables
+                        ? "(SELECT TABLE_SCHEMA AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, TABLE_NAME, CASE TABLE_TYPE WHEN 'VIEW' THEN 'VIEW' ELSE 'BASE TABLE' END AS TABLE_TYPE FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE())"
+                        : "(SELECT TABLE_SCHEMA AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, TABLE_NAME, COLUMN_NAME, ORDINAL_POSITION, COLUMN_DEFAULT, IS_NULLABLE, DATA_TYPE, CHARACTER_MAXIMUM_LENGTH, NUMERIC_PRECISION, NUMERIC_SCALE FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE())"));
+                    int after = NextSolid(seq, view + 1);
+                    bool aliased = after < seq.Count && !seq[after].IsGroup && (seq[after].Kind == K.Ident || seq[after].Kind == K.Word && !AliasStops.Contains(seq[after].Text));
+                    if (!aliased) o.AddRange(Tokenize(tables ? " AS TABLES" : " AS COLUMNS"));
+                    i = view; continue;
+                }
+                if (t.IsName("sys") && nt != null && nt.IsOp(".") && NextSolid(seq, next + 1) is int dbs && dbs < seq.Count && seq[dbs].IsName("databases"))
+                {
+                    o.AddRange(Tokenize("(SELECT SCHEMA_NAME AS name FROM information_schema.SCHEMATA) AS sys_databases"));
+                    i = dbs; continue;
+                }
+
                 // function calls
                 if (t.Kind == K.Word && nt != null && nt.IsGroup)
                 {
                     var rep = Function(t.Text.ToUpperInvariant(), nt.Items);
-                    if (rep != null) { o.AddRange(rep); i = next; continue; }
+                    if (rep != null)
+                    {
+                        o.AddRange(rep);
+                        i = next; continue;
+                    }
                 }
                 o.Add(t);
             }
@@ -309,6 +349,60 @@ namespace DPMS.Stubs.SqlServer
             }
             return o;
         }
+
+        /// <summary>Select-list items that are CAST(.. AS bit)/CONVERT(bit, ..) (also inside CASE) and have an alias.</summary>
+        void NoteBitColumns(List<Node> seq)
+        {
+            int sel = seq.FindIndex(x => x.Is("SELECT"));
+            if (sel < 0) return;
+            var item = new List<Node>();
+            for (int i = sel + 1; i <= seq.Count; i++)
+            {
+                if (i == seq.Count || seq[i].IsOp(",") || seq[i].Is("FROM") || seq[i].Is("INTO"))
+                {
+                    var solid = item.Where(x => x.IsGroup || x.Kind != K.Space).ToList();
+                    bool isBit = false;
+                    for (int k = 0; k + 1 < solid.Count; k++)
+                    {
+                        if (!solid[k + 1].IsGroup) continue;
+                        var inner = solid[k + 1].Items.Where(x => x.IsGroup || x.Kind != K.Space).ToList();
+                        if (inner.Count == 0) continue;
+                        if ((solid[k].Is("CAST") || solid[k].Is("TRY_CAST")) && inner[inner.Count - 1].Is("bit")) isBit = true;
+                        if ((solid[k].Is("CONVERT") || solid[k].Is("TRY_CONVERT")) && inner[0].Is("bit")) isBit = true;
+                    }
+                    if (isBit && solid.Count >= 3 && solid[solid.Count - 2].Is("AS") && !solid[solid.Count - 1].IsGroup)
+                        BitColumns.Add(solid[solid.Count - 1].Kind == K.Str ? solid[solid.Count - 1].Text.Trim('\'') : solid[solid.Count - 1].Text);
+                    item.Clear();
+                    if (i == seq.Count || !seq[i].IsOp(",")) break;
+                    continue;
+                }
+                item.Add(seq[i]);
+            }
+        }
+
+        static readonly System.Text.RegularExpressions.Regex UsDatePattern = new System.Text.RegularExpressions.Regex(
+            @"^N?'\s*(\d{1,2})/(\d{1,2})/(\d{2}|\d{4})(?:\s+(\d{1,2}):(\d{2})(?::(\d{2})(?:\.(\d{1,3}))?)?\s*([AaPp][Mm])?)?\s*'$");
+
+        static string UsDate(string literal)
+        {
+            var m = UsDatePattern.Match(literal);
+            if (!m.Success) return null;
+            int month = int.Parse(m.Groups[1].Value), day = int.Parse(m.Groups[2].Value), year = int.Parse(m.Groups[3].Value);
+            if (m.Groups[3].Value.Length == 2) year += year < 50 ? 2000 : 1900;
+            int hour = m.Groups[4].Success ? int.Parse(m.Groups[4].Value) : 0, minute = m.Groups[5].Success ? int.Parse(m.Groups[5].Value) : 0;
+            int second = m.Groups[6].Success ? int.Parse(m.Groups[6].Value) : 0;
+            if (m.Groups[8].Success)
+            {
+                bool pm = char.ToUpperInvariant(m.Groups[8].Value[0]) == 'P';
+                if (hour == 12) hour = pm ? 12 : 0; else if (pm) hour += 12;
+            }
+            if (month < 1 || month > 12 || day < 1 || day > DateTime.DaysInMonth(year, month) || hour > 23 || minute > 59 || second > 59) return null;
+            string frac = m.Groups[7].Success ? "." + m.Groups[7].Value : "";
+            return $"'{year:0000}-{month:00}-{day:00} {hour:00}:{minute:00}:{second:00}{frac}'";
+        }
+
+        static readonly HashSet<string> AliasStops = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        { "WHERE", "ORDER", "GROUP", "HAVING", "JOIN", "INNER", "LEFT", "RIGHT", "FULL", "CROSS", "OUTER", "ON", "UNION", "LIMIT", "OFFSET", "EXCEPT", "INTERSECT" };
 
         static readonly HashSet<string> Hints = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
         { "NOLOCK", "ROWLOCK", "UPDLOCK", "HOLDLOCK", "READPAST", "READUNCOMMITTED", "READCOMMITTED", "TABLOCK", "TABLOCKX", "PAGLOCK", "XLOCK", "NOWAIT", "SERIALIZABLE", "REPEATABLEREAD" };
@@ -393,6 +487,14 @@ namespace DPMS.Stubs.SqlServer
                 case "EOMONTH": return a.Count == 1 ? Call("LAST_DAY", a[0]) : Call("LAST_DAY", Seq("DATE_ADD(", a[0], ", INTERVAL ", Paren(a[1]), " MONTH)"));
                 case "SCOPE_IDENTITY": case "IDENT_CURRENT": return Tokenize("CAST(LAST_INSERT_ID() AS DECIMAL(38,0))");
                 case "DB_NAME": return Tokenize("DATABASE()");
+                case "DB_ID": return Seq("(SELECT 1 FROM information_schema.SCHEMATA WHERE SCHEMA_NAME = ", a[0], ")");
+                case "OBJECT_ID":
+                {
+                    // OBJECT_ID(N'[dbo].[tName]'): 1 when the table/view exists, else NULL
+                    string obj = a[0].FirstOrDefault(x => x.Kind == K.Str)?.Text.TrimStart('N', 'n').Trim('\'') ?? "";
+                    string bare = Tokenize(obj).Where(x => x.Kind == K.Word || x.Kind == K.Ident).Select(x => x.Text).LastOrDefault() ?? obj;
+                    return Tokenize($"(SELECT 1 FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = '{bare.Replace("'", "''")}')");
+                }
                 case "SUSER_SNAME": case "SUSER_NAME": case "USER_NAME": return Tokenize("CURRENT_USER()");
                 case "STR": return Seq("CAST(", Paren(a[0]), " AS CHAR)");
                 case "SERVERPROPERTY":
