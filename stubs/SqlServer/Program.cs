@@ -35,7 +35,7 @@ namespace DPMS.Stubs.SqlServer
                 var tr = new Translator();
                 var batches = args[1] == "-" ? Console.In.ReadToEnd().Split('\0') : new[] { args[1] };
                 foreach (var batch in batches)
-                    foreach (var stmt in Translator.Split(batch)) Console.WriteLine(stmt[0].Raw ? stmt[0].Text : tr.Translate(stmt));
+                    foreach (var stmt in Translator.Split(batch)) Console.WriteLine(stmt[0].Raw ? stmt[0].Text : tr.TranslateIf(stmt) ?? tr.Translate(stmt));
                 return 0;
             }
             string settingsPath = Path.Combine(AppContext.BaseDirectory, "settings.json");

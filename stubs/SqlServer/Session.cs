@@ -539,7 +539,7 @@ namespace DPMS.Stubs.SqlServer
                 }
                 if (_fmtOnly && first != "SELECT") continue;
 
-                string text = _tr.Translate(stmt);
+                string text = first == "IF" ? _tr.TranslateIf(stmt) ?? _tr.Translate(stmt) : _tr.Translate(stmt);
                 int curCmd = first switch { "INSERT" => 0xC3, "UPDATE" => 0xC5, "DELETE" => 0xC4, "SELECT" => CmdSelect, _ => 0 };
                 Execute(text, inputs, w, doneToken, done, curCmd);
             }

@@ -209,11 +209,50 @@ namespace DPMS.Stubs.SqlServer
             string w = word.Text.ToUpperInvariant();
             if (prev.Is("UNION") || prev.Is("ALL") || prev.Is("EXCEPT") || prev.Is("INTERSECT") || prev.Is("AS") || prev.Is("THEN") || prev.Is("ELSE")
                 || prev.Is("KEY") || prev.Is("FOR") || prev.Is("ON")) return false;
-            if (first == "CREATE" || first == "ALTER" || first == "WITH") return false;
+            if (first == "CREATE" || first == "ALTER" || first == "WITH" || first == "IF") return false;
             if (w == "SET") return first != "UPDATE";
             if (w == "SELECT" && first == "INSERT" && !words.Any(x => x.Is("VALUES"))) return false;
             if (w == "SELECT" && (first == "IF" || first == "WHILE")) return false;
             return true;
+        }
+
+        static readonly HashSet<string> BranchStarts = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        { "SELECT", "INSERT", "UPDATE", "DELETE", "SET", "IF" };
+
+        /// <summary>
+        /// IF cond stmt [ELSE stmt] (one statement per branch, as EF's existence checks send it) as a MariaDB
+        /// compound statement; null when the form is not that simple (BEGIN…END blocks, WHILE, …).
+        /// </summary>
+        public string TranslateIf(List<Node> statement)
+        {
+            var inner = IfBody(statement.Where(t => !t.IsGroup).ToList());
+            return inner == null ? null : "BEGIN NOT ATOMIC " + inner + "; END";
+        }
+
+        string IfBody(List<Node> toks)
+        {
+            int at = toks.FindIndex(t => t.Kind != K.Space);
+            if (at < 0 || !toks[at].Is("IF") || toks.Any(t => t.Is("BEGIN") || t.Is("WHILE") || t.Is("DECLARE"))) return null;
+            int depth = 0, then = -1, els = -1;
+            for (int i = at + 1; i < toks.Count; i++)
+            {
+                if (toks[i].IsOp("(")) depth++;
+                else if (toks[i].IsOp(")")) depth--;
+                else if (depth == 0 && then < 0 && toks[i].Kind == K.Word && BranchStarts.Contains(toks[i].Text) && !toks[i].Is("IF")) then = i;
+                else if (depth == 0 && then >= 0 && toks[i].Is("ELSE")) { els = i; break; }
+                else if (depth == 0 && then >= 0 && toks[i].Is("IF")) return null; // IF nested in the THEN branch
+            }
+            if (then < 0) return null;
+            string cond = Translate(toks.GetRange(at + 1, then - at - 1));
+            string thenSql = Translate(toks.GetRange(then, (els < 0 ? toks.Count : els) - then));
+            string elseSql = null;
+            if (els >= 0)
+            {
+                var rest = toks.GetRange(els + 1, toks.Count - els - 1);
+                elseSql = rest.FirstOrDefault(t => t.Kind != K.Space)?.Is("IF") == true ? IfBody(rest) : Translate(rest);
+                if (elseSql == null) return null;
+            }
+            return $"IF {cond} THEN {thenSql};" + (elseSql != null ? $" ELSE {elseSql};" : "") + " END IF";
         }
 
         // ---------------------------------------------------------------- rewriting
