@@ -204,7 +204,7 @@ namespace DPMS.Business.Insurance.Controllers
             {
                 // Set patient primary or check for an active or reinstated policy
                 TInsurancePol policy = PatientPolicies.FirstOrDefault(p => p.PolicyID == Patient.PatsPrimaryInsPolID) ??
-                                                PatientPolicies.FirstOrDefault(p => p.PolStatus == InsPolStatus.INS_STATUS_ACTIVE || p.PolStatus == InsPolStatus.INS_STATUS_REINSTATED) ??
+                                                PatientPolicies.FirstOrDefault(p => p.PolicyStatus == InsPolStatus.INS_STATUS_ACTIVE || p.PolicyStatus == InsPolStatus.INS_STATUS_REINSTATED) ??
                                                 PatientPolicies.First();
                 Policy = policy;
             }
