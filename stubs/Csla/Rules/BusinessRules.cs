@@ -234,9 +234,13 @@ namespace Csla.Rules
         {
             private static readonly Dictionary<Type, TypeRules> _types = new Dictionary<Type, TypeRules>();
             private readonly Dictionary<string, RuleSetRules> _sets = new Dictionary<string, RuleSetRules>();
-            private bool _initialized;
+            private volatile bool _initialized;
+            private bool _initializing;
 
-            /// <summary>The rules of the target's type; the first object of a type adds them.</summary>
+            /// <summary>
+            /// The rules of the target's type; the first object of a type adds them (other threads
+            /// wait until it has finished; the adding object itself sees them as they grow).
+            /// </summary>
             public static TypeRules For(object target)
             {
                 TypeRules rules;
@@ -252,14 +256,22 @@ namespace Csla.Rules
                 {
                     lock (rules)
                     {
-                        if (!rules._initialized)
+                        if (!rules._initialized && !rules._initializing)
                         {
-                            rules._initialized = true;
-                            // The rules go into the rule set the object is using; an object
-                            // may switch rule sets while adding them and keeps the last one.
-                            var owner = target as IRulesOwner;
-                            if (owner != null)
-                                owner.AddRules();
+                            rules._initializing = true;
+                            try
+                            {
+                                // The rules go into the rule set the object is using; an object
+                                // may switch rule sets while adding them and keeps the last one.
+                                var owner = target as IRulesOwner;
+                                if (owner != null)
+                                    owner.AddRules();
+                            }
+                            finally
+                            {
+                                rules._initializing = false;
+                                rules._initialized = true;
+                            }
                         }
                     }
                 }
@@ -303,20 +315,21 @@ namespace Csla.Rules
             /// <summary>The type's object rules for an action; its static AddObjectAuthorizationRules runs first, once.</summary>
             public static List<IAuthorizationRule> For(Type type, AuthorizationActions action)
             {
-                bool first;
+                // Other threads wait until the type's rules are in.
                 lock (_initialized)
-                    first = _initialized.Add(type);
-                if (first)
                 {
-                    for (var t = type; t != null && t != typeof(object); t = t.BaseType)
+                    if (_initialized.Add(type))
                     {
-                        var method = t.GetMethod("AddObjectAuthorizationRules",
-                            BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly,
-                            null, Type.EmptyTypes, null);
-                        if (method != null && !method.ContainsGenericParameters)
+                        for (var t = type; t != null && t != typeof(object); t = t.BaseType)
                         {
-                            method.Invoke(null, null);
-                            break;
+                            var method = t.GetMethod("AddObjectAuthorizationRules",
+                                BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly,
+                                null, Type.EmptyTypes, null);
+                            if (method != null && !method.ContainsGenericParameters)
+                            {
+                                method.Invoke(null, null);
+                                break;
+                            }
                         }
                     }
                 }
