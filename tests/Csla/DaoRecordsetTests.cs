@@ -1,0 +1,83 @@
+// Tests of 010_DAO, the Access-style recordsets the program opens over its database.
+using System;
+using System.Data.SqlClient;
+using DAO;
+using DPMS.Business;
+using Xunit;
+
+namespace DPMS.Tests.Csla
+{
+    /// <summary>A snapshot recordset over a SELECT walks the rows in order and ends at EOF.</summary>
+    public class DaoRecordsetTests
+    {
+        public DaoRecordsetTests()
+        {
+            ADOHelper.SetConnectionString(PayorSaveTests.ConnectionString);
+        }
+
+        private static void InsertPayor(string name)
+        {
+            using (var connection = new SqlConnection(PayorSaveTests.ConnectionString))
+            {
+                connection.Open();
+                using (var cmd = new SqlCommand("INSERT INTO [dbo].[tPayor] ([PayerName], [State]) VALUES (@PayerName, 'NY')", connection))
+                {
+                    cmd.Parameters.AddWithValue("@PayerName", name);
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+
+        private static void RemovePayors(string prefix)
+        {
+            using (var connection = new SqlConnection(PayorSaveTests.ConnectionString))
+            {
+                connection.Open();
+                using (var cmd = new SqlCommand("DELETE FROM [dbo].[tPayor] WHERE [PayerName] LIKE @Prefix", connection))
+                {
+                    cmd.Parameters.AddWithValue("@Prefix", prefix + "%");
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+
+        [Fact]
+        public void SnapshotRecordsetWalksTheSelectedRowsInOrder()
+        {
+            var prefix = "CslaDao" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            InsertPayor(prefix + " B");
+            InsertPayor(prefix + " A");
+            try
+            {
+                var rs = new DAO.Database().OpenRecordset(
+                    "SELECT [PayerName], [State] FROM [dbo].[tPayor] WHERE [PayerName] LIKE '" + prefix + "%' ORDER BY [PayerName]",
+                    RecordsetTypeEnum.dbOpenSnapshot, null, null);
+
+                Assert.Equal(2, rs.RecordCount);
+                Assert.False(rs.EOF);
+                Assert.Equal(prefix + " A", rs.Fields["PayerName"].Value);
+                Assert.Equal("NY", rs.Fields["state"].Value);
+                rs.MoveNext();
+                Assert.Equal(prefix + " B", rs.Fields["PayerName"].Value);
+                rs.MoveNext();
+                Assert.True(rs.EOF);
+            }
+            finally
+            {
+                RemovePayors(prefix);
+            }
+        }
+
+        [Fact]
+        public void SnapshotRecordsetOverNoRowsStartsAtEofAndReportsNoMatch()
+        {
+            var rs = new DAO.Database().OpenRecordset(
+                "SELECT [PayerName] FROM [dbo].[tPayor] WHERE [PayerName] = 'CslaDao no such payor " + Guid.NewGuid().ToString("N") + "'",
+                RecordsetTypeEnum.dbOpenSnapshot, null, null);
+
+            Assert.True(rs.EOF);
+            Assert.True(rs.NoMatch);
+            Assert.Equal(0, rs.RecordCount);
+        }
+    }
+}
