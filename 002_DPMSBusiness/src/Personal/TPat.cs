@@ -231,6 +231,41 @@ namespace DPMS.Business.Personal
 
         #endregion
 
+        #region Changed Address Fields
+
+        private static readonly string[] _trackedFields = { "PatsAddress1", "PatsAddress2", "PatsCity", "PatsState", "PatsZip", "PatsHomePhone" };
+        [NonSerialized]
+        private TPat _savedCopy;
+
+        /// <summary>
+        /// The address and home phone fields that differ from the last loaded or saved values, so
+        /// the screen can offer them to the rest of the family.
+        /// </summary>
+        public System.Collections.Generic.List<string> ModifiedFields = new System.Collections.Generic.List<string>();
+
+        protected override void MarkOld()
+        {
+            // The copy holds the values just loaded or saved; later edits are compared with it.
+            _savedCopy = Clone();
+            base.MarkOld();
+        }
+
+        protected override void OnPropertyChanged(string propertyName)
+        {
+            if (_savedCopy != null && _trackedFields.Contains(propertyName))
+            {
+                var property = GetType().GetProperty(propertyName);
+                bool changed = !Equals(property.GetValue(_savedCopy, null), property.GetValue(this, null));
+                if (changed && !ModifiedFields.Contains(propertyName))
+                    ModifiedFields.Add(propertyName);
+                else if (!changed)
+                    ModifiedFields.Remove(propertyName);
+            }
+            base.OnPropertyChanged(propertyName);
+        }
+
+        #endregion
+
         #region IHasPolicyInformation
 
         string IHasPolicyInformation.FirstName { get { return PatsFirstName; } }
