@@ -1972,6 +1972,14 @@ CREATE TABLE `tNotes` (
   PRIMARY KEY (`NotesPatsNumber`)
 );
 
+CREATE TABLE `tNoteTemplates` (
+  `TemplateID` INT NOT NULL AUTO_INCREMENT,
+  `TemplateTitle` VARCHAR(255),
+  `TemplateCategory` INT,
+  `TemplateDefinition` LONGTEXT,
+  PRIMARY KEY (`TemplateID`)
+);
+
 CREATE TABLE `tNotPayableReasons` (
   `NPReasonID` INT NOT NULL AUTO_INCREMENT,
   `NPReasonDesc` VARCHAR(255),

@@ -225,6 +225,33 @@ BEGIN
     ORDER BY a.dtappt;
 END //
 
+-- The house-call (phone reminder) rows of the patients in PatsNumbers (comma-separated): one
+-- row a patient with the first new appointment from today on (task, chair, office: the
+-- appointment's, else the patient's, else the first), the patient's doctor and notes, and the
+-- office's current appointment message.
+CREATE PROCEDURE usp_HouseCalls(IN PatsNumbers LONGTEXT)
+BEGIN
+    SELECT dpms_int(a.taskcd) AS ProcedureNumber, dpms_int(c.OfficeID) AS LocationNumber,
+           a.chairid AS ChairNumber, CAST(m.MessageID AS CHAR) AS MessageNumber, a.apptnotes AS AppointmentNotes,
+           d.OCADocsName AS DoctorName, t.taskdesclong AS ProcedureName, c.ConfigOfficeName AS LocationName,
+           IF(a.apptid IS NULL, NULL, IFNULL(qc.ChairName, CONCAT('Chair ', a.chairid))) AS ChairName,
+           m.MessageText AS MessageName, p.PatsCity AS City, p.PatsState AS State, p.PatsZip AS ZIP,
+           n.NotesData AS Notes, p.PreferredLanguage AS LanguageCode, p.PatsFax AS FAXNumber, p.PatsEMail AS EMailAddress,
+           p.PatsCellPhone, p.PatsFirstName, p.PatsLastName, a.dtappt AS NextAppt, p.PatsHomePhone, p.PatsWorkPhone,
+           p.PatsOfficeAccount AS PatsChartNumber, p.PatsOCADocNumber AS DoctorNumber, p.PatsAddress1, p.PatsAddress2
+    FROM tPats p
+    LEFT JOIN tAppt a ON a.apptid = (SELECT x.apptid FROM tAppt x WHERE x.PatsNumber = p.PatsNumber AND x.statcd = 0
+                                     AND x.dtappt >= CURDATE() ORDER BY x.dtappt, x.apptid LIMIT 1)
+    LEFT JOIN tTaskcodes t ON t.taskcd = a.taskcd
+    LEFT JOIN tOCADocs d ON d.OCADocPrimary = p.PatsOCADocNumber
+    LEFT JOIN tConfig c ON c.OfficeID = COALESCE(a.OfficeID, p.OfficeID, (SELECT MIN(o.OfficeID) FROM tConfig o))
+    LEFT JOIN tQueuingChairs qc ON qc.ChairID = CAST(a.chairid AS CHAR)
+    LEFT JOIN tNotes n ON n.NotesPatsNumber = p.PatsNumber
+    LEFT JOIN tApptMessage m ON m.MessageID = (SELECT MAX(y.MessageID) FROM tApptMessage y WHERE IFNULL(y.MessageDeleted, 0) = 0)
+    WHERE FIND_IN_SET(p.PatsNumber, REPLACE(IFNULL(PatsNumbers, ''), ' ', '')) > 0
+    ORDER BY p.PatsLastName, p.PatsFirstName, p.PatsNumber;
+END //
+
 -- Letters of a kind (Type) that no run has taken yet: this run (Guid) takes them and gets them.
 CREATE PROCEDURE usp_GetPendingLetters(IN Guid VARCHAR(100), IN Type INT)
 BEGIN

@@ -206,6 +206,31 @@ namespace DPMS.Tests.Database
         }
 
         [Fact]
+        public void HouseCalls_GivesTheListedPatients_EachWithTheFirstNewAppointmentFromToday()
+        {
+            var db = _db.Name;
+            _db.Sql(@"INSERT INTO tPats (PatsNumber, PatsLastName, PatsFirstName, PatsOfficeAccount) VALUES (902, 'Call', 'Ann', '0902'), (903, 'Call', 'Bob', '0903'), (904, 'Call', 'Cy', '0904');
+                      INSERT INTO tAppt (PatsNumber, dtappt, chairid, taskcd, statcd) VALUES
+                          (902, NOW() - INTERVAL 2 DAY, 1, 2, 0), (902, NOW() + INTERVAL 1 DAY, 1, 2, 2),
+                          (902, NOW() + INTERVAL 3 DAY, 2, 2, 0), (902, NOW() + INTERVAL 9 DAY, 3, 2, 0);", db);
+            try
+            {
+                var rows = _db.Sql("CALL usp_HouseCalls('902, 903')", db);
+
+                // Ann's past and cancelled appointments are passed over; Bob has none; Cy is not asked for.
+                Assert.Equal(2, rows.Count);
+                Assert.Equal(new[] { "2", "2", "Consultation", "Ann", "0902" },
+                    rows[0].Split('\t').Where((v, i) => i == 0 || i == 2 || i == 6 || i == 18 || i == 23));
+                Assert.Equal(_db.Sql("SELECT MIN(dtappt) FROM tAppt WHERE PatsNumber = 902 AND chairid = 2", db)[0], rows[0].Split('\t')[20]);
+                Assert.Equal(new[] { "NULL", "Bob", "NULL" }, rows[1].Split('\t').Where((v, i) => i == 0 || i == 18 || i == 20));
+            }
+            finally
+            {
+                _db.Sql("DELETE FROM tAppt WHERE PatsNumber IN (902, 903, 904); DELETE FROM tPats WHERE PatsNumber IN (902, 903, 904);", db);
+            }
+        }
+
+        [Fact]
         public void DigestRefresh_SendsOneSetPerMark_InOrder_AndLeavesOutTheOthers()
         {
             var db = _db.Name;
