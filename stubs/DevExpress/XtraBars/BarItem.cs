@@ -75,7 +75,7 @@ namespace DevExpress.XtraBars
         public SuperToolTip SuperTip { get; set; }
         public BarManager Manager { get; set; }
         public Ribbon.RibbonControl Ribbon { get; internal set; }
-        public bool AllowHtmlText { get; set; }
+        public DefaultBoolean AllowHtmlText { get; set; }
 
         public string Caption { get => _caption; set { _caption = value ?? string.Empty; Refresh(); } }
         public bool Enabled { get => _enabled; set { _enabled = value; Refresh(); } }

@@ -104,7 +104,7 @@ namespace DevExpress.XtraEditors
         }
 
         /// <summary>Settings shared by several editors (kept; the stand-in's editors take their own settings).</summary>
-        public StyleController StyleController { get; set; }
+        public IStyleController StyleController { get; set; }
 
         public object MenuManager { get; set; }
 

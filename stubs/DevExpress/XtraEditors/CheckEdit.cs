@@ -70,7 +70,7 @@ namespace DevExpress.XtraEditors
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public RepositoryItemCheckEdit Properties { get; }
 
-        public StyleController StyleController { get; set; }
+        public IStyleController StyleController { get; set; }
 
         public object MenuManager { get; set; }
 

@@ -23,10 +23,30 @@ namespace DevExpress.XtraEditors
 
         protected override RepositoryItem CreateDefaultProperties() => new RepositoryItemLookUpEdit();
 
+        private IBindingList _watched;
+
+        /// <summary>Raised when the rows of the data source change.</summary>
+        public event ListChangedEventHandler ListChanged;
+
+        private void List_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            UpdateText();
+            ListChanged?.Invoke(this, e);
+        }
+
         protected internal override void OnPropertiesChanged()
         {
             base.OnPropertiesChanged();
             ReadOnly = true; // the value is chosen from the rows, not typed
+            var list = Properties.DataSource == null ? null : ListBindingHelper.GetList(Properties.DataSource) as IBindingList;
+            if (list != _watched)
+            {
+                if (_watched != null)
+                    _watched.ListChanged -= List_ListChanged;
+                _watched = list;
+                if (list != null)
+                    list.ListChanged += List_ListChanged;
+            }
             BackColor = Properties.ReadOnly || !Enabled ? SystemColors.Control : SystemColors.Window;
         }
 
@@ -115,6 +135,41 @@ namespace DevExpress.XtraEditors
                 else if (e.KeyCode == Keys.Escape) { ClosePopup(); e.Handled = true; }
             };
             return grid;
+        }
+    }
+}
+
+namespace DevExpress.XtraEditors.Repository
+{
+    /// <summary>Settings of a lookup editor whose drop-down is a grid view.</summary>
+    public class RepositoryItemGridLookUpEdit : RepositoryItemLookUpEdit
+    {
+        public override string EditorTypeName => "GridLookUpEdit";
+
+        public XtraGrid.Views.Grid.GridView View { get; set; } = new XtraGrid.Views.Grid.GridView();
+
+        public bool PopupSizeable { get; set; } = true;
+    }
+}
+
+namespace DevExpress.XtraEditors
+{
+    /// <summary>A lookup editor whose drop-down lists the rows in the columns of Properties.View.</summary>
+    public class GridLookUpEdit : LookUpEdit
+    {
+        public override string EditorTypeName => "GridLookUpEdit";
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public new Repository.RepositoryItemGridLookUpEdit Properties => (Repository.RepositoryItemGridLookUpEdit)base.Properties;
+
+        protected override RepositoryItem CreateDefaultProperties() => new Repository.RepositoryItemGridLookUpEdit();
+
+        protected override Control CreatePopupControl()
+        {
+            Properties.Columns.Clear();
+            foreach (XtraGrid.Columns.GridColumn c in Properties.View.Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex))
+                Properties.Columns.Add(new LookUpColumnInfo(c.FieldName, c.Caption, c.Width));
+            return base.CreatePopupControl();
         }
     }
 }

@@ -136,7 +136,7 @@ namespace DevExpress.XtraEditors
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public RepositoryItemRadioGroup Properties { get; }
 
-        public StyleController StyleController { get; set; }
+        public IStyleController StyleController { get; set; }
 
         [Bindable(true)]
         public object EditValue

@@ -29,7 +29,8 @@ namespace DevExpress.XtraEditors
 
         public event EventHandler Popup;
 
-        public event EventHandler Closed;
+        /// <summary>Raised after the drop-down closed, with how it closed.</summary>
+        public event ClosedEventHandler Closed;
 
         /// <summary>The control shown in the drop-down, or null for none.</summary>
         protected virtual Control CreatePopupControl() => null;
@@ -44,7 +45,11 @@ namespace DevExpress.XtraEditors
             _popup = new ToolStripDropDown { AutoClose = true, Padding = Padding.Empty };
             var host = new ToolStripControlHost(content) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = content.Size };
             _popup.Items.Add(host);
-            _popup.Closed += (s, e) => Closed?.Invoke(this, EventArgs.Empty);
+            _popup.Closed += (s, e) =>
+            {
+                Closed?.Invoke(this, new ClosedEventArgs(e.CloseReason == ToolStripDropDownCloseReason.ItemClicked || e.CloseReason == ToolStripDropDownCloseReason.CloseCalled ? PopupCloseMode.Normal : PopupCloseMode.Cancel));
+                Properties.RaiseClosed(this, e.CloseReason);
+            };
             _popup.Show(this, new Point(0, Height));
             content.Focus();
             Popup?.Invoke(this, EventArgs.Empty);

@@ -99,7 +99,18 @@ namespace DevExpress.XtraEditors
 
         public Image Image { get => _owner.Image; set => _owner.Image = value; }
 
-        public ImageList ImageList { get => _owner.ImageList; set => _owner.ImageList = value; }
+        private object _imageList;
+
+        /// <summary>The images the index picks from: a Windows Forms image list or an image collection.</summary>
+        public object ImageList
+        {
+            get => _imageList;
+            set
+            {
+                _imageList = value;
+                _owner.ImageList = value is DevExpress.Utils.ImageCollection c ? c.List : value as ImageList;
+            }
+        }
 
         public int ImageIndex { get => _owner.ImageIndex; set => _owner.ImageIndex = value; }
 

@@ -5,8 +5,13 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraEditors
 {
+    /// <summary>Something that gives editors shared look settings.</summary>
+    public interface IStyleController
+    {
+    }
+
     /// <summary>Look settings shared by editors.</summary>
-    public class StyleController : Component
+    public class StyleController : Component, IStyleController
     {
         public StyleController()
         {

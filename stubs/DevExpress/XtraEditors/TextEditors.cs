@@ -185,7 +185,7 @@ namespace DevExpress.XtraEditors.Repository
         public override string EditorTypeName => "HyperLinkEdit";
         public ProcessWindowStyle BrowserWindowStyle { get; set; }
         public bool SingleClick { get; set; }
-        public Keys StartKey { get; set; } = Keys.Control | Keys.Enter;
+        public KeyShortcut StartKey { get; set; } = new KeyShortcut(Keys.Control | Keys.Enter);
         public string Caption { get; set; }
     }
 }
@@ -564,7 +564,7 @@ namespace DevExpress.XtraEditors
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
-            if (e.KeyData == Properties.StartKey)
+            if (Properties.StartKey != null && Properties.StartKey.Key != Keys.None && e.KeyData == Properties.StartKey.Key)
             {
                 ShowBrowser();
                 e.Handled = true;

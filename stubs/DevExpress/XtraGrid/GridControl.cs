@@ -34,7 +34,12 @@ namespace DevExpress.XtraGrid
                 AutoGenerateColumns = false
             };
             Grid.KeyPress += (s, e) => OnKeyPress(e);
-            Grid.KeyDown += (s, e) => OnKeyDown(e);
+            Grid.KeyDown += (s, e) =>
+            {
+                ProcessGridKey?.Invoke(this, e);
+                if (!e.Handled)
+                    OnKeyDown(e);
+            };
             Grid.KeyUp += (s, e) => OnKeyUp(e);
             Grid.MouseDown += (s, e) => OnMouseDown(e);
             Grid.MouseUp += (s, e) => OnMouseUp(e);
@@ -50,6 +55,22 @@ namespace DevExpress.XtraGrid
         }
 
         public object MenuManager { get; set; }
+
+        /// <summary>Raised for each key the grid gets, before it acts on it; Handled stops the grid's own handling.</summary>
+        public event KeyEventHandler ProcessGridKey;
+
+        private Utils.ToolTipController _toolTipController;
+
+        /// <summary>Gives tooltips for the grid's cells.</summary>
+        public Utils.ToolTipController ToolTipController
+        {
+            get => _toolTipController;
+            set
+            {
+                _toolTipController = value;
+                value?.Attach(Grid);
+            }
+        }
 
         public bool UseEmbeddedNavigator { get; set; }
 

@@ -101,11 +101,11 @@ namespace DevExpress.XtraGrid
         public GridColumn ShowInGroupColumnFooter { get; set; }
     }
 
-    public class GridColumnSummaryItemCollection : Collection<GridColumnSummaryItem>
+    public class GridColumnSummaryItemCollection : Collection<GridSummaryItem>
     {
-        public void AddRange(GridColumnSummaryItem[] items)
+        public void AddRange(GridSummaryItem[] items)
         {
-            foreach (GridColumnSummaryItem i in items)
+            foreach (GridSummaryItem i in items)
                 Add(i);
         }
 
@@ -159,6 +159,8 @@ namespace DevExpress.XtraGrid
         public NavigatorButton Edit { get; } = new NavigatorButton();
         public NavigatorButton EndEdit { get; } = new NavigatorButton();
         public NavigatorButton CancelEdit { get; } = new NavigatorButton();
+        public NavigatorButton NextPage { get; } = new NavigatorButton();
+        public NavigatorButton PrevPage { get; } = new NavigatorButton();
     }
 
     public class NavigatorButton
@@ -175,10 +177,10 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowEdit { get; set; } = true;
         public bool ReadOnly { get; set; }
         public bool AllowFocus { get; set; } = true;
-        public bool AllowSort { get; set; } = true;
+        public DefaultBoolean AllowSort { get; set; } = DefaultBoolean.Default;
         public bool AllowMove { get; set; } = true;
         public bool AllowSize { get; set; } = true;
-        public bool AllowGroup { get; set; } = true;
+        public DefaultBoolean AllowGroup { get; set; } = DefaultBoolean.Default;
         public bool FixedWidth { get; set; }
         public bool ShowCaption { get; set; } = true;
         public bool ShowInCustomizationForm { get; set; } = true;
@@ -394,6 +396,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public AppearanceObject GroupPanel { get; } = new AppearanceObject();
         public AppearanceObject Empty { get; } = new AppearanceObject();
         public AppearanceObject Preview { get; } = new AppearanceObject();
+        public AppearanceObject HorzLine { get; } = new AppearanceObject();
+        public AppearanceObject VertLine { get; } = new AppearanceObject();
     }
 
     public class GridOptionsFilter
@@ -402,5 +406,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowColumnMRUFilterList { get; set; } = true;
         public bool AllowMRUFilterList { get; set; } = true;
         public bool AllowFilterIncrementalSearch { get; set; } = true;
+        public bool AllowMultiSelectInCheckedFilterPopup { get; set; } = true;
+        public bool FilterEditorUseMenuForOperandsAndOperators { get; set; } = true;
+        public bool ShowAllTableValuesInCheckedFilterPopup { get; set; } = true;
     }
 }

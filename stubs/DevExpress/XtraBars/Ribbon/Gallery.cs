@@ -220,7 +220,7 @@ namespace DevExpress.XtraBars.Ribbon
         public bool AllowFilter { get; set; }
         public bool AllowMarqueeSelection { get; set; }
         public bool ClearSelectionOnClickEmptySpace { get; set; }
-        public Size FixedHoverImageSize { get; set; }
+        public bool FixedHoverImageSize { get; set; } = true;
         public ItemCheckMode ItemCheckMode { get; set; }
         public BarItemEventFireMode ItemClickFireMode { get; set; }
         public object Images { get; set; }

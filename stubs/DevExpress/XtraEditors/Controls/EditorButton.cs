@@ -156,6 +156,27 @@ namespace DevExpress.XtraEditors.Controls
         public object NewValue { get; set; }
     }
 
+    public enum PopupCloseMode
+    {
+        Normal,
+        Cancel,
+        Immediate,
+        ButtonClick,
+        CloseUpKey
+    }
+
+    public delegate void ClosedEventHandler(object sender, ClosedEventArgs e);
+
+    public class ClosedEventArgs : EventArgs
+    {
+        public ClosedEventArgs(PopupCloseMode closeMode)
+        {
+            CloseMode = closeMode;
+        }
+
+        public PopupCloseMode CloseMode { get; }
+    }
+
     public enum BestFitMode
     {
         None,

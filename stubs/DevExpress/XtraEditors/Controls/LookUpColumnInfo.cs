@@ -30,8 +30,13 @@ namespace DevExpress.XtraEditors.Controls
             Width = width;
         }
 
+        public LookUpColumnInfo(string fieldName, int width, string caption)
+            : this(fieldName, caption, width)
+        {
+        }
+
         public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString,
-            bool visible, HorzAlignment alignment, ColumnSortOrder sortOrder, DefaultBoolean allowSort)
+            bool visible, HorzAlignment alignment, ColumnSortOrder sortOrder = ColumnSortOrder.None, DefaultBoolean allowSort = DefaultBoolean.Default)
             : this(fieldName, caption, width)
         {
             FormatType = formatType;

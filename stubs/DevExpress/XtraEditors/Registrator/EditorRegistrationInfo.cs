@@ -20,6 +20,7 @@ namespace DevExpress.XtraEditors.Registrator
             Register("ComboBoxEdit", typeof(ComboBoxEdit), typeof(Repository.RepositoryItemComboBox));
             Register("ImageComboBoxEdit", typeof(ImageComboBoxEdit), typeof(Repository.RepositoryItemImageComboBox));
             Register("ColorEdit", typeof(ColorEdit), typeof(Repository.RepositoryItemColorEdit));
+            Register("GridLookUpEdit", typeof(GridLookUpEdit), typeof(Repository.RepositoryItemGridLookUpEdit));
             Register("HyperLinkEdit", typeof(HyperLinkEdit), typeof(Repository.RepositoryItemHyperLinkEdit));
         }
 

@@ -55,6 +55,12 @@ namespace DevExpress.XtraEditors.Repository
     /// <summary>Settings of an editor with a drop-down: which button opens it and how many rows it shows.</summary>
     public class RepositoryItemPopupBase : RepositoryItemButtonEdit
     {
+        /// <summary>Raised after an editor's drop-down closed.</summary>
+        public event ClosedEventHandler Closed;
+
+        internal void RaiseClosed(object editor, ToolStripDropDownCloseReason reason)
+            => Closed?.Invoke(editor, new ClosedEventArgs(reason == ToolStripDropDownCloseReason.CloseCalled ? PopupCloseMode.Normal : PopupCloseMode.Cancel));
+
         public int ActionButtonIndex { get; set; }
 
         public int DropDownRows { get; set; } = 7;

@@ -577,7 +577,7 @@ namespace DevExpress.XtraGrid.Views.Base
         private void Grid_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             GridColumn c = ColumnAt(e.ColumnIndex);
-            if (c == null || !AllowSort || !c.OptionsColumn.AllowSort)
+            if (c == null || !AllowSort || c.OptionsColumn.AllowSort == DevExpress.Utils.DefaultBoolean.False)
                 return;
             BeginSort();
             ColumnSortOrder next = c.SortOrder == ColumnSortOrder.Ascending ? ColumnSortOrder.Descending : ColumnSortOrder.Ascending;

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
+using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
@@ -52,6 +53,16 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         /// <summary>Number of grouping columns (kept; rows are shown ungrouped).</summary>
         public int GroupCount { get; set; }
+
+        /// <summary>Raised after the rows were grouped (the stand-in shows rows ungrouped, so after each new showing).</summary>
+        public event EventHandler EndGrouping;
+
+        /// <summary>Field shown as a preview line under each row (kept as a setting).</summary>
+        public string PreviewFieldName { get; set; }
+
+        public int PreviewIndent { get; set; }
+
+        public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
 
         public void ExpandAllGroups()
         {
@@ -210,6 +221,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Shows the column totals in the grid's footer.</summary>
         internal override void OnRowsShown()
         {
+            EndGrouping?.Invoke(this, EventArgs.Empty);
             GridControl?.ShowFooter(OptionsView.ShowFooter ? string.Join("    ", Columns.Where(c => c.Visible).SelectMany(c => c.Summary.Select(item =>
             {
                 object total = item.Compute(Enumerable.Range(0, RowCount).Select(h => GetRowCellValue(h, string.IsNullOrEmpty(item.FieldName) ? c.FieldName : item.FieldName)));
@@ -341,15 +353,22 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class GridOptionsBehavior
     {
-        public bool AllowFixedGroups { get; set; }
+        public DefaultBoolean AllowFixedGroups { get; set; }
         public EditorShowMode EditorShowMode { get; set; }
         public bool ImmediateUpdateRowPosition { get; set; } = true;
+        public bool AutoUpdateTotalSummary { get; set; } = true;
         public bool KeepFocusedRowOnUpdate { get; set; } = true;
         public DefaultBoolean AllowAddRows { get; set; } = DefaultBoolean.Default;
         public DefaultBoolean AllowDeleteRows { get; set; } = DefaultBoolean.Default;
         public bool Editable { get; set; } = true;
         public bool ReadOnly { get; set; }
         public bool FocusLeaveOnTab { get; set; }
+    }
+
+    public class GridOptionsDetail
+    {
+        public bool ShowDetailTabs { get; set; } = true;
+        public bool EnableMasterViewMode { get; set; } = true;
     }
 
     public class GridOptionsCustomization
@@ -400,6 +419,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool EnableAppearanceOddRow { get; set; }
         public bool RowAutoHeight { get; set; }
         public bool ShowFooter { get; set; }
+        public DefaultBoolean ShowHorizontalLines { get; set; }
+        public DefaultBoolean ShowVerticalLines { get; set; }
+        public bool ShowPreview { get; set; }
+        public bool AutoCalcPreviewLineCount { get; set; }
         public bool ShowGroupExpandCollapseButtons { get; set; } = true;
     }
 

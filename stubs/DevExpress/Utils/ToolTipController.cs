@@ -1,0 +1,104 @@
+// Stand-in for DevExpress (no registry serves it): written from the project's calls only.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.Utils
+{
+    public delegate void ToolTipControllerGetActiveObjectInfoEventHandler(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e);
+
+    /// <summary>Asks which object is under the mouse and what its tooltip says.</summary>
+    public class ToolTipControllerGetActiveObjectInfoEventArgs : EventArgs
+    {
+        public ToolTipControllerGetActiveObjectInfoEventArgs(Control selectedControl, Point controlMousePosition)
+        {
+            SelectedControl = selectedControl;
+            ControlMousePosition = controlMousePosition;
+        }
+
+        public Control SelectedControl { get; }
+        public Point ControlMousePosition { get; }
+        public ToolTipControlInfo Info { get; set; }
+    }
+
+    public class ToolTipControlInfo
+    {
+        public ToolTipControlInfo(object obj, string text)
+        {
+            Object = obj;
+            Text = text;
+        }
+
+        public ToolTipControlInfo(object obj, string text, string title)
+            : this(obj, text)
+        {
+            Title = title;
+        }
+
+        public object Object { get; }
+        public string Text { get; set; }
+        public string Title { get; set; }
+    }
+
+    /// <summary>
+    /// Shows tooltips for controls: fixed texts set with SetToolTip, or, for controls that use this controller, the
+    /// text GetActiveObjectInfo handlers give for the object under the mouse.
+    /// </summary>
+    public class ToolTipController : Component
+    {
+        private readonly ToolTip _tip = new ToolTip();
+        private object _shownObject;
+
+        public ToolTipController()
+        {
+        }
+
+        public ToolTipController(IContainer container)
+        {
+            container?.Add(this);
+        }
+
+        public int ReshowDelay { get => _tip.ReshowDelay; set => _tip.ReshowDelay = value; }
+        public int InitialDelay { get => _tip.InitialDelay; set => _tip.InitialDelay = value; }
+        public int AutoPopDelay { get => _tip.AutoPopDelay; set => _tip.AutoPopDelay = value; }
+
+        public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
+
+        public void SetToolTip(Control control, string text) => _tip.SetToolTip(control, text);
+
+        /// <summary>Starts asking for tooltips as the mouse moves over the control.</summary>
+        internal void Attach(Control control)
+        {
+            control.MouseMove += (s, e) =>
+            {
+                if (GetActiveObjectInfo == null)
+                    return;
+                var args = new ToolTipControllerGetActiveObjectInfoEventArgs(control, e.Location);
+                GetActiveObjectInfo(this, args);
+                if (args.Info == null)
+                {
+                    _shownObject = null;
+                    _tip.Hide(control);
+                }
+                else if (!Equals(args.Info.Object, _shownObject))
+                {
+                    _shownObject = args.Info.Object;
+                    _tip.Show(args.Info.Text, control, e.X + 12, e.Y + 12);
+                }
+            };
+            control.MouseLeave += (s, e) =>
+            {
+                _shownObject = null;
+                _tip.Hide(control);
+            };
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                _tip.Dispose();
+            base.Dispose(disposing);
+        }
+    }
+}
