@@ -10,7 +10,6 @@ namespace DPMS.Reports
     using DevExpress.Skins;
     using DevExpress.UserSkins;
 
-    using DPMS.Business.Document.Services;
     using DPMS.Business.Financial;
     using DPMS.Business.Schedule.Services;
     using DPMS.Business.Security.Services;

@@ -9,7 +9,7 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 
-using DPMS.Business.Eservices.InitialClaim;
+using static DPMS.Business.Eservices.InitialClaim;
 using DPMS.Business.Insurance;
 using DPMS.Business.Maint;
 

@@ -9,7 +9,7 @@ using System.Linq;
 using System.Xml;
 using System.Xml.Linq;
 
-namespace GALVOFEN.Reports
+namespace DPMS.Reports.Forms.Insurance
 {
     /// <summary>
     /// Summary description for rptINItialClaim.
@@ -133,7 +133,7 @@ namespace GALVOFEN.Reports
         /// result has no pages. Without pay-up-front, details go ten per form: 23 details give
         /// forms of 10, 10 and 3.
         /// </summary>
-        public static XtraReport Get(GALVOFEN.Business.Insurance.TInsuranceInitialClaim Claim, List<GALVOFEN.Business.Insurance.TInsuranceInitialClaimDetail> DetailList)
+        public static XtraReport Get(DPMS.Business.Insurance.TInsuranceInitialClaim Claim, List<DPMS.Business.Insurance.TInsuranceInitialClaimDetail> DetailList)
         {
             if (Claim == null) return new rptInitialClaim2024DataOnly();
             XtraReport rtn = new XtraReport();
@@ -143,12 +143,12 @@ namespace GALVOFEN.Reports
             var dqueue = DetailList.AsEnumerable();
             List<rptInitialClaim2024DataOnly> details = new List<rptInitialClaim2024DataOnly>();
 
-            GALVOFEN.Business.Insurance.TInsuranceCarrier primaryCarrier = null;
+            DPMS.Business.Insurance.TInsuranceCarrier primaryCarrier = null;
             if (Claim.PrimaryInsPol != null)
             {
-                var primaryPolicy = GALVOFEN.Business.Insurance.TInsurancePolList.GetByPolicyID((int)Claim.PrimaryInsPol).FirstOrDefault();
+                var primaryPolicy = DPMS.Business.Insurance.TInsurancePolList.GetByPolicyID((int)Claim.PrimaryInsPol).FirstOrDefault();
                 var primaryCarrierId = primaryPolicy.PolCarrierID;
-                primaryCarrier = GALVOFEN.Business.Insurance.TInsuranceCarrier.GetByCarrierID((int)primaryCarrierId);
+                primaryCarrier = DPMS.Business.Insurance.TInsuranceCarrier.GetByCarrierID((int)primaryCarrierId);
             }
             // When the primary carrier pays up front, every detail goes on one form. With no
             // primary policy, or no carrier, this is false and the ten-per-form split applies.
@@ -187,25 +187,25 @@ namespace GALVOFEN.Reports
         /// Fills one form from the claim and at most one page of details. The total fee shown
         /// covers only the details passed in, so each page carries its own subtotal.
         /// </summary>
-        private void FillData(GALVOFEN.Business.Insurance.TInsuranceInitialClaim claim, List<GALVOFEN.Business.Insurance.TInsuranceInitialClaimDetail> detailList)
+        private void FillData(DPMS.Business.Insurance.TInsuranceInitialClaim claim, List<DPMS.Business.Insurance.TInsuranceInitialClaimDetail> detailList)
         {
             if (claim == null)
                 return;
 
-            DateTime Today = GALVOFEN.Business.DateTimer.Today;
-            GALVOFEN.Business.Insurance.TInsurancePol pol;
-            GALVOFEN.Business.Insurance.TInsCoverage cov;
-            GALVOFEN.Business.Insurance.TInsuranceCarrier car;
-            GALVOFEN.Business.Insurance.TPayor carPayor = null;
-            GALVOFEN.Business.Insurance.TInsurancePol secondarypol;
-            GALVOFEN.Business.Insurance.TInsCoverage secondarycov;
-            GALVOFEN.Business.Insurance.TInsuranceCarrier secondarycar;
-            GALVOFEN.Business.Insurance.TPayor secondarycarPayor = null;
-            GALVOFEN.Business.Letters.TLetterLog carrierLetter = GALVOFEN.Business.Letters.TLetterLog.GetByInsuranceClaim(claim);
+            DateTime Today = DPMS.Business.DateTimer.Today;
+            DPMS.Business.Insurance.TInsurancePol pol;
+            DPMS.Business.Insurance.TInsCoverage cov;
+            DPMS.Business.Insurance.TInsuranceCarrier car;
+            DPMS.Business.Insurance.TPayor carPayor = null;
+            DPMS.Business.Insurance.TInsurancePol secondarypol;
+            DPMS.Business.Insurance.TInsCoverage secondarycov;
+            DPMS.Business.Insurance.TInsuranceCarrier secondarycar;
+            DPMS.Business.Insurance.TPayor secondarycarPayor = null;
+            DPMS.Business.Letters.TLetterLog carrierLetter = DPMS.Business.Letters.TLetterLog.GetByInsuranceClaim(claim);
 
             // Treatment plans are fetched once for every tx number on this page. Details without a
             // tx number take no part in the lookup.
-            GALVOFEN.Business.Treatment.TDentalTreatmentPlanList plans = GALVOFEN.Business.Treatment.TDentalTreatmentPlanList.GetByTxNumberArray(detailList.Where(d => d.ProcedureTxNumber != null).Select(d => (int)d.ProcedureTxNumber).Distinct().ToArray());
+            DPMS.Business.Treatment.TDentalTreatmentPlanList plans = DPMS.Business.Treatment.TDentalTreatmentPlanList.GetByTxNumberArray(detailList.Where(d => d.ProcedureTxNumber != null).Select(d => (int)d.ProcedureTxNumber).Distinct().ToArray());
             // Without a primary policy the form is left with its designer defaults.
             if (claim.PrimaryInsPol == null) return;
 
@@ -213,12 +213,12 @@ namespace GALVOFEN.Reports
 
             // The policy is matched on both policy id and patient. If nothing matches, pol and cov
             // stay null.
-            GALVOFEN.Business.Insurance.TInsurancePolList pols = GALVOFEN.Business.Insurance.TInsurancePolList.Get(new GALVOFEN.Business.Insurance.TInsurancePolCriteria() { PolicyID = (int)claim.PrimaryInsPol, PolPatientID = claim.PatsNumber });
+            DPMS.Business.Insurance.TInsurancePolList pols = DPMS.Business.Insurance.TInsurancePolList.Get(new DPMS.Business.Insurance.TInsurancePolCriteria() { PolicyID = (int)claim.PrimaryInsPol, PolPatientID = claim.PatsNumber });
 
             if (pols.Count > 0)
             {
                 pol = pols[0];
-                cov = pol.PolCoverageID == null ? null : GALVOFEN.Business.Insurance.TInsCoverage.GetByCoverageID((int)pol.PolCoverageID);
+                cov = pol.PolCoverageID == null ? null : DPMS.Business.Insurance.TInsCoverage.GetByCoverageID((int)pol.PolCoverageID);
             }
             else
             {
@@ -228,10 +228,10 @@ namespace GALVOFEN.Reports
 
             if (claim.SecondaryInsPol != null)
             {
-                secondarypol = GALVOFEN.Business.Insurance.TInsurancePol.GetByPolicyID((int)claim.SecondaryInsPol);
+                secondarypol = DPMS.Business.Insurance.TInsurancePol.GetByPolicyID((int)claim.SecondaryInsPol);
                 if (secondarypol.PolCoverageID != null)
                 {
-                    secondarycov = GALVOFEN.Business.Insurance.TInsCoverage.GetByCoverageID((int)secondarypol.PolCoverageID);
+                    secondarycov = DPMS.Business.Insurance.TInsCoverage.GetByCoverageID((int)secondarypol.PolCoverageID);
                 }
                 else
                 {
@@ -250,10 +250,10 @@ namespace GALVOFEN.Reports
             {
                 if (pol.PolCarrierID != null)
                 {
-                    car = GALVOFEN.Business.Insurance.TInsuranceCarrier.GetByCarrierID(Int32.Parse(pol.PolCarrierID.ToString()));
+                    car = DPMS.Business.Insurance.TInsuranceCarrier.GetByCarrierID(Int32.Parse(pol.PolCarrierID.ToString()));
                     if (car != null && car.PayorRecordId != null)
                     {
-                        carPayor = GALVOFEN.Business.Insurance.TPayor.GetByRecordID((int)car.PayorRecordId);
+                        carPayor = DPMS.Business.Insurance.TPayor.GetByRecordID((int)car.PayorRecordId);
                     }
                 }
                 else
@@ -272,10 +272,10 @@ namespace GALVOFEN.Reports
             {
                 if (secondarypol.PolCarrierID != null)
                 {
-                    secondarycar = GALVOFEN.Business.Insurance.TInsuranceCarrier.GetByCarrierID(Int32.Parse(secondarypol.PolCarrierID.ToString()));
+                    secondarycar = DPMS.Business.Insurance.TInsuranceCarrier.GetByCarrierID(Int32.Parse(secondarypol.PolCarrierID.ToString()));
                     if (secondarycar != null && secondarycar.PayorRecordId != null)
                     {
-                        secondarycarPayor = GALVOFEN.Business.Insurance.TPayor.GetByRecordID((int)secondarycar.PayorRecordId);
+                        secondarycarPayor = DPMS.Business.Insurance.TPayor.GetByRecordID((int)secondarycar.PayorRecordId);
                     }
                 }
                 else
@@ -360,7 +360,7 @@ namespace GALVOFEN.Reports
                 txtSubscriberID.Text = pol.PolEmployeeSSN;
             txtSubscriberGroupNumber.Text = cov == null ? "" : cov.GroupNumber;
 
-            var employer = pol.PolEmployerID != null? GALVOFEN.Business.Personal.TEmployer.GetByEmployerID((int)pol.PolEmployerID): null;
+            var employer = pol.PolEmployerID != null? DPMS.Business.Personal.TEmployer.GetByEmployerID((int)pol.PolEmployerID): null;
 
             if (employer != null) txtSubscriberEmployerName.Text = employer.EmployerName;
             // This uses the same one-letter rule as the secondary boxes, applied to the primary
@@ -369,7 +369,7 @@ namespace GALVOFEN.Reports
             txtPatInfoRelationSpouse.Visible = !"SCO".Contains(pol.PolEmployeeRelationship) && !(pol.PolEmployeeRelationship == string.Empty);
             txtPatInfoRelationDependent.Visible = !"SPO".Contains(pol.PolEmployeeRelationship) && !(pol.PolEmployeeRelationship == string.Empty);
             txtPatInfoRelationOther.Visible = !"SPC".Contains(pol.PolEmployeeRelationship) && !(pol.PolEmployeeRelationship == string.Empty);
-            var pat = GALVOFEN.Business.Personal.TPat.GetByPatsNumber(claim.PatsNumber);
+            var pat = DPMS.Business.Personal.TPat.GetByPatsNumber(claim.PatsNumber);
             txtPatInfo.Text = string.Format("{0}\n{1}\n{2}",
                 pat.NameLF,
                 (string.IsNullOrWhiteSpace(pat.PatsAddress2) ? pat.PatsAddress1 : string.Format("{0}\n{1}", pat.PatsAddress1, pat.PatsAddress2)),
@@ -410,7 +410,7 @@ namespace GALVOFEN.Reports
                     tblDetails.Rows[index].Cells[5].Text = detail.ProcedureCode;
                     // The description is the ADA text of the first procedure code that matches.
                     // The code must exist in the list.
-                    tblDetails.Rows[index].Cells[7].Text = GALVOFEN.Business.Insurance.TInsProcCodeList.All.FirstOrDefault(x => x.ProcedureCode == detail.ProcedureCode).ADADesc;
+                    tblDetails.Rows[index].Cells[7].Text = DPMS.Business.Insurance.TInsProcCodeList.All.FirstOrDefault(x => x.ProcedureCode == detail.ProcedureCode).ADADesc;
                     if (implant)
                     {
                         tblDetails.Rows[index].Cells[6].Text = (OccurNumber).ToString();
@@ -419,7 +419,7 @@ namespace GALVOFEN.Reports
                     // The tooth is printed only when the plan allows it, otherwise the cell is
                     // blank.
                     if (IncludeTooth) tblDetails.Rows[index].Cells[3].Text = t.CanPrintToothNumber ? t.TxTooth : string.Empty;
-                    tblDetails.Rows[index].Cells[4].Text = OccurNumber == 1 ? GALVOFEN.Business.Treatment.TDentalTreatmentPlan.GetToothSurfaceDesc((GALVOFEN.Business.Treatment.ToothSurfaces)t.TxSurface.GetValueOrDefault()) : string.Empty;
+                    tblDetails.Rows[index].Cells[4].Text = OccurNumber == 1 ? DPMS.Business.Treatment.TDentalTreatmentPlan.GetToothSurfaceDesc((DPMS.Business.Treatment.ToothSurfaces)t.TxSurface.GetValueOrDefault()) : string.Empty;
                     tblDetails.Rows[index].Cells[8].Text = string.Format("{0:C}", (detail.ProcedureAmount * OccurNumber));
                     if (i != detailList.Count)
                     {
@@ -458,22 +458,22 @@ namespace GALVOFEN.Reports
             txtAuthSubscriberDate.Text = Today.ToShortDateString();
 
             txtBillingInfo.Text = string.Format("{0}\n{1}\n{2}",
-                GALVOFEN.Business.Maint.TConfig.Current.ConfigInsBillDentName,
-                GALVOFEN.Business.Maint.TConfig.Current.ConfigInsBillDentAddress1,
-                string.Format("{0} {1} {2}", GALVOFEN.Business.Maint.TConfig.Current.ConfigInsBillDentCity, GALVOFEN.Business.Maint.TConfig.Current.ConfigInsBillDentState, GALVOFEN.Business.Maint.TConfig.Current.ConfigInsBillDentZIP));
-            txtBillingNPI.Text = GALVOFEN.Business.Maint.TConfig.Current.NPIBillingNumber;
+                DPMS.Business.Maint.TConfig.Current.ConfigInsBillDentName,
+                DPMS.Business.Maint.TConfig.Current.ConfigInsBillDentAddress1,
+                string.Format("{0} {1} {2}", DPMS.Business.Maint.TConfig.Current.ConfigInsBillDentCity, DPMS.Business.Maint.TConfig.Current.ConfigInsBillDentState, DPMS.Business.Maint.TConfig.Current.ConfigInsBillDentZIP));
+            txtBillingNPI.Text = DPMS.Business.Maint.TConfig.Current.NPIBillingNumber;
             // Only the first space-separated token of the licence string is printed.
             string[] Splitdoclice = AppGlob.Config.DocLice.Trim().Split(new char[] { ' ' });
             txtBillingLicenseNumber.Text = Splitdoclice[0];
-            txtBillingSSN.Text = GALVOFEN.Business.Maint.TConfig.Current.TaxIDNumber;
+            txtBillingSSN.Text = DPMS.Business.Maint.TConfig.Current.TaxIDNumber;
             // A 7-digit phone prints as "555-1234" and a 10-digit one as "(555)123-4567". Any
             // other length prints as stored.
-            if (GALVOFEN.Business.Maint.TConfig.Current.ConfigOfficePhone.Length == 7)
-                txtBillingPhone.Text = string.Format("{0}-{1}", GALVOFEN.Business.Maint.TConfig.Current.ConfigOfficePhone.Substring(0, 3), GALVOFEN.Business.Maint.TConfig.Current.ConfigOfficePhone.Substring(3, 4));
-            else if (GALVOFEN.Business.Maint.TConfig.Current.ConfigOfficePhone.Length == 10)
-                txtBillingPhone.Text = string.Format("({0}){1}-{2}", GALVOFEN.Business.Maint.TConfig.Current.ConfigOfficePhone.Substring(0, 3), GALVOFEN.Business.Maint.TConfig.Current.ConfigOfficePhone.Substring(3, 3), GALVOFEN.Business.Maint.TConfig.Current.ConfigOfficePhone.Substring(6, 4));
+            if (DPMS.Business.Maint.TConfig.Current.ConfigOfficePhone.Length == 7)
+                txtBillingPhone.Text = string.Format("{0}-{1}", DPMS.Business.Maint.TConfig.Current.ConfigOfficePhone.Substring(0, 3), DPMS.Business.Maint.TConfig.Current.ConfigOfficePhone.Substring(3, 4));
+            else if (DPMS.Business.Maint.TConfig.Current.ConfigOfficePhone.Length == 10)
+                txtBillingPhone.Text = string.Format("({0}){1}-{2}", DPMS.Business.Maint.TConfig.Current.ConfigOfficePhone.Substring(0, 3), DPMS.Business.Maint.TConfig.Current.ConfigOfficePhone.Substring(3, 3), DPMS.Business.Maint.TConfig.Current.ConfigOfficePhone.Substring(6, 4));
             else
-                txtBillingPhone.Text = GALVOFEN.Business.Maint.TConfig.Current.ConfigOfficePhone;
+                txtBillingPhone.Text = DPMS.Business.Maint.TConfig.Current.ConfigOfficePhone;
             txtBillingID.Text = string.IsNullOrWhiteSpace(car.ProviderID) ? "" : car.ProviderID;
 
             // Treating-dentist details come from the claim's carrier letter XML when it can be
@@ -500,14 +500,14 @@ namespace GALVOFEN.Reports
             }
             catch
             {
-                GALVOFEN.Business.Letters.TOCADoc doc = null;
-                GALVOFEN.Business.Letters.TOCADocSpecialty specialty = null;
-                var specialties = GALVOFEN.Business.Letters.TOCADocSpecialtyList.All;
-                foreach (GALVOFEN.Business.Treatment.TDentalTreatmentPlan item in plans)
+                DPMS.Business.Letters.TOCADoc doc = null;
+                DPMS.Business.Letters.TOCADocSpecialty specialty = null;
+                var specialties = DPMS.Business.Letters.TOCADocSpecialtyList.All;
+                foreach (DPMS.Business.Treatment.TDentalTreatmentPlan item in plans)
                 {
                     if (item.TxProvider != null)
                     {
-                        doc = GALVOFEN.Business.Letters.TOCADocList.All.FirstOrDefault(x => x.OCADocPrimary == item.TxProvider);
+                        doc = DPMS.Business.Letters.TOCADocList.All.FirstOrDefault(x => x.OCADocPrimary == item.TxProvider);
                         if (doc != null) specialty = specialties.FirstOrDefault(x => x.DocSpecNum == doc.OCADocSpecialty);
                         // The search stops at the first plan whose provider has both a doctor
                         // record and a specialty.
@@ -519,7 +519,7 @@ namespace GALVOFEN.Reports
                 {
                     // The patient's doctor number is cast without a null check and must be set on
                     // this path.
-                    doc = GALVOFEN.Business.Letters.TOCADocList.GetByOCADocPrimary((int)pat.PatsOCADocNumber).FirstOrDefault();
+                    doc = DPMS.Business.Letters.TOCADocList.GetByOCADocPrimary((int)pat.PatsOCADocNumber).FirstOrDefault();
                     specialty = doc == null ? null : specialties.FirstOrDefault(x => x.DocSpecNum == doc.OCADocSpecialty);
                 }
                 if (doc != null)
@@ -530,11 +530,11 @@ namespace GALVOFEN.Reports
                     txtTreatingLicenseNumber.Text = doc.OCADocsLicense;
                     // This phone format takes fixed substrings and assumes at least 10 characters.
                     // Unlike the billing phone, it has no length branch.
-                    txtTreatingPhone.Text = string.Format("({0}){1}-{2}", GALVOFEN.Business.Maint.TConfig.Current.ConfigOfficePhone.Substring(0, 3), GALVOFEN.Business.Maint.TConfig.Current.ConfigOfficePhone.Substring(3, 3), GALVOFEN.Business.Maint.TConfig.Current.ConfigOfficePhone.Substring(6, 4));
+                    txtTreatingPhone.Text = string.Format("({0}){1}-{2}", DPMS.Business.Maint.TConfig.Current.ConfigOfficePhone.Substring(0, 3), DPMS.Business.Maint.TConfig.Current.ConfigOfficePhone.Substring(3, 3), DPMS.Business.Maint.TConfig.Current.ConfigOfficePhone.Substring(6, 4));
                     txtTreatingID.Text = car.ProviderID;
                     txtTreatingInfo.Text = string.Format("{0}\n{1}",
-                    (string.IsNullOrWhiteSpace(GALVOFEN.Business.Maint.TConfig.Current.ConfigOfficeAddress2) ? GALVOFEN.Business.Maint.TConfig.Current.ConfigOfficeAddress1 : string.Format("{0}, {1}", GALVOFEN.Business.Maint.TConfig.Current.ConfigOfficeAddress1, GALVOFEN.Business.Maint.TConfig.Current.ConfigOfficeAddress2)),
-                    string.Format("{0} {1} {2}", GALVOFEN.Business.Maint.TConfig.Current.ConfigOfficeCity, GALVOFEN.Business.Maint.TConfig.Current.ConfigOfficeState, GALVOFEN.Business.Maint.TConfig.Current.ConfigOfficeZIP));
+                    (string.IsNullOrWhiteSpace(DPMS.Business.Maint.TConfig.Current.ConfigOfficeAddress2) ? DPMS.Business.Maint.TConfig.Current.ConfigOfficeAddress1 : string.Format("{0}, {1}", DPMS.Business.Maint.TConfig.Current.ConfigOfficeAddress1, DPMS.Business.Maint.TConfig.Current.ConfigOfficeAddress2)),
+                    string.Format("{0} {1} {2}", DPMS.Business.Maint.TConfig.Current.ConfigOfficeCity, DPMS.Business.Maint.TConfig.Current.ConfigOfficeState, DPMS.Business.Maint.TConfig.Current.ConfigOfficeZIP));
                 }
                 // The specialty is set independently of the doctor, so it can print even if no
                 // doctor was found.

@@ -4,13 +4,13 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Linq;
-using GALVOFEN.Business;
-using GALVOFEN.Business.Financial;
-using GALVOFEN.Business.Maint;
-using GALVOFEN.Business.Personal;
+using DPMS.Business;
+using DPMS.Business.Financial;
+using DPMS.Business.Maint;
+using DPMS.Business.Personal;
 using DevExpress.XtraPrinting;
 
-namespace GALVOFEN.Reports {
+namespace DPMS.Reports {
 	using DevExpress.XtraReports.UI;
 
 	public class rptRefundRequestForm : DevExpress.XtraReports.UI.XtraReport {
