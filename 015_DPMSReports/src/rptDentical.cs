@@ -13,7 +13,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Linq;
 
-namespace DPMS.Reports
+namespace DPMS.Reports.Forms.Insurance
 {
     /// <summary>
     /// A fixed-layout claim form. Labels sit at absolute positions inside xrPanel1 and are filled

@@ -14,7 +14,7 @@ using DPMS.Controls;
 using DPMS.Extensions;
 using System.Xml.Linq;
 
-namespace DPMS.Reports
+namespace DPMS.Reports.Forms.Insurance
 {
     /// <summary>
     /// Claim form printed over a scanned form image. Every field is an absolutely placed control,

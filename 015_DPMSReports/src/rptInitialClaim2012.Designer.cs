@@ -1,4 +1,4 @@
-namespace DPMS.Reports
+namespace DPMS.Reports.Forms.Insurance
 {
     partial class rptInitialClaim2012 : DevExpress.XtraReports.UI.XtraReport
     {

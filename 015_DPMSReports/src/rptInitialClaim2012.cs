@@ -14,7 +14,7 @@ using DPMS.Business.Personal;
 using DPMS.Business;
 using DPMS.Business.Maint;
 
-namespace DPMS.Reports
+namespace DPMS.Reports.Forms.Insurance
 {
     public partial class rptInitialClaim2012
     {

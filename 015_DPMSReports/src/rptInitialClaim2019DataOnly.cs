@@ -4,7 +4,7 @@ using System.Linq;
 using System.Xml.Linq;
 using System.Xml;
 
-namespace DPMS.Reports
+namespace DPMS.Reports.Forms.Insurance
 {
     #region Initial Claim Report
     /// <summary>

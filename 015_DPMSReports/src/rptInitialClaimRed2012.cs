@@ -17,7 +17,7 @@ using DPMS.Business.Letters;
 using DPMS.Business.Codes;
 using DPMS.Business.Ortho;
 
-namespace DPMS.Reports
+namespace DPMS.Reports.Forms.Insurance
 {
 	public partial class rptInitialClaimRed2012 : DevExpress.XtraReports.UI.XtraReport
 	{

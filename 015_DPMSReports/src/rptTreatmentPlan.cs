@@ -7,6 +7,7 @@ using DPMS.Business.Treatment;
 using DPMS.Business.Utilities;
 using DPMS.Extensions;
 using DPMS.Reports.Interfaces;
+using Tooth = DPMS.Business.Treatment.Tooth;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
