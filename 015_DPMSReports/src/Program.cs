@@ -112,6 +112,12 @@ namespace DPMS.Reports
             services.AddScoped<IRptStatement_2019Service, DPMS.Reports.Statements.RptStatement_2019Service>();
             services.AddScoped<DPMS.Business.EOD.Services.IAppointmentDNSService, DPMS.Business.EOD.Services.AppointmentDNSService>();
             services.AddScoped<IAppointmentLogService, AppointmentLogService>();
+            // What the services above take in their constructors, registered as the program does.
+            services.AddScoped<IAuthenticationService, AzureAdAuthService>();
+            services.AddScoped<Pritavik.Db.MelvaLor.ISmileLinkContext, Pritavik.Db.MelvaLor.SmileLinkContext>();
+            services.AddScoped(typeof(Pritavik.Db.MelvaLor.ISmileLinkRepository<>), typeof(Pritavik.Db.MelvaLor.SmileLinkRepository<>));
+            services.AddScoped<DPMS.Business.Services.Patient.IPatientPictureDataService, DPMS.Business.Services.Patient.PatientPictureDataService>();
+            services.AddScoped<DPMS.Business.Services.Patient.IPatientPictureService, DPMS.Business.Services.Patient.PatientPictureService>();
             
             // One authentication context instance is built here and shared for the whole process.
             // The AadInstance template takes the tenant and a second value through its two
