@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Drawing.Printing;
+using DevExpress.Utils;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 
