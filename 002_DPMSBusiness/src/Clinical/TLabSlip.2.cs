@@ -4,11 +4,9 @@ using System.Data.SqlClient;
 using Csla;
 using Csla.Data;
 using DPMS.Business.Interfaces;
-using DPMS.Classes.Enums;
 
 namespace DPMS.Business.Clinical
 {
-   [Serializable]
 	public partial class TLabSlip : BusinessBase<TLabSlip>, ICRUD
 	{
 		#region Methods

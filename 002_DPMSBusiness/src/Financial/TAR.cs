@@ -13,7 +13,6 @@ using System.Collections.Generic;
 using AccountReceivable = DPMS.Business.Financial.TAR;
 using DPMS.Business.Insurance;
 using DPMS.Business.Financial.Ledger;
-using DPMS.Business.Log;
 using DPMS.Business.Maint;
 using DPMS.Business.Letters;
 using DPMS.Business.Treatment;
@@ -37,6 +36,11 @@ namespace DPMS.Business.Financial
         /// instances just switch to that rule set and re-check.
         /// </summary>
         static List<int> LoadedArCodes = new List<int>();
+
+        /// <summary>
+        /// ARType of a regular (non-insurance) adjustment.
+        /// </summary>
+        public const int RTYPE_ADJUSTMENT_5 = 5;
         public TARList GetOffSettingEntries()
         {
             return TARList.Get(new TARCriteria { ARPatsNumber = this.ARPatsNumber, AdjLine = this.ARTransNumber });
@@ -1165,6 +1169,11 @@ namespace DPMS.Business.Financial
                 newRecord.ARUserID = userName;
 
                 return newRecord;
+            }
+
+            public static TAR StartNewCore(CodeType ArCode)
+            {
+                return StartNewCore(ArCode, 0, "");
             }
 
             public static TAR StartNewCore(CodeType ArCode, int ArType, Security.Credential cred)

@@ -1,6 +1,7 @@
 // Stand-in for DevExpress (no registry serves it): written from the project's calls only.
 using System;
 using System.ComponentModel;
+using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Registrator;
 
@@ -32,6 +33,9 @@ namespace DevExpress.XtraEditors.Repository
 
         public FormatInfo EditFormat { get; } = new FormatInfo();
 
+        /// <summary>Text shown when the value is empty.</summary>
+        public string NullText { get; set; } = string.Empty;
+
         public DefaultBoolean AllowNullInput { get; set; } = DefaultBoolean.Default;
 
         public bool ReadOnly { get => _readOnly; set { _readOnly = value; OnPropertiesChanged(); } }
@@ -62,6 +66,7 @@ namespace DevExpress.XtraEditors.Repository
             DisplayFormat.Assign(item.DisplayFormat);
             EditFormat.Assign(item.EditFormat);
             AllowNullInput = item.AllowNullInput;
+            NullText = item.NullText;
             _readOnly = item.ReadOnly;
             _appearance.BackColor = item.Appearance.BackColor;
             _appearance.ForeColor = item.Appearance.ForeColor;
@@ -69,6 +74,10 @@ namespace DevExpress.XtraEditors.Repository
             _appearance.TextOptions.HAlignment = item.Appearance.TextOptions.HAlignment;
             EndInit();
         }
+
+        public void BeginUpdate() => BeginInit();
+
+        public void EndUpdate() => EndInit();
 
         public void BeginInit()
         {
@@ -83,8 +92,53 @@ namespace DevExpress.XtraEditors.Repository
 
         protected internal void OnPropertiesChanged()
         {
-            if (_initCount == 0)
-                OwnerEdit?.OnPropertiesChanged();
+            if (_initCount != 0)
+                return;
+            OwnerEdit?.OnPropertiesChanged();
+            PropertiesChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>Raised after a setting changed, for owners that are not text editors (check boxes, pictures …).</summary>
+        internal event EventHandler PropertiesChanged;
+
+        /// <summary>A new control edited with these settings (used by bars for their edit items).</summary>
+        internal virtual System.Windows.Forms.Control CreateControl() => CreateEditor();
+
+        public bool AutoHeight { get; set; } = true;
+
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+
+        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
+
+        public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
+
+        public XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+
+        /// <summary>Raised when an editor made from these settings changes its value.</summary>
+        public event EventHandler EditValueChanged;
+
+        internal void RaiseEditValueChanged(object editor) => EditValueChanged?.Invoke(editor, EventArgs.Empty);
+
+        /// <summary>Raised when an editor made from these settings is clicked or left.</summary>
+        public event EventHandler Click;
+
+        public event EventHandler Leave;
+
+        internal void RaiseClick(object editor) => Click?.Invoke(editor, EventArgs.Empty);
+
+        internal void RaiseLeave(object editor) => Leave?.Invoke(editor, EventArgs.Empty);
+    }
+}
+
+namespace DevExpress.XtraEditors.Repository
+{
+    /// <summary>Editor settings kept by a grid or ribbon for its in-place editors.</summary>
+    public class RepositoryItemCollection : System.Collections.ObjectModel.Collection<RepositoryItem>
+    {
+        public void AddRange(RepositoryItem[] items)
+        {
+            foreach (RepositoryItem i in items)
+                Add(i);
         }
     }
 }
