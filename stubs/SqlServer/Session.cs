@@ -9,6 +9,7 @@ using System.IO;
 using System.Linq;
 using System.Net.Sockets;
 using System.Text;
+using System.Text.RegularExpressions;
 using MySqlConnector;
 
 namespace DPMS.Stubs.SqlServer
@@ -237,10 +238,25 @@ namespace DPMS.Stubs.SqlServer
             var done = new DoneTracker();
             _tr.OutputParams.Clear();
             _tr.BitColumns.Clear();
-            try { RunStatements(sql, null, w, TokDone, done); }
+            try
+            {
+                // A batch that is only a procedure's name runs that procedure with no parameters.
+                string bare = sql.Trim().TrimEnd(';');
+                if (Regex.IsMatch(bare, @"^(\[?\w+\]?\.)*\[?\w+\]?$") && ProcedureExists(NormalizeProcName(bare)))
+                    Procedure(bare, new List<RpcParam>(), w);
+                else
+                    RunStatements(sql, null, w, TokDone, done);
+            }
             catch (Exception ex) { WriteError(w, ex); done.Last = w.Length; w.Done(TokDone, DoneError, 0, 0); }
             Finish(w, done);
             Send(w);
+        }
+
+        bool ProcedureExists(string name)
+        {
+            using var cmd = new MySqlCommand("SELECT COUNT(*) FROM information_schema.ROUTINES WHERE ROUTINE_SCHEMA = DATABASE() AND ROUTINE_NAME = @n AND ROUTINE_TYPE = 'PROCEDURE'", _db);
+            cmd.Parameters.AddWithValue("@n", name);
+            return System.Convert.ToInt64(cmd.ExecuteScalar()) > 0;
         }
 
         sealed class DoneTracker { public int Last = -1; }
@@ -345,13 +361,7 @@ namespace DPMS.Stubs.SqlServer
         {
             string name = NormalizeProcName(procName);
             var procParams = new List<(string name, string mode)>();
-            bool exists;
-            using (var cmd = new MySqlCommand("SELECT COUNT(*) FROM information_schema.ROUTINES WHERE ROUTINE_SCHEMA = DATABASE() AND ROUTINE_NAME = @n AND ROUTINE_TYPE = 'PROCEDURE'", _db))
-            {
-                cmd.Parameters.AddWithValue("@n", name);
-                exists = System.Convert.ToInt64(cmd.ExecuteScalar()) > 0;
-            }
-            if (!exists) throw new SqlError(2812, $"Could not find stored procedure '{procName}'.");
+            if (!ProcedureExists(name)) throw new SqlError(2812, $"Could not find stored procedure '{procName}'.");
             using (var cmd = new MySqlCommand("SELECT PARAMETER_NAME, PARAMETER_MODE FROM information_schema.PARAMETERS WHERE SPECIFIC_SCHEMA = DATABASE() AND SPECIFIC_NAME = @n AND ROUTINE_TYPE = 'PROCEDURE' AND ORDINAL_POSITION > 0 ORDER BY ORDINAL_POSITION", _db))
             {
                 cmd.Parameters.AddWithValue("@n", name);
