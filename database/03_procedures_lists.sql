@@ -89,19 +89,19 @@ BEGIN
     WHERE p.PatsBillPartyNumber = BillPartyNumber;
 END //
 
--- Letters sent to the patient, and the insurance letters of the patient's claims.
+-- Letters sent to the patient; an insurance filing letter (8) carries its claim's insurance
+-- letter (LetLogOldLetterName), whether that claim is gone or marked deleted, and whether it was
+-- filed as a partial refile (instance 2).
 CREATE PROCEDURE usp_TLetterLog_ByPatient(IN PatientNumber INT)
 BEGIN
-    SELECT l.*, il.InsLetterID, il.InsLetterType, il.ClaimNumber, il.Instance, il.Method
+    SELECT l.*, il.InsLetterID, il.InsLetterType, il.ClaimNumber, il.Instance, il.Method,
+           dpms_bit(IFNULL(l.LetLogLetterID = 8 AND IFNULL(c.ClaimStatus, 1) = 1, 0)) AS IsLetterClaimDeleted,
+           dpms_bit(IFNULL(il.Instance, 0) = 2) AS LetterIsFromPartialRefile
     FROM tLetterLog l
-    LEFT JOIN tInsLetterLog il ON 1 = 0
+    LEFT JOIN tInsLetterLog il ON l.LetLogLetterID = 8 AND il.InsLetterID = l.LetLogOldLetterName
+    LEFT JOIN tInsuranceInitialClaim c ON c.ClaimNumber = il.ClaimNumber
     WHERE l.EntityID = PatientNumber
-    UNION ALL
-    SELECT NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, il.OfficeID, NULL,
-           il.InsLetterID, il.InsLetterType, il.ClaimNumber, il.Instance, il.Method
-    FROM tInsLetterLog il
-    JOIN tInsuranceInitialClaim c ON c.ClaimNumber = il.ClaimNumber
-    WHERE c.PatsNumber = PatientNumber;
+    ORDER BY l.LetLogDate, l.LetLogKey;
 END //
 
 CREATE PROCEDURE usp_TLetterLog_DeleteByClaimNum(IN ClaimNumber INT)

@@ -231,6 +231,26 @@ namespace DPMS.Tests.Database
         }
 
         [Fact]
+        public void LetterLogByPatient_MarksFilingLettersOfDeletedClaims_AndPartialRefiles()
+        {
+            var db = _db.Name;
+            _db.Sql(@"INSERT INTO tInsuranceInitialClaim (ClaimNumber, PatsNumber, ClaimStatus) VALUES (950, 905, 0), (951, 905, 1);
+                      INSERT INTO tInsLetterLog (InsLetterID, ClaimNumber, Instance) VALUES (950, 950, 2), (951, 951, 1), (952, 952, 1);
+                      INSERT INTO tLetterLog (LetLogKey, EntityID, LetLogLetterID, LetLogDate, LetLogOldLetterName) VALUES
+                          (950, 905, 8, NOW(), 950), (951, 905, 8, NOW(), 951), (952, 905, 8, NOW(), 952), (953, 905, 2, NOW(), 952);", db);
+            try
+            {
+                // Key, claim deleted (marked or gone), partial refile; a letter of another kind has neither.
+                Assert.Equal(new[] { "950\t0\t1", "951\t1\t0", "952\t1\t0", "953\t0\t0" },
+                    _db.Sql("CALL usp_TLetterLog_ByPatient(905)", db).Select(r => r.Split('\t')).Select(c => c[0] + "\t" + c[c.Length - 2] + "\t" + c[c.Length - 1]));
+            }
+            finally
+            {
+                _db.Sql("DELETE FROM tLetterLog WHERE EntityID = 905; DELETE FROM tInsLetterLog WHERE InsLetterID IN (950, 951, 952); DELETE FROM tInsuranceInitialClaim WHERE PatsNumber = 905;", db);
+            }
+        }
+
+        [Fact]
         public void DigestRefresh_SendsOneSetPerMark_InOrder_AndLeavesOutTheOthers()
         {
             var db = _db.Name;
