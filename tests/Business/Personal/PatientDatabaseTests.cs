@@ -1,0 +1,67 @@
+using System;
+using System.Linq;
+using DPMS.Business;
+using DPMS.Business.Personal;
+using Xunit;
+
+namespace DPMS.Tests.Business
+{
+    /// <summary>
+    /// A patient saved, found and walked through as the main window's patient navigation does it,
+    /// against the program's database through the SQL Server stand-in.
+    /// </summary>
+    public class PatientDatabaseTests
+    {
+        private const string ConnectionString = "Data Source=127.0.0.1,1433;Initial Catalog=DPMS;User ID=dpms;Password=dpms";
+
+        public PatientDatabaseTests()
+        {
+            ADOHelper.SetConnectionString(ConnectionString);
+        }
+
+        private static TPat NewPatient(string last, string account)
+        {
+            var pat = TPat.NewTPat();
+            pat.PatsFirstName = "Ann";
+            pat.PatsLastName = last;
+            pat.PatsBirthDate = new DateTime(2001, 5, 4);
+            pat.PatsOfficeAccount = account;
+            pat.PatsEMail = "ann@example.org";
+            return pat.Save();
+        }
+
+        [Fact]
+        public void SavedPatient_IsFoundAndNavigatedToAndFrom()
+        {
+            var last = "PatTest " + Guid.NewGuid().ToString("N").Substring(0, 10);
+            var first = NewPatient(last, "A0098");
+            var second = NewPatient(last, "A0099");
+            try
+            {
+                Assert.True(second.PatsNumber > first.PatsNumber);
+
+                var fetched = TPat.GetByPatsNumber(first.PatsNumber);
+                Assert.Equal("Ann", fetched.PatsFirstName);
+                Assert.Equal(new DateTime(2001, 5, 4), fetched.PatsBirthDate);
+                Assert.False(fetched.IsDirty);
+                Assert.Equal(1, fetched.OfficeID);
+
+                Assert.Equal(second.PatsNumber, TPat.GetNextPatient(first.PatsNumber).PatsNumber);
+                Assert.Equal(first.PatsNumber, TPat.GetPreviousPatient(second.PatsNumber).PatsNumber);
+                Assert.True(TPat.Exists(new TPatCriteria { PatsLastName = last }));
+                Assert.Equal(2, TPatList.CheckDuplicatePatName(last, "Ann").Count);
+
+                fetched.PatsCity = "Austin";
+                Assert.Equal(new[] { "PatsCity" }, fetched.ModifiedFields);
+                fetched = fetched.Save();
+                Assert.Equal("Austin", TPat.GetByPatsNumber(first.PatsNumber).PatsCity);
+            }
+            finally
+            {
+                first.Delete(); first.Save();
+                second.Delete(); second.Save();
+            }
+            Assert.False(TPat.Exists(new TPatCriteria { PatsLastName = last }));
+        }
+    }
+}
