@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using GALVOFEN.Business.ToothCharting.Interfaces;
+using DPMS.Business.ToothCharting.Interfaces;
 using ToothCharting.Library;
 
 namespace GALVOFEN.Business.ToothCharting
