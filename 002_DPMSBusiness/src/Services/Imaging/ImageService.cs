@@ -89,8 +89,10 @@ namespace DPMS.Business.Services.Imaging
             }
             
             var newImage = new Bitmap(newWidth, newHeight, PixelFormat.Format24bppRgb);
-            // Copies the source resolution so the DPI metadata survives the resize.
-            newImage.SetResolution(img.HorizontalResolution, img.VerticalResolution);
+            // Copies the source resolution so the DPI metadata survives the resize; an image read
+            // back from an in-memory bitmap may report none (0 under Mono), which is not copied.
+            if (img.HorizontalResolution > 0 && img.VerticalResolution > 0)
+                newImage.SetResolution(img.HorizontalResolution, img.VerticalResolution);
 
             using (Graphics g = Graphics.FromImage(newImage))
             {
