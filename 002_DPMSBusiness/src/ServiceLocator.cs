@@ -1,12 +1,13 @@
-using System;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace DPMS.Business
 {
     /// <summary>
-    /// The services the program's start registers; read wherever a service is needed.
+    /// The services the program's start registers (the provider its service collection builds);
+    /// read wherever a service is needed.
     /// </summary>
     public static class ServiceLocator
     {
-        public static IServiceProvider ServiceProvider { get; set; }
+        public static ServiceProvider ServiceProvider { get; set; }
     }
 }
