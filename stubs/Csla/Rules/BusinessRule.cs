@@ -25,13 +25,25 @@ namespace Csla.Rules
         private readonly SortedDictionary<string, string> _query = new SortedDictionary<string, string>(StringComparer.Ordinal);
 
         public RuleUri(IBusinessRule rule, IPropertyInfo property)
-            : this(rule.GetType().FullName, property == null ? "(object)" : property.Name)
+            : this(TypeName(rule.GetType()), property == null ? "(object)" : property.Name)
         {
+        }
+
+        // "Namespace.Outer-Rule<Arg>" for a rule class, without assembly details.
+        private static string TypeName(Type type)
+        {
+            var name = type.IsNested ? TypeName(type.DeclaringType) + "-" + type.Name : type.Namespace + "." + type.Name;
+            var tick = name.IndexOf('`');
+            if (tick >= 0)
+                name = name.Substring(0, tick);
+            if (type.IsGenericType)
+                name += "<" + string.Join(",", Array.ConvertAll(type.GetGenericArguments(), a => a.Name)) + ">";
+            return name;
         }
 
         public RuleUri(string typeName, string propertyName)
         {
-            _root = "rule://" + Uri.EscapeDataString(typeName.Replace("+", "-")) + "/" + Uri.EscapeDataString(propertyName);
+            _root = "rule://" + Uri.EscapeDataString(typeName) + "/" + Uri.EscapeDataString(propertyName);
         }
 
         public void AddQueryParameter(string key, string value)
