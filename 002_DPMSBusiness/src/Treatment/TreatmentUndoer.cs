@@ -174,7 +174,7 @@ namespace DPMS.Business.Treatment
                     t.TxUserID = _editingUser.UserID;
                     t.TxApptID = null;
                     t.TxCompletionDate = null;
-                    t.TxStatus = TreatmentResolver.TxStatus.STATUS_TXPLAN;
+                    t.TxStatus = (int)TreatmentResolver.TxStatus.STATUS_TXPLAN;
                     t.Save();
                 }
             }
