@@ -1,7 +1,7 @@
-using GALVOFEN.Business.OnlineServices.Merge.Interfaces;
-using GALVOFEN.Business.Personal;
+using DPMS.Business.OnlineServices.Merge.Interfaces;
+using DPMS.Business.Personal;
 
-namespace GALVOFEN.Business.OnlineServices.Extensions
+namespace DPMS.Business.OnlineServices.Extensions
 {
 	public static class TPatExtensions
 	{

@@ -1,6 +1,6 @@
 using System;
 
-namespace GALVOFEN.Business.OnlineServices.Merge
+namespace DPMS.Business.OnlineServices.Merge
 {
     public interface IHaveMergePatientDatabaseQuestion
     {

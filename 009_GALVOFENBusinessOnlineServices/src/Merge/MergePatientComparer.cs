@@ -1,11 +1,11 @@
 using Csla;
-using GALVOFEN.Extensions;
+using DPMS.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
-using GALVOFEN.Business.OnlineServices.Merge.Interfaces;
-namespace GALVOFEN.Business.OnlineServices.Merge
+using DPMS.Business.OnlineServices.Merge.Interfaces;
+namespace DPMS.Business.OnlineServices.Merge
 {
     /// <summary>
     /// Compares two sets of patient details field by field and tracks when every listed difference

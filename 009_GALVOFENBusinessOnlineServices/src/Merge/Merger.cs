@@ -1,11 +1,11 @@
-using GALVOFEN.Business.OnlineServices.Merge.Interfaces;
-using GALVOFEN.Extensions;
+using DPMS.Business.OnlineServices.Merge.Interfaces;
+using DPMS.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 
-namespace GALVOFEN.Business.OnlineServices.Merge
+namespace DPMS.Business.OnlineServices.Merge
 {
     public class Merger
     {

@@ -1,8 +1,8 @@
-using GALVOFEN.Business.OnlineServices.Merge.Interfaces;
+using DPMS.Business.OnlineServices.Merge.Interfaces;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace GALVOFEN.Business.OnlineServices.Merge
+namespace DPMS.Business.OnlineServices.Merge
 {
     /// <summary>
     /// This class serves as the compare side of a Merger. Reads hit the online service for the

@@ -1,15 +1,15 @@
-using GALVOFEN.Business.Clinical;
-using GALVOFEN.Business.OnlineServices.Extensions;
-using GALVOFEN.Business.OnlineServices.Merge.Interfaces;
-using GALVOFEN.Business.Personal;
-using GALVOFEN.Business.Security.Credential;
+using DPMS.Business.Clinical;
+using DPMS.Business.OnlineServices.Extensions;
+using DPMS.Business.OnlineServices.Merge.Interfaces;
+using DPMS.Business.Personal;
+using static DPMS.Business.Security.Credential;
 using Csla;
 
 using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace GALVOFEN.Business.OnlineServices.Merge
+namespace DPMS.Business.OnlineServices.Merge
 {
 	/// <summary>
 	/// Merge data source over one patient record and that patient's billing party. All records are
@@ -248,7 +248,7 @@ namespace GALVOFEN.Business.OnlineServices.Merge
 		{
 			BasicMergePatientImageInfo MergeItem = new BasicMergePatientImageInfo();
 			MergeItem.PatientID = _Patient.PatsNumber;
-			int ImageID = _Patient.PatsImagePageID;
+			int? ImageID = _Patient.PatsImagePageID;
 			return MergeItem;
 		}
 

@@ -1,9 +1,9 @@
 using System;
 using System.ComponentModel;
 
-using GALVOFEN.Extensions;
+using DPMS.Extensions;
 
-namespace GALVOFEN.Business.OnlineServices.Merge.Comparers
+namespace DPMS.Business.OnlineServices.Merge.Comparers
 {
 	public static class Common
 	{

@@ -1,4 +1,4 @@
-namespace GALVOFEN.Business.OnlineServices.Merge.Interfaces
+namespace DPMS.Business.OnlineServices.Merge.Interfaces
 {
 	/// <summary>
 	/// FamilyID is read-only, so it cannot be changed by a merge.

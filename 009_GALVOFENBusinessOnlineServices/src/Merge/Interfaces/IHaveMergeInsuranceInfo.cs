@@ -1,4 +1,4 @@
-namespace GALVOFEN.Business.OnlineServices.Merge.Interfaces
+namespace DPMS.Business.OnlineServices.Merge.Interfaces
 {
 	/// <summary>
 	/// The data source in this program always returns an empty list of these.

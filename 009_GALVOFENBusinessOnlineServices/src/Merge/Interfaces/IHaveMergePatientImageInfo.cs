@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 
-namespace GALVOFEN.Business.OnlineServices.Merge.Interfaces
+namespace DPMS.Business.OnlineServices.Merge.Interfaces
 {
 	/// <summary>
 	/// Only PatientID is set by the data source in this program.

@@ -1,4 +1,4 @@
-namespace GALVOFEN.Business.OnlineServices.Merge.Interfaces
+namespace DPMS.Business.OnlineServices.Merge.Interfaces
 {
 	/// <summary>
 	/// PatientID is read-only, so merges cannot retarget the record.

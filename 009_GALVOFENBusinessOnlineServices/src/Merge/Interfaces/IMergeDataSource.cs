@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace GALVOFEN.Business.OnlineServices.Merge.Interfaces
+namespace DPMS.Business.OnlineServices.Merge.Interfaces
 {
 	/// <summary>
 	/// Interface that allows us to abstract all public data access to the GALVOFEN Business Object
