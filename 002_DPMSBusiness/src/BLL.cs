@@ -20,6 +20,20 @@ namespace DPMS.Business
         }
 
         /// <summary>
+        /// Age on today's office date in whole years and months, e.g. "12 yrs 3 mos".
+        /// </summary>
+        public static string GetAgeInYearsAndMonths(System.DateTime birthDate)
+        {
+            System.DateTime today = DateTimer.Today;
+            int months = (today.Year - birthDate.Year) * 12 + today.Month - birthDate.Month;
+            if (today.Day < birthDate.Day)
+                months--;
+            if (months < 0)
+                months = 0;
+            return string.Format("{0} yrs {1} mos", months / 12, months % 12);
+        }
+
+        /// <summary>
         /// Resolves a did-not-show appointment at the end of the day: the DNS charge is written
         /// when the office charges one, waived when the appointment's waiver state says so, and
         /// handled as Medicaid for a Medicaid patient.
