@@ -23,6 +23,17 @@ namespace DPMS.Extensions
         }
 
         /// <summary>
+        /// A space before each capital that follows a lower-case letter or digit, so
+        /// "MedicalHistory" reads "Medical History"; text already spaced stays as it is.
+        /// </summary>
+        public static string SplitOnCase(this string me)
+        {
+            if (me == null)
+                return null;
+            return System.Text.RegularExpressions.Regex.Replace(me, "(?<=[a-z0-9])(?=[A-Z])", " ");
+        }
+
+        /// <summary>
         /// The number the text holds, or null when it holds none.
         /// </summary>
         public static int? ParseIntNull(this string me)
