@@ -19,6 +19,22 @@ namespace DPMS.Business.Clinical
     [Serializable()]
     public class TClinicalAlert : BusinessBase<TClinicalAlert>, ICRUD
     {
+        /// <summary>
+        /// AlertsCategory values: 1 is the flag alert the medical history answers raise.
+        /// </summary>
+        public enum ClinicalAlertsCategory
+        {
+            Flag = 1
+        }
+
+        /// <summary>
+        /// AlertsImportance values, 1 being the first level.
+        /// </summary>
+        public enum ClinicalAlertsImportance
+        {
+            Level1 = 1
+        }
+
         private bool _Suppress;
         /// <summary>
         /// The hide-for-today flag is not a column of its own. It is derived from
