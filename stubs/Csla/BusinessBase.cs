@@ -7,27 +7,11 @@ using Csla.Rules;
 
 namespace Csla
 {
-    /// <summary>Arguments of the Saved event: the object as it came back from the data portal.</summary>
-    public class SavedEventArgs : EventArgs
-    {
-        public SavedEventArgs(object newObject, Exception error)
-        {
-            NewObject = newObject;
-            Error = error;
-        }
-
-        public object NewObject { get; private set; }
-        public Exception Error { get; private set; }
-    }
-
     /// <summary>The editable root or child business object of type T.</summary>
     [Serializable]
     public abstract class BusinessBase<T> : Core.BusinessBase, ISavable, ICloneable
         where T : BusinessBase<T>
     {
-        [field: NonSerialized]
-        public event EventHandler<SavedEventArgs> Saved;
-
         protected BusinessBase()
         {
         }
@@ -88,49 +72,17 @@ namespace Csla
             if (!IsValid && !IsDeleted)
                 throw new ValidationException("Object is not valid and can not be saved: " + BrokenRulesCollection.ToString());
             if (!IsDirty)
-            {
-                OnSaved((T)this, null);
                 return (T)this;
-            }
             var action = IsDeleted ? AuthorizationActions.DeleteObject
                 : IsNew ? AuthorizationActions.CreateObject : AuthorizationActions.EditObject;
             if (!BusinessRules.HasPermission(action, this))
                 throw new SecurityException(string.Format("User not authorized to {0} object type {1}", action, GetType().Name));
-            T result;
-            try
-            {
-                result = DataPortal.Update((T)this);
-            }
-            catch (Exception ex)
-            {
-                OnSaved(null, ex);
-                throw;
-            }
-            OnSaved(result, null);
-            return result;
-        }
-
-        /// <summary>Saves; with forceUpdate a new object is written as an update of an existing row.</summary>
-        public T Save(bool forceUpdate)
-        {
-            if (forceUpdate && IsNew)
-            {
-                PortalMarkOld();
-                MarkDirty();
-            }
-            return Save();
+            return DataPortal.Update((T)this);
         }
 
         object ISavable.Save()
         {
             return Save();
-        }
-
-        protected virtual void OnSaved(T newObject, Exception error)
-        {
-            var handler = Saved;
-            if (handler != null)
-                handler(this, new SavedEventArgs(newObject, error));
         }
 
         public virtual T Clone()

@@ -27,18 +27,9 @@ namespace Csla
             get { return _deletedList; }
         }
 
-        public bool ContainsDeleted(C item)
-        {
-            return _deletedList.Contains(item);
-        }
-
         public bool IsDirty { get { return ListLogic.IsDirty(this, _deletedList); } }
-        public bool IsSelfDirty { get { return IsDirty; } }
         public bool IsValid { get { return ListLogic.IsValid(this); } }
-        public bool IsSelfValid { get { return IsValid; } }
         public bool IsSavable { get { return IsDirty && IsValid; } }
-        public bool IsDeleted { get { return false; } }
-        public bool IsNew { get { return false; } }
         public bool IsChild { get { return _isChild; } }
         public object Parent { get { return _parent; } }
 
@@ -145,18 +136,9 @@ namespace Csla
                 Add(item);
         }
 
-        public bool ContainsDeleted(C item)
-        {
-            return _deletedList.Contains(item);
-        }
-
         public bool IsDirty { get { return ListLogic.IsDirty(this, _deletedList); } }
-        public bool IsSelfDirty { get { return IsDirty; } }
         public bool IsValid { get { return ListLogic.IsValid(this); } }
-        public bool IsSelfValid { get { return IsValid; } }
         public bool IsSavable { get { return IsDirty && IsValid; } }
-        public bool IsDeleted { get { return false; } }
-        public bool IsNew { get { return false; } }
         public bool IsChild { get { return _isChild; } }
         public object Parent { get { return _parent; } }
 

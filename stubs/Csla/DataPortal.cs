@@ -23,11 +23,6 @@ namespace Csla
             return (T)Root("Create", () => Create(typeof(T), NoArgs));
         }
 
-        public static T Create<T>(object criteria)
-        {
-            return (T)Root("Create", () => Create(typeof(T), new[] { criteria }));
-        }
-
         public static T Fetch<T>()
         {
             return (T)Root("Fetch", () => Fetch(typeof(T), NoArgs));
@@ -49,7 +44,7 @@ namespace Csla
         }
 
         /// <summary>Inserts, updates or deletes the object by its state; lists and commands run their own method.</summary>
-        public static T Update<T>(T obj)
+        internal static T Update<T>(T obj)
         {
             return (T)Root("Update", () =>
             {
@@ -115,7 +110,7 @@ namespace Csla
         }
 
         /// <summary>Saves a child by its state: Child_DeleteSelf, Child_Insert or Child_Update.</summary>
-        public static void UpdateChild(object child, params object[] parameters)
+        internal static void UpdateChild(object child, params object[] parameters)
         {
             parameters = parameters ?? NoArgs;
             var business = child as Core.BusinessBase;
@@ -193,16 +188,10 @@ namespace Csla
         }
     }
 
-    /// <summary>The same operations for one type, as an object.</summary>
+    /// <summary>The data portal for one type, as an object.</summary>
     public class DataPortal<T>
     {
-        public T Create() { return DataPortal.Create<T>(); }
-        public T Create(object criteria) { return DataPortal.Create<T>(criteria); }
-        public T Fetch() { return DataPortal.Fetch<T>(); }
         public T Fetch(object criteria) { return DataPortal.Fetch<T>(criteria); }
-        public T Update(T obj) { return DataPortal.Update(obj); }
-        public void Delete(object criteria) { DataPortal.Delete<T>(criteria); }
-        public T Execute(T obj) { return DataPortal.Execute(obj); }
     }
 
     /// <summary>A failure inside the data portal; BusinessException is the exception the object's code threw.</summary>

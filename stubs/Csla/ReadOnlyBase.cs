@@ -90,7 +90,7 @@ namespace Csla
         {
         }
 
-        public virtual bool CanReadProperty(IPropertyInfo property)
+        private bool CanReadProperty(IPropertyInfo property)
         {
             return BusinessRules.HasPermission(AuthorizationActions.ReadProperty, property);
         }

@@ -139,7 +139,7 @@ namespace Csla.Core
             MarkClean();
         }
 
-        protected void MarkDeleted()
+        private void MarkDeleted()
         {
             _isDeleted = true;
             MarkDirty();
@@ -150,12 +150,12 @@ namespace Csla.Core
             _isChild = true;
         }
 
-        protected void MarkDirty()
+        private void MarkDirty()
         {
             MarkDirty(false);
         }
 
-        protected void MarkDirty(bool suppressEvent)
+        private void MarkDirty(bool suppressEvent)
         {
             _isDirty = true;
             if (!suppressEvent)
@@ -168,11 +168,6 @@ namespace Csla.Core
             if (_fieldManager != null)
                 _fieldManager.MarkClean();
             OnUnknownPropertyChanged();
-        }
-
-        protected void MarkBusy()
-        {
-            _isBusy = true;
         }
 
         protected void MarkIdle()
@@ -215,11 +210,6 @@ namespace Csla.Core
         IDisposable IManagedProperties.Bypass()
         {
             return BypassPropertyChecks;
-        }
-
-        protected bool IsBypassingRuleChecks
-        {
-            get { return _bypass > 0; }
         }
 
         protected FieldDataManager FieldManager
@@ -405,7 +395,7 @@ namespace Csla.Core
             OnPropertyChanging(propertyInfo.Name);
         }
 
-        protected virtual void OnUnknownPropertyChanged()
+        private void OnUnknownPropertyChanged()
         {
             OnPropertyChanged(string.Empty);
         }
@@ -465,17 +455,17 @@ namespace Csla.Core
             BusinessRules.CheckObjectRules();
         }
 
-        public virtual bool CanReadProperty(IPropertyInfo property)
+        private bool CanReadProperty(IPropertyInfo property)
         {
             return BusinessRules.HasPermission(AuthorizationActions.ReadProperty, property);
         }
 
-        public virtual bool CanWriteProperty(IPropertyInfo property)
+        private bool CanWriteProperty(IPropertyInfo property)
         {
             return BusinessRules.HasPermission(AuthorizationActions.WriteProperty, property);
         }
 
-        public virtual bool CanExecuteMethod(IMemberInfo method)
+        private bool CanExecuteMethod(IMemberInfo method)
         {
             return BusinessRules.HasPermission(AuthorizationActions.ExecuteMethod, method);
         }
@@ -537,9 +527,7 @@ namespace Csla.Core
 
         #region Edit levels
 
-        /// <summary>How many BeginEdit calls are still open.</summary>
-        [Browsable(false)]
-        public int EditLevel
+        private int EditLevel
         {
             get { return _editSnapshots == null ? 0 : _editSnapshots.Count; }
         }

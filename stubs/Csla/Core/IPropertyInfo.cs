@@ -23,13 +23,7 @@ namespace Csla.Core
     public interface ITrackStatus
     {
         bool IsValid { get; }
-        bool IsSelfValid { get; }
         bool IsDirty { get; }
-        bool IsSelfDirty { get; }
-        bool IsDeleted { get; }
-        bool IsNew { get; }
-        bool IsSavable { get; }
-        bool IsChild { get; }
     }
 
     /// <summary>An object that can be handed to the data portal to be saved.</summary>

@@ -45,34 +45,9 @@ namespace Csla.Rules
             get { return this.Count(r => r.Severity == RuleSeverity.Error); }
         }
 
-        public int WarningCount
-        {
-            get { return this.Count(r => r.Severity == RuleSeverity.Warning); }
-        }
-
-        public int InformationCount
-        {
-            get { return this.Count(r => r.Severity == RuleSeverity.Information); }
-        }
-
-        public BrokenRule GetFirstBrokenRule(IPropertyInfo property)
-        {
-            return GetFirstBrokenRule(property.Name);
-        }
-
-        public BrokenRule GetFirstBrokenRule(string propertyName)
+        internal BrokenRule GetFirstBrokenRule(string propertyName)
         {
             return GetFirstMessage(propertyName, RuleSeverity.Error);
-        }
-
-        public BrokenRule GetFirstMessage(IPropertyInfo property)
-        {
-            return this.FirstOrDefault(r => r.Property == property.Name);
-        }
-
-        public BrokenRule GetFirstMessage(IPropertyInfo property, RuleSeverity severity)
-        {
-            return GetFirstMessage(property.Name, severity);
         }
 
         public BrokenRule GetFirstMessage(string propertyName, RuleSeverity severity)
@@ -86,17 +61,12 @@ namespace Csla.Rules
             return ToString(Environment.NewLine, RuleSeverity.Error);
         }
 
-        public string ToString(RuleSeverity severity)
+        internal string ToString(RuleSeverity severity)
         {
             return ToString(Environment.NewLine, severity);
         }
 
-        public string ToString(string separator)
-        {
-            return ToString(separator, RuleSeverity.Error);
-        }
-
-        public string ToString(string separator, RuleSeverity severity)
+        private string ToString(string separator, RuleSeverity severity)
         {
             return string.Join(separator, this.Where(r => r.Severity == severity).Select(r => r.Description));
         }

@@ -215,16 +215,6 @@ namespace Csla.Rules
             Add(property, description, RuleSeverity.Warning);
         }
 
-        public void AddInformationResult(string description)
-        {
-            Add(null, description, RuleSeverity.Information);
-        }
-
-        public void AddInformationResult(IPropertyInfo property, string description)
-        {
-            Add(property, description, RuleSeverity.Information);
-        }
-
         /// <summary>Sets a property of the target once the rule has finished.</summary>
         public void AddOutValue(IPropertyInfo property, object value)
         {

@@ -46,13 +46,6 @@ namespace Csla.Rules
                 set.Rules.Add(rule);
         }
 
-        public void AddRule(IBusinessRule rule, string ruleSet)
-        {
-            var set = TypeRules.For(_target).Get(ruleSet);
-            lock (set)
-                set.Rules.Add(rule);
-        }
-
         public void AddRule(IAuthorizationRule rule)
         {
             var set = Current;

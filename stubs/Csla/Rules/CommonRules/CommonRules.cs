@@ -6,52 +6,33 @@ using Csla.Core;
 
 namespace Csla.Rules.CommonRules
 {
-    /// <summary>The base of the common rules: a message text and the severity of the result.</summary>
+    /// <summary>The base of the common rules: the primary property is the input, the message names it.</summary>
     public abstract class CommonBusinessRule : BusinessRule
     {
+        private string _messageText;
+
         protected CommonBusinessRule(IPropertyInfo primaryProperty)
             : base(primaryProperty)
         {
-            Severity = RuleSeverity.Error;
-            if (primaryProperty != null)
-                InputProperties = new List<IPropertyInfo> { primaryProperty };
+            InputProperties = new List<IPropertyInfo> { primaryProperty };
         }
 
-        protected CommonBusinessRule()
-            : this(null)
+        protected CommonBusinessRule(IPropertyInfo primaryProperty, string message)
+            : this(primaryProperty)
         {
+            _messageText = message;
         }
 
-        /// <summary>The message; {0} is the friendly name of the property.</summary>
-        public string MessageText { get; set; }
-
-        public RuleSeverity Severity { get; set; }
-
+        /// <summary>The message used when none is given; {0} is the friendly name of the property.</summary>
         protected abstract string DefaultMessage { get; }
 
-        protected string Message
-        {
-            get { return string.IsNullOrEmpty(MessageText) ? DefaultMessage : MessageText; }
-        }
-
+        /// <summary>Adds an error result with the message, {0} being the property's friendly name and {1}... the arguments.</summary>
         protected void Report(RuleContext context, params object[] args)
         {
             var values = new object[args.Length + 1];
-            values[0] = PrimaryProperty == null ? string.Empty : PrimaryProperty.FriendlyName;
+            values[0] = PrimaryProperty.FriendlyName;
             Array.Copy(args, 0, values, 1, args.Length);
-            var text = string.Format(Message, values);
-            switch (Severity)
-            {
-                case RuleSeverity.Warning:
-                    context.AddWarningResult(text);
-                    break;
-                case RuleSeverity.Information:
-                    context.AddInformationResult(text);
-                    break;
-                default:
-                    context.AddErrorResult(text);
-                    break;
-            }
+            context.AddErrorResult(string.Format(string.IsNullOrEmpty(_messageText) ? DefaultMessage : _messageText, values));
         }
     }
 
@@ -64,9 +45,8 @@ namespace Csla.Rules.CommonRules
         }
 
         public Required(IPropertyInfo primaryProperty, string message)
-            : this(primaryProperty)
+            : base(primaryProperty, message)
         {
-            MessageText = message;
         }
 
         protected override string DefaultMessage
@@ -85,20 +65,14 @@ namespace Csla.Rules.CommonRules
     /// <summary>Broken when the text of the value is longer than the maximum.</summary>
     public class MaxLength : CommonBusinessRule
     {
+        private readonly int _max;
+
         public MaxLength(IPropertyInfo primaryProperty, int max)
             : base(primaryProperty)
         {
-            Max = max;
+            _max = max;
             RuleUri.AddQueryParameter("max", max.ToString(CultureInfo.InvariantCulture));
         }
-
-        public MaxLength(IPropertyInfo primaryProperty, int max, string message)
-            : this(primaryProperty, max)
-        {
-            MessageText = message;
-        }
-
-        public int Max { get; private set; }
 
         protected override string DefaultMessage
         {
@@ -108,28 +82,22 @@ namespace Csla.Rules.CommonRules
         protected override void Execute(RuleContext context)
         {
             var value = context.InputPropertyValues[PrimaryProperty];
-            if (value != null && value.ToString().Length > Max)
-                Report(context, Max);
+            if (value != null && value.ToString().Length > _max)
+                Report(context, _max);
         }
     }
 
     /// <summary>Broken when the text of the value is shorter than the minimum.</summary>
     public class MinLength : CommonBusinessRule
     {
+        private readonly int _min;
+
         public MinLength(IPropertyInfo primaryProperty, int min)
             : base(primaryProperty)
         {
-            Min = min;
+            _min = min;
             RuleUri.AddQueryParameter("min", min.ToString(CultureInfo.InvariantCulture));
         }
-
-        public MinLength(IPropertyInfo primaryProperty, int min, string message)
-            : this(primaryProperty, min)
-        {
-            MessageText = message;
-        }
-
-        public int Min { get; private set; }
 
         protected override string DefaultMessage
         {
@@ -139,41 +107,36 @@ namespace Csla.Rules.CommonRules
         protected override void Execute(RuleContext context)
         {
             var value = context.InputPropertyValues[PrimaryProperty];
-            var length = value == null ? 0 : value.ToString().Length;
-            if (length < Min)
-                Report(context, Min);
+            if ((value == null ? 0 : value.ToString().Length) < _min)
+                Report(context, _min);
         }
     }
 
     /// <summary>Compares the value with a limit; a null value counts as the type's default.</summary>
     public abstract class LimitRule<T> : CommonBusinessRule where T : IComparable
     {
-        protected LimitRule(IPropertyInfo primaryProperty, T limit, string name)
-            : base(primaryProperty)
+        private readonly T _limit;
+
+        protected LimitRule(IPropertyInfo primaryProperty, T limit, string name, string message)
+            : base(primaryProperty, message)
         {
-            Limit = limit;
+            _limit = limit;
             RuleUri.AddQueryParameter(name, Convert.ToString(limit, CultureInfo.InvariantCulture));
         }
 
-        public T Limit { get; private set; }
-
-        public string Format { get; set; }
-
-        protected int CompareWithLimit(object value)
+        /// <summary>Below zero when the value is under the limit, above zero when over it.</summary>
+        protected int CompareWithLimit(RuleContext context)
         {
+            var value = context.InputPropertyValues[PrimaryProperty];
             T typed = value == null || value is DBNull ? default(T) : (T)PropertyAccess.Coerce(value, typeof(T));
             if (typed == null)
-                return Limit == null ? 0 : -1;
-            return typed.CompareTo(Limit);
+                return _limit == null ? 0 : -1;
+            return typed.CompareTo(_limit);
         }
 
-        protected string LimitText
+        protected void Report(RuleContext context)
         {
-            get
-            {
-                var formattable = Limit as IFormattable;
-                return formattable != null && !string.IsNullOrEmpty(Format) ? formattable.ToString(Format, null) : Convert.ToString(Limit);
-            }
+            Report(context, Convert.ToString(_limit));
         }
     }
 
@@ -181,19 +144,13 @@ namespace Csla.Rules.CommonRules
     public class MinValue<T> : LimitRule<T> where T : IComparable
     {
         public MinValue(IPropertyInfo primaryProperty, T min)
-            : base(primaryProperty, min, "min")
+            : base(primaryProperty, min, "min", null)
         {
         }
 
         public MinValue(IPropertyInfo primaryProperty, T min, string message)
-            : this(primaryProperty, min)
+            : base(primaryProperty, min, "min", message)
         {
-            MessageText = message;
-        }
-
-        public T Min
-        {
-            get { return Limit; }
         }
 
         protected override string DefaultMessage
@@ -203,8 +160,8 @@ namespace Csla.Rules.CommonRules
 
         protected override void Execute(RuleContext context)
         {
-            if (CompareWithLimit(context.InputPropertyValues[PrimaryProperty]) < 0)
-                Report(context, LimitText);
+            if (CompareWithLimit(context) < 0)
+                Report(context);
         }
     }
 
@@ -212,19 +169,8 @@ namespace Csla.Rules.CommonRules
     public class MaxValue<T> : LimitRule<T> where T : IComparable
     {
         public MaxValue(IPropertyInfo primaryProperty, T max)
-            : base(primaryProperty, max, "max")
+            : base(primaryProperty, max, "max", null)
         {
-        }
-
-        public MaxValue(IPropertyInfo primaryProperty, T max, string message)
-            : this(primaryProperty, max)
-        {
-            MessageText = message;
-        }
-
-        public T Max
-        {
-            get { return Limit; }
         }
 
         protected override string DefaultMessage
@@ -234,8 +180,8 @@ namespace Csla.Rules.CommonRules
 
         protected override void Execute(RuleContext context)
         {
-            if (CompareWithLimit(context.InputPropertyValues[PrimaryProperty]) > 0)
-                Report(context, LimitText);
+            if (CompareWithLimit(context) > 0)
+                Report(context);
         }
     }
 
@@ -244,6 +190,7 @@ namespace Csla.Rules.CommonRules
     {
         private readonly Action<RuleContext> _rule;
 
+        /// <summary>An object rule: it runs with CheckRules and CheckObjectRules, not when a property changes.</summary>
         public Lambda(Action<RuleContext> rule)
             : this(null, rule)
         {
