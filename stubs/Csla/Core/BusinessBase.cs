@@ -551,6 +551,8 @@ namespace Csla.Core
             foreach (var data in snapshot.Managed)
                 data.Restore();
             BusinessRules.RestoreBrokenRules(snapshot.BrokenRules);
+            if (EditLevel == 0)
+                _bindingEdit = false;
             OnUnknownPropertyChanged();
         }
 
@@ -559,6 +561,8 @@ namespace Csla.Core
         {
             if (EditLevel > 0)
                 _editSnapshots.Pop();
+            if (EditLevel == 0)
+                _bindingEdit = false;
         }
 
         private Snapshot TakeSnapshot()
@@ -622,8 +626,8 @@ namespace Csla.Core
         void IEditableObject.EndEdit()
         {
             if (!_bindingEdit) return;
-            _bindingEdit = false;
             ApplyEdit();
+            _bindingEdit = false;
             var handler = BindingEditApplied;
             if (handler != null)
                 handler(this, EventArgs.Empty);
@@ -632,8 +636,8 @@ namespace Csla.Core
         void IEditableObject.CancelEdit()
         {
             if (!_bindingEdit) return;
-            _bindingEdit = false;
             CancelEdit();
+            _bindingEdit = false;
         }
 
         #endregion
