@@ -12,6 +12,22 @@ namespace DevExpress.Data
         None
     }
 
+    public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
+
+    /// <summary>A change of the selected rows.</summary>
+    public class SelectionChangedEventArgs : System.EventArgs
+    {
+        public SelectionChangedEventArgs(System.ComponentModel.CollectionChangeAction action, int controllerRow)
+        {
+            Action = action;
+            ControllerRow = controllerRow;
+        }
+
+        public System.ComponentModel.CollectionChangeAction Action { get; }
+
+        public int ControllerRow { get; }
+    }
+
     public enum UnboundColumnType
     {
         Bound,

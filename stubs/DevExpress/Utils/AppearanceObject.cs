@@ -66,5 +66,6 @@ namespace DevExpress.Utils
         public HorzAlignment HAlignment { get => _h; set { _h = value; _owner?.OnChanged(); } }
         public VertAlignment VAlignment { get => _v; set { _v = value; _owner?.OnChanged(); } }
         public WordWrap WordWrap { get; set; }
+        public HKeyPrefix HotkeyPrefix { get; set; }
     }
 }

@@ -33,6 +33,14 @@ namespace DevExpress.Utils
         WindLogo
     }
 
+    public enum HKeyPrefix
+    {
+        Default,
+        None,
+        Show,
+        Hide
+    }
+
     public enum WordWrap
     {
         Default,

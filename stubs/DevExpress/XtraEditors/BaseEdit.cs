@@ -67,6 +67,19 @@ namespace DevExpress.XtraEditors
             }
         }
 
+        /// <summary>Raised when typed text is turned into the value; a handler may give the value itself.</summary>
+        public event ConvertEditValueEventHandler ParseEditValue;
+
+        /// <summary>The value typed text stands for, after ParseEditValue handlers had their say.</summary>
+        protected object RaiseParseEditValue(object value)
+        {
+            if (ParseEditValue == null)
+                return value;
+            var e = new ConvertEditValueEventArgs(value);
+            ParseEditValue(this, e);
+            return e.Value;
+        }
+
         /// <summary>Raised before EditValue changes; a handler may cancel the change.</summary>
         public event ChangingEventHandler EditValueChanging;
 

@@ -44,6 +44,11 @@ namespace DevExpress.XtraEditors.Repository
 
         public bool AllowGrayed { get; set; }
 
+        /// <summary>The values EditValue takes when checked and unchecked (true and false unless set).</summary>
+        public object ValueChecked { get; set; } = true;
+
+        public object ValueUnchecked { get; set; } = false;
+
         internal override Control CreateControl()
         {
             var edit = new CheckEdit();
@@ -77,11 +82,15 @@ namespace DevExpress.XtraEditors
         [Bindable(true)]
         public object EditValue
         {
-            get => CheckState == CheckState.Indeterminate ? null : (object)Checked;
+            get => CheckState == CheckState.Indeterminate ? null : Checked ? Properties.ValueChecked : Properties.ValueUnchecked;
             set
             {
                 if (value == null || value is DBNull)
                     CheckState = Properties.AllowGrayed ? CheckState.Indeterminate : CheckState.Unchecked;
+                else if (Equals(value, Properties.ValueChecked) || (value is IConvertible && Properties.ValueChecked is IConvertible && Data.FilterCriteria.Compare(value, Properties.ValueChecked) == 0))
+                    Checked = true;
+                else if (Equals(value, Properties.ValueUnchecked) || (value is IConvertible && Properties.ValueUnchecked is IConvertible && Data.FilterCriteria.Compare(value, Properties.ValueUnchecked) == 0))
+                    Checked = false;
                 else
                     Checked = Convert.ToBoolean(value);
             }

@@ -25,6 +25,9 @@ namespace DevExpress.XtraEditors
 
         private IBindingList _watched;
 
+        /// <summary>Asks for field values of an EditValue that is not among the rows.</summary>
+        public event GetNotInListValueEventHandler GetNotInListValue;
+
         /// <summary>Raised when the rows of the data source change.</summary>
         public event ListChangedEventHandler ListChanged;
 
@@ -58,6 +61,12 @@ namespace DevExpress.XtraEditors
         protected override string GetDisplayText(object value)
         {
             object shown = Properties.GetDisplayValueByKeyValue(value);
+            if (shown == null && value != null && GetNotInListValue != null)
+            {
+                var e = new GetNotInListValueEventArgs(Properties.DisplayFieldName, -1);
+                GetNotInListValue(this, e);
+                shown = e.Value;
+            }
             return shown == null ? Properties.NullText ?? string.Empty : Convert.ToString(shown);
         }
 

@@ -163,7 +163,7 @@ namespace DevExpress.XtraEditors
             {
                 _modified = false;
                 // posts the typed value through EditValue, so a derived editor's rules apply to it
-                EditValue = ParseText(Text);
+                EditValue = RaiseParseEditValue(ParseText(Text));
             }
             UpdateText();
             base.OnLeave(e);

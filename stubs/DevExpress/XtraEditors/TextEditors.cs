@@ -43,6 +43,16 @@ namespace DevExpress.XtraEditors.Repository
         public decimal Increment { get; set; } = 1;
         public bool IsFloatValue { get; set; } = true;
         public SpinStyles SpinStyle { get; set; }
+
+        /// <summary>Raised before the value steps up or down; Handled keeps it.</summary>
+        public event SpinEventHandler Spin;
+
+        internal bool RaiseSpin(object editor, bool up)
+        {
+            var e = new SpinEventArgs(up);
+            Spin?.Invoke(editor, e);
+            return !e.Handled;
+        }
     }
 
     /// <summary>Settings of a date editor: the calendar's options and the date range.</summary>
@@ -66,11 +76,14 @@ namespace DevExpress.XtraEditors.Repository
         public DefaultBoolean VistaEditTime { get; set; }
         public bool ShowClear { get; set; } = true;
         public bool ShowToday { get; set; } = true;
+        public ShowDropDown ShowDropDown { get; set; }
     }
 
     public class RepositoryItemDateEditCalendarProperties
     {
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
+        public DevExpress.Utils.FormatInfo DisplayFormat { get; } = new DevExpress.Utils.FormatInfo();
+        public DevExpress.Utils.FormatInfo EditFormat { get; } = new DevExpress.Utils.FormatInfo();
         public bool CloseUpKey { get; set; }
     }
 
@@ -285,7 +298,10 @@ namespace DevExpress.XtraEditors
         protected override void OnClickButton(EditorButton button)
         {
             if (button.Tag is int step && !Properties.ReadOnly)
-                Value += step * Properties.Increment;
+            {
+                if (Properties.RaiseSpin(this, step > 0))
+                    Value += step * Properties.Increment;
+            }
             else
                 base.OnClickButton(button);
         }
@@ -294,7 +310,8 @@ namespace DevExpress.XtraEditors
         {
             if ((e.KeyCode == Keys.Up || e.KeyCode == Keys.Down) && !Properties.ReadOnly)
             {
-                Value += (e.KeyCode == Keys.Up ? 1 : -1) * Properties.Increment;
+                if (Properties.RaiseSpin(this, e.KeyCode == Keys.Up))
+                    Value += (e.KeyCode == Keys.Up ? 1 : -1) * Properties.Increment;
                 e.Handled = true;
             }
             base.OnKeyDown(e);
@@ -340,6 +357,8 @@ namespace DevExpress.XtraEditors
 
         protected override Control CreatePopupControl()
         {
+            if (Properties.ShowDropDown == ShowDropDown.Never)
+                return null;
             var calendar = new MonthCalendar { MaxSelectionCount = 1 };
             if (EditValue is DateTime d)
                 calendar.SetDate(d);

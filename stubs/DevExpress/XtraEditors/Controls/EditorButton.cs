@@ -2,6 +2,7 @@
 using System;
 using System.Collections.ObjectModel;
 using System.Drawing;
+using DevExpress.XtraEditors;
 
 namespace DevExpress.XtraEditors.Controls
 {
@@ -43,6 +44,20 @@ namespace DevExpress.XtraEditors.Controls
             Enabled = enabled;
             Visible = visible;
             Image = imageOptions?.Image;
+            Shortcut = shortcut;
+            ToolTip = string.IsNullOrEmpty(toolTip) ? superTip?.ToString() : toolTip;
+            Tag = tag;
+        }
+
+        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
+            ImageLocation imageLocation, Image image, Utils.KeyShortcut shortcut, Utils.SerializableAppearanceObject appearance,
+            string toolTip, object tag, Utils.SuperToolTip superTip, bool enableImageTransparency)
+        {
+            Kind = kind;
+            Caption = caption ?? string.Empty;
+            Enabled = enabled;
+            Visible = visible;
+            Image = image;
             Shortcut = shortcut;
             ToolTip = string.IsNullOrEmpty(toolTip) ? superTip?.ToString() : toolTip;
             Tag = tag;
@@ -154,6 +169,57 @@ namespace DevExpress.XtraEditors.Controls
         public object OldValue { get; }
 
         public object NewValue { get; set; }
+    }
+
+    public enum ShowDropDown
+    {
+        SingleClick,
+        DoubleClick,
+        Never
+    }
+
+    public delegate void SpinEventHandler(object sender, SpinEventArgs e);
+
+    /// <summary>A spin of an editor: up or down; Handled stops the editor's own step.</summary>
+    public class SpinEventArgs : System.ComponentModel.HandledEventArgs
+    {
+        public SpinEventArgs(bool isSpinUp)
+        {
+            IsSpinUp = isSpinUp;
+        }
+
+        public bool IsSpinUp { get; }
+    }
+
+    public delegate void ConvertEditValueEventHandler(object sender, ConvertEditValueEventArgs e);
+
+    /// <summary>A value being turned from text into the editor's value; a handler may set Value and Handled.</summary>
+    public class ConvertEditValueEventArgs : EventArgs
+    {
+        public ConvertEditValueEventArgs(object value)
+        {
+            Value = value;
+        }
+
+        public object Value { get; set; }
+
+        public bool Handled { get; set; }
+    }
+
+    public delegate void GetNotInListValueEventHandler(object sender, GetNotInListValueEventArgs e);
+
+    /// <summary>Asks for the value of a field of a value that is not among the lookup's rows.</summary>
+    public class GetNotInListValueEventArgs : EventArgs
+    {
+        public GetNotInListValueEventArgs(string fieldName, int recordIndex)
+        {
+            FieldName = fieldName;
+            RecordIndex = recordIndex;
+        }
+
+        public string FieldName { get; }
+        public int RecordIndex { get; }
+        public object Value { get; set; }
     }
 
     public enum PopupCloseMode

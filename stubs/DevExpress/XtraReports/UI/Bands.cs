@@ -16,8 +16,32 @@ namespace DevExpress.XtraReports.UI
         public bool PageBreak { get; set; }
     }
 
+    public enum MultiColumnMode
+    {
+        None,
+        UseColumnCount,
+        UseColumnWidth
+    }
+
+    public enum ColumnLayout
+    {
+        DownThenAcross,
+        AcrossThenDown
+    }
+
+    /// <summary>Detail rows printed in columns across the page (labels, for example).</summary>
+    public class MultiColumn
+    {
+        public MultiColumnMode Mode { get; set; }
+        public ColumnLayout Layout { get; set; }
+        public int ColumnCount { get; set; } = 1;
+        public float ColumnSpacing { get; set; }
+        public float ColumnWidth { get; set; }
+    }
+
     public class DetailBand : Band
     {
+        public MultiColumn MultiColumn { get; } = new MultiColumn();
     }
 
     public class TopMarginBand : Band
@@ -50,6 +74,7 @@ namespace DevExpress.XtraReports.UI
         public GroupFieldCollection GroupFields { get; } = new GroupFieldCollection();
         public int Level { get; set; }
         public bool RepeatEveryPage { get; set; }
+        public bool Expanded { get; set; } = true;
     }
 
     /// <summary>Printed after each group of the header of the same level.</summary>

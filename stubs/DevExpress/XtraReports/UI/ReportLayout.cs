@@ -86,12 +86,20 @@ namespace DevExpress.XtraReports.UI
                 _report.SetCurrentRow(rows[i], i);
                 for (int k = changed; k < keys.Length; k++)
                     PrintBand(headers[k]);
-                PrintBand(detail);
+                if (detail != null && detail.MultiColumn.Mode != MultiColumnMode.None)
+                    PrintDetailColumn(detail);
+                else
+                    PrintBand(detail);
                 previous = keys;
             }
             if (rows.Count > 0)
                 for (int k = headers.Count - 1; k >= 0; k--)
                     PrintBand(footers[k]);
+            if (_column > 0)
+            {
+                _y += _columnRowHeight;
+                _column = 0;
+            }
             PrintBand(_report.Bands.OfType<ReportFooterBand>().FirstOrDefault());
             FinishPage();
             foreach (var info in _pageInfos)
@@ -145,6 +153,35 @@ namespace DevExpress.XtraReports.UI
             band.RaiseAfterPrint();
             if (band.PageBreak && mayBreak)
                 NewPage();
+        }
+
+        private int _column;
+        private float _columnRowHeight;
+
+        /// <summary>Prints a detail row in the next column across the page; a full row of columns moves down.</summary>
+        private void PrintDetailColumn(DetailBand band)
+        {
+            if (!band.Visible || !band.RaiseBeforePrint())
+                return;
+            MultiColumn mc = band.MultiColumn;
+            float width = _pageSize.Width - _report.Margins.Left - _report.Margins.Right;
+            float columnWidth = mc.Mode == MultiColumnMode.UseColumnWidth && mc.ColumnWidth > 0 ? mc.ColumnWidth : (width - mc.ColumnSpacing * (Math.Max(1, mc.ColumnCount) - 1)) / Math.Max(1, mc.ColumnCount);
+            int columns = mc.Mode == MultiColumnMode.UseColumnCount ? Math.Max(1, mc.ColumnCount) : Math.Max(1, (int)((width + mc.ColumnSpacing) / (columnWidth + mc.ColumnSpacing)));
+            var bricks = new List<Brick>();
+            float height = Math.Max(band.HeightF, Layout(band.Controls, 0, 0, bricks));
+            if (_column == 0 && _y + height > _bodyBottom && _y > _bodyTop)
+                NewPage();
+            foreach (Brick b in bricks)
+                b.Rect.Offset(_column * (columnWidth + mc.ColumnSpacing), 0);
+            Add(bricks);
+            _columnRowHeight = Math.Max(_columnRowHeight, height);
+            if (++_column >= columns)
+            {
+                _column = 0;
+                _y += _columnRowHeight;
+                _columnRowHeight = 0;
+            }
+            band.RaiseAfterPrint();
         }
 
         private void Add(List<Brick> bricks)
@@ -291,6 +328,14 @@ namespace DevExpress.XtraReports.UI
             foreach (XRBinding b in c.DataBindings)
             {
                 object row = _report.GetCurrentRow();
+                if (b.DataSource is Parameters.Parameter parameter)
+                {
+                    object pv = parameter.Value;
+                    string pf = !string.IsNullOrEmpty(b.FormatString) ? b.FormatString : c.TextFormatString;
+                    if (b.PropertyName == "Text")
+                        c.Text = pv == null ? string.Empty : string.IsNullOrEmpty(pf) ? Convert.ToString(pv, CultureInfo.CurrentCulture) : string.Format(CultureInfo.CurrentCulture, pf, pv);
+                    continue;
+                }
                 if (b.DataSource != null)
                 {
                     IList list = System.Windows.Forms.ListBindingHelper.GetList(b.DataSource) as IList;
@@ -334,6 +379,8 @@ namespace DevExpress.XtraReports.UI
                     c.BackColor = rule.Formatting.BackColor;
                 if (rule.Formatting.Font != null)
                     c.Font = rule.Formatting.Font;
+                if (rule.Formatting.TextAlignment.HasValue)
+                    c.TextAlignment = rule.Formatting.TextAlignment.Value;
             }
         }
     }

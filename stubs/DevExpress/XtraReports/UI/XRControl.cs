@@ -20,6 +20,14 @@ namespace DevExpress.XtraReports.UI
         Both = 3
     }
 
+    public enum SnappingMode
+    {
+        None,
+        SnapLines,
+        SnapToGrid,
+        SnapToGridAndSnapLines
+    }
+
     [Flags]
     public enum HorizontalAnchorStyles
     {
@@ -58,6 +66,13 @@ namespace DevExpress.XtraReports.UI
             PropertyName = propertyName;
             DataSource = dataSource;
             DataMember = dataMember;
+        }
+
+        /// <summary>Puts a report parameter's value into the property.</summary>
+        public XRBinding(Parameters.Parameter parameter, string propertyName, string formatString)
+            : this(propertyName, parameter, null)
+        {
+            FormatString = formatString;
         }
 
         public XRBinding(string propertyName, object dataSource, string dataMember, string formatString)
@@ -439,6 +454,7 @@ namespace DevExpress.XtraReports.UI
         public Color ForeColor { get; set; } = Color.Empty;
         public Color BackColor { get; set; } = Color.Empty;
         public Font Font { get; set; }
+        public TextAlignment? TextAlignment { get; set; }
     }
 
     public class FormattingRule : Component
@@ -462,6 +478,29 @@ namespace DevExpress.XtraReports.UI
 
 namespace DevExpress.XtraPrinting.Drawing
 {
+    /// <summary>A named image of a report.</summary>
+    public class ImageItem
+    {
+        public ImageItem(string id, ImageSource imageSource)
+        {
+            Id = id;
+            ImageSource = imageSource;
+        }
+
+        public string Id { get; }
+
+        public ImageSource ImageSource { get; }
+    }
+
+    public class ImageItemCollection : System.Collections.ObjectModel.Collection<ImageItem>
+    {
+        public void AddRange(ImageItem[] items)
+        {
+            foreach (ImageItem i in items)
+                Add(i);
+        }
+    }
+
     /// <summary>An image given to a picture box.</summary>
     public class ImageSource
     {
@@ -469,6 +508,22 @@ namespace DevExpress.XtraPrinting.Drawing
         {
             Image = image;
         }
+
+        public ImageSource(System.Drawing.Image image, bool useImageSize)
+            : this(image)
+        {
+        }
+
+        /// <summary>An image stored in the designer's text form (kept as given, not read).</summary>
+        public ImageSource(string imageType, string data)
+        {
+            ImageType = imageType;
+            Data = data;
+        }
+
+        public string ImageType { get; }
+
+        public string Data { get; }
 
         public System.Drawing.Image Image { get; }
     }

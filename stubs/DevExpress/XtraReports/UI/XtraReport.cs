@@ -50,6 +50,8 @@ namespace DevExpress.XtraReports.UI
         public PrintingSystemBase PrintingSystem { get; } = new PrintingSystem();
         public PageList Pages => PrintingSystem.Pages;
         public PrinterSettingsUsing DefaultPrinterSettingsUsing { get; } = new PrinterSettingsUsing();
+        public SnappingMode SnappingMode { get; set; }
+        public XtraPrinting.Drawing.ImageItemCollection ImageResources { get; } = new XtraPrinting.Drawing.ImageItemCollection();
 
         public void BeginInit()
         {

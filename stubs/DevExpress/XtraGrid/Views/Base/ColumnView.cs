@@ -609,6 +609,13 @@ namespace DevExpress.XtraGrid.Views.Base
         public int FocusedRowHandle { get; }
     }
 
+    public enum ScrollVisibility
+    {
+        Auto,
+        Always,
+        Never
+    }
+
     public enum ShowFilterPanelMode
     {
         Default,

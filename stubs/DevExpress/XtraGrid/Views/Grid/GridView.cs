@@ -74,6 +74,23 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public event RowClickEventHandler RowClick;
 
+        public event KeyEventHandler KeyUp;
+
+        public event MouseEventHandler MouseMove;
+
+        /// <summary>Raised when the selected rows change.</summary>
+        public event Data.SelectionChangedEventHandler SelectionChanged;
+
+        public event EventHandler DataSourceChanged;
+
+        public Base.ScrollVisibility HorzScrollVisibility { get; set; }
+
+        public Base.ScrollVisibility VertScrollVisibility { get; set; }
+
+        public string PaintStyleName { get; set; }
+
+        public ColumnViewOptionsFind OptionsFind { get; } = new ColumnViewOptionsFind();
+
         public event MouseEventHandler MouseDown;
 
         public event MouseEventHandler MouseUp;
@@ -125,6 +142,21 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.CellPainting += Grid_CellPainting;
             g.CellBeginEdit += Grid_CellBeginEdit;
             g.RowValidating += Grid_RowValidating;
+            g.KeyUp += Grid_KeyUp;
+            g.MouseMove += Grid_MouseMove;
+            g.SelectionChanged += Grid_SelectionChanged;
+        }
+
+        private void Grid_KeyUp(object sender, KeyEventArgs e) => KeyUp?.Invoke(this, e);
+
+        private void Grid_MouseMove(object sender, MouseEventArgs e) => MouseMove?.Invoke(this, e);
+
+        private void Grid_SelectionChanged(object sender, EventArgs e) => SelectionChanged?.Invoke(this, new Data.SelectionChangedEventArgs(System.ComponentModel.CollectionChangeAction.Refresh, GridControl.InvalidRowHandle));
+
+        internal override void OnDataSourceChanged()
+        {
+            base.OnDataSourceChanged();
+            DataSourceChanged?.Invoke(this, EventArgs.Empty);
         }
 
         protected override void OnDetaching()
@@ -138,6 +170,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.CellPainting -= Grid_CellPainting;
             g.CellBeginEdit -= Grid_CellBeginEdit;
             g.RowValidating -= Grid_RowValidating;
+            g.KeyUp -= Grid_KeyUp;
+            g.MouseMove -= Grid_MouseMove;
+            g.SelectionChanged -= Grid_SelectionChanged;
             base.OnDetaching();
         }
 
@@ -245,6 +280,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.AutoSizeRowsMode = OptionsView.RowAutoHeight ? DataGridViewAutoSizeRowsMode.AllCells : DataGridViewAutoSizeRowsMode.None;
             g.AllowUserToResizeColumns = OptionsCustomization.AllowColumnResizing;
             g.AllowUserToOrderColumns = OptionsCustomization.AllowColumnMoving;
+            g.ScrollBars = HorzScrollVisibility == Base.ScrollVisibility.Never ? (VertScrollVisibility == Base.ScrollVisibility.Never ? ScrollBars.None : ScrollBars.Vertical)
+                : VertScrollVisibility == Base.ScrollVisibility.Never ? ScrollBars.Horizontal : ScrollBars.Both;
             if (ColumnPanelRowHeight > 0)
                 g.ColumnHeadersHeight = ColumnPanelRowHeight;
             if (Appearance.HeaderPanel.Font != null)
@@ -357,12 +394,20 @@ namespace DevExpress.XtraGrid.Views.Grid
         public EditorShowMode EditorShowMode { get; set; }
         public bool ImmediateUpdateRowPosition { get; set; } = true;
         public bool AutoUpdateTotalSummary { get; set; } = true;
+        public bool KeepGroupExpandedOnSorting { get; set; } = true;
         public bool KeepFocusedRowOnUpdate { get; set; } = true;
         public DefaultBoolean AllowAddRows { get; set; } = DefaultBoolean.Default;
         public DefaultBoolean AllowDeleteRows { get; set; } = DefaultBoolean.Default;
         public bool Editable { get; set; } = true;
         public bool ReadOnly { get; set; }
         public bool FocusLeaveOnTab { get; set; }
+    }
+
+    /// <summary>The find panel's settings (kept; the stand-in has no find panel).</summary>
+    public class ColumnViewOptionsFind
+    {
+        public string FindFilterColumns { get; set; } = "*";
+        public bool AlwaysVisible { get; set; }
     }
 
     public class GridOptionsDetail
@@ -423,6 +468,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DefaultBoolean ShowVerticalLines { get; set; }
         public bool ShowPreview { get; set; }
         public bool AutoCalcPreviewLineCount { get; set; }
+        public bool ShowAutoFilterRow { get; set; }
+        public int BestFitMaxRowCount { get; set; } = -1;
         public bool ShowGroupExpandCollapseButtons { get; set; } = true;
     }
 
