@@ -29,6 +29,7 @@ namespace DevExpress.Utils
         public Font Font { get => _font; set { _font = value; OnChanged(); } }
         public Image Image { get => _image; set { _image = value; OnChanged(); } }
         public Color BorderColor { get => _borderColor; set { _borderColor = value; OnChanged(); } }
+        public Color BackColor2 { get; set; } = Color.Empty;
 
         /// <summary>Which of the values are meant to be used (setting a value already uses it).</summary>
         public AppearanceOptions Options { get; } = new AppearanceOptions();

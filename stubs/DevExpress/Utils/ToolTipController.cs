@@ -41,6 +41,36 @@ namespace DevExpress.Utils
         public string Title { get; set; }
     }
 
+    public enum ToolTipStyle
+    {
+        Default,
+        WindowsXP,
+        Windows7
+    }
+
+    public enum ToolTipType
+    {
+        Default,
+        Standard,
+        SuperTip,
+        Flyout
+    }
+
+    public delegate void ToolTipControllerBeforeShowEventHandler(object sender, ToolTipControllerShowEventArgs e);
+
+    /// <summary>A tooltip about to show; handlers may change its text or icon.</summary>
+    public class ToolTipControllerShowEventArgs : EventArgs
+    {
+        public ToolTipControllerShowEventArgs(string toolTip)
+        {
+            ToolTip = toolTip;
+        }
+
+        public string ToolTip { get; set; }
+        public string Title { get; set; }
+        public ToolTipIconType IconType { get; set; }
+    }
+
     /// <summary>
     /// Shows tooltips for controls: fixed texts set with SetToolTip, or, for controls that use this controller, the
     /// text GetActiveObjectInfo handlers give for the object under the mouse.
@@ -65,6 +95,15 @@ namespace DevExpress.Utils
 
         public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
 
+        /// <summary>Raised before a tooltip shows.</summary>
+        public event ToolTipControllerBeforeShowEventHandler BeforeShow;
+
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        public ToolTipStyle ToolTipStyle { get; set; }
+
+        public ToolTipType ToolTipType { get; set; }
+
         public void SetToolTip(Control control, string text) => _tip.SetToolTip(control, text);
 
         /// <summary>Starts asking for tooltips as the mouse moves over the control.</summary>
@@ -84,7 +123,10 @@ namespace DevExpress.Utils
                 else if (!Equals(args.Info.Object, _shownObject))
                 {
                     _shownObject = args.Info.Object;
-                    _tip.Show(args.Info.Text, control, e.X + 12, e.Y + 12);
+                    var show = new ToolTipControllerShowEventArgs(args.Info.Text) { Title = args.Info.Title };
+                    BeforeShow?.Invoke(this, show);
+                    _tip.ToolTipTitle = show.Title ?? string.Empty;
+                    _tip.Show(show.ToolTip, control, e.X + 12, e.Y + 12);
                 }
             };
             control.MouseLeave += (s, e) =>

@@ -306,6 +306,15 @@ namespace DevExpress.XtraBars
     {
         private ToolStripDropDown _dropDown;
 
+        public PopupControlContainer()
+        {
+        }
+
+        public PopupControlContainer(IContainer container)
+        {
+            container?.Add(this);
+        }
+
         public BarManager Manager { get; set; }
         public Ribbon.RibbonControl Ribbon { get; set; }
 

@@ -326,6 +326,11 @@ namespace DevExpress.XtraEditors
         public object EditValue { get => Text; set => Text = Convert.ToString(value); }
     }
 
+    /// <summary>A bar the user drags to resize the control docked beside it (a Windows Forms splitter).</summary>
+    public class SplitterControl : Splitter
+    {
+    }
+
     /// <summary>A panel that scrolls its contents.</summary>
     public class XtraScrollableControl : Panel
     {

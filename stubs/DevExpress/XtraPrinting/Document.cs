@@ -137,7 +137,7 @@ namespace DevExpress.XtraPrinting
 
         public bool ShowPrintStatusDialog { get; set; } = true;
 
-        public Collection<object> Links { get; } = new Collection<object>();
+        public LinkCollection Links { get; } = new LinkCollection();
 
         public void ExportToPdf(string path) => PdfExport.Write(Pages, path);
 
@@ -193,6 +193,15 @@ namespace DevExpress.XtraPrinting
                     doc.Print();
                 return DialogResult.OK;
             }
+        }
+    }
+
+    public class LinkCollection : Collection<object>
+    {
+        public void AddRange(object[] links)
+        {
+            foreach (object l in links)
+                Add(l);
         }
     }
 

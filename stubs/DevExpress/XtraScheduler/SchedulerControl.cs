@@ -1,0 +1,566 @@
+// Stand-in for DevExpress (no registry serves it): written from the project's calls only.
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using DevExpress.Utils;
+using DevExpress.Utils.Drawing;
+using DevExpress.XtraScheduler.Drawing;
+using DevExpress.XtraScheduler.Printing;
+
+namespace DevExpress.XtraScheduler
+{
+    public enum UsedAppointmentType { None, All, Recurring, NonRecurring, Custom, Group }
+    public enum AppointmentTimeVisibility { Auto, Always, Never }
+    public enum AllowDisplayAppointmentForm { Auto, Always, Never }
+    public enum AllowDisplayAppointmentDependencyForm { Auto, Always, Never }
+    public enum SchedulerViewType { Day, Week, Month, WorkWeek, Timeline, FullWeek, Gantt, Agenda, Year }
+    public enum SchedulerGroupType { None, Date, Resource }
+    public enum TimeMarkerVisibility { Never, TodayView, Always }
+    public enum NavigationButtonVisibility { Auto, Always, Never }
+    public enum ToolTipVisibility { Standard, Always, Never }
+    public enum AppointmentContinueArrowDisplayType { Auto, Never, Arrow, ArrowWithText }
+    public enum AppointmentSnapToCellsMode { Auto, Always, Disabled, Never }
+    public enum SchedulerPrintStyleKind { Default, Daily, Weekly, Monthly, TriFold, CalendarDetails, Memo }
+
+    public enum SchedulerMenuItemId
+    {
+        Custom, DefaultMenu, AppointmentMenu, NewAppointment, NewAllDayEvent, NewRecurringAppointment, NewRecurringEvent,
+        GotoDate, GotoToday, GotoThisDay, SwitchViewMenu, OtherSettings, EditSeries, RestoreOccurrence, OpenAppointment,
+        DeleteAppointment, StatusSubMenu, LabelSubMenu, RulerMenu
+    }
+
+    /// <summary>A time scale shown at the left of a day view.</summary>
+    public class TimeRuler
+    {
+        public string Caption { get; set; }
+        public string TimeZoneId { get; set; }
+        public bool UseClientTimeZone { get; set; } = true;
+        public bool ShowCurrentTime { get; set; } = true;
+        public TimeMarkerVisibility TimeMarkerVisibility { get; set; }
+        public bool Visible { get; set; } = true;
+    }
+
+    public class TimeRulerCollection : Collection<TimeRuler>
+    {
+    }
+
+    public class ColumnPadding
+    {
+        public int Left { get; set; } = 2;
+        public int Right { get; set; } = 2;
+    }
+
+    public class AppointmentDisplayOptions
+    {
+        public ColumnPadding ColumnPadding { get; } = new ColumnPadding();
+        public AppointmentContinueArrowDisplayType ContinueArrowDisplayType { get; set; }
+        public bool ShowShadows { get; set; } = true;
+        public AppointmentSnapToCellsMode SnapToCellsMode { get; set; }
+        public AppointmentTimeVisibility StartTimeVisibility { get; set; }
+        public AppointmentTimeVisibility EndTimeVisibility { get; set; }
+        public bool ShowRecurrence { get; set; } = true;
+        public bool ShowReminder { get; set; } = true;
+    }
+
+    public class DayViewAppearance
+    {
+        public AppearanceObject TimeRuler { get; } = new AppearanceObject();
+        public AppearanceObject TimeRulerLine { get; } = new AppearanceObject();
+        public AppearanceObject TimeRulerHourLine { get; } = new AppearanceObject();
+        public AppearanceObject AllDayArea { get; } = new AppearanceObject();
+    }
+
+    /// <summary>A way of showing appointments; the scheduler draws its active view.</summary>
+    public class SchedulerViewBase
+    {
+        internal SchedulerViewBase(SchedulerControl control)
+        {
+            Control = control;
+        }
+
+        internal SchedulerControl Control { get; }
+        public bool Enabled { get; set; } = true;
+        public string DisplayName { get; set; }
+        public AppointmentDisplayOptions AppointmentDisplayOptions { get; } = new AppointmentDisplayOptions();
+
+        /// <summary>Where things are drawn in the view now.</summary>
+        public SchedulerViewInfoBase ViewInfo => Control.ViewInfo;
+    }
+
+    /// <summary>Days shown as columns of time slots, split by resource.</summary>
+    public class DayView : SchedulerViewBase
+    {
+        private TimeSpan _timeScale = TimeSpan.FromMinutes(30);
+
+        internal DayView(SchedulerControl control)
+            : base(control)
+        {
+        }
+
+        public TimeSpan TimeScale { get => _timeScale; set { _timeScale = value; Control.Invalidate(); } }
+        public TimeOfDayInterval VisibleTime { get; set; } = new TimeOfDayInterval(TimeSpan.Zero, TimeSpan.FromHours(24));
+        public TimeOfDayInterval WorkTime { get; set; } = new TimeOfDayInterval(TimeSpan.FromHours(9), TimeSpan.FromHours(18));
+        public bool ShowAllDayArea { get; set; } = true;
+        public bool ShowDayHeaders { get; set; } = true;
+        public bool ShowWorkTimeOnly { get; set; }
+        public int DayCount { get; set; } = 1;
+        public TimeRulerCollection TimeRulers { get; } = new TimeRulerCollection();
+        public DayViewAppearance Appearance { get; } = new DayViewAppearance();
+
+        /// <summary>Shows shorter time slots.</summary>
+        public void ZoomIn()
+        {
+            if (TimeScale > TimeSpan.FromMinutes(5))
+                TimeScale = TimeSpan.FromTicks(TimeScale.Ticks / 2);
+        }
+
+        /// <summary>Shows longer time slots.</summary>
+        public void ZoomOut()
+        {
+            if (TimeScale < TimeSpan.FromHours(1))
+                TimeScale = TimeSpan.FromTicks(TimeScale.Ticks * 2);
+        }
+    }
+
+    public class WorkWeekView : DayView
+    {
+        internal WorkWeekView(SchedulerControl control)
+            : base(control)
+        {
+        }
+    }
+
+    public class WeekView : SchedulerViewBase
+    {
+        internal WeekView(SchedulerControl control)
+            : base(control)
+        {
+        }
+    }
+
+    public class MonthView : WeekView
+    {
+        internal MonthView(SchedulerControl control)
+            : base(control)
+        {
+        }
+    }
+
+    public class GanttView : SchedulerViewBase
+    {
+        internal GanttView(SchedulerControl control)
+            : base(control)
+        {
+        }
+    }
+
+    public class TimelineView : SchedulerViewBase
+    {
+        internal TimelineView(SchedulerControl control)
+            : base(control)
+        {
+        }
+    }
+
+    public class SchedulerViewRepository
+    {
+        internal SchedulerViewRepository(SchedulerControl control)
+        {
+            DayView = new DayView(control);
+            WorkWeekView = new WorkWeekView(control);
+            WeekView = new WeekView(control);
+            MonthView = new MonthView(control);
+            GanttView = new GanttView(control);
+            TimelineView = new TimelineView(control);
+        }
+
+        public DayView DayView { get; }
+        public WorkWeekView WorkWeekView { get; }
+        public WeekView WeekView { get; }
+        public MonthView MonthView { get; }
+        public GanttView GanttView { get; }
+        public TimelineView TimelineView { get; }
+    }
+
+    public class SchedulerAppearance
+    {
+        public AppearanceObject Appointment { get; } = new AppearanceObject();
+        public AppearanceObject ResourceHeaderCaption { get; } = new AppearanceObject();
+        public AppearanceObject Selection { get; } = new AppearanceObject();
+        public AppearanceObject HeaderCaption { get; } = new AppearanceObject();
+    }
+
+    public class SchedulerOptionsBehavior
+    {
+        public bool SelectOnRightClick { get; set; }
+    }
+
+    public class SchedulerOptionsCustomization
+    {
+        public UsedAppointmentType AllowAppointmentDelete { get; set; } = UsedAppointmentType.All;
+        public UsedAppointmentType AllowAppointmentDrag { get; set; } = UsedAppointmentType.All;
+        public UsedAppointmentType AllowAppointmentResize { get; set; } = UsedAppointmentType.All;
+        public UsedAppointmentType AllowInplaceEditor { get; set; } = UsedAppointmentType.All;
+        public UsedAppointmentType AllowAppointmentCreate { get; set; } = UsedAppointmentType.All;
+        public bool AllowAppointmentMultiSelect { get; set; } = true;
+        public bool AllowDisplayAppointmentFlyout { get; set; } = true;
+        public AllowDisplayAppointmentForm AllowDisplayAppointmentForm { get; set; }
+        public AllowDisplayAppointmentDependencyForm AllowDisplayAppointmentDependencyForm { get; set; }
+    }
+
+    public class NavigationButtonOptions
+    {
+        public NavigationButtonVisibility Visibility { get; set; }
+    }
+
+    public class SchedulerOptionsView
+    {
+        public NavigationButtonOptions NavigationButtons { get; } = new NavigationButtonOptions();
+        public ToolTipVisibility ToolTipVisibility { get; set; }
+    }
+
+    public class SchedulerOptionsPrint
+    {
+        public SchedulerPrintStyleKind PrintStyle { get; set; }
+    }
+
+    public class SchedulerOptionsRangeControl
+    {
+        public DateTime RangeMinimum { get; set; }
+        public DateTime RangeMaximum { get; set; }
+    }
+
+    public class DateNavigationBarOptions
+    {
+        public bool Visible { get; set; } = true;
+    }
+
+    public class SchedulerPrintStyleCollection : Collection<SchedulerPrintStyle>
+    {
+        public SchedulerPrintStyle this[SchedulerPrintStyleKind kind] => this.FirstOrDefault(s => s.Kind == kind);
+    }
+
+    public class SchedulerState
+    {
+        public bool IsDataRefreshAllowed { get; internal set; } = true;
+    }
+
+    public class SchedulerServices
+    {
+        public SchedulerState SchedulerState { get; } = new SchedulerState();
+    }
+
+    /// <summary>
+    /// A day view of the storage's appointments: one column per resource, rows of time slots from the visible time,
+    /// appointments drawn in their slots. Clicking selects an appointment, double-clicking asks to edit it, the right
+    /// button offers a menu, and custom-draw events let handlers paint cells, headers and appointments.
+    /// </summary>
+    public class SchedulerControl : Control, ISupportInitialize, XtraPrinting.IPrintable, XtraPrinting.ITableSource
+    {
+        private SchedulerStorage _storage;
+        private DateTime _start = DateTime.Today;
+        private int _updateCount;
+        private const int HeaderHeight = 24, RulerWidth = 60, MinRowHeight = 18;
+
+        public SchedulerControl()
+        {
+            DoubleBuffered = true;
+            Views = new SchedulerViewRepository(this);
+            ViewInfo = new DayViewInfo(this);
+            SetStyle(ControlStyles.Selectable, true);
+        }
+
+        public SchedulerStorage DataStorage
+        {
+            get => _storage;
+            set
+            {
+                if (_storage != null)
+                    _storage.Changed -= Storage_Changed;
+                _storage = value;
+                if (value != null)
+                    value.Changed += Storage_Changed;
+                Invalidate();
+            }
+        }
+
+        public SchedulerStorage Storage { get => DataStorage; set => DataStorage = value; }
+
+        public DateTime Start { get => _start; set { _start = value.Date; Invalidate(); } }
+
+        public TimeInterval LimitInterval { get; } = new TimeInterval(DateTime.MinValue, DateTime.MaxValue);
+        public SchedulerViewRepository Views { get; }
+        public DayView DayView => Views.DayView;
+        public WeekView WeekView => Views.WeekView;
+        public WorkWeekView WorkWeekView => Views.WorkWeekView;
+        public SchedulerViewBase ActiveView => Views.DayView;
+        public SchedulerViewType ActiveViewType { get; set; }
+        public SchedulerGroupType GroupType { get; set; } = SchedulerGroupType.Resource;
+        public AppointmentBaseCollection SelectedAppointments { get; } = new AppointmentBaseCollection();
+        public SchedulerAppearance Appearance { get; } = new SchedulerAppearance();
+        public SchedulerOptionsBehavior OptionsBehavior { get; } = new SchedulerOptionsBehavior();
+        public SchedulerOptionsCustomization OptionsCustomization { get; } = new SchedulerOptionsCustomization();
+        public SchedulerOptionsView OptionsView { get; } = new SchedulerOptionsView();
+        public SchedulerOptionsPrint OptionsPrint { get; } = new SchedulerOptionsPrint();
+        public SchedulerOptionsRangeControl OptionsRangeControl { get; } = new SchedulerOptionsRangeControl();
+        public DateNavigationBarOptions DateNavigationBar { get; } = new DateNavigationBarOptions();
+        public SchedulerPrintStyleCollection PrintStyles { get; } = new SchedulerPrintStyleCollection();
+        public SchedulerServices Services { get; } = new SchedulerServices();
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+        public object MenuManager { get; set; }
+
+        private ToolTipController _toolTipController;
+
+        public ToolTipController ToolTipController
+        {
+            get => _toolTipController;
+            set
+            {
+                _toolTipController = value;
+                value?.Attach(this);
+            }
+        }
+
+        internal DayViewInfo ViewInfo { get; }
+
+        public event AppointmentViewInfoCustomizingEventHandler AppointmentViewInfoCustomizing;
+        public event AppointmentDragEventHandler AppointmentDrag;
+        public event AppointmentDragEventHandler AppointmentDrop;
+        public event AppointmentResizeEventHandler AppointmentResizing;
+        public event AppointmentResizeEventHandler AppointmentResized;
+        public event PopupMenuShowingEventHandler PopupMenuShowing;
+        public event AppointmentFormEventHandler EditAppointmentFormShowing;
+        public event CustomDrawObjectEventHandler CustomDrawAppointment;
+        public event CustomDrawObjectEventHandler CustomDrawAppointmentBackground;
+        public event CustomDrawObjectEventHandler CustomDrawTimeCell;
+        public event CustomDrawObjectEventHandler CustomDrawResourceHeader;
+        public event CustomDrawObjectEventHandler CustomDrawDayViewTimeRuler;
+        public event AppointmentDisplayTextEventHandler InitAppointmentDisplayText;
+        public event EventHandler SelectionChanged;
+
+        private void Storage_Changed(object sender, EventArgs e)
+        {
+            SelectedAppointments.RemoveAll(a => !_storage.Appointments.Items.Contains(a));
+            if (_updateCount == 0)
+                Invalidate();
+        }
+
+        public void BeginUpdate() => _updateCount++;
+
+        public void EndUpdate()
+        {
+            if (_updateCount > 0 && --_updateCount == 0)
+                Invalidate();
+        }
+
+        public void BeginInit() => BeginUpdate();
+
+        public void EndInit() => EndUpdate();
+
+        public void SuspendDrawing() => BeginUpdate();
+
+        public void ResumeDrawing() => EndUpdate();
+
+        public override void Refresh()
+        {
+            _storage?.Appointments.Reload();
+            base.Refresh();
+        }
+
+        /// <summary>The resources shown as columns: the storage's, or one column when it has none or grouping is off.</summary>
+        internal List<Resource> ShownResources()
+        {
+            var list = _storage?.Resources.Items.Where(r => r.Visible).ToList() ?? new List<Resource>();
+            if (GroupType != SchedulerGroupType.Resource || list.Count == 0)
+                return new List<Resource> { null };
+            return list;
+        }
+
+        /// <summary>The appointments of the shown day in a resource's column.</summary>
+        internal IEnumerable<Appointment> AppointmentsIn(Resource resource)
+        {
+            if (_storage == null)
+                return Enumerable.Empty<Appointment>();
+            DateTime day = _start.Date;
+            return _storage.Appointments.Items.Where(a => a.Start < day.AddDays(1) && a.End > day
+                && (resource == null || Equals(a.ResourceId, resource.Id) || (a.ResourceId != null && resource.Id != null && a.ResourceId.ToString() == resource.Id.ToString())));
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (_updateCount > 0)
+                return;
+            var cache = new GraphicsCache(e.Graphics);
+            ViewInfo.Calculate();
+            e.Graphics.Clear(BackColor);
+            using (var line = new Pen(Color.Gainsboro))
+            {
+                foreach (TimeCellViewInfo cell in ViewInfo.Cells)
+                {
+                    var args = new CustomDrawObjectEventArgs(cell, cell.Bounds, cache);
+                    CustomDrawTimeCell?.Invoke(this, args);
+                    if (!args.Handled)
+                    {
+                        bool work = cell.Interval.Start.TimeOfDay >= DayView.WorkTime.Start && cell.Interval.Start.TimeOfDay < DayView.WorkTime.End;
+                        e.Graphics.FillRectangle(cache.GetSolidBrush(work ? Color.White : Color.FromArgb(245, 245, 235)), cell.Bounds);
+                        e.Graphics.DrawRectangle(line, cell.Bounds);
+                    }
+                }
+            }
+            foreach (SchedulerHeader header in ViewInfo.ResourceHeaders)
+            {
+                var args = new CustomDrawObjectEventArgs(header, header.Bounds, cache);
+                CustomDrawResourceHeader?.Invoke(this, args);
+                if (!args.Handled)
+                {
+                    e.Graphics.FillRectangle(cache.GetSolidBrush(header.Resource?.Color.IsEmpty == false ? header.Resource.Color : SystemColors.Control), header.Bounds);
+                    TextRenderer.DrawText(e.Graphics, header.Caption, Font, header.Bounds, Color.Black, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+                }
+            }
+            foreach (TimeRulerViewInfo ruler in ViewInfo.TimeRulers)
+            {
+                var args = new CustomDrawObjectEventArgs(ruler, ruler.Bounds, cache);
+                CustomDrawDayViewTimeRuler?.Invoke(this, args);
+                if (!args.Handled)
+                {
+                    Color back = DayView.Appearance.TimeRuler.BackColor.IsEmpty ? SystemColors.Control : DayView.Appearance.TimeRuler.BackColor;
+                    e.Graphics.FillRectangle(cache.GetSolidBrush(back), ruler.Bounds);
+                    foreach (TimeCellViewInfo cell in ViewInfo.Cells.Where(c => c.ColumnIndex == 0 && c.Interval.Start.Minute == 0))
+                        TextRenderer.DrawText(e.Graphics, cell.Interval.Start.ToString("h:mm tt"), Font, new Rectangle(ruler.Bounds.X, cell.Bounds.Y, ruler.Bounds.Width, cell.Bounds.Height), DayView.Appearance.TimeRuler.ForeColor.IsEmpty ? Color.Black : DayView.Appearance.TimeRuler.ForeColor, TextFormatFlags.Right);
+                }
+            }
+            foreach (AppointmentViewInfo info in ViewInfo.Appointments)
+            {
+                AppointmentViewInfoCustomizing?.Invoke(this, new AppointmentViewInfoCustomizingEventArgs(info));
+                var text = new AppointmentDisplayTextEventArgs(info.Appointment, info.DisplayText);
+                InitAppointmentDisplayText?.Invoke(this, text);
+                info.DisplayText = text.Text;
+                var back = new CustomDrawObjectEventArgs(info, info.Bounds, cache);
+                CustomDrawAppointmentBackground?.Invoke(this, back);
+                if (!back.Handled)
+                {
+                    Color color = info.Appearance.BackColor.IsEmpty ? (info.Resource?.Color.IsEmpty == false ? info.Resource.Color : Color.LightSteelBlue) : info.Appearance.BackColor;
+                    e.Graphics.FillRectangle(cache.GetSolidBrush(color), info.Bounds);
+                }
+                var draw = new CustomDrawObjectEventArgs(info, info.Bounds, cache);
+                CustomDrawAppointment?.Invoke(this, draw);
+                if (!draw.Handled)
+                    TextRenderer.DrawText(e.Graphics, info.DisplayText, info.Appearance.Font ?? Font, info.Bounds, info.Appearance.ForeColor.IsEmpty ? Color.Black : info.Appearance.ForeColor, TextFormatFlags.WordBreak | TextFormatFlags.Left);
+                Color border = SelectedAppointments.Contains(info.Appointment) ? (Appearance.Selection.BackColor.IsEmpty ? Color.Blue : Appearance.Selection.BackColor) : (Appearance.Appointment.BorderColor.IsEmpty ? Color.Gray : Appearance.Appointment.BorderColor);
+                using (var pen = new Pen(border, SelectedAppointments.Contains(info.Appointment) ? 2 : 1))
+                    e.Graphics.DrawRectangle(pen, info.Bounds);
+            }
+        }
+
+        private AppointmentViewInfo _dragged;
+        private Point _dragFrom;
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            Focus();
+            ViewInfo.Calculate();
+            AppointmentViewInfo hit = ViewInfo.Appointments.LastOrDefault(a => a.Bounds.Contains(e.Location));
+            if (e.Button == MouseButtons.Left || (e.Button == MouseButtons.Right && OptionsBehavior.SelectOnRightClick))
+            {
+                if ((ModifierKeys & Keys.Control) == 0 || !OptionsCustomization.AllowAppointmentMultiSelect)
+                    SelectedAppointments.Clear();
+                if (hit != null && !SelectedAppointments.Contains(hit.Appointment))
+                    SelectedAppointments.Add(hit.Appointment);
+                SelectionChanged?.Invoke(this, EventArgs.Empty);
+                Invalidate();
+            }
+            if (e.Button == MouseButtons.Left && hit != null && OptionsCustomization.AllowAppointmentDrag != UsedAppointmentType.None)
+            {
+                _dragged = hit;
+                _dragFrom = e.Location;
+            }
+            base.OnMouseDown(e);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            if (_dragged != null && (Math.Abs(e.X - _dragFrom.X) > 4 || Math.Abs(e.Y - _dragFrom.Y) > 4))
+                Drop(_dragged, e.Location);
+            _dragged = null;
+            if (e.Button == MouseButtons.Right)
+            {
+                AppointmentViewInfo hit = ViewInfo.Appointments.LastOrDefault(a => a.Bounds.Contains(e.Location));
+                var menu = new SchedulerPopupMenu(hit != null ? SchedulerMenuItemId.AppointmentMenu : SchedulerMenuItemId.DefaultMenu);
+                if (hit == null)
+                {
+                    menu.Items.Add(new SchedulerMenuItem(SchedulerMenuItemId.NewAppointment, "New Appointment"));
+                    menu.Items.Add(new SchedulerMenuItem(SchedulerMenuItemId.GotoToday, "Go to Today", (s, a) => Start = DateTime.Today));
+                }
+                else
+                    menu.Items.Add(new SchedulerMenuItem(SchedulerMenuItemId.OpenAppointment, "Open", (s, a) => ShowEditAppointmentForm(hit.Appointment)));
+                var args = new PopupMenuShowingEventArgs(menu);
+                PopupMenuShowing?.Invoke(this, args);
+                if (args.Menu != null && args.Menu.Items.Count > 0)
+                    args.Menu.ShowAt(this, e.Location);
+            }
+        }
+
+        /// <summary>Moves an appointment to the slot and resource under a point, if the drag handlers allow it.</summary>
+        private void Drop(AppointmentViewInfo info, Point at)
+        {
+            TimeCellViewInfo cell = ViewInfo.Cells.FirstOrDefault(c => c.Bounds.Contains(at));
+            if (cell == null)
+                return;
+            Appointment edited = info.Appointment.Copy();
+            edited.Start = cell.Interval.Start;
+            if (cell.Resource != null)
+                edited.ResourceId = cell.Resource.Id;
+            var args = new AppointmentDragEventArgs(info.Appointment, edited, cell.Interval, cell.Resource);
+            AppointmentDrag?.Invoke(this, args);
+            if (!args.Allow)
+                return;
+            AppointmentDrop?.Invoke(this, args);
+            if (!args.Allow || args.Handled)
+                return;
+            info.Appointment.Start = edited.Start;
+            info.Appointment.ResourceId = edited.ResourceId;
+            Invalidate();
+        }
+
+        protected override void OnDoubleClick(EventArgs e)
+        {
+            base.OnDoubleClick(e);
+            if (SelectedAppointments.Count > 0)
+                ShowEditAppointmentForm(SelectedAppointments[0]);
+        }
+
+        /// <summary>Asks the handlers to edit an appointment (the stand-in has no form of its own).</summary>
+        public void ShowEditAppointmentForm(Appointment appointment)
+        {
+            EditAppointmentFormShowing?.Invoke(this, new AppointmentFormEventArgs(appointment));
+        }
+
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            Invalidate();
+        }
+
+        string[] XtraPrinting.ITableSource.GetHeader() => new[] { "Start", "End", "Resource", "Subject" };
+
+        IEnumerable<string[]> XtraPrinting.ITableSource.GetRows()
+        {
+            if (_storage == null)
+                yield break;
+            foreach (Appointment a in _storage.Appointments.Items.Where(x => x.Start.Date == _start.Date).OrderBy(x => x.Start))
+                yield return new[] { a.Start.ToShortTimeString(), a.End.ToShortTimeString(), _storage.Resources.GetResourceById(a.ResourceId)?.Caption ?? string.Empty, a.Subject };
+        }
+
+        internal int HeaderHeightPx => HeaderHeight;
+        internal int RulerWidthPx => RulerWidth;
+        internal int MinRowHeightPx => MinRowHeight;
+    }
+}

@@ -1,0 +1,186 @@
+// Stand-in for DevExpress (no registry serves it): written from the project's calls only.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraScheduler
+{
+    public enum SchedulerHitTest
+    {
+        None,
+        Cell,
+        AllDayArea,
+        AppointmentContent,
+        ResourceHeader,
+        DayViewTimeRuler,
+        HorizontalTimeScale,
+        Undefined
+    }
+
+    /// <summary>What lies under a point of a scheduler view.</summary>
+    public class SchedulerHitInfo
+    {
+        internal SchedulerHitInfo(SchedulerHitTest hitTest, Drawing.SelectableIntervalViewInfo viewInfo)
+        {
+            HitTest = hitTest;
+            ViewInfo = viewInfo;
+        }
+
+        public SchedulerHitTest HitTest { get; }
+
+        public Drawing.SelectableIntervalViewInfo ViewInfo { get; }
+    }
+}
+
+namespace DevExpress.XtraScheduler.Drawing
+{
+    /// <summary>A place of a view for a time range and resource.</summary>
+    public class SelectableIntervalViewInfo
+    {
+        public TimeInterval Interval { get; internal set; }
+        public Resource Resource { get; internal set; }
+        public Rectangle Bounds { get; internal set; }
+    }
+
+    public class TimeCellViewInfo : SelectableIntervalViewInfo
+    {
+        internal int ColumnIndex { get; set; }
+    }
+
+    public class SchedulerHeader : SelectableIntervalViewInfo
+    {
+        public string Caption { get; internal set; }
+    }
+
+    public class TimeRulerViewInfo
+    {
+        public Rectangle Bounds { get; internal set; }
+    }
+
+    /// <summary>An appointment as drawn: its place, look and text.</summary>
+    public class AppointmentViewInfo
+    {
+        public Appointment Appointment { get; internal set; }
+        public Resource Resource { get; internal set; }
+        public Rectangle Bounds { get; internal set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public string Description { get; set; }
+        public string DisplayText { get; set; }
+        public TimeInterval Interval => Appointment == null ? null : new TimeInterval(Appointment.Start, Appointment.End);
+    }
+
+    public class VerticalAppointmentViewInfo : AppointmentViewInfo
+    {
+    }
+
+    public class SchedulerViewInfoBase
+    {
+        public virtual SchedulerHitInfo CalcHitInfo(Point point, bool layoutOnly) => new SchedulerHitInfo(SchedulerHitTest.None, null);
+    }
+
+    /// <summary>The layout of a day view: resource headers, the time ruler, time cells and appointments.</summary>
+    public class DayViewInfo : SchedulerViewInfoBase
+    {
+        private readonly SchedulerControl _control;
+
+        internal DayViewInfo(SchedulerControl control)
+        {
+            _control = control;
+        }
+
+        public List<TimeRulerViewInfo> TimeRulers { get; } = new List<TimeRulerViewInfo>();
+        public List<SchedulerHeader> ResourceHeaders { get; } = new List<SchedulerHeader>();
+        public List<TimeCellViewInfo> Cells { get; } = new List<TimeCellViewInfo>();
+        public List<AppointmentViewInfo> Appointments { get; } = new List<AppointmentViewInfo>();
+
+        /// <summary>Lays out the day shown on the control's current size.</summary>
+        internal void Calculate()
+        {
+            TimeRulers.Clear();
+            ResourceHeaders.Clear();
+            Cells.Clear();
+            Appointments.Clear();
+            DayView view = _control.DayView;
+            var resources = _control.ShownResources();
+            DateTime day = _control.Start.Date;
+            TimeSpan scale = view.TimeScale <= TimeSpan.Zero ? TimeSpan.FromMinutes(30) : view.TimeScale;
+            TimeSpan from = view.VisibleTime.Start, to = view.VisibleTime.End > from ? view.VisibleTime.End : TimeSpan.FromHours(24);
+            int rows = Math.Max(1, (int)Math.Ceiling((to - from).Ticks / (double)scale.Ticks));
+            int top = view.ShowDayHeaders || resources[0] != null ? _control.HeaderHeightPx : 0;
+            int left = _control.RulerWidthPx;
+            int rowHeight = Math.Max(_control.MinRowHeightPx, (_control.ClientSize.Height - top) / rows);
+            int colWidth = Math.Max(20, (_control.ClientSize.Width - left) / resources.Count);
+            TimeRulers.Add(new TimeRulerViewInfo { Bounds = new Rectangle(0, top, left, rows * rowHeight) });
+            for (int c = 0; c < resources.Count; c++)
+            {
+                var column = new Rectangle(left + c * colWidth, 0, colWidth, top);
+                if (top > 0)
+                    ResourceHeaders.Add(new SchedulerHeader { Bounds = column, Resource = resources[c], Caption = resources[c]?.Caption ?? day.ToLongDateString(), Interval = new TimeInterval(day, day.AddDays(1)) });
+                for (int r = 0; r < rows; r++)
+                {
+                    DateTime start = day + from + TimeSpan.FromTicks(scale.Ticks * r);
+                    Cells.Add(new TimeCellViewInfo { ColumnIndex = c, Resource = resources[c], Interval = new TimeInterval(start, start + scale), Bounds = new Rectangle(column.X, top + r * rowHeight, colWidth, rowHeight) });
+                }
+                var shown = _control.AppointmentsIn(resources[c]).OrderBy(a => a.Start).ToList();
+                var lanes = new List<DateTime>();
+                foreach (Appointment a in shown)
+                {
+                    int lane = lanes.FindIndex(end => end <= a.Start);
+                    if (lane < 0)
+                    {
+                        lanes.Add(a.End);
+                        lane = lanes.Count - 1;
+                    }
+                    else
+                        lanes[lane] = a.End;
+                    double y1 = (a.Start - (day + from)).Ticks / (double)scale.Ticks * rowHeight;
+                    double y2 = (a.End - (day + from)).Ticks / (double)scale.Ticks * rowHeight;
+                    var info = new VerticalAppointmentViewInfo { Appointment = a, Resource = resources[c], DisplayText = a.Subject, Description = a.Description };
+                    info.Appearance.Font = _control.Appearance.Appointment.Font;
+                    Appointments.Add(info);
+                    info.Bounds = new Rectangle(column.X + 2, top + (int)Math.Max(0, y1), colWidth - 4, (int)Math.Max(rowHeight / 2, y2 - Math.Max(0, y1)));
+                }
+                // appointments overlapping in time share the column's width
+                int lanesUsed = Math.Max(1, lanes.Count);
+                if (lanesUsed > 1)
+                {
+                    var mine = Appointments.Where(i => i.Resource == resources[c]).ToList();
+                    var laneOf = new Dictionary<Appointment, int>();
+                    var ends = new List<DateTime>();
+                    foreach (AppointmentViewInfo i in mine)
+                    {
+                        int lane = ends.FindIndex(end => end <= i.Appointment.Start);
+                        if (lane < 0)
+                        {
+                            ends.Add(i.Appointment.End);
+                            lane = ends.Count - 1;
+                        }
+                        else
+                            ends[lane] = i.Appointment.End;
+                        int w = (colWidth - 4) / lanesUsed;
+                        i.Bounds = new Rectangle(column.X + 2 + lane * w, i.Bounds.Y, w, i.Bounds.Height);
+                    }
+                }
+            }
+        }
+
+        public override SchedulerHitInfo CalcHitInfo(Point point, bool layoutOnly)
+        {
+            Calculate();
+            AppointmentViewInfo a = Appointments.LastOrDefault(x => x.Bounds.Contains(point));
+            if (a != null)
+                return new SchedulerHitInfo(SchedulerHitTest.AppointmentContent, new SelectableIntervalViewInfo { Interval = a.Interval, Resource = a.Resource, Bounds = a.Bounds });
+            SchedulerHeader h = ResourceHeaders.FirstOrDefault(x => x.Bounds.Contains(point));
+            if (h != null)
+                return new SchedulerHitInfo(SchedulerHitTest.ResourceHeader, h);
+            TimeCellViewInfo c = Cells.FirstOrDefault(x => x.Bounds.Contains(point));
+            if (c != null)
+                return new SchedulerHitInfo(SchedulerHitTest.Cell, c);
+            if (TimeRulers.Any(t => t.Bounds.Contains(point)))
+                return new SchedulerHitInfo(SchedulerHitTest.DayViewTimeRuler, null);
+            return new SchedulerHitInfo(SchedulerHitTest.None, null);
+        }
+    }
+}
