@@ -173,7 +173,7 @@ namespace DevExpress.Data
                 return row => true;
             if (string.Equals(t, "false", StringComparison.OrdinalIgnoreCase))
                 return row => false;
-            if (string.Equals(t, "null", StringComparison.OrdinalIgnoreCase))
+            if (string.Equals(t, "null", StringComparison.OrdinalIgnoreCase) || t == "?")
                 return row => null;
             if (t == "-" && Peek != null)
             {

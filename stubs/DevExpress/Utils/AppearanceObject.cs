@@ -68,5 +68,18 @@ namespace DevExpress.Utils
         public VertAlignment VAlignment { get => _v; set { _v = value; _owner?.OnChanged(); } }
         public WordWrap WordWrap { get; set; }
         public HKeyPrefix HotkeyPrefix { get; set; }
+
+        /// <summary>A string format with this alignment and wrapping.</summary>
+        public StringFormat GetStringFormat()
+        {
+            var f = new StringFormat
+            {
+                Alignment = _h == HorzAlignment.Center ? StringAlignment.Center : _h == HorzAlignment.Far ? StringAlignment.Far : StringAlignment.Near,
+                LineAlignment = _v == VertAlignment.Center ? StringAlignment.Center : _v == VertAlignment.Bottom ? StringAlignment.Far : StringAlignment.Near
+            };
+            if (WordWrap == WordWrap.NoWrap)
+                f.FormatFlags |= StringFormatFlags.NoWrap;
+            return f;
+        }
     }
 }

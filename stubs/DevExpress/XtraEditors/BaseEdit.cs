@@ -121,6 +121,8 @@ namespace DevExpress.XtraEditors
 
         public object MenuManager { get; set; }
 
+        public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
+
         public string ToolTip
         {
             get => _toolTipText;

@@ -79,6 +79,8 @@ namespace DevExpress.XtraEditors
 
         public object MenuManager { get; set; }
 
+        public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
+
         [Bindable(true)]
         public object EditValue
         {

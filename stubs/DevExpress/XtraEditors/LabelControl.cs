@@ -43,6 +43,8 @@ namespace DevExpress.XtraEditors
 
         public ToolTipIconType ToolTipIconType { get; set; }
 
+        public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
+
         private LabelAutoSizeMode _autoSizeMode;
         private System.Windows.Forms.ToolTip _toolTip;
         private string _toolTipText;

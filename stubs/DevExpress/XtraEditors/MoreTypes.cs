@@ -69,8 +69,15 @@ namespace DevExpress.XtraEditors
                 case FormatCondition.Between: return Cmp(Value1) >= 0 && Cmp(Value2) <= 0;
                 case FormatCondition.NotBetween: return Cmp(Value1) < 0 || Cmp(Value2) > 0;
                 case FormatCondition.Expression:
-                    var test = Data.FilterCriteria.Parse(Expression);
-                    return test != null && test(field);
+                    try
+                    {
+                        var test = Data.FilterCriteria.Parse(Expression);
+                        return test != null && test(field);
+                    }
+                    catch (FormatException)
+                    {
+                        return false;
+                    }
                 default: return false;
             }
         }

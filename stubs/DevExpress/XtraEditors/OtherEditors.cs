@@ -169,6 +169,8 @@ namespace DevExpress.XtraEditors
             set => EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null;
         }
 
+        public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
+
         public event ChangingEventHandler EditValueChanging;
 
         public event EventHandler EditValueChanged;

@@ -40,6 +40,8 @@ namespace DevExpress.XtraEditors
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public SimpleButtonImageOptions ImageOptions { get; }
 
+        public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
+
         /// <summary>Where the image sits against the text.</summary>
         public ImageLocation ImageLocation
         {

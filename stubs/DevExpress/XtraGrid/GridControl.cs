@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Base;
@@ -47,6 +48,29 @@ namespace DevExpress.XtraGrid
             Controls.Add(_footer);
         }
 
+        private DataGridView _detail;
+
+        /// <summary>Shows detail rows under the grid with their relation's name, or hides them for null.</summary>
+        internal void ShowDetail(string caption, System.Collections.IList rows)
+        {
+            if (rows == null)
+            {
+                if (_detail != null)
+                    _detail.Visible = false;
+                return;
+            }
+            if (_detail == null)
+            {
+                _detail = new DataGridView { Dock = DockStyle.Bottom, Height = Math.Max(60, Height / 3), ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
+                Controls.Add(_detail);
+                Controls.SetChildIndex(_detail, 1);
+            }
+            _detail.AccessibleName = caption;
+            _detail.DataSource = null;
+            _detail.DataSource = rows;
+            _detail.Visible = true;
+        }
+
         /// <summary>Shows the footer text under the rows, or hides the footer for null.</summary>
         internal void ShowFooter(string text)
         {
@@ -55,6 +79,20 @@ namespace DevExpress.XtraGrid
         }
 
         public object MenuManager { get; set; }
+
+        /// <summary>The view shown (the main view).</summary>
+        public Views.Base.ColumnView DefaultView => MainView as Views.Base.ColumnView;
+
+        /// <summary>Writes the rows shown, under their column titles, as an Excel workbook.</summary>
+        public void ExportToXlsx(string path) => ExportToXlsx(path, new XtraPrinting.XlsxExportOptions());
+
+        public void ExportToXlsx(string path, XtraPrinting.XlsxExportOptions options)
+        {
+            var source = (XtraPrinting.ITableSource)this;
+            var rows = new System.Collections.Generic.List<string[]> { source.GetHeader() };
+            rows.AddRange(source.GetRows());
+            XtraPrinting.XlsxWriter.Write(path, string.IsNullOrEmpty(options?.SheetName) ? "Sheet1" : options.SheetName, rows);
+        }
 
         /// <summary>Raised for each key the grid gets, before it acts on it; Handled stops the grid's own handling.</summary>
         public event KeyEventHandler ProcessGridKey;

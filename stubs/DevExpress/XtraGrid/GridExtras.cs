@@ -126,6 +126,57 @@ namespace DevExpress.XtraGrid
         }
     }
 
+    public enum FormatConditionEnum
+    {
+        None,
+        Equal,
+        NotEqual,
+        Between,
+        NotBetween,
+        Less,
+        Greater,
+        GreaterOrEqual,
+        LessOrEqual,
+        Expression
+    }
+
+    /// <summary>A condition of a view: when a cell value (or the expression) meets it, the appearance applies.</summary>
+    public class StyleFormatCondition
+    {
+        public StyleFormatCondition()
+        {
+        }
+
+        public StyleFormatCondition(FormatConditionEnum condition, GridColumn column, object tag, object value1)
+        {
+            Condition = condition;
+            Column = column;
+            Tag = tag;
+            Value1 = value1;
+        }
+
+        public FormatConditionEnum Condition { get; set; }
+        public GridColumn Column { get; set; }
+        public bool ApplyToRow { get; set; }
+        public object Value1 { get; set; }
+        public object Value2 { get; set; }
+        public string Expression { get; set; }
+        public object Tag { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        internal bool IsMet(object value, Func<string, object> field)
+            => new FormatConditionRuleValue { Condition = (FormatCondition)(int)Condition, Value1 = Value1, Value2 = Value2, Expression = Expression }.IsMet(value, field);
+    }
+
+    public class StyleFormatConditionCollection : Collection<StyleFormatCondition>
+    {
+        public void AddRange(StyleFormatCondition[] conditions)
+        {
+            foreach (StyleFormatCondition c in conditions)
+                Add(c);
+        }
+    }
+
     /// <summary>A format rule of a view: applies its appearance to a column's cells (or their rows) that meet it.</summary>
     public class GridFormatRule
     {
@@ -242,6 +293,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public int ListSourceRowIndex1 { get; }
         public int ListSourceRowIndex2 { get; }
         public ColumnSortOrder SortOrder { get; }
+        public object RowObject1 { get; internal set; }
+        public object RowObject2 { get; internal set; }
         public int Result { get; set; }
         public bool Handled { get; set; }
     }
@@ -353,13 +406,15 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class RowClickEventArgs : MouseEventArgs
     {
-        public RowClickEventArgs(MouseEventArgs e, int rowHandle)
+        public RowClickEventArgs(MouseEventArgs e, int rowHandle, GridHitInfo hitInfo)
             : base(e.Button, e.Clicks, e.X, e.Y, e.Delta)
         {
             RowHandle = rowHandle;
+            HitInfo = hitInfo;
         }
 
         public int RowHandle { get; }
+        public GridHitInfo HitInfo { get; }
         public bool Handled { get; set; }
     }
 
@@ -368,16 +423,105 @@ namespace DevExpress.XtraGrid.Views.Grid
     /// <summary>Lets a handler choose the editor settings of one cell.</summary>
     public class CustomRowCellEditEventArgs : EventArgs
     {
-        public CustomRowCellEditEventArgs(int rowHandle, GridColumn column, RepositoryItem repositoryItem)
+        public CustomRowCellEditEventArgs(int rowHandle, GridColumn column, RepositoryItem repositoryItem, object cellValue)
         {
             RowHandle = rowHandle;
             Column = column;
             RepositoryItem = repositoryItem;
+            CellValue = cellValue;
         }
 
         public int RowHandle { get; }
+        public object CellValue { get; }
         public GridColumn Column { get; }
         public RepositoryItem RepositoryItem { get; set; }
+    }
+
+    public delegate void RowHeightEventHandler(object sender, RowHeightEventArgs e);
+
+    /// <summary>Asks for the height of a row.</summary>
+    public class RowHeightEventArgs : EventArgs
+    {
+        public RowHeightEventArgs(int rowHandle, int rowHeight)
+        {
+            RowHandle = rowHandle;
+            RowHeight = rowHeight;
+        }
+
+        public int RowHandle { get; }
+        public int RowHeight { get; set; }
+    }
+
+    public delegate void RowEventHandler(object sender, RowEventArgs e);
+
+    public class RowEventArgs : EventArgs
+    {
+        public RowEventArgs(int rowHandle)
+        {
+            RowHandle = rowHandle;
+        }
+
+        public int RowHandle { get; }
+    }
+
+    public delegate void MasterRowEmptyEventHandler(object sender, MasterRowEmptyEventArgs e);
+
+    /// <summary>Asks whether a master row has no detail rows.</summary>
+    public class MasterRowEmptyEventArgs : EventArgs
+    {
+        public MasterRowEmptyEventArgs(int rowHandle, int relationIndex)
+        {
+            RowHandle = rowHandle;
+            RelationIndex = relationIndex;
+        }
+
+        public int RowHandle { get; }
+        public int RelationIndex { get; }
+        public bool IsEmpty { get; set; } = true;
+    }
+
+    public delegate void MasterRowGetChildListEventHandler(object sender, MasterRowGetChildListEventArgs e);
+
+    /// <summary>Asks for the detail rows of a master row.</summary>
+    public class MasterRowGetChildListEventArgs : EventArgs
+    {
+        public MasterRowGetChildListEventArgs(int rowHandle, int relationIndex)
+        {
+            RowHandle = rowHandle;
+            RelationIndex = relationIndex;
+        }
+
+        public int RowHandle { get; }
+        public int RelationIndex { get; }
+        public IList ChildList { get; set; }
+    }
+
+    public delegate void MasterRowGetRelationCountEventHandler(object sender, MasterRowGetRelationCountEventArgs e);
+
+    public class MasterRowGetRelationCountEventArgs : EventArgs
+    {
+        public MasterRowGetRelationCountEventArgs(int rowHandle)
+        {
+            RowHandle = rowHandle;
+        }
+
+        public int RowHandle { get; }
+        public int RelationCount { get; set; }
+    }
+
+    public delegate void MasterRowGetRelationNameEventHandler(object sender, MasterRowGetRelationNameEventArgs e);
+
+    public class MasterRowGetRelationNameEventArgs : EventArgs
+    {
+        public MasterRowGetRelationNameEventArgs(int rowHandle, int relationIndex)
+        {
+            RowHandle = rowHandle;
+            RelationIndex = relationIndex;
+        }
+
+        public int RowHandle { get; }
+        public int RelationIndex { get; }
+        public string RelationName { get; set; }
     }
 
     /// <summary>The looks of the parts of a grid view.</summary>

@@ -3,6 +3,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
@@ -70,6 +71,21 @@ namespace DevExpress.XtraLayout
         public bool GroupBordersVisible { get; set; } = true;
         public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
         public Utils.LayoutType DefaultLayoutType { get; set; }
+
+        /// <summary>Adds an item for a control, under (or beside) the items already there.</summary>
+        public LayoutControlItem AddItem(string text, Control control)
+        {
+            int offset = Items.Count == 0 ? 0 : DefaultLayoutType == Utils.LayoutType.Vertical ? Items.Max(i => i.Location.Y + i.Size.Height) : Items.Max(i => i.Location.X + i.Size.Width);
+            var item = new LayoutControlItem { Text = text, Control = control, Size = new Size(Math.Max(control.Width + 100, 150), Math.Max(control.Height + 4, 24)), TextSize = new Size(95, 13) };
+            item.Location = DefaultLayoutType == Utils.LayoutType.Vertical ? new Point(0, offset) : new Point(offset, 0);
+            Items.Add(item);
+            Owner?.AttachControl(control);
+            return item;
+        }
+
+        public void Clear() => Items.Clear();
+
+        internal LayoutControl Owner { get; set; }
     }
 
     public class OptionsCustomizationForm
@@ -82,7 +98,24 @@ namespace DevExpress.XtraLayout
     {
         private LayoutControlGroup _root;
 
-        public LayoutControlGroup Root { get => _root; set { _root = value; PerformLayout(); } }
+        public LayoutControlGroup Root
+        {
+            get => _root ?? (Root = new LayoutControlGroup { DefaultLayoutType = Utils.LayoutType.Vertical });
+            set
+            {
+                _root = value;
+                if (value != null)
+                    value.Owner = this;
+                PerformLayout();
+            }
+        }
+
+        internal void AttachControl(Control control)
+        {
+            if (control.Parent != this)
+                Controls.Add(control);
+            PerformLayout();
+        }
 
         public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
 

@@ -25,6 +25,8 @@ namespace DevExpress.XtraScheduler
     public enum ToolTipVisibility { Standard, Always, Never }
     public enum AppointmentContinueArrowDisplayType { Auto, Never, Arrow, ArrowWithText }
     public enum AppointmentSnapToCellsMode { Auto, Always, Disabled, Never }
+    public enum RemindersFormDefaultAction { DismissAll, SnoozeAll, Custom }
+
     public enum SchedulerPrintStyleKind { Default, Daily, Weekly, Monthly, TriFold, CalendarDetails, Memo }
 
     public enum SchedulerMenuItemId
@@ -64,6 +66,7 @@ namespace DevExpress.XtraScheduler
         public AppointmentTimeVisibility StartTimeVisibility { get; set; }
         public AppointmentTimeVisibility EndTimeVisibility { get; set; }
         public bool ShowRecurrence { get; set; } = true;
+        public bool AppointmentAutoHeight { get; set; }
         public bool ShowReminder { get; set; } = true;
     }
 
@@ -143,12 +146,22 @@ namespace DevExpress.XtraScheduler
         }
     }
 
+    public class MonthViewAppearance
+    {
+        public AppearanceObject Appointment { get; } = new AppearanceObject();
+        public AppearanceObject CellHeaderCaption { get; } = new AppearanceObject();
+    }
+
     public class MonthView : WeekView
     {
         internal MonthView(SchedulerControl control)
             : base(control)
         {
         }
+
+        public MonthViewAppearance Appearance { get; } = new MonthViewAppearance();
+        public int WeekCount { get; set; } = 5;
+        public bool DateTimeScrollbarVisible { get; set; }
     }
 
     public class GanttView : SchedulerViewBase
@@ -198,6 +211,9 @@ namespace DevExpress.XtraScheduler
     public class SchedulerOptionsBehavior
     {
         public bool SelectOnRightClick { get; set; }
+        public RemindersFormDefaultAction RemindersFormDefaultAction { get; set; }
+        public bool ShowRemindersForm { get; set; } = true;
+        public bool TouchAllowed { get; set; }
     }
 
     public class SchedulerOptionsCustomization
@@ -208,6 +224,9 @@ namespace DevExpress.XtraScheduler
         public UsedAppointmentType AllowInplaceEditor { get; set; } = UsedAppointmentType.All;
         public UsedAppointmentType AllowAppointmentCreate { get; set; } = UsedAppointmentType.All;
         public bool AllowAppointmentMultiSelect { get; set; } = true;
+        public UsedAppointmentType AllowAppointmentCopy { get; set; } = UsedAppointmentType.All;
+        public UsedAppointmentType AllowAppointmentDragBetweenResources { get; set; } = UsedAppointmentType.All;
+        public UsedAppointmentType AllowAppointmentEdit { get; set; } = UsedAppointmentType.All;
         public bool AllowDisplayAppointmentFlyout { get; set; } = true;
         public AllowDisplayAppointmentForm AllowDisplayAppointmentForm { get; set; }
         public AllowDisplayAppointmentDependencyForm AllowDisplayAppointmentDependencyForm { get; set; }
@@ -233,6 +252,7 @@ namespace DevExpress.XtraScheduler
     {
         public DateTime RangeMinimum { get; set; }
         public DateTime RangeMaximum { get; set; }
+        public bool AllowChangeActiveView { get; set; } = true;
     }
 
     public class DateNavigationBarOptions
@@ -343,6 +363,9 @@ namespace DevExpress.XtraScheduler
         public event CustomDrawObjectEventHandler CustomDrawDayViewTimeRuler;
         public event AppointmentDisplayTextEventHandler InitAppointmentDisplayText;
         public event EventHandler SelectionChanged;
+
+        /// <summary>Raised when another view becomes active (the stand-in shows the day view only).</summary>
+        public event EventHandler ActiveViewChanged;
 
         private void Storage_Changed(object sender, EventArgs e)
         {

@@ -26,6 +26,9 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public string Name { get; set; }
 
+        /// <summary>The data row at the handle, or null.</summary>
+        public virtual object GetRow(int rowHandle) => null;
+
         public event EventHandler DoubleClick;
 
         public event EventHandler Click;

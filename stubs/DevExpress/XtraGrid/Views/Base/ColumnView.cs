@@ -210,7 +210,7 @@ namespace DevExpress.XtraGrid.Views.Base
                         object v1 = GetValue(a.r, field), v2 = GetValue(b.r, field);
                         int cmp;
                         var custom = c.SortMode == ColumnSortMode.Custom && CustomColumnSort != null
-                            ? new CustomColumnSortEventArgs(c, v1, v2, _listIndex.TryGetValue(a.r, out int i1) ? i1 : -1, _listIndex.TryGetValue(b.r, out int i2) ? i2 : -1, c.SortOrder)
+                            ? new CustomColumnSortEventArgs(c, v1, v2, _listIndex.TryGetValue(a.r, out int i1) ? i1 : -1, _listIndex.TryGetValue(b.r, out int i2) ? i2 : -1, c.SortOrder) { RowObject1 = a.r, RowObject2 = b.r }
                             : null;
                         if (custom != null)
                             CustomColumnSort(this, custom);
@@ -265,7 +265,7 @@ namespace DevExpress.XtraGrid.Views.Base
         #region Rows
 
         /// <summary>The data row at the handle, or null.</summary>
-        public object GetRow(int rowHandle) => rowHandle >= 0 && rowHandle < _rows.Count ? _rows[rowHandle] : null;
+        public override object GetRow(int rowHandle) => rowHandle >= 0 && rowHandle < _rows.Count ? _rows[rowHandle] : null;
 
         public object GetFocusedRow() => GetRow(_focusedRowHandle);
 

@@ -64,6 +64,99 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
 
+        /// <summary>Conditions that colour cells or rows whose values meet them.</summary>
+        public StyleFormatConditionCollection FormatConditions { get; } = new StyleFormatConditionCollection();
+
+        public GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
+
+        /// <summary>Sizes the columns to their contents.</summary>
+        public void BestFitColumns() => Grid?.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
+
+        public void ClearSelection() => Grid?.ClearSelection();
+
+        public void SelectRow(int rowHandle)
+        {
+            if (Grid != null && rowHandle >= 0 && rowHandle < Grid.RowCount)
+                Grid.Rows[rowHandle].Selected = true;
+        }
+
+        /// <summary>Ends editing of the current cell, keeping its value.</summary>
+        public void CloseEditor() => Grid?.EndEdit();
+
+        public bool PostEditor() => Grid == null || Grid.EndEdit();
+
+        /// <summary>Keeps the current row's edits.</summary>
+        public bool UpdateCurrentRow()
+        {
+            if (Grid == null)
+                return true;
+            bool ok = Grid.EndEdit();
+            RefreshData();
+            return ok;
+        }
+
+        /// <summary>Adds a new data row to the data source and focuses it.</summary>
+        public void AddNewRow()
+        {
+            if (GridControl?.DataSource == null)
+                return;
+            var list = ListBindingHelper.GetList(GridControl.DataSource, GridControl.DataMember) as System.ComponentModel.IBindingList;
+            object row = list?.AddNew();
+            if (row == null)
+                return;
+            (list as System.ComponentModel.ICancelAddNew)?.EndNew(list.IndexOf(row));
+            RefreshData();
+            int handle = Enumerable.Range(0, RowCount).FirstOrDefault(h => ReferenceEquals(GetRow(h), row));
+            FocusedRowHandle = handle;
+        }
+
+        public void MoveLastVisible() => FocusedRowHandle = RowCount - 1;
+
+        public void MoveFirst() => FocusedRowHandle = 0;
+
+        public bool Focus() => Grid?.Focus() ?? false;
+
+        /// <summary>Asks for each row's height as the rows are shown.</summary>
+        public event RowHeightEventHandler CalcRowHeight;
+
+        /// <summary>Raised for each row as the rows are shown.</summary>
+        public event RowEventHandler RowLoaded;
+
+        public event MasterRowEmptyEventHandler MasterRowEmpty;
+        public event MasterRowGetChildListEventHandler MasterRowGetChildList;
+        public event MasterRowGetRelationCountEventHandler MasterRowGetRelationCount;
+        public event MasterRowGetRelationNameEventHandler MasterRowGetRelationName;
+
+        private int _expandedRow = GridControl.InvalidRowHandle;
+
+        /// <summary>Shows (or hides) the detail rows of a master row under the grid, as its handlers give them.</summary>
+        public void SetMasterRowExpanded(int rowHandle, bool expanded)
+        {
+            if (!expanded || GetRow(rowHandle) == null)
+            {
+                if (!expanded && rowHandle == _expandedRow)
+                {
+                    _expandedRow = GridControl.InvalidRowHandle;
+                    GridControl?.ShowDetail(null, null);
+                }
+                return;
+            }
+            var empty = new MasterRowEmptyEventArgs(rowHandle, 0);
+            MasterRowEmpty?.Invoke(this, empty);
+            var count = new MasterRowGetRelationCountEventArgs(rowHandle) { RelationCount = 1 };
+            MasterRowGetRelationCount?.Invoke(this, count);
+            if (empty.IsEmpty || count.RelationCount < 1)
+                return;
+            var name = new MasterRowGetRelationNameEventArgs(rowHandle, 0);
+            MasterRowGetRelationName?.Invoke(this, name);
+            var children = new MasterRowGetChildListEventArgs(rowHandle, 0);
+            MasterRowGetChildList?.Invoke(this, children);
+            _expandedRow = rowHandle;
+            GridControl?.ShowDetail(name.RelationName, children.ChildList);
+        }
+
+        public bool GetMasterRowExpanded(int rowHandle) => rowHandle == _expandedRow;
+
         public void ExpandAllGroups()
         {
         }
@@ -179,7 +272,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         private void Grid_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (e.RowIndex >= 0)
-                RowClick?.Invoke(this, new RowClickEventArgs(e, e.RowIndex));
+            {
+                Rectangle cell = Grid.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
+                RowClick?.Invoke(this, new RowClickEventArgs(e, e.RowIndex, CalcHitInfo(new Point(cell.X + e.X, cell.Y + e.Y))));
+            }
         }
 
         private void Grid_MouseDown(object sender, MouseEventArgs e) => MouseDown?.Invoke(this, e);
@@ -235,7 +331,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             var column = Grid.Columns[e.ColumnIndex].Tag as GridColumn;
             if (CustomRowCellEdit != null)
-                CustomRowCellEdit(this, new CustomRowCellEditEventArgs(e.RowIndex, column, column?.ColumnEdit));
+                CustomRowCellEdit(this, new CustomRowCellEditEventArgs(e.RowIndex, column, column?.ColumnEdit, GetRowCellValue(e.RowIndex, column)));
         }
 
         private void Grid_RowValidating(object sender, DataGridViewCellCancelEventArgs e)
@@ -257,6 +353,19 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal override void OnRowsShown()
         {
             EndGrouping?.Invoke(this, EventArgs.Empty);
+            DataGridView g = Grid;
+            if (g != null && (CalcRowHeight != null || RowLoaded != null))
+                for (int h = 0; h < g.RowCount; h++)
+                {
+                    RowLoaded?.Invoke(this, new RowEventArgs(h));
+                    if (CalcRowHeight != null)
+                    {
+                        var args = new RowHeightEventArgs(h, g.RowTemplate.Height);
+                        CalcRowHeight(this, args);
+                        if (args.RowHeight > 0 && args.RowHeight != g.Rows[h].Height)
+                            g.Rows[h].Height = args.RowHeight;
+                    }
+                }
             GridControl?.ShowFooter(OptionsView.ShowFooter ? string.Join("    ", Columns.Where(c => c.Visible).SelectMany(c => c.Summary.Select(item =>
             {
                 object total = item.Compute(Enumerable.Range(0, RowCount).Select(h => GetRowCellValue(h, string.IsNullOrEmpty(item.FieldName) ? c.FieldName : item.FieldName)));
@@ -300,6 +409,14 @@ namespace DevExpress.XtraGrid.Views.Grid
                 Apply(Appearance.OddRow, style);
             if (rowHandle == FocusedRowHandle && OptionsSelection.EnableAppearanceFocusedRow)
                 Apply(Appearance.FocusedRow, style);
+            foreach (StyleFormatCondition cond in FormatConditions)
+            {
+                if (!(cond.ApplyToRow || cond.Column == null || cond.Column == column))
+                    continue;
+                object row = GetRow(rowHandle);
+                if (cond.IsMet(cond.Column == null ? null : GetRowCellValue(rowHandle, cond.Column), f => GetValue(row, f)))
+                    Apply(cond.Appearance, style);
+            }
             foreach (GridFormatRule rule in FormatRules)
             {
                 if (!rule.Enabled || rule.Rule == null || !(rule.ApplyToRow || rule.Column == column || rule.ColumnApplyTo == column))
@@ -335,7 +452,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>What is at a point of the grid (in the grid's client coordinates).</summary>
         public GridHitInfo CalcHitInfo(Point point)
         {
-            var info = new GridHitInfo { RowHandle = GridControl.InvalidRowHandle };
+            var info = new GridHitInfo { RowHandle = GridControl.InvalidRowHandle, HitPoint = point };
             DataGridView g = Grid;
             if (g == null)
                 return info;
@@ -345,7 +462,10 @@ namespace DevExpress.XtraGrid.Views.Grid
                 info.RowHandle = hit.RowIndex;
                 info.InRow = true;
                 info.InRowCell = hit.Type == DataGridViewHitTestType.Cell;
+                info.HitTest = hit.Type == DataGridViewHitTestType.RowHeader ? GridHitTest.RowIndicator : hit.Type == DataGridViewHitTestType.Cell ? GridHitTest.RowCell : GridHitTest.Row;
             }
+            else if (hit.Type == DataGridViewHitTestType.ColumnHeader)
+                info.HitTest = GridHitTest.Column;
             if (hit.ColumnIndex >= 0)
             {
                 info.Column = g.Columns[hit.ColumnIndex].Tag as GridColumn;
@@ -410,6 +530,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AlwaysVisible { get; set; }
     }
 
+    public class GridOptionsPrint
+    {
+        public bool AutoWidth { get; set; } = true;
+        public bool PrintHeader { get; set; } = true;
+        public bool PrintFooter { get; set; } = true;
+    }
+
     public class GridOptionsDetail
     {
         public bool ShowDetailTabs { get; set; } = true;
@@ -469,6 +596,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowPreview { get; set; }
         public bool AutoCalcPreviewLineCount { get; set; }
         public bool ShowAutoFilterRow { get; set; }
+        public bool ShowDetailButtons { get; set; } = true;
         public int BestFitMaxRowCount { get; set; } = -1;
         public bool ShowGroupExpandCollapseButtons { get; set; } = true;
     }
