@@ -29,6 +29,7 @@ namespace DevExpress.Utils
         public Font Font { get => _font; set { _font = value; OnChanged(); } }
         public Image Image { get => _image; set { _image = value; OnChanged(); } }
         public Color BorderColor { get => _borderColor; set { _borderColor = value; OnChanged(); } }
+        public Color BackColor2 { get; set; } = Color.Empty;
 
         /// <summary>Which of the values are meant to be used (setting a value already uses it).</summary>
         public AppearanceOptions Options { get; } = new AppearanceOptions();
@@ -66,5 +67,19 @@ namespace DevExpress.Utils
         public HorzAlignment HAlignment { get => _h; set { _h = value; _owner?.OnChanged(); } }
         public VertAlignment VAlignment { get => _v; set { _v = value; _owner?.OnChanged(); } }
         public WordWrap WordWrap { get; set; }
+        public HKeyPrefix HotkeyPrefix { get; set; }
+
+        /// <summary>A string format with this alignment and wrapping.</summary>
+        public StringFormat GetStringFormat()
+        {
+            var f = new StringFormat
+            {
+                Alignment = _h == HorzAlignment.Center ? StringAlignment.Center : _h == HorzAlignment.Far ? StringAlignment.Far : StringAlignment.Near,
+                LineAlignment = _v == VertAlignment.Center ? StringAlignment.Center : _v == VertAlignment.Bottom ? StringAlignment.Far : StringAlignment.Near
+            };
+            if (WordWrap == WordWrap.NoWrap)
+                f.FormatFlags |= StringFormatFlags.NoWrap;
+            return f;
+        }
     }
 }

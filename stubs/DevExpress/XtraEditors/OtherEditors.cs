@@ -169,6 +169,8 @@ namespace DevExpress.XtraEditors
             set => EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null;
         }
 
+        public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
+
         public event ChangingEventHandler EditValueChanging;
 
         public event EventHandler EditValueChanged;
@@ -324,6 +326,11 @@ namespace DevExpress.XtraEditors
 
         /// <summary>The title text shown over the bar (kept as the control's text).</summary>
         public object EditValue { get => Text; set => Text = Convert.ToString(value); }
+    }
+
+    /// <summary>A bar the user drags to resize the control docked beside it (a Windows Forms splitter).</summary>
+    public class SplitterControl : Splitter
+    {
     }
 
     /// <summary>A panel that scrolls its contents.</summary>
