@@ -46,8 +46,11 @@ namespace DPMS.Tests.Business
                 Assert.False(fetched.IsDirty);
                 Assert.Equal(1, fetched.OfficeID);
 
-                Assert.Equal(second.PatsNumber, TPat.GetNextPatient(first.PatsNumber).PatsNumber);
-                Assert.Equal(first.PatsNumber, TPat.GetPreviousPatient(second.PatsNumber).PatsNumber);
+                // Other runs may add patients at the same time, so the neighbours lie between the two.
+                var next = TPat.GetNextPatient(first.PatsNumber).PatsNumber;
+                var previous = TPat.GetPreviousPatient(second.PatsNumber).PatsNumber;
+                Assert.InRange(next, first.PatsNumber + 1, second.PatsNumber);
+                Assert.InRange(previous, first.PatsNumber, second.PatsNumber - 1);
                 Assert.True(TPat.Exists(new TPatCriteria { PatsLastName = last }));
                 Assert.Equal(2, TPatList.CheckDuplicatePatName(last, "Ann").Count);
 
