@@ -32,7 +32,7 @@ namespace Csla
 namespace Csla.Core
 {
     /// <summary>Marks a command object, which the data portal executes instead of saving.</summary>
-    public interface ICommandObject
+    internal interface ICommandObject
     {
     }
 }

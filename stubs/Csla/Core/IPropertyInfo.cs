@@ -27,13 +27,13 @@ namespace Csla.Core
     }
 
     /// <summary>An object that can be handed to the data portal to be saved.</summary>
-    public interface ISavable
+    internal interface ISavable
     {
         object Save();
     }
 
     /// <summary>A child (object or list) that is saved through its parent.</summary>
-    public interface IEditableChild
+    internal interface IEditableChild
     {
         void MarkAsChild();
         bool IsChild { get; }

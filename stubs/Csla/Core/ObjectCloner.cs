@@ -5,7 +5,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 namespace Csla.Core
 {
     /// <summary>Deep copies a serializable object graph.</summary>
-    public static class ObjectCloner
+    internal static class ObjectCloner
     {
         public static object Clone(object obj)
         {

@@ -66,10 +66,10 @@ namespace Csla.Rules
             TargetType = targetType;
         }
 
-        public IAuthorizationRule Rule { get; private set; }
+        internal IAuthorizationRule Rule { get; private set; }
         /// <summary>The object checked; null when only its type is checked.</summary>
         public object Target { get; private set; }
-        public Type TargetType { get; private set; }
+        internal Type TargetType { get; private set; }
         public bool HasPermission { get; set; }
     }
 }

@@ -150,7 +150,7 @@ namespace Csla.Rules
     }
 
     /// <summary>One outcome a rule reports.</summary>
-    public class RuleResult
+    internal class RuleResult
     {
         public RuleResult(string ruleName, IPropertyInfo property, string description)
         {
@@ -185,10 +185,10 @@ namespace Csla.Rules
         }
 
         public object Target { get; private set; }
-        public IBusinessRule Rule { get; private set; }
+        internal IBusinessRule Rule { get; private set; }
         public Dictionary<IPropertyInfo, object> InputPropertyValues { get; private set; }
-        public Dictionary<IPropertyInfo, object> OutputPropertyValues { get; private set; }
-        public List<RuleResult> Results { get; private set; }
+        internal Dictionary<IPropertyInfo, object> OutputPropertyValues { get; private set; }
+        internal List<RuleResult> Results { get; private set; }
 
         private void Add(IPropertyInfo property, string description, RuleSeverity severity)
         {

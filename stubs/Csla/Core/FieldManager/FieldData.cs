@@ -12,14 +12,9 @@ namespace Csla.Core.FieldManager
         void MarkClean();
     }
 
-    public interface IFieldData<T> : IFieldData
-    {
-        new T Value { get; set; }
-    }
-
     /// <summary>Keeps a managed property value and whether it changed since the last clean mark.</summary>
     [Serializable]
-    public class FieldData<T> : IFieldData<T>
+    public class FieldData<T> : IFieldData
     {
         private T _data;
         private bool _isDirty;
