@@ -97,10 +97,11 @@ namespace Csla
                 item.BindingEditApplied -= Item_BindingEditApplied;
         }
 
+        // An item whose rules are broken stays unsaved; the bound control shows its errors.
         private void Item_BindingEditApplied(object sender, EventArgs e)
         {
             var item = (T)sender;
-            if (item.IsDirty)
+            if (item.IsDirty && item.IsValid)
                 SaveItem(item);
         }
 
@@ -206,10 +207,11 @@ namespace Csla
                 item.BindingEditApplied -= Item_BindingEditApplied;
         }
 
+        // An item whose rules are broken stays unsaved; the bound control shows its errors.
         private void Item_BindingEditApplied(object sender, EventArgs e)
         {
             var item = (T)sender;
-            if (item.IsDirty)
+            if (item.IsDirty && item.IsValid)
                 SaveItem(item);
         }
 
