@@ -1,14 +1,14 @@
-namespace GALVOFEN.UI
+namespace DPMS.UI
 {
     using DevExpress.XtraEditors;
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraGrid.Views.Grid;
-    using GALVOFEN.Business;
-    using GALVOFEN.Business.Maint;
-    using GALVOFEN.Business.Treatment;
-    using GALVOFEN.Controls;
-    using GALVOFEN.UI.Forms.Treatment;
+    using DPMS.Business;
+    using DPMS.Business.Maint;
+    using DPMS.Business.Treatment;
+    using DPMS.Controls;
+    using DPMS.UI.Forms.Treatment;
     using System;
     using System.Drawing;
     using System.Linq;

@@ -1,4 +1,4 @@
-namespace GALVOFEN.UI {
+namespace DPMS.UI {
     public partial class frmConfigQueuing : DevExpress.XtraEditors.XtraForm {
         private void InitializeComponent() {
             this.components = new System.ComponentModel.Container();

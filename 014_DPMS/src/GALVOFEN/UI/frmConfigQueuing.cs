@@ -13,19 +13,19 @@ using WinFormsStyler;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 
-using GALVOFEN.UI;
-using GALVOFEN.Business;
-using GALVOFEN.Controls;
-using GALVOFEN.Extensions.AppConfig;
-using GALVOFEN.Extensions.ColorConversion;
-using GALVOFEN.Extensions.Forms;
+using DPMS.UI;
+using DPMS.Business;
+using DPMS.Controls;
+using DPMS.Extensions.AppConfig;
+using DPMS.Extensions.ColorConversion;
+using DPMS.Extensions.Forms;
 
-using static GALVOFEN.Extensions.Forms.FormExtensions;
-using static GALVOFEN.Extensions.SelectLookUpMethods;
-using static GALVOFEN.Extensions.Strings;
-using static GALVOFEN.Extensions.Lists;
+using static DPMS.Extensions.Forms.FormExtensions;
+using static DPMS.Extensions.SelectLookUpMethods;
+using static DPMS.Extensions.Strings;
+using static DPMS.Extensions.Lists;
 
-namespace GALVOFEN.UI
+namespace DPMS.UI
 {
     public partial class frmConfigQueuing : DevExpress.XtraEditors.XtraForm
     {

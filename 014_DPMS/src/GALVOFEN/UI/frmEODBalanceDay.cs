@@ -8,14 +8,14 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors;
-using GALVOFEN.Business;
-using GALVOFEN.Business.Financial;
-using GALVOFEN.Business.Maint;
-using GALVOFEN.Business.Personal;
-using GALVOFEN.Controls;
-using GALVOFEN.UI.Forms.EOD;
+using DPMS.Business;
+using DPMS.Business.Financial;
+using DPMS.Business.Maint;
+using DPMS.Business.Personal;
+using DPMS.Controls;
+using DPMS.UI.Forms.EOD;
 
-namespace GALVOFEN.UI
+namespace DPMS.UI
 {
     public partial class frmEODBalanceDay : XtraForm
     {

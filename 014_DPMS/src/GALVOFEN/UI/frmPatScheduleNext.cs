@@ -3,20 +3,20 @@ using System.Collections.Generic;
 using System.Linq;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
-using GALVOFEN.Business.Maint;
+using DPMS.Business.Maint;
 using Extensions;
-using GALVOFEN.Business.Schedule;
-using GALVOFEN.UI.Printing;
+using DPMS.Business.Schedule;
+using DPMS.UI.Printing;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Appointment = DevExpress.XtraScheduler.Appointment;
-using GALVOFEN.Controls;
+using DPMS.Controls;
 using System.Drawing;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Data;
 
-namespace GALVOFEN.UI
+namespace DPMS.UI
 {
     public partial class frmPatScheduleNext : DevExpress.XtraEditors.XtraForm
     {

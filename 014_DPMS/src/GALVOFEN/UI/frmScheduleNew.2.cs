@@ -1,14 +1,14 @@
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraScheduler;
-using GALVOFEN.Business.Schedule;
-using GALVOFEN.Business.Utilities;
+using DPMS.Business.Schedule;
+using DPMS.Business.Utilities;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace GALVOFEN.UI
+namespace DPMS.UI
 {
     public partial class frmScheduleNew : Form
     {

@@ -10,20 +10,20 @@ using DevExpress.Utils.Menu;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraScheduler.Drawing;
-using GALVOFEN.Business;
-using GALVOFEN.Business.Caching.Digest;
-using GALVOFEN.Business.Maint;
-using GALVOFEN.Business.Personal;
-using GALVOFEN.Business.Queuing;
-using GALVOFEN.Business.Schedule;
-using GALVOFEN.Business.Utilities;
-using GALVOFEN.UI.Classes;
+using DPMS.Business;
+using DPMS.Business.Caching.Digest;
+using DPMS.Business.Maint;
+using DPMS.Business.Personal;
+using DPMS.Business.Queuing;
+using DPMS.Business.Schedule;
+using DPMS.Business.Utilities;
+using DPMS.UI.Classes;
 using NLog;
 using Enumerable = System.Linq.Enumerable;
 using Control = System.Windows.Forms.Control;
 using Timer = System.Windows.Forms.Timer;
 
-namespace GALVOFEN.UI
+namespace DPMS.UI
 {
     public partial class frmScheduleNew : Form
     {
@@ -39,7 +39,7 @@ namespace GALVOFEN.UI
 
             (e.Menu as DXSubMenuItem).Items.Clear();
             _AvailableMinutes = 0;
-            DateTime dtServer = GALVOFEN.Business.DateTimer.Now;
+            DateTime dtServer = DPMS.Business.DateTimer.Now;
 
             // Get last right click cordinates & find out where user right clicked.                    
             Point CP = devScheduler.PointToClient(Control.MousePosition);
@@ -78,36 +78,36 @@ namespace GALVOFEN.UI
 
 
                 // Set up the right click Time Slots Scheduler Menu Items
-                GALVOFEN.UI.Classes.CustomDXMenuItem menuCreateNewAppt = new CustomDXMenuItem("New Appointment", onMenuItemRightClickNew_Schedule);
-                GALVOFEN.UI.Classes.CustomDXMenuItem menuCreateNewApptForCurrentPatient = new CustomDXMenuItem("New Appointment for " + frmMain.DefInstance.CurrentPatient.PatsFirstName + " " + frmMain.DefInstance.CurrentPatient.PatsLastName, onMenuItemRightClickNew_Schedule);
+                DPMS.UI.Classes.CustomDXMenuItem menuCreateNewAppt = new CustomDXMenuItem("New Appointment", onMenuItemRightClickNew_Schedule);
+                DPMS.UI.Classes.CustomDXMenuItem menuCreateNewApptForCurrentPatient = new CustomDXMenuItem("New Appointment for " + frmMain.DefInstance.CurrentPatient.PatsFirstName + " " + frmMain.DefInstance.CurrentPatient.PatsLastName, onMenuItemRightClickNew_Schedule);
                 menuCreateNewApptForCurrentPatient.ID = frmMain.DefInstance.CurrentPatient.PatsNumber;
-                GALVOFEN.UI.Classes.CustomDXMenuItem menuUnlockSlot = new CustomDXMenuItem("Unlock Appt", onMenuItemRightClickNew_Schedule) { BeginGroup = true };
-                GALVOFEN.UI.Classes.CustomDXMenuItem menuApptLog = new CustomDXMenuItem("Appt Log", onMenuItemRightClickNew_Schedule) { BeginGroup = true };
-                GALVOFEN.UI.Classes.CustomDXMenuItem menuProperties = new CustomDXMenuItem("Properties", onMenuItemRightClickNew_Schedule);
+                DPMS.UI.Classes.CustomDXMenuItem menuUnlockSlot = new CustomDXMenuItem("Unlock Appt", onMenuItemRightClickNew_Schedule) { BeginGroup = true };
+                DPMS.UI.Classes.CustomDXMenuItem menuApptLog = new CustomDXMenuItem("Appt Log", onMenuItemRightClickNew_Schedule) { BeginGroup = true };
+                DPMS.UI.Classes.CustomDXMenuItem menuProperties = new CustomDXMenuItem("Properties", onMenuItemRightClickNew_Schedule);
 
 
                 // Set up the right click Appointments Menu Items
-                GALVOFEN.UI.Classes.CustomDXMenuItem menuCheckin = new CustomDXMenuItem("Check In", onMenuItemRightClick_Schedule);
-                GALVOFEN.UI.Classes.CustomDXMenuItem menuNext = new CustomDXMenuItem("Next Appointment", onMenuItemRightClick_Schedule);
-                GALVOFEN.UI.Classes.CustomDXMenuItem menuRecall = new CustomDXMenuItem("Recall", onMenuItemRightClick_Schedule) { BeginGroup = true };
-                GALVOFEN.UI.Classes.CustomDXMenuItem menuConfirm = new CustomDXMenuItem("Confirm Appointment", onMenuItemRightClick_Schedule);
-                GALVOFEN.UI.Classes.CustomDXMenuItem menuResc = new CustomDXMenuItem("Patient Reschedule", onMenuItemRightClick_Schedule);
-                GALVOFEN.UI.Classes.CustomDXMenuItem menuOffResc = new CustomDXMenuItem("Office Reschedule", onMenuItemRightClick_Schedule);
-                GALVOFEN.UI.Classes.CustomDXMenuItem menuNoshow = new CustomDXMenuItem("Did Not Show", onMenuItemRightClick_Schedule);
-                GALVOFEN.UI.Classes.CustomDXMenuItem menuCancel = new CustomDXMenuItem("Cancel Appointment", onMenuItemRightClick_Schedule);
+                DPMS.UI.Classes.CustomDXMenuItem menuCheckin = new CustomDXMenuItem("Check In", onMenuItemRightClick_Schedule);
+                DPMS.UI.Classes.CustomDXMenuItem menuNext = new CustomDXMenuItem("Next Appointment", onMenuItemRightClick_Schedule);
+                DPMS.UI.Classes.CustomDXMenuItem menuRecall = new CustomDXMenuItem("Recall", onMenuItemRightClick_Schedule) { BeginGroup = true };
+                DPMS.UI.Classes.CustomDXMenuItem menuConfirm = new CustomDXMenuItem("Confirm Appointment", onMenuItemRightClick_Schedule);
+                DPMS.UI.Classes.CustomDXMenuItem menuResc = new CustomDXMenuItem("Patient Reschedule", onMenuItemRightClick_Schedule);
+                DPMS.UI.Classes.CustomDXMenuItem menuOffResc = new CustomDXMenuItem("Office Reschedule", onMenuItemRightClick_Schedule);
+                DPMS.UI.Classes.CustomDXMenuItem menuNoshow = new CustomDXMenuItem("Did Not Show", onMenuItemRightClick_Schedule);
+                DPMS.UI.Classes.CustomDXMenuItem menuCancel = new CustomDXMenuItem("Cancel Appointment", onMenuItemRightClick_Schedule);
                 DevExpress.Utils.Menu.DXSubMenuItem menuQueue = new DevExpress.Utils.Menu.DXSubMenuItem("Queue Stations");
-                GALVOFEN.UI.Classes.CustomDXMenuItem menuPrint = new CustomDXMenuItem("Print", onMenuItemRightClick_Schedule) { BeginGroup = true };
+                DPMS.UI.Classes.CustomDXMenuItem menuPrint = new CustomDXMenuItem("Print", onMenuItemRightClick_Schedule) { BeginGroup = true };
                 DevExpress.Utils.Menu.DXSubMenuItem menuView = new DevExpress.Utils.Menu.DXSubMenuItem("View");
-                GALVOFEN.UI.Classes.CustomDXMenuItem menuViewFinancial = new CustomDXMenuItem("Financial", onMenuItemRighClickClose_Schedule);
-                GALVOFEN.UI.Classes.CustomDXMenuItem menuViewPersonal = new CustomDXMenuItem("Personal", onMenuItemRighClickClose_Schedule);
-                GALVOFEN.UI.Classes.CustomDXMenuItem menuViewClinical = new CustomDXMenuItem("Clinical", onMenuItemRighClickClose_Schedule);
-                GALVOFEN.UI.Classes.CustomDXMenuItem menuViewInsurance = new CustomDXMenuItem("Insurance", onMenuItemRighClickClose_Schedule);
-                GALVOFEN.UI.Classes.CustomDXMenuItem menuViewLetters = new CustomDXMenuItem("Letters", onMenuItemRighClickClose_Schedule);
-                GALVOFEN.UI.Classes.CustomDXMenuItem menuViewDatabase = new CustomDXMenuItem("Patient Database", onMenuItemRighClickClose_Schedule);
-                GALVOFEN.UI.Classes.CustomDXMenuItem menuViewChart = new CustomDXMenuItem("Treatment Chart", onMenuItemRighClickClose_Schedule);
-                GALVOFEN.UI.Classes.CustomDXMenuItem menuViewPatientQueuing = new CustomDXMenuItem("Patient Queuing", onMenuItemRighClickClose_Schedule);
-                GALVOFEN.UI.Classes.CustomDXMenuItem menuViewPatientDocs = new CustomDXMenuItem("Patient Documents", onMenuItemRighClickClose_Schedule);
-                GALVOFEN.UI.Classes.CustomDXMenuItem menuApptProperties = new CustomDXMenuItem("Properties", onMenuItemRightClick_Schedule);
+                DPMS.UI.Classes.CustomDXMenuItem menuViewFinancial = new CustomDXMenuItem("Financial", onMenuItemRighClickClose_Schedule);
+                DPMS.UI.Classes.CustomDXMenuItem menuViewPersonal = new CustomDXMenuItem("Personal", onMenuItemRighClickClose_Schedule);
+                DPMS.UI.Classes.CustomDXMenuItem menuViewClinical = new CustomDXMenuItem("Clinical", onMenuItemRighClickClose_Schedule);
+                DPMS.UI.Classes.CustomDXMenuItem menuViewInsurance = new CustomDXMenuItem("Insurance", onMenuItemRighClickClose_Schedule);
+                DPMS.UI.Classes.CustomDXMenuItem menuViewLetters = new CustomDXMenuItem("Letters", onMenuItemRighClickClose_Schedule);
+                DPMS.UI.Classes.CustomDXMenuItem menuViewDatabase = new CustomDXMenuItem("Patient Database", onMenuItemRighClickClose_Schedule);
+                DPMS.UI.Classes.CustomDXMenuItem menuViewChart = new CustomDXMenuItem("Treatment Chart", onMenuItemRighClickClose_Schedule);
+                DPMS.UI.Classes.CustomDXMenuItem menuViewPatientQueuing = new CustomDXMenuItem("Patient Queuing", onMenuItemRighClickClose_Schedule);
+                DPMS.UI.Classes.CustomDXMenuItem menuViewPatientDocs = new CustomDXMenuItem("Patient Documents", onMenuItemRighClickClose_Schedule);
+                DPMS.UI.Classes.CustomDXMenuItem menuApptProperties = new CustomDXMenuItem("Properties", onMenuItemRightClick_Schedule);
                 iStepWhereErrorOccurrs = 30;
 
                 bool blnSlotIsLocked = false;
@@ -252,7 +252,7 @@ namespace GALVOFEN.UI
 
                             foreach (var Pats in Patients.Where(x => x.PatsNumber != frmMain.DefInstance.CurrentPatient.PatsNumber))
                             {
-                                var menuSiblingItem = new GALVOFEN.UI.Classes.CustomDXMenuItem(Pats.PatsFirstName + " " + Pats.PatsLastName, onMenuItemRightClickNew_Schedule);
+                                var menuSiblingItem = new DPMS.UI.Classes.CustomDXMenuItem(Pats.PatsFirstName + " " + Pats.PatsLastName, onMenuItemRightClickNew_Schedule);
 
                                 menuSiblingItem.ID = Pats.PatsNumber;
                                 menuNewAppointmentForSiblings.Items.Add(menuSiblingItem);
@@ -514,7 +514,7 @@ namespace GALVOFEN.UI
 
 
 
-            var today = GALVOFEN.Business.DateTimer.Now;
+            var today = DPMS.Business.DateTimer.Now;
 
             // Convert.ToInt32 throws on text that is not a number. Unlike the scheduler popup, no
             // TryParse fallback protects this method.

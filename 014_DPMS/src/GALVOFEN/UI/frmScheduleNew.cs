@@ -16,27 +16,27 @@ using DevExpress.XtraScheduler;
 using DevExpress.XtraScheduler.Drawing;
 using DevExpress.XtraScheduler.Printing;
 using DevExpress.XtraScheduler.Tools;
-using GALVOFEN.Business.Cache;
-using GALVOFEN.Business.Create;
-using GALVOFEN.Business.Documents;
-using GALVOFEN.Business.Info;
-using GALVOFEN.Business.Maint;
-using GALVOFEN.Business.Patient;
-using GALVOFEN.Business.Queuing;
-using GALVOFEN.Business.Schedule;
-using GALVOFEN.Business.Security;
-using GALVOFEN.Business.Txproc;
-using GALVOFEN.Business.Utilities;
-using GALVOFEN.Extensions;
-using GALVOFEN.Reports.Services;
+using DPMS.Business.Cache;
+using DPMS.Business.Create;
+using DPMS.Business.Documents;
+using DPMS.Business.Info;
+using DPMS.Business.Maint;
+using DPMS.Business.Patient;
+using DPMS.Business.Queuing;
+using DPMS.Business.Schedule;
+using DPMS.Business.Security;
+using DPMS.Business.Txproc;
+using DPMS.Business.Utilities;
+using DPMS.Extensions;
+using DPMS.Reports.Services;
 using NLog;
 using Color = System.Drawing.Color;
-using DateTimer = GALVOFEN.Business.DateTimer;
-using Document = GALVOFEN.Business.Documents.Document;
+using DateTimer = DPMS.Business.DateTimer;
+using Document = DPMS.Business.Documents.Document;
 using LabelControl = DevExpress.XtraEditors.LabelControl;
 using Padding = System.Windows.Forms.Padding;
 
-namespace GALVOFEN.UI
+namespace DPMS.UI
 {
     public partial class frmScheduleNew : Form
     {
