@@ -437,7 +437,7 @@ namespace DPMS.UI
             // 
             // gvTreatmentPlan
             // 
-            this.gvTreatmentPlan.Columns.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn[] {this.StatusCode, this.TxNumber, this.Date, this.Code, this.Procedure, this.Tooth, this.Surface, this.Provider, this.Status, this.Visit, this.PropDate, this.RecallDate, this.Amount, this.ApptDate, this.Color, this.ApptID, this.VisitNum, this.Comments, this.DentalReference});
+            this.gvTreatmentPlan.Columns.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn[] {this.StatusCode, this.TxNumber, this.Date, this.Code, this.Procedure, this.Tooth, this.Surface, this.Provider, this.Status, this.Visit, this.PropDate, this.RecallDate, this.Amount, this.ApptDate, this.Color, this.ApptID, this.VisitNum, this.DentalReference});
             this.gvTreatmentPlan.GridControl = this.gridChart;
             this.gvTreatmentPlan.Name = "gvTreatmentPlan";
             this.gvTreatmentPlan.MasterRowEmpty += this.gvTreatmentPlan_MasterRowEmpty;
@@ -808,7 +808,7 @@ namespace DPMS.UI
             this.Comments.FieldName = "Comments";
             this.Comments.Name = "Comments";
             this.Comments.Visible = true;
-            this.Comments.VisibleIndex = 17;
+            this.Comments.VisibleIndex = 0;
             // 
             // DentalReference
             // 
@@ -816,7 +816,7 @@ namespace DPMS.UI
             this.DentalReference.FieldName = "DentalReference";
             this.DentalReference.Name = "DentalReference";
             this.DentalReference.Visible = true;
-            this.DentalReference.VisibleIndex = 18;
+            this.DentalReference.VisibleIndex = 17;
             // 
             // bandedGridView1
             // 
@@ -929,7 +929,7 @@ namespace DPMS.UI
             // 
             // gvComments
             // 
-            this.gvComments.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {this.ChildTxComments});
+            this.gvComments.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {this.Comments, this.ChildTxComments});
             this.gvComments.GridControl = this.gridHistory;
             this.gvComments.Name = "gvComments";
             this.gvComments.RowStyle += this.gvComments_RowStyle;
@@ -941,7 +941,7 @@ namespace DPMS.UI
             this.ChildTxComments.FieldName = "ChildTxComments";
             this.ChildTxComments.Name = "ChildTxComments";
             this.ChildTxComments.Visible = true;
-            this.ChildTxComments.VisibleIndex = 0;
+            this.ChildTxComments.VisibleIndex = 1;
             // 
             // treatmentCodeLookupEdit
             // 
@@ -998,6 +998,7 @@ namespace DPMS.UI
             this.btnScheduleAppt.Name = "btnScheduleAppt";
             this.btnScheduleAppt.TabIndex = 102;
             this.btnScheduleAppt.Text = "Schedule Appt";
+            this.btnScheduleAppt.Click += new System.EventHandler(this.TButton_Click);
             // 
             // btnDelete
             // 
@@ -1698,6 +1699,7 @@ namespace DPMS.UI
             this.Text = "Frm Clinical Charting";
             this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.Form_KeyUp);
             this.FormClosed += this.Form_Unload;
+            this.Shown += new System.EventHandler(this.frmClinicalCharting_Shown);
             this.groupControl14.ResumeLayout(false);
             this.groupControl11.ResumeLayout(false);
             this.groupControl12.ResumeLayout(false);

@@ -195,6 +195,7 @@ namespace DPMS.UI
             this.cmbCancelBalanceHelper.Name = "cmbCancelBalanceHelper";
             this.cmbCancelBalanceHelper.TabIndex = 5;
             this.cmbCancelBalanceHelper.Text = "Cancel Balance Helper";
+            this.cmbCancelBalanceHelper.Click += new System.EventHandler(this.cmbCancelBalanceHelper_Click);
             // 
             // cmbBackBalanceHelper
             // 
@@ -203,6 +204,7 @@ namespace DPMS.UI
             this.cmbBackBalanceHelper.Name = "cmbBackBalanceHelper";
             this.cmbBackBalanceHelper.TabIndex = 6;
             this.cmbBackBalanceHelper.Text = "Back Balance Helper";
+            this.cmbBackBalanceHelper.Click += new System.EventHandler(this.cmbBackBalanceHelper_Click);
             // 
             // cmbNextBalanceHelper
             // 
@@ -288,6 +290,7 @@ namespace DPMS.UI
             this.cmbCancelPost.Name = "cmbCancelPost";
             this.cmbCancelPost.TabIndex = 16;
             this.cmbCancelPost.Text = "Cancel Post";
+            this.cmbCancelPost.Click += new System.EventHandler(this.cmbCancelPost_Click);
             // 
             // cmbFinishPost
             // 
@@ -296,6 +299,7 @@ namespace DPMS.UI
             this.cmbFinishPost.Name = "cmbFinishPost";
             this.cmbFinishPost.TabIndex = 17;
             this.cmbFinishPost.Text = "Finish Post";
+            this.cmbFinishPost.Click += new System.EventHandler(this.cmbFinishPost_Click);
             // 
             // lblDescPost
             // 
@@ -341,6 +345,7 @@ namespace DPMS.UI
             this.cmbCancelBalance.Name = "cmbCancelBalance";
             this.cmbCancelBalance.TabIndex = 21;
             this.cmbCancelBalance.Text = "Cancel Balance";
+            this.cmbCancelBalance.Click += new System.EventHandler(this.cmbCancelBalance_Click);
             // 
             // chkWillMakeDeposit
             // 
@@ -349,6 +354,7 @@ namespace DPMS.UI
             this.chkWillMakeDeposit.Name = "chkWillMakeDeposit";
             this.chkWillMakeDeposit.TabIndex = 22;
             this.chkWillMakeDeposit.Text = "Will Make Deposit";
+            this.chkWillMakeDeposit.Click += new System.EventHandler(this.chkWillMakeDeposit_Click);
             // 
             // _lblTotalIndicators_4
             // 
@@ -458,6 +464,7 @@ namespace DPMS.UI
             this.cmbCancelDaysheet.Name = "cmbCancelDaysheet";
             this.cmbCancelDaysheet.TabIndex = 35;
             this.cmbCancelDaysheet.Text = "Cancel Daysheet";
+            this.cmbCancelDaysheet.Click += new System.EventHandler(this.cmbCancelDaysheet_Click);
             // 
             // cmbPrintDaysheet
             // 
@@ -567,7 +574,7 @@ namespace DPMS.UI
             // columnChecksDate
             // 
             this.columnChecksDate.Caption = "Checks Date";
-            this.columnChecksDate.FieldName = "ChecksDate";
+            this.columnChecksDate.FieldName = "Date";
             this.columnChecksDate.Name = "columnChecksDate";
             this.columnChecksDate.Visible = true;
             this.columnChecksDate.VisibleIndex = 0;
@@ -575,7 +582,7 @@ namespace DPMS.UI
             // columnChecksPatient
             // 
             this.columnChecksPatient.Caption = "Checks Patient";
-            this.columnChecksPatient.FieldName = "ChecksPatient";
+            this.columnChecksPatient.FieldName = "Patient";
             this.columnChecksPatient.Name = "columnChecksPatient";
             this.columnChecksPatient.Visible = true;
             this.columnChecksPatient.VisibleIndex = 1;
@@ -583,7 +590,7 @@ namespace DPMS.UI
             // columnChecksReference
             // 
             this.columnChecksReference.Caption = "Checks Reference";
-            this.columnChecksReference.FieldName = "ChecksReference";
+            this.columnChecksReference.FieldName = "Reference";
             this.columnChecksReference.Name = "columnChecksReference";
             this.columnChecksReference.Visible = true;
             this.columnChecksReference.VisibleIndex = 2;
@@ -591,7 +598,7 @@ namespace DPMS.UI
             // columnChecksPayments
             // 
             this.columnChecksPayments.Caption = "Checks Payments";
-            this.columnChecksPayments.FieldName = "ChecksPayments";
+            this.columnChecksPayments.FieldName = "Payments";
             this.columnChecksPayments.Name = "columnChecksPayments";
             this.columnChecksPayments.Visible = true;
             this.columnChecksPayments.VisibleIndex = 3;
@@ -599,7 +606,7 @@ namespace DPMS.UI
             // columnChecksCI
             // 
             this.columnChecksCI.Caption = "Checks CI";
-            this.columnChecksCI.FieldName = "ChecksCI";
+            this.columnChecksCI.FieldName = "columnChecksCI";
             this.columnChecksCI.Name = "columnChecksCI";
             this.columnChecksCI.Visible = true;
             this.columnChecksCI.VisibleIndex = 4;
@@ -702,7 +709,7 @@ namespace DPMS.UI
             // columnCashCI
             // 
             this.columnCashCI.Caption = "Cash CI";
-            this.columnCashCI.FieldName = "CashCI";
+            this.columnCashCI.FieldName = "columnCashCI";
             this.columnCashCI.Name = "columnCashCI";
             this.columnCashCI.Visible = true;
             this.columnCashCI.VisibleIndex = 4;
@@ -719,7 +726,7 @@ namespace DPMS.UI
             // 
             // gvCreditCard
             // 
-            this.gvCreditCard.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {this.gridColumn1, this.PatientName, this.gridColumn3, this.gridColumn4, this.columnCreditCardCI, this.columnArTransNumber, this.columnCashArTransNumber, this.columnCreditCardArTransNumber});
+            this.gvCreditCard.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {this.PatientName, this.gridColumn3, this.gridColumn4, this.columnCreditCardCI, this.columnArTransNumber, this.columnCashArTransNumber, this.columnCreditCardArTransNumber, this.creditCardPatsNumColumn});
             this.gvCreditCard.GridControl = this.gridControlCC;
             this.gvCreditCard.Name = "gvCreditCard";
             this.gvCreditCard.CustomUnboundColumnData += this.gvCreditCard_CustomUnboundColumnData;
@@ -739,7 +746,7 @@ namespace DPMS.UI
             this.PatientName.FieldName = "PatientName";
             this.PatientName.Name = "PatientName";
             this.PatientName.Visible = true;
-            this.PatientName.VisibleIndex = 1;
+            this.PatientName.VisibleIndex = 0;
             // 
             // gridColumn3
             // 
@@ -747,7 +754,7 @@ namespace DPMS.UI
             this.gridColumn3.FieldName = "gridColumn3";
             this.gridColumn3.Name = "gridColumn3";
             this.gridColumn3.Visible = true;
-            this.gridColumn3.VisibleIndex = 2;
+            this.gridColumn3.VisibleIndex = 1;
             // 
             // gridColumn4
             // 
@@ -755,15 +762,15 @@ namespace DPMS.UI
             this.gridColumn4.FieldName = "gridColumn4";
             this.gridColumn4.Name = "gridColumn4";
             this.gridColumn4.Visible = true;
-            this.gridColumn4.VisibleIndex = 3;
+            this.gridColumn4.VisibleIndex = 2;
             // 
             // columnCreditCardCI
             // 
             this.columnCreditCardCI.Caption = "Credit Card CI";
-            this.columnCreditCardCI.FieldName = "CreditCardCI";
+            this.columnCreditCardCI.FieldName = "columnCreditCardCI";
             this.columnCreditCardCI.Name = "columnCreditCardCI";
             this.columnCreditCardCI.Visible = true;
-            this.columnCreditCardCI.VisibleIndex = 4;
+            this.columnCreditCardCI.VisibleIndex = 3;
             // 
             // repositoryItemCheckEdit3
             // 
@@ -938,7 +945,7 @@ namespace DPMS.UI
             this.columnArTransNumber.FieldName = "ArTransNumber";
             this.columnArTransNumber.Name = "columnArTransNumber";
             this.columnArTransNumber.Visible = true;
-            this.columnArTransNumber.VisibleIndex = 5;
+            this.columnArTransNumber.VisibleIndex = 4;
             // 
             // columnCashArTransNumber
             // 
@@ -946,15 +953,15 @@ namespace DPMS.UI
             this.columnCashArTransNumber.FieldName = "CashArTransNumber";
             this.columnCashArTransNumber.Name = "columnCashArTransNumber";
             this.columnCashArTransNumber.Visible = true;
-            this.columnCashArTransNumber.VisibleIndex = 6;
+            this.columnCashArTransNumber.VisibleIndex = 5;
             // 
             // columnCreditCardArTransNumber
             // 
             this.columnCreditCardArTransNumber.Caption = "Credit Card Ar Trans Number";
-            this.columnCreditCardArTransNumber.FieldName = "CreditCardArTransNumber";
+            this.columnCreditCardArTransNumber.FieldName = "ArTransNumber";
             this.columnCreditCardArTransNumber.Name = "columnCreditCardArTransNumber";
             this.columnCreditCardArTransNumber.Visible = true;
-            this.columnCreditCardArTransNumber.VisibleIndex = 7;
+            this.columnCreditCardArTransNumber.VisibleIndex = 6;
             // 
             // btnSelectAll
             // 
@@ -983,7 +990,7 @@ namespace DPMS.UI
             // 
             // gridView1
             // 
-            this.gridView1.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {this.gridColumn13, this.columnPatsNumber, this.columnCashPatsNumber, this.creditCardPatsNumColumn});
+            this.gridView1.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {this.gridColumn1, this.gridColumn13, this.columnPatsNumber, this.columnCashPatsNumber});
             this.gridView1.GridControl = this.gridControlCC;
             this.gridView1.Name = "gridView1";
             // 
@@ -993,7 +1000,7 @@ namespace DPMS.UI
             this.gridColumn13.FieldName = "gridColumn13";
             this.gridColumn13.Name = "gridColumn13";
             this.gridColumn13.Visible = true;
-            this.gridColumn13.VisibleIndex = 0;
+            this.gridColumn13.VisibleIndex = 1;
             // 
             // tPatBindingSource
             // 
@@ -1004,7 +1011,7 @@ namespace DPMS.UI
             this.columnPatsNumber.FieldName = "PatsNumber";
             this.columnPatsNumber.Name = "columnPatsNumber";
             this.columnPatsNumber.Visible = true;
-            this.columnPatsNumber.VisibleIndex = 1;
+            this.columnPatsNumber.VisibleIndex = 2;
             // 
             // columnCashPatsNumber
             // 
@@ -1012,7 +1019,7 @@ namespace DPMS.UI
             this.columnCashPatsNumber.FieldName = "CashPatsNumber";
             this.columnCashPatsNumber.Name = "columnCashPatsNumber";
             this.columnCashPatsNumber.Visible = true;
-            this.columnCashPatsNumber.VisibleIndex = 2;
+            this.columnCashPatsNumber.VisibleIndex = 3;
             // 
             // btnCreditCardTotals
             // 
@@ -1026,10 +1033,10 @@ namespace DPMS.UI
             // creditCardPatsNumColumn
             // 
             this.creditCardPatsNumColumn.Caption = "Credit Card Pats Num Column";
-            this.creditCardPatsNumColumn.FieldName = "creditCardPatsNumColumn";
+            this.creditCardPatsNumColumn.FieldName = "PatsNumColumn";
             this.creditCardPatsNumColumn.Name = "creditCardPatsNumColumn";
             this.creditCardPatsNumColumn.Visible = true;
-            this.creditCardPatsNumColumn.VisibleIndex = 3;
+            this.creditCardPatsNumColumn.VisibleIndex = 7;
             // 
             // repositoryItemCheckEdit1
             // 
@@ -1143,7 +1150,7 @@ namespace DPMS.UI
             // columnThirdPartyFinancingCI
             // 
             this.columnThirdPartyFinancingCI.Caption = "Third Party Financing CI";
-            this.columnThirdPartyFinancingCI.FieldName = "ThirdPartyFinancingCI";
+            this.columnThirdPartyFinancingCI.FieldName = "columnThirdPartyFinancingCI";
             this.columnThirdPartyFinancingCI.Name = "columnThirdPartyFinancingCI";
             this.columnThirdPartyFinancingCI.Visible = true;
             this.columnThirdPartyFinancingCI.VisibleIndex = 4;
