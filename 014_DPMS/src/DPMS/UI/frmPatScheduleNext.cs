@@ -27,6 +27,14 @@ namespace DPMS.UI
         List<int> _TransNumbers = new List<int>();
 
         bool[] _chairState = new bool[25];
+        SortedList<int, LabelControl> txtChair;
+        frameType _currentFrame;
+        bool _isLoading;
+        bool _DefaultDateSet;
+        bool _nextAvailable;
+        int _interval;
+        int _newApptID;
+        int _FocusedRowHandle;
 
         #endregion
 
