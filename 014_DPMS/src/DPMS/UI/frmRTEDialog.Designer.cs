@@ -24,7 +24,7 @@ namespace DPMS.UI
 
         private void InitializeComponent()
         {
-            this.lblMessage = new DevExpress.XtraEditors.LabelControl();
+            this.memMessage = new DevExpress.XtraEditors.MemoEdit();
             this.lblUserMessage = new DevExpress.XtraEditors.LabelControl();
             this.memUserMessage = new DevExpress.XtraEditors.MemoEdit();
             this.memDetails = new DevExpress.XtraEditors.MemoEdit();
@@ -33,13 +33,13 @@ namespace DPMS.UI
             this.btnCancel = new DevExpress.XtraEditors.SimpleButton();
             this.SuspendLayout();
             // 
-            // lblMessage
+            // memMessage
             // 
-            this.lblMessage.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-            this.lblMessage.Location = new System.Drawing.Point(12, 12);
-            this.lblMessage.Name = "lblMessage";
-            this.lblMessage.Size = new System.Drawing.Size(460, 120);
-            this.lblMessage.TabIndex = 0;
+            this.memMessage.Location = new System.Drawing.Point(12, 12);
+            this.memMessage.Name = "memMessage";
+            this.memMessage.Properties.ReadOnly = true;
+            this.memMessage.Size = new System.Drawing.Size(460, 120);
+            this.memMessage.TabIndex = 0;
             // 
             // lblUserMessage
             // 
@@ -97,7 +97,7 @@ namespace DPMS.UI
             this.AcceptButton = this.btnOK;
             this.CancelButton = this.btnCancel;
             this.ClientSize = new System.Drawing.Size(484, 429);
-            this.Controls.Add(this.lblMessage);
+            this.Controls.Add(this.memMessage);
             this.Controls.Add(this.lblUserMessage);
             this.Controls.Add(this.memUserMessage);
             this.Controls.Add(this.btnDetails);
@@ -117,7 +117,7 @@ namespace DPMS.UI
 
         #endregion
 
-        private DevExpress.XtraEditors.LabelControl lblMessage;
+        private DevExpress.XtraEditors.MemoEdit memMessage;
         private DevExpress.XtraEditors.LabelControl lblUserMessage;
         private DevExpress.XtraEditors.MemoEdit memUserMessage;
         private DevExpress.XtraEditors.MemoEdit memDetails;

@@ -13,7 +13,7 @@ namespace DPMS.UI
         private frmRTEDialog(string shortMessage, string fullMessage)
         {
             InitializeComponent();
-            lblMessage.Text = shortMessage;
+            memMessage.Text = shortMessage;
             memDetails.Text = fullMessage;
         }
 
