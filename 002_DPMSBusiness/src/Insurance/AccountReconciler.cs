@@ -1,5 +1,5 @@
+using Csla.Data;
 using DPMS.Business.Financial;
-using DPMS.Business.Patients;
 using DPMS.Business.Security;
 using DPMS.Business.Treatment;
 using NLog;

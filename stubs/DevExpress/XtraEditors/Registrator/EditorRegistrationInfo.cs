@@ -9,6 +9,25 @@ namespace DevExpress.XtraEditors.Registrator
     {
         public static EditorRegistrationInfo Default { get; } = new EditorRegistrationInfo();
 
+        private EditorRegistrationInfo()
+        {
+            Register("TextEdit", typeof(TextEdit), typeof(Repository.RepositoryItemTextEdit));
+            Register("ButtonEdit", typeof(ButtonEdit), typeof(Repository.RepositoryItemButtonEdit));
+            Register("LookUpEdit", typeof(LookUpEdit), typeof(Repository.RepositoryItemLookUpEdit));
+            Register("MemoEdit", typeof(MemoEdit), typeof(Repository.RepositoryItemMemoEdit));
+            Register("SpinEdit", typeof(SpinEdit), typeof(Repository.RepositoryItemSpinEdit));
+            Register("DateEdit", typeof(DateEdit), typeof(Repository.RepositoryItemDateEdit));
+            Register("ComboBoxEdit", typeof(ComboBoxEdit), typeof(Repository.RepositoryItemComboBox));
+            Register("ImageComboBoxEdit", typeof(ImageComboBoxEdit), typeof(Repository.RepositoryItemImageComboBox));
+            Register("ColorEdit", typeof(ColorEdit), typeof(Repository.RepositoryItemColorEdit));
+            Register("HyperLinkEdit", typeof(HyperLinkEdit), typeof(Repository.RepositoryItemHyperLinkEdit));
+        }
+
+        private void Register(string name, Type editor, Type properties)
+        {
+            Editors.Add(new EditorClassInfo(name, editor, properties, typeof(ViewInfo.TextEditViewInfo), new Drawing.TextEditPainter(), true, 0, typeof(Accessibility.PopupEditAccessible)));
+        }
+
         public EditorClassInfoCollection Editors { get; } = new EditorClassInfoCollection();
     }
 
