@@ -206,6 +206,51 @@ namespace DPMS.Tests.Database
         }
 
         [Fact]
+        public void HouseCalls_GivesTheListedPatients_EachWithTheFirstNewAppointmentFromToday()
+        {
+            var db = _db.Name;
+            _db.Sql(@"INSERT INTO tPats (PatsNumber, PatsLastName, PatsFirstName, PatsOfficeAccount) VALUES (902, 'Call', 'Ann', '0902'), (903, 'Call', 'Bob', '0903'), (904, 'Call', 'Cy', '0904');
+                      INSERT INTO tAppt (PatsNumber, dtappt, chairid, taskcd, statcd) VALUES
+                          (902, NOW() - INTERVAL 2 DAY, 1, 2, 0), (902, NOW() + INTERVAL 1 DAY, 1, 2, 2),
+                          (902, NOW() + INTERVAL 3 DAY, 2, 2, 0), (902, NOW() + INTERVAL 9 DAY, 3, 2, 0);", db);
+            try
+            {
+                var rows = _db.Sql("CALL usp_HouseCalls('902, 903')", db);
+
+                // Ann's past and cancelled appointments are passed over; Bob has none; Cy is not asked for.
+                Assert.Equal(2, rows.Count);
+                Assert.Equal(new[] { "2", "2", "Consultation", "Ann", "0902" },
+                    rows[0].Split('\t').Where((v, i) => i == 0 || i == 2 || i == 6 || i == 18 || i == 23));
+                Assert.Equal(_db.Sql("SELECT MIN(dtappt) FROM tAppt WHERE PatsNumber = 902 AND chairid = 2", db)[0], rows[0].Split('\t')[20]);
+                Assert.Equal(new[] { "NULL", "Bob", "NULL" }, rows[1].Split('\t').Where((v, i) => i == 0 || i == 18 || i == 20));
+            }
+            finally
+            {
+                _db.Sql("DELETE FROM tAppt WHERE PatsNumber IN (902, 903, 904); DELETE FROM tPats WHERE PatsNumber IN (902, 903, 904);", db);
+            }
+        }
+
+        [Fact]
+        public void LetterLogByPatient_MarksFilingLettersOfDeletedClaims_AndPartialRefiles()
+        {
+            var db = _db.Name;
+            _db.Sql(@"INSERT INTO tInsuranceInitialClaim (ClaimNumber, PatsNumber, ClaimStatus) VALUES (950, 905, 0), (951, 905, 1);
+                      INSERT INTO tInsLetterLog (InsLetterID, ClaimNumber, Instance) VALUES (950, 950, 2), (951, 951, 1), (952, 952, 1);
+                      INSERT INTO tLetterLog (LetLogKey, EntityID, LetLogLetterID, LetLogDate, LetLogOldLetterName) VALUES
+                          (950, 905, 8, NOW(), 950), (951, 905, 8, NOW(), 951), (952, 905, 8, NOW(), 952), (953, 905, 2, NOW(), 952);", db);
+            try
+            {
+                // Key, claim deleted (marked or gone), partial refile; a letter of another kind has neither.
+                Assert.Equal(new[] { "950\t0\t1", "951\t1\t0", "952\t1\t0", "953\t0\t0" },
+                    _db.Sql("CALL usp_TLetterLog_ByPatient(905)", db).Select(r => r.Split('\t')).Select(c => c[0] + "\t" + c[c.Length - 2] + "\t" + c[c.Length - 1]));
+            }
+            finally
+            {
+                _db.Sql("DELETE FROM tLetterLog WHERE EntityID = 905; DELETE FROM tInsLetterLog WHERE InsLetterID IN (950, 951, 952); DELETE FROM tInsuranceInitialClaim WHERE PatsNumber = 905;", db);
+            }
+        }
+
+        [Fact]
         public void DigestRefresh_SendsOneSetPerMark_InOrder_AndLeavesOutTheOthers()
         {
             var db = _db.Name;

@@ -136,7 +136,7 @@ namespace DevExpress.XtraEditors
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public RepositoryItemRadioGroup Properties { get; }
 
-        public StyleController StyleController { get; set; }
+        public IStyleController StyleController { get; set; }
 
         [Bindable(true)]
         public object EditValue
@@ -168,6 +168,8 @@ namespace DevExpress.XtraEditors
             get => Properties.Items.IndexOf(Properties.Items.FirstOrDefault(i => Equals(i.Value, _editValue)));
             set => EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null;
         }
+
+        public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
 
         public event ChangingEventHandler EditValueChanging;
 
@@ -324,6 +326,11 @@ namespace DevExpress.XtraEditors
 
         /// <summary>The title text shown over the bar (kept as the control's text).</summary>
         public object EditValue { get => Text; set => Text = Convert.ToString(value); }
+    }
+
+    /// <summary>A bar the user drags to resize the control docked beside it (a Windows Forms splitter).</summary>
+    public class SplitterControl : Splitter
+    {
     }
 
     /// <summary>A panel that scrolls its contents.</summary>

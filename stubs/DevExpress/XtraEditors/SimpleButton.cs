@@ -40,6 +40,8 @@ namespace DevExpress.XtraEditors
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public SimpleButtonImageOptions ImageOptions { get; }
 
+        public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
+
         /// <summary>Where the image sits against the text.</summary>
         public ImageLocation ImageLocation
         {
@@ -99,7 +101,18 @@ namespace DevExpress.XtraEditors
 
         public Image Image { get => _owner.Image; set => _owner.Image = value; }
 
-        public ImageList ImageList { get => _owner.ImageList; set => _owner.ImageList = value; }
+        private object _imageList;
+
+        /// <summary>The images the index picks from: a Windows Forms image list or an image collection.</summary>
+        public object ImageList
+        {
+            get => _imageList;
+            set
+            {
+                _imageList = value;
+                _owner.ImageList = value is DevExpress.Utils.ImageCollection c ? c.List : value as ImageList;
+            }
+        }
 
         public int ImageIndex { get => _owner.ImageIndex; set => _owner.ImageIndex = value; }
 

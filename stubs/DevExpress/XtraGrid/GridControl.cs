@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Base;
@@ -34,12 +35,40 @@ namespace DevExpress.XtraGrid
                 AutoGenerateColumns = false
             };
             Grid.KeyPress += (s, e) => OnKeyPress(e);
-            Grid.KeyDown += (s, e) => OnKeyDown(e);
+            Grid.KeyDown += (s, e) =>
+            {
+                ProcessGridKey?.Invoke(this, e);
+                if (!e.Handled)
+                    OnKeyDown(e);
+            };
             Grid.KeyUp += (s, e) => OnKeyUp(e);
             Grid.MouseDown += (s, e) => OnMouseDown(e);
             Grid.MouseUp += (s, e) => OnMouseUp(e);
             Controls.Add(Grid);
             Controls.Add(_footer);
+        }
+
+        private DataGridView _detail;
+
+        /// <summary>Shows detail rows under the grid with their relation's name, or hides them for null.</summary>
+        internal void ShowDetail(string caption, System.Collections.IList rows)
+        {
+            if (rows == null)
+            {
+                if (_detail != null)
+                    _detail.Visible = false;
+                return;
+            }
+            if (_detail == null)
+            {
+                _detail = new DataGridView { Dock = DockStyle.Bottom, Height = Math.Max(60, Height / 3), ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
+                Controls.Add(_detail);
+                Controls.SetChildIndex(_detail, 1);
+            }
+            _detail.AccessibleName = caption;
+            _detail.DataSource = null;
+            _detail.DataSource = rows;
+            _detail.Visible = true;
         }
 
         /// <summary>Shows the footer text under the rows, or hides the footer for null.</summary>
@@ -50,6 +79,36 @@ namespace DevExpress.XtraGrid
         }
 
         public object MenuManager { get; set; }
+
+        /// <summary>The view shown (the main view).</summary>
+        public Views.Base.ColumnView DefaultView => MainView as Views.Base.ColumnView;
+
+        /// <summary>Writes the rows shown, under their column titles, as an Excel workbook.</summary>
+        public void ExportToXlsx(string path) => ExportToXlsx(path, new XtraPrinting.XlsxExportOptions());
+
+        public void ExportToXlsx(string path, XtraPrinting.XlsxExportOptions options)
+        {
+            var source = (XtraPrinting.ITableSource)this;
+            var rows = new System.Collections.Generic.List<string[]> { source.GetHeader() };
+            rows.AddRange(source.GetRows());
+            XtraPrinting.XlsxWriter.Write(path, string.IsNullOrEmpty(options?.SheetName) ? "Sheet1" : options.SheetName, rows);
+        }
+
+        /// <summary>Raised for each key the grid gets, before it acts on it; Handled stops the grid's own handling.</summary>
+        public event KeyEventHandler ProcessGridKey;
+
+        private Utils.ToolTipController _toolTipController;
+
+        /// <summary>Gives tooltips for the grid's cells.</summary>
+        public Utils.ToolTipController ToolTipController
+        {
+            get => _toolTipController;
+            set
+            {
+                _toolTipController = value;
+                value?.Attach(Grid);
+            }
+        }
 
         public bool UseEmbeddedNavigator { get; set; }
 

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
+using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
@@ -53,6 +54,109 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Number of grouping columns (kept; rows are shown ungrouped).</summary>
         public int GroupCount { get; set; }
 
+        /// <summary>Raised after the rows were grouped (the stand-in shows rows ungrouped, so after each new showing).</summary>
+        public event EventHandler EndGrouping;
+
+        /// <summary>Field shown as a preview line under each row (kept as a setting).</summary>
+        public string PreviewFieldName { get; set; }
+
+        public int PreviewIndent { get; set; }
+
+        public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
+
+        /// <summary>Conditions that colour cells or rows whose values meet them.</summary>
+        public StyleFormatConditionCollection FormatConditions { get; } = new StyleFormatConditionCollection();
+
+        public GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
+
+        /// <summary>Sizes the columns to their contents.</summary>
+        public void BestFitColumns() => Grid?.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
+
+        public void ClearSelection() => Grid?.ClearSelection();
+
+        public void SelectRow(int rowHandle)
+        {
+            if (Grid != null && rowHandle >= 0 && rowHandle < Grid.RowCount)
+                Grid.Rows[rowHandle].Selected = true;
+        }
+
+        /// <summary>Ends editing of the current cell, keeping its value.</summary>
+        public void CloseEditor() => Grid?.EndEdit();
+
+        public bool PostEditor() => Grid == null || Grid.EndEdit();
+
+        /// <summary>Keeps the current row's edits.</summary>
+        public bool UpdateCurrentRow()
+        {
+            if (Grid == null)
+                return true;
+            bool ok = Grid.EndEdit();
+            RefreshData();
+            return ok;
+        }
+
+        /// <summary>Adds a new data row to the data source and focuses it.</summary>
+        public void AddNewRow()
+        {
+            if (GridControl?.DataSource == null)
+                return;
+            var list = ListBindingHelper.GetList(GridControl.DataSource, GridControl.DataMember) as System.ComponentModel.IBindingList;
+            object row = list?.AddNew();
+            if (row == null)
+                return;
+            (list as System.ComponentModel.ICancelAddNew)?.EndNew(list.IndexOf(row));
+            RefreshData();
+            int handle = Enumerable.Range(0, RowCount).FirstOrDefault(h => ReferenceEquals(GetRow(h), row));
+            FocusedRowHandle = handle;
+        }
+
+        public void MoveLastVisible() => FocusedRowHandle = RowCount - 1;
+
+        public void MoveFirst() => FocusedRowHandle = 0;
+
+        public bool Focus() => Grid?.Focus() ?? false;
+
+        /// <summary>Asks for each row's height as the rows are shown.</summary>
+        public event RowHeightEventHandler CalcRowHeight;
+
+        /// <summary>Raised for each row as the rows are shown.</summary>
+        public event RowEventHandler RowLoaded;
+
+        public event MasterRowEmptyEventHandler MasterRowEmpty;
+        public event MasterRowGetChildListEventHandler MasterRowGetChildList;
+        public event MasterRowGetRelationCountEventHandler MasterRowGetRelationCount;
+        public event MasterRowGetRelationNameEventHandler MasterRowGetRelationName;
+
+        private int _expandedRow = GridControl.InvalidRowHandle;
+
+        /// <summary>Shows (or hides) the detail rows of a master row under the grid, as its handlers give them.</summary>
+        public void SetMasterRowExpanded(int rowHandle, bool expanded)
+        {
+            if (!expanded || GetRow(rowHandle) == null)
+            {
+                if (!expanded && rowHandle == _expandedRow)
+                {
+                    _expandedRow = GridControl.InvalidRowHandle;
+                    GridControl?.ShowDetail(null, null);
+                }
+                return;
+            }
+            var empty = new MasterRowEmptyEventArgs(rowHandle, 0);
+            MasterRowEmpty?.Invoke(this, empty);
+            var count = new MasterRowGetRelationCountEventArgs(rowHandle) { RelationCount = 1 };
+            MasterRowGetRelationCount?.Invoke(this, count);
+            if (empty.IsEmpty || count.RelationCount < 1)
+                return;
+            var name = new MasterRowGetRelationNameEventArgs(rowHandle, 0);
+            MasterRowGetRelationName?.Invoke(this, name);
+            var children = new MasterRowGetChildListEventArgs(rowHandle, 0);
+            MasterRowGetChildList?.Invoke(this, children);
+            _expandedRow = rowHandle;
+            GridControl?.ShowDetail(name.RelationName, children.ChildList);
+        }
+
+        public bool GetMasterRowExpanded(int rowHandle) => rowHandle == _expandedRow;
+
         public void ExpandAllGroups()
         {
         }
@@ -62,6 +166,23 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public event RowClickEventHandler RowClick;
+
+        public event KeyEventHandler KeyUp;
+
+        public event MouseEventHandler MouseMove;
+
+        /// <summary>Raised when the selected rows change.</summary>
+        public event Data.SelectionChangedEventHandler SelectionChanged;
+
+        public event EventHandler DataSourceChanged;
+
+        public Base.ScrollVisibility HorzScrollVisibility { get; set; }
+
+        public Base.ScrollVisibility VertScrollVisibility { get; set; }
+
+        public string PaintStyleName { get; set; }
+
+        public ColumnViewOptionsFind OptionsFind { get; } = new ColumnViewOptionsFind();
 
         public event MouseEventHandler MouseDown;
 
@@ -114,6 +235,21 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.CellPainting += Grid_CellPainting;
             g.CellBeginEdit += Grid_CellBeginEdit;
             g.RowValidating += Grid_RowValidating;
+            g.KeyUp += Grid_KeyUp;
+            g.MouseMove += Grid_MouseMove;
+            g.SelectionChanged += Grid_SelectionChanged;
+        }
+
+        private void Grid_KeyUp(object sender, KeyEventArgs e) => KeyUp?.Invoke(this, e);
+
+        private void Grid_MouseMove(object sender, MouseEventArgs e) => MouseMove?.Invoke(this, e);
+
+        private void Grid_SelectionChanged(object sender, EventArgs e) => SelectionChanged?.Invoke(this, new Data.SelectionChangedEventArgs(System.ComponentModel.CollectionChangeAction.Refresh, GridControl.InvalidRowHandle));
+
+        internal override void OnDataSourceChanged()
+        {
+            base.OnDataSourceChanged();
+            DataSourceChanged?.Invoke(this, EventArgs.Empty);
         }
 
         protected override void OnDetaching()
@@ -127,13 +263,19 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.CellPainting -= Grid_CellPainting;
             g.CellBeginEdit -= Grid_CellBeginEdit;
             g.RowValidating -= Grid_RowValidating;
+            g.KeyUp -= Grid_KeyUp;
+            g.MouseMove -= Grid_MouseMove;
+            g.SelectionChanged -= Grid_SelectionChanged;
             base.OnDetaching();
         }
 
         private void Grid_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (e.RowIndex >= 0)
-                RowClick?.Invoke(this, new RowClickEventArgs(e, e.RowIndex));
+            {
+                Rectangle cell = Grid.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
+                RowClick?.Invoke(this, new RowClickEventArgs(e, e.RowIndex, CalcHitInfo(new Point(cell.X + e.X, cell.Y + e.Y))));
+            }
         }
 
         private void Grid_MouseDown(object sender, MouseEventArgs e) => MouseDown?.Invoke(this, e);
@@ -189,7 +331,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             var column = Grid.Columns[e.ColumnIndex].Tag as GridColumn;
             if (CustomRowCellEdit != null)
-                CustomRowCellEdit(this, new CustomRowCellEditEventArgs(e.RowIndex, column, column?.ColumnEdit));
+                CustomRowCellEdit(this, new CustomRowCellEditEventArgs(e.RowIndex, column, column?.ColumnEdit, GetRowCellValue(e.RowIndex, column)));
         }
 
         private void Grid_RowValidating(object sender, DataGridViewCellCancelEventArgs e)
@@ -210,6 +352,20 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Shows the column totals in the grid's footer.</summary>
         internal override void OnRowsShown()
         {
+            EndGrouping?.Invoke(this, EventArgs.Empty);
+            DataGridView g = Grid;
+            if (g != null && (CalcRowHeight != null || RowLoaded != null))
+                for (int h = 0; h < g.RowCount; h++)
+                {
+                    RowLoaded?.Invoke(this, new RowEventArgs(h));
+                    if (CalcRowHeight != null)
+                    {
+                        var args = new RowHeightEventArgs(h, g.RowTemplate.Height);
+                        CalcRowHeight(this, args);
+                        if (args.RowHeight > 0 && args.RowHeight != g.Rows[h].Height)
+                            g.Rows[h].Height = args.RowHeight;
+                    }
+                }
             GridControl?.ShowFooter(OptionsView.ShowFooter ? string.Join("    ", Columns.Where(c => c.Visible).SelectMany(c => c.Summary.Select(item =>
             {
                 object total = item.Compute(Enumerable.Range(0, RowCount).Select(h => GetRowCellValue(h, string.IsNullOrEmpty(item.FieldName) ? c.FieldName : item.FieldName)));
@@ -233,6 +389,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.AutoSizeRowsMode = OptionsView.RowAutoHeight ? DataGridViewAutoSizeRowsMode.AllCells : DataGridViewAutoSizeRowsMode.None;
             g.AllowUserToResizeColumns = OptionsCustomization.AllowColumnResizing;
             g.AllowUserToOrderColumns = OptionsCustomization.AllowColumnMoving;
+            g.ScrollBars = HorzScrollVisibility == Base.ScrollVisibility.Never ? (VertScrollVisibility == Base.ScrollVisibility.Never ? ScrollBars.None : ScrollBars.Vertical)
+                : VertScrollVisibility == Base.ScrollVisibility.Never ? ScrollBars.Horizontal : ScrollBars.Both;
             if (ColumnPanelRowHeight > 0)
                 g.ColumnHeadersHeight = ColumnPanelRowHeight;
             if (Appearance.HeaderPanel.Font != null)
@@ -251,6 +409,14 @@ namespace DevExpress.XtraGrid.Views.Grid
                 Apply(Appearance.OddRow, style);
             if (rowHandle == FocusedRowHandle && OptionsSelection.EnableAppearanceFocusedRow)
                 Apply(Appearance.FocusedRow, style);
+            foreach (StyleFormatCondition cond in FormatConditions)
+            {
+                if (!(cond.ApplyToRow || cond.Column == null || cond.Column == column))
+                    continue;
+                object row = GetRow(rowHandle);
+                if (cond.IsMet(cond.Column == null ? null : GetRowCellValue(rowHandle, cond.Column), f => GetValue(row, f)))
+                    Apply(cond.Appearance, style);
+            }
             foreach (GridFormatRule rule in FormatRules)
             {
                 if (!rule.Enabled || rule.Rule == null || !(rule.ApplyToRow || rule.Column == column || rule.ColumnApplyTo == column))
@@ -286,7 +452,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>What is at a point of the grid (in the grid's client coordinates).</summary>
         public GridHitInfo CalcHitInfo(Point point)
         {
-            var info = new GridHitInfo { RowHandle = GridControl.InvalidRowHandle };
+            var info = new GridHitInfo { RowHandle = GridControl.InvalidRowHandle, HitPoint = point };
             DataGridView g = Grid;
             if (g == null)
                 return info;
@@ -296,7 +462,10 @@ namespace DevExpress.XtraGrid.Views.Grid
                 info.RowHandle = hit.RowIndex;
                 info.InRow = true;
                 info.InRowCell = hit.Type == DataGridViewHitTestType.Cell;
+                info.HitTest = hit.Type == DataGridViewHitTestType.RowHeader ? GridHitTest.RowIndicator : hit.Type == DataGridViewHitTestType.Cell ? GridHitTest.RowCell : GridHitTest.Row;
             }
+            else if (hit.Type == DataGridViewHitTestType.ColumnHeader)
+                info.HitTest = GridHitTest.Column;
             if (hit.ColumnIndex >= 0)
             {
                 info.Column = g.Columns[hit.ColumnIndex].Tag as GridColumn;
@@ -341,15 +510,37 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class GridOptionsBehavior
     {
-        public bool AllowFixedGroups { get; set; }
+        public DefaultBoolean AllowFixedGroups { get; set; }
         public EditorShowMode EditorShowMode { get; set; }
         public bool ImmediateUpdateRowPosition { get; set; } = true;
+        public bool AutoUpdateTotalSummary { get; set; } = true;
+        public bool KeepGroupExpandedOnSorting { get; set; } = true;
         public bool KeepFocusedRowOnUpdate { get; set; } = true;
         public DefaultBoolean AllowAddRows { get; set; } = DefaultBoolean.Default;
         public DefaultBoolean AllowDeleteRows { get; set; } = DefaultBoolean.Default;
         public bool Editable { get; set; } = true;
         public bool ReadOnly { get; set; }
         public bool FocusLeaveOnTab { get; set; }
+    }
+
+    /// <summary>The find panel's settings (kept; the stand-in has no find panel).</summary>
+    public class ColumnViewOptionsFind
+    {
+        public string FindFilterColumns { get; set; } = "*";
+        public bool AlwaysVisible { get; set; }
+    }
+
+    public class GridOptionsPrint
+    {
+        public bool AutoWidth { get; set; } = true;
+        public bool PrintHeader { get; set; } = true;
+        public bool PrintFooter { get; set; } = true;
+    }
+
+    public class GridOptionsDetail
+    {
+        public bool ShowDetailTabs { get; set; } = true;
+        public bool EnableMasterViewMode { get; set; } = true;
     }
 
     public class GridOptionsCustomization
@@ -400,6 +591,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool EnableAppearanceOddRow { get; set; }
         public bool RowAutoHeight { get; set; }
         public bool ShowFooter { get; set; }
+        public DefaultBoolean ShowHorizontalLines { get; set; }
+        public DefaultBoolean ShowVerticalLines { get; set; }
+        public bool ShowPreview { get; set; }
+        public bool AutoCalcPreviewLineCount { get; set; }
+        public bool ShowAutoFilterRow { get; set; }
+        public bool ShowDetailButtons { get; set; } = true;
+        public int BestFitMaxRowCount { get; set; } = -1;
         public bool ShowGroupExpandCollapseButtons { get; set; } = true;
     }
 
