@@ -1,7 +1,7 @@
 using System.Drawing;
 
 
-namespace GALVOFEN.WordProcessor
+namespace DPMS.WordProcessor
 {
     /// <summary>
     /// Plain holder for every value that can be merged into a letter. Each value is stored exactly

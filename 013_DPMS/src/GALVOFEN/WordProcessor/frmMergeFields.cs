@@ -5,7 +5,7 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 
-namespace GALVOFEN.WordProcessor
+namespace DPMS.WordProcessor
 {
     public class frmMergeFields : Form
     {

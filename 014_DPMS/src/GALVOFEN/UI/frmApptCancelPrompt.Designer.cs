@@ -1,13 +1,13 @@
 using DevExpress.XtraEditors;
-using GALVOFEN.Business.Maint;
-using GALVOFEN.Business.Schedule;
-using GALVOFEN.Business.Schedule.Actions;
+using DPMS.Business.Maint;
+using DPMS.Business.Schedule;
+using DPMS.Business.Schedule.Actions;
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace GALVOFEN.UI
+namespace DPMS.UI
 {
     partial class frmApptCancelPrompt
     {
@@ -28,7 +28,7 @@ namespace GALVOFEN.UI
         private System.Windows.Forms.Button btnNewReason;
         private System.Windows.Forms.ComboBox cboReasons;
         private LabelControl lblReason;
-        private GALVOFEN.Controls.LabelControl.MoneyLabel lblFee;
+        private DPMS.Controls.LabelControl.MoneyLabel lblFee;
 
         private void InitializeComponent()
         {
@@ -37,7 +37,7 @@ namespace GALVOFEN.UI
             this.btnCancel = new System.Windows.Forms.Button();
             this.btnOK = new System.Windows.Forms.Button();
             this.gbFees = new System.Windows.Forms.GroupBox();
-            this.lblFee = new GALVOFEN.Controls.LabelControl.MoneyLabel();
+            this.lblFee = new DPMS.Controls.LabelControl.MoneyLabel();
             this.rbWaive = new System.Windows.Forms.RadioButton();
             this.rbCharge = new System.Windows.Forms.RadioButton();
             this.lblFeel = new DevExpress.XtraEditors.LabelControl();

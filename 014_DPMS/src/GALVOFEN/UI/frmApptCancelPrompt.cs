@@ -3,13 +3,13 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using GALVOFEN.Business.Financial;
-using GALVOFEN.Business.Maint;
-using GALVOFEN.Business.Schedule;
-using GALVOFEN.Business.Schedule.Actions;
+using DPMS.Business.Financial;
+using DPMS.Business.Maint;
+using DPMS.Business.Schedule;
+using DPMS.Business.Schedule.Actions;
 using Csla;
 
-namespace GALVOFEN.UI
+namespace DPMS.UI
 {
     public partial class frmApptCancelPrompt : XtraForm
     {

@@ -1,4 +1,4 @@
-namespace GALVOFEN.UI
+namespace DPMS.UI
 {
     partial class frmAutoDraftHeader
     {
@@ -36,7 +36,7 @@ namespace GALVOFEN.UI
             this.tpCard = new DevExpress.XtraTab.XtraTabPage();
             this.lblCVV = new DevExpress.XtraEditors.LabelControl();
             this.creditCardCVV = new DevExpress.XtraEditors.TextEdit();
-            this.txtZipCode = new GALVOFEN.Controls.TextEdits.ZipCodeEdit();
+            this.txtZipCode = new DPMS.Controls.TextEdits.ZipCodeEdit();
             this.creditCardExpiredStringLabel1 = new DevExpress.XtraEditors.LabelControl();
             this.creditCardBillStateTextEdit = new DevExpress.XtraEditors.TextEdit();
             this.creditCardBillAddress2TextEdit = new DevExpress.XtraEditors.TextEdit();
@@ -53,7 +53,7 @@ namespace GALVOFEN.UI
             this.nameOnAccountTextEdit1 = new DevExpress.XtraEditors.TextEdit();
             this.tpLogin = new DevExpress.XtraTab.XtraTabPage();
             this.btnLogin = new DevExpress.XtraEditors.SimpleButton();
-            this.ucLogin = new GALVOFEN.Security.LoginUserControl();
+            this.ucLogin = new DPMS.Security.LoginUserControl();
             this.eFTAcctTypeLookUpEdit = new DevExpress.XtraEditors.LookUpEdit();
             this.autoDraftTypeRadioGroup = new DevExpress.XtraEditors.RadioGroup();
             this.cmdActivate = new DevExpress.XtraEditors.SimpleButton();
@@ -188,7 +188,7 @@ namespace GALVOFEN.UI
             // 
             // tAutoDraftHeaderBindingSource
             // 
-            this.tAutoDraftHeaderBindingSource.DataSource = typeof(GALVOFEN.Business.Financial.TAutoDraftHeader);
+            this.tAutoDraftHeaderBindingSource.DataSource = typeof(DPMS.Business.Financial.TAutoDraftHeader);
             // 
             // label10
             // 
@@ -489,7 +489,7 @@ namespace GALVOFEN.UI
             this.ucLogin.UserDeleted = null;
             this.ucLogin.UserID = null;
             this.ucLogin.UserLevel = null;
-            this.ucLogin.ValidateMode = GALVOFEN.Security.LoginUserControl.ValidateModeTypes.Default;
+            this.ucLogin.ValidateMode = DPMS.Security.LoginUserControl.ValidateModeTypes.Default;
             // 
             // eFTAcctTypeLookUpEdit
             // 
@@ -630,12 +630,12 @@ namespace GALVOFEN.UI
         private DevExpress.XtraEditors.TextEdit creditCardBillCityTextEdit;
         private DevExpress.XtraEditors.LabelControl creditCardExpiredStringLabel1;
         private DevExpress.XtraEditors.SimpleButton btnLogin;
-        private GALVOFEN.Security.LoginUserControl ucLogin;
+        private DPMS.Security.LoginUserControl ucLogin;
         private DevExpress.XtraEditors.LabelControl label10;
         private DevExpress.XtraEditors.SimpleButton cmdActivate;
         private DevExpress.XtraTab.XtraTabPage tpLogin;
         private System.Windows.Forms.ErrorProvider errorProvider1;
-        private GALVOFEN.Controls.TextEdits.ZipCodeEdit txtZipCode;
+        private DPMS.Controls.TextEdits.ZipCodeEdit txtZipCode;
         private DevExpress.XtraEditors.GroupControl groupControl1;
         private DevExpress.Utils.ImageCollection imageCollection1;
         private DevExpress.XtraEditors.TextEdit creditCardCVV;

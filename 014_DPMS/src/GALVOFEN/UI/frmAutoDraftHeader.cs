@@ -11,12 +11,12 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Controls;
 using Csla;
 using Csla.Rules;
-using GALVOFEN.UI.Forms;
-using GALVOFEN.Business;
-using GALVOFEN.Business.Financial;
-using GALVOFEN.Business.Security;
+using DPMS.UI.Forms;
+using DPMS.Business;
+using DPMS.Business.Financial;
+using DPMS.Business.Security;
 
-namespace GALVOFEN.UI
+namespace DPMS.UI
 {
     public partial class frmAutoDraftHeader : XtraForm
     {

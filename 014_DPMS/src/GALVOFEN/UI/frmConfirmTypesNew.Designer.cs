@@ -1,13 +1,13 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using GALVOFEN.Controls.TextEdits;
-using GALVOFEN.Controls;
+using DPMS.Controls.TextEdits;
+using DPMS.Controls;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
 
-namespace GALVOFEN.UI
+namespace DPMS.UI
 {
     partial class frmConfirmTypesNew
     {
@@ -93,7 +93,7 @@ namespace GALVOFEN.UI
 			this.colApptID = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.colBillingPartyName = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.colPatientHomePhone = new DevExpress.XtraGrid.Columns.GridColumn();
-			this.repositoryItemPhoneNumberEdit1 = new GALVOFEN.Controls.TextEdits.RepositoryItemPhoneNumberEdit();
+			this.repositoryItemPhoneNumberEdit1 = new DPMS.Controls.TextEdits.RepositoryItemPhoneNumberEdit();
 			this.colConfirmation = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.colTaskcd = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.colTasksubtype = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -178,7 +178,7 @@ namespace GALVOFEN.UI
 			// 
 			// confirmApptControllerBindingSource
 			// 
-			this.confirmApptControllerBindingSource.DataSource = typeof(GALVOFEN.Business.Schedule.Controllers.ConfirmApptController);
+			this.confirmApptControllerBindingSource.DataSource = typeof(DPMS.Business.Schedule.Controllers.ConfirmApptController);
 			// 
 			// simpleButton1
 			// 

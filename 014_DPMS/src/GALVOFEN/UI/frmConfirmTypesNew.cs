@@ -4,17 +4,17 @@ using System.Windows.Forms;
 
 using DevExpress.XtraEditors.Repository;
 
-using GALVOFEN.Controls;
-using GALVOFEN.Business.Schedule;
-using GALVOFEN.Business.Schedule.Controllers;
-using GALVOFEN.Business.Security;
+using DPMS.Controls;
+using DPMS.Business.Schedule;
+using DPMS.Business.Schedule.Controllers;
+using DPMS.Business.Security;
 
-using FormControlCollection = GALVOFEN.Controls.FormControlCollection;
-using IFormControl = GALVOFEN.Controls.IFormControl;
-using GALVOFEN.Business;
-using GALVOFEN.Controls.TextEdits;
+using FormControlCollection = DPMS.Controls.FormControlCollection;
+using IFormControl = DPMS.Controls.IFormControl;
+using DPMS.Business;
+using DPMS.Controls.TextEdits;
 
-namespace GALVOFEN.UI
+namespace DPMS.UI
 {
 	public partial class frmConfirmTypesNew : DevExpress.XtraEditors.XtraForm
     {
@@ -25,7 +25,7 @@ namespace GALVOFEN.UI
         readonly ConfirmApptController _confirmApptController;
         int _TopRowIndex;
 
-		GALVOFEN.Business.Security.Credential _user;
+		DPMS.Business.Security.Credential _user;
 
 		public frmConfirmTypesNew()
         {
@@ -36,7 +36,7 @@ namespace GALVOFEN.UI
             confirmApptControllerBindingSource.DataSource = _confirmApptController;
         }
 
-		public frmConfirmTypesNew(GALVOFEN.Business.Security.Credential user)
+		public frmConfirmTypesNew(DPMS.Business.Security.Credential user)
 		{
 			_user = user;
 			InitializeComponent();

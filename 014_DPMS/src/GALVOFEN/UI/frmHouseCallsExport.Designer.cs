@@ -1,4 +1,4 @@
-namespace GALVOFEN.UI
+namespace DPMS.UI
 {
     partial class frmHouseCallsExport
     {
@@ -12,26 +12,26 @@ namespace GALVOFEN.UI
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmHouseCallsExport));
             this.ToolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.groupControl1 = new DevExpress.XtraEditors.GroupControl();
-            this.dtRecallFutureTo = new GALVOFEN.Controls.TextEdits.GALVOFENDateEdit();
+            this.dtRecallFutureTo = new DPMS.Controls.TextEdits.DPMSDateEdit();
             this.chkRecallFuture = new DevExpress.XtraEditors.CheckEdit();
-            this.dtRecallFutureFrom = new GALVOFEN.Controls.TextEdits.GALVOFENDateEdit();
+            this.dtRecallFutureFrom = new DPMS.Controls.TextEdits.DPMSDateEdit();
             this.chkActivePatientOnly = new DevExpress.XtraEditors.CheckEdit();
             this.chkIgnoreNewPats = new DevExpress.XtraEditors.CheckEdit();
-            this.dtPatBirthdayTo = new GALVOFEN.Controls.TextEdits.GALVOFENDateEdit();
+            this.dtPatBirthdayTo = new DPMS.Controls.TextEdits.DPMSDateEdit();
             this.chkPatBirthday = new DevExpress.XtraEditors.CheckEdit();
-            this.dtPatBirthdayFrom = new GALVOFEN.Controls.TextEdits.GALVOFENDateEdit();
+            this.dtPatBirthdayFrom = new DPMS.Controls.TextEdits.DPMSDateEdit();
             this.chkDueAccounts = new DevExpress.XtraEditors.CheckEdit();
-            this.dtDNSTo = new GALVOFEN.Controls.TextEdits.GALVOFENDateEdit();
+            this.dtDNSTo = new DPMS.Controls.TextEdits.DPMSDateEdit();
             this.chkDNS = new DevExpress.XtraEditors.CheckEdit();
-            this.dtDNSFrom = new GALVOFEN.Controls.TextEdits.GALVOFENDateEdit();
-            this.dtRecallTo = new GALVOFEN.Controls.TextEdits.GALVOFENDateEdit();
+            this.dtDNSFrom = new DPMS.Controls.TextEdits.DPMSDateEdit();
+            this.dtRecallTo = new DPMS.Controls.TextEdits.DPMSDateEdit();
             this.chkRecall = new DevExpress.XtraEditors.CheckEdit();
-            this.dtRecallFrom = new GALVOFEN.Controls.TextEdits.GALVOFENDateEdit();
+            this.dtRecallFrom = new DPMS.Controls.TextEdits.DPMSDateEdit();
             this.labelControl5 = new DevExpress.XtraEditors.LabelControl();
             this.labelControl4 = new DevExpress.XtraEditors.LabelControl();
-            this.deEndDate = new GALVOFEN.Controls.TextEdits.GALVOFENDateEdit();
+            this.deEndDate = new DPMS.Controls.TextEdits.DPMSDateEdit();
             this.chkAppt = new DevExpress.XtraEditors.CheckEdit();
-            this.deStartDate = new GALVOFEN.Controls.TextEdits.GALVOFENDateEdit();
+            this.deStartDate = new DPMS.Controls.TextEdits.DPMSDateEdit();
             this.btnBrowse = new DevExpress.XtraEditors.SimpleButton();
             this.labelControl3 = new DevExpress.XtraEditors.LabelControl();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
@@ -70,7 +70,7 @@ namespace GALVOFEN.UI
             // 
             // groupControl1
             // 
-            this.groupControl1.CaptionImage = global::GALVOFEN.UI.Properties.Resources.IC_Edit;
+            this.groupControl1.CaptionImage = global::DPMS.UI.Properties.Resources.IC_Edit;
             this.groupControl1.Controls.Add(this.dtRecallFutureTo);
             this.groupControl1.Controls.Add(this.chkRecallFuture);
             this.groupControl1.Controls.Add(this.dtRecallFutureFrom);
@@ -357,7 +357,7 @@ namespace GALVOFEN.UI
             // 
             // grpPrintOptions
             // 
-            this.grpPrintOptions.CaptionImage = global::GALVOFEN.UI.Properties.Resources.IC_Folder_icon32x32;
+            this.grpPrintOptions.CaptionImage = global::DPMS.UI.Properties.Resources.IC_Folder_icon32x32;
             this.grpPrintOptions.Controls.Add(this.btnBrowse);
             this.grpPrintOptions.Controls.Add(this.butPrint);
             this.grpPrintOptions.Controls.Add(this.labelControl1);
@@ -436,7 +436,7 @@ namespace GALVOFEN.UI
         private DevExpress.XtraEditors.GroupControl groupControl1;
         private DevExpress.XtraEditors.SimpleButton cmdClose;
         private DevExpress.XtraEditors.SimpleButton cmdExport;
-        private GALVOFEN.Controls.TextEdits.GALVOFENDateEdit deEndDate;
+        private DPMS.Controls.TextEdits.DPMSDateEdit deEndDate;
         private DevExpress.XtraEditors.CheckEdit chkAppt;
         private DevExpress.XtraEditors.LabelControl labelControl1;
         private DevExpress.XtraEditors.TextEdit txtPath;
@@ -445,24 +445,24 @@ namespace GALVOFEN.UI
         private DevExpress.XtraEditors.LabelControl labelControl4;
         private DevExpress.XtraEditors.SimpleButton btnBrowse;
         private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog1;
-        private GALVOFEN.Controls.TextEdits.GALVOFENDateEdit deStartDate;
+        private DPMS.Controls.TextEdits.DPMSDateEdit deStartDate;
         private DevExpress.XtraEditors.GroupControl grpPrintOptions;
         private DevExpress.XtraEditors.SimpleButton butPrint;
         private DevExpress.XtraEditors.CheckEdit chkActivePatientOnly;
         private DevExpress.XtraEditors.CheckEdit chkIgnoreNewPats;
-        private GALVOFEN.Controls.TextEdits.GALVOFENDateEdit dtPatBirthdayTo;
+        private DPMS.Controls.TextEdits.DPMSDateEdit dtPatBirthdayTo;
         private DevExpress.XtraEditors.CheckEdit chkPatBirthday;
-        private GALVOFEN.Controls.TextEdits.GALVOFENDateEdit dtPatBirthdayFrom;
+        private DPMS.Controls.TextEdits.DPMSDateEdit dtPatBirthdayFrom;
         private DevExpress.XtraEditors.CheckEdit chkDueAccounts;
-        private GALVOFEN.Controls.TextEdits.GALVOFENDateEdit dtDNSTo;
+        private DPMS.Controls.TextEdits.DPMSDateEdit dtDNSTo;
         private DevExpress.XtraEditors.CheckEdit chkDNS;
-        private GALVOFEN.Controls.TextEdits.GALVOFENDateEdit dtDNSFrom;
-        private GALVOFEN.Controls.TextEdits.GALVOFENDateEdit dtRecallTo;
+        private DPMS.Controls.TextEdits.DPMSDateEdit dtDNSFrom;
+        private DPMS.Controls.TextEdits.DPMSDateEdit dtRecallTo;
         private DevExpress.XtraEditors.CheckEdit chkRecall;
-        private GALVOFEN.Controls.TextEdits.GALVOFENDateEdit dtRecallFrom;
-        private GALVOFEN.Controls.TextEdits.GALVOFENDateEdit dtRecallFutureTo;
+        private DPMS.Controls.TextEdits.DPMSDateEdit dtRecallFrom;
+        private DPMS.Controls.TextEdits.DPMSDateEdit dtRecallFutureTo;
         private DevExpress.XtraEditors.CheckEdit chkRecallFuture;
-        private GALVOFEN.Controls.TextEdits.GALVOFENDateEdit dtRecallFutureFrom;
+        private DPMS.Controls.TextEdits.DPMSDateEdit dtRecallFutureFrom;
         private MyCustomProvider myCustomProvider1;
     }
 }

@@ -3,13 +3,13 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using GALVOFEN.Business;
-using GALVOFEN.Business.Personal;
+using DPMS.Business;
+using DPMS.Business.Personal;
 using Microsoft.VisualBasic;
 using DAO;
-using GALVOFEN.Controls.TextEdits;
+using DPMS.Controls.TextEdits;
 
-namespace GALVOFEN.UI
+namespace DPMS.UI
 {
     public partial class frmHouseCallsExport : XtraForm
     {
@@ -57,23 +57,23 @@ namespace GALVOFEN.UI
             // Future recall is key 5 although it appears second on screen, so it is exported last.
             chkSelect.Add(5, this.chkRecallFuture);
 
-            dtDNS = new SortedList<int, GALVOFENDateEdit>();
+            dtDNS = new SortedList<int, DPMSDateEdit>();
             dtDNS.Add(0, this.dtDNSFrom);
             dtDNS.Add(1, this.dtDNSTo);
 
-            dtRecall = new SortedList<int, GALVOFENDateEdit>();
+            dtRecall = new SortedList<int, DPMSDateEdit>();
             dtRecall.Add(0, this.dtRecallFrom);
             dtRecall.Add(1, this.dtRecallTo);
 
-            dtAppointment = new SortedList<int, GALVOFENDateEdit>();
+            dtAppointment = new SortedList<int, DPMSDateEdit>();
             dtAppointment.Add(0, this.deStartDate);
             dtAppointment.Add(1, this.deEndDate);
 
-            dtBirthDay = new SortedList<int, GALVOFENDateEdit>();
+            dtBirthDay = new SortedList<int, DPMSDateEdit>();
             dtBirthDay.Add(0, this.dtPatBirthdayFrom);
             dtBirthDay.Add(1, this.dtPatBirthdayTo);
 
-            dtRecallFuture = new SortedList<int, GALVOFENDateEdit>();
+            dtRecallFuture = new SortedList<int, DPMSDateEdit>();
             dtRecallFuture.Add(0, this.dtRecallFutureFrom);
             dtRecallFuture.Add(1, this.dtRecallFutureTo);
         }
@@ -93,11 +93,11 @@ namespace GALVOFEN.UI
         #region cmd Method
 
         System.Collections.Generic.SortedList<int, DevExpress.XtraEditors.CheckEdit> chkSelect;
-        System.Collections.Generic.SortedList<int, GALVOFEN.Controls.TextEdits.GALVOFENDateEdit> dtDNS;
-        System.Collections.Generic.SortedList<int, GALVOFEN.Controls.TextEdits.GALVOFENDateEdit> dtRecall;
-        System.Collections.Generic.SortedList<int, GALVOFEN.Controls.TextEdits.GALVOFENDateEdit> dtAppointment;
-        System.Collections.Generic.SortedList<int, GALVOFEN.Controls.TextEdits.GALVOFENDateEdit> dtBirthDay;
-        System.Collections.Generic.SortedList<int, GALVOFEN.Controls.TextEdits.GALVOFENDateEdit> dtRecallFuture;
+        System.Collections.Generic.SortedList<int, DPMS.Controls.TextEdits.DPMSDateEdit> dtDNS;
+        System.Collections.Generic.SortedList<int, DPMS.Controls.TextEdits.DPMSDateEdit> dtRecall;
+        System.Collections.Generic.SortedList<int, DPMS.Controls.TextEdits.DPMSDateEdit> dtAppointment;
+        System.Collections.Generic.SortedList<int, DPMS.Controls.TextEdits.DPMSDateEdit> dtBirthDay;
+        System.Collections.Generic.SortedList<int, DPMS.Controls.TextEdits.DPMSDateEdit> dtRecallFuture;
 
         private void cmbClose_Click(object sender, EventArgs e)
         {

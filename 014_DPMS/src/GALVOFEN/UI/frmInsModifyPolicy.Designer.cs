@@ -1,4 +1,4 @@
-namespace GALVOFEN.UI
+namespace DPMS.UI
 {
     partial class frmInsModifyPolicy
     {
@@ -32,7 +32,7 @@ namespace GALVOFEN.UI
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmInsModifyPolicy));
             this.xtcInsModifyPolicy = new DevExpress.XtraTab.XtraTabControl();
             this.tabTerminate = new DevExpress.XtraTab.XtraTabPage();
-            this.txtTerminationDate = new GALVOFEN.Controls.TextEdits.GALVOFENDateEdit();
+            this.txtTerminationDate = new DPMS.Controls.TextEdits.DPMSDateEdit();
             this.bsModifyPolicy = new System.Windows.Forms.BindingSource(this.components);
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
             this.lblOtherReason = new DevExpress.XtraEditors.LabelControl();
@@ -40,12 +40,12 @@ namespace GALVOFEN.UI
             this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
             this.txtOtherReason = new DevExpress.XtraEditors.TextEdit();
             this.tabReinstate = new DevExpress.XtraTab.XtraTabPage();
-            this.txtReinstateDate = new GALVOFEN.Controls.TextEdits.GALVOFENDateEdit();
+            this.txtReinstateDate = new DPMS.Controls.TextEdits.DPMSDateEdit();
             this.labelControl3 = new DevExpress.XtraEditors.LabelControl();
             this.tabDelete = new DevExpress.XtraTab.XtraTabPage();
             this.lblDelete = new DevExpress.XtraEditors.LabelControl();
             this.groupControl1 = new DevExpress.XtraEditors.GroupControl();
-            this.ucLogin = new GALVOFEN.Security.LoginUserControl();
+            this.ucLogin = new DPMS.Security.LoginUserControl();
             this.btnCancel = new DevExpress.XtraEditors.SimpleButton();
             this.btnSave = new DevExpress.XtraEditors.SimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.xtcInsModifyPolicy)).BeginInit();
@@ -103,7 +103,7 @@ namespace GALVOFEN.UI
             // 
             // bsModifyPolicy
             // 
-            this.bsModifyPolicy.DataSource = typeof(GALVOFEN.Business.Insurance.IModifyPolicyInfo);
+            this.bsModifyPolicy.DataSource = typeof(DPMS.Business.Insurance.IModifyPolicyInfo);
             this.bsModifyPolicy.CurrentItemChanged += new System.EventHandler(this.bsModifyPolicy_CurrentItemChanged);
             // 
             // labelControl1
@@ -221,7 +221,7 @@ namespace GALVOFEN.UI
             this.ucLogin.UserDeleted = null;
             this.ucLogin.UserID = null;
             this.ucLogin.UserLevel = null;
-            this.ucLogin.ValidateMode = GALVOFEN.Security.LoginUserControl.ValidateModeTypes.PasswordOnly;
+            this.ucLogin.ValidateMode = DPMS.Security.LoginUserControl.ValidateModeTypes.PasswordOnly;
             // 
             // btnCancel
             // 
@@ -298,12 +298,12 @@ namespace GALVOFEN.UI
         private DevExpress.XtraEditors.GroupControl groupControl1;
         private DevExpress.XtraEditors.LabelControl labelControl4;
         private DevExpress.XtraEditors.LabelControl labelControl5;
-        private GALVOFEN.Security.LoginUserControl ucLogin;
+        private DPMS.Security.LoginUserControl ucLogin;
         private DevExpress.XtraEditors.SimpleButton btnCancel;
         private DevExpress.XtraEditors.SimpleButton btnSave;
         private DevExpress.XtraEditors.LabelControl lblDelete;
-        private Controls.TextEdits.GALVOFENDateEdit txtTerminationDate;
-        private Controls.TextEdits.GALVOFENDateEdit txtReinstateDate;
+        private Controls.TextEdits.DPMSDateEdit txtTerminationDate;
+        private Controls.TextEdits.DPMSDateEdit txtReinstateDate;
         private System.Windows.Forms.BindingSource bsModifyPolicy;
 
     }

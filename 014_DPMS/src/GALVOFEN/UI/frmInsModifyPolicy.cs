@@ -5,15 +5,15 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using GALVOFEN.Business.Insurance.PolicyManagers;
-using GALVOFEN.Business.Insurance;
-using GALVOFEN.Business.Security;
+using DPMS.Business.Insurance.PolicyManagers;
+using DPMS.Business.Insurance;
+using DPMS.Business.Security;
 using DevExpress.XtraEditors.Controls;
-using GALVOFEN.Business.Personal;
-using GALVOFEN.Business.Financial;
-using GALVOFEN.UI.Forms.Ins;
+using DPMS.Business.Personal;
+using DPMS.Business.Financial;
+using DPMS.UI.Forms.Ins;
 
-namespace GALVOFEN.UI
+namespace DPMS.UI
 {
     public partial class frmInsModifyPolicy : XtraForm
     {

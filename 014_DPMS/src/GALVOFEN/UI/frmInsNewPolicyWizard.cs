@@ -1,4 +1,4 @@
-namespace GALVOFEN.UI
+namespace DPMS.UI
 {
 	using System;
 	using System.Collections.Generic;
@@ -11,12 +11,12 @@ namespace GALVOFEN.UI
 	using DevExpress.XtraEditors.Controls;
 	using DevExpress.XtraTab;
 
-	using GALVOFEN.Business.Insurance;
-	using GALVOFEN.Business.Insurance.Controllers;
-	using GALVOFEN.Business.OnlineServices.Merge;
-	using GALVOFEN.Business.Personal;
-	using GALVOFEN.UI.Forms.Maintenance;
-	using GALVOFEN.UI.UserControls;
+	using DPMS.Business.Insurance;
+	using DPMS.Business.Insurance.Controllers;
+	using DPMS.Business.OnlineServices.Merge;
+	using DPMS.Business.Personal;
+	using DPMS.UI.Forms.Maintenance;
+	using DPMS.UI.UserControls;
 
 	/// <summary>
 	/// Two-step dialog that builds a new policy for one patient. Step 1 picks the carrier, employer
@@ -536,16 +536,16 @@ namespace GALVOFEN.UI
 			this.btnBack = new DevExpress.XtraEditors.SimpleButton();
 			this.btnNext = new DevExpress.XtraEditors.SimpleButton();
 			this.btnCancel = new DevExpress.XtraEditors.SimpleButton();
-			this.epPolicy = new GALVOFEN.UI.UserControls.BackgroundColorErrorProvider(this.components);
+			this.epPolicy = new DPMS.UI.UserControls.BackgroundColorErrorProvider(this.components);
 			this.tabStep2 = new DevExpress.XtraTab.XtraTabPage();
 			this.groupControl1 = new DevExpress.XtraEditors.GroupControl();
-			this.ceState = new GALVOFEN.Controls.TextEdits.CapitalizedEdit();
-			this.ceCity = new GALVOFEN.Controls.TextEdits.CapitalizedEdit();
-			this.ceAddress2 = new GALVOFEN.Controls.TextEdits.CapitalizedEdit();
-			this.ceAddress1 = new GALVOFEN.Controls.TextEdits.CapitalizedEdit();
-			this.txtEmployeeLastName = new GALVOFEN.Controls.TextEdits.CapitalizedEdit();
-			this.txtEmployeeMiddleInit = new GALVOFEN.Controls.TextEdits.CapitalizedEdit();
-			this.txtEmployeeFirstName = new GALVOFEN.Controls.TextEdits.CapitalizedEdit();
+			this.ceState = new DPMS.Controls.TextEdits.CapitalizedEdit();
+			this.ceCity = new DPMS.Controls.TextEdits.CapitalizedEdit();
+			this.ceAddress2 = new DPMS.Controls.TextEdits.CapitalizedEdit();
+			this.ceAddress1 = new DPMS.Controls.TextEdits.CapitalizedEdit();
+			this.txtEmployeeLastName = new DPMS.Controls.TextEdits.CapitalizedEdit();
+			this.txtEmployeeMiddleInit = new DPMS.Controls.TextEdits.CapitalizedEdit();
+			this.txtEmployeeFirstName = new DPMS.Controls.TextEdits.CapitalizedEdit();
 			this.label9 = new DevExpress.XtraEditors.LabelControl();
 			this.chkAcceptAssignment = new DevExpress.XtraEditors.CheckEdit();
 			this.grpPolicySubscriberStatus = new DevExpress.XtraEditors.GroupControl();
@@ -560,16 +560,16 @@ namespace GALVOFEN.UI
 			this.rdgMaritalStatus = new DevExpress.XtraEditors.RadioGroup();
 			this.grpPolicyGender = new DevExpress.XtraEditors.GroupControl();
 			this.rdgGender = new DevExpress.XtraEditors.RadioGroup();
-			this.txtPolicyBirthDate = new GALVOFEN.Controls.TextEdits.GALVOFENDateEdit();
+			this.txtPolicyBirthDate = new DPMS.Controls.TextEdits.DPMSDateEdit();
 			this.label12 = new DevExpress.XtraEditors.LabelControl();
 			this.label11 = new DevExpress.XtraEditors.LabelControl();
 			this.label10 = new DevExpress.XtraEditors.LabelControl();
 			this.txtPolicyPhoneExt = new DevExpress.XtraEditors.TextEdit();
 			this.txtPolicyID = new DevExpress.XtraEditors.TextEdit();
 			this.label8 = new DevExpress.XtraEditors.LabelControl();
-			this.txtPolicyPhone = new GALVOFEN.Controls.TextEdits.PhoneNumberEdit();
+			this.txtPolicyPhone = new DPMS.Controls.TextEdits.PhoneNumberEdit();
 			this.label7 = new DevExpress.XtraEditors.LabelControl();
-			this.txtPolicyZip = new GALVOFEN.Controls.TextEdits.ZipCodeEdit();
+			this.txtPolicyZip = new DPMS.Controls.TextEdits.ZipCodeEdit();
 			this.label6 = new DevExpress.XtraEditors.LabelControl();
 			this.label1 = new DevExpress.XtraEditors.LabelControl();
 			this.label5 = new DevExpress.XtraEditors.LabelControl();
@@ -593,8 +593,8 @@ namespace GALVOFEN.UI
 			this.labelControl10 = new DevExpress.XtraEditors.LabelControl();
 			this.labelControl11 = new DevExpress.XtraEditors.LabelControl();
 			this.txtEmployerPhoneExt = new DevExpress.XtraEditors.TextEdit();
-			this.txtEmployerPhone = new GALVOFEN.Controls.TextEdits.PhoneNumberEdit();
-			this.txtEmployerZip = new GALVOFEN.Controls.TextEdits.ZipCodeEdit();
+			this.txtEmployerPhone = new DPMS.Controls.TextEdits.PhoneNumberEdit();
+			this.txtEmployerZip = new DPMS.Controls.TextEdits.ZipCodeEdit();
 			this.txtEmployerState = new DevExpress.XtraEditors.TextEdit();
 			this.txtEmployerCity = new DevExpress.XtraEditors.TextEdit();
 			this.txtEmployerAddress2 = new DevExpress.XtraEditors.TextEdit();
@@ -606,8 +606,8 @@ namespace GALVOFEN.UI
 			this.labelControl5 = new DevExpress.XtraEditors.LabelControl();
 			this.labelControl4 = new DevExpress.XtraEditors.LabelControl();
 			this.txtCarrierPhoneExt = new DevExpress.XtraEditors.TextEdit();
-			this.txtCarrierPhone = new GALVOFEN.Controls.TextEdits.PhoneNumberEdit();
-			this.txtCarrierZip = new GALVOFEN.Controls.TextEdits.ZipCodeEdit();
+			this.txtCarrierPhone = new DPMS.Controls.TextEdits.PhoneNumberEdit();
+			this.txtCarrierZip = new DPMS.Controls.TextEdits.ZipCodeEdit();
 			this.txtCarrierState = new DevExpress.XtraEditors.TextEdit();
 			this.txtCarrierCity = new DevExpress.XtraEditors.TextEdit();
 			this.txtCarrierAddress2 = new DevExpress.XtraEditors.TextEdit();
@@ -622,7 +622,7 @@ namespace GALVOFEN.UI
 			this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
 			this.xtcNewPolicyWizard = new DevExpress.XtraTab.XtraTabControl();
 			this.grpNewPolicyWizard = new DevExpress.XtraEditors.GroupControl();
-			this.epWiz = new GALVOFEN.UI.UserControls.BackgroundColorErrorProvider(this.components);
+			this.epWiz = new DPMS.UI.UserControls.BackgroundColorErrorProvider(this.components);
 			((System.ComponentModel.ISupportInitialize)(this.bsWiz)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.bsGroups)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.bsEmployers)).BeginInit();
@@ -699,7 +699,7 @@ namespace GALVOFEN.UI
 			// 
 			// bsWiz
 			// 
-			this.bsWiz.DataSource = typeof(GALVOFEN.Business.Insurance.Controllers.NewPolicyWizardController);
+			this.bsWiz.DataSource = typeof(DPMS.Business.Insurance.Controllers.NewPolicyWizardController);
 			// 
 			// bsGroups
 			// 
@@ -718,7 +718,7 @@ namespace GALVOFEN.UI
 			// 
 			// bsPolicy
 			// 
-			this.bsPolicy.DataSource = typeof(GALVOFEN.Business.Insurance.TInsurancePol);
+			this.bsPolicy.DataSource = typeof(DPMS.Business.Insurance.TInsurancePol);
 			// 
 			// btnBack
 			// 
@@ -825,7 +825,7 @@ namespace GALVOFEN.UI
 			// ceState
 			// 
 			this.ceState.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.ceState.CapitalizationMode = GALVOFEN.Controls.TextEdits.CapitalizedEdit.CapitalizationType.AllCaps;
+			this.ceState.CapitalizationMode = DPMS.Controls.TextEdits.CapitalizedEdit.CapitalizationType.AllCaps;
 			this.ceState.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsPolicy, "PolEmployeeState", true));
 			this.epWiz.SetErrorBackColor(this.ceState, System.Drawing.Color.FromArgb(255, 51, 51));
 			this.epPolicy.SetErrorBackColor(this.ceState, System.Drawing.Color.FromArgb(255, 51, 51));
@@ -837,7 +837,7 @@ namespace GALVOFEN.UI
 			// ceCity
 			// 
 			this.ceCity.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.ceCity.CapitalizationMode = GALVOFEN.Controls.TextEdits.CapitalizedEdit.CapitalizationType.Words;
+			this.ceCity.CapitalizationMode = DPMS.Controls.TextEdits.CapitalizedEdit.CapitalizationType.Words;
 			this.ceCity.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsPolicy, "PolEmployeeCity", true));
 			this.epWiz.SetErrorBackColor(this.ceCity, System.Drawing.Color.FromArgb(255, 51, 51));
 			this.epPolicy.SetErrorBackColor(this.ceCity, System.Drawing.Color.FromArgb(255, 51, 51));
@@ -849,7 +849,7 @@ namespace GALVOFEN.UI
 			// ceAddress2
 			// 
 			this.ceAddress2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.ceAddress2.CapitalizationMode = GALVOFEN.Controls.TextEdits.CapitalizedEdit.CapitalizationType.Words;
+			this.ceAddress2.CapitalizationMode = DPMS.Controls.TextEdits.CapitalizedEdit.CapitalizationType.Words;
 			this.ceAddress2.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsPolicy, "PolEmployeeAddress2", true));
 			this.epWiz.SetErrorBackColor(this.ceAddress2, System.Drawing.Color.FromArgb(255, 51, 51));
 			this.epPolicy.SetErrorBackColor(this.ceAddress2, System.Drawing.Color.FromArgb(255, 51, 51));
@@ -861,7 +861,7 @@ namespace GALVOFEN.UI
 			// ceAddress1
 			// 
 			this.ceAddress1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.ceAddress1.CapitalizationMode = GALVOFEN.Controls.TextEdits.CapitalizedEdit.CapitalizationType.Words;
+			this.ceAddress1.CapitalizationMode = DPMS.Controls.TextEdits.CapitalizedEdit.CapitalizationType.Words;
 			this.ceAddress1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsPolicy, "PolEmployeeAddress1", true));
 			this.epWiz.SetErrorBackColor(this.ceAddress1, System.Drawing.Color.FromArgb(255, 51, 51));
 			this.epPolicy.SetErrorBackColor(this.ceAddress1, System.Drawing.Color.FromArgb(255, 51, 51));
@@ -873,7 +873,7 @@ namespace GALVOFEN.UI
 			// txtEmployeeLastName
 			// 
 			this.txtEmployeeLastName.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.txtEmployeeLastName.CapitalizationMode = GALVOFEN.Controls.TextEdits.CapitalizedEdit.CapitalizationType.Default;
+			this.txtEmployeeLastName.CapitalizationMode = DPMS.Controls.TextEdits.CapitalizedEdit.CapitalizationType.Default;
 			this.txtEmployeeLastName.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsPolicy, "PolEmployeeLastName", true));
 			this.epWiz.SetErrorBackColor(this.txtEmployeeLastName, System.Drawing.Color.FromArgb(255, 51, 51));
 			this.epPolicy.SetErrorBackColor(this.txtEmployeeLastName, System.Drawing.Color.FromArgb(255, 51, 51));
@@ -885,7 +885,7 @@ namespace GALVOFEN.UI
 			// txtEmployeeMiddleInit
 			// 
 			this.txtEmployeeMiddleInit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.txtEmployeeMiddleInit.CapitalizationMode = GALVOFEN.Controls.TextEdits.CapitalizedEdit.CapitalizationType.Default;
+			this.txtEmployeeMiddleInit.CapitalizationMode = DPMS.Controls.TextEdits.CapitalizedEdit.CapitalizationType.Default;
 			this.txtEmployeeMiddleInit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsPolicy, "PolEmployeeMiddleInit", true));
 			this.epWiz.SetErrorBackColor(this.txtEmployeeMiddleInit, System.Drawing.Color.FromArgb(255, 51, 51));
 			this.epPolicy.SetErrorBackColor(this.txtEmployeeMiddleInit, System.Drawing.Color.FromArgb(255, 51, 51));
@@ -897,7 +897,7 @@ namespace GALVOFEN.UI
 			// txtEmployeeFirstName
 			// 
 			this.txtEmployeeFirstName.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.txtEmployeeFirstName.CapitalizationMode = GALVOFEN.Controls.TextEdits.CapitalizedEdit.CapitalizationType.Default;
+			this.txtEmployeeFirstName.CapitalizationMode = DPMS.Controls.TextEdits.CapitalizedEdit.CapitalizationType.Default;
 			this.txtEmployeeFirstName.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsPolicy, "PolEmployeeFirstName", true));
 			this.epWiz.SetErrorBackColor(this.txtEmployeeFirstName, System.Drawing.Color.FromArgb(255, 51, 51));
 			this.epPolicy.SetErrorBackColor(this.txtEmployeeFirstName, System.Drawing.Color.FromArgb(255, 51, 51));
@@ -1926,7 +1926,7 @@ namespace GALVOFEN.UI
 			// 
 			// grpNewPolicyWizard
 			// 
-			this.grpNewPolicyWizard.CaptionImageOptions.Image = global::GALVOFEN.UI.Properties.Resources.IC_Health_care_shield_icon_32x32;
+			this.grpNewPolicyWizard.CaptionImageOptions.Image = global::DPMS.UI.Properties.Resources.IC_Health_care_shield_icon_32x32;
 			this.grpNewPolicyWizard.Controls.Add(this.btnCancel);
 			this.grpNewPolicyWizard.Controls.Add(this.btnNext);
 			this.grpNewPolicyWizard.Controls.Add(this.btnBack);
@@ -2055,8 +2055,8 @@ namespace GALVOFEN.UI
 		private System.Windows.Forms.BindingSource bsEmployers;
 		private System.Windows.Forms.BindingSource bsGroups;
 		private System.Windows.Forms.BindingSource bsPolicy;
-		private GALVOFEN.UI.UserControls.BackgroundColorErrorProvider epPolicy;
-		private GALVOFEN.UI.UserControls.BackgroundColorErrorProvider epWiz;
+		private DPMS.UI.UserControls.BackgroundColorErrorProvider epPolicy;
+		private DPMS.UI.UserControls.BackgroundColorErrorProvider epWiz;
 		private System.Windows.Forms.BindingSource bsWiz;
 		private DevExpress.XtraTab.XtraTabControl xtcNewPolicyWizard;
 		private DevExpress.XtraTab.XtraTabPage tabStep1;
@@ -2071,8 +2071,8 @@ namespace GALVOFEN.UI
 		private DevExpress.XtraEditors.LabelControl labelControl10;
 		private DevExpress.XtraEditors.LabelControl labelControl11;
 		private DevExpress.XtraEditors.TextEdit txtEmployerPhoneExt;
-		private GALVOFEN.Controls.TextEdits.PhoneNumberEdit txtEmployerPhone;
-		private GALVOFEN.Controls.TextEdits.ZipCodeEdit txtEmployerZip;
+		private DPMS.Controls.TextEdits.PhoneNumberEdit txtEmployerPhone;
+		private DPMS.Controls.TextEdits.ZipCodeEdit txtEmployerZip;
 		private DevExpress.XtraEditors.TextEdit txtEmployerState;
 		private DevExpress.XtraEditors.TextEdit txtEmployerCity;
 		private DevExpress.XtraEditors.TextEdit txtEmployerAddress2;
@@ -2084,8 +2084,8 @@ namespace GALVOFEN.UI
 		private DevExpress.XtraEditors.LabelControl labelControl5;
 		private DevExpress.XtraEditors.LabelControl labelControl4;
 		private DevExpress.XtraEditors.TextEdit txtCarrierPhoneExt;
-		private GALVOFEN.Controls.TextEdits.PhoneNumberEdit txtCarrierPhone;
-		private GALVOFEN.Controls.TextEdits.ZipCodeEdit txtCarrierZip;
+		private DPMS.Controls.TextEdits.PhoneNumberEdit txtCarrierPhone;
+		private DPMS.Controls.TextEdits.ZipCodeEdit txtCarrierZip;
 		private DevExpress.XtraEditors.TextEdit txtCarrierState;
 		private DevExpress.XtraEditors.TextEdit txtCarrierCity;
 		private DevExpress.XtraEditors.TextEdit txtCarrierAddress2;
@@ -2112,16 +2112,16 @@ namespace GALVOFEN.UI
 		private DevExpress.XtraEditors.RadioGroup rdgMaritalStatus;
 		private DevExpress.XtraEditors.GroupControl grpPolicyGender;
 		private DevExpress.XtraEditors.RadioGroup rdgGender;
-		private GALVOFEN.Controls.TextEdits.GALVOFENDateEdit txtPolicyBirthDate;
+		private DPMS.Controls.TextEdits.DPMSDateEdit txtPolicyBirthDate;
 		private DevExpress.XtraEditors.LabelControl label12;
 		private DevExpress.XtraEditors.LabelControl label11;
 		private DevExpress.XtraEditors.LabelControl label10;
 		private DevExpress.XtraEditors.TextEdit txtPolicyPhoneExt;
 		private DevExpress.XtraEditors.TextEdit txtPolicyID;
 		private DevExpress.XtraEditors.LabelControl label8;
-		private GALVOFEN.Controls.TextEdits.PhoneNumberEdit txtPolicyPhone;
+		private DPMS.Controls.TextEdits.PhoneNumberEdit txtPolicyPhone;
 		private DevExpress.XtraEditors.LabelControl label7;
-		private GALVOFEN.Controls.TextEdits.ZipCodeEdit txtPolicyZip;
+		private DPMS.Controls.TextEdits.ZipCodeEdit txtPolicyZip;
 		private DevExpress.XtraEditors.LabelControl label6;
 		private DevExpress.XtraEditors.LabelControl label1;
 		private DevExpress.XtraEditors.LabelControl label5;
@@ -2131,13 +2131,13 @@ namespace GALVOFEN.UI
 		private DevExpress.XtraEditors.LabelControl labelControl21;
 		private DevExpress.XtraEditors.LabelControl labelControl22;
 		private DevExpress.XtraEditors.LabelControl label9;
-		private GALVOFEN.Controls.TextEdits.CapitalizedEdit txtEmployeeFirstName;
-		private GALVOFEN.Controls.TextEdits.CapitalizedEdit txtEmployeeMiddleInit;
-		private GALVOFEN.Controls.TextEdits.CapitalizedEdit txtEmployeeLastName;
-		private GALVOFEN.Controls.TextEdits.CapitalizedEdit ceCity;
-		private GALVOFEN.Controls.TextEdits.CapitalizedEdit ceAddress2;
-		private GALVOFEN.Controls.TextEdits.CapitalizedEdit ceAddress1;
-		private GALVOFEN.Controls.TextEdits.CapitalizedEdit ceState;
+		private DPMS.Controls.TextEdits.CapitalizedEdit txtEmployeeFirstName;
+		private DPMS.Controls.TextEdits.CapitalizedEdit txtEmployeeMiddleInit;
+		private DPMS.Controls.TextEdits.CapitalizedEdit txtEmployeeLastName;
+		private DPMS.Controls.TextEdits.CapitalizedEdit ceCity;
+		private DPMS.Controls.TextEdits.CapitalizedEdit ceAddress2;
+		private DPMS.Controls.TextEdits.CapitalizedEdit ceAddress1;
+		private DPMS.Controls.TextEdits.CapitalizedEdit ceState;
 		private DevExpress.XtraEditors.GroupControl grpStep1FromOS;
 		private DevExpress.XtraEditors.LabelControl lblStep1GroupName;
 		private DevExpress.XtraEditors.LabelControl lblStep1EmployerName;

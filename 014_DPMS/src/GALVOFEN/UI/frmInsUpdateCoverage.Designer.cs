@@ -1,4 +1,4 @@
-namespace GALVOFEN.UI
+namespace DPMS.UI
 {
     partial class frmInsUpdateCoverage
     {
@@ -34,9 +34,9 @@ namespace GALVOFEN.UI
             this.xtcCoverage = new DevExpress.XtraTab.XtraTabControl();
             this.tabDeductible = new DevExpress.XtraTab.XtraTabPage();
             this.grpDeductiblesAndBenefits = new DevExpress.XtraEditors.GroupControl();
-            this.moneyEdit3 = new GALVOFEN.Controls.TextEdits.MoneyEdit();
-            this.moneyEdit2 = new GALVOFEN.Controls.TextEdits.MoneyEdit();
-            this.moneyEdit1 = new GALVOFEN.Controls.TextEdits.MoneyEdit();
+            this.moneyEdit3 = new DPMS.Controls.TextEdits.MoneyEdit();
+            this.moneyEdit2 = new DPMS.Controls.TextEdits.MoneyEdit();
+            this.moneyEdit1 = new DPMS.Controls.TextEdits.MoneyEdit();
             this.grpCoverage = new DevExpress.XtraEditors.GroupControl();
             this.labelControl5 = new DevExpress.XtraEditors.LabelControl();
             this.labelControl6 = new DevExpress.XtraEditors.LabelControl();
@@ -48,7 +48,7 @@ namespace GALVOFEN.UI
             this.txtPercentBasic = new DevExpress.XtraEditors.TextEdit();
             this.labelControl10 = new DevExpress.XtraEditors.LabelControl();
             this.labelControl9 = new DevExpress.XtraEditors.LabelControl();
-            this.txtNotes = new GALVOFEN.Controls.MemoEdits.TemplateMemoEdit();
+            this.txtNotes = new DPMS.Controls.MemoEdits.TemplateMemoEdit();
             this.labelControl11 = new DevExpress.XtraEditors.LabelControl();
             this.labelControl12 = new DevExpress.XtraEditors.LabelControl();
             this.tabProcLvlCoverage = new DevExpress.XtraTab.XtraTabPage();
@@ -139,7 +139,7 @@ namespace GALVOFEN.UI
             // 
             // bsController
             // 
-            this.bsController.DataSource = typeof(GALVOFEN.Business.Insurance.Controllers.UpdateInsuranceCoverageController);
+            this.bsController.DataSource = typeof(DPMS.Business.Insurance.Controllers.UpdateInsuranceCoverageController);
             // 
             // bsEmployers
             // 
@@ -846,7 +846,7 @@ namespace GALVOFEN.UI
         private DevExpress.XtraEditors.TextEdit txtPercentBasic;
         private DevExpress.XtraEditors.LabelControl labelControl10;
         private DevExpress.XtraEditors.LabelControl labelControl9;
-        private GALVOFEN.Controls.MemoEdits.TemplateMemoEdit txtNotes;
+        private DPMS.Controls.MemoEdits.TemplateMemoEdit txtNotes;
         private DevExpress.XtraEditors.LabelControl labelControl11;
         private DevExpress.XtraEditors.LabelControl labelControl12;
         private DevExpress.XtraEditors.GroupControl grpProcLvlCoverage;
@@ -872,9 +872,9 @@ namespace GALVOFEN.UI
         private System.Windows.Forms.BindingSource bsController;
         private DevExpress.XtraEditors.SimpleButton btnClose;
         private DevExpress.XtraEditors.SimpleButton btnViewMoreCoverage;
-        private GALVOFEN.Controls.TextEdits.MoneyEdit moneyEdit3;
-        private GALVOFEN.Controls.TextEdits.MoneyEdit moneyEdit2;
-        private GALVOFEN.Controls.TextEdits.MoneyEdit moneyEdit1;
+        private DPMS.Controls.TextEdits.MoneyEdit moneyEdit3;
+        private DPMS.Controls.TextEdits.MoneyEdit moneyEdit2;
+        private DPMS.Controls.TextEdits.MoneyEdit moneyEdit1;
         private DevExpress.XtraEditors.LabelControl lblMoreCoverage;
     }
 }

@@ -5,12 +5,12 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 
-using GALVOFEN.Business;
-using GALVOFEN.Business.Insurance;
-using GALVOFEN.Business.Insurance.Controllers;
-using GALVOFEN.UI.Forms.Maintenance;
+using DPMS.Business;
+using DPMS.Business.Insurance;
+using DPMS.Business.Insurance.Controllers;
+using DPMS.UI.Forms.Maintenance;
 
-namespace GALVOFEN.UI
+namespace DPMS.UI
 {
     public partial class frmInsUpdateCoverage : DevExpress.XtraEditors.XtraForm
     {
@@ -166,7 +166,7 @@ namespace GALVOFEN.UI
             int? coverageID = frmMaintInsCoverage.NewCoverage(_Controller.CarrierID, _Controller.EmployerID, false);
             if (coverageID.HasValue)
             {
-                var coverage = GALVOFEN.Business.Insurance.TInsCoverage.GetByCoverageID(coverageID.Value);
+                var coverage = DPMS.Business.Insurance.TInsCoverage.GetByCoverageID(coverageID.Value);
                 // The new coverage may belong to another carrier or employer. Taking both from it
                 // and reloading first lets the lookup find the new key.
                 _Controller.CarrierID = coverage.CarrierID;

@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
-using GALVOFEN.Business.Treatment;
+using DPMS.Business.Treatment;
 using Microsoft.VisualBasic;
 
-namespace GALVOFEN.UI
+namespace DPMS.UI
 {
     public sealed class mdlClinicalCharting
     {

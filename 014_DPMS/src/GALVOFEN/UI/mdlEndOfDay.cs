@@ -1,9 +1,9 @@
-using GALVOFEN.Business;
-using GALVOFEN.Business.Financial;
-using GALVOFEN.UI.Shared;
+using DPMS.Business;
+using DPMS.Business.Financial;
+using DPMS.UI.Shared;
 using NLog;
 
-namespace GALVOFEN.UI
+namespace DPMS.UI
 {
     public sealed class mdlEndOfDay
     {
@@ -223,9 +223,9 @@ namespace GALVOFEN.UI
 						break;
 					case EODWizStates.EOD_SENDEMAILS:
 						EODWiz.NextScreenExist = false;
-						GALVOFEN.UI.WaitStatus.Show("Sending E-Mails...");
-				        GALVOFEN.Business.Personal.RecallNotification.RecallNotifications.SendEmails();
-				        GALVOFEN.UI.WaitStatus.Hide();
+						DPMS.UI.WaitStatus.Show("Sending E-Mails...");
+				        DPMS.Business.Personal.RecallNotification.RecallNotifications.SendEmails();
+				        DPMS.UI.WaitStatus.Hide();
                         // Sending e-mails never aborts; any failure in SendEmails propagates out
                         // of the loop instead.
                         EODWiz.AbortEod = false;

@@ -1,15 +1,15 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using GALVOFEN.Business.Clinical;
-using GALVOFEN.Business.Insurance;
-using GALVOFEN.Business.Utilities;
-using GALVOFEN.Extensions;
+using DPMS.Business.Clinical;
+using DPMS.Business.Insurance;
+using DPMS.Business.Utilities;
+using DPMS.Extensions;
  using DAO;
  using Microsoft.VisualBasic;
 
 
-namespace GALVOFEN.UI
+namespace DPMS.UI
 {
     public sealed class mdlInsurance
     {

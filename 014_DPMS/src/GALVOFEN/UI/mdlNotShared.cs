@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using GALVOFEN.Business;
-using GALVOFEN.Business.Treatment;
+using DPMS.Business;
+using DPMS.Business.Treatment;
 
-namespace GALVOFEN.UI
+namespace DPMS.UI
 {
     public sealed class mdlNotShared
     {
@@ -15,12 +15,12 @@ namespace GALVOFEN.UI
 
 			rs = new DAO.Database().OpenRecordset("tInsProcCodes");
 			rs.Index = "PrimaryKey";
-			var procCodes = GALVOFEN.Business.Insurance.TInsProcCodeList.All;
+			var procCodes = DPMS.Business.Insurance.TInsProcCodeList.All;
 
 			// Only completed treatments (status 3) dated now or later are kept, earliest first, so
 			// the first prophy match wins.
 			foreach( var tx in (from x in familyTxList where x.TxPatsNumber == PatsNumber
-								where x.TxCompletionDate.HasValue && x.TxCompletionDate.Value >= GALVOFEN.Business.DateTimer.Now
+								where x.TxCompletionDate.HasValue && x.TxCompletionDate.Value >= DPMS.Business.DateTimer.Now
 								&& x.TxStatus == 3 orderby x.TxCompletionDate select x) )
 			{
 				if (tx.TxCompletionDate != null)
@@ -67,7 +67,7 @@ namespace GALVOFEN.UI
 			var txPlans = TDentalTreatmentPlanList.Get(new TDentalTreatmentPlanCriteria
 			{ TxPatsNumber = PatsNumber, TxCompletionDate = DateTimer.Now, TxStatus = 3,
 				WhereClause = "where TxPatsNumber = @TxPatsNumber and TxCompletionDate <= @TxCompletionDate and TxStatus = @TxStatus" });
-            var procCodes = GALVOFEN.Business.Insurance.TInsProcCodeList.All;
+            var procCodes = DPMS.Business.Insurance.TInsProcCodeList.All;
 			var types = new List<peProphyProcType>() { peProphyProcType.Teeth, peProphyProcType.Medical, peProphyProcType.ScalingRoot, peProphyProcType.SpScaling, peProphyProcType.Perio };
 
 			foreach (var tx in txPlans.OrderByDescending(x => x.TxCompletionDate).ToList())

@@ -1,18 +1,18 @@
 using System;
 using System.Timers;
 using System.Net.Mail;
-using GALVOFEN.Business.Messaging;
+using DPMS.Business.Messaging;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using System.Runtime.InteropServices;
 using Microsoft.VisualBasic.CompilerServices;
-using GALVOFEN.Business.Schedule;
-using GALVOFEN.Business.Maint;
+using DPMS.Business.Schedule;
+using DPMS.Business.Maint;
 using System.Xml.Serialization;
 using DAO;
 using System.Linq;
 
-namespace GALVOFEN.UI
+namespace DPMS.UI
 {
 	public sealed class mdlShared
     {
@@ -104,7 +104,7 @@ namespace GALVOFEN.UI
 			rst = null;
 		}
 
-		public static bool UserAuthorized(GALVOFEN.Business.Security.Userlevel Level, string strCaption)
+		public static bool UserAuthorized(DPMS.Business.Security.Userlevel Level, string strCaption)
         {
 			bool result = false;
             if (frmLogin.LoginSucceeded(Level, strCaption))

@@ -1,17 +1,17 @@
 using System;
 using System.Net.Mail;
-using GALVOFEN.Business.Messaging;
+using DPMS.Business.Messaging;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using System.Runtime.InteropServices;
 using Microsoft.VisualBasic.CompilerServices;
-using GALVOFEN.Business.Schedule;
-using GALVOFEN.Business.Maint;
+using DPMS.Business.Schedule;
+using DPMS.Business.Maint;
 using System.Xml.Serialization;
 using System.Runtime.CompilerServices;
 using SLExtensions.Extensions;
 
-namespace GALVOFEN.UI
+namespace DPMS.UI
 {
     public sealed class ocaUtilities
 	{

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace GALVOFEN.UI.Forms
+namespace DPMS.UI.Forms
 {
     public class BorderlessForm : XtraForm
     {

@@ -1,13 +1,13 @@
-using GALVOFEN.UI.UserControls;
+using DPMS.UI.UserControls;
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using GALVOFEN.Controls;
-using GALVOFEN.Security;
+using DPMS.Controls;
+using DPMS.Security;
 
-namespace GALVOFEN.UI.Forms
+namespace DPMS.UI.Forms
 {
     partial class frmDiscount
     {
@@ -40,16 +40,16 @@ namespace GALVOFEN.UI.Forms
             this.gcDiscount = new DevExpress.XtraEditors.GroupControl();
             this.cmdCancel = new DevExpress.XtraEditors.SimpleButton();
             this.cmdOK = new DevExpress.XtraEditors.SimpleButton();
-            this.loginUserControl1 = new GALVOFEN.Security.LoginUserControl();
+            this.loginUserControl1 = new DPMS.Security.LoginUserControl();
             this.gcInfo = new DevExpress.XtraEditors.GroupControl();
             this.lblRemaining = new DevExpress.XtraEditors.LabelControl();
             this.lblNewBalance = new DevExpress.XtraEditors.LabelControl();
             this.lblDiscount = new DevExpress.XtraEditors.LabelControl();
             this.gcReason = new DevExpress.XtraEditors.GroupControl();
-            this.aRNotesMemoEdit = new GALVOFEN.Controls.MemoEdits.TemplateMemoEdit();
+            this.aRNotesMemoEdit = new DPMS.Controls.MemoEdits.TemplateMemoEdit();
             this.bsDiscountTAR = new System.Windows.Forms.BindingSource();
             this.bsFinLine = new System.Windows.Forms.BindingSource();
-            this.backgroundColorErrorProvider1 = new GALVOFEN.UI.UserControls.BackgroundColorErrorProvider();
+            this.backgroundColorErrorProvider1 = new DPMS.UI.UserControls.BackgroundColorErrorProvider();
             DevExpress.XtraEditors.LabelControl lblRemainingBalance = new DevExpress.XtraEditors.LabelControl();
             DevExpress.XtraEditors.LabelControl lblDiscountAmount = new DevExpress.XtraEditors.LabelControl();
             DevExpress.XtraEditors.LabelControl lblContractBalance = new DevExpress.XtraEditors.LabelControl();
@@ -141,7 +141,7 @@ namespace GALVOFEN.UI.Forms
             this.loginUserControl1.UserDeleted = null;
             this.loginUserControl1.UserID = null;
             this.loginUserControl1.UserLevel = null;
-            this.loginUserControl1.ValidateMode = GALVOFEN.Security.LoginUserControl.ValidateModeTypes.Credential;
+            this.loginUserControl1.ValidateMode = DPMS.Security.LoginUserControl.ValidateModeTypes.Credential;
             // 
             // gcInfo
             // 
@@ -207,11 +207,11 @@ namespace GALVOFEN.UI.Forms
             // 
             // bsDiscountTAR
             // 
-            this.bsDiscountTAR.DataSource = typeof(GALVOFEN.Business.Financial.TAR);
+            this.bsDiscountTAR.DataSource = typeof(DPMS.Business.Financial.TAR);
             // 
             // bsFinLine
             // 
-            this.bsFinLine.DataSource = typeof(GALVOFEN.Business.Financial.Ledger.FinLine);
+            this.bsFinLine.DataSource = typeof(DPMS.Business.Financial.Ledger.FinLine);
             // 
             // backgroundColorErrorProvider1
             // 
@@ -263,7 +263,7 @@ namespace GALVOFEN.UI.Forms
         private LoginUserControl loginUserControl1;
         private GroupControl gcInfo;
         private GroupControl gcReason;
-        private GALVOFEN.Controls.MemoEdits.TemplateMemoEdit aRNotesMemoEdit;
-        private GALVOFEN.UI.UserControls.BackgroundColorErrorProvider backgroundColorErrorProvider1;
+        private DPMS.Controls.MemoEdits.TemplateMemoEdit aRNotesMemoEdit;
+        private DPMS.UI.UserControls.BackgroundColorErrorProvider backgroundColorErrorProvider1;
     }    
 }

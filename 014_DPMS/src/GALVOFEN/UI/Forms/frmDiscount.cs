@@ -1,12 +1,12 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using GALVOFEN.Business.Financial.Ledger;
-using GALVOFEN.Business.Security;
+using DPMS.Business.Financial.Ledger;
+using DPMS.Business.Security;
 using Csla;
-using GALVOFEN.Business.Financial;
+using DPMS.Business.Financial;
 
-namespace GALVOFEN.UI.Forms
+namespace DPMS.UI.Forms
 {
     public partial class frmDiscount : DevExpress.XtraEditors.XtraForm
     {

@@ -1,10 +1,10 @@
-using GALVOFEN.Signature;
+using DPMS.Signature;
 using System;
 using System.ComponentModel;
 using DevExpress.XtraGauges.Core.Model;
 using System.Windows.Forms;
 
-namespace GALVOFEN.UI.Forms {
+namespace DPMS.UI.Forms {
   partial class frmObtainSignature {
 
     /// <summary>
@@ -32,7 +32,7 @@ namespace GALVOFEN.UI.Forms {
     private void InitializeComponent() {
       this.lblWait = new DevExpress.XtraEditors.LabelControl();
       this.cmdCancel = new DevExpress.XtraEditors.SimpleButton();
-      this.ucTopazSig1 = new GALVOFEN.Signature.ucTopazSig();
+      this.ucTopazSig1 = new DPMS.Signature.ucTopazSig();
       this.cmdAttach = new DevExpress.XtraEditors.SimpleButton();
       this.cmdReSign = new DevExpress.XtraEditors.SimpleButton();
       this.SuspendLayout();

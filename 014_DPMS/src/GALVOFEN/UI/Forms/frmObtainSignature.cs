@@ -3,9 +3,9 @@ using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using GALVOFEN.Signature;
+using DPMS.Signature;
 
-namespace GALVOFEN.UI.Forms {
+namespace DPMS.UI.Forms {
   public partial class frmObtainSignature:XtraForm {
     /// <summary>
     /// One form instance is created on first use and reused by every call, so the static settings

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace GALVOFEN.UI.Forms {
+namespace DPMS.UI.Forms {
   partial class frmPageProperties_2019 {
 
     /// <summary>
@@ -37,7 +37,7 @@ namespace GALVOFEN.UI.Forms {
       this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
       this.labelControl4 = new DevExpress.XtraEditors.LabelControl();
       this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
-      this.txtPageComment = new GALVOFEN.Controls.MemoEdits.TemplateMemoEdit();
+      this.txtPageComment = new DPMS.Controls.MemoEdits.TemplateMemoEdit();
       this.labelControl3 = new DevExpress.XtraEditors.LabelControl();
       this.labelControl5 = new DevExpress.XtraEditors.LabelControl();
       this.lblIsPDF = new DevExpress.XtraEditors.LabelControl();
@@ -260,7 +260,7 @@ namespace GALVOFEN.UI.Forms {
     private DevExpress.XtraEditors.LabelControl labelControl1;
     private DevExpress.XtraEditors.LabelControl labelControl4;
     private DevExpress.XtraEditors.LabelControl labelControl2;
-    private GALVOFEN.Controls.MemoEdits.TemplateMemoEdit txtPageComment;
+    private DPMS.Controls.MemoEdits.TemplateMemoEdit txtPageComment;
     private DevExpress.XtraEditors.LabelControl labelControl3;
     private DevExpress.XtraEditors.LabelControl labelControl5;
     private DevExpress.XtraEditors.LabelControl lblIsPDF;

@@ -3,17 +3,17 @@ using System.ComponentModel;
 using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using GALVOFEN.Business;
-using GALVOFEN.Business.Schedule;
-using GALVOFEN.Business.Services.Storage;
+using DPMS.Business;
+using DPMS.Business.Schedule;
+using DPMS.Business.Services.Storage;
 using Microsoft.Extensions.DependencyInjection;
 
-namespace GALVOFEN.UI.Forms {
+namespace DPMS.UI.Forms {
   public partial class frmPageProperties_2019: BorderlessForm {
     private readonly IFileCabinetService _fileCabinetService;
     private frmPageProperties_2019Model _model;
     private FileCabinetListing _listing;
-    public frmPageProperties_2019(FileCabinetListing listing, GALVOFEN.Business.Personal.TPat patient, TAppt appointment) {
+    public frmPageProperties_2019(FileCabinetListing listing, DPMS.Business.Personal.TPat patient, TAppt appointment) {
       _fileCabinetService = ServiceLocator.ServiceProvider.GetService<IFileCabinetService>();
       InitializeComponent();
       this.MakeMoveable(this.grpProperties);

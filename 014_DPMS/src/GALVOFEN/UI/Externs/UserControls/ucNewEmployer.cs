@@ -2,9 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using GALVOFEN.Business.Personal;
+using DPMS.Business.Personal;
 
-namespace GALVOFEN.UI.Externs.UserControls
+namespace DPMS.UI.Externs.UserControls
 {
     /// <summary>
     /// Entry panel for one new employer. The host learns the outcome only through SaveButtonClicked

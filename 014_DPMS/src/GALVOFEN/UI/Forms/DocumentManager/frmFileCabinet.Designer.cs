@@ -1,6 +1,6 @@
 using System.Linq;
 
-namespace GALVOFEN.UI.Forms.DocumentManager
+namespace DPMS.UI.Forms.DocumentManager
 {
     partial class frmFileCabinet
     {
@@ -296,8 +296,8 @@ namespace GALVOFEN.UI.Forms.DocumentManager
             // 
             this.barButtonQuickFind.Caption = "Quick Find";
             this.barButtonQuickFind.Id = 1;
-            this.barButtonQuickFind.ImageOptions.Image = global::GALVOFEN.UI.Properties.Resources.IC_PatientSearch_32x32;
-            this.barButtonQuickFind.ImageOptions.LargeImage = global::GALVOFEN.UI.Properties.Resources.IC_PatientSearch_32x32;
+            this.barButtonQuickFind.ImageOptions.Image = global::DPMS.UI.Properties.Resources.IC_PatientSearch_32x32;
+            this.barButtonQuickFind.ImageOptions.LargeImage = global::DPMS.UI.Properties.Resources.IC_PatientSearch_32x32;
             this.barButtonQuickFind.Name = "barButtonQuickFind";
             this.barButtonQuickFind.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonQuickFind_ItemClick);
             // 

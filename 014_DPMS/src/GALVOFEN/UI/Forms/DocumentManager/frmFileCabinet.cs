@@ -8,16 +8,16 @@ using DevExpress.XtraTab;
 using Microsoft.Extensions.DependencyInjection;
 using NLog;
 using NLog.Fluent;
-using GALVOFEN.Business;
-using GALVOFEN.Business.Maint;
-using GALVOFEN.Business.Personal;
-using GALVOFEN.Business.Schedule;
-using GALVOFEN.Business.Services.Imaging;
-using GALVOFEN.Business.Services.Storage;
-using GALVOFEN.Business.Services.Storage.Exceptions;
-using GALVOFEN.Business.Services.Storage.Folders;
-using GALVOFEN.UI.Documents;
-using GALVOFEN.UI.Reports;
+using DPMS.Business;
+using DPMS.Business.Maint;
+using DPMS.Business.Personal;
+using DPMS.Business.Schedule;
+using DPMS.Business.Services.Imaging;
+using DPMS.Business.Services.Storage;
+using DPMS.Business.Services.Storage.Exceptions;
+using DPMS.Business.Services.Storage.Folders;
+using DPMS.UI.Documents;
+using DPMS.UI.Reports;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -27,14 +27,14 @@ using System.Linq;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
 using ToothCharting.Library.Models;
-using GALVOFEN.Controls;
-using GALVOFEN.SearchPatient;
-using GALVOFEN.Business.Services;
-using GALVOFEN.Extensions;
+using DPMS.Controls;
+using DPMS.SearchPatient;
+using DPMS.Business.Services;
+using DPMS.Extensions;
 using static System.Windows.Forms.LinkLabel;
 using DevExpress.XtraBars;
 
-namespace GALVOFEN.UI.Forms.DocumentManager
+namespace DPMS.UI.Forms.DocumentManager
 {
     public partial class frmFileCabinet : RibbonForm
     {
@@ -298,7 +298,7 @@ namespace GALVOFEN.UI.Forms.DocumentManager
 
             if (!string.IsNullOrEmpty(icon))
             {
-                tab.Image = new Bitmap((Image)GALVOFEN.UI.Properties.Resources.ResourceManager.GetObject(icon), new Size(32, 32));
+                tab.Image = new Bitmap((Image)DPMS.UI.Properties.Resources.ResourceManager.GetObject(icon), new Size(32, 32));
             }
             else
             {

@@ -1,9 +1,9 @@
 using DevExpress.XtraGrid.Views.Grid;
-using GALVOFEN.Business.Maint;
+using DPMS.Business.Maint;
 using System.Windows.Forms;
 
 
-namespace GALVOFEN.UI.Forms.EOD
+namespace DPMS.UI.Forms.EOD
 {
     public class frmCreditCardTotals : DevExpress.XtraEditors.XtraForm
     {
@@ -27,7 +27,7 @@ namespace GALVOFEN.UI.Forms.EOD
         {
             using (var frm = new frmCreditCardTotals())
             {
-                var tar = GALVOFEN.Business.Financial.TARList.GetUnpostedPayments();
+                var tar = DPMS.Business.Financial.TARList.GetUnpostedPayments();
                
                 frm.gridControlCC.DataSource = EndofDayHeader.UnpostedCreditCardPayments(tar);
                 frm.ShowDialog();

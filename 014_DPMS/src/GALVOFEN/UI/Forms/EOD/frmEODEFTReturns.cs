@@ -11,20 +11,20 @@ using DevExpress.XtraLayout.Customization;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors.Repository;
 
-using GALVOFEN.Business.Maint;
-using GALVOFEN.Extensions;
-using GALVOFEN.Business.Financial;
-using GALVOFEN.Business.OnlineServices.ACH.Route;
-using GALVOFEN.Business.OnlineServices.Common;
+using DPMS.Business.Maint;
+using DPMS.Extensions;
+using DPMS.Business.Financial;
+using DPMS.Business.OnlineServices.ACH.Route;
+using DPMS.Business.OnlineServices.Common;
 using System.ComponentModel;
 using System.Diagnostics;
 using DevExpress.XtraGrid.Views.Grid;
 using Microsoft.Extensions.DependencyInjection;
-using GALVOFEN.Business.CommandBase;
-using GALVOFEN.Business.OnlineServices;
-using GALVOFEN.Business;
-using GALVOFEN.EFT.Library;
-namespace GALVOFEN.UI.Forms.EOD
+using DPMS.Business.CommandBase;
+using DPMS.Business.OnlineServices;
+using DPMS.Business;
+using DPMS.EFT.Library;
+namespace DPMS.UI.Forms.EOD
 {
     public class frmEODEFTReturns : DevExpress.XtraEditors.XtraForm
     {

@@ -1,4 +1,4 @@
-namespace GALVOFEN.UI.Forms.EOD
+namespace DPMS.UI.Forms.EOD
 {
     partial class frmEODStatements_2019
     {
@@ -102,7 +102,7 @@ namespace GALVOFEN.UI.Forms.EOD
             this.gcStatements.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.gcStatements.DataSource = typeof(GALVOFEN.Business.Statements.EodStatementModel);
+            this.gcStatements.DataSource = typeof(DPMS.Business.Statements.EodStatementModel);
             this.gcStatements.EmbeddedNavigator.Buttons.Append.Visible = false;
             this.gcStatements.EmbeddedNavigator.Buttons.CancelEdit.Visible = false;
             this.gcStatements.EmbeddedNavigator.Buttons.Edit.Visible = false;

@@ -4,12 +4,12 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraSplashScreen;
-using GALVOFEN.Business.Services.EOD;
-using GALVOFEN.Business.Services.Statements;
-using GALVOFEN.Business.Statements;
+using DPMS.Business.Services.EOD;
+using DPMS.Business.Services.Statements;
+using DPMS.Business.Statements;
 using Microsoft.Extensions.DependencyInjection;
 
-namespace GALVOFEN.UI.Forms.EOD
+namespace DPMS.UI.Forms.EOD
 {
     public partial class frmEODStatements_2019 : XtraForm
     {
@@ -19,7 +19,7 @@ namespace GALVOFEN.UI.Forms.EOD
         private int _NumberOfStatements;
         private List<EodStatementModel> _statementModels;
         private List<EodStatementModel> _nonQualifyingStatements;
-        private readonly IServiceProvider _services = GALVOFEN.Business.ServiceLocator.ServiceProvider;
+        private readonly IServiceProvider _services = DPMS.Business.ServiceLocator.ServiceProvider;
 
         public frmEODStatements_2019()
         {
@@ -68,7 +68,7 @@ namespace GALVOFEN.UI.Forms.EOD
             {
                 // A failure to log the event is swallowed so that loading still finishes and the
                 // wait status is hidden.
-                GALVOFEN.Business.CommandBase.LogUserEvents.LogEvent(mdlEndOfDay.EODWiz.Credential.UserID, String.Format("Statement Loaded {0}", _NumberOfStatements), null, null, null, null);
+                DPMS.Business.CommandBase.LogUserEvents.LogEvent(mdlEndOfDay.EODWiz.Credential.UserID, String.Format("Statement Loaded {0}", _NumberOfStatements), null, null, null, null);
             }
             catch
             {

@@ -1,4 +1,4 @@
-namespace GALVOFEN.UI.Forms.Maintenance
+namespace DPMS.UI.Forms.Maintenance
 {
     partial class frmMaintEmployer
     {
@@ -32,13 +32,13 @@ namespace GALVOFEN.UI.Forms.Maintenance
             this.txtNewEmployerAddress1 = new DevExpress.XtraEditors.TextEdit();
             this.txtNewEmployerPhoneExt = new DevExpress.XtraEditors.TextEdit();
             this.txtNewEmployerAddress2 = new DevExpress.XtraEditors.TextEdit();
-            this.txtNewEmployerPhone = new GALVOFEN.Controls.TextEdits.PhoneNumberEdit();
+            this.txtNewEmployerPhone = new DPMS.Controls.TextEdits.PhoneNumberEdit();
             this.txtNewEmployerCity = new DevExpress.XtraEditors.TextEdit();
-            this.txtNewEmployerZip = new GALVOFEN.Controls.TextEdits.ZipCodeEdit();
+            this.txtNewEmployerZip = new DPMS.Controls.TextEdits.ZipCodeEdit();
             this.txtNewEmployerState = new DevExpress.XtraEditors.TextEdit();
             this.btnAdd = new DevExpress.XtraEditors.SimpleButton();
             this.btnCancel = new DevExpress.XtraEditors.SimpleButton();
-            this.epEmployer = new GALVOFEN.UI.UserControls.BackgroundColorErrorProvider(this.components);
+            this.epEmployer = new DPMS.UI.UserControls.BackgroundColorErrorProvider(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.grpEmployerInfo)).BeginInit();
             this.grpEmployerInfo.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.txtNewEmployerName.Properties)).BeginInit();
@@ -105,7 +105,7 @@ namespace GALVOFEN.UI.Forms.Maintenance
             // 
             // bsEmployer
             // 
-            this.bsEmployer.DataSource = typeof(GALVOFEN.Business.Personal.TEmployer);
+            this.bsEmployer.DataSource = typeof(DPMS.Business.Personal.TEmployer);
             // 
             // labelControl12
             // 
@@ -300,14 +300,14 @@ namespace GALVOFEN.UI.Forms.Maintenance
         private DevExpress.XtraEditors.TextEdit txtNewEmployerAddress1;
         private DevExpress.XtraEditors.TextEdit txtNewEmployerPhoneExt;
         private DevExpress.XtraEditors.TextEdit txtNewEmployerAddress2;
-        private GALVOFEN.Controls.TextEdits.PhoneNumberEdit txtNewEmployerPhone;
+        private DPMS.Controls.TextEdits.PhoneNumberEdit txtNewEmployerPhone;
         private DevExpress.XtraEditors.TextEdit txtNewEmployerCity;
-        private GALVOFEN.Controls.TextEdits.ZipCodeEdit txtNewEmployerZip;
+        private DPMS.Controls.TextEdits.ZipCodeEdit txtNewEmployerZip;
         private DevExpress.XtraEditors.TextEdit txtNewEmployerState;
         private DevExpress.XtraEditors.TextEdit txtNewEmployerName;
         private DevExpress.XtraEditors.SimpleButton btnAdd;
         private DevExpress.XtraEditors.SimpleButton btnCancel;
         private System.Windows.Forms.BindingSource bsEmployer;
-        private GALVOFEN.UI.UserControls.BackgroundColorErrorProvider epEmployer;
+        private DPMS.UI.UserControls.BackgroundColorErrorProvider epEmployer;
     }
 }

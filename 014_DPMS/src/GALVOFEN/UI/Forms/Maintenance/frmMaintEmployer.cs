@@ -1,9 +1,9 @@
 using System;
 using DevExpress.XtraEditors;
-using GALVOFEN.Business.Personal;
+using DPMS.Business.Personal;
 using Csla.Core;
 
-namespace GALVOFEN.UI.Forms.Maintenance
+namespace DPMS.UI.Forms.Maintenance
 {
     public partial class frmMaintEmployer : XtraForm
     {
@@ -40,7 +40,7 @@ namespace GALVOFEN.UI.Forms.Maintenance
             epEmployer.ShowSuppressedValidationErrors();
             if (bsEmployer.Current != null)
             {
-                GALVOFEN.Business.Personal.TEmployer empEdit = bsEmployer.Current as GALVOFEN.Business.Personal.TEmployer;
+                DPMS.Business.Personal.TEmployer empEdit = bsEmployer.Current as DPMS.Business.Personal.TEmployer;
 
                 // Push pending editor values into the object before IsValid, or the check runs on
                 // stale data.

@@ -1,4 +1,4 @@
-namespace GALVOFEN.UI.Forms.Maintenance
+namespace DPMS.UI.Forms.Maintenance
 {
 	partial class frmMaintInsExplosionCode
 	{
@@ -82,7 +82,7 @@ namespace GALVOFEN.UI.Forms.Maintenance
 			// bsExplosionCodes
 			// 
 			this.bsExplosionCodes.AllowNew = true;
-			this.bsExplosionCodes.DataSource = typeof(GALVOFEN.Business.Insurance.TInsExplosion);
+			this.bsExplosionCodes.DataSource = typeof(DPMS.Business.Insurance.TInsExplosion);
 			this.bsExplosionCodes.CurrentChanged += new System.EventHandler(this.bsExplosionCodes_CurrentChanged);
 			// 
 			// gvExplosionCode
@@ -127,7 +127,7 @@ namespace GALVOFEN.UI.Forms.Maintenance
 			// 
 			// bsExplosionProcedureCodes
 			// 
-			this.bsExplosionProcedureCodes.DataSource = typeof(GALVOFEN.Business.Insurance.TInsProcCode);
+			this.bsExplosionProcedureCodes.DataSource = typeof(DPMS.Business.Insurance.TInsProcCode);
 			// 
 			// colProcCodeNum
 			// 
@@ -157,7 +157,7 @@ namespace GALVOFEN.UI.Forms.Maintenance
 			// 
 			// bsProcedureCodes
 			// 
-			this.bsProcedureCodes.DataSource = typeof(GALVOFEN.Business.Insurance.TInsProcCode);
+			this.bsProcedureCodes.DataSource = typeof(DPMS.Business.Insurance.TInsProcCode);
 			// 
 			// colTooth
 			// 
@@ -295,7 +295,7 @@ namespace GALVOFEN.UI.Forms.Maintenance
 			// 
 			// tInsExplosionBindingSource
 			// 
-			this.tInsExplosionBindingSource.DataSource = typeof(GALVOFEN.Business.Insurance.TInsExplosion);
+			this.tInsExplosionBindingSource.DataSource = typeof(DPMS.Business.Insurance.TInsExplosion);
 			// 
 			// btnAdd
 			// 

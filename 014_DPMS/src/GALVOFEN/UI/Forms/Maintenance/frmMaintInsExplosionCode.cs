@@ -1,10 +1,10 @@
 using System;
-using GALVOFEN.Business.Insurance;
-using GALVOFEN.Business.Treatment.Tooth.ToothImage;
+using DPMS.Business.Insurance;
+using DPMS.Business.Treatment.Tooth.ToothImage;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace GALVOFEN.UI.Forms.Maintenance
+namespace DPMS.UI.Forms.Maintenance
 {
 	
 	public partial class frmMaintInsExplosionCode : DevExpress.XtraEditors.XtraForm
@@ -147,21 +147,21 @@ namespace GALVOFEN.UI.Forms.Maintenance
 		private int GetSurfaceValue()
 		{
 			// get surface flags from checkEdit controls
-			GALVOFEN.Business.Treatment.ToothSurfaces Surface = 0;
+			DPMS.Business.Treatment.ToothSurfaces Surface = 0;
 			if (chkBuccal.Checked)
-				Surface |= GALVOFEN.Business.Treatment.ToothSurfaces.Buccal;
+				Surface |= DPMS.Business.Treatment.ToothSurfaces.Buccal;
 			if (chkDistal.Checked)
-				Surface |= GALVOFEN.Business.Treatment.ToothSurfaces.Distal;
+				Surface |= DPMS.Business.Treatment.ToothSurfaces.Distal;
 			if (chkFacial.Checked)
-				Surface |= GALVOFEN.Business.Treatment.ToothSurfaces.Facial;
+				Surface |= DPMS.Business.Treatment.ToothSurfaces.Facial;
 			if (chkIncisal.Checked)
-				Surface |= GALVOFEN.Business.Treatment.ToothSurfaces.Incisal;
+				Surface |= DPMS.Business.Treatment.ToothSurfaces.Incisal;
 			if (chkLingual.Checked)
-				Surface |= GALVOFEN.Business.Treatment.ToothSurfaces.Lingual;
+				Surface |= DPMS.Business.Treatment.ToothSurfaces.Lingual;
 			if (chkMesial.Checked)
-				Surface |= GALVOFEN.Business.Treatment.ToothSurfaces.Mesial;
+				Surface |= DPMS.Business.Treatment.ToothSurfaces.Mesial;
 			if (chkOcclusal.Checked)
-				Surface |= GALVOFEN.Business.Treatment.ToothSurfaces.Occlusal;
+				Surface |= DPMS.Business.Treatment.ToothSurfaces.Occlusal;
 
 			return (int)Surface;
 		}

@@ -1,5 +1,5 @@
 using DevExpress.XtraEditors;
-namespace GALVOFEN.UI.Forms.Maintenance
+namespace DPMS.UI.Forms.Maintenance
 {
     partial class frmMaintInsFeeSchedules
     {
@@ -58,7 +58,7 @@ namespace GALVOFEN.UI.Forms.Maintenance
             // 
             // bsFeeSchedules
             // 
-            this.bsFeeSchedules.DataSource = typeof(GALVOFEN.Business.Insurance.TFeeSchedule);
+            this.bsFeeSchedules.DataSource = typeof(DPMS.Business.Insurance.TFeeSchedule);
             this.bsFeeSchedules.CurrentChanged += new System.EventHandler(this.bsFeeSchedules_CurrentChanged);
             // 
             // grdFeeSchedules
@@ -81,7 +81,7 @@ namespace GALVOFEN.UI.Forms.Maintenance
             // 
             // bsFeeScheduleAmounts
             // 
-            this.bsFeeScheduleAmounts.DataSource = typeof(GALVOFEN.Business.Clinical.TFeeScheduleAmt);
+            this.bsFeeScheduleAmounts.DataSource = typeof(DPMS.Business.Clinical.TFeeScheduleAmt);
             // 
             // gvFeeSchedules
             // 
@@ -128,7 +128,7 @@ namespace GALVOFEN.UI.Forms.Maintenance
             // 
             // bsProcedures
             // 
-            this.bsProcedures.DataSource = typeof(GALVOFEN.Business.Insurance.TInsProcCode);
+            this.bsProcedures.DataSource = typeof(DPMS.Business.Insurance.TInsProcCode);
             // 
             // colAmount
             // 
@@ -217,7 +217,7 @@ namespace GALVOFEN.UI.Forms.Maintenance
             // 
             // bsFeeScheduleTypes
             // 
-            this.bsFeeScheduleTypes.DataSource = typeof(GALVOFEN.Business.Insurance.TFeeScheduleType);
+            this.bsFeeScheduleTypes.DataSource = typeof(DPMS.Business.Insurance.TFeeScheduleType);
             // 
             // btnAdd
             // 

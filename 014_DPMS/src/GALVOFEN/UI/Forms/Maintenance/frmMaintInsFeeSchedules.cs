@@ -7,12 +7,12 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 
-using GALVOFEN.Business.Clinical;
-using GALVOFEN.Business.Insurance;
-using GALVOFEN.Business.Maint;
-using GALVOFEN.Business.Security;
+using DPMS.Business.Clinical;
+using DPMS.Business.Insurance;
+using DPMS.Business.Maint;
+using DPMS.Business.Security;
 
-namespace GALVOFEN.UI.Forms.Maintenance
+namespace DPMS.UI.Forms.Maintenance
 {
     public partial class frmMaintInsFeeSchedules : XtraForm
     {

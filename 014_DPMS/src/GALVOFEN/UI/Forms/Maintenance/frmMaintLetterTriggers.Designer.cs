@@ -1,6 +1,6 @@
 using DevExpress.XtraGrid.Columns;
 
-namespace GALVOFEN.UI.Forms.Maintenance
+namespace DPMS.UI.Forms.Maintenance
 {
     partial class frmMaintLetterTriggers
     {
@@ -88,7 +88,7 @@ namespace GALVOFEN.UI.Forms.Maintenance
             // 
             // bsTriggers
             // 
-            this.bsTriggers.DataSource = typeof(GALVOFEN.Business.Letters.TLetterTrigger);
+            this.bsTriggers.DataSource = typeof(DPMS.Business.Letters.TLetterTrigger);
             // 
             // gvTriggers
             // 
@@ -133,7 +133,7 @@ namespace GALVOFEN.UI.Forms.Maintenance
             // 
             // bsLetters
             // 
-            this.bsLetters.DataSource = typeof(GALVOFEN.Business.Letters.TLetter);
+            this.bsLetters.DataSource = typeof(DPMS.Business.Letters.TLetter);
             // 
             // colLetterShortKey
             // 

@@ -1,8 +1,8 @@
 using System;
 using System.Linq;
-using GALVOFEN.Business.Letters;
+using DPMS.Business.Letters;
 
-namespace GALVOFEN.UI.Forms.Maintenance
+namespace DPMS.UI.Forms.Maintenance
 {
     public partial class frmMaintLetterTriggers : DevExpress.XtraEditors.XtraForm
     {

@@ -1,4 +1,4 @@
-namespace GALVOFEN.UI.Forms.Notes
+namespace DPMS.UI.Forms.Notes
 {
     partial class frmNoteTemplate
     {

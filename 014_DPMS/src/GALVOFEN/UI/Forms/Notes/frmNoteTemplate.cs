@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using GALVOFEN.Business.Notes;
+using DPMS.Business.Notes;
 using DevExpress.XtraEditors.Controls;
 using System.Drawing.Design;
 using System.Reflection;
@@ -13,7 +13,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 
 
-namespace GALVOFEN.UI.Forms.Notes
+namespace DPMS.UI.Forms.Notes
 {
     public partial class frmNoteTemplate : XtraForm
     {

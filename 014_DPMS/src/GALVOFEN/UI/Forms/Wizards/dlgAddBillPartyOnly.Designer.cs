@@ -1,4 +1,4 @@
-namespace GALVOFEN.UI.Forms.Wizards
+namespace DPMS.UI.Forms.Wizards
 {
     partial class dlgAddBillPartyOnly
     {
@@ -40,19 +40,19 @@ namespace GALVOFEN.UI.Forms.Wizards
             this.txtBPState = new DevExpress.XtraEditors.TextEdit();
             this.saveButton = new DevExpress.XtraEditors.SimpleButton();
             this.cancelButton = new DevExpress.XtraEditors.SimpleButton();
-            this.txtBPFirstName = new GALVOFEN.Controls.TextEdits.CapitalizedEdit();
+            this.txtBPFirstName = new DPMS.Controls.TextEdits.CapitalizedEdit();
             this.bsBillParty = new System.Windows.Forms.BindingSource(this.components);
-            this.txtBPFax = new GALVOFEN.Controls.TextEdits.PhoneNumberEdit();
-            this.txtBPPager = new GALVOFEN.Controls.TextEdits.PhoneNumberEdit();
-            this.txtBPCellPhone = new GALVOFEN.Controls.TextEdits.PhoneNumberEdit();
-            this.txtBPWorkPhone = new GALVOFEN.Controls.TextEdits.PhoneNumberEdit();
-            this.txtBPHomePhone = new GALVOFEN.Controls.TextEdits.PhoneNumberEdit();
-            this.txtBPZip = new GALVOFEN.Controls.TextEdits.ZipCodeEdit();
-            this.txtBPMiddleInitial = new GALVOFEN.Controls.TextEdits.CapitalizedEdit();
-            this.txtBPLastName = new GALVOFEN.Controls.TextEdits.CapitalizedEdit();
-            this.txtBPAddress2 = new GALVOFEN.Controls.TextEdits.CapitalizedEdit();
-            this.txtBPCity = new GALVOFEN.Controls.TextEdits.CapitalizedEdit();
-            this.txtBPAddress1 = new GALVOFEN.Controls.TextEdits.CapitalizedEdit();
+            this.txtBPFax = new DPMS.Controls.TextEdits.PhoneNumberEdit();
+            this.txtBPPager = new DPMS.Controls.TextEdits.PhoneNumberEdit();
+            this.txtBPCellPhone = new DPMS.Controls.TextEdits.PhoneNumberEdit();
+            this.txtBPWorkPhone = new DPMS.Controls.TextEdits.PhoneNumberEdit();
+            this.txtBPHomePhone = new DPMS.Controls.TextEdits.PhoneNumberEdit();
+            this.txtBPZip = new DPMS.Controls.TextEdits.ZipCodeEdit();
+            this.txtBPMiddleInitial = new DPMS.Controls.TextEdits.CapitalizedEdit();
+            this.txtBPLastName = new DPMS.Controls.TextEdits.CapitalizedEdit();
+            this.txtBPAddress2 = new DPMS.Controls.TextEdits.CapitalizedEdit();
+            this.txtBPCity = new DPMS.Controls.TextEdits.CapitalizedEdit();
+            this.txtBPAddress1 = new DPMS.Controls.TextEdits.CapitalizedEdit();
             ((System.ComponentModel.ISupportInitialize)(this.grpBP)).BeginInit();
             this.grpBP.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.cboBPTitle.Properties)).BeginInit();
@@ -332,7 +332,7 @@ namespace GALVOFEN.UI.Forms.Wizards
             // 
             // txtBPFirstName
             // 
-            this.txtBPFirstName.CapitalizationMode = GALVOFEN.Controls.TextEdits.CapitalizedEdit.CapitalizationType.FirstLetter;
+            this.txtBPFirstName.CapitalizationMode = DPMS.Controls.TextEdits.CapitalizedEdit.CapitalizationType.FirstLetter;
             this.txtBPFirstName.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsBillParty, "BillPartyFirstName", true));
             this.txtBPFirstName.Location = new System.Drawing.Point(141, 24);
             this.txtBPFirstName.Name = "txtBPFirstName";
@@ -342,7 +342,7 @@ namespace GALVOFEN.UI.Forms.Wizards
             // 
             // bsBillParty
             // 
-            this.bsBillParty.DataSource = typeof(GALVOFEN.Business.Personal.TBillParty);
+            this.bsBillParty.DataSource = typeof(DPMS.Business.Personal.TBillParty);
             // 
             // txtBPFax
             // 
@@ -445,7 +445,7 @@ namespace GALVOFEN.UI.Forms.Wizards
             // 
             // txtBPMiddleInitial
             // 
-            this.txtBPMiddleInitial.CapitalizationMode = GALVOFEN.Controls.TextEdits.CapitalizedEdit.CapitalizationType.FirstLetter;
+            this.txtBPMiddleInitial.CapitalizationMode = DPMS.Controls.TextEdits.CapitalizedEdit.CapitalizationType.FirstLetter;
             this.txtBPMiddleInitial.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsBillParty, "BillPartyMiddleInit", true));
             this.txtBPMiddleInitial.Location = new System.Drawing.Point(267, 24);
             this.txtBPMiddleInitial.Name = "txtBPMiddleInitial";
@@ -456,7 +456,7 @@ namespace GALVOFEN.UI.Forms.Wizards
             // 
             // txtBPLastName
             // 
-            this.txtBPLastName.CapitalizationMode = GALVOFEN.Controls.TextEdits.CapitalizedEdit.CapitalizationType.FirstLetter;
+            this.txtBPLastName.CapitalizationMode = DPMS.Controls.TextEdits.CapitalizedEdit.CapitalizationType.FirstLetter;
             this.txtBPLastName.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsBillParty, "BillPartyLastName", true));
             this.txtBPLastName.Location = new System.Drawing.Point(303, 24);
             this.txtBPLastName.Name = "txtBPLastName";
@@ -467,7 +467,7 @@ namespace GALVOFEN.UI.Forms.Wizards
             // 
             // txtBPAddress2
             // 
-            this.txtBPAddress2.CapitalizationMode = GALVOFEN.Controls.TextEdits.CapitalizedEdit.CapitalizationType.EachWord;
+            this.txtBPAddress2.CapitalizationMode = DPMS.Controls.TextEdits.CapitalizedEdit.CapitalizationType.EachWord;
             this.txtBPAddress2.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsBillParty, "BillPartyAddress2", true));
             this.txtBPAddress2.Location = new System.Drawing.Point(85, 76);
             this.txtBPAddress2.Name = "txtBPAddress2";
@@ -477,7 +477,7 @@ namespace GALVOFEN.UI.Forms.Wizards
             // 
             // txtBPCity
             // 
-            this.txtBPCity.CapitalizationMode = GALVOFEN.Controls.TextEdits.CapitalizedEdit.CapitalizationType.EachWord;
+            this.txtBPCity.CapitalizationMode = DPMS.Controls.TextEdits.CapitalizedEdit.CapitalizationType.EachWord;
             this.txtBPCity.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsBillParty, "BillPartyCity", true));
             this.txtBPCity.Location = new System.Drawing.Point(85, 102);
             this.txtBPCity.Name = "txtBPCity";
@@ -488,7 +488,7 @@ namespace GALVOFEN.UI.Forms.Wizards
             // 
             // txtBPAddress1
             // 
-            this.txtBPAddress1.CapitalizationMode = GALVOFEN.Controls.TextEdits.CapitalizedEdit.CapitalizationType.EachWord;
+            this.txtBPAddress1.CapitalizationMode = DPMS.Controls.TextEdits.CapitalizedEdit.CapitalizationType.EachWord;
             this.txtBPAddress1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsBillParty, "BillPartyAddress1", true));
             this.txtBPAddress1.Location = new System.Drawing.Point(85, 50);
             this.txtBPAddress1.Name = "txtBPAddress1";
@@ -543,18 +543,18 @@ namespace GALVOFEN.UI.Forms.Wizards
         }
 
         private DevExpress.XtraEditors.GroupControl grpBP;
-        private GALVOFEN.Controls.TextEdits.CapitalizedEdit txtBPFirstName;
+        private DPMS.Controls.TextEdits.CapitalizedEdit txtBPFirstName;
         private DevExpress.XtraEditors.LookUpEdit cboBPTitle;
         private DevExpress.XtraEditors.GroupControl groupControl1;
-        private GALVOFEN.Controls.TextEdits.PhoneNumberEdit txtBPFax;
-        private GALVOFEN.Controls.TextEdits.PhoneNumberEdit txtBPPager;
-        private GALVOFEN.Controls.TextEdits.PhoneNumberEdit txtBPCellPhone;
-        private GALVOFEN.Controls.TextEdits.PhoneNumberEdit txtBPWorkPhone;
+        private DPMS.Controls.TextEdits.PhoneNumberEdit txtBPFax;
+        private DPMS.Controls.TextEdits.PhoneNumberEdit txtBPPager;
+        private DPMS.Controls.TextEdits.PhoneNumberEdit txtBPCellPhone;
+        private DPMS.Controls.TextEdits.PhoneNumberEdit txtBPWorkPhone;
         private DevExpress.XtraEditors.LabelControl labelControl8;
         private DevExpress.XtraEditors.LabelControl labelControl14;
         private DevExpress.XtraEditors.TextEdit txtBPWorkPhoneExt;
         private DevExpress.XtraEditors.LabelControl labelControl4;
-        private GALVOFEN.Controls.TextEdits.PhoneNumberEdit txtBPHomePhone;
+        private DPMS.Controls.TextEdits.PhoneNumberEdit txtBPHomePhone;
         private DevExpress.XtraEditors.LabelControl labelControl13;
         private DevExpress.XtraEditors.LabelControl labelControl7;
         private DevExpress.XtraEditors.LabelControl labelControl6;
@@ -569,13 +569,13 @@ namespace GALVOFEN.UI.Forms.Wizards
         private DevExpress.XtraEditors.TextEdit txtBPEmail;
         private DevExpress.XtraEditors.TextEdit txtBPSSN;
         private DevExpress.XtraEditors.TextEdit txtBPDriversLicense;
-        private GALVOFEN.Controls.TextEdits.ZipCodeEdit txtBPZip;
-        private GALVOFEN.Controls.TextEdits.CapitalizedEdit txtBPMiddleInitial;
-        private GALVOFEN.Controls.TextEdits.CapitalizedEdit txtBPLastName;
+        private DPMS.Controls.TextEdits.ZipCodeEdit txtBPZip;
+        private DPMS.Controls.TextEdits.CapitalizedEdit txtBPMiddleInitial;
+        private DPMS.Controls.TextEdits.CapitalizedEdit txtBPLastName;
         private DevExpress.XtraEditors.TextEdit txtBPState;
-        private GALVOFEN.Controls.TextEdits.CapitalizedEdit txtBPAddress2;
-        private GALVOFEN.Controls.TextEdits.CapitalizedEdit txtBPCity;
-        private GALVOFEN.Controls.TextEdits.CapitalizedEdit txtBPAddress1;
+        private DPMS.Controls.TextEdits.CapitalizedEdit txtBPAddress2;
+        private DPMS.Controls.TextEdits.CapitalizedEdit txtBPCity;
+        private DPMS.Controls.TextEdits.CapitalizedEdit txtBPAddress1;
         private DevExpress.XtraEditors.SimpleButton saveButton;
         private System.Windows.Forms.BindingSource bsBillParty;
         private DevExpress.XtraEditors.SimpleButton cancelButton;

@@ -1,13 +1,13 @@
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using GALVOFEN.Business.Personal;
-using GALVOFEN.Business.Utilities;
-using GALVOFEN.Controls.TextEdits;
+using DPMS.Business.Personal;
+using DPMS.Business.Utilities;
+using DPMS.Controls.TextEdits;
 using System;
 using Csla;
 using System.Drawing;
 
-namespace GALVOFEN.UI.Forms.Wizards
+namespace DPMS.UI.Forms.Wizards
 {
     public partial class dlgAddBillPartyOnly : XtraForm
     {
