@@ -103,6 +103,9 @@ namespace DevExpress.XtraEditors
             return -1;
         }
 
+        protected override Popup.PopupBaseForm CreatePopupForm(Control content)
+            => content is DataGridView list ? new Popup.PopupLookUpEditForm(list) : base.CreatePopupForm(content);
+
         protected override Control CreatePopupControl()
         {
             IList rows = Properties.GetRows();
@@ -137,7 +140,15 @@ namespace DevExpress.XtraEditors
                 ClosePopup();
                 EditValue = Properties.GetFieldValue(row, Properties.ValueMember);
             }
-            grid.CellClick += (s, e) => { if (e.RowIndex >= 0) Choose(); };
+            grid.CellMouseClick += (s, e) =>
+            {
+                if (e.RowIndex < 0)
+                    return;
+                Rectangle cell = grid.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
+                PopupWindow?.RaiseContentClick(grid, new MouseEventArgs(e.Button, e.Clicks, cell.X + e.X, cell.Y + e.Y, e.Delta));
+                if (IsPopupOpen)
+                    Choose();
+            };
             grid.KeyDown += (s, e) =>
             {
                 if (e.KeyCode == Keys.Enter) { Choose(); e.Handled = true; }

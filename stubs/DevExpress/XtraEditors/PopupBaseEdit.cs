@@ -13,9 +13,15 @@ namespace DevExpress.XtraEditors
     /// An editor with a drop-down: the drop-down button (or Alt+Down / F4) shows a window under the editor holding
     /// the control a derived editor makes; choosing there sets the value and closes it.
     /// </summary>
-    public class PopupBaseEdit : ButtonEdit
+    public class PopupBaseEdit : ButtonEdit, Utils.Win.IPopupControl
     {
-        private ToolStripDropDown _popup;
+        private Popup.PopupBaseForm _popup;
+
+        /// <summary>The drop-down window now shown, or null.</summary>
+        public Popup.PopupBaseForm PopupWindow => _popup;
+
+        /// <summary>The drop-down window for the content control.</summary>
+        protected virtual Popup.PopupBaseForm CreatePopupForm(Control content) => new Popup.PopupBaseForm();
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public new RepositoryItemPopupBase Properties => (RepositoryItemPopupBase)base.Properties;
@@ -42,7 +48,7 @@ namespace DevExpress.XtraEditors
             Control content = CreatePopupControl();
             if (content == null)
                 return;
-            _popup = new ToolStripDropDown { AutoClose = true, Padding = Padding.Empty };
+            _popup = CreatePopupForm(content);
             var host = new ToolStripControlHost(content) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = content.Size };
             _popup.Items.Add(host);
             _popup.Closed += (s, e) =>
@@ -59,7 +65,7 @@ namespace DevExpress.XtraEditors
         {
             if (_popup == null)
                 return;
-            ToolStripDropDown popup = _popup;
+            Popup.PopupBaseForm popup = _popup;
             _popup = null;
             popup.Close();
             popup.Dispose();

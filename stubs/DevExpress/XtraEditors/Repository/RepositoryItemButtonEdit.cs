@@ -133,6 +133,13 @@ namespace DevExpress.XtraEditors.Repository
             return row == null ? null : GetFieldValue(row, DisplayFieldName);
         }
 
+        /// <summary>A field of the row at an index of the data source, or null.</summary>
+        public object GetDataSourceValue(string fieldName, int rowIndex)
+        {
+            IList rows = GetRows();
+            return rowIndex >= 0 && rowIndex < rows.Count ? GetFieldValue(rows[rowIndex], fieldName) : null;
+        }
+
         /// <summary>The value field of the first row whose shown text is the text, or null.</summary>
         public object GetKeyValueByDisplayText(string displayText)
         {
