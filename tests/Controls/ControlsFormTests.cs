@@ -5,7 +5,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DPMS.Controls.Charting;
 using DPMS.Controls.Custom;
-using DPMS.Controls.Effects;
 using DPMS.Controls.LabelControl;
 using DPMS.Controls.TextEdits;
 using Xunit;
@@ -38,11 +37,6 @@ namespace DPMS.Tests.Controls
             };
             using (Form form = Keyboard.ShowForm(controls))
             {
-                var flash = new GridViewFlashedRowHelper(view, Color.Red);
-                flash.SetFlashSpeed(1, 50);
-                Application.DoEvents();
-                flash.StopFlash(1);
-
                 Assert.True(form.Visible);
                 Assert.All(controls, c => Assert.True(c.Visible && c.IsHandleCreated));
                 using (Bitmap snapshot = chart.TakeSnapshot())
