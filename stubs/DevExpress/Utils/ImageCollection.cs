@@ -19,7 +19,7 @@ namespace DevExpress.Utils
             container?.Add(this);
         }
 
-        public ImageList.ImageCollection Images => _list.Images;
+        public ImageCollectionImages Images => new ImageCollectionImages(this);
 
         /// <summary>The images as a Windows Forms image list.</summary>
         internal ImageList List => _list;
@@ -32,28 +32,32 @@ namespace DevExpress.Utils
         /// <summary>Puts a named image at an index of the list (an empty image stands in for a missing one).</summary>
         public void InsertGalleryImage(string name, string path, Image image, int index)
         {
+            ImageList.ImageCollection images = _list.Images;
             Image img = image ?? new Bitmap(ImageSize.Width, ImageSize.Height);
-            if (index >= Images.Count)
-                Images.Add(name, img);
+            if (index >= images.Count)
+                images.Add(name, img);
             else
             {
-                var all = new Image[Images.Count];
-                var keys = new string[Images.Count];
+                var all = new Image[images.Count];
+                var keys = new string[images.Count];
                 for (int i = 0; i < all.Length; i++)
                 {
-                    all[i] = Images[i];
-                    keys[i] = Images.Keys[i];
+                    all[i] = images[i];
+                    keys[i] = images.Keys[i];
                 }
-                Images.Clear();
+                images.Clear();
                 for (int i = 0; i <= all.Length; i++)
                 {
                     if (i == index)
-                        Images.Add(name, img);
+                        images.Add(name, img);
                     if (i < all.Length)
-                        Images.Add(keys[i], all[i]);
+                        images.Add(keys[i], all[i]);
                 }
             }
         }
+
+        /// <summary>An empty image of the list's size, for an index whose image was not loaded.</summary>
+        internal Image Blank() => new Bitmap(ImageSize.Width, ImageSize.Height);
 
         public void BeginInit()
         {
@@ -61,6 +65,39 @@ namespace DevExpress.Utils
 
         public void EndInit()
         {
+        }
+    }
+
+    /// <summary>The images of an image collection, by index or name.</summary>
+    public class ImageCollectionImages
+    {
+        private readonly ImageCollection _owner;
+
+        internal ImageCollectionImages(ImageCollection owner)
+        {
+            _owner = owner;
+        }
+
+        private ImageList.ImageCollection List => _owner.List.Images;
+
+        public int Count => List.Count;
+
+        public Image this[int index] => List[index];
+
+        public Image this[string key] => List[key];
+
+        public void Add(Image image) => List.Add(image);
+
+        public void Add(string key, Image image) => List.Add(key, image);
+
+        public void Clear() => List.Clear();
+
+        /// <summary>Names the image at an index; an index past the loaded images gets an empty image first.</summary>
+        public void SetKeyName(int index, string name)
+        {
+            while (List.Count <= index)
+                List.Add(_owner.Blank());
+            List.SetKeyName(index, name);
         }
     }
 

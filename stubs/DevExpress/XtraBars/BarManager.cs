@@ -244,8 +244,15 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>A context menu of item links, shown with ShowPopup.</summary>
-    public class PopupMenu : Component
+    public class PopupMenu : Component, ISupportInitialize
     {
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
         private ContextMenuStrip _menu;
 
         public PopupMenu()
@@ -302,8 +309,15 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>A panel of controls shown as a drop-down with ShowPopup.</summary>
-    public class PopupControlContainer : Panel
+    public class PopupControlContainer : Panel, ISupportInitialize
     {
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
         private ToolStripDropDown _dropDown;
 
         public PopupControlContainer()

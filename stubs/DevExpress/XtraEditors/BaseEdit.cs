@@ -14,7 +14,7 @@ namespace DevExpress.XtraEditors
     /// An editor: a Windows Forms text box holding an EditValue, with its settings in Properties. The settings class
     /// is the one registered under the editor's EditorTypeName.
     /// </summary>
-    public class BaseEdit : TextBox
+    public class BaseEdit : TextBox, ISupportInitialize
     {
         private RepositoryItem _properties;
         private object _editValue;
@@ -147,12 +147,7 @@ namespace DevExpress.XtraEditors
             AppearanceObject a = Properties.Appearance;
             if (a.TextOptions.HAlignment != HorzAlignment.Default)
                 TextAlign = AlignmentConvert.ToHorizontal(a.TextOptions.HAlignment);
-            if (!a.BackColor.IsEmpty)
-                BackColor = a.BackColor;
-            if (!a.ForeColor.IsEmpty)
-                ForeColor = a.ForeColor;
-            if (a.Font != null)
-                Font = a.Font;
+            ControlAppearance.Apply(this, a);
             base.ReadOnly = Properties.ReadOnly;
         }
 
@@ -166,6 +161,14 @@ namespace DevExpress.XtraEditors
         {
             base.OnLeave(e);
             Properties.RaiseLeave(this);
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
         }
 
         protected override void Dispose(bool disposing)

@@ -5,7 +5,7 @@ using DevExpress.Utils;
 namespace DevExpress.XtraEditors
 {
     /// <summary>A Windows Forms label whose Appearance sets its colours, font and text alignment.</summary>
-    public class LabelControl : System.Windows.Forms.Label
+    public class LabelControl : System.Windows.Forms.Label, ISupportInitialize
     {
         private readonly AppearanceObject _appearance = new AppearanceObject();
 
@@ -48,6 +48,14 @@ namespace DevExpress.XtraEditors
         private LabelAutoSizeMode _autoSizeMode;
         private System.Windows.Forms.ToolTip _toolTip;
         private string _toolTipText;
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
 
         private void ApplyAppearance()
         {

@@ -267,14 +267,29 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A Windows Forms list box (with its data source, display and value members).</summary>
-    public class ListBoxControl : ListBox
+    public class ListBoxControl : ListBox, ISupportInitialize
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
     }
 
     /// <summary>A Windows Forms checked list box.</summary>
-    public class CheckedListBoxControl : CheckedListBox
+    public class CheckedListBoxControl : CheckedListBox, ISupportInitialize
     {
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
         public CheckedListBoxControl()
         {
             CheckOnClick = true;

@@ -1,4 +1,5 @@
 // Stand-in for DevExpress (no registry serves it): written from the project's calls only.
+using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -125,7 +126,16 @@ namespace DevExpress.XtraEditors
         public static void Apply(Control control, AppearanceObject a)
         {
             if (!a.BackColor.IsEmpty)
-                control.BackColor = a.BackColor;
+            {
+                try
+                {
+                    control.BackColor = a.BackColor;
+                }
+                catch (ArgumentException)
+                {
+                    // a control that cannot be transparent keeps its own colour
+                }
+            }
             if (!a.ForeColor.IsEmpty)
                 control.ForeColor = a.ForeColor;
             if (a.Font != null)

@@ -79,8 +79,15 @@ namespace DevExpress.XtraEditors.Repository
         public ShowDropDown ShowDropDown { get; set; }
     }
 
-    public class RepositoryItemDateEditCalendarProperties
+    public class RepositoryItemDateEditCalendarProperties : ISupportInitialize
     {
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public DevExpress.Utils.FormatInfo DisplayFormat { get; } = new DevExpress.Utils.FormatInfo();
         public DevExpress.Utils.FormatInfo EditFormat { get; } = new DevExpress.Utils.FormatInfo();

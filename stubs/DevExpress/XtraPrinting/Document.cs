@@ -127,8 +127,15 @@ namespace DevExpress.XtraPrinting
     }
 
     /// <summary>Holds a made document (its pages) and prints, previews or exports it.</summary>
-    public class PrintingSystemBase : Component
+    public class PrintingSystemBase : Component, ISupportInitialize
     {
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
         public PageList Pages { get; } = new PageList();
 
         public DocumentSettings Document { get; } = new DocumentSettings();

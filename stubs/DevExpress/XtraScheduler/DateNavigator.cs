@@ -14,8 +14,15 @@ namespace DevExpress.XtraScheduler
     /// A month calendar: clicking a day makes it the DateTime (and the linked scheduler's day); arrows at the top
     /// page months. Days can be custom drawn or disabled by handlers.
     /// </summary>
-    public class DateNavigator : Control
+    public class DateNavigator : Control, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
         private DateTime _dateTime = DateTime.Today;
         private DateTime _month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
         private const int CaptionHeight = 22;

@@ -158,8 +158,16 @@ namespace DevExpress.XtraReports.UI
     /// A control of a report: where it sits (hundredths of an inch), its text and look, the data fields bound to it
     /// and the events raised as it is printed.
     /// </summary>
-    public class XRControl : Component
+    public class XRControl : Component, ISupportInitialize
     {
+        public virtual void BeginInit()
+        {
+        }
+
+        public virtual void EndInit()
+        {
+        }
+
         private SizeF _size = new SizeF(100, 23);
 
         public XRControl()
@@ -401,13 +409,6 @@ namespace DevExpress.XtraReports.UI
             return row;
         }
 
-        public void BeginInit()
-        {
-        }
-
-        public void EndInit()
-        {
-        }
     }
 
     /// <summary>A named set of look values that controls take by StyleName.</summary>

@@ -53,13 +53,6 @@ namespace DevExpress.XtraReports.UI
         public SnappingMode SnappingMode { get; set; }
         public XtraPrinting.Drawing.ImageItemCollection ImageResources { get; } = new XtraPrinting.Drawing.ImageItemCollection();
 
-        public void BeginInit()
-        {
-        }
-
-        public void EndInit()
-        {
-        }
 
         /// <summary>The data row being printed, or null.</summary>
         public object GetCurrentRow() => _currentRow;

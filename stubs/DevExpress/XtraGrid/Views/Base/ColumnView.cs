@@ -98,7 +98,14 @@ namespace DevExpress.XtraGrid.Views.Base
                 _bindingList.ListChanged -= List_ListChanged;
             object ds = GridControl?.DataSource;
             string dm = GridControl?.DataMember ?? string.Empty;
-            _list = ds == null ? null : ListBindingHelper.GetList(ds, dm) as IList;
+            try
+            {
+                _list = ds == null ? null : ListBindingHelper.GetList(ds, dm) as IList;
+            }
+            catch (ArgumentException)
+            {
+                _list = ListBindingHelper.GetList(ds) as IList; // a member the source does not have yet
+            }
             _props = _list == null ? null : ListBindingHelper.GetListItemProperties(_list);
             _bindingList = _list as IBindingList;
             if (_bindingList != null)
