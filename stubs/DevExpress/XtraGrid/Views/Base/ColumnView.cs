@@ -40,6 +40,18 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>Lets a handler replace a cell's shown text.</summary>
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
 
+        /// <summary>The grid's data source, as the view shows it.</summary>
+        public object DataSource => GridControl?.DataSource;
+
+        /// <summary>The handle of the row at a place of the data source, or the invalid handle.</summary>
+        public int GetRowHandle(int dataSourceIndex)
+        {
+            for (int h = 0; h < _rows.Count; h++)
+                if (_listIndex.TryGetValue(_rows[h], out int i) && i == dataSourceIndex)
+                    return h;
+            return GridControl.InvalidRowHandle;
+        }
+
         /// <summary>The row's place in the data source, or -1.</summary>
         public int GetDataSourceRowIndex(int rowHandle)
         {
