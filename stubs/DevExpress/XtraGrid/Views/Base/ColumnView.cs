@@ -40,6 +40,18 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>Lets a handler replace a cell's shown text.</summary>
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
 
+        /// <summary>The grid's data source, as the view shows it.</summary>
+        public object DataSource => GridControl?.DataSource;
+
+        /// <summary>The handle of the row at a place of the data source, or the invalid handle.</summary>
+        public int GetRowHandle(int dataSourceIndex)
+        {
+            for (int h = 0; h < _rows.Count; h++)
+                if (_listIndex.TryGetValue(_rows[h], out int i) && i == dataSourceIndex)
+                    return h;
+            return GridControl.InvalidRowHandle;
+        }
+
         /// <summary>The row's place in the data source, or -1.</summary>
         public int GetDataSourceRowIndex(int rowHandle)
         {
@@ -98,7 +110,14 @@ namespace DevExpress.XtraGrid.Views.Base
                 _bindingList.ListChanged -= List_ListChanged;
             object ds = GridControl?.DataSource;
             string dm = GridControl?.DataMember ?? string.Empty;
-            _list = ds == null ? null : ListBindingHelper.GetList(ds, dm) as IList;
+            try
+            {
+                _list = ds == null ? null : ListBindingHelper.GetList(ds, dm) as IList;
+            }
+            catch (ArgumentException)
+            {
+                _list = ListBindingHelper.GetList(ds) as IList; // a member the source does not have yet
+            }
             _props = _list == null ? null : ListBindingHelper.GetListItemProperties(_list);
             _bindingList = _list as IBindingList;
             if (_bindingList != null)
