@@ -17,7 +17,7 @@ namespace DPMS.Tests.Libraries
     [Collection("Libraries alone")]
     public class ScanFormTests
     {
-        [Fact(Skip = "Until stubs/DevExpress gives ListBoxControl and RadialMenu ISupportInitialize (asked in devexpress-requests.md); passes with it")]
+        [Fact]
         public void ScanForm_OpensOnTheScanPage_WithNoScannerListed()
         {
             ADOHelper.SetConnectionString("Data Source=127.0.0.1,1433;Initial Catalog=DPMS;User ID=dpms;Password=dpms");
