@@ -1,12 +1,10 @@
 using DPMS.Business;
-using DPMS.Business.BLL;
 using DPMS.Business.Financial;
 using DPMS.Business.Financial.Ledger;
 using DPMS.Business.Insurance;
 using DPMS.Business.Letters;
 using DPMS.Business.Maint;
 using DPMS.Business.Personal;
-using DPMS.Business.Personal.Info;
 using DPMS.Business.Schedule;
 using DPMS.Business.Services;
 using DPMS.Business.Services.Storage;

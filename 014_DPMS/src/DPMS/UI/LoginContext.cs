@@ -22,7 +22,6 @@ using DPMS.Reports;
 using DPMS.Business;
 using NLog.Config;
 using DPMS.Business.Utilities;
-using DPMS.Business.Clinical.ClinicQueues;
 using DPMS.Business.Caching.Digest;
 using DPMS.Business.Notes;
 using DPMS.Business.Internal;

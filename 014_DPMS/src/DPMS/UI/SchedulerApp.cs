@@ -1,7 +1,6 @@
 using System;
 using DAO;
 using DPMS.Business.Maint;
-using ocaUtilities;
 
 namespace DPMS.UI
 {

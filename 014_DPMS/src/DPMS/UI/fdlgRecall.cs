@@ -25,7 +25,6 @@ using DevExpress.XtraPrinting.Preview;
 using DevExpress.XtraTab;
 using DevExpress.XtraTab.ViewInfo;
 using DPMS.Business;
-using DPMS.Business.Activity;
 using DPMS.Business.Personal;
 using DPMS.Business.ToothCharting;
 

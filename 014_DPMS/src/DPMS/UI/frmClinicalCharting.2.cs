@@ -14,16 +14,12 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DPMS.Business;
-using DPMS.Business.Controller;
 using DPMS.Business.Extensions;
 using DPMS.Business.Personal;
 using DPMS.Business.Treatment;
-using DPMS.Business.Treatment.Codes;
 using DPMS.Business.Maint;
 using DPMS.Business.Services.Imaging;
 using DPMS.Business.Services.Storage;
-using DPMS.Plugin.Csla.Extensions;
-using DPMS.UI.Document;
 
 namespace DPMS.UI
 {

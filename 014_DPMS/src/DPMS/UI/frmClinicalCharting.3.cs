@@ -22,21 +22,14 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DPMS.Business;
 using DPMS.Business.OnlineServices;
 using DPMS.Business.Schedule;
-using DPMS.Business.Services.FileManagement;
 using DPMS.Business.Services.Storage;
-using DPMS.Business.Util;
-using DPMS.Business.Views;
 using DPMS.Controls;
-using DPMS.Document.Service;
-using DPMS.Online;
 using DPMS.Business.Maint;
 using DPMS.Business.Treatment;
 using DPMS.Business.Personal;
 using DPMS.Business.Insurance;
 using DPMS.Business.Letters;
-using DPMS.MSSql;
 using DPMS.Reports;
-using DPMS.Secure;
 using NLog;
 
 namespace DPMS.UI

@@ -11,8 +11,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
 using DPMS.Business;
-using DPMS.Business.Administrative;
-using DPMS.Business.Facilities;
 using DPMS.Business.Insurance;
 using DPMS.Business.Personal;
 using DPMS.Business.Schedule;

@@ -7,16 +7,11 @@ using DevExpress.XtraGrid.Views.Grid;
 using DPMS.Business.Utilities;
 using DPMS.Business.Personal;
 using DPMS.Business.Schedule;
-using DPMS.Business.Flowsheets;
-using DPMS.UI.ComboItems;
-using DPMS.AppBlocks;
 using DPMS.Business.Maint;
-using DPMS.Business.Money;
 using DPMS.UI;
 using DPMS.Business;
 using DPMS.Business.Financial;
 using DPMS.Security;
-using DPMS.Business.Account;
 using DPMS.Business.Security;
 using DevExpress.XtraEditors;
 #endregion

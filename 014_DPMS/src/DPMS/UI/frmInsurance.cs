@@ -4,8 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DPMS.Business.Insurance;
 using DPMS.Business.OnlineServices;
-using DPMS.Business.OnlineServices.OnlineServicesAPI;
-using DPMS.UI.Customer_Service;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
@@ -17,7 +15,6 @@ using DPMS.Business.Insurance.Controllers;
 using DPMS.Business.Personal;
 using DPMS.Reports.Forms;
 using DPMS.Business.OnlineServices.Merge;
-using DPMS.Business.OnlineServices.OnlineServicesAPI.Merge;
 using DPMS.UI.Forms.Maintenance;
 using DPMS.Reports.Forms.Insurance;
 

@@ -11,7 +11,6 @@ using DPMS.Business.Treatment;
 using DevExpress.XtraGrid.Columns;
 using DPMS.Business.Letters;
 using DPMS.Business.Maint;
-using DPMS.UI.Scheduling;
 using System.Drawing;
 
 namespace DPMS.UI

@@ -5,27 +5,19 @@ using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraScheduler;
-using Service;
 using DPMS.Business;
-using DPMS.Business.BO.LogPatient;
 using DPMS.Business.Caching.Digest;
 using DPMS.Business.Extensions;
-using DPMS.Business.Logging;
 using DPMS.Business.Maint;
-using DPMS.Business.OnlineServices.OnlineBiller;
 using DPMS.Business.Schedule;
 using DPMS.Business.Security;
-using DPMS.Business.Settings.Cache;
-using DPMS.Business.Settings.Models;
 using DPMS.Business.Utilities;
-using DPMS.Business.Utilities.Cloneable.Patient;
 using DPMS.Extensions;
 using DPMS.Reports;
 using DPMS.SearchPatient;
 using DPMS.Security;
 using DPMS.UI.Forms;
 using DPMS.UI.Forms.Schedule;
-using DPMS.UI.Utility;
 
 namespace DPMS.UI
 {

@@ -7,41 +7,21 @@ using DevExpress.XtraScheduler;
 using DevExpress.XtraScheduler.Drawing;
 
 using DPMS.Business;
-using DPMS.Business.Alerts;
 
-using DPMS.Business.BatchTask;
-using DPMS.Business.Billing.Billing.Controllers;
-using DPMS.Business.Billing.Controllers;
 using DPMS.Business.Caching.Digest;
-using DPMS.Business.Config.Packages;
-using DPMS.Business.Document.Helpers;
-using DPMS.Business.InsureBenefit;
 
-using DPMS.Business.ListData;
 
 using DPMS.Business.Maint;
-using DPMS.Business.Patient.Controllers;
-using DPMS.Business.Qssi;
-using DPMS.Business.Reporter;
 
 using DPMS.Business.Schedule;
 using DPMS.Business.Schedule.Controllers;
-using DPMS.Business.Schedule.Ext.Encore;
 using DPMS.Business.Security;
 
-using DPMS.Business.Security.Servers;
-using DPMS.Business.SmileConnectSynchronization;
 
-using DPMS.Business.Sys;
 
 using DPMS.Business.Treatment;
-using DPMS.Business.UserConfig;
 using DPMS.Business.Utilities;
-using DPMS.Business.VoIP;
-using DPMS.Business.WebService;
 using DPMS.SearchPatient;
-using DPMS.UI.UserControls.Phone;
-using DPMS.UI.WebService;
 using Microsoft.VisualBasic;
 
 using NLog;

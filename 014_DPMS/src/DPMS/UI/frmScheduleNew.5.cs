@@ -16,21 +16,11 @@ using AutoUpdaterDotNET;
 
 using DPMS.Business;
 using DPMS.Business.Caching.Digest;
-using DPMS.Business.Chart;
-using DPMS.Business.OnlineServices.Data;
-using DPMS.Business.Patient;
-using DPMS.Business.Patient.Concrete;
-using DPMS.Business.ReportWriter;
 using DPMS.Business.Schedule;
-using DPMS.Business.Chart.Concrete;
-using DPMS.Business.Constants;
-using DPMS.Business.SearchPatient;
 using DPMS.Business.Security;
-using DPMS.Controls.PdfViewer;
 using DPMS.Extensions;
 using NLog;
 using static DPMS.Business.Schedule.TTaskcode;
-using DPMS.Business.ReportWriter.Definitions;
 using DPMS.Business.Queuing;
 
 /// <summary>

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Repository;
-using DPMS.Business.RichText;
 using DPMS.Business;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Columns;
@@ -20,12 +19,8 @@ using System.ComponentModel;
 using System.Linq;
 
 using SmileLink.Reports._360;
-using DPMS.Shared.ToothChart;
-using DPMS.Business.ToothChart;
 using Csla;
-using DPMS.Business.Account;
 using DevExpress.XtraPrinting;
-using DPMS.Business.Account.PMSTiles;
 using System.Data;
 
 using Microsoft.VisualBasic;
@@ -35,13 +30,10 @@ using DPMS.Extensions;
 using DevExpress.Pdf;
 using DevExpress.XtraPdfViewer;
 
-using DPMS.Business.DentalChart;
 using System.Drawing.Printing;
 
 using DevExpress.XtraEditors.DXErrorProvider;
 using DPMS.Business.Letters;
-using DPMS.Signature;
-using DPMS.Business._2020;
 
 namespace DPMS.UI
 {

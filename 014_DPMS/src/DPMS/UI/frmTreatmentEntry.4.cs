@@ -10,7 +10,6 @@ using DPMS.Business.Security;
 using DevExpress.XtraEditors.Controls;
 using DPMS.Business;
 using DevExpress.Utils;
-using DPMS.Business.Billing;
 using DPMS.Business.OnlineServices;
 using DPMS.Business.Letters;
 

@@ -9,7 +9,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DPMS.Business;
-using DPMS.Business.DevExpressGrid;
 using DPMS.Business.Interfaces;
 using DPMS.Business.OnlineServices;
 using DPMS.Extensions;

@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors;
 using DPMS.Business.Maint;
 using DPMS.Business.Schedule;
-using DPMS.Business.Schedule.Actions;
 using System;
 using System.ComponentModel;
 using System.Drawing;

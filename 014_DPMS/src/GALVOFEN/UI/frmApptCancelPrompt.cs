@@ -6,7 +6,6 @@ using DevExpress.XtraEditors;
 using DPMS.Business.Financial;
 using DPMS.Business.Maint;
 using DPMS.Business.Schedule;
-using DPMS.Business.Schedule.Actions;
 using Csla;
 
 namespace DPMS.UI

@@ -8,7 +8,6 @@ namespace DPMS.UI
     using DPMS.Business.Maint;
     using DPMS.Business.Treatment;
     using DPMS.Controls;
-    using DPMS.UI.Forms.Treatment;
     using System;
     using System.Drawing;
     using System.Linq;

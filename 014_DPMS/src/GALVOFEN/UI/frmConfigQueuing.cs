@@ -16,9 +16,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DPMS.UI;
 using DPMS.Business;
 using DPMS.Controls;
-using DPMS.Extensions.AppConfig;
-using DPMS.Extensions.ColorConversion;
-using DPMS.Extensions.Forms;
 
 using static DPMS.Extensions.Forms.FormExtensions;
 using static DPMS.Extensions.SelectLookUpMethods;

@@ -1,6 +1,5 @@
 using DPMS.Business;
 using DPMS.Business.Financial;
-using DPMS.UI.Shared;
 using NLog;
 
 namespace DPMS.UI

@@ -1,7 +1,6 @@
 using System;
 using System.Timers;
 using System.Net.Mail;
-using DPMS.Business.Messaging;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using System.Runtime.InteropServices;

@@ -1,6 +1,5 @@
 using System;
 using System.Net.Mail;
-using DPMS.Business.Messaging;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using System.Runtime.InteropServices;
@@ -9,7 +8,6 @@ using DPMS.Business.Schedule;
 using DPMS.Business.Maint;
 using System.Xml.Serialization;
 using System.Runtime.CompilerServices;
-using SLExtensions.Extensions;
 
 namespace DPMS.UI
 {

@@ -1,4 +1,3 @@
-using DPMS.Signature;
 using System;
 using System.ComponentModel;
 using DevExpress.XtraGauges.Core.Model;

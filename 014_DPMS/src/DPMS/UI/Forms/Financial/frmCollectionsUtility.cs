@@ -7,7 +7,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DPMS.Business.Financial;
 using DPMS.Business.Financial.Ageing;
 using DPMS.Business.Personal;
-using DPMS.Business.Personal.Info;
 using System;
 using System.Collections.Generic;
 using System.Data;

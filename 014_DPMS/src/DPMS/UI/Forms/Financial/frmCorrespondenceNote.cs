@@ -12,7 +12,6 @@ using DPMS.Business.Personal;
 using DPMS.Business.Financial;
 using DevExpress.XtraLayout;
 using DevExpress.XtraEditors;
-using DPMS.Business.Classes;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.Drawing.Printing;
 using DevExpress.Utils;

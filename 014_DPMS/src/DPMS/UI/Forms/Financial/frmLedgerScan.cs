@@ -9,11 +9,8 @@ using DPMS.Extensions;
 using DPMS.Business;
 using Csla;
 using Csla.Core;
-using DPMS.Extensions.Windows;
 using DPMS.Business.Financial;
 using DPMS.Business.Caching.Digest;
-using DPMS.Extensions.Windows.RepostioryItems;
-using DPMS.Business.Helpers;
 using AutoUpdaterDotNET;
 
 namespace DPMS.UI.Forms.Financial

@@ -6,11 +6,8 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 
-using DPMS.UI.Lib;
 using DPMS.Business.Letters;
-using DPMS.Business.Lib;
 using DPMS.Security;
-using DPMS.Business.Lib.Globals;
 
 namespace DPMS.UI.Forms.Maintenance
 {

@@ -1,5 +1,4 @@
 using DPMS.Business.Maint;
-using DPMS.Extensions.Maint;
 using DevExpress.LookAndFeel;
 using DevExpress.Skins;
 using DevExpress.XtraEditors;

@@ -14,8 +14,6 @@ using DevExpress.XtraEditors.Repository;
 using DPMS.Business.Maint;
 using DPMS.Extensions;
 using DPMS.Business.Financial;
-using DPMS.Business.OnlineServices.ACH.Route;
-using DPMS.Business.OnlineServices.Common;
 using System.ComponentModel;
 using System.Diagnostics;
 using DevExpress.XtraGrid.Views.Grid;

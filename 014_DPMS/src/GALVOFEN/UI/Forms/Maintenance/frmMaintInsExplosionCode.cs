@@ -1,6 +1,5 @@
 using System;
 using DPMS.Business.Insurance;
-using DPMS.Business.Treatment.Tooth.ToothImage;
 using System.Collections.Generic;
 using System.Linq;
 
