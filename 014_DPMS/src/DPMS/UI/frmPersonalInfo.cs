@@ -21,9 +21,7 @@ using NLog;
 using SmileLink.Xpf.ErrorHandling;
 using Pritavik.Lib.PaymentGateway;
 using Pritavik.Validations;
-using GetSchoolsOffline;
 using Microsoft.Extensions.DependencyInjection;
-using OscSecurity;
 using DPMS.Business.Security;
 using Pritavik.Db.MelvaLor;
 

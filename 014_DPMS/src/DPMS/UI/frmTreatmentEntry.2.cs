@@ -34,6 +34,7 @@ using System.Drawing.Printing;
 
 using DevExpress.XtraEditors.DXErrorProvider;
 using DPMS.Business.Letters;
+using DPMS.Signature;
 
 namespace DPMS.UI
 {

@@ -36,6 +36,7 @@ using Pritavik.Lib.PaymentGateway.RealexLibrary;
 using Csla.OSI.Data;
 using Pritavik.Lib.PaymentGateway;
 using DevExpress.XtraPrinting;
+using DPMS.Signature;
 using Enums = DPMS.Business.Insurance.Enums;
 
 namespace DPMS.UI

@@ -8,7 +8,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTab;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using WinFormsStyler;
 
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;

@@ -1,3 +1,4 @@
+using DPMS.Signature;
 using System;
 using System.ComponentModel;
 using DevExpress.XtraGauges.Core.Model;

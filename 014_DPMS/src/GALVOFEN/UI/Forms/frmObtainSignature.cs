@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DPMS.Signature;
 
 namespace DPMS.UI.Forms {
   public partial class frmObtainSignature:XtraForm {
