@@ -11,10 +11,11 @@ namespace DPMS.UI
     public class MyQuestions : List<MyQuestion>
     {
         private const int QUESTION_REFERRAL = 1008;
+        private const int QUESTION_PREVIOUS_DENTIST = 1017;
 
         /// <summary>
         /// The visible questionnaire questions (only those marked for pre-registration when pre-registering).
-        /// A question gets the referral control (1008) or the yes/no control; questions of other data types
+        /// A question gets the referral control (1008), the previous dentist control (1017) or the yes/no control; questions of other data types
         /// have no control here and are left out.
         /// </summary>
         public static MyQuestions Get(int patsNumber, bool isPreRegistering)
@@ -35,6 +36,8 @@ namespace DPMS.UI
                 ICustomQuestionControl control;
                 if (design.FieldID == QUESTION_REFERRAL)
                     control = new Referral(design.Manditory);
+                else if (design.FieldID == QUESTION_PREVIOUS_DENTIST)
+                    control = new PreviousDentist(design.Manditory);
                 else if (design.DataTypeID == (int)mdlCustomDataDesign.CustomDataType.CUSTOM_DATA_TYPE_YES_NO)
                     control = new QuestionYesNo(design.Manditory);
                 else
