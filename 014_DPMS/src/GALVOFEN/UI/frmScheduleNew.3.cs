@@ -17,6 +17,7 @@ using DPMS.Business.Personal;
 using DPMS.Business.Queuing;
 using DPMS.Business.Schedule;
 using DPMS.Business.Utilities;
+using DPMS.UI.Classes;
 using NLog;
 using Enumerable = System.Linq.Enumerable;
 using Control = System.Windows.Forms.Control;

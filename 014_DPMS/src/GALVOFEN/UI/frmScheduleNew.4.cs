@@ -14,6 +14,7 @@ using DPMS.UI.Forms;
 using DPMS.UI.Forms.Schedule;
 using DPMS.UI.Forms.DocumentManager;
 using System.Data.SqlClient;
+using DPMS.UI.Classes;
 using DevExpress.XtraEditors;
 using System.Linq;
 using NLog;
