@@ -21,6 +21,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DPMS.Reports.Forms;
 using DPMS.UI.Forms;
+using RecallNotification = DPMS.Business.Personal.RecallNotification;
 
 namespace DPMS.UI
 {

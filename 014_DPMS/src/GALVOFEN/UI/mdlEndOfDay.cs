@@ -1,6 +1,7 @@
 using DPMS.Business;
 using DPMS.Business.Financial;
 using NLog;
+using RecallNotification = DPMS.Business.Personal.RecallNotification;
 
 namespace DPMS.UI
 {

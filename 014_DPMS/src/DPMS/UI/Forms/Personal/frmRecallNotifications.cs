@@ -13,6 +13,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
+using RecallNotification = DPMS.Business.Personal.RecallNotification;
 
 namespace DPMS.UI.Forms.Personal
 {

@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
+using RecallNotification = DPMS.Business.Personal.RecallNotification;
 
 namespace DPMS.UI.Forms.Personal {
     partial class frmRecallNotificationsListings {

@@ -1,5 +1,6 @@
 using System.Linq;
 using DevExpress.XtraReports.UI;
+using RecallNotification = DPMS.Business.Personal.RecallNotification;
 
 namespace DPMS.UI.Forms.Personal {
     public partial class frmRecallNotificationsListings : DevExpress.XtraEditors.XtraForm {
