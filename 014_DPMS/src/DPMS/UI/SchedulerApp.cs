@@ -1,6 +1,7 @@
 using System;
 using DAO;
 using DPMS.Business.Maint;
+using ocaUtilities;
 
 namespace DPMS.UI
 {

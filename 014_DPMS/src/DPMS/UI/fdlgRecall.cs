@@ -27,6 +27,7 @@ using DevExpress.XtraTab.ViewInfo;
 using DPMS.Business;
 using DPMS.Business.Personal;
 using DPMS.Business.ToothCharting;
+using DPMS.Business.Activity;
 
 namespace DPMS.UI {
     public class fdlgRecall : DevExpress.XtraEditors.XtraForm {

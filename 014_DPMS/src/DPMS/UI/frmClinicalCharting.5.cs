@@ -21,6 +21,8 @@ using DPMS.UI;
 using NLog;
 using static DPMS.Business.Treatment.TreatmentResolver;
 using TreatmentPlanHelper = DPMS.Business.Treatment.TreatmentPlanHelper;
+using DPMS.Business.Administrative;
+using DPMS.Business.Facilities;
 
 namespace DPMS.UI
 {

@@ -27,6 +27,37 @@ using DPMS.UI.Documents;
 using DPMS.UI.Utilities;
 using Pritavik.AzureStorageBLL;
 using Pritavik.PaymentGateway;
+using DPMS.Business.Charting;
+using DPMS.Business.Logic.Collections;
+using DPMS.Business.PMS;
+using DPMS.Business.PMS.Trackers;
+using DPMS.Business.PMS.ViewModels;
+using DPMS.Business.Services.Collections;
+using DPMS.Business.Services.Printing;
+using DPMS.Business.ViewModels.Treatments;
+using DPMS.Controls.Attributes;
+using DPMS.Controls.DataControllers;
+using DPMS.Helpers;
+using DPMS.Library.Document.DataEntry;
+using DPMS.Business.BoxletNotes.Domain;
+using DPMS.Business.BoxletNotes.Organizations;
+using DPMS.Business.Charting.CrystalTTAC;
+using DPMS.Business.Logic.PoliciesLogic;
+using DPMS.Business.Persistence.Factories;
+using DPMS.Business.Personal.Lookups;
+using DPMS.Business.Scheduler;
+using DPMS.Business.Workflow;
+using DPMS.Business.Workflow.Appointments;
+using DPMS.Controls.DataControllers.Treatments;
+using DPMS.Controls.Spinner;
+using DPMS.Controls.Utilities;
+using DPMS.Controls.ViewModels;
+using DPMS.Http.Builder;
+using DPMS.Library.Spinner;
+using DPMS.Service.Constants;
+using DPMS.Service.Constants.Documents;
+using DPMS.Service.Services.LabCases;
+using DPMS.UI.Documents.DataEntry;
 
 namespace DPMS.UI
 {

@@ -31,6 +31,19 @@ using System.ComponentModel;
 using static DPMS.Business.Financial.PaymentGatewayProperties;
 using Pritavik.Lib.PaymentGateway.Models;
 using Pritavik.Db.MelvaLor.Models.ModelsWCF.OnlinePaymentProcess;
+using DPMS.Business.Financial.BindingList;
+using DPMS.Business.FloridaCodes;
+using DPMS.Business.Models;
+using DPMS.Business.ModelsWCF;
+using DPMS.Business.ModelsWCF.PatientStatements;
+using DPMS.Business.OnlineServices.Models.Rollbar;
+using DPMS.Business.PotentialData;
+using DPMS.Business.Reporting;
+using DPMS.Controls.Data;
+using DPMS.Business.ModelsWCF.WebAppointment;
+using DPMS.Business.Patients;
+using DPMS.Business.OnlineServices.Base;
+using DPMS.Business.ModelsWCF.Dashboard;
 
 namespace DPMS.UI
 {

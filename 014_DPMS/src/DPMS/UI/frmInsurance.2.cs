@@ -1,3 +1,8 @@
+    using DPMS.Business.Pelvadex;
+    using DPMS.Business.Boilerplate.Compass;
+    using DPMS.Business.Extensions.Telerik;
+    using DPMS.Business.Patient;
+    using DPMS.Business.Accounting;
 namespace DPMS.UI
 {
     #region Using Statements

@@ -56,6 +56,35 @@ using DevExpress.Spreadsheet;
 using SmileReporting.Reports.PatientReports;
 using Pritavik.Lib.Azure.Models;
 using System.Net.Sockets;
+using DPMS.Business.Components.Alert;
+using DPMS.Business.Components.Billing;
+using DPMS.Business.Components.Settings;
+using DPMS.Business.Components.Treat;
+using DPMS.Business.DataAccess;
+using DPMS.Common.Extensions;
+using DPMS.UI.Document;
+using DPMS.UI.Enum;
+using DPMS.UI.Extensions;
+using DPMS.UI.Forms.Billing;
+using DPMS.UI.Forms.HouseCalls;
+using DPMS.UI.Printing;
+using DPMS.Business.BillManager;
+using DPMS.Business.Email;
+using DPMS.Business.Reports;
+using DPMS.Business.Treat;
+using DPMS.Common;
+using DPMS.UI.Forms.Perio;
+using DPMS.UI.Forms.SuperProcedures;
+using DPMS.Business.Components.Insurance;
+using DPMS.UI.Forms.Templates;
+using DPMS.Business.Components.Scheduler;
+using DPMS.UI.Forms.Costing;
+using DPMS.jalviNo.Serialization.Payutopia.ErrorReports;
+using DPMS.Business.Components.Document.EntityClasses;
+using DPMS.UI.Forms.Insurance;
+using DPMS.UI.Forms.Requisitions;
+using DPMS.UI.Forms.Image;
+using DPMS.Controls.Extensions;
 
 namespace DPMS.UI
 {

@@ -22,6 +22,10 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using DPMS.Business.Personal.Info;
+using DPMS.Business.Services.Online;
+using DPMS.UI.Routable;
+using DPMS.UI.Tabs;
 
 #endregion using
 

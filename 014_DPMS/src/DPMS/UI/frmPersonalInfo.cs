@@ -24,6 +24,10 @@ using Pritavik.Validations;
 using Microsoft.Extensions.DependencyInjection;
 using DPMS.Business.Security;
 using Pritavik.Db.MelvaLor;
+using DPMS.Business.Base;
+using DPMS.Business.OnlineServices.EmailValidation.Models;
+using DPMS.Business.Personal.Info;
+using DPMS.Controls.NLog;
 
 #endregion
 

@@ -27,6 +27,8 @@ using System.Drawing;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using DPMS.Business.DevExpress.Settings;
+using DPMS.UI.UserControls.Security;
 
 namespace DPMS.UI
 {

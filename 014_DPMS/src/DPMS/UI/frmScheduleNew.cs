@@ -33,6 +33,10 @@ using SmileLinkReporter.Business;
 using SmileLinkReporter.Business.Builders;
 using SmileLinkReporter.Business.Enums;
 using Label = DevExpress.XtraEditors.LabelControl;
+using DPMS.Business.DevX;
+using DPMS.Business.Document;
+using DPMS.Business.Encryption;
+using DPMS.Business.Patient;
 #endregion
 
 namespace DPMS.UI

@@ -35,6 +35,13 @@ using System.Drawing.Printing;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DPMS.Business.Letters;
 using DPMS.Signature;
+using DPMS.Business.RichText;
+using DPMS.Shared.ToothChart;
+using DPMS.Business.ToothChart;
+using DPMS.Business.Account;
+using DPMS.Business.Account.PMSTiles;
+using DPMS.Business.DentalChart;
+using DPMS.Business._2020;
 
 namespace DPMS.UI
 {

@@ -12,6 +12,7 @@ using DPMS.Business;
 using DPMS.Business.Interfaces;
 using DPMS.Business.OnlineServices;
 using DPMS.Extensions;
+using DPMS.Business.DevExpressGrid;
 
 namespace DPMS.UI
 {

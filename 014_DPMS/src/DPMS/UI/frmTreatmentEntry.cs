@@ -38,6 +38,22 @@ using Pritavik.Lib.PaymentGateway;
 using DevExpress.XtraPrinting;
 using DPMS.Signature;
 using Enums = DPMS.Business.Insurance.Enums;
+using DPMS.Business.BillingInvoice;
+using DPMS.Business.Common;
+using DPMS.Business.Helpers;
+using DPMS.Business.Reports;
+using DPMS.Business.SmileLinkConfiguration;
+using DPMS.Business.Users;
+using DPMS.CamFlow;
+using DPMS.Business.Interface;
+using DPMS.Business.Enums;
+using DPMS.Business.PracticeConfiguration;
+using DPMS.Business.SmileLink;
+using DPMS.cptutilDataSet2TableAdapters;
+using DPMS.PIL;
+using DPMS.Tablet;
+using DPMS.Tablet.Models;
+using DPMS.Tablet.Tablet;
 
 namespace DPMS.UI
 {

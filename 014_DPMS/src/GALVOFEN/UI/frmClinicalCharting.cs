@@ -1,3 +1,4 @@
+    using DPMS.UI.Forms.Treatment;
 namespace DPMS.UI
 {
     using DevExpress.XtraEditors;

@@ -20,6 +20,9 @@ using static DPMS.Extensions.Forms.FormExtensions;
 using static DPMS.Extensions.SelectLookUpMethods;
 using static DPMS.Extensions.Strings;
 using static DPMS.Extensions.Lists;
+using DPMS.Extensions.AppConfig;
+using DPMS.Extensions.ColorConversion;
+using DPMS.Extensions.Forms;
 
 namespace DPMS.UI
 {

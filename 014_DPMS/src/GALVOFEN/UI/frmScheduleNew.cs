@@ -29,6 +29,12 @@ using DateTimer = DPMS.Business.DateTimer;
 using Document = DPMS.Business.Documents.Document;
 using LabelControl = DevExpress.XtraEditors.LabelControl;
 using Padding = System.Windows.Forms.Padding;
+using DPMS.Business.Cache;
+using DPMS.Business.Create;
+using DPMS.Business.Documents;
+using DPMS.Business.Info;
+using DPMS.Business.Patient;
+using DPMS.Business.Txproc;
 
 namespace DPMS.UI
 {

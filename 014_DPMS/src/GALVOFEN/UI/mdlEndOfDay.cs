@@ -2,6 +2,7 @@ using DPMS.Business;
 using DPMS.Business.Financial;
 using NLog;
 using RecallNotification = DPMS.Business.Personal.RecallNotification;
+using DPMS.UI.Shared;
 
 namespace DPMS.UI
 {

@@ -10,6 +10,7 @@ using DPMS.Business.Maint;
 using System.Xml.Serialization;
 using DAO;
 using System.Linq;
+using DPMS.Business.Messaging;
 
 namespace DPMS.UI
 {

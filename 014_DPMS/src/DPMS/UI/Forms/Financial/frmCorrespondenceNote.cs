@@ -16,6 +16,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.Drawing.Printing;
 using DevExpress.Utils;
 using SmileLink.Classes;
+using DPMS.Business.Classes;
 
 namespace DPMS.UI.Forms.Financial
 {

@@ -12,6 +12,9 @@ using Csla.Core;
 using DPMS.Business.Financial;
 using DPMS.Business.Caching.Digest;
 using AutoUpdaterDotNET;
+using DPMS.Extensions.Windows;
+using DPMS.Extensions.Windows.RepostioryItems;
+using DPMS.Business.Helpers;
 
 namespace DPMS.UI.Forms.Financial
 {

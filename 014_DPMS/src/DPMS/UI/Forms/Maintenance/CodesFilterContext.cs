@@ -1,3 +1,5 @@
+using DPMS.UI.Lib;
+using DPMS.Business.Attributes;
 
 namespace DPMS.UI.Forms.Maintenance
 {

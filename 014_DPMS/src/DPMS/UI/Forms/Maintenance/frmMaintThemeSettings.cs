@@ -5,6 +5,7 @@ using DevExpress.XtraEditors;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using DPMS.Extensions.Maint;
 
 namespace DPMS.UI.Forms.Maintenance
 {

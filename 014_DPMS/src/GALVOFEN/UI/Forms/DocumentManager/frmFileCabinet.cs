@@ -29,6 +29,10 @@ using DPMS.Business.Services;
 using DPMS.Extensions;
 using static System.Windows.Forms.LinkLabel;
 using DevExpress.XtraBars;
+using DPMS.Business.Services.Storage.Exceptions;
+using DPMS.Business.Services.Storage.Folders;
+using DPMS.UI.Reports;
+using ToothCharting.Library.Models;
 
 namespace DPMS.UI.Forms.DocumentManager
 {

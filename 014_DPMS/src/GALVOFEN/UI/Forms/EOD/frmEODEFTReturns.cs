@@ -22,6 +22,8 @@ using DPMS.Business.CommandBase;
 using DPMS.Business.OnlineServices;
 using DPMS.Business;
 using DPMS.EFT.Library;
+using DPMS.Business.OnlineServices.ACH.Route;
+using DPMS.Business.OnlineServices.Common;
 namespace DPMS.UI.Forms.EOD
 {
     public class frmEODEFTReturns : DevExpress.XtraEditors.XtraForm
