@@ -1,12 +1,10 @@
 using DPMS.Business;
-using DPMS.Business.BLL;
 using DPMS.Business.Financial;
 using DPMS.Business.Financial.Ledger;
 using DPMS.Business.Insurance;
 using DPMS.Business.Letters;
 using DPMS.Business.Maint;
 using DPMS.Business.Personal;
-using DPMS.Business.Personal.Info;
 using DPMS.Business.Schedule;
 using DPMS.Business.Services;
 using DPMS.Business.Services.Storage;
@@ -17,6 +15,8 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Linq.Expressions;
+using DPMS.Business.BLL;
+using DPMS.Business.Personal.Info;
 
 namespace DPMS.WordProcessor
 {

@@ -22,10 +22,10 @@ using DPMS.Reports;
 using DPMS.Business;
 using NLog.Config;
 using DPMS.Business.Utilities;
-using DPMS.Business.Clinical.ClinicQueues;
 using DPMS.Business.Caching.Digest;
 using DPMS.Business.Notes;
 using DPMS.Business.Internal;
+using DPMS.Business.Clinical.ClinicQueues;
 
 namespace DPMS.UI
 {

@@ -25,9 +25,9 @@ using DevExpress.XtraPrinting.Preview;
 using DevExpress.XtraTab;
 using DevExpress.XtraTab.ViewInfo;
 using DPMS.Business;
-using DPMS.Business.Activity;
 using DPMS.Business.Personal;
 using DPMS.Business.ToothCharting;
+using DPMS.Business.Activity;
 
 namespace DPMS.UI {
     public class fdlgRecall : DevExpress.XtraEditors.XtraForm {

@@ -11,8 +11,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
 using DPMS.Business;
-using DPMS.Business.Administrative;
-using DPMS.Business.Facilities;
 using DPMS.Business.Insurance;
 using DPMS.Business.Personal;
 using DPMS.Business.Schedule;
@@ -23,6 +21,8 @@ using DPMS.UI;
 using NLog;
 using static DPMS.Business.Treatment.TreatmentResolver;
 using TreatmentPlanHelper = DPMS.Business.Treatment.TreatmentPlanHelper;
+using DPMS.Business.Administrative;
+using DPMS.Business.Facilities;
 
 namespace DPMS.UI
 {

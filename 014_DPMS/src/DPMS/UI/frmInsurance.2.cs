@@ -1,3 +1,8 @@
+    using DPMS.Business.Pelvadex;
+    using DPMS.Business.Boilerplate.Compass;
+    using DPMS.Business.Extensions.Telerik;
+    using DPMS.Business.Patient;
+    using DPMS.Business.Accounting;
 namespace DPMS.UI
 {
     #region Using Statements
@@ -14,23 +19,18 @@ namespace DPMS.UI
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraGrid.Views.Grid;
     using DPMS.Business;
-    using DPMS.Business.Pelvadex;
-    using DPMS.Business.Boilerplate.Compass;
     using DPMS.Business.Eservices;
-    using DPMS.Business.Extensions.Telerik;
     using DPMS.Business.Insurance;
     using DPMS.Business.Insurance.Controllers;
     using DPMS.Business.Maint;
     using DPMS.Business.OnlineServices;
     using DPMS.Business.OnlineServices.Merge;
-    using DPMS.Business.Patient;
     using DPMS.Business.Personal;
     using DPMS.Business.Security;
     using DPMS.UI.Forms.Ins;
     using DPMS.UI.Forms.Personal;
     using DPMS.UI.UserControls;
     using DPMS.Reports.Forms.Insurance;
-    using DPMS.Business.Accounting;
     using DevExpress.XtraReports.UI;
     using DPMS.Reports;
     using TaskStatus = DPMS.Business.Insurance.TaskStatus;

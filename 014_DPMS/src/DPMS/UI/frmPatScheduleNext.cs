@@ -11,8 +11,8 @@ using DPMS.Business.Treatment;
 using DevExpress.XtraGrid.Columns;
 using DPMS.Business.Letters;
 using DPMS.Business.Maint;
-using DPMS.UI.Scheduling;
 using System.Drawing;
+using DPMS.UI.Scheduling;
 
 namespace DPMS.UI
 {

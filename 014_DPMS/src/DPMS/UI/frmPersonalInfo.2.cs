@@ -6,17 +6,13 @@ using DevExpress.XtraEditors.Popup;
 using DevExpress.XtraSplashScreen;
 using DPMS;
 using DPMS.Business.Personal;
-using DPMS.Business.Personal.Info;
 using DPMS.Business.Security;
-using DPMS.Business.Services.Online;
 using DPMS.Business.Services.Storage;
 using DPMS.SearchPatient;
 using DPMS.UI;
 using DPMS.UI.Forms;
 using DPMS.UI.Forms.Financial;
 using DPMS.UI.Forms.Personal;
-using DPMS.UI.Routable;
-using DPMS.UI.Tabs;
 using Microsoft.Extensions.DependencyInjection;
 using System;
 using System.Collections.Generic;
@@ -26,6 +22,10 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using DPMS.Business.Personal.Info;
+using DPMS.Business.Services.Online;
+using DPMS.UI.Routable;
+using DPMS.UI.Tabs;
 
 #endregion using
 

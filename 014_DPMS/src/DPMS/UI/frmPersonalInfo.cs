@@ -9,27 +9,25 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DPMS.Business.Base;
 using DPMS.Business.Financial;
 using DPMS.Business.Letters;
 using DPMS.Business.OnlineServices;
-using DPMS.Business.OnlineServices.EmailValidation.Models;
 using DPMS.Business.Personal;
-using DPMS.Business.Personal.Info;
 using DPMS.Business.Schedule;
 using DPMS.Business.Services.Storage;
 using DPMS.Controls.MemoEdits;
-using DPMS.Controls.NLog;
 using DPMS.UI.UserControls;
 using NLog;
 using SmileLink.Xpf.ErrorHandling;
 using Pritavik.Lib.PaymentGateway;
 using Pritavik.Validations;
-using GetSchoolsOffline;
 using Microsoft.Extensions.DependencyInjection;
-using OscSecurity;
 using DPMS.Business.Security;
 using Pritavik.Db.MelvaLor;
+using DPMS.Business.Base;
+using DPMS.Business.OnlineServices.EmailValidation.Models;
+using DPMS.Business.Personal.Info;
+using DPMS.Controls.NLog;
 
 #endregion
 

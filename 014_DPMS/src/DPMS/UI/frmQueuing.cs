@@ -9,7 +9,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DICOM_Final_Project;
 using DPMS.Business;
 using DPMS.Business.Caching.Digest;
-using DPMS.Business.DevExpress.Settings;
 using DPMS.Business.Maint;
 using DPMS.Business.Personal;
 using DPMS.Business.Queuing;
@@ -20,7 +19,6 @@ using DPMS.Business.Utilities;
 using DPMS.UI.Forms;
 using DPMS.UI.Forms.DocumentManager;
 using DPMS.UI.Forms.OnlineServices;
-using DPMS.UI.UserControls.Security;
 using Microsoft.Extensions.DependencyInjection;
 using System;
 using System.Collections.Generic;
@@ -29,6 +27,8 @@ using System.Drawing;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using DPMS.Business.DevExpress.Settings;
+using DPMS.UI.UserControls.Security;
 
 namespace DPMS.UI
 {

@@ -22,11 +22,7 @@ using DevExpress.XtraNavBar;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraScheduler;
 using DPMS.Business;
-using DPMS.Business.DevX;
-using DPMS.Business.Document;
-using DPMS.Business.Encryption;
 using DPMS.Business.Maint;
-using DPMS.Business.Patient;
 using DPMS.Business.Schedule;
 using DPMS.Business.Security;
 using DPMS.Business.Utilities;
@@ -37,6 +33,10 @@ using SmileLinkReporter.Business;
 using SmileLinkReporter.Business.Builders;
 using SmileLinkReporter.Business.Enums;
 using Label = DevExpress.XtraEditors.LabelControl;
+using DPMS.Business.DevX;
+using DPMS.Business.Document;
+using DPMS.Business.Encryption;
+using DPMS.Business.Patient;
 #endregion
 
 namespace DPMS.UI

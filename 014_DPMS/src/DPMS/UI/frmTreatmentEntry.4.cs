@@ -10,9 +10,9 @@ using DPMS.Business.Security;
 using DevExpress.XtraEditors.Controls;
 using DPMS.Business;
 using DevExpress.Utils;
-using DPMS.Business.Billing;
 using DPMS.Business.OnlineServices;
 using DPMS.Business.Letters;
+using DPMS.Business.Billing;
 
 namespace DPMS.UI
 {

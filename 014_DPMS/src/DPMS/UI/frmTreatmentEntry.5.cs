@@ -9,10 +9,10 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DPMS.Business;
-using DPMS.Business.DevExpressGrid;
 using DPMS.Business.Interfaces;
 using DPMS.Business.OnlineServices;
 using DPMS.Extensions;
+using DPMS.Business.DevExpressGrid;
 
 namespace DPMS.UI
 {

@@ -1,11 +1,11 @@
 using DevExpress.XtraEditors;
 using DPMS.Business.Maint;
 using DPMS.Business.Schedule;
-using DPMS.Business.Schedule.Actions;
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using DPMS.Business.Schedule.Actions;
 
 namespace DPMS.UI
 {

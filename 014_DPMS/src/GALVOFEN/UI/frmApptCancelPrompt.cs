@@ -6,8 +6,8 @@ using DevExpress.XtraEditors;
 using DPMS.Business.Financial;
 using DPMS.Business.Maint;
 using DPMS.Business.Schedule;
-using DPMS.Business.Schedule.Actions;
 using Csla;
+using DPMS.Business.Schedule.Actions;
 
 namespace DPMS.UI
 {

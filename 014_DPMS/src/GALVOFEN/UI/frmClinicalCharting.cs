@@ -1,3 +1,4 @@
+    using DPMS.UI.Forms.Treatment;
 namespace DPMS.UI
 {
     using DevExpress.XtraEditors;
@@ -8,7 +9,6 @@ namespace DPMS.UI
     using DPMS.Business.Maint;
     using DPMS.Business.Treatment;
     using DPMS.Controls;
-    using DPMS.UI.Forms.Treatment;
     using System;
     using System.Drawing;
     using System.Linq;

@@ -8,7 +8,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTab;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using WinFormsStyler;
 
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
@@ -16,14 +15,14 @@ using DevExpress.XtraGrid.Views.Grid;
 using DPMS.UI;
 using DPMS.Business;
 using DPMS.Controls;
-using DPMS.Extensions.AppConfig;
-using DPMS.Extensions.ColorConversion;
-using DPMS.Extensions.Forms;
 
 using static DPMS.Extensions.Forms.FormExtensions;
 using static DPMS.Extensions.SelectLookUpMethods;
 using static DPMS.Extensions.Strings;
 using static DPMS.Extensions.Lists;
+using DPMS.Extensions.AppConfig;
+using DPMS.Extensions.ColorConversion;
+using DPMS.Extensions.Forms;
 
 namespace DPMS.UI
 {

@@ -4,9 +4,7 @@ using System.Linq;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
 using DPMS.Business.Maint;
-using Extensions;
 using DPMS.Business.Schedule;
-using DPMS.UI.Printing;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Appointment = DevExpress.XtraScheduler.Appointment;
 using DPMS.Controls;
@@ -15,6 +13,8 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Data;
+using Extensions;
+using DPMS.UI.Printing;
 
 namespace DPMS.UI
 {

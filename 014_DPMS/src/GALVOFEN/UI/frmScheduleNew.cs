@@ -16,16 +16,10 @@ using DevExpress.XtraScheduler;
 using DevExpress.XtraScheduler.Drawing;
 using DevExpress.XtraScheduler.Printing;
 using DevExpress.XtraScheduler.Tools;
-using DPMS.Business.Cache;
-using DPMS.Business.Create;
-using DPMS.Business.Documents;
-using DPMS.Business.Info;
 using DPMS.Business.Maint;
-using DPMS.Business.Patient;
 using DPMS.Business.Queuing;
 using DPMS.Business.Schedule;
 using DPMS.Business.Security;
-using DPMS.Business.Txproc;
 using DPMS.Business.Utilities;
 using DPMS.Extensions;
 using DPMS.Reports.Services;
@@ -35,6 +29,12 @@ using DateTimer = DPMS.Business.DateTimer;
 using Document = DPMS.Business.Documents.Document;
 using LabelControl = DevExpress.XtraEditors.LabelControl;
 using Padding = System.Windows.Forms.Padding;
+using DPMS.Business.Cache;
+using DPMS.Business.Create;
+using DPMS.Business.Documents;
+using DPMS.Business.Info;
+using DPMS.Business.Patient;
+using DPMS.Business.Txproc;
 
 namespace DPMS.UI
 {

@@ -1,7 +1,8 @@
 using DPMS.Business;
 using DPMS.Business.Financial;
-using DPMS.UI.Shared;
 using NLog;
+using RecallNotification = DPMS.Business.Personal.RecallNotification;
+using DPMS.UI.Shared;
 
 namespace DPMS.UI
 {

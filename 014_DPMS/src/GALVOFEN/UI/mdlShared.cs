@@ -1,7 +1,6 @@
 using System;
 using System.Timers;
 using System.Net.Mail;
-using DPMS.Business.Messaging;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using System.Runtime.InteropServices;
@@ -11,6 +10,7 @@ using DPMS.Business.Maint;
 using System.Xml.Serialization;
 using DAO;
 using System.Linq;
+using DPMS.Business.Messaging;
 
 namespace DPMS.UI
 {

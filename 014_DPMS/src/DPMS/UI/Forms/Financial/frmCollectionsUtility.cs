@@ -7,13 +7,13 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DPMS.Business.Financial;
 using DPMS.Business.Financial.Ageing;
 using DPMS.Business.Personal;
-using DPMS.Business.Personal.Info;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using DPMS.Business.Personal.Info;
 
 namespace DPMS.UI.Forms.Financial
 {

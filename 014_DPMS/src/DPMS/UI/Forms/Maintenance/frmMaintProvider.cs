@@ -6,10 +6,10 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 
-using DPMS.UI.Lib;
 using DPMS.Business.Letters;
-using DPMS.Business.Lib;
 using DPMS.Security;
+using DPMS.UI.Lib;
+using DPMS.Business.Lib;
 using DPMS.Business.Lib.Globals;
 
 namespace DPMS.UI.Forms.Maintenance

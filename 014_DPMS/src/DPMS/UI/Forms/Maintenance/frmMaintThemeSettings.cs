@@ -1,11 +1,11 @@
 using DPMS.Business.Maint;
-using DPMS.Extensions.Maint;
 using DevExpress.LookAndFeel;
 using DevExpress.Skins;
 using DevExpress.XtraEditors;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using DPMS.Extensions.Maint;
 
 namespace DPMS.UI.Forms.Maintenance
 {

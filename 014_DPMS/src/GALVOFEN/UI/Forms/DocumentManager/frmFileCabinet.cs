@@ -14,10 +14,7 @@ using DPMS.Business.Personal;
 using DPMS.Business.Schedule;
 using DPMS.Business.Services.Imaging;
 using DPMS.Business.Services.Storage;
-using DPMS.Business.Services.Storage.Exceptions;
-using DPMS.Business.Services.Storage.Folders;
 using DPMS.UI.Documents;
-using DPMS.UI.Reports;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -26,13 +23,16 @@ using System.IO;
 using System.Linq;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
-using ToothCharting.Library.Models;
 using DPMS.Controls;
 using DPMS.SearchPatient;
 using DPMS.Business.Services;
 using DPMS.Extensions;
 using static System.Windows.Forms.LinkLabel;
 using DevExpress.XtraBars;
+using DPMS.Business.Services.Storage.Exceptions;
+using DPMS.Business.Services.Storage.Folders;
+using DPMS.UI.Reports;
+using ToothCharting.Library.Models;
 
 namespace DPMS.UI.Forms.DocumentManager
 {

@@ -14,8 +14,6 @@ using DevExpress.XtraEditors.Repository;
 using DPMS.Business.Maint;
 using DPMS.Extensions;
 using DPMS.Business.Financial;
-using DPMS.Business.OnlineServices.ACH.Route;
-using DPMS.Business.OnlineServices.Common;
 using System.ComponentModel;
 using System.Diagnostics;
 using DevExpress.XtraGrid.Views.Grid;
@@ -24,6 +22,8 @@ using DPMS.Business.CommandBase;
 using DPMS.Business.OnlineServices;
 using DPMS.Business;
 using DPMS.EFT.Library;
+using DPMS.Business.OnlineServices.ACH.Route;
+using DPMS.Business.OnlineServices.Common;
 namespace DPMS.UI.Forms.EOD
 {
     public class frmEODEFTReturns : DevExpress.XtraEditors.XtraForm

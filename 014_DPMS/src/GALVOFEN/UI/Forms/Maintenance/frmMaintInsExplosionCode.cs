@@ -1,8 +1,8 @@
 using System;
 using DPMS.Business.Insurance;
-using DPMS.Business.Treatment.Tooth.ToothImage;
 using System.Collections.Generic;
 using System.Linq;
+using DPMS.Business.Treatment.Tooth.ToothImage;
 
 namespace DPMS.UI.Forms.Maintenance
 {
