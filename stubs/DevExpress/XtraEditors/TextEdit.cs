@@ -58,6 +58,7 @@ namespace DevExpress.XtraEditors
             _maskRead = false;
             MaxLength = Properties.MaxLength > 0 ? Properties.MaxLength : 32767;
             CharacterCasing = Properties.CharacterCasing;
+            PasswordChar = Properties.PasswordChar;
             UpdateText();
         }
 

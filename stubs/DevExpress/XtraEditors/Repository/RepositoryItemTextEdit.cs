@@ -11,6 +11,7 @@ namespace DevExpress.XtraEditors.Repository
         private MaskProperties _mask;
         private int _maxLength;
         private CharacterCasing _casing;
+        private char _passwordChar;
 
         public override string EditorTypeName => "TextEdit";
 
@@ -40,6 +41,9 @@ namespace DevExpress.XtraEditors.Repository
 
         public CharacterCasing CharacterCasing { get => _casing; set { _casing = value; OnPropertiesChanged(); } }
 
+        /// <summary>The character shown in place of each typed one ('\0': the text shows).</summary>
+        public char PasswordChar { get => _passwordChar; set { _passwordChar = value; OnPropertiesChanged(); } }
+
         public override void Assign(RepositoryItem item)
         {
             base.Assign(item);
@@ -48,6 +52,7 @@ namespace DevExpress.XtraEditors.Repository
                 Mask.Assign(text.Mask);
                 NullValuePrompt = text.NullValuePrompt;
                 NullValuePromptShowForEmptyValue = text.NullValuePromptShowForEmptyValue;
+                _passwordChar = text.PasswordChar;
                 _maxLength = text.MaxLength;
                 _casing = text.CharacterCasing;
                 OnPropertiesChanged();
