@@ -91,6 +91,30 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>The image of a button, from an image or an image list.</summary>
+    public enum DropDownArrowStyle
+    {
+        Default,
+        Show,
+        Hide,
+        SplitButton
+    }
+
+    /// <summary>A button with a drop-down menu: acting as a drop-down, a click opens the menu under it instead of raising Click.</summary>
+    public class DropDownButton : SimpleButton
+    {
+        public XtraBars.PopupMenu DropDownControl { get; set; }
+        public bool ActAsDropDown { get; set; }
+        public DropDownArrowStyle DropDownArrowStyle { get; set; }
+
+        protected override void OnClick(EventArgs e)
+        {
+            if (ActAsDropDown && DropDownControl != null)
+                DropDownControl.ShowPopup(PointToScreen(new Point(0, Height)));
+            else
+                base.OnClick(e);
+        }
+    }
+
     public class SimpleButtonImageOptions
     {
         private readonly SimpleButton _owner;

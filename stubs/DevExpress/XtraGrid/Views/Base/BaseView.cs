@@ -26,6 +26,9 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public string Name { get; set; }
 
+        /// <summary>Whether this is the grid's focused view (the stand-in shows only the main view).</summary>
+        public bool IsFocusedView => _grid != null && _grid.MainView == this;
+
         /// <summary>The data row at the handle, or null.</summary>
         public virtual object GetRow(int rowHandle) => null;
 

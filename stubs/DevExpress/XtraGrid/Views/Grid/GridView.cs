@@ -593,6 +593,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowFooter { get; set; }
         public DefaultBoolean ShowHorizontalLines { get; set; }
         public DefaultBoolean ShowVerticalLines { get; set; }
+        public bool ShowVertLines { get => ShowVerticalLines != DefaultBoolean.False; set => ShowVerticalLines = value ? DefaultBoolean.True : DefaultBoolean.False; }
         public bool ShowPreview { get; set; }
         public bool AutoCalcPreviewLineCount { get; set; }
         public bool ShowAutoFilterRow { get; set; }
