@@ -19,6 +19,7 @@ namespace DevExpress.XtraEditors
         private bool _settingText;
         private bool _editing;
         private bool _modified;
+        private bool _changingText;
         private string _lastText = string.Empty;
         private int _lastCaret;
 
@@ -59,7 +60,8 @@ namespace DevExpress.XtraEditors
             MaxLength = Properties.MaxLength > 0 ? Properties.MaxLength : 32767;
             CharacterCasing = Properties.CharacterCasing;
             PasswordChar = Properties.PasswordChar;
-            UpdateText();
+            if (!_changingText)
+                UpdateText(); // settings first read by a text change leave the changed text alone
         }
 
         /// <summary>The value that text stands for.</summary>
@@ -124,7 +126,16 @@ namespace DevExpress.XtraEditors
                 base.OnTextChanged(e);
                 return;
             }
-            MaskManager mask = MaskManager;
+            _changingText = true;
+            MaskManager mask;
+            try
+            {
+                mask = MaskManager;
+            }
+            finally
+            {
+                _changingText = false;
+            }
             if (mask != null)
             {
                 string text = Text;
