@@ -9,13 +9,8 @@ using DPMS.Capitation;
 using DPMS.Business.ToothCharting;
 using DPMS.Business.Clinical;
 using DPMS.Business.Financial.Ageing;
-using DPMS.Business.Treatments.PaymentArrangement;
-using DPMS.Business.Treatments.Report;
-using DPMS.Business.Helpers;
 using DPMS.Reports.Statements;
 using System.Linq;
-using DPMS.Business.Services.Time;
-using DPMS.Business.Services.Chart;
 using System.Data;
 using Microsoft.Extensions.DependencyInjection;
 

@@ -11,11 +11,8 @@ using System.Xml.Linq;
 using System.Xml;
 using DPMS.Business.Maint;
 using DPMS.Business.Treatment;
-using static DPMS.Business.Insurance.TDPMSReports;
 using DPMS.Business;
 using DPMS.Business.Letters;
-using DPMS.Business.Codes;
-using DPMS.Business.Ortho;
 
 namespace DPMS.Reports.Forms.Insurance
 {

@@ -1,8 +1,6 @@
 using DevExpress.XtraReports.UI;
 using DPMS.Business;
-using DPMS.Business.Extension;
 using DPMS.Business.Personal;
-using DPMS.Business.Reports;
 using DPMS.Business.Treatment;
 using DPMS.Business.Utilities;
 using DPMS.Extensions;
