@@ -113,20 +113,19 @@ namespace DPMS.Reports
         {
             Bands.Clear();
             DataSource = rows;
-            var header = new ReportHeaderBand { HeightF = 40 };
+            // The title and the column captions head every page.
+            var header = new PageHeaderBand { HeightF = 60 };
             header.Controls.Add(new XRLabel { Text = title, Font = new Font("Arial", 14, FontStyle.Bold), SizeF = new SizeF(650, 30) });
-            var captions = new PageHeaderBand { HeightF = 25 };
             var detail = new DetailBand { HeightF = 20 };
             float width = (PageWidth - Margins.Left - Margins.Right) / (float)Math.Max(1, rows.Columns.Count);
             foreach (DataColumn c in rows.Columns)
             {
-                var left = new PointFloat(c.Ordinal * width, 0);
-                captions.Controls.Add(new XRLabel { Text = c.ColumnName, Font = new Font("Arial", 8, FontStyle.Bold), LocationFloat = left, SizeF = new SizeF(width, 20) });
-                var field = new XRLabel { Font = new Font("Arial", 8), LocationFloat = left, SizeF = new SizeF(width, 18) };
-                field.DataBindings.Add("Text", null, c.ColumnName, c.DataType == typeof(DateTime) ? "{0:d}" : null);
+                header.Controls.Add(new XRLabel { Text = c.ColumnName, Font = new Font("Arial", 8, FontStyle.Bold), LocationFloat = new PointFloat(c.Ordinal * width, 38), SizeF = new SizeF(width, 20) });
+                var field = new XRLabel { Font = new Font("Arial", 8), LocationFloat = new PointFloat(c.Ordinal * width, 0), SizeF = new SizeF(width, 18) };
+                field.DataBindings.Add("Text", null, c.ColumnName, c.DataType == typeof(DateTime) ? "{0:d}" : c.DataType == typeof(decimal) ? "{0:N2}" : null);
                 detail.Controls.Add(field);
             }
-            Bands.AddRange(new Band[] { header, captions, detail });
+            Bands.AddRange(new Band[] { header, detail });
         }
     }
 }
