@@ -12,7 +12,7 @@ namespace DPMS.Tests.Reports
 {
     /// <summary>
     /// Report windows of the report chooser run over rows saved through the program's own classes
-    /// (TPat, TAR), their text read back from the laid-out report.
+    /// (TPat, TAR, TRef), their text read back from the laid-out report.
     /// </summary>
     public class ReportWindowTests
     {
@@ -21,13 +21,21 @@ namespace DPMS.Tests.Reports
             ADOHelper.SetConnectionString("Data Source=127.0.0.1,1433;Initial Catalog=DPMS;User ID=dpms;Password=dpms");
         }
 
-        private static TPat NewPatient(string last, DateTime birthDate)
+        private static TPat NewPatient(string last, DateTime birthDate, int? referralType = null, DateTime? firstVisit = null)
         {
             var pat = TPat.NewTPat();
             pat.PatsFirstName = "Ann";
             pat.PatsLastName = last;
             pat.PatsBirthDate = birthDate;
+            pat.PatsRefType = referralType;
+            pat.PatsFirstVisitDate = firstVisit;
             return pat.Save();
+        }
+
+        private static string Text(DevExpress.XtraReports.UI.XtraReport report)
+        {
+            report.CreateDocument();
+            return string.Join("\n", report.Pages.Select(p => p.GetText()));
         }
 
         /// <summary>Sets the window's date range as the user would and lays out its report.</summary>
@@ -37,10 +45,7 @@ namespace DPMS.Tests.Reports
             dates[0].DateTime = from;
             dates[1].DateTime = to;
             using (var report = window.GetReport())
-            {
-                report.CreateDocument();
-                return string.Join("\n", report.Pages.Select(p => p.GetText()));
-            }
+                return Text(report);
         }
 
         [Fact]
@@ -95,6 +100,43 @@ namespace DPMS.Tests.Reports
             finally
             {
                 pat.Delete(); pat.Save();
+            }
+        }
+
+        [Fact]
+        public void ReferralAnalysis_ListsTheCheckedTypesPatients_OrOnlyTheirCountPerType()
+        {
+            var tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+            int type = new Random().Next(900000, 999999);
+            var mailer = TRef.NewTRef();
+            mailer.RefsType = type; mailer.RefsDesc = "Mailer " + tag; mailer = mailer.Save();
+            var radio = TRef.NewTRef();
+            radio.RefsType = type + 1; radio.RefsDesc = "Radio " + tag; radio = radio.Save();
+            var referred = NewPatient("Referred " + tag, new DateTime(1970, 1, 1), type, new DateTime(2026, 3, 10));
+            var heard = NewPatient("Heard " + tag, new DateTime(1970, 1, 1), type + 1, new DateTime(2026, 3, 11));
+            try
+            {
+                var mailersOnly = new System.Collections.Generic.List<string> { "Mailer " + tag };
+                using (var report = new rptReferralAnalysis())
+                {
+                    report.GetReport(new DateTime(2026, 3, 1), new DateTime(2026, 3, 31), mailersOnly, false, false);
+                    var text = Text(report);
+                    Assert.Contains("Referred " + tag + ", Ann", text);
+                    Assert.DoesNotContain("Heard " + tag, text);
+                }
+                using (var report = new rptReferralAnalysis())
+                {
+                    report.GetReport(new DateTime(2026, 3, 1), new DateTime(2026, 3, 31), mailersOnly, false, true);
+                    var text = Text(report);
+                    Assert.Contains("Mailer " + tag + "\n1", text);
+                    Assert.DoesNotContain("Referred " + tag, text);
+                }
+            }
+            finally
+            {
+                referred.Delete(); referred.Save();
+                heard.Delete(); heard.Save();
+                TRef.DeleteTRef(type); TRef.DeleteTRef(type + 1);
             }
         }
     }
