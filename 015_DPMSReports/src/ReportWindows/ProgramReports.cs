@@ -36,6 +36,21 @@ namespace DPMS.Reports
         }
     }
 
+    /// <summary>The payments of one end-of-day (its header number), or of one day when there is none.</summary>
+    public class rptPaymentLedger : ListReport
+    {
+        public void HideParameters() { }
+
+        public void GetReport(int? eodHeader, DateTime day)
+        {
+            var rows = eodHeader.HasValue
+                ? ReportWindow.Read(TransactionWindow.Select + "WHERE s.Classification = 2 AND a.EODHeader = @EOD ORDER BY a.ARRecordDate, Patient", "EOD", eodHeader.Value)
+                : ReportWindow.Read(TransactionWindow.Select + "WHERE s.Classification = 2 AND a.ARRecordDate >= @From AND a.ARRecordDate < @To ORDER BY a.ARRecordDate, Patient",
+                    "From", day.Date, "To", day.Date.AddDays(1));
+            Fill($"Payment Ledger {day:d}", rows);
+        }
+    }
+
     /// <summary>One batch of recall notifications: who was notified, their recall date and appointments.</summary>
     public class rptRecallNotificationHistory : ListReport
     {
@@ -69,5 +84,45 @@ namespace DPMS.Reports
             Fill("Suppressed Statements", rows);
             ShowPreviewDialog();
         }
+    }
+}
+
+namespace DPMS.Reports.Forms
+{
+    /// <summary>The families' balances by age as the last ageing update left them (tAgeing).</summary>
+    public class frmAccountsReceivableReport : ReportWindow
+    {
+        public frmAccountsReceivableReport() : base("Accounts Receivable", false,
+            @"SELECT CONCAT(b.BillPartyLastName, ', ', b.BillPartyFirstName) AS Family, g.FamDueNow AS DueNow, g.FamCurrent AS Current,
+                     g.Fam30Day AS Days30, g.Fam60Day AS Days60, g.Fam90Day AS Days90, g.Fam120Day AS Days120, g.LastPdDate AS LastPaid
+              FROM tAgeing g JOIN tBillParty b ON b.BillPartyNumber = g.FamilyID
+              WHERE g.FamDueNow <> 0 OR g.FamCurrent <> 0 OR g.Fam30Day <> 0 OR g.Fam60Day <> 0 OR g.Fam90Day <> 0 OR g.Fam120Day <> 0
+              ORDER BY Family") { }
+    }
+
+    /// <summary>Payments of the range not wholly applied to charges (tArApplyTo), with what is left.</summary>
+    public class frmUnappliedPayment : ReportWindow
+    {
+        public frmUnappliedPayment() : base("Unapplied Payments", true,
+            @"SELECT a.ARRecordDate AS Posted, CONCAT(p.PatsLastName, ', ', p.PatsFirstName) AS Patient, s.TypeDesc AS Type, -a.ARAmount AS Amount,
+                     -a.ARAmount - ISNULL((SELECT SUM(t.Amount) FROM tArApplyTo t WHERE t.ArTransNumber = a.ARTransNumber), 0) AS Unapplied
+              FROM tAR a JOIN tPats p ON p.PatsNumber = a.ARPatsNumber JOIN tARSubTypes s ON s.ARCode = a.ARCode AND s.ARType = a.ARType
+              WHERE s.Classification = 2 AND a.ARRecordDate >= @From AND a.ARRecordDate < @To
+                AND -a.ARAmount - ISNULL((SELECT SUM(t.Amount) FROM tArApplyTo t WHERE t.ArTransNumber = a.ARTransNumber), 0) > 0
+              ORDER BY a.ARRecordDate") { }
+    }
+}
+
+namespace DPMS.Reports.Forms.Insurance
+{
+    /// <summary>What insurance owes each family by age as the last ageing update left it (tAgeing).</summary>
+    public class frmInsuranceAgeing : ReportWindow
+    {
+        public frmInsuranceAgeing() : base("Insurance Ageing", false,
+            @"SELECT CONCAT(b.BillPartyLastName, ', ', b.BillPartyFirstName) AS Family, g.InsDueNow AS DueNow, g.InsCurrent AS Current,
+                     g.Ins30Day AS Days30, g.Ins60Day AS Days60, g.Ins90Day AS Days90, g.Ins120Day AS Days120
+              FROM tAgeing g JOIN tBillParty b ON b.BillPartyNumber = g.FamilyID
+              WHERE g.InsDueNow <> 0 OR g.InsCurrent <> 0 OR g.Ins30Day <> 0 OR g.Ins60Day <> 0 OR g.Ins90Day <> 0 OR g.Ins120Day <> 0
+              ORDER BY Family") { }
     }
 }
