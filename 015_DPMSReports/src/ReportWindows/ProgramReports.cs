@@ -126,3 +126,17 @@ namespace DPMS.Reports.Forms.Insurance
               ORDER BY Family") { }
     }
 }
+
+namespace DPMS.Reports
+{
+    /// <summary>The notes of a patient's chosen treatment entries, with their codes, teeth and dates.</summary>
+    public class frmTreatmentNote : ReportWindow
+    {
+        public frmTreatmentNote(DPMS.Business.Personal.TPat patient, List<DPMS.Business.Treatment.TDentalTreatmentPlan> treatment) : base(
+            $"Treatment Notes - {patient.PatsFirstName} {patient.PatsLastName}", false,
+            $@"SELECT t.TxDate AS Date, c.ProcedureCode AS Code, t.TxTooth AS Tooth, t.TxSurface AS Surface, t.TxComments AS Notes
+               FROM tDentalTreatmentPlan t LEFT JOIN tInsProcCodes c ON c.ProcedureCodeID = t.TxProcNumber
+               WHERE t.TxNumber IN ({string.Join(",", treatment.Select((x, i) => "@T" + i).DefaultIfEmpty("NULL"))}) ORDER BY t.TxDate",
+            treatment.SelectMany((x, i) => new object[] { "T" + i, x.TxNumber }).ToArray()) { }
+    }
+}
