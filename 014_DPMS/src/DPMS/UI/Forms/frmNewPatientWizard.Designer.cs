@@ -1964,7 +1964,7 @@ namespace DPMS.UI.Forms
         private System.Windows.Forms.BindingSource bsPat;
         private DevExpress.XtraEditors.CheckEdit chkPatientWillPreRegister;
         private DevExpress.XtraEditors.RadioGroup rdgPatChildorAdult;
-        private DevExpress.XtraEditors.CheckEdit chkResponsible;
+        internal DevExpress.XtraEditors.CheckEdit chkResponsible;
         private DevExpress.XtraEditors.GroupControl grpPat;
         private DevExpress.XtraEditors.GroupControl groupControl3;
         private DevExpress.XtraEditors.RadioGroup rdgPatGender;
@@ -2040,7 +2040,7 @@ namespace DPMS.UI.Forms
         private DPMS.Controls.TextEdits.CapitalizedEdit txtBPAddress2;
         private DPMS.Controls.TextEdits.CapitalizedEdit txtBPCity;
         private DPMS.Controls.TextEdits.CapitalizedEdit txtBPAddress1;
-        private DevExpress.XtraEditors.SimpleButton btnUseBPAddress;
+        internal DevExpress.XtraEditors.SimpleButton btnUseBPAddress;
         private DevExpress.XtraTab.XtraTabPage tabAppt;
         private DevExpress.XtraGrid.GridControl grdAppointments;
         private DevExpress.XtraGrid.Views.Grid.GridView gvAppointments;
