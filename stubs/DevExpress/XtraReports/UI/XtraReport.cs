@@ -52,6 +52,9 @@ namespace DevExpress.XtraReports.UI
         public PrinterSettingsUsing DefaultPrinterSettingsUsing { get; } = new PrinterSettingsUsing();
         public SnappingMode SnappingMode { get; set; }
         public XtraPrinting.Drawing.ImageItemCollection ImageResources { get; } = new XtraPrinting.Drawing.ImageItemCollection();
+        /// <summary>The designer's description of the data source (XML); kept, not read.</summary>
+        public string DataSourceSchema { get; set; }
+        public ReportPrintOptions ReportPrintOptions { get; } = new ReportPrintOptions();
 
 
         /// <summary>The data row being printed, or null.</summary>
@@ -84,11 +87,11 @@ namespace DevExpress.XtraReports.UI
             }
         }
 
-        /// <summary>The rows of the data source (the DataMember table of a data set), or one empty row without a source.</summary>
+        /// <summary>The rows of the data source (the DataMember table of a data set); without a source, ReportPrintOptions.DetailCountOnEmptyDataSource empty rows.</summary>
         internal IList GetRows()
         {
             if (DataSource == null)
-                return new object[] { null };
+                return new object[Math.Max(0, ReportPrintOptions.DetailCountOnEmptyDataSource)];
             object list = string.IsNullOrEmpty(DataMember) ? ListBindingHelper.GetList(DataSource) : ListBindingHelper.GetList(DataSource, DataMember);
             if (list is IList l)
                 return l;
@@ -182,6 +185,12 @@ namespace DevExpress.XtraReports.UI
         internal void RaiseReportBeforePrint() => RaiseBeforePrint();
 
         internal void RaiseReportAfterPrint() => RaiseAfterPrint();
+    }
+
+    public class ReportPrintOptions
+    {
+        /// <summary>How many times the detail band prints when the report has no data source.</summary>
+        public int DetailCountOnEmptyDataSource { get; set; } = 1;
     }
 
     public class PrinterSettingsUsing
