@@ -28,6 +28,8 @@ namespace DevExpress.XtraReports.UI
         private readonly PageHeaderBand _pageHeader;
         private readonly PageFooterBand _pageFooter;
 
+        private readonly bool _inline;
+
         public ReportLayout(XtraReport report)
         {
             _report = report;
@@ -43,14 +45,47 @@ namespace DevExpress.XtraReports.UI
             _measure.PageScale = 0.01f;
         }
 
-        private float TopMarginHeight => _topMargin?.HeightF ?? _report.Margins.Top;
+        /// <summary>A subreport's layout: its report, detail and group bands on one page of that width, no margins or page bands.</summary>
+        private ReportLayout(XtraReport report, float width)
+            : this(report)
+        {
+            _inline = true;
+            _pageSize = new SizeF(width, 1e7f);
+            _left = 0;
+            _topMargin = null;
+            _bottomMargin = null;
+            _pageHeader = null;
+            _pageFooter = null;
+        }
 
-        private float BottomMarginHeight => _bottomMargin?.HeightF ?? _report.Margins.Bottom;
+        private float TopMarginHeight => _inline ? 0 : _topMargin?.HeightF ?? _report.Margins.Top;
+
+        private float BottomMarginHeight => _inline ? 0 : _bottomMargin?.HeightF ?? _report.Margins.Bottom;
+
+        /// <summary>Prints the subreport's report for the current row of this one at rect; returns the height it takes.</summary>
+        private float LayoutSubreport(XRSubreport sub, RectangleF rect, List<Brick> bricks)
+        {
+            XtraReport source = sub.ReportSource;
+            if (source == null)
+                return rect.Height;
+            source.MasterReport = _report;
+            var pages = new PageList();
+            new ReportLayout(source, rect.Width).Run(pages);
+            float bottom = 0;
+            foreach (Brick b in pages.SelectMany(p => p.Bricks))
+            {
+                b.Rect.Offset(rect.X, rect.Y);
+                bricks.Add(b);
+                bottom = Math.Max(bottom, b.Rect.Bottom - rect.Y);
+            }
+            return Math.Max(rect.Height, bottom);
+        }
 
         public void Run(PageList pages)
         {
             _pages = pages;
             pages.Clear();
+            _report.RaiseDataSourceDemanded();
             if (!_report.RaiseBeforePrint())
                 return;
             var headers = _report.Bands.OfType<GroupHeaderBand>().OrderByDescending(b => b.Level).ToList();
@@ -220,6 +255,9 @@ namespace DevExpress.XtraReports.UI
                         break;
                     case XRTable table:
                         rect.Height = LayoutTable(table, rect, bricks);
+                        break;
+                    case XRSubreport sub:
+                        rect.Height = LayoutSubreport(sub, rect, bricks);
                         break;
                     case XRPanel panel:
                         bricks.Add(CreateTextBrick(c, rect, string.Empty));

@@ -178,6 +178,9 @@ namespace DevExpress.XtraReports.UI
         public string Name { get; set; }
         public virtual string Text { get; set; } = string.Empty;
         public PointFloat LocationFloat { get; set; }
+        public PointF LocationF { get => new PointF(LocationFloat.X, LocationFloat.Y); set => LocationFloat = new PointFloat(value.X, value.Y); }
+        /// <summary>The entry for this control in the document map; kept.</summary>
+        public string Bookmark { get; set; }
         public virtual SizeF SizeF { get => _size; set => _size = value; }
         public float WidthF { get => SizeF.Width; set => SizeF = new SizeF(value, SizeF.Height); }
         public virtual float HeightF { get => SizeF.Height; set => SizeF = new SizeF(SizeF.Width, value); }
@@ -220,6 +223,23 @@ namespace DevExpress.XtraReports.UI
                     c = c.Parent;
                 return (XtraReport)c;
             }
+        }
+
+        /// <summary>The controls inside this one: its Controls, and a report's bands, a table's rows, a row's cells.</summary>
+        internal virtual IEnumerable<XRControl> Children => Controls;
+
+        /// <summary>The first control of that name at any depth inside this one, or null.</summary>
+        public XRControl FindControl(string name, bool ignoreCase)
+        {
+            foreach (XRControl c in Children)
+            {
+                if (string.Equals(c.Name, name, ignoreCase ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal))
+                    return c;
+                XRControl inner = c.FindControl(name, ignoreCase);
+                if (inner != null)
+                    return inner;
+            }
+            return null;
         }
 
         public event PrintEventHandler BeforePrint;
@@ -282,6 +302,12 @@ namespace DevExpress.XtraReports.UI
     {
     }
 
+    /// <summary>Another report printed in place, inside the band that holds this control, for the current row.</summary>
+    public class XRSubreport : XRControl
+    {
+        public XtraReport ReportSource { get; set; }
+    }
+
     public enum LineDirection
     {
         Horizontal,
@@ -327,6 +353,9 @@ namespace DevExpress.XtraReports.UI
 
     public class XRTableCell : XRLabel
     {
+        /// <summary>The cell's place in its row, or -1.</summary>
+        public int Index => (Parent as XRTableRow)?.Cells.IndexOf(this) ?? -1;
+
         public double Weight { get; set; } = 1;
     }
 
@@ -360,6 +389,7 @@ namespace DevExpress.XtraReports.UI
         }
 
         public XRTableCellCollection Cells { get; }
+        internal override IEnumerable<XRControl> Children => Cells;
         public double Weight { get; set; } = 1;
     }
 
@@ -394,6 +424,7 @@ namespace DevExpress.XtraReports.UI
         }
 
         public XRTableRowCollection Rows { get; }
+        internal override IEnumerable<XRControl> Children => Rows;
 
         /// <summary>Adds a row under the given one with as many cells, and makes the table taller by one row.</summary>
         public XRTableRow InsertRowBelow(XRTableRow baseRow)

@@ -55,6 +55,15 @@ namespace DevExpress.XtraReports.UI
         /// <summary>The designer's description of the data source (XML); kept, not read.</summary>
         public string DataSourceSchema { get; set; }
         public ReportPrintOptions ReportPrintOptions { get; } = new ReportPrintOptions();
+        public XtraReportDesignerOptions DesignerOptions { get; } = new XtraReportDesignerOptions();
+        /// <summary>The report whose subreport this report is being printed in, or null.</summary>
+        public XtraReport MasterReport { get; internal set; }
+        internal override IEnumerable<XRControl> Children => Bands;
+
+        /// <summary>Raised before the report reads its data (each time it is laid out).</summary>
+        public event EventHandler<EventArgs> DataSourceDemanded;
+
+        internal void RaiseDataSourceDemanded() => DataSourceDemanded?.Invoke(this, EventArgs.Empty);
 
 
         /// <summary>The data row being printed, or null.</summary>
@@ -185,6 +194,11 @@ namespace DevExpress.XtraReports.UI
         internal void RaiseReportBeforePrint() => RaiseBeforePrint();
 
         internal void RaiseReportAfterPrint() => RaiseAfterPrint();
+    }
+
+    public class XtraReportDesignerOptions
+    {
+        public bool ShowPrintingWarnings { get; set; } = true;
     }
 
     public class ReportPrintOptions
