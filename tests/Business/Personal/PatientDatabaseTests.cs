@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using DPMS.Business;
+using DPMS.Business.Maint;
 using DPMS.Business.Personal;
 using Xunit;
 
@@ -44,7 +45,7 @@ namespace DPMS.Tests.Business
                 Assert.Equal("Ann", fetched.PatsFirstName);
                 Assert.Equal(new DateTime(2001, 5, 4), fetched.PatsBirthDate);
                 Assert.False(fetched.IsDirty);
-                Assert.Equal(1, fetched.OfficeID);
+                Assert.Equal(TConfig.Current.OfficeId, fetched.OfficeID);
 
                 // Other runs may add patients at the same time, so the neighbours lie between the two.
                 var next = TPat.GetNextPatient(first.PatsNumber).PatsNumber;
