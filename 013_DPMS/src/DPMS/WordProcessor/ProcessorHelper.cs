@@ -15,8 +15,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Linq.Expressions;
-using DPMS.Business.BLL;
-using DPMS.Business.Personal.Info;
 
 namespace DPMS.WordProcessor
 {

@@ -25,7 +25,6 @@ using DPMS.Business.Utilities;
 using DPMS.Business.Caching.Digest;
 using DPMS.Business.Notes;
 using DPMS.Business.Internal;
-using DPMS.Business.Clinical.ClinicQueues;
 
 namespace DPMS.UI
 {

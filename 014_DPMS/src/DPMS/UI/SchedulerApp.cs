@@ -1,7 +1,7 @@
 using System;
 using DAO;
 using DPMS.Business.Maint;
-using ocaUtilities;
+using static DPMS.UI.ocaUtilities;
 
 namespace DPMS.UI
 {

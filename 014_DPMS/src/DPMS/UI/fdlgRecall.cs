@@ -19,15 +19,11 @@ using DevExpress.XtraNavBar;
 using DevExpress.XtraNavBar.ViewInfo;
 using DevExpress.XtraPdfViewer;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.Export;
-using DevExpress.XtraPrinting.Native;
 using DevExpress.XtraPrinting.Preview;
 using DevExpress.XtraTab;
-using DevExpress.XtraTab.ViewInfo;
 using DPMS.Business;
 using DPMS.Business.Personal;
 using DPMS.Business.ToothCharting;
-using DPMS.Business.Activity;
 
 namespace DPMS.UI {
     public class fdlgRecall : DevExpress.XtraEditors.XtraForm {

@@ -20,10 +20,6 @@ using DPMS.Business.Treatment;
 using DPMS.Business.Maint;
 using DPMS.Business.Services.Imaging;
 using DPMS.Business.Services.Storage;
-using DPMS.Business.Controller;
-using DPMS.Business.Treatment.Codes;
-using DPMS.Plugin.Csla.Extensions;
-using DPMS.UI.Document;
 
 namespace DPMS.UI
 {

@@ -31,13 +31,6 @@ using DPMS.Business.Insurance;
 using DPMS.Business.Letters;
 using DPMS.Reports;
 using NLog;
-using DPMS.Business.Services.FileManagement;
-using DPMS.Business.Util;
-using DPMS.Business.Views;
-using DPMS.Document.Service;
-using DPMS.Online;
-using DPMS.MSSql;
-using DPMS.Secure;
 
 namespace DPMS.UI
 {

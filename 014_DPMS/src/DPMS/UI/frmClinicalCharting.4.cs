@@ -21,8 +21,6 @@ using DPMS.Security;
 using DPMS.Signature;
 using Microsoft.Extensions.DependencyInjection;
 using NLog;
-using SmileLink;
-using SmileLink.Data;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -34,26 +32,8 @@ using ToothCharting;
 using ToothCharting.Library;
 using System.Text;
 using DevExpress.XtraScheduler;
-using SmileLink.Views;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraPrinting;
-using TreatmentFork = DPMS.Business.SmileLink.TreatmentFork;
-using TreatmentLine = DPMS.Business.SmileLink.TreatmentLine;
-using TreatmentTree = DPMS.Business.SmileLink.TreatmentTree;
-using DPMS.Business.BLL;
-using DPMS.Business.Classes;
-using DPMS.Business.Financial.Transaction;
-using DPMS.Business.LetterLink;
-using DPMS.Business.Online.PatientDetailed_;
-using DPMS.Business.Schedule.Actions;
-using DPMS.Business.SmileLink;
-using DPMS.Business.SmileLink.List;
-using DPMS.Business.SmileLink.Settings;
-using DPMS.Business.SmileLink.Util;
-using DPMS.Business.Steripack;
-using DPMS.Business.Users;
-using DPMS.Business.VBConverters;
 
 namespace DPMS.UI
 {

@@ -20,9 +20,6 @@ using DPMS.Extensions;
 using DPMS.UI;
 using NLog;
 using static DPMS.Business.Treatment.TreatmentResolver;
-using TreatmentPlanHelper = DPMS.Business.Treatment.TreatmentPlanHelper;
-using DPMS.Business.Administrative;
-using DPMS.Business.Facilities;
 
 namespace DPMS.UI
 {
@@ -291,8 +288,6 @@ namespace DPMS.UI
             // The chart is flagged for refresh once completion has run.
             refreshChart = true;
         }
-
-        private bool refreshChart = false;
 
         private void CompleteButtonClick()
         {

@@ -14,11 +14,6 @@ using DPMS.Business.Financial;
 using DPMS.Security;
 using DPMS.Business.Security;
 using DevExpress.XtraEditors;
-using DPMS.Business.Flowsheets;
-using DPMS.UI.ComboItems;
-using DPMS.AppBlocks;
-using DPMS.Business.Money;
-using DPMS.Business.Account;
 #endregion
 
 namespace DPMS.UI

@@ -13,7 +13,6 @@ using DPMS.Security;
 using Microsoft.VisualBasic;
 using SendGrid;
 using SendGrid.Helpers.Mail;
-using SmileLinkReporter;
 using Pritavik.Lib.PaymentGateway;
 using System;
 using System.Collections.Generic;
@@ -22,28 +21,9 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using static DPMS.Finance;
-using static DPMS.Patient;
-using static DPMS.Business.Models.InsuranceClaimProvider;
-using static DPMS.SystemConfiguration;
 using System.Net.Mail;
 using System.ComponentModel;
-using static DPMS.Business.Financial.PaymentGatewayProperties;
 using Pritavik.Lib.PaymentGateway.Models;
-using Pritavik.Db.MelvaLor.Models.ModelsWCF.OnlinePaymentProcess;
-using DPMS.Business.Financial.BindingList;
-using DPMS.Business.FloridaCodes;
-using DPMS.Business.Models;
-using DPMS.Business.ModelsWCF;
-using DPMS.Business.ModelsWCF.PatientStatements;
-using DPMS.Business.OnlineServices.Models.Rollbar;
-using DPMS.Business.PotentialData;
-using DPMS.Business.Reporting;
-using DPMS.Controls.Data;
-using DPMS.Business.ModelsWCF.WebAppointment;
-using DPMS.Business.Patients;
-using DPMS.Business.OnlineServices.Base;
-using DPMS.Business.ModelsWCF.Dashboard;
 
 namespace DPMS.UI
 {

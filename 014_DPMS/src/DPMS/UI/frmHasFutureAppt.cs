@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DPMS.Business.Schedule;
-using DPMS.Business.Schedule.Actions;
 
 namespace DPMS.UI
 {

@@ -1,8 +1,3 @@
-    using DPMS.Business.Pelvadex;
-    using DPMS.Business.Boilerplate.Compass;
-    using DPMS.Business.Extensions.Telerik;
-    using DPMS.Business.Patient;
-    using DPMS.Business.Accounting;
 namespace DPMS.UI
 {
     #region Using Statements
@@ -33,7 +28,6 @@ namespace DPMS.UI
     using DPMS.Reports.Forms.Insurance;
     using DevExpress.XtraReports.UI;
     using DPMS.Reports;
-    using TaskStatus = DPMS.Business.Insurance.TaskStatus;
     using DevExpress.XtraBars;
     using Csla;
     using DevExpress.Utils.Menu;

@@ -17,9 +17,6 @@ using DPMS.Reports.Forms;
 using DPMS.Business.OnlineServices.Merge;
 using DPMS.UI.Forms.Maintenance;
 using DPMS.Reports.Forms.Insurance;
-using DPMS.Business.OnlineServices.OnlineServicesAPI;
-using DPMS.UI.Customer_Service;
-using DPMS.Business.OnlineServices.OnlineServicesAPI.Merge;
 
 namespace DPMS.UI
 {

@@ -12,7 +12,6 @@ using DevExpress.XtraGrid.Columns;
 using DPMS.Business.Letters;
 using DPMS.Business.Maint;
 using System.Drawing;
-using DPMS.UI.Scheduling;
 
 namespace DPMS.UI
 {

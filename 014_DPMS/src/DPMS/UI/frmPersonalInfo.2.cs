@@ -22,10 +22,6 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using DPMS.Business.Personal.Info;
-using DPMS.Business.Services.Online;
-using DPMS.UI.Routable;
-using DPMS.UI.Tabs;
 
 #endregion using
 

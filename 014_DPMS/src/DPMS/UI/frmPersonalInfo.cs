@@ -18,16 +18,10 @@ using DPMS.Business.Services.Storage;
 using DPMS.Controls.MemoEdits;
 using DPMS.UI.UserControls;
 using NLog;
-using SmileLink.Xpf.ErrorHandling;
 using Pritavik.Lib.PaymentGateway;
-using Pritavik.Validations;
 using Microsoft.Extensions.DependencyInjection;
 using DPMS.Business.Security;
 using Pritavik.Db.MelvaLor;
-using DPMS.Business.Base;
-using DPMS.Business.OnlineServices.EmailValidation.Models;
-using DPMS.Business.Personal.Info;
-using DPMS.Controls.NLog;
 
 #endregion
 

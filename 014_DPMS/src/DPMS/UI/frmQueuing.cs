@@ -27,8 +27,6 @@ using System.Drawing;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using DPMS.Business.DevExpress.Settings;
-using DPMS.UI.UserControls.Security;
 
 namespace DPMS.UI
 {

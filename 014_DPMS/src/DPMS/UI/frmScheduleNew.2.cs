@@ -18,14 +18,6 @@ using DPMS.SearchPatient;
 using DPMS.Security;
 using DPMS.UI.Forms;
 using DPMS.UI.Forms.Schedule;
-using Service;
-using DPMS.Business.BO.LogPatient;
-using DPMS.Business.Logging;
-using DPMS.Business.OnlineServices.OnlineBiller;
-using DPMS.Business.Settings.Cache;
-using DPMS.Business.Settings.Models;
-using DPMS.Business.Utilities.Cloneable.Patient;
-using DPMS.UI.Utility;
 
 namespace DPMS.UI
 {

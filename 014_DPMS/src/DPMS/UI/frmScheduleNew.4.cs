@@ -33,26 +33,6 @@ using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using DPMS.Business.Alerts;
-using DPMS.Business.BatchTask;
-using DPMS.Business.Billing.Billing.Controllers;
-using DPMS.Business.Billing.Controllers;
-using DPMS.Business.Config.Packages;
-using DPMS.Business.Document.Helpers;
-using DPMS.Business.InsureBenefit;
-using DPMS.Business.ListData;
-using DPMS.Business.Patient.Controllers;
-using DPMS.Business.Qssi;
-using DPMS.Business.Reporter;
-using DPMS.Business.Schedule.Ext.Encore;
-using DPMS.Business.Security.Servers;
-using DPMS.Business.SmileConnectSynchronization;
-using DPMS.Business.Sys;
-using DPMS.Business.UserConfig;
-using DPMS.Business.VoIP;
-using DPMS.Business.WebService;
-using DPMS.UI.UserControls.Phone;
-using DPMS.UI.WebService;
 
 
 namespace DPMS.UI

@@ -22,16 +22,6 @@ using DPMS.Extensions;
 using NLog;
 using static DPMS.Business.Schedule.TTaskcode;
 using DPMS.Business.Queuing;
-using DPMS.Business.Chart;
-using DPMS.Business.OnlineServices.Data;
-using DPMS.Business.Patient;
-using DPMS.Business.Patient.Concrete;
-using DPMS.Business.ReportWriter;
-using DPMS.Business.Chart.Concrete;
-using DPMS.Business.Constants;
-using DPMS.Business.SearchPatient;
-using DPMS.Controls.PdfViewer;
-using DPMS.Business.ReportWriter.Definitions;
 
 /// <summary>
 /// Main scheduler screen class

@@ -9,7 +9,6 @@ using System.Linq;
 using AutoUpdaterDotNET;
 using Csla;
 using DevExpress.Data;
-using DevExpress.Printing;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -28,15 +27,7 @@ using DPMS.Business.Security;
 using DPMS.Business.Utilities;
 using DPMS.Extensions;
 using NLog;
-using SmileLink.Services;
-using SmileLinkReporter.Business;
-using SmileLinkReporter.Business.Builders;
-using SmileLinkReporter.Business.Enums;
 using Label = DevExpress.XtraEditors.LabelControl;
-using DPMS.Business.DevX;
-using DPMS.Business.Document;
-using DPMS.Business.Encryption;
-using DPMS.Business.Patient;
 #endregion
 
 namespace DPMS.UI

@@ -6,7 +6,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Repository;
 using DPMS.Business;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Columns;
 
 
@@ -18,7 +17,6 @@ using System.ComponentModel;
 
 using System.Linq;
 
-using SmileLink.Reports._360;
 using Csla;
 using DevExpress.XtraPrinting;
 using System.Data;
@@ -27,7 +25,6 @@ using Microsoft.VisualBasic;
 using DPMS.Business.Treatment;
 using DPMS.Business.Insurance;
 using DPMS.Extensions;
-using DevExpress.Pdf;
 using DevExpress.XtraPdfViewer;
 
 using System.Drawing.Printing;
@@ -35,13 +32,6 @@ using System.Drawing.Printing;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DPMS.Business.Letters;
 using DPMS.Signature;
-using DPMS.Business.RichText;
-using DPMS.Shared.ToothChart;
-using DPMS.Business.ToothChart;
-using DPMS.Business.Account;
-using DPMS.Business.Account.PMSTiles;
-using DPMS.Business.DentalChart;
-using DPMS.Business._2020;
 
 namespace DPMS.UI
 {

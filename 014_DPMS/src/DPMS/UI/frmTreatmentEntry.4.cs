@@ -12,7 +12,6 @@ using DPMS.Business;
 using DevExpress.Utils;
 using DPMS.Business.OnlineServices;
 using DPMS.Business.Letters;
-using DPMS.Business.Billing;
 
 namespace DPMS.UI
 {

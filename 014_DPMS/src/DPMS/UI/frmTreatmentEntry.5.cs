@@ -2,9 +2,7 @@ using System.Resources;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using Pritavik.Lib.PaymentGateway.Model;
 using Azure = Pritavik.Lib.Azure;
-using DataProvider = DPMS.Business.DataProvider;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
@@ -12,7 +10,6 @@ using DPMS.Business;
 using DPMS.Business.Interfaces;
 using DPMS.Business.OnlineServices;
 using DPMS.Extensions;
-using DPMS.Business.DevExpressGrid;
 
 namespace DPMS.UI
 {

@@ -1,4 +1,3 @@
-    using DPMS.UI.Forms.Treatment;
 namespace DPMS.UI
 {
     using DevExpress.XtraEditors;

@@ -16,13 +16,6 @@ using DPMS.UI;
 using DPMS.Business;
 using DPMS.Controls;
 
-using static DPMS.Extensions.Forms.FormExtensions;
-using static DPMS.Extensions.SelectLookUpMethods;
-using static DPMS.Extensions.Strings;
-using static DPMS.Extensions.Lists;
-using DPMS.Extensions.AppConfig;
-using DPMS.Extensions.ColorConversion;
-using DPMS.Extensions.Forms;
 
 namespace DPMS.UI
 {

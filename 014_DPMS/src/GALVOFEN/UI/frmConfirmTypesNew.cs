@@ -9,8 +9,6 @@ using DPMS.Business.Schedule;
 using DPMS.Business.Schedule.Controllers;
 using DPMS.Business.Security;
 
-using FormControlCollection = DPMS.Controls.FormControlCollection;
-using IFormControl = DPMS.Controls.IFormControl;
 using DPMS.Business;
 using DPMS.Controls.TextEdits;
 

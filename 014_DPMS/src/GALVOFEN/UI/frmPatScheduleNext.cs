@@ -13,8 +13,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Data;
-using Extensions;
-using DPMS.UI.Printing;
 
 namespace DPMS.UI
 {

@@ -19,16 +19,6 @@ using DevExpress.XtraEditors;
 using System.Linq;
 using NLog;
 using DPMS.SearchPatient;
-using DPMS.Business.Schedule.Actions;
-using DPMS.Business.Query;
-using DPMS.Business.Reports;
-using DPMS.Business.PopCardHistory;
-using DPMS.Business.CompHist;
-using DPMS.Business.UserCodes;
-using DPMS.UI.Forms.Queuing;
-using DPMS.UI.Forms.Clinical;
-using DPMS.Business.OnlineServices.BlueIris;
-using DPMS.UI.Forms.CRM.Messages.SMS;
 
 namespace DPMS.UI
 {

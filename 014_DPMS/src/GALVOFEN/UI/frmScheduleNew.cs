@@ -15,7 +15,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraScheduler.Drawing;
 using DevExpress.XtraScheduler.Printing;
-using DevExpress.XtraScheduler.Tools;
 using DPMS.Business.Maint;
 using DPMS.Business.Queuing;
 using DPMS.Business.Schedule;
@@ -26,15 +25,8 @@ using DPMS.Reports.Services;
 using NLog;
 using Color = System.Drawing.Color;
 using DateTimer = DPMS.Business.DateTimer;
-using Document = DPMS.Business.Documents.Document;
 using LabelControl = DevExpress.XtraEditors.LabelControl;
 using Padding = System.Windows.Forms.Padding;
-using DPMS.Business.Cache;
-using DPMS.Business.Create;
-using DPMS.Business.Documents;
-using DPMS.Business.Info;
-using DPMS.Business.Patient;
-using DPMS.Business.Txproc;
 
 namespace DPMS.UI
 {

@@ -2,7 +2,6 @@ using DPMS.Business;
 using DPMS.Business.Financial;
 using NLog;
 using RecallNotification = DPMS.Business.Personal.RecallNotification;
-using DPMS.UI.Shared;
 
 namespace DPMS.UI
 {

@@ -10,7 +10,6 @@ using DPMS.Business.Maint;
 using System.Xml.Serialization;
 using DAO;
 using System.Linq;
-using DPMS.Business.Messaging;
 
 namespace DPMS.UI
 {

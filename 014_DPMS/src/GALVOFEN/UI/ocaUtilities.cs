@@ -8,8 +8,6 @@ using DPMS.Business.Schedule;
 using DPMS.Business.Maint;
 using System.Xml.Serialization;
 using System.Runtime.CompilerServices;
-using DPMS.Business.Messaging;
-using SLExtensions.Extensions;
 
 namespace DPMS.UI
 {

@@ -1,7 +1,6 @@
 using DPMS.Signature;
 using System;
 using System.ComponentModel;
-using DevExpress.XtraGauges.Core.Model;
 using System.Windows.Forms;
 
 namespace DPMS.UI.Forms {

@@ -13,7 +13,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using DPMS.Business.Personal.Info;
 
 namespace DPMS.UI.Forms.Financial
 {

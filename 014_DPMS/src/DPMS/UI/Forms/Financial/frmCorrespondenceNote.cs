@@ -15,8 +15,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.Drawing.Printing;
 using DevExpress.Utils;
-using SmileLink.Classes;
-using DPMS.Business.Classes;
 
 namespace DPMS.UI.Forms.Financial
 {

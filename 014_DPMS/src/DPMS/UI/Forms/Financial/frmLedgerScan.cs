@@ -12,9 +12,6 @@ using Csla.Core;
 using DPMS.Business.Financial;
 using DPMS.Business.Caching.Digest;
 using AutoUpdaterDotNET;
-using DPMS.Extensions.Windows;
-using DPMS.Extensions.Windows.RepostioryItems;
-using DPMS.Business.Helpers;
 
 namespace DPMS.UI.Forms.Financial
 {

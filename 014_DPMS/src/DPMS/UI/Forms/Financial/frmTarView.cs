@@ -8,8 +8,6 @@ using DPMS.Business.Financial;
 using DPMS.Business.Personal;
 using DPMS.Business.Insurance;
 using DPMS.Business.Financial.Ledger;
-using DPMS.Controls.Helper;
-using DPMS.Controls.PersonalInfoControls;
 
 namespace DPMS.UI.Forms.Financial
 {

@@ -1,5 +1,3 @@
-using DPMS.UI.Lib;
-using DPMS.Business.Attributes;
 
 namespace DPMS.UI.Forms.Maintenance
 {

@@ -8,9 +8,6 @@ using System.Windows.Forms;
 
 using DPMS.Business.Letters;
 using DPMS.Security;
-using DPMS.UI.Lib;
-using DPMS.Business.Lib;
-using DPMS.Business.Lib.Globals;
 
 namespace DPMS.UI.Forms.Maintenance
 {

@@ -5,7 +5,6 @@ using DevExpress.XtraEditors;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DPMS.Extensions.Maint;
 
 namespace DPMS.UI.Forms.Maintenance
 {

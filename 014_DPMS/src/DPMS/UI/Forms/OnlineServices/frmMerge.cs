@@ -3,8 +3,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Csla;
-using DevExpress.Data.Linq.Helpers;
-using DevExpress.Skins.XtraForm;
 using DevExpress.XtraEditors;
 using DPMS.Business.Maint;
 using DPMS.Business.OnlineServices.Merge;

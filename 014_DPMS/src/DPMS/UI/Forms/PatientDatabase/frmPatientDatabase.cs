@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraTab.ViewInfo;
 using DPMS.Business.Personal;
 using DPMS.Business.Personal.Controllers;
 using DPMS.Extensions;

@@ -1,4 +1,3 @@
-using DevExpress.Pdf;
 using DevExpress.Utils;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars.Ribbon.Gallery;
@@ -29,10 +28,6 @@ using DPMS.Business.Services;
 using DPMS.Extensions;
 using static System.Windows.Forms.LinkLabel;
 using DevExpress.XtraBars;
-using DPMS.Business.Services.Storage.Exceptions;
-using DPMS.Business.Services.Storage.Folders;
-using DPMS.UI.Reports;
-using ToothCharting.Library.Models;
 
 namespace DPMS.UI.Forms.DocumentManager
 {

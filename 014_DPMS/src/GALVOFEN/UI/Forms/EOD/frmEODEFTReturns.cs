@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraNavBar;
-using DevExpress.XtraLayout.Customization;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors.Repository;
 
@@ -22,8 +21,6 @@ using DPMS.Business.CommandBase;
 using DPMS.Business.OnlineServices;
 using DPMS.Business;
 using DPMS.EFT.Library;
-using DPMS.Business.OnlineServices.ACH.Route;
-using DPMS.Business.OnlineServices.Common;
 namespace DPMS.UI.Forms.EOD
 {
     public class frmEODEFTReturns : DevExpress.XtraEditors.XtraForm

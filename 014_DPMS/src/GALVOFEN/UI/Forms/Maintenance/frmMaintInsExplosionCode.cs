@@ -2,7 +2,6 @@ using System;
 using DPMS.Business.Insurance;
 using System.Collections.Generic;
 using System.Linq;
-using DPMS.Business.Treatment.Tooth.ToothImage;
 
 namespace DPMS.UI.Forms.Maintenance
 {
