@@ -55,17 +55,17 @@ namespace DPMS.Reports
 
     public class frmAdjrpt : TransactionWindow
     {
-        public frmAdjrpt() : base("Adjustments", 3) { }
+        public frmAdjrpt() : base("Adjustments", 2) { }
     }
 
     public class frmPaymentLedger : TransactionWindow
     {
-        public frmPaymentLedger() : base("Payment Ledger", 2) { }
+        public frmPaymentLedger() : base("Payment Ledger", 3) { }
 
         /// <summary>Prints the payments closed out by one end-of-day (its header number) dated recordDate.</summary>
         public static void PrintPaymentLedger(int eodHeader, DateTime recordDate)
         {
-            var rows = Read(Select + "WHERE s.Classification = 2 AND a.EODHeader = @EOD ORDER BY a.ARRecordDate, Patient", "EOD", eodHeader);
+            var rows = Read(Select + "WHERE s.Classification = 3 AND a.EODHeader = @EOD ORDER BY a.ARRecordDate, Patient", "EOD", eodHeader);
             using (var report = new ListReport($"Payment Ledger {recordDate:d}", rows))
                 report.PrintDialog();
         }

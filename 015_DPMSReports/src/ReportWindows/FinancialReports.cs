@@ -6,7 +6,7 @@ namespace DPMS.Reports
     public class frmPaymentHistory : ReportWindow
     {
         public frmPaymentHistory(int billPartyNumber, int patsNumber) : base("Payment History", true,
-            TransactionWindow.Select + "WHERE s.Classification = 2 AND p.PatsBillPartyNumber = @BillParty AND a.ARRecordDate >= @From AND a.ARRecordDate < @To ORDER BY a.ARRecordDate",
+            TransactionWindow.Select + "WHERE s.Classification = 3 AND p.PatsBillPartyNumber = @BillParty AND a.ARRecordDate >= @From AND a.ARRecordDate < @To ORDER BY a.ARRecordDate",
             "BillParty", billPartyNumber) { }
     }
 
@@ -75,7 +75,7 @@ namespace DPMS.Reports
             @"SELECT (SELECT COUNT(*) FROM tPats WHERE PatsFirstVisitDate >= @From AND PatsFirstVisitDate < @To) AS NewPatients,
                      (SELECT COUNT(*) FROM tAppt a JOIN tStatuscodes s ON s.statcd = a.statcd WHERE s.IsKept = 1 AND a.dtappt >= @From AND a.dtappt < @To) AS ApptsKept,
                      (SELECT SUM(a.ARAmount) FROM tAR a JOIN tARSubTypes s ON s.ARCode = a.ARCode AND s.ARType = a.ARType WHERE s.Classification = 1 AND a.ARRecordDate >= @From AND a.ARRecordDate < @To) AS Charges,
-                     (SELECT SUM(a.ARAmount) FROM tAR a JOIN tARSubTypes s ON s.ARCode = a.ARCode AND s.ARType = a.ARType WHERE s.Classification = 2 AND a.ARRecordDate >= @From AND a.ARRecordDate < @To) AS Payments") { }
+                     (SELECT SUM(a.ARAmount) FROM tAR a JOIN tARSubTypes s ON s.ARCode = a.ARCode AND s.ARType = a.ARType WHERE s.Classification = 3 AND a.ARRecordDate >= @From AND a.ARRecordDate < @To) AS Payments") { }
     }
 
     /// <summary>Treatment completed in the range per procedure: how often and for how much.</summary>

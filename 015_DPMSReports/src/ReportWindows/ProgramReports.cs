@@ -23,7 +23,7 @@ namespace DPMS.Reports
         private const string Deposits =
             @"SELECT s.TypeDesc AS Type, CONCAT(p.PatsLastName, ', ', p.PatsFirstName) AS Patient, a.ARReference AS Reference, -a.ARAmount AS Amount
               FROM tAR a JOIN tPats p ON p.PatsNumber = a.ARPatsNumber JOIN tARSubTypes s ON s.ARCode = a.ARCode AND s.ARType = a.ARType
-              WHERE s.Classification = 2 AND ";
+              WHERE s.Classification = 3 AND ";
 
         public frmDepslip() : base("Deposit Slip", true, Deposits + "a.ARRecordDate >= @From AND a.ARRecordDate < @To ORDER BY s.TypeDesc, Patient") { }
 
@@ -44,8 +44,8 @@ namespace DPMS.Reports
         public void GetReport(int? eodHeader, DateTime day)
         {
             var rows = eodHeader.HasValue
-                ? ReportWindow.Read(TransactionWindow.Select + "WHERE s.Classification = 2 AND a.EODHeader = @EOD ORDER BY a.ARRecordDate, Patient", "EOD", eodHeader.Value)
-                : ReportWindow.Read(TransactionWindow.Select + "WHERE s.Classification = 2 AND a.ARRecordDate >= @From AND a.ARRecordDate < @To ORDER BY a.ARRecordDate, Patient",
+                ? ReportWindow.Read(TransactionWindow.Select + "WHERE s.Classification = 3 AND a.EODHeader = @EOD ORDER BY a.ARRecordDate, Patient", "EOD", eodHeader.Value)
+                : ReportWindow.Read(TransactionWindow.Select + "WHERE s.Classification = 3 AND a.ARRecordDate >= @From AND a.ARRecordDate < @To ORDER BY a.ARRecordDate, Patient",
                     "From", day.Date, "To", day.Date.AddDays(1));
             Fill($"Payment Ledger {day:d}", rows);
         }
@@ -107,7 +107,7 @@ namespace DPMS.Reports.Forms
             @"SELECT a.ARRecordDate AS Posted, CONCAT(p.PatsLastName, ', ', p.PatsFirstName) AS Patient, s.TypeDesc AS Type, -a.ARAmount AS Amount,
                      -a.ARAmount - ISNULL((SELECT SUM(t.Amount) FROM tArApplyTo t WHERE t.ArTransNumber = a.ARTransNumber), 0) AS Unapplied
               FROM tAR a JOIN tPats p ON p.PatsNumber = a.ARPatsNumber JOIN tARSubTypes s ON s.ARCode = a.ARCode AND s.ARType = a.ARType
-              WHERE s.Classification = 2 AND a.ARRecordDate >= @From AND a.ARRecordDate < @To
+              WHERE s.Classification = 3 AND a.ARRecordDate >= @From AND a.ARRecordDate < @To
                 AND -a.ARAmount - ISNULL((SELECT SUM(t.Amount) FROM tArApplyTo t WHERE t.ArTransNumber = a.ARTransNumber), 0) > 0
               ORDER BY a.ARRecordDate") { }
     }
