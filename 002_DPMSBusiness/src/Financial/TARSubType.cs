@@ -93,6 +93,24 @@ namespace DPMS.Business.Financial
             get { return GetProperty(_classificationProperty, _classification); }
         }
 
+        /// <summary>
+        /// The classification in words, as the ledger totals read it: 1 a charge, 2 a credit or
+        /// debit adjustment, 3 a payment; empty for the others.
+        /// </summary>
+        public string ClassificationDesc
+        {
+            get
+            {
+                switch (Classification)
+                {
+                    case 1: return "Charge";
+                    case 2: return "Credit/Debit";
+                    case CLASS_Payment_3: return "Payment";
+                    default: return string.Empty;
+                }
+            }
+        }
+
         private static readonly PropertyInfo<bool> _isInsProperty = RegisterProperty<bool>(p => p.IsIns, string.Empty, RelationshipTypes.PrivateField);
         private bool _isIns = _isInsProperty.DefaultValue;
         public bool IsIns

@@ -616,6 +616,11 @@ namespace DPMS.Business.Maint
             VixWin = 2,
             CliniView = 3,
             LED = 4,
+            // Values of the following are inferred (added after the existing ones).
+            CareStream = 5,
+            Dexis = 6,
+            DexisIS = 7,
+            CareStreamOnline = 8,
         }
 
         ImagingSoftware IImagingSettings.ConfigImagingSoftware
@@ -624,7 +629,7 @@ namespace DPMS.Business.Maint
             {
                 var val = GetXMLProperty("ImagingSoftware");
                 // The integer is cast to the enum without a range check. A stored number outside
-                // 0–4 yields an undefined ImagingSoftware value.
+                // 0–8 yields an undefined ImagingSoftware value.
                 return (!string.IsNullOrEmpty(val)) ? (ImagingSoftware)int.Parse(val): ImagingSoftware.None;
             }
             // Stored as its integer code, so renumbering the enum members would change the meaning
@@ -1258,6 +1263,16 @@ namespace DPMS.Business.Maint
             }
         }
 
+
+        /// <summary>
+        /// The stored CollectionOption: 1 charges the collection fee as a percent (as SetupController
+        /// reads it), 0 as an amount (inferred).
+        /// </summary>
+        public static class ColOption
+        {
+            public const int Amount = 0;
+            public const int Percent = 1;
+        }
 
         /// <summary>
         /// Values 0–3 are a plain enumeration, not flags.

@@ -287,7 +287,7 @@ namespace DAO {
         /// Text starting with "select " is run as a SQL snapshot; anything else is taken as a table
         /// name.
         /// </summary>
-        public Recordset OpenRecordset(string Name, object Type, object Options, object LockEdit) {
+        public Recordset OpenRecordset(string Name, object Type = null, object Options = null, object LockEdit = null) {
             if (Name.Trim().ToLower().StartsWith("select ")) {
                 return Recordset.GetSnapShotRecordSet(Name);
             }
@@ -305,7 +305,7 @@ namespace DAO {
             throw new Exception("unimplemented");
         }
 
-        public void Execute(string executeStatement, object param2) {
+        public void Execute(string executeStatement, object param2 = null) {
             new SqlCommandPortal {CommandText = executeStatement, CommandType = CommandType.Text}.Execute();
         }
 
@@ -681,7 +681,7 @@ namespace DAO {
             position--;
         }
 
-        public void MoveLast(int Options) {
+        public void MoveLast(int Options = 0) {
             if (RecordSetType == RecordsetTypeEnum.dbOpenSnapshot) {
                 position = sqlDataTable.Rows.Count-1;
                 _fields = null;
@@ -1064,5 +1064,16 @@ namespace DAO {
         dbOpenTable,
         dbOpenDynaset,
         dbOpenForwardOnly
+    }
+
+    /// <summary>
+    /// The UpdateType argument of Recordset.Update; Update saves the current row whatever the value.
+    /// </summary>
+    public enum UpdateTypeEnum {
+        dbUpdateRegular = 1
+    }
+
+    public static class UpdateConstants {
+        public const int dbUpdateRegular = (int)UpdateTypeEnum.dbUpdateRegular;
     }
 }

@@ -6,6 +6,8 @@ namespace DPMS.Business.Services.Storage
     public enum FileCabinetFileType
     {
         Image,
-        Pdf
+        Pdf,
+        // Inferred: callers file their PDFs as Document, the same kind as Pdf.
+        Document = Pdf
     }
 }

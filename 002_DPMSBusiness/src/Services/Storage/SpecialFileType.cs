@@ -6,6 +6,8 @@ namespace DPMS.Business.Services.Storage
 	public enum SpecialFileType
 	{
 		None = 0,
-		Statements
+		Statements,
+		// Inferred: another spelling of None used by callers.
+		NONE = None
 	}
 }

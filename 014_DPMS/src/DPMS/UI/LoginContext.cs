@@ -106,7 +106,7 @@ namespace DPMS.UI
             TApptCancelReasonList.ResetCache();
             TStatuscodeList.ResetCache();
             TTaskcodeList.ResetCache();
-            TTasklinkList.ResetCache();
+            DPMS.Business.Schedule.TTasklinkList.ResetCache();
             TDentalMacroList.ResetCache();
             TDentalTreatmentStatusList.ResetCache();
             TToothInfoList.ResetCache();

@@ -117,7 +117,7 @@ namespace DPMS.UI
 
 		private void SetupDisplay()
 		{
-			if ((int)mdlEndOfDay.EODWiz.EODWizMode == (int)mdlEndOfDay.EODWizModeEnum.EODWIZ_MIDDAYHELPER) {
+			if ((int)mdlEndOfDay.EODWiz.EODWizMode == (int)mdlEndOfDay.EODWizModes.EOD_MIDDAY) {
 				Text = "Mid-Day Helper";
 			} else {
 				Text = "End Of Day Wizard";
@@ -364,14 +364,14 @@ namespace DPMS.UI
 					
 					// Posting is offered from the helper screen only in end-of-day mode; the
 					// mid-day helper never posts.
-					cmbFinishPost.Visible = (mdlEndOfDay.EODWiz.EODWizMode != mdlEndOfDay.EODWizModeEnum.EODWIZ_MIDDAYHELPER);
+					cmbFinishPost.Visible = (mdlEndOfDay.EODWiz.EODWizMode != mdlEndOfDay.EODWizModes.EOD_MIDDAY);
 					break;
 				case mdlEndOfDay.EODWizStates.EOD_POST:
 					_lblTitle_1.Text = "Post";
 					framePost.BringToFront();
 					framePost.Enabled = true;
 					framePost.Visible = true;
-					if ((int)mdlEndOfDay.EODWiz.EODWizMode == (int)mdlEndOfDay.EODWizModeEnum.EODWIZ_MIDDAYHELPER) {
+					if ((int)mdlEndOfDay.EODWiz.EODWizMode == (int)mdlEndOfDay.EODWizModes.EOD_MIDDAY) {
 						cmbFinishPost.Visible = false;
 						_lblTitle_1.Text = "Day Balances";
 						lblDescPost.Text = "The deposit balances";

@@ -512,7 +512,7 @@ namespace DPMS.UI
         {
             // In mid-day mode the title and the Next button text are changed; otherwise only the
             // window caption is set.
-            if (mdlEndOfDay.EODWiz.EODWizMode == mdlEndOfDay.EODWizModes.MID_DAY)
+            if (mdlEndOfDay.EODWiz.EODWizMode == mdlEndOfDay.EODWizModes.EOD_MIDDAY)
             {
                 this.Text = "Mid-Day Helper";
                 _lblTitle_4.Text = "Mid-Day Helper";

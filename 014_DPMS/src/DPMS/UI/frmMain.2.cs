@@ -27,6 +27,7 @@ namespace DPMS.UI
     {
         // NLog Logger
         NLog.Logger log = NLog.LogManager.GetCurrentClassLogger();
+        private static IServiceProvider _services => Business.ServiceLocator.ServiceProvider;
         private readonly IFileCabinetService _fileCabinetService = Microsoft.Extensions.DependencyInjection.ServiceProviderServiceExtensions.GetService<IFileCabinetService>(_services);
         private readonly object _quickFindLock = new object();
 

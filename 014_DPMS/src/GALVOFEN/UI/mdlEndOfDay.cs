@@ -1,10 +1,14 @@
 using DPMS.Business;
 using DPMS.Business.Financial;
 using NLog;
+using CommandBase = DPMS.Business.CommandBase;
 using RecallNotification = DPMS.Business.Personal.RecallNotification;
 
 namespace DPMS.UI
 {
+    // ARType of a regular payment (ARCode 74), as EndofDayHeader splits them: 1 cash, 2 check, 10 third-party financing (inferred).
+    public enum eCashType { vCash = 1, vCheck = 2, vEFT = 10 }
+
     public sealed class mdlEndOfDay
     {
         private static Logger Logger = LogManager.GetCurrentClassLogger();

@@ -274,4 +274,14 @@ namespace DPMS.UI
 			rs.Update((int)UpdateTypeEnum.dbUpdateRegular, false);
 		}
 	}
+
+	/// <summary>
+	/// Background colours (OLE values) of an entry field: red for a wrong value, the window
+	/// colour otherwise.
+	/// </summary>
+	public enum WarningColors
+	{
+		WarningColor = 255,
+		NormalColor = -2147483643
+	}
 }

@@ -37,19 +37,19 @@ namespace DPMS.UI.Forms
                 switch (option.ToString())
                 {
                     case "Statements":
-                        recordProcessed = ProcessEservices(LetterManager.LetterProcessType.Statement);
+                        recordProcessed = ProcessEservices(LetterManager.LetterProcessType.STATEMENT);
                         lblStatement.Text = string.Format("Statements: {0}", recordProcessed);
                         break;
                     case "Claims":
-                        recordProcessed = ProcessEservices(LetterManager.LetterProcessType.Claim);
+                        recordProcessed = ProcessEservices(LetterManager.LetterProcessType.CLAIM);
                         lblClaims.Text = string.Format("Claims: {0}", recordProcessed);
                         break;
                     case "Recall Postcard":
-                        recordProcessed = ProcessEservices(LetterManager.LetterProcessType.Recall);
+                        recordProcessed = ProcessEservices(LetterManager.LetterProcessType.RECALL_POSTCARD);
                         lblRecallPostcard.Text = string.Format("Recall: {0}", recordProcessed);
                         break;
                     case "RRS":
-                        recordProcessed = ProcessEservices(LetterManager.LetterProcessType.RRS);
+                        recordProcessed = ProcessEservices(LetterManager.LetterProcessType.COLLECTION_RRS);
                         lblRRS.Text = string.Format("RRS: {0}", recordProcessed);
                         break;
                 }
@@ -79,7 +79,7 @@ namespace DPMS.UI.Forms
                 fileProcessor.MarkLetterLogAsReadOnly();
                 // Only the recall postcard batch is emailed for upload; the other types stop at
                 // the saved file.
-                if (processType == LetterManager.LetterProcessType.Recall)
+                if (processType == LetterManager.LetterProcessType.RECALL_POSTCARD)
                 {
                     SendEmail(fileProcessor.SentFileName);
                 }

@@ -19,7 +19,7 @@ namespace DPMS.UI.Forms
         {
             using (frmDiscount discountForm = new frmDiscount())
             {
-                TAR discount = TAR.Factory.StartNewCore(CodeType.ART4, 3, discountForm.loginUserControl1.CurrentValidatedUser);
+                TAR discount = TAR.Factory.StartNewCore(CodeType.NEW_DISCOUNT_3, 3, discountForm.loginUserControl1.CurrentValidatedUser);
                 discount.ARPatsNumber = finLine.PatNum;
 
                 discount.ARReference = finLine.ArTransNumber.ToString();

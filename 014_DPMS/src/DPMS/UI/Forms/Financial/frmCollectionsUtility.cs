@@ -133,19 +133,19 @@ namespace DPMS.UI.Forms.Financial
       // Tag values are matched on their display text from the lookup, so renaming a lookup entry
       // changes what this filter matches.
       if (chkUntagged.Checked)
-        sl.Add(string.Format(@"'{0}'", AgeingCollectionsSnapshotDetail.TagTypeFriendlyStringLookup[AgeingCollectionsSnapshotDetail.AgeingCollectionsTagType.Untagged]));
+        sl.Add(string.Format(@"'{0}'", AgeingCollectionsSnapshotDetail.TagTypeFriendlyStringLookup[AgeingCollectionsSnapshotDetail.AgeingCollectionsTagType.NONE]));
       if (chkFirstCall.Checked)
-        sl.Add(string.Format(@"'{0}'", AgeingCollectionsSnapshotDetail.TagTypeFriendlyStringLookup[AgeingCollectionsSnapshotDetail.AgeingCollectionsTagType.FirstCall]));
+        sl.Add(string.Format(@"'{0}'", AgeingCollectionsSnapshotDetail.TagTypeFriendlyStringLookup[AgeingCollectionsSnapshotDetail.AgeingCollectionsTagType.FIRST_CALL]));
       if (chkSecondCall.Checked)
-        sl.Add(string.Format(@"'{0}'", AgeingCollectionsSnapshotDetail.TagTypeFriendlyStringLookup[AgeingCollectionsSnapshotDetail.AgeingCollectionsTagType.SecondCall]));
+        sl.Add(string.Format(@"'{0}'", AgeingCollectionsSnapshotDetail.TagTypeFriendlyStringLookup[AgeingCollectionsSnapshotDetail.AgeingCollectionsTagType.SECOND_CALL]));
       if (chkThirdCall.Checked)
-        sl.Add(string.Format(@"'{0}'", AgeingCollectionsSnapshotDetail.TagTypeFriendlyStringLookup[AgeingCollectionsSnapshotDetail.AgeingCollectionsTagType.ThirdCall]));
+        sl.Add(string.Format(@"'{0}'", AgeingCollectionsSnapshotDetail.TagTypeFriendlyStringLookup[AgeingCollectionsSnapshotDetail.AgeingCollectionsTagType.THIRD_CALL]));
       if (chk15DTP.Checked)
-        sl.Add(string.Format(@"'{0}'", AgeingCollectionsSnapshotDetail.TagTypeFriendlyStringLookup[AgeingCollectionsSnapshotDetail.AgeingCollectionsTagType.FifteenDTP]));
+        sl.Add(string.Format(@"'{0}'", AgeingCollectionsSnapshotDetail.TagTypeFriendlyStringLookup[AgeingCollectionsSnapshotDetail.AgeingCollectionsTagType.FIFTEEN_DAY_TO_PAY]));
       if (chkQuestions.Checked)
-        sl.Add(string.Format(@"'{0}'", AgeingCollectionsSnapshotDetail.TagTypeFriendlyStringLookup[AgeingCollectionsSnapshotDetail.AgeingCollectionsTagType.Questions]));
+        sl.Add(string.Format(@"'{0}'", AgeingCollectionsSnapshotDetail.TagTypeFriendlyStringLookup[AgeingCollectionsSnapshotDetail.AgeingCollectionsTagType.QUESTION]));
       if (chkPaid.Checked)
-        sl.Add(string.Format(@"'{0}'", AgeingCollectionsSnapshotDetail.TagTypeFriendlyStringLookup[AgeingCollectionsSnapshotDetail.AgeingCollectionsTagType.Paid]));
+        sl.Add(string.Format(@"'{0}'", AgeingCollectionsSnapshotDetail.TagTypeFriendlyStringLookup[AgeingCollectionsSnapshotDetail.AgeingCollectionsTagType.PAID]));
 
       f2 = string.Join(@", ", sl);
       if (f2.Length > 0)
@@ -237,7 +237,7 @@ namespace DPMS.UI.Forms.Financial
       // The note is added for the focused grid row's patient, not for the family member picked in
       // the combo.
       var record = gvCollections.GetFocusedRow() as AgeingCollectionsSnapshotDetail;
-      if (frmFinNotes.NewFinancialNote(record.PatientID, CodeType.stPromiseToPay))
+      if (frmFinNotes.NewFinancialNote(record.PatientID, CodeType.NEW_FIN_OFFICE_NOTE_82))
         bsNotes.DataSource = TAR.GetNotes(record.PatientID);
     }
 

@@ -326,9 +326,9 @@ namespace DPMS.UI.Forms.DocumentManager
                     image = _imageService.ScaleImage(baseImage, height, width);
                 }
 
-                if (listing.MetaData.DemographicType == FileCabinetDemographicType.TPat)
+                if (listing.MetaData.DemographicType == FileCabinetDemographicType.Patient)
                 {
-                    // The green corner triangle marks listings whose demographic type is TPat. It
+                    // The green corner triangle marks listings whose demographic type is Patient. It
                     // is drawn onto the image shown in the gallery; when no scaling happened that
                     // image is the same object as baseImage, so the hover image carries the mark
                     // too.

@@ -36,7 +36,7 @@ namespace DPMS.UI.Forms.EOD
 
         private void SetupDisplay()
         {
-            Text = mdlEndOfDay.EODWiz.EODWizMode == enumEODWizMode.FromMidDay ? "Mid-Day Helper" : "End Of Day Wizard";
+            Text = mdlEndOfDay.EODWiz.EODWizMode == mdlEndOfDay.EODWizModes.EOD_MIDDAY ? "Mid-Day Helper" : "End Of Day Wizard";
         }
 
         private void LoadStatements()

@@ -1,0 +1,99 @@
+using System;
+using System.Data.SqlClient;
+using System.IO;
+using DPMS.Business;
+using DPMS.Business.Maint;
+using DPMS.Business.Personal;
+using Xunit;
+
+namespace DPMS.Tests.Business.Imaging
+{
+    /// <summary>
+    /// The main window's "set patient imaging directory": a patient's MIRETO directory is made
+    /// under the office's imaging network path, and the answer tells success or what went wrong.
+    /// </summary>
+    public class PatientImagingTests
+    {
+        private const string ConnectionString = "Data Source=127.0.0.1,1433;Initial Catalog=DPMS;User ID=dpms;Password=dpms";
+
+        public PatientImagingTests()
+        {
+            ADOHelper.SetConnectionString(ConnectionString);
+        }
+
+        private static TPat NewPatient()
+        {
+            using (var cn = new SqlConnection(ConnectionString))
+            {
+                cn.Open();
+                using (var cm = new SqlCommand("INSERT INTO [dbo].[tPats] ([PatsLastName], [PatsFirstName]) VALUES (@Last, 'Imaging'); SELECT CAST(SCOPE_IDENTITY() AS INT)", cn))
+                {
+                    cm.Parameters.AddWithValue("@Last", "Imaging" + Guid.NewGuid().ToString("N").Substring(0, 8));
+                    return TPat.GetByPatsNumber(Convert.ToInt32(cm.ExecuteScalar()));
+                }
+            }
+        }
+
+        private static string[] WithNetworkPath(string networkPath, Func<string[]> action)
+        {
+            var saved = TConfig.Current.NetworkPath;
+            TConfig.Current.NetworkPath = networkPath;
+            try
+            {
+                return action();
+            }
+            finally
+            {
+                TConfig.Current.NetworkPath = saved;
+            }
+        }
+
+        [Fact]
+        public void CreatesThePatientsDirectoryUnderTheNetworkPath()
+        {
+            var patient = NewPatient();
+            var root = Path.Combine(Path.GetTempPath(), "mireto-" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                bool existedBefore = true, existsAfter = false;
+                var result = WithNetworkPath(root, () =>
+                {
+                    existedBefore = PatientImagingUtilities.MIRETOPatientDirectoryExists(patient);
+                    var created = PatientImagingUtilities.CreateMIRETOPatientDirectory(patient);
+                    existsAfter = PatientImagingUtilities.MIRETOPatientDirectoryExists(patient);
+                    return created;
+                });
+
+                Assert.False(existedBefore);
+                Assert.True(bool.Parse(result[0]));
+                Assert.True(existsAfter);
+                Assert.True(Directory.Exists(Path.Combine(root, patient.PatsNumber.ToString())));
+            }
+            finally
+            {
+                if (Directory.Exists(root)) Directory.Delete(root, true);
+            }
+        }
+
+        [Fact]
+        public void WithoutANetworkPathNothingIsCreatedAndTheAnswerSaysWhy()
+        {
+            var patient = NewPatient();
+
+            var result = WithNetworkPath("", () => PatientImagingUtilities.CreateMIRETOPatientDirectory(patient));
+
+            Assert.False(bool.Parse(result[0]));
+            Assert.Contains("network path", result[1]);
+            Assert.False(Directory.Exists(patient.PatsNumber.ToString()));
+        }
+
+        [Fact]
+        public void AMissingImagingProgramIsReportedNotStarted()
+        {
+            var result = PatientImagingUtilities.LaunchKDIDB();
+
+            Assert.False(bool.Parse(result[0]));
+            Assert.Contains("KDIDBPath", result[2]);
+        }
+    }
+}
