@@ -28,6 +28,43 @@ namespace GALVOFEN.Business.ToothCharting
         }
 
         /// <summary>
+        /// Primary teeth A-T in the order of their permanent successors 4-13 (upper) and 20-29 (lower).
+        /// </summary>
+        private static readonly string[] PrimaryTeeth = { "A", "B", "C", "D", "E", "F", "G", "H", "I", "J", "K", "L", "M", "N", "O", "P", "Q", "R", "S", "T" };
+
+        public static bool IsPrimary(string toothID)
+        {
+            string id = (toothID ?? string.Empty).Trim().ToUpperInvariant();
+            return PrimaryTeeth.Contains(id);
+        }
+
+        /// <summary>
+        /// The permanent tooth that follows a primary one ("A" -> "4", "K" -> "20"); empty for any other id.
+        /// </summary>
+        public static string PriToPerm(string toothID)
+        {
+            int index = Array.IndexOf(PrimaryTeeth, (toothID ?? string.Empty).Trim().ToUpperInvariant());
+            if (index < 0)
+                return string.Empty;
+            return (index < 10 ? index + 4 : index + 10).ToString();
+        }
+
+        /// <summary>
+        /// The primary tooth a permanent one follows ("4" -> "A", "29" -> "T"); empty for molars and any other id.
+        /// </summary>
+        public static string PermToPri(string toothID)
+        {
+            int number;
+            if (!int.TryParse((toothID ?? string.Empty).Trim(), out number))
+                return string.Empty;
+            if (number >= 4 && number <= 13)
+                return PrimaryTeeth[number - 4];
+            if (number >= 20 && number <= 29)
+                return PrimaryTeeth[number - 10];
+            return string.Empty;
+        }
+
+        /// <summary>
         /// The tooth a supernumerary stands beside ("4S" -> "4"), upper case, without blanks.
         /// </summary>
         private static string BaseTooth(string toothID)

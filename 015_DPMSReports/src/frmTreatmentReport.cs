@@ -13,6 +13,7 @@ using DPMS.Business.Treatment.Providers;
 using DPMS.Business.Treatment;
 using DPMS.Controls.Charting;
 using DPMS.Reports.Forms;
+using GALVOFEN.Business.ToothCharting;
 
 namespace DPMS.Reports
 {

@@ -34,7 +34,8 @@ namespace DPMS.Business.Insurance
             CAT_ADJ_GENERAL_SERVICES = 12,
             CAT_OFFICE = 900,
             CAT_EXPLOSION = 901,
-            CAT_CONDITION = 902
+            CAT_CONDITION = 902,
+            ConditionCode = CAT_CONDITION // inferred: the maintenance window's name
         }
         public enum ProcedureTypes
         {

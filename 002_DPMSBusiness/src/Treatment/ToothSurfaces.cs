@@ -22,5 +22,9 @@ namespace DPMS.Business.Treatment
         SURFACE_MESIAL = 0x20,
 
         SURFACE_DISTAL = 0x40,
+
+        // The same surfaces by the names the maintenance windows use.
+        Incisal = SURFACE_INCISAL, Facial = SURFACE_FACIAL, Occlusal = SURFACE_OCCLUSAL, Lingual = SURFACE_LINGUAL,
+        Buccal = SURFACE_BUCCAL, Mesial = SURFACE_MESIAL, Distal = SURFACE_DISTAL,
     }
 }

@@ -40,7 +40,14 @@ namespace DPMS.Business.Treatment
             Normal,
             EditNewProcedure,
             EditOldProcedure,
-            EditCompletedProcedure
+            EditCompletedProcedure,
+            // The entry window's names (inferred): Add is a fresh entry, Edit and CompleteEdit edit a
+            // planned or completed item; AddReturn edits a listed item and goes back to adding.
+            Add = Normal,
+            Edit = EditOldProcedure,
+            CompleteEdit = EditCompletedProcedure,
+            AddReturn,
+            Edit_Multiple_Entries
         }
 
         internal enum ToothPosition

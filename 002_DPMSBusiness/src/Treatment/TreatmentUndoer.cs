@@ -38,7 +38,7 @@ namespace DPMS.Business.Treatment
         private TARTxLookupList lookList;
         private string _Reason;
         private List<TDentalTreatmentPlan> deletedList;
-        public enum TreatmentUndoerType { UNDOER_UNDO, UNDOER_DELETE, UNDOER_VOID, UNDOER_EDIT }
+        public enum TreatmentUndoerType { UNDOER_UNDO, UNDOER_DELETE, UNDOER_VOID, UNDOER_EDIT, Delete = UNDOER_DELETE /* inferred */ }
 
         private List<int> _InsClaims;
         private List<DPMS.Business.Financial.TAR> _TarsToBeDeleted;
@@ -62,7 +62,7 @@ namespace DPMS.Business.Treatment
         }
 
 
-        public TreatmentUndoer(IEnumerable<TDentalTreatmentPlan> TreatmentHistoryList, Credential editingUser, TreatmentUndoerType type, string reason)
+        public TreatmentUndoer(IEnumerable<TDentalTreatmentPlan> TreatmentHistoryList, Credential editingUser, TreatmentUndoerType type, string reason = "")
         {
             _treatmentHistoryList = TreatmentHistoryList;
             deletedList = TreatmentHistoryList.ToList();

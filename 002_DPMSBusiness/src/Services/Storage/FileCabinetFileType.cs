@@ -6,6 +6,7 @@ namespace DPMS.Business.Services.Storage
     public enum FileCabinetFileType
     {
         Image,
-        Pdf
+        Pdf,
+        Document = Pdf // inferred: the medical history report is stored as a PDF document
     }
 }

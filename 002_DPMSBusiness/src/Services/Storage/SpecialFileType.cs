@@ -6,6 +6,7 @@ namespace DPMS.Business.Services.Storage
 	public enum SpecialFileType
 	{
 		None = 0,
-		Statements
+		Statements,
+		NONE = None // inferred: the same value by the tooth chart's name
 	}
 }

@@ -17,6 +17,7 @@ using DPMS.Business;
 using DPMS.Business.Extensions;
 using DPMS.Business.Personal;
 using DPMS.Business.Treatment;
+using DPMS.Business.Insurance;
 using DPMS.Business.Maint;
 using DPMS.Business.Services.Imaging;
 using DPMS.Business.Services.Storage;

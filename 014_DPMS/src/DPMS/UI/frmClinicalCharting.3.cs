@@ -50,10 +50,10 @@ namespace DPMS.UI
 
             // These black horizontal-line colours overwrite the pen-derived colour set just above
             // on the plan and history views, so the earlier assignments have no visible effect.
-            gvTreatmentPlan.Appearance.HorzLine.BackColor = Color.Black;
-            gvComments.Appearance.HorzLine.BackColor = Color.Black;
-            gvHistoryComments.Appearance.HorzLine.BackColor = Color.Black;
-            gvTreatmentHistory.Appearance.HorzLine.BackColor = Color.Black;
+            gvTreatmentPlan.Appearance.HorzLine.BackColor = System.Drawing.Color.Black;
+            gvComments.Appearance.HorzLine.BackColor = System.Drawing.Color.Black;
+            gvHistoryComments.Appearance.HorzLine.BackColor = System.Drawing.Color.Black;
+            gvTreatmentHistory.Appearance.HorzLine.BackColor = System.Drawing.Color.Black;
 
             gvHistoryComments.OptionsView.ColumnAutoWidth = true;
             gvHistoryComments.OptionsView.ShowColumnHeaders = false;
@@ -240,7 +240,7 @@ namespace DPMS.UI
             // 50 px band above for the label text and 50 px below.
             var imageWithPadding = new Bitmap(imageSnapshot.Width, imageSnapshot.Height + 100);
             Graphics g1 = Graphics.FromImage(imageWithPadding);
-            g1.Clear(Color.FromArgb(150, 145, 152));
+            g1.Clear(System.Drawing.Color.FromArgb(150, 145, 152));
             g1.DrawImage(imageSnapshot, 0, 50, imageSnapshot.Width, imageSnapshot.Height);
             Font font = new Font(this.Font.FontFamily, 12);
             var rectf = new Rectangle(new Point(5, 5), imageSnapshot.Size);

@@ -619,7 +619,7 @@ namespace DPMS.UI
                  string val = PreviousToothIndex.Key.ToString() + number;
                  if (val.Length > 2)
                  {
-                     val = val.Right(1);
+                     val = Strings.Right(val, 1);
                  }
                  int toothIndex = int.Parse(val);
                  if (controller.EnabledTooth.Keys.Contains(toothIndex))

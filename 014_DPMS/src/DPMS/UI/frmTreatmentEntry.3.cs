@@ -894,7 +894,7 @@ namespace DPMS.UI
             }
         }
 
-        public static bool EditCompletedEntry(int patientNumber, int txNumber, Form frmCallingForm, Credential cred, bool Completing)
+        public static bool EditCompletedEntry(int patientNumber, int txNumber, Form frmCallingForm, Credential cred, bool Completing = false)
         {
             using (var editEntry = new frmTreatmentEntry(null, false))
             {

@@ -478,7 +478,7 @@ namespace DPMS.UI.Forms.Maintenance
 			var codes = from x in TInsProcCodeList.All
 						where x.ProcedureCode == txtNewCodeID.Text
 						      && !x.Deleted
-						      && x.ProcedureCategory == TInsProcCode.ProcedureCategories.ConditionCode
+						      && x.ProcedureCategory == (int)TInsProcCode.ProcedureCategories.ConditionCode
 						select x;
 
 			lblDuplicate.Visible = (codes.ToList().Count > 0);

@@ -2,6 +2,7 @@ using System;
 using DPMS.Business.Insurance;
 using System.Collections.Generic;
 using System.Linq;
+using static DPMS.Business.Treatment.Tooth.ToothImage;
 
 namespace DPMS.UI.Forms.Maintenance
 {
