@@ -34,6 +34,7 @@ using System.Text;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraPrinting;
+using DPMS.Business.Schedule.Actions;
 
 namespace DPMS.UI
 {

@@ -168,7 +168,9 @@ namespace DPMS.UI
             cboProvider.DataBindings.Add(new Binding("EditValue", bsTreatmentController, "SelectedProvider", true));
             txtAmount.DataBindings.Add(new Binding("EditValue", bsTreatmentController, "ProcedureAmount", true));
 
+            // Each surface can be ticked only where the chosen procedure allows it (the controller's surface flags).
             string[] surfaces = { "B", "D", "F", "I", "L", "M", "O" };
+            string[] surfaceFlags = { "Buccal", "Distal", "Facial", "Incisal", "Lingual", "Mesial", "Occlusal" };
             CheckEdit[] surfaceChecks = { _chkSurface_1, _chkSurface_2, _chkSurface_3, _chkSurface_4, _chkSurface_5, _chkSurface_6, _chkSurface_7 };
             for (int i = 0; i < surfaceChecks.Length; i++)
             {
@@ -176,9 +178,9 @@ namespace DPMS.UI
                 surfaceChecks[i].Name = "_chkSurface_" + (i + 1);
                 surfaceChecks[i].Properties.Caption = surfaces[i];
                 surfaceChecks[i].Size = new Size(44, 19);
+                surfaceChecks[i].DataBindings.Add(new Binding("Enabled", bsTreatmentController, surfaceFlags[i], true, DataSourceUpdateMode.Never));
                 gcSurface.Controls.Add(surfaceChecks[i]);
             }
-            gcSurface.DataBindings.Add(new Binding("Enabled", bsTreatmentController, "IsSurfaceEnabled", true));
             gcSurface.Location = new Point(631, 138);
             gcSurface.Name = "gcSurface";
             gcSurface.Size = new Size(360, 52);
@@ -204,13 +206,13 @@ namespace DPMS.UI
                 new[] { "Add", "Edit", "Remove", "Remove All", "Clear", "Save && Exit", "Save Complete", "Cancel" });
             PlaceButtons(tabEdit, new[] { cmdSaveEdit, cmdSaveEditExit, cmdSaveEditComplete, cmdEditExit, cmdCancelEdit },
                 new[] { "Save Edit", "Save && Exit", "Save Complete", "Exit", "Cancel Edit" });
-            cmdAdd.DataBindings.Add(new Binding("Enabled", bsTreatmentController, "CanAdd", true));
-            cmdRemoveAll.DataBindings.Add(new Binding("Enabled", bsTreatmentController, "CanRemoveAllHelper", true));
-            cmdClear.DataBindings.Add(new Binding("Enabled", bsTreatmentController, "CanClearEditHelper", true));
-            cmdSave.DataBindings.Add(new Binding("Enabled", bsTreatmentController, "CanSaveExit", true));
-            cmdSaveComplete.DataBindings.Add(new Binding("Enabled", bsTreatmentController, "CanSaveComplete", true));
-            cmdSaveEdit.DataBindings.Add(new Binding("Enabled", bsTreatmentController, "CanSaveEdit", true));
-            cmdSaveEditExit.DataBindings.Add(new Binding("Enabled", bsTreatmentController, "CanEditSaveExit", true));
+            cmdAdd.DataBindings.Add(new Binding("Enabled", bsTreatmentController, "CanAdd", true, DataSourceUpdateMode.Never));
+            cmdRemoveAll.DataBindings.Add(new Binding("Enabled", bsTreatmentController, "CanRemoveAllHelper", true, DataSourceUpdateMode.Never));
+            cmdClear.DataBindings.Add(new Binding("Enabled", bsTreatmentController, "CanClearEditHelper", true, DataSourceUpdateMode.Never));
+            cmdSave.DataBindings.Add(new Binding("Enabled", bsTreatmentController, "CanSaveExit", true, DataSourceUpdateMode.Never));
+            cmdSaveComplete.DataBindings.Add(new Binding("Enabled", bsTreatmentController, "CanSaveComplete", true, DataSourceUpdateMode.Never));
+            cmdSaveEdit.DataBindings.Add(new Binding("Enabled", bsTreatmentController, "CanSaveEdit", true, DataSourceUpdateMode.Never));
+            cmdSaveEditExit.DataBindings.Add(new Binding("Enabled", bsTreatmentController, "CanEditSaveExit", true, DataSourceUpdateMode.Never));
         }
 
         private static void PlaceButtons(Control page, SimpleButton[] buttons, string[] texts)
