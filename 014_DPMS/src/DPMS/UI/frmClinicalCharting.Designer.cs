@@ -1031,6 +1031,7 @@ namespace DPMS.UI
             this.btnAddNewPlan.Name = "btnAddNewPlan";
             this.btnAddNewPlan.TabIndex = 106;
             this.btnAddNewPlan.Text = "Add New Plan";
+            this.btnAddNewPlan.Click += new System.EventHandler(this.btnAddNewPlan_Click);
             // 
             // btnEditPlan
             // 
@@ -1039,6 +1040,7 @@ namespace DPMS.UI
             this.btnEditPlan.Name = "btnEditPlan";
             this.btnEditPlan.TabIndex = 107;
             this.btnEditPlan.Text = "Edit Plan";
+            this.btnEditPlan.Click += new System.EventHandler(this.btnEditPlan_Click);
             // 
             // btnPropose
             // 
@@ -1047,6 +1049,7 @@ namespace DPMS.UI
             this.btnPropose.Name = "btnPropose";
             this.btnPropose.TabIndex = 108;
             this.btnPropose.Text = "Propose";
+            this.btnPropose.Click += new System.EventHandler(this.btnPropose_Click);
             // 
             // btnNewNotes
             // 
