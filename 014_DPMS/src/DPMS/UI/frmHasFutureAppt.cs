@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DPMS.Business.Schedule;
+using DPMS.Business.Schedule.Actions;
 
 namespace DPMS.UI
 {

@@ -5,6 +5,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using DPMS.Business.Schedule.Actions;
 
 namespace DPMS.UI
 {

@@ -7,6 +7,7 @@ using DPMS.Business.Financial;
 using DPMS.Business.Maint;
 using DPMS.Business.Schedule;
 using Csla;
+using DPMS.Business.Schedule.Actions;
 
 namespace DPMS.UI
 {

@@ -19,6 +19,7 @@ using DevExpress.XtraEditors;
 using System.Linq;
 using NLog;
 using DPMS.SearchPatient;
+using DPMS.Business.Schedule.Actions;
 
 namespace DPMS.UI
 {
