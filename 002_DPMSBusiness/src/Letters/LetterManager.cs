@@ -118,6 +118,9 @@ namespace DPMS.Business.Letters
             // taken back or waived, and a claim entry logs an insurance filing.
             NoShow = LETTER_DNS_NO_CHARGE,
             ClaimEntry = LETTER_INS_FILING,
+            // The letter class (tLetters.LetterClass) of the letters mailed in an envelope, which the
+            // recall setup offers (inferred: the standard displayed letters, as the statement is).
+            ENVELOPE = (int)LetterClassEnum.STANDARD_DISPLAY,
         }
     }
 }

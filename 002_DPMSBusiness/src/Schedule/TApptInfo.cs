@@ -69,6 +69,10 @@ namespace DPMS.Business.Schedule
       Do_Not_Confirm = 4,
       Confirmed_Online = 5,
       Text_Messaging = 6,
+      // Drawn by the scheduler's confirmation marker (inferred)
+      Arrived = 7,
+      Completed = 8,
+      CallBack = 9,
 
     }
 

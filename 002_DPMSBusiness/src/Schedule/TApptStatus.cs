@@ -12,6 +12,8 @@ namespace DPMS.Business.Schedule
         public const int Complete = 1;
         /// <summary>A completed visit that has been resolved (checked out).</summary>
         public const int CompOut = 7;
+        /// <summary>A filler slot taken by a booking, so it is not offered again (inferred).</summary>
+        public const int Reserved = -3;
     }
 
     public enum AppointmentStatusCodes

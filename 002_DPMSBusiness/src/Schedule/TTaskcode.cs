@@ -243,6 +243,17 @@ namespace DPMS.Business.Schedule
             /// nondatabase constant for Miscellaneous Procedure
             /// </summary>
             SCHEDULE_CLASS_MISC_PROCEDURE = 955,
+
+            /// <summary>
+            /// Schedule entries that are not appointments, as the scheduler names them (inferred:
+            /// non-database codes beside SCHEDULE_TASK_MESSAGE).
+            /// </summary>
+            MESSAGE = SCHEDULE_TASK_MESSAGE,
+            SMSMESSAGE = -3,
+            TemplateTask = -4,
+            TemplateLine = -5,
+            Break = -6,
+            MultiBow = -7,
         }
 
         #region Business Methods

@@ -1,5 +1,6 @@
 using static DPMS.Business.Financial.Ledger.FinLine;
 using DPMS.Business.Letters;
+using static DPMS.Business.Letters.LetterManager;
 using DPMS.Business.Personal;
 using DPMS.Business.Personal.RecallNotification;
 using System.ComponentModel;

@@ -13,6 +13,14 @@ namespace DPMS.Business.Personal.RecallNotification
         RECALL_ACTION_HOUSECALLS = 4,
         RECALL_ACTION_POSTCARD = 5,
         RECALL_ACTION_NO_DEFAULT = 6,
-        RECALL_ACTION_QUEUE = 7
+        RECALL_ACTION_QUEUE = 7,
+        // Names the recall listing window uses (inferred); AutoDial, OnHold and NoAction are its own filters
+        Labelprinted = RECALL_ACTION_LABEL,
+        Email = RECALL_ACTION_ENOTIFY,
+        HouseCall = RECALL_ACTION_HOUSECALLS,
+        Postcard = RECALL_ACTION_POSTCARD,
+        AutoDial = 8,
+        OnHold = 9,
+        NoAction = 10
     }
 }

@@ -9,5 +9,9 @@ namespace DPMS.Business.Personal.RecallNotification
         RECALL_RPT_FUTURE_WO_APPT = 2,
         RECALL_RPT_MISSED_W_APPT  = 3,
         RECALL_RPT_MISSED_WO_APPT = 4,
+        // Names the recall window uses: a scheduled appointment, a future or a missed recall with no appointment (inferred)
+        Scheduled = RECALL_RPT_FUTURE_W_APPT,
+        Future = RECALL_RPT_FUTURE_WO_APPT,
+        Missed = RECALL_RPT_MISSED_WO_APPT,
     }
 }

@@ -45,6 +45,11 @@ namespace DPMS.Business.Personal.RecallNotification
         public bool Selected { get; set; }
 
         /// <summary>
+        /// The patient has an e-mail address to send the recall to.
+        /// </summary>
+        public bool HasEmail => !string.IsNullOrWhiteSpace(PatsEmail);
+
+        /// <summary>
         /// The patient's first and last name, e.g. "Ann Smith".
         /// </summary>
         public string PatientName

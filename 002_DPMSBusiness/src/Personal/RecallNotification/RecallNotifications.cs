@@ -28,7 +28,9 @@ namespace DPMS.Business.Personal.RecallNotification
         public enum Mode : Int32
         {
             NEW = 0,
-            HISTORICAL = 1
+            HISTORICAL = 1,
+            // A fresh recall list, as the listing window calls it (inferred)
+            Recall = NEW
         }
 
         private String _ActionSummary;

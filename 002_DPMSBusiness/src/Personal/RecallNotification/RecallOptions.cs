@@ -11,6 +11,12 @@ namespace DPMS.Business.Personal.RecallNotification
         RECALL_OPTION_POSTCARD = 3,
         RECALL_OPTION_EMAIL = 4,
         // As the office's own default, 0 means no recall action.
-        RECALL_OPTION_OFF = RECALL_OPTION_DEFAULT
+        RECALL_OPTION_OFF = RECALL_OPTION_DEFAULT,
+        // Names the recall listing window uses (inferred)
+        UseDefault = RECALL_OPTION_DEFAULT,
+        HouseCall = RECALL_OPTION_HOUSECALLS,
+        PrintPostcard = RECALL_OPTION_POSTCARD,
+        SendEmail = RECALL_OPTION_EMAIL,
+        AutoDial = 5
     }
 }

@@ -19,6 +19,21 @@ namespace DPMS.Business.Personal.RecallNotification
             { RecallActions.RECALL_ACTION_QUEUE, "Letters Queue" },
         };
 
+        /// <summary>
+        /// The selections offered by the recall listing window: which patients to tick, by their
+        /// default recall action (0 ticks all, OnHold none).
+        /// </summary>
+        public static readonly Dictionary<RecallActions, string> RecallActionsFilterStrings = new Dictionary<RecallActions, string>
+        {
+            { RecallActions.RECALL_ACTION_DEFAULT, "All" },
+            { RecallActions.Postcard, "Postcards" },
+            { RecallActions.Email, "E-Notify" },
+            { RecallActions.HouseCall, "House Calls" },
+            { RecallActions.AutoDial, "Auto Dial" },
+            { RecallActions.OnHold, "None" },
+            { RecallActions.NoAction, "No Action" },
+        };
+
         public static readonly Dictionary<RecallOptions, string> RecallOptionsStrings = new Dictionary<RecallOptions, string>
         {
             { RecallOptions.RECALL_OPTION_DEFAULT, "Default" },

@@ -8,5 +8,8 @@ namespace DPMS.Business.Personal.RecallNotification
         // Specifics
         DENTAL = 3
       ,PROPHY = 4
+        // Names the recall window uses (inferred)
+      ,Dental = DENTAL
+      ,Prophy = PROPHY
     }
 }

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraScheduler;
+using DevExpress.XtraScheduler.Tools;
 using DPMS.Business;
 using DPMS.Business.Schedule;
 using DPMS.Business.Treatment;

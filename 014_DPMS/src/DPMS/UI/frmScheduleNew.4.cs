@@ -481,7 +481,7 @@ namespace DPMS.UI
                         indicatorColor = Color.LawnGreen;
                         break;
                     case (int)TAppt.ConfirmStatusEnum.CallBack:
-                    case (int)TAppt.ConfirmStatusEnum.LeftMessage:
+                    case (int)TAppt.ConfirmStatusEnum.Left_Message:
                         indicatorColor = Color.Yellow;
                         break;
                     default:

@@ -15,6 +15,7 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraScheduler.Drawing;
 using DevExpress.XtraScheduler.Printing;
+using DevExpress.XtraScheduler.Tools;
 using DPMS.Business.Maint;
 using DPMS.Business.Queuing;
 using DPMS.Business.Schedule;
