@@ -20,11 +20,11 @@ namespace DPMS.UI
     {
         private readonly Appointment _appt;
         private readonly IEnumerable<Appointment> _items;
-        private readonly DateTime _dayEnd, _dayStart;
+        private readonly TimeSpan _dayEnd, _dayStart;
         private readonly bool _preventOverlap;
         private readonly Credential _user;
 
-        public fdlgAddAppt(Appointment appt, IEnumerable<Appointment> items, DateTime dayEnd, DateTime dayStart, int totalMinutes, bool preventOverlap, Credential user)
+        public fdlgAddAppt(Appointment appt, IEnumerable<Appointment> items, TimeSpan dayEnd, TimeSpan dayStart, int totalMinutes, bool preventOverlap, Credential user)
         {
             InitializeComponent();
             _appt = appt;
@@ -52,12 +52,12 @@ namespace DPMS.UI
         /// Null when start..start+minutes fits the visible day (and, with preventOverlap, no other
         /// appointment of the chair overlaps it); otherwise the reason it does not.
         /// </summary>
-        internal static string CheckSlot(DateTime start, int minutes, object chair, object apptId, IEnumerable<Appointment> items, DateTime dayStart, DateTime dayEnd, bool preventOverlap)
+        internal static string CheckSlot(DateTime start, int minutes, object chair, object apptId, IEnumerable<Appointment> items, TimeSpan dayStart, TimeSpan dayEnd, bool preventOverlap)
         {
             DateTime end = start.AddMinutes(minutes);
             if (minutes <= 0)
                 return "The appointment needs a length.";
-            if (start.TimeOfDay < dayStart.TimeOfDay || end.TimeOfDay > dayEnd.TimeOfDay || end.Date != start.Date)
+            if (start.TimeOfDay < dayStart || end.TimeOfDay > dayEnd || end.Date != start.Date)
                 return "The appointment does not fit in the scheduled day.";
             if (preventOverlap && items.Any(a => Equals(a.ResourceId, chair) && a.Start < end && start < a.End
                     && !(apptId != null && Equals(Convert.ToString(a.CustomFields["Apptid"]), Convert.ToString(apptId)))))

@@ -18,11 +18,11 @@ namespace DPMS.UI
     {
         private readonly Appointment _appt;
         private readonly IEnumerable<Appointment> _items;
-        private readonly DateTime _dayEnd, _dayStart;
+        private readonly TimeSpan _dayEnd, _dayStart;
         private readonly Credential _user;
         private TAppt _tappt;
 
-        public fdlgApptDetails(Appointment appt, IEnumerable<Appointment> items, DateTime dayEnd, DateTime dayStart, int totalMinutes, Credential user)
+        public fdlgApptDetails(Appointment appt, IEnumerable<Appointment> items, TimeSpan dayEnd, TimeSpan dayStart, int totalMinutes, Credential user)
         {
             InitializeComponent();
             _appt = appt;

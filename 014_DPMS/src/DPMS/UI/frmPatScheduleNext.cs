@@ -32,6 +32,8 @@ namespace DPMS.UI
         bool _DefaultDateSet;
         bool _nextAvailable;
         int _interval;
+        int _maxChairs;
+        const int MAX_CHAIRS = 24;
         int _newApptID;
         int _FocusedRowHandle;
 
@@ -156,7 +158,7 @@ namespace DPMS.UI
             if (firstSchedDateWithinMinApptDate != null)
             {
                 ssdtCombo.Properties.MinValue = firstSchedDateWithinMinApptDate.Apptdate;
-                ssdtCombo.Properties.MaxValue = minApptDate.AddDays(-(_day - 1)).AddMonths(20);
+                ssdtCombo.Properties.MaxValue = minApptDate.AddDays(-(minApptDate.Day - 1)).AddMonths(20);
                 ssdtCombo.Text = firstSchedDateWithinMinApptDate.Apptdate.ToString();
                 _selectedDate = firstSchedDateWithinMinApptDate.Apptdate;
             }

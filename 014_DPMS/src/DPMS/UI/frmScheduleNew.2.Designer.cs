@@ -22,6 +22,8 @@ namespace DPMS.UI
             TodaysAppts,
             NeedsAppt,
             Scheduler,
+            // The name the drop handler gives a drag from the docking station (inferred)
+            DockingStation = Docking,
         }
 
         private DailyPrintStyle ConfigureDailyPrintStyle(SchedulerPrintStyle style, TimeOfDayInterval interval, ref PrintState printState)

@@ -70,7 +70,7 @@ namespace DPMS.UI
         {
             // Only an administrator login may open appointment type design; a cancelled login
             // leaves the timers running.
-            var credential = frmLogin.GetCredential(Userlevel.Administrator);
+            var credential = frmLogin.GetCredential(Userlevel.Administrator, "Appointment Types");
             if (credential is null) return;
 
             EnableDisableTimers(false);

@@ -211,7 +211,7 @@ private void  FilterSetup()
             // The starting date box must hold text that parses as a date in the current culture.
             // GetDefaults fills it through the months-back handler when the saved value is a whole
             // number.
-            DateTime? fromDate = System.Convert.ToDateTime(txtApptDate.Text);
+            DateTime fromDate = System.Convert.ToDateTime(txtApptDate.Text);
 
             var lst =WaitingListItemList.Get(fromDate);
 		    apptList = lst.WaitingListItems;

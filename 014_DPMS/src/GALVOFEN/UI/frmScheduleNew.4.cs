@@ -497,7 +497,7 @@ namespace DPMS.UI
             TPat pats = TPatList.GetByPatsNumber(Convert.ToInt32(appoint.CustomFields["PatsNumber"])).FirstOrDefault();
             if (pats != null)
             {
-                fdlgRecall.DefInstance.Init(pats);
+                fdlgRecall.DefInstance.Init(pats, false);
             }
         }
         private void LockAppt(Appointment appoint)
