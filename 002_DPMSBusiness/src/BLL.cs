@@ -7,7 +7,7 @@ namespace DPMS.Business
     /// <summary>
     /// Office-wide business rules that belong to no single object.
     /// </summary>
-    public static class BLL
+    public static partial class BLL
     {
         /// <summary>
         /// The chart number after the highest one in use; "1" for the first patient.

@@ -13,6 +13,21 @@ namespace DPMS.Business.Personal
 	[Serializable]
 	public class TRefList : DynamicListBase<TRef>, IListRecordsetSupport
 	{
+		/// <summary>
+		/// The referral types (tRefs.RefsType, tPats.PatsRefType); values inferred: the letters
+		/// read 1 as a referring patient and 2 as a referring doctor.
+		/// </summary>
+		public enum TRefType
+		{
+			Patient = 1,
+			Dentist = 2,
+			Misc = 3,
+			Search = 4,
+			ThroughBiteMe = 5,
+			Account = 6,
+			CustomReference = 7,
+		}
+
 		#region Authorization Rules
 
 		protected void AddAuthorizationRules()

@@ -15,6 +15,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Linq.Expressions;
+using DPMS.Business.Personal.Info;
 
 namespace DPMS.WordProcessor
 {
@@ -317,7 +318,7 @@ namespace DPMS.WordProcessor
                     // Only payment lines whose description is exactly "Patient Payment" or "Credit
                     // Card" count. Newest comes first, so index 0 is the most recent payment.
                     List<FinLine> ledger = finInfo.FinLines
-                        .Where(a => a.Classification == (int)TJournalEntryDetail.JournalEntryDetailType.Payment && (a.CodeDesc == "Patient Payment" || a.CodeDesc == "Credit Card"))
+                        .Where(a => a.Classification == (int)Classification.Payment && (a.CodeDesc == "Patient Payment" || a.CodeDesc == "Credit Card"))
                         .OrderByDescending(a => a.ArRecordDate)
                         .ToList();
                     if (ledger.Count > 0)

@@ -6,6 +6,7 @@ using DevExpress.XtraEditors.Popup;
 using DevExpress.XtraSplashScreen;
 using DPMS;
 using DPMS.Business.Personal;
+using DPMS.Business.Personal.Info;
 using DPMS.Business.Security;
 using DPMS.Business.Services.Storage;
 using DPMS.SearchPatient;

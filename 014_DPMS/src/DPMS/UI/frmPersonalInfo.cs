@@ -13,6 +13,7 @@ using DPMS.Business.Financial;
 using DPMS.Business.Letters;
 using DPMS.Business.OnlineServices;
 using DPMS.Business.Personal;
+using DPMS.Business.Personal.Info;
 using DPMS.Business.Schedule;
 using DPMS.Business.Services.Storage;
 using DPMS.Controls.MemoEdits;
