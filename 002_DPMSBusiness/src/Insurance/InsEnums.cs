@@ -33,7 +33,16 @@ namespace DPMS.Business.Insurance
         /// policy terminated must have and end date
         INS_STATUS_TERMINATED = 2,
         /// Termination date removed after termination
-        INS_STATUS_REINSTATED = 3
+        INS_STATUS_REINSTATED = 3,
+        /// Other names the windows use (inferred from their checks): a policy that can still be
+        /// terminated (pending) is an active one; a closed policy is a terminated one.
+        ACTIVE = INS_STATUS_ACTIVE,
+        Active = INS_STATUS_ACTIVE,
+        ePolicyActive = INS_STATUS_ACTIVE,
+        PENDING = INS_STATUS_ACTIVE,
+        TERMINATED = INS_STATUS_TERMINATED,
+        ePolicyClosed = INS_STATUS_TERMINATED,
+        REINSTATED = INS_STATUS_REINSTATED
     }
 
     /// <summary>

@@ -14,7 +14,9 @@ namespace DPMS.Business.Insurance
         TERM_MET_MAX,
         TERM_COV_TERM,
         TERM_AGE_LIMIT,
-        TERM_OTHER
+        TERM_OTHER,
+        /// The name the policy window uses (inferred)
+        Other = TERM_OTHER
     }
 
     /// <summary>

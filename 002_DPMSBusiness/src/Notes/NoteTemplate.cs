@@ -1,5 +1,6 @@
 using System;
 using System.Data.SqlClient;
+using System.Linq;
 using Csla;
 using Csla.Data;
 
@@ -45,9 +46,39 @@ namespace DPMS.Business.Notes
             return DataPortal.Fetch<NoteTemplateList>();
         }
 
+        /// <summary>
+        /// The templates of a category; from the cache once RefreshCache has loaded it.
+        /// </summary>
         public static NoteTemplateList GetNotesByCategory(NoteTemplateCategory category)
         {
-            return DataPortal.Fetch<NoteTemplateList>(category);
+            var cache = _Cache;
+            if (cache == null)
+                return DataPortal.Fetch<NoteTemplateList>(category);
+            var result = new NoteTemplateList();
+            result.RaiseListChangedEvents = false;
+            foreach (var template in cache.Where(t => t.TemplateCategory == category))
+                result.Add(template);
+            result.RaiseListChangedEvents = true;
+            result.IsReadOnly = true;
+            return result;
+        }
+
+        private static NoteTemplateList _Cache;
+
+        /// <summary>
+        /// Loads every template once (at sign-in) for the note editors' template lists.
+        /// </summary>
+        public static void RefreshCache()
+        {
+            _Cache = GetAll();
+        }
+
+        /// <summary>
+        /// Drops the cache (another office signed in, or the templates were changed).
+        /// </summary>
+        public static void ResetCache()
+        {
+            _Cache = null;
         }
 
         private void DataPortal_Fetch()

@@ -8,6 +8,8 @@ namespace DPMS.Business.Notes
         Treatment,
         Financial,
         Office,
-        Coverage
+        Coverage,
+        // The name the maintenance window uses (inferred)
+        TreatmentPlanRelated = Treatment
     }
 }

@@ -10,6 +10,9 @@ namespace DPMS.Business.Notes
         RadioGroup,
         TextBox,
         Field,
-        CheckboxGroup
+        CheckboxGroup,
+        // The names the template window uses (inferred)
+        TextEdit = TextBox,
+        CheckBoxGroup = CheckboxGroup
     }
 }

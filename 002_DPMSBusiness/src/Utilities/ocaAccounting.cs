@@ -25,7 +25,11 @@ namespace DPMS.Business.Utilities
             SERVICE_FEE,
             CAPITATION_FEE,
             MEDICAID_FEE,
-            FRIEND_FEE
+            FRIEND_FEE,
+            // The names the insurance module uses (inferred)
+            eStandard = STANDARD_FEE,
+            eDiscountOff = DISCOUNT_PERCENT_FEE,
+            eCapitation = CAPITATION_FEE
         }
         /// <summary>
         /// ACTIVE is 0 and REINSTATED is 3. These are the two statuses MedicaidPatient counts.
@@ -113,7 +117,9 @@ namespace DPMS.Business.Utilities
             TYPE_NOT_SET,
             TYPE_PRIMARY,
             TYPE_SECONDARY_STANDARD_COORDINATING,
-            TYPE_SECONDARY_NON_DUPLICATING
+            TYPE_SECONDARY_NON_DUPLICATING,
+            // The name the insurance module uses (inferred)
+            ePolPrimaryType = TYPE_PRIMARY
         }
         /// <summary>
         /// REFUND_AUTO_CREDIT_CARD and REFUND_ELECTRONIC_PROCESSING share the value 4, so

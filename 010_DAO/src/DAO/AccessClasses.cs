@@ -287,7 +287,7 @@ namespace DAO {
         /// Text starting with "select " is run as a SQL snapshot; anything else is taken as a table
         /// name.
         /// </summary>
-        public Recordset OpenRecordset(string Name, object Type, object Options, object LockEdit) {
+        public Recordset OpenRecordset(string Name, object Type = null, object Options = null, object LockEdit = null) {
             if (Name.Trim().ToLower().StartsWith("select ")) {
                 return Recordset.GetSnapShotRecordSet(Name);
             }

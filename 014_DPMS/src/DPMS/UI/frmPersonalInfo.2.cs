@@ -93,7 +93,7 @@ namespace DPMS.UI
                 else
                 {
                     this.patsDeceasedCheckEdit.CheckState = CheckState.Checked;
-                    this.DeceasePatient(this._PersonalController.PersonalInfo.CurrentPatient.PatsNumber);
+                    DeceasePatient(this._PersonalController.PersonalInfo.CurrentPatient.PatsNumber);
                 }
             }
         }

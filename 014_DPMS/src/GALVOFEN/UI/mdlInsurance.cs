@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using DPMS.Business;
 using DPMS.Business.Clinical;
 using DPMS.Business.Insurance;
 using DPMS.Business.Utilities;

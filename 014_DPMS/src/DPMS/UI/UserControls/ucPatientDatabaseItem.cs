@@ -45,12 +45,12 @@ namespace DPMS.UI.UserControls
             // question with no editor.
             switch (_Item.AnswerType)
             {
-                case PatientDatabaseType.SingleLines:
+                case PatientDatabaseType.Text:
                     txtAnswer.Visible = true;
                     txtAnswer.DataBindings.Add("Text", _Item, "AnswerAsString", false, DataSourceUpdateMode.OnPropertyChanged);
                     SetLeftBasedOnLabel(txtAnswer);
                     break;
-                case PatientDatabaseType.ComboBox:
+                case PatientDatabaseType.DropdownList:
                     cboAnswer.Visible = true;
                     cboAnswer.Properties.DataSource = _Item.ComboAnswers;
                     // Caps the drop-down at 7 rows, and shorter lists shrink it: 3 answers give 3

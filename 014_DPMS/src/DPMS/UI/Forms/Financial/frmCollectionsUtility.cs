@@ -13,6 +13,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using DPMS.Business.Personal.Info;
 
 namespace DPMS.UI.Forms.Financial
 {

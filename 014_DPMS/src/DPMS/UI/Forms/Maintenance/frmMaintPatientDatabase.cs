@@ -119,7 +119,7 @@ namespace DPMS.UI.Forms.Maintenance
                 {
                     // Any other type clears the choices grid back to an empty list of the choice
                     // type.
-                    if ((PatientDatabaseType)this.rdoEditAddQuestionType.EditValue == PatientDatabaseType.MultipleChoice)
+                    if ((PatientDatabaseType)this.rdoEditAddQuestionType.EditValue == PatientDatabaseType.DropdownList)
                     {
                         this.bsChoicesAnswers.DataSource = this._Controller.GetChoices((TPDField)this.bsQuestion.DataSource);
                         // Choices stay disabled for a question that has not been saved yet. Each
@@ -208,7 +208,7 @@ namespace DPMS.UI.Forms.Maintenance
                     // Question is the unsaved original, so IsNew is still true here for an added
                     // question. That lets a new multiple-choice question reopen in Edit mode on
                     // the saved copy, where the choices grid can be enabled.
-                    if (Question.IsNew && savedQuestion.AnswerType == PatientDatabaseType.MultipleChoice)
+                    if (Question.IsNew && savedQuestion.AnswerType == PatientDatabaseType.DropdownList)
                     {
                         this.BindQuestion(savedQuestion, EditMode.Edit);
                     }
@@ -226,12 +226,12 @@ namespace DPMS.UI.Forms.Maintenance
             this.bsController.DataSource = this._Controller;
 
             /// Systems
-            var vSystems = _Controller.Systems.ToDictionary(x => EnumExtensions.GetDescription(x)).ToList();
+            var vSystems = _Controller.Systems.ToDictionary(x => DPMSExtensions.GetDescription(x)).ToList();
             this.cboSystem.Properties.DataSource = vSystems;
             this.cboSystem.Properties.DropDownRows = Math.Min(7, vSystems.Count);
 
             /// Question Types
-            var vQuestionTypes = _Controller.QuestionTypes.ToDictionary(x => EnumExtensions.GetDescription(x), y => (int)y).ToList();
+            var vQuestionTypes = _Controller.QuestionTypes.ToDictionary(x => DPMSExtensions.GetDescription(x), y => (int)y).ToList();
             this.ricboAnswerTypes.DataSource = vQuestionTypes;
             this.ricboAnswerTypes.DropDownRows = Math.Min(7, vQuestionTypes.Count);
         }

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 
+using DPMS.Business;
 using DPMS.Business.Clinical;
 using DPMS.Business.Insurance;
 using DPMS.Business.Maint;
