@@ -90,6 +90,24 @@ namespace DPMS.Tests.Personal
         }
 
         [Fact]
+        public void PreRegister_WithoutTheBillPartysEmail_SendsNothing()
+        {
+            var (patient, family) = NewFamily();
+            try
+            {
+                var controller = new PersonalInfoController(patient.PatsNumber);
+                Assert.False(controller.PreRegister().Result);
+                // The email rule applies only while pre-registering.
+                Assert.False(controller.PersonalInfo.PatsBillParty.IsPreRegistering);
+                Assert.True(controller.PersonalInfo.PatsBillParty.IsValid);
+            }
+            finally
+            {
+                Remove(patient, family);
+            }
+        }
+
+        [Fact]
         public void UnknownPatient_HasNoPersonalInfo()
         {
             Assert.Null(PersonalInfo.GetByPatientNumber(int.MaxValue));
