@@ -19,7 +19,6 @@ namespace DPMS.Tests.OnlineServices
         private const int OfficeID = 7;
         private readonly string _name = "dpms_online_" + Process.GetCurrentProcess().Id;
         private readonly string _sqlDir = Path.Combine(Path.GetTempPath(), "dpms_online_sql_" + Process.GetCurrentProcess().Id);
-        private readonly string _previous;
 
         public OnlineServicesMergeDataSourceTests()
         {
@@ -32,13 +31,12 @@ namespace DPMS.Tests.OnlineServices
             var psi = new ProcessStartInfo("bash", "database/create.sh " + _name) { WorkingDirectory = root, UseShellExecute = false };
             psi.EnvironmentVariables["DPMS_SQL_DIR"] = _sqlDir;
             using (var p = Process.Start(psi)) { p.WaitForExit(); Assert.Equal(0, p.ExitCode); }
-            _previous = OnlineServicesDatabase.ConnectionString;
             OnlineServicesDatabase.ConnectionString = "Data Source=127.0.0.1,1433;Initial Catalog=" + _name + ";User ID=dpms;Password=dpms";
         }
 
         public void Dispose()
         {
-            OnlineServicesDatabase.ConnectionString = _previous;
+            OnlineServicesDatabase.ConnectionString = null;
             Mariadb("-e \"DROP DATABASE IF EXISTS " + _name + "\"", null);
             Directory.Delete(_sqlDir, true);
         }
