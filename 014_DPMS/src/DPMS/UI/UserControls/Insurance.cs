@@ -19,6 +19,7 @@ namespace DPMS.UI.UserControls
         private LabelControl lblQuestion;
         private RadioGroup rdoAnswer;
         private MyQuestion _QuestionObject;
+        private bool _Loading;
 
         public Insurance(bool manditory)
         {
@@ -36,7 +37,10 @@ namespace DPMS.UI.UserControls
             Size = new Size(540, 40);
         }
 
-        /// <summary>The patient the questionnaire is for; the family's policies are offered from it.</summary>
+        /// <summary>
+        /// The patient the questionnaire is for (by default the question's patient); the family's
+        /// policies are offered from it.
+        /// </summary>
         public TPat Patient { get; set; }
 
         /// <summary>New policies copied from the family's, to be saved for the patient; null until chosen.</summary>
@@ -60,7 +64,13 @@ namespace DPMS.UI.UserControls
         public string Answer
         {
             get { return System.Convert.ToString(rdoAnswer.EditValue); }
-            set { rdoAnswer.EditValue = value; }
+            set
+            {
+                // A stored answer is shown without asking for policies again.
+                _Loading = true;
+                rdoAnswer.EditValue = value;
+                _Loading = false;
+            }
         }
 
         public int QuestionID { get; set; }
@@ -85,8 +95,12 @@ namespace DPMS.UI.UserControls
 
         private void rdoAnswer_EditValueChanged(object sender, System.EventArgs e)
         {
+            if (_Loading)
+                return;
             SelectedPolicies = null;
             NewPolicy = null;
+            if (Patient == null && _QuestionObject != null && _QuestionObject.PatsNumber > 0)
+                Patient = TPat.GetByPatsNumber(_QuestionObject.PatsNumber);
             if (Answer != "Yes" || Patient == null || !Patient.PatsBillPartyNumber.HasValue)
                 return;
             using (var chooser = new CopyFamilyIns())
