@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -9,88 +10,114 @@ using DPMS.Business.Security;
 namespace DPMS.UI.Forms.Financial
 {
     /// <summary>
-    /// One correspondence note (PhoneNote) of the current patient's family: a new note, a view of
-    /// an existing one (which marks it read), or an amendment, saved as a new note that refers to
-    /// the amended one.
+    /// One correspondence note of the current patient's family: a new one, one to read (marked
+    /// read), or an amendment of one, saved as a new note that refers to the original.
     /// </summary>
     public class frmCorrespondanceNewNote : XtraForm
     {
-        private PhoneNote _referenced;
-        private bool _readOnly;
-
-        private readonly ComboBox cboType = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Dock = DockStyle.Top };
-        private readonly MemoEdit txtPrevious = new MemoEdit { Dock = DockStyle.Top, Height = 120, Visible = false };
-        private readonly MemoEdit txtMessage = new MemoEdit { Dock = DockStyle.Fill };
-        private readonly SimpleButton btnSave = new SimpleButton { Text = "Save" };
-        private readonly SimpleButton btnClose = new SimpleButton { Text = "Close", DialogResult = DialogResult.Cancel };
+        private LookUpEdit cboType;
+        private MemoEdit memoMessage;
+        private SimpleButton cmdSave;
+        private SimpleButton cmdAmend;
+        private SimpleButton cmdClose;
+        private PhoneNote _Original;
 
         public frmCorrespondanceNewNote()
         {
-            Text = "Correspondence Note";
-            Width = 480;
-            Height = 420;
-            var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
-            buttons.Controls.AddRange(new Control[] { btnClose, btnSave });
-            Controls.Add(txtMessage);
-            Controls.Add(txtPrevious);
-            Controls.Add(cboType);
-            Controls.Add(buttons);
-            txtPrevious.Properties.ReadOnly = true;
-            cboType.DisplayMember = "Description";
-            cboType.ValueMember = "PhoneNoteTypeID";
-            cboType.DataSource = PhoneNoteTypeList.GetAll().ToList();
-            btnSave.Click += btnSave_Click;
-            CancelButton = btnClose;
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            StartPosition = FormStartPosition.CenterParent;
+            MaximizeBox = false;
+            MinimizeBox = false;
+            ClientSize = new Size(420, 280);
+            Controls.Add(new LabelControl { Text = "Type", Location = new Point(10, 13) });
+            cboType = new LookUpEdit { Name = "cboType", Location = new Point(60, 10), Size = new Size(200, 20) };
+            cboType.Properties.DataSource = PhoneNoteTypeList.GetAll().ToList();
+            cboType.Properties.DisplayMember = "Description";
+            cboType.Properties.ValueMember = "PhoneNoteTypeID";
+            memoMessage = new MemoEdit { Name = "memoMessage", Location = new Point(10, 40), Size = new Size(400, 196) };
+            cmdSave = new SimpleButton { Name = "cmdSave", Text = "Save", Location = new Point(254, 246), Size = new Size(75, 25) };
+            cmdSave.Click += cmdSave_Click;
+            cmdAmend = new SimpleButton { Name = "cmdAmend", Text = "Amend", Location = new Point(254, 246), Size = new Size(75, 25), Visible = false };
+            cmdAmend.Click += (s, e) => SetAmend();
+            cmdClose = new SimpleButton { Name = "cmdClose", Text = "Close", Location = new Point(335, 246), Size = new Size(75, 25), DialogResult = DialogResult.Cancel };
+            Controls.AddRange(new Control[] { cboType, memoMessage, cmdSave, cmdAmend, cmdClose });
+            CancelButton = cmdClose;
         }
 
         public DialogResult ShowDialog_NewNote()
         {
+            Text = "New Correspondence";
             return ShowDialog();
         }
 
+        /// <summary>
+        /// Shows the note read-only and marks it read; Amend turns it into an amendment.
+        /// </summary>
         public DialogResult ShowDialog_ViewNote(int noteID)
         {
-            var note = PhoneNote.GetByNoteID(noteID);
-            _readOnly = true;
-            Text = $"Correspondence Note - {note.DateAdded:g} {note.Username}";
-            cboType.SelectedValue = note.Type;
-            cboType.Enabled = false;
-            txtMessage.Text = note.Message;
-            txtMessage.Properties.ReadOnly = true;
-            btnSave.Visible = false;
-            if (note.Status == PhoneNote.CorrespondenceStatus.Unread)
+            Load(noteID);
+            Text = "Correspondence";
+            cboType.Properties.ReadOnly = true;
+            memoMessage.Properties.ReadOnly = true;
+            cmdSave.Visible = false;
+            cmdAmend.Visible = true;
+            if (_Original.Status == PhoneNote.CorrespondenceStatus.Unread)
             {
-                note.Status = PhoneNote.CorrespondenceStatus.Read;
-                note.Save();
+                _Original.Status = PhoneNote.CorrespondenceStatus.Read;
+                _Original = _Original.Save();
             }
             return ShowDialog();
         }
 
         public DialogResult ShowDialog_AmendNote(int noteID)
         {
-            _referenced = PhoneNote.GetByNoteID(noteID);
-            Text = "Amend Correspondence Note";
-            cboType.SelectedValue = _referenced.Type;
-            txtPrevious.Text = _referenced.Message;
-            txtPrevious.Visible = true;
+            Load(noteID);
+            SetAmend();
             return ShowDialog();
         }
 
-        private void btnSave_Click(object sender, EventArgs e)
+        private void Load(int noteID)
         {
-            if (_readOnly || string.IsNullOrWhiteSpace(txtMessage.Text))
+            _Original = PhoneNote.GetByNoteID(noteID);
+            cboType.EditValue = _Original.Type;
+            memoMessage.Text = _Original.Message;
+        }
+
+        private void SetAmend()
+        {
+            Text = "Amend Correspondence";
+            cboType.Properties.ReadOnly = false;
+            memoMessage.Properties.ReadOnly = false;
+            cmdAmend.Visible = false;
+            cmdSave.Visible = true;
+        }
+
+        private void cmdSave_Click(object sender, EventArgs e)
+        {
+            if (cboType.EditValue == null || string.IsNullOrWhiteSpace(memoMessage.Text))
+            {
+                XtraMessageBox.Show("Choose a type and write the message.", Text);
                 return;
-            var patient = frmMain.DefInstance.CurrentPatient;
-            var credential = frmLogin.GetCredential(Userlevel.Receptionist, "Correspondence Note");
+            }
+            var credential = frmLogin.GetCredential(Userlevel.Staff, Text);
             if (credential == null)
                 return;
-
             var note = PhoneNote.NewPhoneNote();
-            note.ReferenceNoteID = _referenced?.NoteID;
-            note.FamilyID = _referenced?.FamilyID ?? patient.PatsBillPartyNumber.Value;
-            note.PatientID = _referenced != null ? _referenced.PatientID : patient.PatsNumber;
-            note.Type = (int)cboType.SelectedValue;
-            note.Message = txtMessage.Text;
+            if (_Original != null)
+            {
+                // An amendment refers to the first note, so the list shows its latest version.
+                note.ReferenceNoteID = _Original.ReferenceNoteID ?? _Original.NoteID;
+                note.FamilyID = _Original.FamilyID;
+                note.PatientID = _Original.PatientID;
+            }
+            else
+            {
+                var patient = frmMain.DefInstance.CurrentPatient;
+                note.FamilyID = patient.PatsBillPartyNumber ?? 0;
+                note.PatientID = patient.PatsNumber;
+            }
+            note.Type = Convert.ToInt32(cboType.EditValue);
+            note.Message = memoMessage.Text;
             note.Status = PhoneNote.CorrespondenceStatus.Unread;
             note.DateAdded = DateTimer.Now;
             note.Username = credential.UserID;
