@@ -1,5 +1,6 @@
 using System;
-using System.Collections.Generic;
+using System.Collections;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace DPMS.UI
@@ -18,22 +19,22 @@ namespace DPMS.UI
         }
 
         /// <summary>
-        /// Makes sure the control list holds a control at index: new controls go on the parent of
-        /// the first one, with its size and font.
+        /// Loads the control at index into a control array (a SortedList by index): a new control
+        /// of the array's type goes on the parent of the first one, with its size and font.
         /// </summary>
-        public static void LoadCtl<T>(IList<T> controls, int index) where T : Control, new()
+        public static void LoadCtl<T>(IDictionary controls, int index) where T : Control
         {
-            while (controls.Count <= index)
+            if (controls.Contains(index))
+                return;
+            var ctl = (Control)Activator.CreateInstance(controls.GetType().GetGenericArguments()[1]);
+            var first = controls.Values.Cast<Control>().FirstOrDefault(c => c != null);
+            if (first != null)
             {
-                var ctl = new T();
-                if (controls.Count > 0 && controls[0] != null)
-                {
-                    ctl.Size = controls[0].Size;
-                    ctl.Font = controls[0].Font;
-                    controls[0].Parent?.Controls.Add(ctl);
-                }
-                controls.Add(ctl);
+                ctl.Size = first.Size;
+                ctl.Font = first.Font;
+                first.Parent?.Controls.Add(ctl);
             }
+            controls[index] = ctl;
         }
     }
 }

@@ -33,18 +33,20 @@ namespace DPMS.UI
 
             foreach (var design in designs)
             {
+                string dataType;
+                dataTypes.TryGetValue(design.DataTypeID, out dataType);
                 ICustomQuestionControl control;
                 if (design.FieldID == QUESTION_REFERRAL)
                     control = new Referral(design.Manditory);
                 else if (design.FieldID == QUESTION_PREVIOUS_DENTIST)
                     control = new PreviousDentist(design.Manditory);
+                else if (dataType == "Yes/No Insurance")
+                    control = new UserControls.Insurance(design.Manditory);
                 else if (design.DataTypeID == (int)mdlCustomDataDesign.CustomDataType.CUSTOM_DATA_TYPE_YES_NO)
                     control = new QuestionYesNo(design.Manditory);
                 else
                     continue;
 
-                string dataType;
-                dataTypes.TryGetValue(design.DataTypeID, out dataType);
                 var question = new MyQuestion(design, dataType, control) { PatsNumber = patsNumber };
                 var stored = answers.FirstOrDefault(x => x.FieldID == design.FieldID);
                 if (stored != null)

@@ -120,6 +120,7 @@ namespace DPMS.UI
             }
 
             ADOHelper.SetConnectionString(connection.ConnectionString);
+            DPMS.Business.OnlineServices.OnlineServicesDatabase.ConnectionString = connection.OnlineServicesConnectionString;
 
             if (_reloadCredential != null)
             {
