@@ -67,6 +67,18 @@ namespace DevExpress.XtraBars
             ImageOptions = new BarItemImageOptions(this);
         }
 
+        /// <summary>An item with a caption, added to the manager's items.</summary>
+        protected BarItem(BarManager manager, string caption) : this()
+        {
+            Manager = manager;
+            _caption = caption ?? string.Empty;
+            if (manager != null)
+            {
+                Id = manager.MaxItemId++;
+                manager.Items.Add(this);
+            }
+        }
+
         public string Name { get; set; }
         public int Id { get; set; }
         public Guid CategoryGuid { get; set; }
@@ -152,6 +164,14 @@ namespace DevExpress.XtraBars
     public class BarButtonItem : BarItem
     {
         private bool _down;
+
+        public BarButtonItem()
+        {
+        }
+
+        public BarButtonItem(BarManager manager, string caption) : base(manager, caption)
+        {
+        }
 
         public BarButtonStyle ButtonStyle { get; set; }
         public bool Down { get => _down; set { _down = value; Refresh(); } }
@@ -303,6 +323,11 @@ namespace DevExpress.XtraBars
     public class BarSubItem : BarItem
     {
         public BarSubItem()
+        {
+            ItemLinks = new BarItemLinkCollection();
+        }
+
+        public BarSubItem(BarManager manager, string caption) : base(manager, caption)
         {
             ItemLinks = new BarItemLinkCollection();
         }

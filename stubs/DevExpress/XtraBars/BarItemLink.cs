@@ -20,6 +20,25 @@ namespace DevExpress.XtraBars
         public bool BeginGroup { get; set; }
 
         public bool Visible { get; set; } = true;
+
+        /// <summary>The Id of the linked item.</summary>
+        public int ItemId => Item?.Id ?? -1;
+    }
+
+    /// <summary>A place where a button item is shown.</summary>
+    public class BarButtonItemLink : BarItemLink
+    {
+        internal BarButtonItemLink(BarItem item, bool beginGroup) : base(item, beginGroup)
+        {
+        }
+    }
+
+    /// <summary>A place where a static (text) item is shown.</summary>
+    public class BarStaticItemLink : BarItemLink
+    {
+        internal BarStaticItemLink(BarItem item, bool beginGroup) : base(item, beginGroup)
+        {
+        }
     }
 
     /// <summary>The links of a bar, menu or group; Changed tells the owner to show them again.</summary>
@@ -31,7 +50,8 @@ namespace DevExpress.XtraBars
 
         public BarItemLink Add(BarItem item, bool beginGroup)
         {
-            var link = new BarItemLink(item, beginGroup);
+            BarItemLink link = item is BarButtonItem ? new BarButtonItemLink(item, beginGroup)
+                : item is BarStaticItem ? new BarStaticItemLink(item, beginGroup) : new BarItemLink(item, beginGroup);
             Add(link);
             return link;
         }

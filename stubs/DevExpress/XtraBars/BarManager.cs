@@ -332,6 +332,19 @@ namespace DevExpress.XtraBars
         public BarManager Manager { get; set; }
         public Ribbon.RibbonControl Ribbon { get; set; }
 
+        private XtraEditors.Controls.BorderStyles _borderStyle;
+
+        /// <summary>The container's border; drawn as the nearest Windows Forms border.</summary>
+        public new XtraEditors.Controls.BorderStyles BorderStyle
+        {
+            get => _borderStyle;
+            set
+            {
+                _borderStyle = value;
+                base.BorderStyle = XtraEditors.Controls.BorderStylesConvert.ToWinForms(value, System.Windows.Forms.BorderStyle.FixedSingle);
+            }
+        }
+
         public void ShowPopup(Point point)
         {
             if (_dropDown == null)

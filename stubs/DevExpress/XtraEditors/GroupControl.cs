@@ -50,6 +50,31 @@ namespace DevExpress.XtraEditors
 
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
 
+        private XtraEditors.Controls.BorderStyles _borderStyle;
+
+        /// <summary>The frame's border: NoBorder paints no frame line (only the caption, when shown).</summary>
+        public XtraEditors.Controls.BorderStyles BorderStyle
+        {
+            get => _borderStyle;
+            set
+            {
+                _borderStyle = value;
+                Invalidate();
+            }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            if (_borderStyle != XtraEditors.Controls.BorderStyles.NoBorder)
+            {
+                base.OnPaint(e);
+                return;
+            }
+            e.Graphics.Clear(BackColor);
+            if (_showCaption && _caption.Length > 0)
+                TextRenderer.DrawText(e.Graphics, _caption, Font, new Point(6, 0), ForeColor);
+        }
+
         public void BeginInit()
         {
         }

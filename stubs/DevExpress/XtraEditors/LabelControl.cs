@@ -31,6 +31,19 @@ namespace DevExpress.XtraEditors
 
         public ImageAlignToText ImageAlignToText { get; set; }
 
+        private XtraEditors.Controls.BorderStyles _borderStyle;
+
+        /// <summary>The label's border; drawn as the nearest Windows Forms border.</summary>
+        public new XtraEditors.Controls.BorderStyles BorderStyle
+        {
+            get => _borderStyle;
+            set
+            {
+                _borderStyle = value;
+                base.BorderStyle = XtraEditors.Controls.BorderStylesConvert.ToWinForms(value, System.Windows.Forms.BorderStyle.None);
+            }
+        }
+
         public string ToolTip
         {
             get => _toolTipText;

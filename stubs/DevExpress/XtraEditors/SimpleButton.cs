@@ -43,6 +43,20 @@ namespace DevExpress.XtraEditors
 
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
 
+        private XtraEditors.Controls.BorderStyles _borderStyle;
+
+        /// <summary>The button's border: NoBorder and the flat styles draw a flat button.</summary>
+        public XtraEditors.Controls.BorderStyles BorderStyle
+        {
+            get => _borderStyle;
+            set
+            {
+                _borderStyle = value;
+                FlatStyle = value == XtraEditors.Controls.BorderStyles.Default || value == XtraEditors.Controls.BorderStyles.Style3D ? FlatStyle.Standard : FlatStyle.Flat;
+                FlatAppearance.BorderSize = value == XtraEditors.Controls.BorderStyles.NoBorder ? 0 : 1;
+            }
+        }
+
         /// <summary>Where the image sits against the text.</summary>
         public ImageLocation ImageLocation
         {

@@ -138,6 +138,55 @@ namespace DevExpress.XtraEditors.Repository
         public bool ImmediatePopup { get; set; }
     }
 
+    public class RepositoryItemImageComboBox : RepositoryItemComboBox
+    {
+        public override string EditorTypeName => "ImageComboBoxEdit";
+        public object SmallImages { get; set; }
+        public object LargeImages { get; set; }
+
+        /// <summary>The item holding the value, or null.</summary>
+        public ImageComboBoxItem GetItem(object value) => Items.OfType<ImageComboBoxItem>().FirstOrDefault(i => Equals(i.Value, value) || (i.Value != null && value != null && Data.FilterCriteria.Compare(i.Value, value) == 0));
+    }
+
+    public class RepositoryItemColorEdit : RepositoryItemPopupBase
+    {
+        public override string EditorTypeName => "ColorEdit";
+        public Color[] CustomColors { get; set; } = new Color[0];
+        public bool StoreColorAsInteger { get; set; }
+        public bool ShowSystemColors { get; set; } = true;
+
+        public event CancelEventHandler QueryPopUp;
+
+        public event CancelEventHandler QueryCloseUp;
+
+        internal bool RaiseQueryPopUp(object sender)
+        {
+            var e = new CancelEventArgs();
+            QueryPopUp?.Invoke(sender, e);
+            return !e.Cancel;
+        }
+
+        /// <summary>Asks the handlers whether the popup may close; false when one cancels.</summary>
+        internal bool RaiseQueryCloseUp(object sender)
+        {
+            var e = new CancelEventArgs();
+            QueryCloseUp?.Invoke(sender, e);
+            return !e.Cancel;
+        }
+    }
+
+    public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit
+    {
+        public override string EditorTypeName => "HyperLinkEdit";
+        public ProcessWindowStyle BrowserWindowStyle { get; set; }
+        public bool SingleClick { get; set; }
+        public KeyShortcut StartKey { get; set; } = new KeyShortcut(Keys.Control | Keys.Enter);
+        public string Caption { get; set; }
+    }
+}
+
+namespace DevExpress.XtraEditors.Controls
+{
     /// <summary>An item of an image combo box: its text, value and image index.</summary>
     public class ImageComboBoxItem
     {
@@ -169,49 +218,6 @@ namespace DevExpress.XtraEditors.Repository
         public override string ToString() => Description;
     }
 
-    public class RepositoryItemImageComboBox : RepositoryItemComboBox
-    {
-        public override string EditorTypeName => "ImageComboBoxEdit";
-        public object SmallImages { get; set; }
-        public object LargeImages { get; set; }
-
-        /// <summary>The item holding the value, or null.</summary>
-        public ImageComboBoxItem GetItem(object value) => Items.OfType<ImageComboBoxItem>().FirstOrDefault(i => Equals(i.Value, value) || (i.Value != null && value != null && Data.FilterCriteria.Compare(i.Value, value) == 0));
-    }
-
-    public class RepositoryItemColorEdit : RepositoryItemPopupBase
-    {
-        public override string EditorTypeName => "ColorEdit";
-        public Color[] CustomColors { get; set; } = new Color[0];
-        public bool StoreColorAsInteger { get; set; }
-        public bool ShowSystemColors { get; set; } = true;
-
-        public event CancelEventHandler QueryPopUp;
-
-        public event EventHandler QueryCloseUp;
-
-        internal bool RaiseQueryPopUp(object sender)
-        {
-            var e = new CancelEventArgs();
-            QueryPopUp?.Invoke(sender, e);
-            return !e.Cancel;
-        }
-
-        internal void RaiseQueryCloseUp(object sender) => QueryCloseUp?.Invoke(sender, EventArgs.Empty);
-    }
-
-    public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit
-    {
-        public override string EditorTypeName => "HyperLinkEdit";
-        public ProcessWindowStyle BrowserWindowStyle { get; set; }
-        public bool SingleClick { get; set; }
-        public KeyShortcut StartKey { get; set; } = new KeyShortcut(Keys.Control | Keys.Enter);
-        public string Caption { get; set; }
-    }
-}
-
-namespace DevExpress.XtraEditors.Controls
-{
     public enum SpinStyles
     {
         Vertical,
@@ -553,9 +559,13 @@ namespace DevExpress.XtraEditors
             if (!Properties.RaiseQueryPopUp(this))
                 return null;
             using (var dlg = new ColorDialog { Color = Color, FullOpen = true, CustomColors = Properties.CustomColors.Select(c => c.R | (c.G << 8) | (c.B << 16)).ToArray() })
-                if (dlg.ShowDialog(FindForm()) == DialogResult.OK)
+            {
+                bool ok = dlg.ShowDialog(FindForm()) == DialogResult.OK;
+                // the palette the user edited in the dialog becomes the editor's custom colours
+                Properties.CustomColors = (dlg.CustomColors ?? new int[0]).Select(c => Color.FromArgb(c & 0xFF, (c >> 8) & 0xFF, (c >> 16) & 0xFF)).ToArray();
+                if (Properties.RaiseQueryCloseUp(this) && ok)
                     Color = dlg.Color;
-            Properties.RaiseQueryCloseUp(this);
+            }
             return null;
         }
     }

@@ -75,6 +75,11 @@ namespace DevExpress.XtraScheduler.Drawing
     {
     }
 
+    /// <summary>The appointments of a view as drawn.</summary>
+    public class AppointmentViewInfoCollection : List<AppointmentViewInfo>
+    {
+    }
+
     public class SchedulerViewInfoBase
     {
         public virtual SchedulerHitInfo CalcHitInfo(Point point, bool layoutOnly) => new SchedulerHitInfo(SchedulerHitTest.None, null);
@@ -93,7 +98,7 @@ namespace DevExpress.XtraScheduler.Drawing
         public List<TimeRulerViewInfo> TimeRulers { get; } = new List<TimeRulerViewInfo>();
         public List<SchedulerHeader> ResourceHeaders { get; } = new List<SchedulerHeader>();
         public List<TimeCellViewInfo> Cells { get; } = new List<TimeCellViewInfo>();
-        public List<AppointmentViewInfo> Appointments { get; } = new List<AppointmentViewInfo>();
+        public AppointmentViewInfoCollection Appointments { get; } = new AppointmentViewInfoCollection();
 
         /// <summary>Lays out the day shown on the control's current size.</summary>
         internal void Calculate()

@@ -271,6 +271,21 @@ namespace DevExpress.XtraEditors.Controls
         Style
     }
 
+    /// <summary>The Windows Forms border nearest to a DevExpress border style.</summary>
+    internal static class BorderStylesConvert
+    {
+        public static System.Windows.Forms.BorderStyle ToWinForms(BorderStyles style, System.Windows.Forms.BorderStyle defaultStyle)
+        {
+            switch (style)
+            {
+                case BorderStyles.Default: return defaultStyle;
+                case BorderStyles.NoBorder: return System.Windows.Forms.BorderStyle.None;
+                case BorderStyles.Style3D: return System.Windows.Forms.BorderStyle.Fixed3D;
+                default: return System.Windows.Forms.BorderStyle.FixedSingle;
+            }
+        }
+    }
+
     public enum SearchMode
     {
         OnlyInPopup,

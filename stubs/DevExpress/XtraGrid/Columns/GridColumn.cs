@@ -138,6 +138,14 @@ namespace DevExpress.XtraGrid.Columns
         public override FormatType FormatType { get => base.FormatType; set { base.FormatType = value; Changed?.Invoke(); } }
     }
 
+    /// <summary>A fixed list of columns (taken when asked for; later changes of the view do not alter it).</summary>
+    public class GridColumnReadOnlyCollection : ReadOnlyCollection<GridColumn>
+    {
+        public GridColumnReadOnlyCollection(IList<GridColumn> columns) : base(columns)
+        {
+        }
+    }
+
     public class GridColumnCollection : Collection<GridColumn>
     {
         private readonly ColumnView _view;

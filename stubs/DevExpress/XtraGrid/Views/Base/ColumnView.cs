@@ -86,7 +86,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal List<GridColumn> SortList { get; } = new List<GridColumn>();
 
         /// <summary>The columns the rows are sorted by, first key first.</summary>
-        public ReadOnlyCollection<GridColumn> SortedColumns => SortList.AsReadOnly();
+        public GridColumnReadOnlyCollection SortedColumns => new GridColumnReadOnlyCollection(SortList.ToList());
 
         /// <summary>Raised before the rows are sorted again.</summary>
         public event EventHandler StartSorting;
