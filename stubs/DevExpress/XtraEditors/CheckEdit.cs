@@ -56,6 +56,21 @@ namespace DevExpress.XtraEditors.Repository
             edit.Properties.CheckStyle = CheckStyle;
             return edit;
         }
+
+        /// <summary>Raised when an editor made from these settings is checked or unchecked.</summary>
+        public event EventHandler CheckedChanged;
+
+        /// <summary>Raised before an editor made from these settings changes its value; Cancel keeps it.</summary>
+        public event ChangingEventHandler EditValueChanging;
+
+        internal void RaiseCheckedChanged(object editor) => CheckedChanged?.Invoke(editor, EventArgs.Empty);
+
+        internal bool RaiseEditValueChanging(object editor, object oldValue, object newValue)
+        {
+            var e = new ChangingEventArgs(oldValue, newValue);
+            EditValueChanging?.Invoke(editor, e);
+            return !e.Cancel;
+        }
     }
 }
 
@@ -64,9 +79,14 @@ namespace DevExpress.XtraEditors
     /// <summary>A Windows Forms check box whose EditValue is its checked state; check boxes sharing a RadioGroupIndex act as radio buttons.</summary>
     public class CheckEdit : CheckBox
     {
-        public CheckEdit()
+        public CheckEdit() : this(new RepositoryItemCheckEdit())
         {
-            Properties = new RepositoryItemCheckEdit();
+        }
+
+        /// <summary>An editor using the given settings (an in-place editor of a grid column shares its column's).</summary>
+        internal CheckEdit(RepositoryItemCheckEdit properties)
+        {
+            Properties = properties;
             Properties.PropertiesChanged += (s, e) => ApplyProperties();
             Properties.Appearance.Changed += (s, e) => ControlAppearance.Apply(this, Properties.Appearance);
             ApplyProperties();
@@ -115,7 +135,16 @@ namespace DevExpress.XtraEditors
                     if (c != this && c is CheckEdit other && other.Properties.RadioGroupIndex == Properties.RadioGroupIndex)
                         other.Checked = false;
             EditValueChanged?.Invoke(this, EventArgs.Empty);
+            Properties.RaiseCheckedChanged(this);
             Properties.RaiseEditValueChanged(this);
+        }
+
+        /// <summary>Checks an unchecked editor and unchecks a checked one (unless an EditValueChanging handler cancels).</summary>
+        public void Toggle()
+        {
+            if (Properties.ReadOnly || !Properties.RaiseEditValueChanging(this, EditValue, Checked ? Properties.ValueUnchecked : Properties.ValueChecked))
+                return;
+            Checked = !Checked;
         }
 
         protected override void OnClick(EventArgs e)
@@ -123,6 +152,13 @@ namespace DevExpress.XtraEditors
             if (Properties.RadioGroupIndex >= 0 && Checked)
             {
                 // a checked radio stays checked when clicked again
+                AutoCheck = false;
+                base.OnClick(e);
+                AutoCheck = !Properties.ReadOnly;
+                return;
+            }
+            if (AutoCheck && !Properties.RaiseEditValueChanging(this, EditValue, Checked ? Properties.ValueUnchecked : Properties.ValueChecked))
+            {
                 AutoCheck = false;
                 base.OnClick(e);
                 AutoCheck = !Properties.ReadOnly;

@@ -56,6 +56,24 @@ namespace DevExpress.XtraEditors
         /// <summary>The row of the data source that is the value, or null.</summary>
         public object GetSelectedDataRow() => Properties.GetDataSourceRowByKeyValue(EditValue);
 
+        /// <summary>A field of the chosen row, or null when no row is chosen.</summary>
+        public object GetColumnValue(string fieldName)
+        {
+            object row = GetSelectedDataRow();
+            return row == null ? null : Properties.GetFieldValue(row, fieldName);
+        }
+
+        /// <summary>The place of the chosen row among the data source's rows (-1 for none); setting it chooses that row.</summary>
+        public int ItemIndex
+        {
+            get => IndexOf(Properties.GetRows(), GetSelectedDataRow());
+            set
+            {
+                IList rows = Properties.GetRows();
+                EditValue = value >= 0 && value < rows.Count ? Properties.GetFieldValue(rows[value], Properties.ValueMember) : null;
+            }
+        }
+
         protected override string GetEditText(object value) => GetDisplayText(value);
 
         protected override string GetDisplayText(object value)

@@ -95,6 +95,11 @@ namespace DevExpress.XtraEditors.Repository
         public PictureSizeMode SizeMode { get => _sizeMode; set { _sizeMode = value; OnPropertiesChanged(); } }
 
         public bool ShowMenu { get; set; } = true;
+
+        /// <summary>Whether the picture editor takes the focus (Tab and clicks).</summary>
+        public bool AllowFocused { get => _allowFocused; set { _allowFocused = value; OnPropertiesChanged(); } }
+
+        private bool _allowFocused = true;
     }
 
     public class RepositoryItemProgressBar : RepositoryItem
@@ -263,6 +268,8 @@ namespace DevExpress.XtraEditors
                 case PictureSizeMode.Squeeze: SizeMode = Image != null && (Image.Width > Width || Image.Height > Height) ? PictureBoxSizeMode.Zoom : PictureBoxSizeMode.CenterImage; break;
                 default: SizeMode = PictureBoxSizeMode.Normal; break;
             }
+            SetStyle(ControlStyles.Selectable, Properties.AllowFocused);
+            TabStop = Properties.AllowFocused;
         }
     }
 
@@ -297,6 +304,13 @@ namespace DevExpress.XtraEditors
         }
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        /// <summary>Unchecks every item.</summary>
+        public void UnCheckAll()
+        {
+            for (int i = 0; i < Items.Count; i++)
+                SetItemChecked(i, false);
+        }
     }
 
     /// <summary>A Windows Forms progress bar whose Position is its value.</summary>
@@ -367,6 +381,8 @@ namespace DevExpress.XtraEditors
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(text, caption, buttons);
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(text, caption, buttons, icon);
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) => MessageBox.Show(text, caption, buttons, icon, defaultButton);
+        public static DialogResult Show(LookAndFeel.UserLookAndFeel lookAndFeel, string text, string caption) => MessageBox.Show(text, caption);
+        public static DialogResult Show(LookAndFeel.UserLookAndFeel lookAndFeel, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(text, caption, buttons, icon);
         public static DialogResult Show(IWin32Window owner, string text) => MessageBox.Show(owner, text);
         public static DialogResult Show(IWin32Window owner, string text, string caption) => MessageBox.Show(owner, text, caption);
         public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(owner, text, caption, buttons);

@@ -181,6 +181,21 @@ namespace DevExpress.XtraEditors
             base.OnLeave(e);
         }
 
+        /// <summary>Posts the typed text to EditValue and validates the editor as leaving it would; false when a Validating handler or the mask refuses.</summary>
+        public bool DoValidate()
+        {
+            if (_modified)
+            {
+                _modified = false;
+                EditValue = RaiseParseEditValue(ParseText(Text));
+            }
+            var e = new CancelEventArgs();
+            OnValidating(e);
+            if (!e.Cancel)
+                OnValidated(EventArgs.Empty);
+            return !e.Cancel;
+        }
+
         protected override void OnValidating(CancelEventArgs e)
         {
             MaskManager mask = MaskManager;

@@ -308,11 +308,21 @@ namespace DevExpress.XtraEditors
             set => base.EditValue = value == null || value is DBNull ? value : (object)Clamp(Convert.ToDecimal(value, CultureInfo.CurrentCulture));
         }
 
+        /// <summary>Raised before the value steps up or down; Handled keeps it.</summary>
+        public event SpinEventHandler Spin;
+
+        private bool RaiseSpin(bool up)
+        {
+            var e = new SpinEventArgs(up);
+            Spin?.Invoke(this, e);
+            return !e.Handled && Properties.RaiseSpin(this, up);
+        }
+
         protected override void OnClickButton(EditorButton button)
         {
             if (button.Tag is int step && !Properties.ReadOnly)
             {
-                if (Properties.RaiseSpin(this, step > 0))
+                if (RaiseSpin(step > 0))
                     Value += step * Properties.Increment;
             }
             else
@@ -323,7 +333,7 @@ namespace DevExpress.XtraEditors
         {
             if ((e.KeyCode == Keys.Up || e.KeyCode == Keys.Down) && !Properties.ReadOnly)
             {
-                if (Properties.RaiseSpin(this, e.KeyCode == Keys.Up))
+                if (RaiseSpin(e.KeyCode == Keys.Up))
                     Value += (e.KeyCode == Keys.Up ? 1 : -1) * Properties.Increment;
                 e.Handled = true;
             }

@@ -237,6 +237,33 @@ namespace DevExpress.XtraTab
         public PageAppearance Appearance { get; } = new PageAppearance();
 
         public TabPageImageOptions ImageOptions { get; } = new TabPageImageOptions();
+
+        /// <summary>The image of the page's tab; shown through the tab control's image list.</summary>
+        public Image Image
+        {
+            get => ImageOptions.Image;
+            set
+            {
+                ImageOptions.Image = value;
+                ShowImage();
+            }
+        }
+
+        internal void ShowImage()
+        {
+            if (!(Parent is TabControl tabs) || ImageOptions.Image == null)
+                return;
+            if (tabs.ImageList == null)
+                tabs.ImageList = new ImageList { ColorDepth = ColorDepth.Depth32Bit, ImageSize = new Size(16, 16) };
+            tabs.ImageList.Images.Add(ImageOptions.Image);
+            ImageIndex = tabs.ImageList.Images.Count - 1;
+        }
+
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            ShowImage();
+        }
     }
 
     public class PageAppearance

@@ -170,5 +170,8 @@ namespace DevExpress.XtraEditors.Repository
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
+
+        /// <summary>Whether the user may resize the drop-down.</summary>
+        public bool PopupSizeable { get; set; } = true;
     }
 }
