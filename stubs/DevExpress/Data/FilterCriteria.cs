@@ -175,6 +175,30 @@ namespace DevExpress.Data
                 return row => false;
             if (string.Equals(t, "null", StringComparison.OrdinalIgnoreCase) || t == "?")
                 return row => null;
+            if (Peek == "(" && Regex.IsMatch(t, "^[A-Za-z]+$"))
+            {
+                // a function of text: Contains, StartsWith or EndsWith (ignoring case; false for null)
+                _pos++;
+                var args = new List<Func<Func<string, object>, object>> { ParseOr() };
+                while (Accept(","))
+                    args.Add(ParseOr());
+                Expect(")");
+                if (args.Count != 2)
+                    throw new FormatException("Filter function " + t + " takes two arguments");
+                string name = t.ToLowerInvariant();
+                if (name != "contains" && name != "startswith" && name != "endswith")
+                    throw new FormatException("Unknown filter function " + t);
+                return row =>
+                {
+                    object v = args[0](row), p = args[1](row);
+                    if (v == null || p == null)
+                        return false;
+                    string text = ToText(v), part = ToText(p);
+                    return name == "contains" ? text.IndexOf(part, StringComparison.CurrentCultureIgnoreCase) >= 0
+                        : name == "startswith" ? text.StartsWith(part, StringComparison.CurrentCultureIgnoreCase)
+                        : text.EndsWith(part, StringComparison.CurrentCultureIgnoreCase);
+                };
+            }
             if (t == "-" && Peek != null)
             {
                 var inner = ParseOperand();

@@ -131,6 +131,27 @@ namespace DevExpress.XtraGrid
         /// <summary>The handle of no row.</summary>
         public const int InvalidRowHandle = int.MinValue;
 
+        /// <summary>The handle of the row for entering a new record (the stand-in shows none, so no data row has it).</summary>
+        public const int NewItemRowHandle = int.MinValue + 1;
+
+        /// <summary>The handle of the row for typing filters (the stand-in shows none, so no data row has it).</summary>
+        public const int AutoFilterRowHandle = int.MinValue + 2;
+
+        /// <summary>The view that has the focus: the main view (detail rows are shown as plain rows).</summary>
+        public BaseView FocusedView => MainView;
+
+        /// <summary>The view shown at a point of the control, or null.</summary>
+        public BaseView GetViewAt(System.Drawing.Point point) => Grid.Bounds.Contains(point) ? MainView : null;
+
+        /// <summary>Makes the control and shows its view's rows and columns now, even before it is shown.</summary>
+        public void ForceInitialize()
+        {
+            CreateControl();
+            RefreshDataSource();
+        }
+
+        internal int FooterHeight { get => _footer.Height; set => _footer.Height = value; }
+
         /// <summary>The Windows Forms grid that shows the rows.</summary>
         internal DataGridView Grid { get; }
 

@@ -201,6 +201,9 @@ namespace DevExpress.XtraGrid
     public class ControlNavigator
     {
         public ControlNavigatorButtons Buttons { get; } = new ControlNavigatorButtons();
+
+        /// <summary>Whether the navigator takes dropped data (kept).</summary>
+        public bool AllowDrop { get; set; }
     }
 
     public class ControlNavigatorButtons
@@ -542,6 +545,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public AppearanceObject Preview { get; } = new AppearanceObject();
         public AppearanceObject HorzLine { get; } = new AppearanceObject();
         public AppearanceObject VertLine { get; } = new AppearanceObject();
+        public AppearanceObject FixedLine { get; } = new AppearanceObject();
     }
 
     public class GridOptionsFilter

@@ -120,6 +120,36 @@ namespace DevExpress.XtraGrid.Columns
             }
         }
 
+        /// <summary>The caption shown for the column in the customization form; the Caption when not set.</summary>
+        public string CustomizationCaption { get => _customizationCaption ?? Caption; set => _customizationCaption = value; }
+
+        private string _customizationCaption;
+
+        /// <summary>The format of the column's value in group rows.</summary>
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public ColumnFormatInfo GroupFormat { get; } = new ColumnFormatInfo();
+
+        private int _groupIndex = -1;
+
+        /// <summary>The column's place among the grouping columns, -1 when it does not group. The stand-in shows rows
+        /// ungrouped, so a grouping column sorts the rows at that place (rows of a group stay together).</summary>
+        public int GroupIndex
+        {
+            get => _groupIndex;
+            set
+            {
+                int previous = _groupIndex;
+                _groupIndex = value < 0 ? -1 : value;
+                if (_groupIndex >= 0)
+                    SortIndex = _groupIndex;
+                else if (previous >= 0)
+                    SortIndex = -1;
+            }
+        }
+
+        /// <summary>The editor settings the column's cells use: its ColumnEdit, or the view's default for the field.</summary>
+        public RepositoryItem RealColumnEdit => ColumnEdit ?? (View?.GetFieldType(FieldName) == typeof(bool) ? new RepositoryItemCheckEdit() : (RepositoryItem)new RepositoryItemTextEdit());
+
         /// <summary>A sort place given before the column joined a view.</summary>
         internal int PendingSortIndex { get; set; } = -1;
 
@@ -154,6 +184,9 @@ namespace DevExpress.XtraGrid.Columns
         {
             _view = view;
         }
+
+        /// <summary>The view the columns belong to.</summary>
+        public ColumnView View => _view;
 
         /// <summary>The column showing the field, or null.</summary>
         public GridColumn this[string fieldName] => ColumnByFieldName(fieldName);
@@ -259,5 +292,14 @@ namespace DevExpress.XtraGrid.Columns
         }
 
         public void Clear() => _view.ClearSorting();
+
+        /// <summary>Sorts by the given columns only, in their order.</summary>
+        public void ClearAndAddRange(GridColumnSortInfo[] sortInfos)
+        {
+            _view.BeginSort();
+            Clear();
+            AddRange(sortInfos);
+            _view.EndSort();
+        }
     }
 }

@@ -32,6 +32,9 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>The data row at the handle, or null.</summary>
         public virtual object GetRow(int rowHandle) => null;
 
+        /// <summary>Writes the value of the open editor to its cell; false when the value is refused.</summary>
+        public virtual bool PostEditor() => true;
+
         public event EventHandler DoubleClick;
 
         public event EventHandler Click;

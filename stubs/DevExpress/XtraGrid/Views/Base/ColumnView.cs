@@ -88,6 +88,14 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>The columns the rows are sorted by, first key first.</summary>
         public GridColumnReadOnlyCollection SortedColumns => new GridColumnReadOnlyCollection(SortList.ToList());
 
+        /// <summary>The shown columns, in their order.</summary>
+        public GridColumnReadOnlyCollection VisibleColumns => new GridColumnReadOnlyCollection(Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList());
+
+        /// <summary>The per-column filters; they make up ActiveFilterString.</summary>
+        public ViewFilter ActiveFilter => _activeFilter ?? (_activeFilter = new ViewFilter(this));
+
+        private ViewFilter _activeFilter;
+
         /// <summary>Raised before the rows are sorted again.</summary>
         public event EventHandler StartSorting;
 
@@ -287,6 +295,75 @@ namespace DevExpress.XtraGrid.Views.Base
         public override object GetRow(int rowHandle) => rowHandle >= 0 && rowHandle < _rows.Count ? _rows[rowHandle] : null;
 
         public object GetFocusedRow() => GetRow(_focusedRowHandle);
+
+        /// <summary>The handle of the shown row that is the given data row, or the invalid handle.</summary>
+        public int FindRow(object row)
+        {
+            int h = row == null ? -1 : _rows.IndexOf(row);
+            return h >= 0 ? h : GridControl.InvalidRowHandle;
+        }
+
+        /// <summary>Takes the row out of the data source.</summary>
+        public void DeleteRow(int rowHandle)
+        {
+            object row = GetRow(rowHandle);
+            if (row == null || _list == null || _list.IsReadOnly || _list.IsFixedSize)
+                return;
+            _list.Remove(row);
+            if (_bindingList == null)
+                RefreshData();
+        }
+
+        /// <summary>Unselects every row.</summary>
+        public void ClearSelection() => Grid?.ClearSelection();
+
+        /// <summary>The column of the focused cell; setting it moves the focused cell to that column.</summary>
+        public GridColumn FocusedColumn
+        {
+            get => Grid?.CurrentCell == null ? null : Grid.Columns[Grid.CurrentCell.ColumnIndex].Tag as GridColumn;
+            set
+            {
+                DataGridView g = Grid;
+                DataGridViewColumn dc = g?.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Tag == value);
+                if (dc == null || _focusedRowHandle < 0 || _focusedRowHandle >= g.RowCount)
+                    return;
+                _syncingFocus = true;
+                try
+                {
+                    g.CurrentCell = g[dc.Index, _focusedRowHandle];
+                }
+                catch (InvalidOperationException)
+                {
+                }
+                finally
+                {
+                    _syncingFocus = false;
+                }
+            }
+        }
+
+        /// <summary>The text a cell of the field shows.</summary>
+        public string GetRowCellDisplayText(int rowHandle, string fieldName)
+        {
+            GridColumn column = Columns.ColumnByFieldName(fieldName);
+            return column != null ? GetRowCellDisplayText(rowHandle, column) : Convert.ToString(GetRowCellValue(rowHandle, fieldName)) ?? string.Empty;
+        }
+
+        /// <summary>Sets a field of the row (hidden or not shown as a column too).</summary>
+        public void SetRowCellValue(int rowHandle, string fieldName, object value)
+        {
+            GridColumn column = Columns.ColumnByFieldName(fieldName);
+            if (column != null)
+            {
+                SetRowCellValue(rowHandle, column, value);
+                return;
+            }
+            object row = GetRow(rowHandle);
+            if (row == null)
+                return;
+            SetFieldValue(row, fieldName, value);
+            Grid?.InvalidateRow(rowHandle);
+        }
 
         public object GetRowCellValue(int rowHandle, string fieldName) => GetValue(GetRow(rowHandle), fieldName);
 

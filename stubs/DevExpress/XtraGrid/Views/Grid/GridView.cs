@@ -13,7 +13,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 namespace DevExpress.XtraGrid.Views.Grid
 {
     /// <summary>Rows shown as a table, with options for editing, sorting and selection and events to style rows and cells.</summary>
-    public class GridView : ColumnView
+    public partial class GridView : ColumnView
     {
         public GridView()
         {
@@ -72,8 +72,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Sizes the columns to their contents.</summary>
         public void BestFitColumns() => Grid?.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
 
-        public void ClearSelection() => Grid?.ClearSelection();
-
         public void SelectRow(int rowHandle)
         {
             if (Grid != null && rowHandle >= 0 && rowHandle < Grid.RowCount)
@@ -81,9 +79,18 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         /// <summary>Ends editing of the current cell, keeping its value.</summary>
-        public void CloseEditor() => Grid?.EndEdit();
+        public void CloseEditor()
+        {
+            PostActiveEditor();
+            HideEditor();
+            Grid?.EndEdit();
+        }
 
-        public bool PostEditor() => Grid == null || Grid.EndEdit();
+        public override bool PostEditor()
+        {
+            PostActiveEditor();
+            return Grid == null || Grid.EndEdit();
+        }
 
         /// <summary>Keeps the current row's edits.</summary>
         public bool UpdateCurrentRow()
@@ -238,6 +245,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.KeyUp += Grid_KeyUp;
             g.MouseMove += Grid_MouseMove;
             g.SelectionChanged += Grid_SelectionChanged;
+            AttachEditing(g);
         }
 
         private void Grid_KeyUp(object sender, KeyEventArgs e) => KeyUp?.Invoke(this, e);
@@ -266,11 +274,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.KeyUp -= Grid_KeyUp;
             g.MouseMove -= Grid_MouseMove;
             g.SelectionChanged -= Grid_SelectionChanged;
+            DetachEditing(g);
             base.OnDetaching();
         }
 
         private void Grid_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
+            ToggleCheckCell(e.RowIndex, e.ColumnIndex);
             if (e.RowIndex >= 0)
             {
                 Rectangle cell = Grid.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
@@ -278,7 +288,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
-        private void Grid_MouseDown(object sender, MouseEventArgs e) => MouseDown?.Invoke(this, e);
+        private void Grid_MouseDown(object sender, MouseEventArgs e)
+        {
+            var args = new DXMouseEventArgs(e);
+            MouseDown?.Invoke(this, args);
+            _mouseHandled = args.Handled;
+        }
 
         private void Grid_MouseUp(object sender, MouseEventArgs e)
         {
@@ -562,6 +577,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowDateTimeGroupIntervalItems { get; set; } = true;
         public bool ShowGroupSortSummaryItems { get; set; } = true;
         public bool ShowSplitItem { get; set; } = true;
+        public DefaultBoolean ShowAddNewSummaryItem { get; set; } = DefaultBoolean.Default;
     }
 
     public class GridOptionsNavigation

@@ -1,0 +1,205 @@
+// Stand-in for DevExpress (no registry serves it): written from the project's calls only.
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    /// <summary>
+    /// In-place editing, selection and scrolling of a grid view. A cell of a column with a ColumnEdit is edited by an
+    /// editor made from those settings, laid over the cell; its value goes to the row when the editor is posted or
+    /// closed. Check cells toggle through such an editor, so the settings' CheckedChanged handlers see the click.
+    /// </summary>
+    public partial class GridView
+    {
+        private Control _activeEditor;
+        private GridColumn _editorColumn;
+        private int _editorRow = GridControl.InvalidRowHandle;
+        private bool _mouseHandled;
+        private int _footerPanelHeight = -1;
+
+        /// <summary>Raised when the grid loses the focus.</summary>
+        public event EventHandler LostFocus;
+
+        /// <summary>The editor open in the focused cell, or null.</summary>
+        public Control ActiveEditor => _activeEditor ?? Grid?.EditingControl;
+
+        /// <summary>Whether a cell editor is open.</summary>
+        public bool IsEditing => _activeEditor != null || (Grid?.IsCurrentCellInEditMode ?? false);
+
+        public int FooterPanelHeight
+        {
+            get => _footerPanelHeight;
+            set
+            {
+                _footerPanelHeight = value;
+                if (GridControl != null && value > 0)
+                    GridControl.FooterHeight = value;
+            }
+        }
+
+        public int SelectedRowsCount => GetSelectedRows().Length;
+
+        protected override bool IsColumnEditable(GridColumn column) => base.IsColumnEditable(column) && !(column.ColumnEdit is RepositoryItemCheckEdit);
+
+        private bool CanEdit(GridColumn column) => base.IsColumnEditable(column);
+
+        /// <summary>Opens an editor in the focused cell.</summary>
+        public void ShowEditor()
+        {
+            DataGridView g = Grid;
+            GridColumn column = FocusedColumn;
+            int row = FocusedRowHandle;
+            if (g == null || column == null || GetRow(row) == null || !CanEdit(column))
+                return;
+            HideEditor();
+            if (column.ColumnEdit == null)
+            {
+                g.BeginEdit(true);
+                return;
+            }
+            DataGridViewColumn dc = g.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Tag == column);
+            if (dc == null)
+                return;
+            Control editor = column.ColumnEdit is RepositoryItemCheckEdit check ? new CheckEdit(check) : column.ColumnEdit.CreateControl();
+            object value = GetRowCellValue(row, column);
+            if (editor is CheckEdit ce)
+                ce.EditValue = value;
+            else if (editor is BaseEdit be)
+                be.EditValue = value;
+            else
+                editor.Text = Convert.ToString(value);
+            editor.Bounds = g.GetCellDisplayRectangle(dc.Index, row, false);
+            _activeEditor = editor;
+            _editorColumn = column;
+            _editorRow = row;
+            g.Controls.Add(editor);
+            editor.Leave += (s, e) =>
+            {
+                if (_activeEditor == editor)
+                    CloseEditor();
+            };
+            editor.Focus();
+        }
+
+        /// <summary>Closes the open editor without keeping its value.</summary>
+        public void HideEditor()
+        {
+            Control editor = _activeEditor;
+            _activeEditor = null;
+            if (editor != null)
+            {
+                editor.Parent?.Controls.Remove(editor);
+                editor.Dispose();
+            }
+            if (Grid?.IsCurrentCellInEditMode == true)
+                Grid.CancelEdit();
+        }
+
+        private void PostActiveEditor()
+        {
+            if (_activeEditor == null || GetRow(_editorRow) == null)
+                return;
+            object value = _activeEditor is CheckEdit ce ? ce.EditValue : _activeEditor is BaseEdit be ? be.EditValue : _activeEditor.Text;
+            SetRowCellValue(_editorRow, _editorColumn, value);
+            OnCellValueChanged(_editorRow, _editorColumn, value);
+        }
+
+        /// <summary>Posts the open editor's value; false when the grid refuses it.</summary>
+        public bool ValidateEditor()
+        {
+            if (_activeEditor is BaseEdit be && be is TextEdit te && !te.DoValidate())
+                return false;
+            return PostEditor();
+        }
+
+        /// <summary>A click on a check cell toggles it through an editor made from the column's settings.</summary>
+        private void ToggleCheckCell(int rowIndex, int columnIndex)
+        {
+            bool handled = _mouseHandled;
+            _mouseHandled = false;
+            if (handled || rowIndex < 0 || columnIndex < 0)
+                return;
+            var column = Grid.Columns[columnIndex].Tag as GridColumn;
+            if (!(column?.ColumnEdit is RepositoryItemCheckEdit) || !CanEdit(column))
+                return;
+            FocusedRowHandle = rowIndex;
+            FocusedColumn = column;
+            ShowEditor();
+            (ActiveEditor as CheckEdit)?.Toggle();
+            CloseEditor();
+        }
+
+        /// <summary>The row's place among the shown rows (rows are shown ungrouped, so the handle itself), or -1.</summary>
+        public int GetVisibleIndex(int rowHandle) => GetRow(rowHandle) == null ? -1 : rowHandle;
+
+        /// <summary>Whether the handle is that of the new item row.</summary>
+        public bool IsNewItemRow(int rowHandle) => rowHandle == GridControl.NewItemRowHandle;
+
+        /// <summary>Scrolls the rows so that the row is shown.</summary>
+        public void MakeRowVisible(int rowHandle)
+        {
+            DataGridView g = Grid;
+            if (g == null || rowHandle < 0 || rowHandle >= g.RowCount)
+                return;
+            int first = g.FirstDisplayedScrollingRowIndex, shown = g.DisplayedRowCount(false);
+            if (rowHandle < first)
+                g.FirstDisplayedScrollingRowIndex = rowHandle;
+            else if (shown > 0 && rowHandle >= first + shown)
+                g.FirstDisplayedScrollingRowIndex = Math.Max(0, rowHandle - shown + 1);
+        }
+
+        /// <summary>Selects every row (with MultiSelect on).</summary>
+        public void SelectAll()
+        {
+            if (Grid != null && OptionsSelection.MultiSelect)
+                Grid.SelectAll();
+        }
+
+        public void UnselectRow(int rowHandle)
+        {
+            if (Grid != null && rowHandle >= 0 && rowHandle < Grid.RowCount)
+                Grid.Rows[rowHandle].Selected = false;
+        }
+
+        /// <summary>Shows an error on a cell of the focused row (on the row itself for a null column); empty text clears it.</summary>
+        public void SetColumnError(GridColumn column, string errorText)
+        {
+            DataGridView g = Grid;
+            int row = FocusedRowHandle;
+            if (g == null || row < 0 || row >= g.RowCount)
+                return;
+            DataGridViewColumn dc = column == null ? null : g.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Tag == column);
+            if (dc == null)
+                g.Rows[row].ErrorText = errorText ?? string.Empty;
+            else
+                g[dc.Index, row].ErrorText = errorText ?? string.Empty;
+        }
+
+        private void AttachEditing(DataGridView g)
+        {
+            g.LostFocus += Grid_LostFocus;
+            g.Scroll += Grid_ScrollCloseEditor;
+            if (_footerPanelHeight > 0)
+                GridControl.FooterHeight = _footerPanelHeight;
+        }
+
+        private void DetachEditing(DataGridView g)
+        {
+            HideEditor();
+            g.LostFocus -= Grid_LostFocus;
+            g.Scroll -= Grid_ScrollCloseEditor;
+        }
+
+        private void Grid_LostFocus(object sender, EventArgs e) => LostFocus?.Invoke(this, e);
+
+        private void Grid_ScrollCloseEditor(object sender, ScrollEventArgs e)
+        {
+            if (_activeEditor != null)
+                CloseEditor();
+        }
+    }
+}
