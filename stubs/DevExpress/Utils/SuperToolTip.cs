@@ -9,8 +9,26 @@ namespace DevExpress.Utils
     {
         public ToolTipItemCollection Items { get; } = new ToolTipItemCollection();
 
+        /// <summary>Makes the tooltip's items from a title and contents (empty parts are left out).</summary>
+        public void Setup(SuperToolTipSetupArgs args)
+        {
+            Items.Clear();
+            if (!string.IsNullOrEmpty(args.Title.Text))
+                Items.AddTitle(args.Title.Text);
+            if (!string.IsNullOrEmpty(args.Contents.Text))
+                Items.Add(new ToolTipItem { Text = args.Contents.Text });
+        }
+
         /// <summary>The tooltip as plain text, one item a line.</summary>
         public override string ToString() => string.Join("\n", Items.Select(i => i.Text));
+    }
+
+    /// <summary>The parts a SuperToolTip is set up from.</summary>
+    public class SuperToolTipSetupArgs
+    {
+        public ToolTipTitleItem Title { get; } = new ToolTipTitleItem();
+
+        public ToolTipItem Contents { get; } = new ToolTipItem();
     }
 
     public class ToolTipItemCollection : Collection<BaseToolTipItem>

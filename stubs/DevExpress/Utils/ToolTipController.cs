@@ -106,24 +106,44 @@ namespace DevExpress.Utils
 
         public void SetToolTip(Control control, string text) => _tip.SetToolTip(control, text);
 
-        /// <summary>Starts asking for tooltips as the mouse moves over the control.</summary>
-        internal void Attach(Control control)
+        /// <summary>A controller shared by controls that have none of their own.</summary>
+        public static ToolTipController DefaultController { get; } = new ToolTipController();
+
+        /// <summary>The object the shown (or showing) tooltip is about.</summary>
+        public object ActiveObject { get; private set; }
+
+        /// <summary>
+        /// Starts asking for tooltips as the mouse moves over the control: GetActiveObjectInfo handlers give the object
+        /// and text; without them, objectAt (when the control gives one) names the object and BeforeShow handlers the text.
+        /// </summary>
+        internal void Attach(Control control, Func<Point, ToolTipControlInfo> objectAt = null)
         {
             control.MouseMove += (s, e) =>
             {
-                if (GetActiveObjectInfo == null)
+                ToolTipControlInfo info = null;
+                if (GetActiveObjectInfo != null)
+                {
+                    var args = new ToolTipControllerGetActiveObjectInfoEventArgs(control, e.Location);
+                    GetActiveObjectInfo(this, args);
+                    info = args.Info;
+                }
+                else if (objectAt != null)
+                {
+                    info = objectAt(e.Location);
+                }
+                else
                     return;
-                var args = new ToolTipControllerGetActiveObjectInfoEventArgs(control, e.Location);
-                GetActiveObjectInfo(this, args);
-                if (args.Info == null)
+                if (info == null)
                 {
                     _shownObject = null;
+                    ActiveObject = null;
                     _tip.Hide(control);
                 }
-                else if (!Equals(args.Info.Object, _shownObject))
+                else if (!Equals(info.Object, _shownObject))
                 {
-                    _shownObject = args.Info.Object;
-                    var show = new ToolTipControllerShowEventArgs(args.Info.Text) { Title = args.Info.Title };
+                    _shownObject = info.Object;
+                    ActiveObject = info.Object;
+                    var show = new ToolTipControllerShowEventArgs(info.Text) { Title = info.Title };
                     BeforeShow?.Invoke(this, show);
                     _tip.ToolTipTitle = show.Title ?? string.Empty;
                     _tip.Show(show.ToolTip, control, e.X + 12, e.Y + 12);

@@ -44,7 +44,33 @@ namespace DevExpress.XtraLayout
     /// <summary>A control placed by its layout, with its caption at the left when shown.</summary>
     public class LayoutControlItem : BaseLayoutItem
     {
-        public Control Control { get; set; }
+        private Control _control;
+
+        /// <summary>The control the item places; set on an item of a shown layout, it joins the layout and sizes the item.</summary>
+        public Control Control
+        {
+            get => _control;
+            set
+            {
+                _control = value;
+                if (value == null || Group?.Owner == null)
+                    return;
+                Size = new Size(Math.Max(value.Width + 100, 150), Math.Max(value.Height + 4, 24));
+                Group.Owner.AttachControl(value);
+            }
+        }
+
+        /// <summary>How the item's size is limited (kept).</summary>
+        public SizeConstraintsType SizeConstraintsType { get; set; }
+
+        internal LayoutControlGroup Group { get; set; }
+    }
+
+    public enum SizeConstraintsType
+    {
+        Default,
+        SupportHorzAlignment,
+        Custom
     }
 
     public class EmptySpaceItem : BaseLayoutItem
@@ -75,11 +101,23 @@ namespace DevExpress.XtraLayout
         /// <summary>Adds an item for a control, under (or beside) the items already there.</summary>
         public LayoutControlItem AddItem(string text, Control control)
         {
+            LayoutControlItem item = AddItem(text);
+            item.Control = control;
+            if (Owner == null)
+                item.Size = new Size(Math.Max(control.Width + 100, 150), Math.Max(control.Height + 4, 24));
+            return item;
+        }
+
+        /// <summary>Adds an item without a caption; its Control is set afterwards.</summary>
+        public LayoutControlItem AddItem() => AddItem(string.Empty);
+
+        /// <summary>Adds an item with a caption under (or beside) the items already there; its Control is set afterwards.</summary>
+        public LayoutControlItem AddItem(string text)
+        {
             int offset = Items.Count == 0 ? 0 : DefaultLayoutType == Utils.LayoutType.Vertical ? Items.Max(i => i.Location.Y + i.Size.Height) : Items.Max(i => i.Location.X + i.Size.Width);
-            var item = new LayoutControlItem { Text = text, Control = control, Size = new Size(Math.Max(control.Width + 100, 150), Math.Max(control.Height + 4, 24)), TextSize = new Size(95, 13) };
+            var item = new LayoutControlItem { Text = text, TextSize = new Size(95, 13), Group = this };
             item.Location = DefaultLayoutType == Utils.LayoutType.Vertical ? new Point(0, offset) : new Point(offset, 0);
             Items.Add(item);
-            Owner?.AttachControl(control);
             return item;
         }
 

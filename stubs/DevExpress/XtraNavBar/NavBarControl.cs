@@ -35,6 +35,12 @@ namespace DevExpress.XtraNavBar
     /// <summary>The panel holding a group's controls.</summary>
     public class NavBarGroupControlContainer : Panel
     {
+        public NavBarGroupControlContainer()
+        {
+            Appearance.Changed += (s, e) => XtraEditors.ControlAppearance.Apply(this, Appearance);
+        }
+
+        public Utils.AppearanceObject Appearance { get; } = new Utils.AppearanceObject();
     }
 
     /// <summary>A group of a navigation bar: a header button and, when expanded, its control container.</summary>

@@ -342,6 +342,9 @@ namespace DevExpress.XtraPrinting
         public bool EnablePageDialog { get; set; }
 
         /// <summary>Makes the pages: the component's rows under its column titles, spread over as many pages as needed.</summary>
+        /// <summary>Makes the pages (the stand-in always makes them all at once).</summary>
+        public void CreateDocument(bool buildPagesInBackground) => CreateDocument();
+
         public void CreateDocument()
         {
             PageList pages = PrintingSystemBase.Pages;

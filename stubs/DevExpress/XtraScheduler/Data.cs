@@ -89,7 +89,9 @@ namespace DevExpress.XtraScheduler
 
         public DateTime Start { get; set; }
         public DateTime End { get; set; }
-        public TimeSpan Duration => End - Start;
+
+        /// <summary>The length of the range; setting it moves End.</summary>
+        public TimeSpan Duration { get => End - Start; set => End = Start + value; }
 
         public bool Contains(DateTime date) => date >= Start && date < End;
 

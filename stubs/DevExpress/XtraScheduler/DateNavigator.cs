@@ -47,6 +47,17 @@ namespace DevExpress.XtraScheduler
             }
         }
 
+        private int _updateCount;
+
+        /// <summary>Stops drawing until EndUpdate, so several changes show at once.</summary>
+        public void BeginUpdate() => _updateCount++;
+
+        public void EndUpdate()
+        {
+            if (_updateCount > 0 && --_updateCount == 0)
+                Invalidate();
+        }
+
         /// <summary>The first selected day (the DateTime).</summary>
         public DateTime SelectionStart => _dateTime;
 
@@ -127,6 +138,8 @@ namespace DevExpress.XtraScheduler
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
+            if (_updateCount > 0)
+                return;
             var cache = new GraphicsCache(e.Graphics);
             Font font = Appearance.Font ?? Font;
             e.Graphics.Clear(BackColor);

@@ -38,7 +38,16 @@ namespace DevExpress.XtraScheduler.Printing
         public PrintResourceOptions ResourceOptions { get; } = new PrintResourceOptions();
     }
 
-    public class DailyPrintStyle : SchedulerPrintStyle
+    /// <summary>A print style that prints the schedule per resource (ResourceOptions choose which).</summary>
+    public class PrintStyleWithResourceOptions : SchedulerPrintStyle
+    {
+        internal PrintStyleWithResourceOptions(SchedulerPrintStyleKind kind)
+            : base(kind)
+        {
+        }
+    }
+
+    public class DailyPrintStyle : PrintStyleWithResourceOptions
     {
         public DailyPrintStyle()
             : base(SchedulerPrintStyleKind.Daily)
@@ -50,7 +59,7 @@ namespace DevExpress.XtraScheduler.Printing
         public bool UseActiveViewTimeScale { get; set; }
     }
 
-    public class WeeklyPrintStyle : SchedulerPrintStyle
+    public class WeeklyPrintStyle : PrintStyleWithResourceOptions
     {
         public WeeklyPrintStyle()
             : base(SchedulerPrintStyleKind.Weekly)
@@ -58,7 +67,7 @@ namespace DevExpress.XtraScheduler.Printing
         }
     }
 
-    public class MonthlyPrintStyle : SchedulerPrintStyle
+    public class MonthlyPrintStyle : PrintStyleWithResourceOptions
     {
         public MonthlyPrintStyle()
             : base(SchedulerPrintStyleKind.Monthly)

@@ -42,9 +42,48 @@ namespace DevExpress.XtraScheduler
         public string Caption { get; set; }
         public string TimeZoneId { get; set; }
         public bool UseClientTimeZone { get; set; } = true;
-        public bool ShowCurrentTime { get; set; } = true;
+        public CurrentTimeVisibility ShowCurrentTime { get; set; } = CurrentTimeVisibility.Auto;
         public TimeMarkerVisibility TimeMarkerVisibility { get; set; }
         public bool Visible { get; set; } = true;
+    }
+
+    /// <summary>When a time ruler marks the current time.</summary>
+    public enum CurrentTimeVisibility { Auto, Always, Never }
+
+    /// <summary>A time scale the user can pick for a day view.</summary>
+    public class TimeSlot
+    {
+        public TimeSlot(TimeSpan value, string displayName)
+        {
+            Value = value;
+            DisplayName = displayName;
+        }
+
+        public TimeSpan Value { get; }
+        public string DisplayName { get; set; }
+    }
+
+    public class TimeSlotCollection : Collection<TimeSlot>
+    {
+    }
+
+    /// <summary>Data of appointments dragged onto a scheduler from another control; the one at PrimaryAppointmentIndex is placed where dropped.</summary>
+    public class SchedulerDragData
+    {
+        public SchedulerDragData(AppointmentBaseCollection appointments, int primaryAppointmentIndex)
+        {
+            Appointments = appointments;
+            PrimaryAppointmentIndex = primaryAppointmentIndex;
+        }
+
+        public AppointmentBaseCollection Appointments { get; }
+        public int PrimaryAppointmentIndex { get; }
+        public Appointment PrimaryAppointment => PrimaryAppointmentIndex >= 0 && PrimaryAppointmentIndex < Appointments.Count ? Appointments[PrimaryAppointmentIndex] : null;
+    }
+
+    /// <summary>An image drawn on an appointment.</summary>
+    public class AppointmentImageInfo
+    {
     }
 
     public class TimeRulerCollection : Collection<TimeRuler>
@@ -114,6 +153,9 @@ namespace DevExpress.XtraScheduler
         public int DayCount { get; set; } = 1;
         public TimeRulerCollection TimeRulers { get; } = new TimeRulerCollection();
         public DayViewAppearance Appearance { get; } = new DayViewAppearance();
+
+        /// <summary>The time scales offered for the view.</summary>
+        public TimeSlotCollection TimeSlots { get; } = new TimeSlotCollection();
 
         /// <summary>Shows shorter time slots.</summary>
         public void ZoomIn()
@@ -293,6 +335,82 @@ namespace DevExpress.XtraScheduler
             Views = new SchedulerViewRepository(this);
             ViewInfo = new DayViewInfo(this);
             SetStyle(ControlStyles.Selectable, true);
+            AllowDrop = true;
+        }
+
+        private TimeInterval _selectedInterval;
+        private Resource _selectedResource;
+        private SchedulerPrintStyle _activePrintStyle;
+
+        /// <summary>The selected time range: the clicked time cell or appointment, else the first slot of the shown day.</summary>
+        public TimeInterval SelectedInterval
+        {
+            get
+            {
+                if (_selectedInterval != null && _selectedInterval.Start.Date == _start.Date)
+                    return new TimeInterval(_selectedInterval.Start, _selectedInterval.End);
+                DateTime first = _start.Date + DayView.VisibleTime.Start;
+                return new TimeInterval(first, first + (DayView.TimeScale <= TimeSpan.Zero ? TimeSpan.FromMinutes(30) : DayView.TimeScale));
+            }
+        }
+
+        /// <summary>The resource of the selected range: the clicked column's, else the first shown (an empty one when there are none).</summary>
+        public Resource SelectedResource => _selectedResource ?? ShownResources()[0] ?? new Resource(null);
+
+        /// <summary>The print style used when printing: the one set, else the daily style of PrintStyles (added when missing).</summary>
+        public SchedulerPrintStyle ActivePrintStyle
+        {
+            get
+            {
+                if (_activePrintStyle != null)
+                    return _activePrintStyle;
+                SchedulerPrintStyle daily = PrintStyles[SchedulerPrintStyleKind.Daily];
+                if (daily == null)
+                    PrintStyles.Add(daily = new DailyPrintStyle());
+                return daily;
+            }
+            set => _activePrintStyle = value;
+        }
+
+        /// <summary>Asks for a printer and prints the shown day's appointments.</summary>
+        public void ShowPrintOptionsForm()
+        {
+            var link = new XtraPrinting.PrintableComponentLink(new XtraPrinting.PrintingSystem()) { Component = this };
+            link.PrintDlg();
+        }
+
+        protected override void OnDragOver(DragEventArgs drgevent)
+        {
+            base.OnDragOver(drgevent);
+            if (drgevent.Data.GetDataPresent(typeof(SchedulerDragData)))
+                drgevent.Effect = (drgevent.AllowedEffect & DragDropEffects.Move) != 0 ? DragDropEffects.Move : drgevent.AllowedEffect & DragDropEffects.Copy;
+        }
+
+        /// <summary>Places the primary dragged appointment in the cell under the drop point, if the drag handlers allow it.</summary>
+        protected override void OnDragDrop(DragEventArgs drgevent)
+        {
+            base.OnDragDrop(drgevent);
+            if (!(drgevent.Data.GetData(typeof(SchedulerDragData)) is SchedulerDragData data) || data.PrimaryAppointment == null || _storage == null)
+                return;
+            ViewInfo.Calculate();
+            Point at = PointToClient(new Point(drgevent.X, drgevent.Y));
+            TimeCellViewInfo cell = ViewInfo.Cells.FirstOrDefault(c => c.Bounds.Contains(at));
+            if (cell == null)
+                return;
+            Appointment source = data.PrimaryAppointment;
+            Appointment edited = source.Copy();
+            edited.Start = cell.Interval.Start;
+            if (cell.Resource != null)
+                edited.ResourceId = cell.Resource.Id;
+            var args = new AppointmentDragEventArgs(source, edited, cell.Interval, cell.Resource);
+            AppointmentDrag?.Invoke(this, args);
+            if (!args.Allow)
+                return;
+            AppointmentDrop?.Invoke(this, args);
+            if (!args.Allow || args.Handled)
+                return;
+            _storage.Appointments.Add(edited);
+            Invalidate();
         }
 
         public SchedulerStorage DataStorage
@@ -343,7 +461,16 @@ namespace DevExpress.XtraScheduler
             set
             {
                 _toolTipController = value;
-                value?.Attach(this);
+                AppointmentViewInfo shown = null;
+                value?.Attach(this, p =>
+                {
+                    ViewInfo.Calculate();
+                    AppointmentViewInfo hit = ViewInfo.Appointments.LastOrDefault(a => a.Bounds.Contains(p));
+                    // the same appointment keeps its info object, so its tooltip is not shown again as the mouse moves
+                    if (hit != null && shown?.Appointment != hit.Appointment)
+                        shown = hit;
+                    return hit == null ? null : new ToolTipControlInfo(shown, hit.DisplayText ?? hit.Appointment?.Subject ?? string.Empty);
+                });
             }
         }
 
@@ -443,8 +570,10 @@ namespace DevExpress.XtraScheduler
                 CustomDrawResourceHeader?.Invoke(this, args);
                 if (!args.Handled)
                 {
-                    e.Graphics.FillRectangle(cache.GetSolidBrush(header.Resource?.Color.IsEmpty == false ? header.Resource.Color : SystemColors.Control), header.Bounds);
-                    TextRenderer.DrawText(e.Graphics, header.Caption, Font, header.Bounds, Color.Black, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+                    AppearanceObject caption = header.Appearance.HeaderCaption;
+                    Color back = !caption.BackColor.IsEmpty ? caption.BackColor : header.Resource?.Color.IsEmpty == false ? header.Resource.Color : SystemColors.Control;
+                    e.Graphics.FillRectangle(cache.GetSolidBrush(back), header.Bounds);
+                    TextRenderer.DrawText(e.Graphics, header.Caption, caption.Font ?? Font, header.Bounds, caption.ForeColor.IsEmpty ? Color.Black : caption.ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
                 }
             }
             foreach (TimeRulerViewInfo ruler in ViewInfo.TimeRulers)
@@ -496,6 +625,17 @@ namespace DevExpress.XtraScheduler
                     SelectedAppointments.Clear();
                 if (hit != null && !SelectedAppointments.Contains(hit.Appointment))
                     SelectedAppointments.Add(hit.Appointment);
+                TimeCellViewInfo cell = hit == null ? ViewInfo.Cells.FirstOrDefault(c => c.Bounds.Contains(e.Location)) : null;
+                if (hit != null)
+                {
+                    _selectedInterval = new TimeInterval(hit.Appointment.Start, hit.Appointment.End);
+                    _selectedResource = hit.Resource;
+                }
+                else if (cell != null)
+                {
+                    _selectedInterval = cell.Interval;
+                    _selectedResource = cell.Resource;
+                }
                 SelectionChanged?.Invoke(this, EventArgs.Empty);
                 Invalidate();
             }

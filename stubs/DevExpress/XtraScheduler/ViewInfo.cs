@@ -52,11 +52,33 @@ namespace DevExpress.XtraScheduler.Drawing
     public class SchedulerHeader : SelectableIntervalViewInfo
     {
         public string Caption { get; internal set; }
+
+        /// <summary>The look of the header; a CustomDrawResourceHeader handler may change it before it is drawn.</summary>
+        public HeaderAppearance Appearance { get; } = new HeaderAppearance();
+    }
+
+    public class HeaderAppearance
+    {
+        public AppearanceObject HeaderCaption { get; } = new AppearanceObject();
     }
 
     public class TimeRulerViewInfo
     {
         public Rectangle Bounds { get; internal set; }
+
+        /// <summary>The ruler of the view this is drawn for.</summary>
+        public TimeRuler Ruler { get; internal set; }
+    }
+
+    /// <summary>A row of time slots of a day view: its time of day and place.</summary>
+    public class DayViewRow
+    {
+        public TimeOfDayInterval Interval { get; internal set; }
+        public Rectangle Bounds { get; internal set; }
+    }
+
+    public class DayViewRowCollection : List<DayViewRow>
+    {
     }
 
     /// <summary>An appointment as drawn: its place, look and text.</summary>
@@ -68,6 +90,9 @@ namespace DevExpress.XtraScheduler.Drawing
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public string Description { get; set; }
         public string DisplayText { get; set; }
+
+        /// <summary>Whether the appointment is among the control's selected appointments.</summary>
+        public bool Selected { get; internal set; }
         public TimeInterval Interval => Appointment == null ? null : new TimeInterval(Appointment.Start, Appointment.End);
     }
 
@@ -83,6 +108,12 @@ namespace DevExpress.XtraScheduler.Drawing
     public class SchedulerViewInfoBase
     {
         public virtual SchedulerHitInfo CalcHitInfo(Point point, bool layoutOnly) => new SchedulerHitInfo(SchedulerHitTest.None, null);
+
+        /// <summary>The rows of time slots shown.</summary>
+        public virtual DayViewRowCollection VisibleRows => new DayViewRowCollection();
+
+        /// <summary>A copy of the list of the appointments as drawn.</summary>
+        public virtual AppointmentViewInfoCollection CopyAllAppointmentViewInfos() => new AppointmentViewInfoCollection();
     }
 
     /// <summary>The layout of a day view: resource headers, the time ruler, time cells and appointments.</summary>
@@ -99,6 +130,25 @@ namespace DevExpress.XtraScheduler.Drawing
         public List<SchedulerHeader> ResourceHeaders { get; } = new List<SchedulerHeader>();
         public List<TimeCellViewInfo> Cells { get; } = new List<TimeCellViewInfo>();
         public AppointmentViewInfoCollection Appointments { get; } = new AppointmentViewInfoCollection();
+        private readonly DayViewRowCollection _rows = new DayViewRowCollection();
+
+        public override DayViewRowCollection VisibleRows
+        {
+            get
+            {
+                Calculate();
+                var rows = new DayViewRowCollection();
+                rows.AddRange(_rows);
+                return rows;
+            }
+        }
+
+        public override AppointmentViewInfoCollection CopyAllAppointmentViewInfos()
+        {
+            var copy = new AppointmentViewInfoCollection();
+            copy.AddRange(Appointments);
+            return copy;
+        }
 
         /// <summary>Lays out the day shown on the control's current size.</summary>
         internal void Calculate()
@@ -107,6 +157,7 @@ namespace DevExpress.XtraScheduler.Drawing
             ResourceHeaders.Clear();
             Cells.Clear();
             Appointments.Clear();
+            _rows.Clear();
             DayView view = _control.DayView;
             var resources = _control.ShownResources();
             DateTime day = _control.Start.Date;
@@ -117,7 +168,12 @@ namespace DevExpress.XtraScheduler.Drawing
             int left = _control.RulerWidthPx;
             int rowHeight = Math.Max(_control.MinRowHeightPx, (_control.ClientSize.Height - top) / rows);
             int colWidth = Math.Max(20, (_control.ClientSize.Width - left) / resources.Count);
-            TimeRulers.Add(new TimeRulerViewInfo { Bounds = new Rectangle(0, top, left, rows * rowHeight) });
+            TimeRulers.Add(new TimeRulerViewInfo { Bounds = new Rectangle(0, top, left, rows * rowHeight), Ruler = view.TimeRulers.Count > 0 ? view.TimeRulers[0] : null });
+            for (int r = 0; r < rows; r++)
+            {
+                TimeSpan rowStart = from + TimeSpan.FromTicks(scale.Ticks * r);
+                _rows.Add(new DayViewRow { Interval = new TimeOfDayInterval(rowStart, rowStart + scale), Bounds = new Rectangle(0, top + r * rowHeight, _control.ClientSize.Width, rowHeight) });
+            }
             for (int c = 0; c < resources.Count; c++)
             {
                 var column = new Rectangle(left + c * colWidth, 0, colWidth, top);
@@ -142,7 +198,7 @@ namespace DevExpress.XtraScheduler.Drawing
                         lanes[lane] = a.End;
                     double y1 = (a.Start - (day + from)).Ticks / (double)scale.Ticks * rowHeight;
                     double y2 = (a.End - (day + from)).Ticks / (double)scale.Ticks * rowHeight;
-                    var info = new VerticalAppointmentViewInfo { Appointment = a, Resource = resources[c], DisplayText = a.Subject, Description = a.Description };
+                    var info = new VerticalAppointmentViewInfo { Appointment = a, Resource = resources[c], DisplayText = a.Subject, Description = a.Description, Selected = _control.SelectedAppointments.Contains(a) };
                     info.Appearance.Font = _control.Appearance.Appointment.Font;
                     Appointments.Add(info);
                     info.Bounds = new Rectangle(column.X + 2, top + (int)Math.Max(0, y1), colWidth - 4, (int)Math.Max(rowHeight / 2, y2 - Math.Max(0, y1)));

@@ -85,6 +85,13 @@ namespace DevExpress.XtraBars.Ribbon
             Description = description;
         }
 
+        /// <summary>An item showing an image, with another image for when the mouse is over it.</summary>
+        public GalleryItem(Image image, Image hoverImage)
+        {
+            Image = image;
+            HoverImage = hoverImage;
+        }
+
         public Image Image { get; set; }
         public Image HoverImage { get; set; }
         public string Caption { get; set; } = string.Empty;

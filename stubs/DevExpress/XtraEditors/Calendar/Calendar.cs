@@ -32,12 +32,6 @@ namespace DevExpress.XtraEditors.Calendar
         public DateTime HitDate { get; }
     }
 
-    public enum CalendarSelectionMode
-    {
-        Single,
-        Multiple
-    }
-
     public delegate void CustomDrawDayNumberCellEventHandler(object sender, CustomDrawDayNumberCellEventArgs e);
 
     /// <summary>Drawing of a day of a calendar: the handler may paint it and set Handled.</summary>
@@ -82,5 +76,15 @@ namespace DevExpress.XtraEditors.Calendar
         public AppearanceObject DayCellSelected { get; } = new AppearanceObject();
         public AppearanceObject DayCellHoliday { get; } = new AppearanceObject();
         public AppearanceObject WeekDay { get; } = new AppearanceObject();
+    }
+}
+
+namespace DevExpress.XtraEditors.Repository
+{
+    /// <summary>Whether a calendar selects one date or a range.</summary>
+    public enum CalendarSelectionMode
+    {
+        Single,
+        Multiple
     }
 }
