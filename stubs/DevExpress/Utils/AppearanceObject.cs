@@ -26,6 +26,9 @@ namespace DevExpress.Utils
 
         public Color BackColor { get => _backColor; set { _backColor = value; OnChanged(); } }
         public Color ForeColor { get => _foreColor; set { _foreColor = value; OnChanged(); } }
+
+        /// <summary>A brush of the fore colour (black when none is set), kept by the cache.</summary>
+        public Brush GetForeBrush(Drawing.GraphicsCache cache) => cache.GetSolidBrush(_foreColor.IsEmpty ? Color.Black : _foreColor);
         public Font Font { get => _font; set { _font = value; OnChanged(); } }
         public Image Image { get => _image; set { _image = value; OnChanged(); } }
         public Color BorderColor { get => _borderColor; set { _borderColor = value; OnChanged(); } }

@@ -104,6 +104,12 @@ namespace DevExpress.XtraEditors.Repository
                 Add(i);
         }
 
+        public void AddRange(System.Collections.ICollection items)
+        {
+            foreach (object i in items)
+                Add(i);
+        }
+
         protected override void InsertItem(int index, object item)
         {
             base.InsertItem(index, item);

@@ -115,6 +115,13 @@ namespace DevExpress.XtraTab
             }
         }
 
+        private XtraTabPageCollection _pages;
+
+        /// <summary>All pages of the control in order, shown or hidden.</summary>
+        public new XtraTabPageCollection TabPages => _pages ?? (_pages = new XtraTabPageCollection(this));
+
+        internal TabPageCollection ShownPages => base.TabPages;
+
         public XtraTabPage SelectedTabPage
         {
             get => SelectedTab as XtraTabPage;
@@ -170,12 +177,12 @@ namespace DevExpress.XtraTab
             _changing = true;
             try
             {
-                if (!shown && TabPages.Contains(page))
-                    TabPages.Remove(page);
-                else if (shown && !TabPages.Contains(page))
+                if (!shown && base.TabPages.Contains(page))
+                    base.TabPages.Remove(page);
+                else if (shown && !base.TabPages.Contains(page))
                 {
-                    int index = AllPages.Where(p => p.PageVisible && TabPages.Contains(p)).Count(p => AllPages.IndexOf(p) < AllPages.IndexOf(page));
-                    TabPages.Insert(index, page);
+                    int index = AllPages.Where(p => p.PageVisible && base.TabPages.Contains(p)).Count(p => AllPages.IndexOf(p) < AllPages.IndexOf(page));
+                    base.TabPages.Insert(index, page);
                 }
             }
             finally
@@ -191,6 +198,63 @@ namespace DevExpress.XtraTab
         public void EndInit()
         {
         }
+    }
+
+    /// <summary>The pages of an XtraTabControl, hidden ones too; adding a page shows it as a tab.</summary>
+    public class XtraTabPageCollection : IEnumerable<XtraTabPage>
+    {
+        private readonly XtraTabControl _owner;
+
+        internal XtraTabPageCollection(XtraTabControl owner)
+        {
+            _owner = owner;
+        }
+
+        public int Count => _owner.AllPages.Count;
+
+        public XtraTabPage this[int index] => _owner.AllPages[index];
+
+        public XtraTabPage Add(string text)
+        {
+            var page = new XtraTabPage { Text = text };
+            Add(page);
+            return page;
+        }
+
+        public void Add(XtraTabPage page) => _owner.ShownPages.Add(page);
+
+        public void AddRange(XtraTabPage[] pages)
+        {
+            foreach (XtraTabPage p in pages)
+                Add(p);
+        }
+
+        public void Insert(int index, XtraTabPage page)
+        {
+            _owner.AllPages.Insert(Math.Min(index, _owner.AllPages.Count), page);
+            page.Owner = _owner;
+            _owner.SetPageShown(page, page.PageVisible);
+        }
+
+        public bool Contains(XtraTabPage page) => _owner.AllPages.Contains(page);
+
+        public int IndexOf(XtraTabPage page) => _owner.AllPages.IndexOf(page);
+
+        public void Remove(XtraTabPage page)
+        {
+            _owner.AllPages.Remove(page);
+            _owner.ShownPages.Remove(page);
+        }
+
+        public void Clear()
+        {
+            _owner.AllPages.Clear();
+            _owner.ShownPages.Clear();
+        }
+
+        public IEnumerator<XtraTabPage> GetEnumerator() => _owner.AllPages.ToList().GetEnumerator();
+
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
     /// <summary>A page of an XtraTabControl.</summary>

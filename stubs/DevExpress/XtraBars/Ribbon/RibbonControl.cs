@@ -43,6 +43,9 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonControl Ribbon { get; set; }
 
         public RibbonStatusBar StatusBar { get; set; }
+
+        /// <summary>Whether the form draws glass frames (kept; Windows Forms draws its own frame).</summary>
+        public DefaultBoolean AllowFormGlass { get; set; }
     }
 
     /// <summary>The quick-access toolbar of a ribbon.</summary>
