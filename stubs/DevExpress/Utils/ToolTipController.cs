@@ -116,14 +116,14 @@ namespace DevExpress.Utils
         /// Starts asking for tooltips as the mouse moves over the control: GetActiveObjectInfo handlers give the object
         /// and text; without them, objectAt (when the control gives one) names the object and BeforeShow handlers the text.
         /// </summary>
-        internal void Attach(Control control, Func<Point, ToolTipControlInfo> objectAt = null)
+        internal void Attach(Control control, Func<Point, ToolTipControlInfo> objectAt = null, Control selectedControl = null)
         {
             control.MouseMove += (s, e) =>
             {
                 ToolTipControlInfo info = null;
                 if (GetActiveObjectInfo != null)
                 {
-                    var args = new ToolTipControllerGetActiveObjectInfoEventArgs(control, e.Location);
+                    var args = new ToolTipControllerGetActiveObjectInfoEventArgs(selectedControl ?? control, e.Location);
                     GetActiveObjectInfo(this, args);
                     info = args.Info;
                 }

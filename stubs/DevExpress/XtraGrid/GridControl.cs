@@ -106,7 +106,8 @@ namespace DevExpress.XtraGrid
             set
             {
                 _toolTipController = value;
-                value?.Attach(Grid);
+                // the rows' grid takes the mouse; handlers are told the grid control itself (the rows' grid sits at its top left)
+                value?.Attach(Grid, selectedControl: this);
             }
         }
 

@@ -92,8 +92,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             _activeEditor = null;
             if (editor != null)
             {
+                bool hadFocus = editor.ContainsFocus;
                 editor.Parent?.Controls.Remove(editor);
                 editor.Dispose();
+                if (hadFocus)
+                    Grid?.Focus();
             }
             if (Grid?.IsCurrentCellInEditMode == true)
                 Grid.CancelEdit();
