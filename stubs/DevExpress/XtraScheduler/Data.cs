@@ -87,7 +87,20 @@ namespace DevExpress.XtraScheduler
         {
         }
 
-        public DateTime Start { get; set; }
+        private DateTime _start;
+
+        /// <summary>The beginning of the range; setting it moves the range, keeping its length (End stops at DateTime.MaxValue).</summary>
+        public DateTime Start
+        {
+            get => _start;
+            set
+            {
+                TimeSpan length = End > _start ? End - _start : TimeSpan.Zero;
+                _start = value;
+                End = DateTime.MaxValue - value < length ? DateTime.MaxValue : value + length;
+            }
+        }
+
         public DateTime End { get; set; }
 
         /// <summary>The length of the range; setting it moves End.</summary>
