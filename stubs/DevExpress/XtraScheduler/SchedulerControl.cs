@@ -586,6 +586,15 @@ namespace DevExpress.XtraScheduler
                     e.Graphics.FillRectangle(cache.GetSolidBrush(back), ruler.Bounds);
                     foreach (TimeCellViewInfo cell in ViewInfo.Cells.Where(c => c.ColumnIndex == 0 && c.Interval.Start.Minute == 0))
                         TextRenderer.DrawText(e.Graphics, cell.Interval.Start.ToString("h:mm tt"), Font, new Rectangle(ruler.Bounds.X, cell.Bounds.Y, ruler.Bounds.Width, cell.Bounds.Height), DayView.Appearance.TimeRuler.ForeColor.IsEmpty ? Color.Black : DayView.Appearance.TimeRuler.ForeColor, TextFormatFlags.Right);
+                    // the current time is marked when the ruler says Always, or (Auto) when today is shown
+                    CurrentTimeVisibility now = ruler.Ruler?.ShowCurrentTime ?? CurrentTimeVisibility.Auto;
+                    TimeCellViewInfo current = ViewInfo.Cells.FirstOrDefault(c => c.ColumnIndex == 0 && c.Interval.Contains(DateTime.Now));
+                    if (current != null && (now == CurrentTimeVisibility.Always || (now == CurrentTimeVisibility.Auto && _start.Date == DateTime.Today)))
+                    {
+                        int y = current.Bounds.Y + (int)(current.Bounds.Height * (DateTime.Now - current.Interval.Start).Ticks / (double)current.Interval.Duration.Ticks);
+                        using (var pen = new Pen(Color.Red, 2))
+                            e.Graphics.DrawLine(pen, ruler.Bounds.X, y, ruler.Bounds.Right, y);
+                    }
                 }
             }
             foreach (AppointmentViewInfo info in ViewInfo.Appointments)
