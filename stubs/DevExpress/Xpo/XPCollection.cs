@@ -3,7 +3,6 @@ using System;
 using System.Collections;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
-using System.Linq;
 
 namespace DevExpress.Xpo
 {
@@ -20,7 +19,7 @@ namespace DevExpress.Xpo
 
     /// <summary>
     /// A designer-made list of persistent objects of ObjectType (kept in memory). Only objects of that type are
-    /// taken; DisplayableProperties names the properties a bound control shows.
+    /// taken; DisplayableProperties names the properties a bound control shows (kept as set).
     /// </summary>
     public class XPCollection : Component, IList, ISupportInitialize
     {
@@ -38,8 +37,6 @@ namespace DevExpress.Xpo
 
         /// <summary>The shown properties, separated by ';'.</summary>
         public string DisplayableProperties { get; set; }
-
-        internal string[] DisplayablePropertyNames => (DisplayableProperties ?? string.Empty).Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Select(p => p.Trim()).ToArray();
 
         private object Checked(object value)
         {
