@@ -72,16 +72,35 @@ namespace DevExpress.Utils
         public WordWrap WordWrap { get; set; }
         public HKeyPrefix HotkeyPrefix { get; set; }
 
+        /// <summary>Text centred both ways, cut with an ellipsis where it does not fit.</summary>
+        public static TextOptions DefaultOptionsCenteredWithEllipsis { get; } = new TextOptions(null) { HAlignment = HorzAlignment.Center, VAlignment = VertAlignment.Center, Ellipsis = true };
+
+        /// <summary>Whether text that does not fit ends in an ellipsis.</summary>
+        internal bool Ellipsis { get; set; }
+
         /// <summary>A string format with this alignment and wrapping.</summary>
-        public StringFormat GetStringFormat()
+        public StringFormat GetStringFormat() => Build(_h, _v, WordWrap, Ellipsis);
+
+        /// <summary>A string format with this alignment and wrapping, taking what is left at Default from the given options.</summary>
+        public StringFormat GetStringFormat(TextOptions defaultOptions)
+        {
+            if (defaultOptions == null)
+                return GetStringFormat();
+            return Build(_h == HorzAlignment.Default ? defaultOptions._h : _h, _v == VertAlignment.Default ? defaultOptions._v : _v,
+                WordWrap == WordWrap.Default ? defaultOptions.WordWrap : WordWrap, Ellipsis || defaultOptions.Ellipsis);
+        }
+
+        private static StringFormat Build(HorzAlignment h, VertAlignment v, WordWrap wrap, bool ellipsis)
         {
             var f = new StringFormat
             {
-                Alignment = _h == HorzAlignment.Center ? StringAlignment.Center : _h == HorzAlignment.Far ? StringAlignment.Far : StringAlignment.Near,
-                LineAlignment = _v == VertAlignment.Center ? StringAlignment.Center : _v == VertAlignment.Bottom ? StringAlignment.Far : StringAlignment.Near
+                Alignment = h == HorzAlignment.Center ? StringAlignment.Center : h == HorzAlignment.Far ? StringAlignment.Far : StringAlignment.Near,
+                LineAlignment = v == VertAlignment.Center ? StringAlignment.Center : v == VertAlignment.Bottom ? StringAlignment.Far : StringAlignment.Near
             };
-            if (WordWrap == WordWrap.NoWrap)
+            if (wrap == WordWrap.NoWrap)
                 f.FormatFlags |= StringFormatFlags.NoWrap;
+            if (ellipsis)
+                f.Trimming = StringTrimming.EllipsisCharacter;
             return f;
         }
     }

@@ -14,12 +14,10 @@ namespace DevExpress.XtraEditors
     /// An editor: a Windows Forms text box holding an EditValue, with its settings in Properties. The settings class
     /// is the one registered under the editor's EditorTypeName.
     /// </summary>
-    public class BaseEdit : TextBox, ISupportInitialize
+    public class BaseEdit : BaseControl, ISupportInitialize
     {
         private RepositoryItem _properties;
         private object _editValue;
-        private ToolTip _toolTip;
-        private string _toolTipText;
 
         public virtual string EditorTypeName => "BaseEdit";
 
@@ -123,18 +121,6 @@ namespace DevExpress.XtraEditors
 
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
 
-        public string ToolTip
-        {
-            get => _toolTipText;
-            set
-            {
-                _toolTipText = value;
-                if (_toolTip == null)
-                    _toolTip = new ToolTip();
-                _toolTip.SetToolTip(this, value);
-            }
-        }
-
         /// <summary>Shows the current value as text.</summary>
         protected virtual void UpdateText()
         {
@@ -169,6 +155,26 @@ namespace DevExpress.XtraEditors
 
         public void EndInit()
         {
+        }
+
+    }
+
+    /// <summary>The base of the editors: a Windows Forms text box with a tooltip.</summary>
+    public class BaseControl : TextBox
+    {
+        private ToolTip _toolTip;
+        private string _toolTipText;
+
+        public string ToolTip
+        {
+            get => _toolTipText;
+            set
+            {
+                _toolTipText = value;
+                if (_toolTip == null)
+                    _toolTip = new ToolTip();
+                _toolTip.SetToolTip(this, value);
+            }
         }
 
         protected override void Dispose(bool disposing)
