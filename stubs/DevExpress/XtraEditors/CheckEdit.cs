@@ -87,8 +87,8 @@ namespace DevExpress.XtraEditors
         internal CheckEdit(RepositoryItemCheckEdit properties)
         {
             Properties = properties;
-            Properties.PropertiesChanged += (s, e) => ApplyProperties();
-            Properties.Appearance.Changed += (s, e) => ControlAppearance.Apply(this, Properties.Appearance);
+            Properties.PropertiesChanged += Properties_PropertiesChanged;
+            Properties.Appearance.Changed += Appearance_Changed;
             ApplyProperties();
         }
 
@@ -119,6 +119,21 @@ namespace DevExpress.XtraEditors
         }
 
         public event EventHandler EditValueChanged;
+
+        private void Properties_PropertiesChanged(object sender, EventArgs e) => ApplyProperties();
+
+        private void Appearance_Changed(object sender, EventArgs e) => ControlAppearance.Apply(this, Properties.Appearance);
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                // settings shared with a grid column outlive this editor
+                Properties.PropertiesChanged -= Properties_PropertiesChanged;
+                Properties.Appearance.Changed -= Appearance_Changed;
+            }
+            base.Dispose(disposing);
+        }
 
         private void ApplyProperties()
         {
