@@ -221,7 +221,13 @@ namespace DevExpress.XtraTab
             return page;
         }
 
-        public void Add(XtraTabPage page) => _owner.ShownPages.Add(page);
+        /// <summary>Adds a page at the end; a page hidden before (PageVisible false) joins without a tab.</summary>
+        public void Add(XtraTabPage page)
+        {
+            _owner.ShownPages.Add(page);
+            if (!page.PageVisible)
+                _owner.SetPageShown(page, false);
+        }
 
         public void AddRange(XtraTabPage[] pages)
         {
