@@ -411,12 +411,15 @@ namespace DevExpress.XtraGrid.Views.Base
                 SetFieldValue(row, column.FieldName, value);
         }
 
-        /// <summary>The focused row; setting it keeps it within the rows shown.</summary>
+        /// <summary>The focused row; setting it keeps it within the rows shown (a handle of a row not shown focuses none).</summary>
         public int FocusedRowHandle
         {
             get => _focusedRowHandle;
-            set => SetFocusedRow(_rows.Count == 0 ? GridControl.InvalidRowHandle : Math.Max(0, Math.Min(value, _rows.Count - 1)));
+            set => SetFocusedRow(_rows.Count == 0 || IsSpecialRowHandle(value) ? GridControl.InvalidRowHandle : Math.Max(0, Math.Min(value, _rows.Count - 1)));
         }
+
+        /// <summary>The handles of rows the stand-in does not show (no row, the new item row, the auto filter row): focusing one focuses no data row.</summary>
+        private static bool IsSpecialRowHandle(int handle) => handle == GridControl.InvalidRowHandle || handle == GridControl.NewItemRowHandle || handle == GridControl.AutoFilterRowHandle;
 
         private void SetFocusedRow(int handle)
         {
