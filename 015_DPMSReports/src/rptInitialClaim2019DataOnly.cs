@@ -30,7 +30,7 @@ namespace DPMS.Reports.Forms.Insurance
         /// </summary>
         /// <param name="Claim">Initial Claim</param>
         /// <param name="DetailList">The list of details of specific treatment procedures associated with the claim</param>
-        public static DevExpress.XtraReports.UI.XtraReport Get(DPMS.Business.Insurance.TInsuranceInitialClaim Claim, List<DPMS.Business.Insurance.TInsuranceInitialClaimDetail> DetailList)
+        public static DevExpress.XtraReports.UI.XtraReport Get(DPMS.Business.Insurance.TInsuranceInitialClaim Claim, List<DPMS.Business.Insurance.TInsuranceInitialClaimDetail> DetailList, bool IsDataOnly = true)
         {
             // A null claim yields one blank form rather than an exception.
             if (Claim == null) return new rptInitialClaim2019DataOnly();
@@ -68,7 +68,8 @@ namespace DPMS.Reports.Forms.Insurance
 
                 rptInitialClaim2019DataOnly report = new rptInitialClaim2019DataOnly();
 
-                report.pic.Image = null;
+                // rptInitialClaim2019 keeps the form image.
+                if (IsDataOnly) report.pic.Image = null;
                 report.PaperKind = System.Drawing.Printing.PaperKind.Letter;
                 // ToList runs the deferred Take here, before RemainingItems is reassigned below,
                 // so each page gets its own block.

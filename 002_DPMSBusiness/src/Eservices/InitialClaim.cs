@@ -22,7 +22,17 @@ namespace DPMS.Business.Eservices
             CLAIM_2012,
             CLAIM_RED,
             CLAIM_DATA_ONLY,
-            CLAIM_2019
+            CLAIM_2019,
+            // The print dialog's form numbers (inferred from the program's claim preview, which
+            // shows 2 as J400, 3 Denti-Cal, 4 J430D, 5 red, 6 data only and 8 as the 2024 form).
+            J400 = CLAIM_2006,
+            DC217 = CLAIM_DENTICAL,
+            J430D = CLAIM_2012,
+            J430DRed = CLAIM_RED,
+            J430DDataOnly = CLAIM_DATA_ONLY,
+            J43024 = 8,
+            J434DataOnly,
+            J43024DataOnly
         }
         
         #region Private Variables

@@ -217,7 +217,8 @@ namespace DPMS.Reports.Classes.Recalls
                 dt = rpt.GetReport(RecallDateFrom, RecallDateTo, IncludePatientsOnDentalRecall, IncludePatentsOnProphyRecall, IncludeProceduresAttachedToRecall, true, false, false);
             }
             System.Data.DataTable newDataSource;
-            System.Data.DataView dv = dt.AsDataView();
+            // A DataView over the table, as AsDataView gives (Mono's DataSetExtensions don't run AsDataView).
+            System.Data.DataView dv = new System.Data.DataView(dt);
             // "With" takes precedence over "without". Both filters need a NextAppt column in the
             // table, or the DataView throws.
             if (this.OnlyIncludePatientsWithAFutureAppointment) {

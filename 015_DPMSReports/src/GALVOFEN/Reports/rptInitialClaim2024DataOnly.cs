@@ -133,7 +133,7 @@ namespace DPMS.Reports.Forms.Insurance
         /// result has no pages. Without pay-up-front, details go ten per form: 23 details give
         /// forms of 10, 10 and 3.
         /// </summary>
-        public static XtraReport Get(DPMS.Business.Insurance.TInsuranceInitialClaim Claim, List<DPMS.Business.Insurance.TInsuranceInitialClaimDetail> DetailList)
+        public static XtraReport Get(DPMS.Business.Insurance.TInsuranceInitialClaim Claim, List<DPMS.Business.Insurance.TInsuranceInitialClaimDetail> DetailList, bool IsDataOnly = true)
         {
             if (Claim == null) return new rptInitialClaim2024DataOnly();
             XtraReport rtn = new XtraReport();
@@ -159,8 +159,9 @@ namespace DPMS.Reports.Forms.Insurance
                 // before dqueue is reassigned.
                 var range = hasPayUpFront ? dqueue : dqueue.Take(10);
                 rptInitialClaim2024DataOnly inner = new rptInitialClaim2024DataOnly();
-                // The picture's image is cleared on every form before it is filled.
-                inner.pic.Image = null;
+                // On the data-only form the picture's image is cleared before it is filled;
+                // rptInitialClaim2024 keeps it.
+                if (IsDataOnly) inner.pic.Image = null;
                 inner.FillData(Claim, range.ToList());
                 details.Add(inner);
                 // Skip(Count) empties the sequence so the loop ends after the single pay-up-front
