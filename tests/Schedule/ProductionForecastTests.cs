@@ -27,7 +27,7 @@ namespace DPMS.Tests.Schedule
 
         private readonly ServiceProvider _oldServices = ServiceLocator.ServiceProvider;
         // A day far ahead that no other test books.
-        private readonly DateTime _day = new DateTime(2090, 1, 1).AddDays(new Random().Next(0, 3000));
+        private readonly DateTime _day = new DateTime(2090, 1, 1).AddDays(new Random(Guid.NewGuid().GetHashCode()).Next(0, 30000));
         private readonly int _patient = new Random().Next(600000, 699999);
 
         public ProductionForecastTests()
