@@ -49,3 +49,6 @@ if ! port_open 1433; then
   for _ in $(seq 1 60); do port_open 1433 && break; sleep 0.5; done
   port_open 1433 || { echo "SQL Server stand-in did not start; see /tmp/sqlserver-stub.log" >&2; exit 1; }
 fi
+
+# The sign-in stand-in (ida:LoginUri of the programs), on 127.0.0.1:5080.
+bash stubs/SignIn/start.sh
