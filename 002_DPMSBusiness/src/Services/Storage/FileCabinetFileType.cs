@@ -7,6 +7,7 @@ namespace DPMS.Business.Services.Storage
     {
         Image,
         Pdf,
-        Document = Pdf // inferred: the medical history report is stored as a PDF document
+        // Inferred: callers file their PDFs as Document, the same kind as Pdf.
+        Document = Pdf
     }
 }

@@ -7,6 +7,7 @@ namespace DPMS.Business.Services.Storage
 	{
 		None = 0,
 		Statements,
-		NONE = None // inferred: the same value by the tooth chart's name
+		// Inferred: another spelling of None used by callers.
+		NONE = None
 	}
 }
