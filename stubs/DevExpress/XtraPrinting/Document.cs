@@ -31,6 +31,9 @@ namespace DevExpress.XtraPrinting
         public Color BorderColor = Color.Black;
         public float BorderWidth = 1;
 
+        /// <summary>The font sized in the page's units (hundredths of an inch), so the page's scaling to the device sizes it as well.</summary>
+        private static Font InPageUnits(Font font) => new Font(font.FontFamily, font.SizeInPoints * 100f / 72f, font.Style, GraphicsUnit.World);
+
         public override void Draw(Graphics g)
         {
             if (!BackColor.IsEmpty && BackColor.A > 0)
@@ -39,7 +42,8 @@ namespace DevExpress.XtraPrinting
             if (!string.IsNullOrEmpty(Text))
                 using (var b = new SolidBrush(ForeColor.IsEmpty ? Color.Black : ForeColor))
                 using (StringFormat f = TextAlignmentFormat.ToStringFormat(Alignment, WordWrap))
-                    g.DrawString(Text, Font ?? SystemFonts.DefaultFont, b, Rect, f);
+                using (Font font = InPageUnits(Font ?? SystemFonts.DefaultFont))
+                    g.DrawString(Text, font, b, Rect, f);
             if (Borders != BorderSide.None)
                 using (var p = new Pen(BorderColor, BorderWidth))
                 {
@@ -101,11 +105,11 @@ namespace DevExpress.XtraPrinting
         /// <summary>The text on the page, top to bottom.</summary>
         public string GetText() => string.Join("\n", Bricks.OfType<TextBrick>().OrderBy(b => b.Rect.Top).ThenBy(b => b.Rect.Left).Select(b => b.Text).Where(t => !string.IsNullOrEmpty(t)));
 
-        /// <summary>Draws the page in hundredths of an inch.</summary>
+        /// <summary>Draws the page in hundredths of an inch (scaled to the device's pixels: Mono's GDI+ draws nothing in Inch units).</summary>
         internal void Draw(Graphics g)
         {
-            g.PageUnit = GraphicsUnit.Inch;
-            g.PageScale = 0.01f;
+            g.PageUnit = GraphicsUnit.Pixel;
+            g.ScaleTransform(g.DpiX / 100f, g.DpiY / 100f);
             foreach (Brick b in Bricks)
                 b.Draw(g);
         }
