@@ -19,6 +19,11 @@ namespace DevExpress.XtraEditors
         private RepositoryItem _properties;
         private object _editValue;
 
+        public BaseEdit()
+        {
+            BindingFollower.Attach(this);
+        }
+
         public virtual string EditorTypeName => "BaseEdit";
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]

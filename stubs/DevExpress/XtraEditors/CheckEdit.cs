@@ -90,6 +90,7 @@ namespace DevExpress.XtraEditors
             Properties.PropertiesChanged += Properties_PropertiesChanged;
             Properties.Appearance.Changed += Appearance_Changed;
             ApplyProperties();
+            BindingFollower.Attach(this);
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
