@@ -17,7 +17,7 @@ if ! root_sql -e 'SELECT 1' >/dev/null 2>&1; then
       --lower-case-table-names=1 >/tmp/dpms-mariadb-install.log 2>&1
   fi
   nohup mariadbd --user=root --datadir="$datadir" --socket="$sock" --port=3307 --bind-address=127.0.0.1 \
-    --lower-case-table-names=1 >/tmp/dpms-mariadb.log 2>&1 </dev/null &
+    --lower-case-table-names=1 --max-connections=500 >/tmp/dpms-mariadb.log 2>&1 </dev/null &
   for _ in $(seq 1 60); do root_sql -e 'SELECT 1' >/dev/null 2>&1 && break; sleep 1; done
   root_sql -e 'SELECT 1' >/dev/null
 fi

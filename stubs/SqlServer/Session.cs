@@ -158,6 +158,8 @@ namespace DPMS.Stubs.SqlServer
                     Database = _database.Equals("master", StringComparison.OrdinalIgnoreCase) ? "" : _database,
                     AllowUserVariables = true, ConvertZeroDateTime = true, DefaultCommandTimeout = 600,
                     CharacterSet = "utf8mb4", IgnoreCommandTransaction = true,
+                    // One MariaDB connection per client session, closed with it: the clients pool their own.
+                    Pooling = false,
                 };
                 _db = new MySqlConnection(csb.ConnectionString);
                 try { _db.Open(); }
