@@ -128,11 +128,12 @@ INSERT INTO tClinicalImportance (ImportanceID, ImportanceDesc, ImportanceColor, 
 
 INSERT INTO tTitles (TitleID, Title) VALUES (1, 'Mr.'), (2, 'Mrs.'), (3, 'Ms.'), (4, 'Miss'), (5, 'Dr.');
 
--- The queuing board's stations, in the order a visit moves through them.
+-- The queuing board's stations, in the order a visit moves through them; StationColor is an OLE
+-- colour as decimal text (white, light green, light blue), as the queue windows parse it.
 INSERT INTO tQueuingStations (StationID, StationName, StationUsed, StationEnforced, StationColor, AutoMinutes, MinutesToAlert,
     StationBlink, MoveToOtherStation, OfficeID) VALUES
-    (1, 'Waiting Room', 1, 0, 'White', 0, 15, 0, 0, 1), (2, 'Chair', 1, 0, 'LightGreen', 0, 30, 0, 0, 1),
-    (3, 'Check Out', 1, 0, 'LightBlue', 0, 10, 0, 0, 1);
+    (1, 'Waiting Room', 1, 0, '16777215', 0, 15, 0, 0, 1), (2, 'Chair', 1, 0, '9498256', 0, 30, 0, 0, 1),
+    (3, 'Check Out', 1, 0, '15128749', 0, 10, 0, 0, 1);
 
 INSERT INTO tMedicalHistoryQuestions (MedQuestionID, MedQuestion, MedAnswerType, MedAlert, MedDeleted, OfficeID) VALUES
     (1, 'Are you allergic to any medicine?', 'YesNo', 1, 0, 1),

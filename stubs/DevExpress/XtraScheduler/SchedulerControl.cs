@@ -552,7 +552,7 @@ namespace DevExpress.XtraScheduler
             e.Graphics.Clear(BackColor);
             using (var line = new Pen(Color.Gainsboro))
             {
-                foreach (TimeCellViewInfo cell in ViewInfo.Cells)
+                foreach (TimeCellViewInfo cell in ViewInfo.Cells.ToList())
                 {
                     var args = new CustomDrawObjectEventArgs(cell, cell.Bounds, cache);
                     CustomDrawTimeCell?.Invoke(this, args);
@@ -564,7 +564,7 @@ namespace DevExpress.XtraScheduler
                     }
                 }
             }
-            foreach (SchedulerHeader header in ViewInfo.ResourceHeaders)
+            foreach (SchedulerHeader header in ViewInfo.ResourceHeaders.ToList())
             {
                 var args = new CustomDrawObjectEventArgs(header, header.Bounds, cache);
                 CustomDrawResourceHeader?.Invoke(this, args);
@@ -576,7 +576,7 @@ namespace DevExpress.XtraScheduler
                     TextRenderer.DrawText(e.Graphics, header.Caption, caption.Font ?? Font, header.Bounds, caption.ForeColor.IsEmpty ? Color.Black : caption.ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
                 }
             }
-            foreach (TimeRulerViewInfo ruler in ViewInfo.TimeRulers)
+            foreach (TimeRulerViewInfo ruler in ViewInfo.TimeRulers.ToList())
             {
                 var args = new CustomDrawObjectEventArgs(ruler, ruler.Bounds, cache);
                 CustomDrawDayViewTimeRuler?.Invoke(this, args);
@@ -584,7 +584,7 @@ namespace DevExpress.XtraScheduler
                 {
                     Color back = DayView.Appearance.TimeRuler.BackColor.IsEmpty ? SystemColors.Control : DayView.Appearance.TimeRuler.BackColor;
                     e.Graphics.FillRectangle(cache.GetSolidBrush(back), ruler.Bounds);
-                    foreach (TimeCellViewInfo cell in ViewInfo.Cells.Where(c => c.ColumnIndex == 0 && c.Interval.Start.Minute == 0))
+                    foreach (TimeCellViewInfo cell in ViewInfo.Cells.Where(c => c.ColumnIndex == 0 && c.Interval.Start.Minute == 0).ToList())
                         TextRenderer.DrawText(e.Graphics, cell.Interval.Start.ToString("h:mm tt"), Font, new Rectangle(ruler.Bounds.X, cell.Bounds.Y, ruler.Bounds.Width, cell.Bounds.Height), DayView.Appearance.TimeRuler.ForeColor.IsEmpty ? Color.Black : DayView.Appearance.TimeRuler.ForeColor, TextFormatFlags.Right);
                     // the current time is marked when the ruler says Always, or (Auto) when today is shown
                     CurrentTimeVisibility now = ruler.Ruler?.ShowCurrentTime ?? CurrentTimeVisibility.Auto;
@@ -597,7 +597,7 @@ namespace DevExpress.XtraScheduler
                     }
                 }
             }
-            foreach (AppointmentViewInfo info in ViewInfo.Appointments)
+            foreach (AppointmentViewInfo info in ViewInfo.Appointments.ToList())
             {
                 AppointmentViewInfoCustomizing?.Invoke(this, new AppointmentViewInfoCustomizingEventArgs(info));
                 var text = new AppointmentDisplayTextEventArgs(info.Appointment, info.DisplayText);
