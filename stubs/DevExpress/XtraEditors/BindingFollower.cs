@@ -30,6 +30,8 @@ namespace DevExpress.XtraEditors
                 foreach (Binding b in control.DataBindings)
                 {
                     Binding binding = b;
+                    binding.Parse += ParseNull;
+                    unsubscribe.Add(() => binding.Parse -= ParseNull);
                     BindingManagerBase manager;
                     try
                     {
@@ -62,6 +64,16 @@ namespace DevExpress.XtraEditors
             control.DataBindings.CollectionChanged += (s, e) => Subscribe();
             control.BindingContextChanged += (s, e) => Subscribe();
             control.Disposed += (s, e) => Clear();
+        }
+
+        /// <summary>
+        /// An empty editor writes null into a nullable or reference-typed field, as .NET's bindings do (Mono's pass
+        /// DBNull on, which such a property refuses).
+        /// </summary>
+        private static void ParseNull(object sender, ConvertEventArgs e)
+        {
+            if (e.Value is DBNull && e.DesiredType != null && (!e.DesiredType.IsValueType || Nullable.GetUnderlyingType(e.DesiredType) != null))
+                e.Value = null;
         }
 
         private static void Reread(Control control, Binding binding, string propertyName)

@@ -877,6 +877,8 @@ namespace DPMS.UI
             // 
             // epPatient
             // 
+            this.epPatient.ContainerControl = this;
+            this.epPatient.DataSource = this.bsPatient;
             // 
             // epPatientWorkAround
             // 
@@ -1351,6 +1353,8 @@ namespace DPMS.UI
             // 
             // epCoverage
             // 
+            this.epCoverage.ContainerControl = this;
+            this.epCoverage.DataSource = this.bsCoverage;
             // 
             // gcGridClaimSortRank
             // 

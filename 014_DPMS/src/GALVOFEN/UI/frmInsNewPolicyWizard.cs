@@ -214,6 +214,11 @@ namespace DPMS.UI
 		private void BindController()
 		{
 			bsWiz.DataSource = _Controller;
+			// The lists read from the controller once it is there (Mono's BindingSource drops a
+			// DataMember given while its parent source is still empty).
+			bsCarriers.DataMember = "Carriers";
+			bsEmployers.DataMember = "Employers";
+			bsGroups.DataMember = "Groups";
 			epWiz.DataSource = _Controller;
 		}
 
