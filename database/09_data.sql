@@ -148,6 +148,11 @@ INSERT INTO tLetters (LetterID, LetterName, LetterVSReportName, LetterClass, ToP
 
 INSERT INTO tInsLetterTypes (LetterTypeID, LetterName) VALUES ('1', 'Initial Claim'), ('2', 'Pre-Authorization');
 
+-- Reasons an insurance check leaves a procedure unpaid (the check entry window picks the first;
+-- DetailLine reads reason 6 as "Other", shown with its comments).
+INSERT INTO tNotPayableReasons (NPReasonID, NPReasonDesc) VALUES (1, 'Deductible'), (2, 'Not Covered'),
+    (3, 'Frequency Limitation'), (4, 'Annual Maximum Reached'), (5, 'Waiting Period'), (6, 'Other');
+
 -- Keys of the tables that forms open through the DAO recordsets (Recordset.Seek): cslaTable is
 -- the business object the recordset maps the table to, cslaKey the property of each key;
 -- Category the namespace of that class (010_DAO TypeFactory.GetTableNameSpace: 3 Personal,

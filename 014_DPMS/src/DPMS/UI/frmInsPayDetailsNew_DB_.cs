@@ -188,6 +188,10 @@ namespace DPMS.UI
                 }
 
                 frm.insuranceCheckBindingSource.DataSource = frm.check;
+                // The check's lists read from it once it is there (Mono's BindingSource drops a
+                // DataMember given while its parent source is still empty).
+                frm.searchResultsBindingSource.DataMember = "SearchResults";
+                frm.detailsAddedToChkBindingSource.DataMember = "DetailsAddedToChk";
                 frm.ShowDialog();
             }
         }
