@@ -73,6 +73,32 @@ namespace DPMS.Business.Personal
         }
 
         /// <summary>
+        /// The age's whole years, as the new patient wizard shows it next to the birth date.
+        /// </summary>
+        public int? PatsAgeYear
+        {
+            get { return PatsAge; }
+        }
+
+        /// <summary>
+        /// The months since the last birthday (0-11), shown beside PatsAgeYear; null without a birth date.
+        /// </summary>
+        public int? PatsAgeMonth
+        {
+            get
+            {
+                if (!PatsBirthDate.HasValue)
+                    return null;
+                DateTime today = DateTimer.Today;
+                DateTime birth = PatsBirthDate.Value.Date;
+                int months = (today.Year - birth.Year) * 12 + today.Month - birth.Month;
+                if (today.Day < birth.Day)
+                    months--;
+                return months % 12;
+            }
+        }
+
+        /// <summary>
         /// The SSN with every digit but the last four replaced by an asterisk.
         /// </summary>
         public string PatsSSNMasked

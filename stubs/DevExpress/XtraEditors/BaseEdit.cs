@@ -51,6 +51,11 @@ namespace DevExpress.XtraEditors
             get => _editValue;
             set
             {
+                if (SkipBindingEcho)
+                {
+                    SkipBindingEcho = false;
+                    return;
+                }
                 bool changed = !Equals(_editValue, value);
                 if (changed && EditValueChanging != null)
                 {
@@ -105,8 +110,23 @@ namespace DevExpress.XtraEditors
             if (Equals(_editValue, value))
                 return;
             _editValue = value;
-            OnEditValueChanged(EventArgs.Empty);
+            WritingTypedValue = true;
+            try
+            {
+                OnEditValueChanged(EventArgs.Empty);
+            }
+            finally
+            {
+                WritingTypedValue = false;
+                SkipBindingEcho = false;
+            }
         }
+
+        /// <summary>True while EditValueChanged of a typed value runs (its bindings write it to their objects).</summary>
+        internal bool WritingTypedValue { get; private set; }
+
+        /// <summary>Set by BindingFollower when a binding is about to show the written value again: that one set is skipped.</summary>
+        internal bool SkipBindingEcho { get; set; }
 
         /// <summary>The value as stored, before any getter of a derived editor reshapes it.</summary>
         protected object StoredEditValue => _editValue;

@@ -9,7 +9,8 @@ namespace DevExpress.XtraEditors
     /// <summary>
     /// Makes an editor's data bindings follow their object: when the bound item (the binding's current item) raises
     /// PropertyChanged for the bound field, the binding reads the value again. (Mono's Windows Forms bindings do not
-    /// listen to INotifyPropertyChanged themselves.)
+    /// listen to INotifyPropertyChanged themselves.) An empty value goes back to a Nullable or null field as null,
+    /// and an editor's typed value written to its object is not written back into the editor.
     /// </summary>
     internal static class BindingFollower
     {
@@ -30,6 +31,28 @@ namespace DevExpress.XtraEditors
                 foreach (Binding b in control.DataBindings)
                 {
                     Binding binding = b;
+                    // as Windows Forms parses an empty value for a Nullable<T> field: null, not DBNull (Mono's keeps DBNull);
+                    // and Mono reads an editor back while showing its value: an empty one goes back to a null field as null
+                    ConvertEventHandler parse = (s, e) =>
+                    {
+                        if (e.Value is DBNull && (Nullable.GetUnderlyingType(e.DesiredType) != null || FieldValue(binding) == null))
+                            e.Value = null;
+                        // text that does not convert (a date half typed) leaves the field as it is, as Windows Forms
+                        // does with formatting on (Mono's binding throws)
+                        else if (e.Value is string text && !e.DesiredType.IsInstanceOfType(text) && !Converts(text, e.DesiredType))
+                            e.Value = FieldValue(binding);
+                    };
+                    binding.Parse += parse;
+                    unsubscribe.Add(() => binding.Parse -= parse);
+                    // as Windows Forms does not write an object's change back into the editor that is writing it
+                    // (Mono's list manager does, which would turn half-typed text into a value under the caret)
+                    ConvertEventHandler format = (s, e) =>
+                    {
+                        if (control is BaseEdit edit && edit.WritingTypedValue)
+                            edit.SkipBindingEcho = true;
+                    };
+                    binding.Format += format;
+                    unsubscribe.Add(() => binding.Format -= format);
                     BindingManagerBase manager;
                     try
                     {
@@ -62,6 +85,26 @@ namespace DevExpress.XtraEditors
             control.DataBindings.CollectionChanged += (s, e) => Subscribe();
             control.BindingContextChanged += (s, e) => Subscribe();
             control.Disposed += (s, e) => Clear();
+        }
+
+        private static bool Converts(string text, Type type)
+        {
+            try
+            {
+                TypeDescriptor.GetConverter(type).ConvertFrom(text);
+                return true;
+            }
+            catch (Exception e) when (e is FormatException || e.InnerException is FormatException || e is NotSupportedException || e is OverflowException)
+            {
+                return false;
+            }
+        }
+
+        private static object FieldValue(Binding binding)
+        {
+            object item = binding.BindingManagerBase?.Current;
+            PropertyDescriptor field = item == null ? null : TypeDescriptor.GetProperties(item).Find(binding.BindingMemberInfo.BindingField, true);
+            return field?.GetValue(item);
         }
 
         private static void Reread(Control control, Binding binding, string propertyName)

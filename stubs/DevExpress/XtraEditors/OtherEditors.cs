@@ -136,6 +136,7 @@ namespace DevExpress.XtraEditors
             Properties.PropertiesChanged += (s, e) => Rebuild();
             Properties.Appearance.Changed += (s, e) => ControlAppearance.Apply(this, Properties.Appearance);
             BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            BindingFollower.Attach(this);
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]

@@ -263,6 +263,7 @@ namespace DPMS.UI
             this.patsNickNameTextEdit.Location = new System.Drawing.Point(8, 25);
             this.patsNickNameTextEdit.Size = new System.Drawing.Size(150, 20);
             this.patsNickNameTextEdit.Name = "patsNickNameTextEdit";
+            this.patsNickNameTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tPatBindingSource, "PatsNickName", true));
             this.patsNickNameTextEdit.TabIndex = 4;
             // 
             // patsOCADocNumberLookUpEdit
@@ -270,6 +271,7 @@ namespace DPMS.UI
             this.patsOCADocNumberLookUpEdit.Location = new System.Drawing.Point(166, 25);
             this.patsOCADocNumberLookUpEdit.Size = new System.Drawing.Size(150, 20);
             this.patsOCADocNumberLookUpEdit.Name = "patsOCADocNumberLookUpEdit";
+            this.patsOCADocNumberLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tPatBindingSource, "PatsOCADocNumber", true));
             this.patsOCADocNumberLookUpEdit.TabIndex = 5;
             // 
             // patsDLNumberTextEdit
@@ -277,6 +279,7 @@ namespace DPMS.UI
             this.patsDLNumberTextEdit.Location = new System.Drawing.Point(324, 25);
             this.patsDLNumberTextEdit.Size = new System.Drawing.Size(150, 20);
             this.patsDLNumberTextEdit.Name = "patsDLNumberTextEdit";
+            this.patsDLNumberTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tPatBindingSource, "PatsDLNumber", true));
             this.patsDLNumberTextEdit.TabIndex = 6;
             // 
             // patsSSNTextEdit
@@ -284,6 +287,7 @@ namespace DPMS.UI
             this.patsSSNTextEdit.Location = new System.Drawing.Point(482, 25);
             this.patsSSNTextEdit.Size = new System.Drawing.Size(150, 20);
             this.patsSSNTextEdit.Name = "patsSSNTextEdit";
+            this.patsSSNTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tPatBindingSource, "PatsSSN", true));
             this.patsSSNTextEdit.TabIndex = 7;
             this.patsSSNTextEdit.CustomDisplayText += this.patsSSNTextEdit_CustomDisplayText;
             this.patsSSNTextEdit.DoubleClick += new System.EventHandler(this.patsSSNTextEdit_DoubleClick);
@@ -293,6 +297,7 @@ namespace DPMS.UI
             this.patsStateTextEdit.Location = new System.Drawing.Point(640, 25);
             this.patsStateTextEdit.Size = new System.Drawing.Size(150, 20);
             this.patsStateTextEdit.Name = "patsStateTextEdit";
+            this.patsStateTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tPatBindingSource, "PatsState", true));
             this.patsStateTextEdit.TabIndex = 8;
             // 
             // patsCityTextEdit
@@ -300,6 +305,7 @@ namespace DPMS.UI
             this.patsCityTextEdit.Location = new System.Drawing.Point(798, 25);
             this.patsCityTextEdit.Size = new System.Drawing.Size(150, 20);
             this.patsCityTextEdit.Name = "patsCityTextEdit";
+            this.patsCityTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tPatBindingSource, "PatsCity", true));
             this.patsCityTextEdit.TabIndex = 9;
             // 
             // patsAddress2TextEdit
@@ -307,6 +313,7 @@ namespace DPMS.UI
             this.patsAddress2TextEdit.Location = new System.Drawing.Point(8, 51);
             this.patsAddress2TextEdit.Size = new System.Drawing.Size(150, 20);
             this.patsAddress2TextEdit.Name = "patsAddress2TextEdit";
+            this.patsAddress2TextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tPatBindingSource, "PatsAddress2", true));
             this.patsAddress2TextEdit.TabIndex = 10;
             // 
             // patsAddress1TextEdit
@@ -314,6 +321,7 @@ namespace DPMS.UI
             this.patsAddress1TextEdit.Location = new System.Drawing.Point(166, 51);
             this.patsAddress1TextEdit.Size = new System.Drawing.Size(150, 20);
             this.patsAddress1TextEdit.Name = "patsAddress1TextEdit";
+            this.patsAddress1TextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tPatBindingSource, "PatsAddress1", true));
             this.patsAddress1TextEdit.TabIndex = 11;
             // 
             // patsMiddleInitTextEdit
@@ -321,6 +329,7 @@ namespace DPMS.UI
             this.patsMiddleInitTextEdit.Location = new System.Drawing.Point(324, 51);
             this.patsMiddleInitTextEdit.Size = new System.Drawing.Size(150, 20);
             this.patsMiddleInitTextEdit.Name = "patsMiddleInitTextEdit";
+            this.patsMiddleInitTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tPatBindingSource, "PatsMiddleInit", true));
             this.patsMiddleInitTextEdit.TabIndex = 12;
             // 
             // patsTitleTextEdit
@@ -328,6 +337,7 @@ namespace DPMS.UI
             this.patsTitleTextEdit.Location = new System.Drawing.Point(482, 51);
             this.patsTitleTextEdit.Size = new System.Drawing.Size(150, 20);
             this.patsTitleTextEdit.Name = "patsTitleTextEdit";
+            this.patsTitleTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tPatBindingSource, "PatsTitle", true));
             this.patsTitleTextEdit.TabIndex = 13;
             // 
             // patsChartNumberTextEdit
@@ -335,6 +345,7 @@ namespace DPMS.UI
             this.patsChartNumberTextEdit.Location = new System.Drawing.Point(640, 51);
             this.patsChartNumberTextEdit.Size = new System.Drawing.Size(150, 20);
             this.patsChartNumberTextEdit.Name = "patsChartNumberTextEdit";
+            this.patsChartNumberTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tPatBindingSource, "PatsChartNumber", true));
             this.patsChartNumberTextEdit.TabIndex = 14;
             // 
             // cmdReferredBy
@@ -409,6 +420,7 @@ namespace DPMS.UI
             this.billPartyDLNumberTextEdit.Location = new System.Drawing.Point(616, 25);
             this.billPartyDLNumberTextEdit.Size = new System.Drawing.Size(150, 20);
             this.billPartyDLNumberTextEdit.Name = "billPartyDLNumberTextEdit";
+            this.billPartyDLNumberTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tBillPartyBindingSource, "BillPartyDLNumber", true));
             this.billPartyDLNumberTextEdit.TabIndex = 22;
             // 
             // billPartySSNTextEdit
@@ -416,6 +428,7 @@ namespace DPMS.UI
             this.billPartySSNTextEdit.Location = new System.Drawing.Point(774, 25);
             this.billPartySSNTextEdit.Size = new System.Drawing.Size(150, 20);
             this.billPartySSNTextEdit.Name = "billPartySSNTextEdit";
+            this.billPartySSNTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tBillPartyBindingSource, "BillPartySSN", true));
             this.billPartySSNTextEdit.TabIndex = 23;
             this.billPartySSNTextEdit.CustomDisplayText += this.billPartySSNTextEdit_CustomDisplayText;
             this.billPartySSNTextEdit.DoubleClick += new System.EventHandler(this.billPartySSNTextEdit_DoubleClick);
@@ -434,6 +447,7 @@ namespace DPMS.UI
             this.billPartyStateTextEdit.Location = new System.Drawing.Point(106, 231);
             this.billPartyStateTextEdit.Size = new System.Drawing.Size(150, 20);
             this.billPartyStateTextEdit.Name = "billPartyStateTextEdit";
+            this.billPartyStateTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tBillPartyBindingSource, "BillPartyState", true));
             this.billPartyStateTextEdit.TabIndex = 25;
             // 
             // billPartyCityTextEdit
@@ -441,6 +455,7 @@ namespace DPMS.UI
             this.billPartyCityTextEdit.Location = new System.Drawing.Point(264, 231);
             this.billPartyCityTextEdit.Size = new System.Drawing.Size(150, 20);
             this.billPartyCityTextEdit.Name = "billPartyCityTextEdit";
+            this.billPartyCityTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tBillPartyBindingSource, "BillPartyCity", true));
             this.billPartyCityTextEdit.TabIndex = 26;
             // 
             // billPartyAddress2TextEdit
@@ -448,6 +463,7 @@ namespace DPMS.UI
             this.billPartyAddress2TextEdit.Location = new System.Drawing.Point(422, 231);
             this.billPartyAddress2TextEdit.Size = new System.Drawing.Size(150, 20);
             this.billPartyAddress2TextEdit.Name = "billPartyAddress2TextEdit";
+            this.billPartyAddress2TextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tBillPartyBindingSource, "BillPartyAddress2", true));
             this.billPartyAddress2TextEdit.TabIndex = 27;
             // 
             // billPartyAddress1TextEdit
@@ -455,6 +471,7 @@ namespace DPMS.UI
             this.billPartyAddress1TextEdit.Location = new System.Drawing.Point(580, 231);
             this.billPartyAddress1TextEdit.Size = new System.Drawing.Size(150, 20);
             this.billPartyAddress1TextEdit.Name = "billPartyAddress1TextEdit";
+            this.billPartyAddress1TextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tBillPartyBindingSource, "BillPartyAddress1", true));
             this.billPartyAddress1TextEdit.TabIndex = 28;
             // 
             // billPartyLastNameTextEdit
@@ -462,6 +479,7 @@ namespace DPMS.UI
             this.billPartyLastNameTextEdit.Location = new System.Drawing.Point(738, 231);
             this.billPartyLastNameTextEdit.Size = new System.Drawing.Size(150, 20);
             this.billPartyLastNameTextEdit.Name = "billPartyLastNameTextEdit";
+            this.billPartyLastNameTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tBillPartyBindingSource, "BillPartyLastName", true));
             this.billPartyLastNameTextEdit.TabIndex = 29;
             // 
             // billPartyMiddleInitTextEdit
@@ -469,6 +487,7 @@ namespace DPMS.UI
             this.billPartyMiddleInitTextEdit.Location = new System.Drawing.Point(8, 260);
             this.billPartyMiddleInitTextEdit.Size = new System.Drawing.Size(150, 20);
             this.billPartyMiddleInitTextEdit.Name = "billPartyMiddleInitTextEdit";
+            this.billPartyMiddleInitTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tBillPartyBindingSource, "BillPartyMiddleInit", true));
             this.billPartyMiddleInitTextEdit.TabIndex = 30;
             // 
             // billPartyFirstNameTextEdit
@@ -476,6 +495,7 @@ namespace DPMS.UI
             this.billPartyFirstNameTextEdit.Location = new System.Drawing.Point(166, 260);
             this.billPartyFirstNameTextEdit.Size = new System.Drawing.Size(150, 20);
             this.billPartyFirstNameTextEdit.Name = "billPartyFirstNameTextEdit";
+            this.billPartyFirstNameTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tBillPartyBindingSource, "BillPartyFirstName", true));
             this.billPartyFirstNameTextEdit.TabIndex = 31;
             // 
             // billPartyTitleTextEdit
@@ -483,6 +503,7 @@ namespace DPMS.UI
             this.billPartyTitleTextEdit.Location = new System.Drawing.Point(324, 260);
             this.billPartyTitleTextEdit.Size = new System.Drawing.Size(150, 20);
             this.billPartyTitleTextEdit.Name = "billPartyTitleTextEdit";
+            this.billPartyTitleTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tBillPartyBindingSource, "BillPartyTitle", true));
             this.billPartyTitleTextEdit.TabIndex = 32;
             // 
             // tPageMoreInfo
@@ -506,6 +527,7 @@ namespace DPMS.UI
             this.patsEMailTextEdit.Location = new System.Drawing.Point(8, 25);
             this.patsEMailTextEdit.Size = new System.Drawing.Size(150, 20);
             this.patsEMailTextEdit.Name = "patsEMailTextEdit";
+            this.patsEMailTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tPatBindingSource, "PatsEMail", true));
             this.patsEMailTextEdit.TabIndex = 35;
             // 
             // tpageAutoDraft
@@ -796,6 +818,7 @@ namespace DPMS.UI
             this.billPartyEMailTextEdit.Location = new System.Drawing.Point(8, 25);
             this.billPartyEMailTextEdit.Size = new System.Drawing.Size(150, 20);
             this.billPartyEMailTextEdit.Name = "billPartyEMailTextEdit";
+            this.billPartyEMailTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tBillPartyBindingSource, "BillPartyEMail", true));
             this.billPartyEMailTextEdit.TabIndex = 71;
             this.billPartyEMailTextEdit.Leave += new System.EventHandler(this.billPartyEMailTextEdit_Leave);
             // 
@@ -821,6 +844,7 @@ namespace DPMS.UI
             this.patsDeceasedCheckEdit.Location = new System.Drawing.Point(452, 25);
             this.patsDeceasedCheckEdit.Size = new System.Drawing.Size(150, 19);
             this.patsDeceasedCheckEdit.Name = "patsDeceasedCheckEdit";
+            this.patsDeceasedCheckEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tPatBindingSource, "PatsDeceased", true));
             this.patsDeceasedCheckEdit.TabIndex = 74;
             this.patsDeceasedCheckEdit.Properties.Caption = "Pats Deceased Check Edit";
             this.patsDeceasedCheckEdit.Click += new System.EventHandler(this.patsDeceasedCheckEdit_Click);
@@ -838,6 +862,7 @@ namespace DPMS.UI
             this.lookupPatientSchool.Location = new System.Drawing.Point(738, 25);
             this.lookupPatientSchool.Size = new System.Drawing.Size(150, 20);
             this.lookupPatientSchool.Name = "lookupPatientSchool";
+            this.lookupPatientSchool.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tPatBindingSource, "PatsSchool", true));
             this.lookupPatientSchool.TabIndex = 76;
             // 
             // tPatsRespPartyListBindingSource
@@ -877,6 +902,7 @@ namespace DPMS.UI
             this.patsGenderRadioGroup.Location = new System.Drawing.Point(8, 25);
             this.patsGenderRadioGroup.Size = new System.Drawing.Size(150, 60);
             this.patsGenderRadioGroup.Name = "patsGenderRadioGroup";
+            this.patsGenderRadioGroup.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tPatBindingSource, "PatsGender", true));
             this.patsGenderRadioGroup.TabIndex = 82;
             // 
             // tabAllContacts
@@ -908,6 +934,7 @@ namespace DPMS.UI
             this.rdgStatus.Location = new System.Drawing.Point(116, 8);
             this.rdgStatus.Size = new System.Drawing.Size(150, 60);
             this.rdgStatus.Name = "rdgStatus";
+            this.rdgStatus.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tPatBindingSource, "Status", true));
             this.rdgStatus.TabIndex = 85;
             // 
             // btnAddNote
@@ -999,6 +1026,7 @@ namespace DPMS.UI
             this.patsRecallOptionsLookUpEdit.Location = new System.Drawing.Point(8, 25);
             this.patsRecallOptionsLookUpEdit.Size = new System.Drawing.Size(150, 20);
             this.patsRecallOptionsLookUpEdit.Name = "patsRecallOptionsLookUpEdit";
+            this.patsRecallOptionsLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tPatBindingSource, "PatsRecallOptions", true));
             this.patsRecallOptionsLookUpEdit.TabIndex = 97;
             // 
             // allowCheckinCheckBox
@@ -1006,6 +1034,7 @@ namespace DPMS.UI
             this.allowCheckinCheckBox.Location = new System.Drawing.Point(166, 25);
             this.allowCheckinCheckBox.Size = new System.Drawing.Size(150, 19);
             this.allowCheckinCheckBox.Name = "allowCheckinCheckBox";
+            this.allowCheckinCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.tPatBindingSource, "AllowCheckin", true));
             this.allowCheckinCheckBox.TabIndex = 98;
             this.allowCheckinCheckBox.Text = "Allow Checkin Check Box";
             // 
@@ -1014,6 +1043,7 @@ namespace DPMS.UI
             this.patsAllowConfirmationCheckBox.Location = new System.Drawing.Point(324, 25);
             this.patsAllowConfirmationCheckBox.Size = new System.Drawing.Size(150, 19);
             this.patsAllowConfirmationCheckBox.Name = "patsAllowConfirmationCheckBox";
+            this.patsAllowConfirmationCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.tPatBindingSource, "PatsAllowConfirmation", true));
             this.patsAllowConfirmationCheckBox.TabIndex = 99;
             this.patsAllowConfirmationCheckBox.Text = "Pats Allow Confirmation Check Box";
             // 
@@ -1059,6 +1089,7 @@ namespace DPMS.UI
             this.patsEMailTextEdit1.Location = new System.Drawing.Point(8, 25);
             this.patsEMailTextEdit1.Size = new System.Drawing.Size(150, 20);
             this.patsEMailTextEdit1.Name = "patsEMailTextEdit1";
+            this.patsEMailTextEdit1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tPatBindingSource, "PatsEMail", true));
             this.patsEMailTextEdit1.TabIndex = 105;
             // 
             // billPartyEMailTextEdit1
@@ -1066,6 +1097,7 @@ namespace DPMS.UI
             this.billPartyEMailTextEdit1.Location = new System.Drawing.Point(166, 25);
             this.billPartyEMailTextEdit1.Size = new System.Drawing.Size(150, 20);
             this.billPartyEMailTextEdit1.Name = "billPartyEMailTextEdit1";
+            this.billPartyEMailTextEdit1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tBillPartyBindingSource, "BillPartyEMail", true));
             this.billPartyEMailTextEdit1.TabIndex = 106;
             // 
             // gcAllContactsTabBP
@@ -1081,6 +1113,7 @@ namespace DPMS.UI
             this.billPartyWorkExtTextEdit.Location = new System.Drawing.Point(8, 25);
             this.billPartyWorkExtTextEdit.Size = new System.Drawing.Size(150, 20);
             this.billPartyWorkExtTextEdit.Name = "billPartyWorkExtTextEdit";
+            this.billPartyWorkExtTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tBillPartyBindingSource, "BillPartyWorkExt", true));
             this.billPartyWorkExtTextEdit.TabIndex = 108;
             // 
             // gcAllContactsTabPatient
@@ -1101,6 +1134,7 @@ namespace DPMS.UI
             this.patsConfirmationDescTextEdit.Location = new System.Drawing.Point(8, 25);
             this.patsConfirmationDescTextEdit.Size = new System.Drawing.Size(150, 20);
             this.patsConfirmationDescTextEdit.Name = "patsConfirmationDescTextEdit";
+            this.patsConfirmationDescTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tPatBindingSource, "PatsConfirmationDesc", true));
             this.patsConfirmationDescTextEdit.TabIndex = 110;
             // 
             // patsWorkExtTextEdit
@@ -1108,6 +1142,7 @@ namespace DPMS.UI
             this.patsWorkExtTextEdit.Location = new System.Drawing.Point(166, 25);
             this.patsWorkExtTextEdit.Size = new System.Drawing.Size(150, 20);
             this.patsWorkExtTextEdit.Name = "patsWorkExtTextEdit";
+            this.patsWorkExtTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tPatBindingSource, "PatsWorkExt", true));
             this.patsWorkExtTextEdit.TabIndex = 111;
             // 
             // otherEmailNoteTextEdit
@@ -1115,6 +1150,7 @@ namespace DPMS.UI
             this.otherEmailNoteTextEdit.Location = new System.Drawing.Point(324, 25);
             this.otherEmailNoteTextEdit.Size = new System.Drawing.Size(150, 20);
             this.otherEmailNoteTextEdit.Name = "otherEmailNoteTextEdit";
+            this.otherEmailNoteTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tPatBindingSource, "PatsOtherFamEmailNote", true));
             this.otherEmailNoteTextEdit.TabIndex = 112;
             // 
             // emailAddressTextEdit2
@@ -1122,6 +1158,7 @@ namespace DPMS.UI
             this.emailAddressTextEdit2.Location = new System.Drawing.Point(482, 25);
             this.emailAddressTextEdit2.Size = new System.Drawing.Size(150, 20);
             this.emailAddressTextEdit2.Name = "emailAddressTextEdit2";
+            this.emailAddressTextEdit2.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tPatBindingSource, "PatsOtherFamEmail", true));
             this.emailAddressTextEdit2.TabIndex = 113;
             // 
             // emailAddressTextEdit1
@@ -1129,6 +1166,7 @@ namespace DPMS.UI
             this.emailAddressTextEdit1.Location = new System.Drawing.Point(640, 25);
             this.emailAddressTextEdit1.Size = new System.Drawing.Size(150, 20);
             this.emailAddressTextEdit1.Name = "emailAddressTextEdit1";
+            this.emailAddressTextEdit1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tPatBindingSource, "PatsMomsEmail", true));
             this.emailAddressTextEdit1.TabIndex = 114;
             // 
             // emailAddressTextEdit
@@ -1136,6 +1174,7 @@ namespace DPMS.UI
             this.emailAddressTextEdit.Location = new System.Drawing.Point(798, 25);
             this.emailAddressTextEdit.Size = new System.Drawing.Size(150, 20);
             this.emailAddressTextEdit.Name = "emailAddressTextEdit";
+            this.emailAddressTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tPatBindingSource, "PatsDadsEmail", true));
             this.emailAddressTextEdit.TabIndex = 115;
             // 
             // tBillPartyBindingSource
@@ -1168,6 +1207,7 @@ namespace DPMS.UI
             this.notesDataMemoEdit.Location = new System.Drawing.Point(8, 25);
             this.notesDataMemoEdit.Size = new System.Drawing.Size(300, 60);
             this.notesDataMemoEdit.Name = "notesDataMemoEdit";
+            this.notesDataMemoEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tNoteListBindingSource, "NotesData", true));
             this.notesDataMemoEdit.TabIndex = 120;
             // 
             // tNoteListBindingSource
@@ -1178,6 +1218,7 @@ namespace DPMS.UI
             this.patsFirstNameTextEdit.Location = new System.Drawing.Point(316, 25);
             this.patsFirstNameTextEdit.Size = new System.Drawing.Size(150, 20);
             this.patsFirstNameTextEdit.Name = "patsFirstNameTextEdit";
+            this.patsFirstNameTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tPatBindingSource, "PatsFirstName", true));
             this.patsFirstNameTextEdit.TabIndex = 122;
             // 
             // patsLastNameTextEdit
@@ -1185,6 +1226,7 @@ namespace DPMS.UI
             this.patsLastNameTextEdit.Location = new System.Drawing.Point(474, 25);
             this.patsLastNameTextEdit.Size = new System.Drawing.Size(150, 20);
             this.patsLastNameTextEdit.Name = "patsLastNameTextEdit";
+            this.patsLastNameTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tPatBindingSource, "PatsLastName", true));
             this.patsLastNameTextEdit.TabIndex = 123;
             // 
             // tPatBindingSource1
@@ -1212,6 +1254,7 @@ namespace DPMS.UI
             this.bPSupressStatementsCheckBox.Location = new System.Drawing.Point(8, 91);
             this.bPSupressStatementsCheckBox.Size = new System.Drawing.Size(150, 19);
             this.bPSupressStatementsCheckBox.Name = "bPSupressStatementsCheckBox";
+            this.bPSupressStatementsCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.tBillPartyBindingSource, "BPSupressStatements", true));
             this.bPSupressStatementsCheckBox.TabIndex = 127;
             this.bPSupressStatementsCheckBox.Text = "B P Supress Statements Check Box";
             // 
@@ -1411,6 +1454,7 @@ namespace DPMS.UI
             this.patsZipTextEdit.Location = new System.Drawing.Point(580, 60);
             this.patsZipTextEdit.Size = new System.Drawing.Size(150, 20);
             this.patsZipTextEdit.Name = "patsZipTextEdit";
+            this.patsZipTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tPatBindingSource, "PatsZip", true));
             this.patsZipTextEdit.TabIndex = 151;
             // 
             // billPartyZipTextEdit
@@ -1418,6 +1462,7 @@ namespace DPMS.UI
             this.billPartyZipTextEdit.Location = new System.Drawing.Point(738, 60);
             this.billPartyZipTextEdit.Size = new System.Drawing.Size(150, 20);
             this.billPartyZipTextEdit.Name = "billPartyZipTextEdit";
+            this.billPartyZipTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tBillPartyBindingSource, "BillPartyZip", true));
             this.billPartyZipTextEdit.TabIndex = 152;
             this.billPartyZipTextEdit.Leave += new System.EventHandler(this.billPartyZipTextEdit_Leave);
             // 
@@ -1426,6 +1471,7 @@ namespace DPMS.UI
             this.patsHomePhoneTextEdit.Location = new System.Drawing.Point(8, 89);
             this.patsHomePhoneTextEdit.Size = new System.Drawing.Size(150, 20);
             this.patsHomePhoneTextEdit.Name = "patsHomePhoneTextEdit";
+            this.patsHomePhoneTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tPatBindingSource, "PatsHomePhone", true));
             this.patsHomePhoneTextEdit.TabIndex = 153;
             // 
             // billPartyHomePhoneTextEdit
@@ -1433,6 +1479,7 @@ namespace DPMS.UI
             this.billPartyHomePhoneTextEdit.Location = new System.Drawing.Point(166, 89);
             this.billPartyHomePhoneTextEdit.Size = new System.Drawing.Size(150, 20);
             this.billPartyHomePhoneTextEdit.Name = "billPartyHomePhoneTextEdit";
+            this.billPartyHomePhoneTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tBillPartyBindingSource, "BillPartyHomePhone", true));
             this.billPartyHomePhoneTextEdit.TabIndex = 154;
             // 
             // billPartyCellPhoneTextEdit
@@ -1440,6 +1487,7 @@ namespace DPMS.UI
             this.billPartyCellPhoneTextEdit.Location = new System.Drawing.Point(324, 89);
             this.billPartyCellPhoneTextEdit.Size = new System.Drawing.Size(150, 20);
             this.billPartyCellPhoneTextEdit.Name = "billPartyCellPhoneTextEdit";
+            this.billPartyCellPhoneTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tBillPartyBindingSource, "BillPartyCellPhone", true));
             this.billPartyCellPhoneTextEdit.TabIndex = 155;
             // 
             // patsCellPhoneTextEdit
@@ -1447,6 +1495,7 @@ namespace DPMS.UI
             this.patsCellPhoneTextEdit.Location = new System.Drawing.Point(482, 89);
             this.patsCellPhoneTextEdit.Size = new System.Drawing.Size(150, 20);
             this.patsCellPhoneTextEdit.Name = "patsCellPhoneTextEdit";
+            this.patsCellPhoneTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tPatBindingSource, "PatsCellPhone", true));
             this.patsCellPhoneTextEdit.TabIndex = 156;
             // 
             // patsHomePhoneTextEdit1
@@ -1454,6 +1503,7 @@ namespace DPMS.UI
             this.patsHomePhoneTextEdit1.Location = new System.Drawing.Point(640, 89);
             this.patsHomePhoneTextEdit1.Size = new System.Drawing.Size(150, 20);
             this.patsHomePhoneTextEdit1.Name = "patsHomePhoneTextEdit1";
+            this.patsHomePhoneTextEdit1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tPatBindingSource, "PatsHomePhone", true));
             this.patsHomePhoneTextEdit1.TabIndex = 157;
             // 
             // billPartyFaxTextEdit
@@ -1461,6 +1511,7 @@ namespace DPMS.UI
             this.billPartyFaxTextEdit.Location = new System.Drawing.Point(8, 115);
             this.billPartyFaxTextEdit.Size = new System.Drawing.Size(150, 20);
             this.billPartyFaxTextEdit.Name = "billPartyFaxTextEdit";
+            this.billPartyFaxTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tBillPartyBindingSource, "BillPartyFax", true));
             this.billPartyFaxTextEdit.TabIndex = 158;
             // 
             // billPartyCellPhoneTextEdit1
@@ -1468,6 +1519,7 @@ namespace DPMS.UI
             this.billPartyCellPhoneTextEdit1.Location = new System.Drawing.Point(166, 115);
             this.billPartyCellPhoneTextEdit1.Size = new System.Drawing.Size(150, 20);
             this.billPartyCellPhoneTextEdit1.Name = "billPartyCellPhoneTextEdit1";
+            this.billPartyCellPhoneTextEdit1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tBillPartyBindingSource, "BillPartyCellPhone", true));
             this.billPartyCellPhoneTextEdit1.TabIndex = 159;
             // 
             // billPartyWorkPhoneTextEdit
@@ -1475,6 +1527,7 @@ namespace DPMS.UI
             this.billPartyWorkPhoneTextEdit.Location = new System.Drawing.Point(324, 115);
             this.billPartyWorkPhoneTextEdit.Size = new System.Drawing.Size(150, 20);
             this.billPartyWorkPhoneTextEdit.Name = "billPartyWorkPhoneTextEdit";
+            this.billPartyWorkPhoneTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tBillPartyBindingSource, "BillPartyWorkPhone", true));
             this.billPartyWorkPhoneTextEdit.TabIndex = 160;
             // 
             // billPartyHomePhoneTextEdit1
@@ -1482,6 +1535,7 @@ namespace DPMS.UI
             this.billPartyHomePhoneTextEdit1.Location = new System.Drawing.Point(482, 115);
             this.billPartyHomePhoneTextEdit1.Size = new System.Drawing.Size(150, 20);
             this.billPartyHomePhoneTextEdit1.Name = "billPartyHomePhoneTextEdit1";
+            this.billPartyHomePhoneTextEdit1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tBillPartyBindingSource, "BillPartyHomePhone", true));
             this.billPartyHomePhoneTextEdit1.TabIndex = 161;
             // 
             // patsFaxTextEdit
@@ -1489,6 +1543,7 @@ namespace DPMS.UI
             this.patsFaxTextEdit.Location = new System.Drawing.Point(640, 115);
             this.patsFaxTextEdit.Size = new System.Drawing.Size(150, 20);
             this.patsFaxTextEdit.Name = "patsFaxTextEdit";
+            this.patsFaxTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tPatBindingSource, "PatsFax", true));
             this.patsFaxTextEdit.TabIndex = 162;
             // 
             // patsPagerTextEdit
@@ -1496,6 +1551,7 @@ namespace DPMS.UI
             this.patsPagerTextEdit.Location = new System.Drawing.Point(8, 141);
             this.patsPagerTextEdit.Size = new System.Drawing.Size(150, 20);
             this.patsPagerTextEdit.Name = "patsPagerTextEdit";
+            this.patsPagerTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tPatBindingSource, "PatsPager", true));
             this.patsPagerTextEdit.TabIndex = 163;
             // 
             // patsCellPhoneTextEdit1
@@ -1503,6 +1559,7 @@ namespace DPMS.UI
             this.patsCellPhoneTextEdit1.Location = new System.Drawing.Point(166, 141);
             this.patsCellPhoneTextEdit1.Size = new System.Drawing.Size(150, 20);
             this.patsCellPhoneTextEdit1.Name = "patsCellPhoneTextEdit1";
+            this.patsCellPhoneTextEdit1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tPatBindingSource, "PatsCellPhone", true));
             this.patsCellPhoneTextEdit1.TabIndex = 164;
             // 
             // patsConfirmationTextEdit
@@ -1510,6 +1567,7 @@ namespace DPMS.UI
             this.patsConfirmationTextEdit.Location = new System.Drawing.Point(324, 141);
             this.patsConfirmationTextEdit.Size = new System.Drawing.Size(150, 20);
             this.patsConfirmationTextEdit.Name = "patsConfirmationTextEdit";
+            this.patsConfirmationTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tPatBindingSource, "PatsConfirmation", true));
             this.patsConfirmationTextEdit.TabIndex = 165;
             // 
             // patsWorkPhoneTextEdit
@@ -1517,6 +1575,7 @@ namespace DPMS.UI
             this.patsWorkPhoneTextEdit.Location = new System.Drawing.Point(482, 141);
             this.patsWorkPhoneTextEdit.Size = new System.Drawing.Size(150, 20);
             this.patsWorkPhoneTextEdit.Name = "patsWorkPhoneTextEdit";
+            this.patsWorkPhoneTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tPatBindingSource, "PatsWorkPhone", true));
             this.patsWorkPhoneTextEdit.TabIndex = 166;
             // 
             // butMove
@@ -1533,6 +1592,7 @@ namespace DPMS.UI
             this.dpmsDateEdit1.Location = new System.Drawing.Point(738, 141);
             this.dpmsDateEdit1.Size = new System.Drawing.Size(150, 20);
             this.dpmsDateEdit1.Name = "dpmsDateEdit1";
+            this.dpmsDateEdit1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tPatBindingSource, "PatsBirthDate", true));
             this.dpmsDateEdit1.TabIndex = 168;
             // 
             // labelControl1

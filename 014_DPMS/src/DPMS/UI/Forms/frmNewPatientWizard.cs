@@ -75,6 +75,8 @@ namespace DPMS.UI.Forms
         private void xtcNewPatientWiz_SelectedPageChanged(object sender, DevExpress.XtraTab.TabPageChangedEventArgs e)
         {
             btnNext.Enabled = xtcNewPatientWiz.SelectedTabPage != tabAppt;
+            // On the appointments page the button finishes the wizard; before it, it cancels.
+            btnDone.Text = xtcNewPatientWiz.SelectedTabPage == tabAppt ? "&Done" : "&Cancel";
             if (xtcNewPatientWiz.SelectedTabPage == tabAppt)
                 LoadAppointments();
         }
@@ -129,12 +131,17 @@ namespace DPMS.UI.Forms
                 if (!SavePatient())
                     return;
                 pqNewPatientWiz.SetPatsNumber(_pat, _user, false, null, chkPatientWillPreRegister.Checked);
+                // The later pages open as the wizard reaches them.
+                tabQuestionnaire.PageEnabled = true;
                 xtcNewPatientWiz.SelectedTabPage = tabQuestionnaire;
             }
             else if (xtcNewPatientWiz.SelectedTabPage == tabQuestionnaire)
             {
                 if (pqNewPatientWiz.IsValid && pqNewPatientWiz.Save())
+                {
+                    tabAppt.PageEnabled = true;
                     xtcNewPatientWiz.SelectedTabPage = tabAppt;
+                }
             }
         }
 
@@ -167,7 +174,8 @@ namespace DPMS.UI.Forms
 
         private void btnDone_Click(object sender, EventArgs e)
         {
-            if (Finish())
+            // Cancel: what the earlier pages saved stays; no appointment is booked.
+            if (xtcNewPatientWiz.SelectedTabPage != tabAppt || Finish())
                 Close();
         }
 
