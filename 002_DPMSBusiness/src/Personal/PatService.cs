@@ -24,11 +24,12 @@ namespace DPMS.Business.Personal
         }
 
         /// <summary>
-        /// The patient with the highest chart number, or null when there are no patients.
+        /// The patient with the highest chart number, or null when there are no patients. Longer
+        /// numbers are higher ("10" follows "9").
         /// </summary>
         public IPat GetLast_ByChartNumber()
         {
-            var criteria = new TPatCriteria { OrderByClause = "ORDER BY [PatsOfficeAccount] DESC", TopNRecords = 1 };
+            var criteria = new TPatCriteria { OrderByClause = "ORDER BY LEN([PatsOfficeAccount]) DESC, [PatsOfficeAccount] DESC", TopNRecords = 1 };
             var list = TPatList.Get(criteria);
             return list.Count == 0 ? null : list[0];
         }

@@ -259,7 +259,8 @@ namespace DPMS.UI.Forms.DocumentManager
             // 
             // bsAppointment
             // 
-            this.bsAppointment.Sort = "dtappt DESC";
+            // (Sort = "dtappt DESC" left out: the appointments come as a List, which does not sort; Windows Forms
+            // ignores the sort there, Mono's BindingSource refuses it)
             // 
             // rpgCommand
             // 
