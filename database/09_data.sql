@@ -126,6 +126,47 @@ INSERT INTO tAlertCategories (ID, Name, AlertsNotification, AlertsBlinks, Alerts
 INSERT INTO tClinicalImportance (ImportanceID, ImportanceDesc, ImportanceColor, ImportanceOrder, Translation) VALUES
     (1, 'High', 'Red', 1, 0), (2, 'Medium', 'Orange', 2, 0), (3, 'Low', 'Black', 3, 0);
 
+-- The clinical chart's settings (TClinicalSetting.Current reads set 1): info and icon bars shown,
+-- chart laid out horizontally as icons, the patient tab first, levels shown by number.
+INSERT INTO tClinicalSetting (SetID, SetInfoBarVisible, SetIconBarVisible, SetCustomizeVisible, SetViewAlign, SetViewChart,
+    SetViewTabBox, SetPatLevelViewField, SetAlertsNumberOfBlinks, SetAlertsSoundEnabled, SetAlertsWaveFile) VALUES
+    (1, 1, 1, 0, 1, 0, 1, 0, 3, 0, '');
+
+-- Procedure codes the treatment entry lists, with their standard fees (schedule 1001).
+-- ProcedureCategory: 1 diagnostic, 2 preventive, 3 restorative, 4 endodontics, 10 oral surgery
+-- (CdtProcedures); ProcedureType: 1 tooth and surfaces, 2 tooth, 5 no tooth; DentitionType 0 both
+-- sets of teeth; AnteriorPosterior 0 any tooth, 1 front teeth; PaintType as ToothPaintingType.
+INSERT INTO tInsProcCodes (ProcedureCodeID, ProcedureCode, ADADesc, ProcedureCodeDesc, ProcedureCodeAmt, ProcedureCategory, Insurance,
+    ProcedureType, Deleted, DentitionType, AnteriorPosterior, NumberOfSurfaceAllowed, PaintType, ProcedureTime, OfficeID) VALUES
+    (1, 'D0120', 'Periodic oral evaluation', 'Periodic Exam', 50, 1, 1, 5, 0, 0, 0, 0, 0, 15, 1),
+    (2, 'D0150', 'Comprehensive oral evaluation', 'Comprehensive Exam', 85, 1, 1, 5, 0, 0, 0, 0, 0, 30, 1),
+    (3, 'D0274', 'Bitewings, four radiographic images', 'Four Bitewings', 60, 1, 1, 5, 0, 0, 0, 0, 0, 15, 1),
+    (4, 'D1110', 'Prophylaxis, adult', 'Adult Cleaning', 90, 2, 1, 5, 0, 0, 0, 0, 0, 60, 1),
+    (5, 'D1351', 'Sealant, per tooth', 'Sealant', 45, 2, 1, 2, 0, 0, 0, 0, 13, 15, 1),
+    (6, 'D2140', 'Amalgam, one surface', 'Amalgam 1 Surface', 120, 3, 1, 1, 0, 0, 0, 1, 5, 30, 1),
+    (7, 'D2150', 'Amalgam, two surfaces', 'Amalgam 2 Surfaces', 150, 3, 1, 1, 0, 0, 0, 2, 5, 45, 1),
+    (8, 'D2330', 'Resin composite, one surface, anterior', 'Composite 1 Surface Anterior', 130, 3, 1, 1, 0, 0, 1, 1, 6, 30, 1),
+    (9, 'D2740', 'Crown, porcelain/ceramic', 'Ceramic Crown', 1100, 3, 1, 2, 0, 0, 0, 0, 8, 90, 1),
+    (10, 'D3310', 'Endodontic therapy, anterior tooth', 'Root Canal Anterior', 700, 4, 1, 2, 0, 0, 1, 0, 3, 90, 1),
+    (11, 'D7140', 'Extraction, erupted tooth', 'Simple Extraction', 180, 10, 1, 2, 0, 0, 0, 0, 1, 30, 1);
+INSERT INTO tFeeScheduleAmt (FeeID, ProcedureID, Amount, OfficeID) VALUES
+    (1001, 1, 50, 1), (1001, 2, 85, 1), (1001, 3, 60, 1), (1001, 4, 90, 1), (1001, 5, 45, 1), (1001, 6, 120, 1),
+    (1001, 7, 150, 1), (1001, 8, 130, 1), (1001, 9, 1100, 1), (1001, 10, 700, 1), (1001, 11, 180, 1);
+
+-- The permanent teeth (universal numbers, ISO numbers) and the surfaces each kind of tooth has: front teeth
+-- mesial, distal, incisal, facial and lingual; back teeth mesial, distal, occlusal, buccal and lingual.
+-- SurfaceID is the ToothSurfaces flag.
+INSERT INTO tToothSurface (SurfaceID, SurfaceDesc) VALUES
+    (1, 'Incisal'), (2, 'Facial'), (4, 'Occlusal'), (8, 'Lingual'), (16, 'Buccal'), (32, 'Mesial'), (64, 'Distal');
+INSERT INTO tToothSurfaceLink (ToothType, Surface) VALUES
+    ('Anterior', 1), ('Anterior', 2), ('Anterior', 8), ('Anterior', 32), ('Anterior', 64),
+    ('Posterior', 4), ('Posterior', 8), ('Posterior', 16), ('Posterior', 32), ('Posterior', 64);
+INSERT INTO tToothInfo (UniversalNumber, ISONumber, Permanent, Type) VALUES
+    ('1', '18', 1, 'Posterior'), ('2', '17', 1, 'Posterior'), ('3', '16', 1, 'Posterior'), ('4', '15', 1, 'Posterior'), ('5', '14', 1, 'Posterior'), ('6', '13', 1, 'Anterior'), ('7', '12', 1, 'Anterior'), ('8', '11', 1, 'Anterior'),
+    ('9', '21', 1, 'Anterior'), ('10', '22', 1, 'Anterior'), ('11', '23', 1, 'Anterior'), ('12', '24', 1, 'Posterior'), ('13', '25', 1, 'Posterior'), ('14', '26', 1, 'Posterior'), ('15', '27', 1, 'Posterior'), ('16', '28', 1, 'Posterior'),
+    ('17', '38', 1, 'Posterior'), ('18', '37', 1, 'Posterior'), ('19', '36', 1, 'Posterior'), ('20', '35', 1, 'Posterior'), ('21', '34', 1, 'Posterior'), ('22', '33', 1, 'Anterior'), ('23', '32', 1, 'Anterior'), ('24', '31', 1, 'Anterior'),
+    ('25', '41', 1, 'Anterior'), ('26', '42', 1, 'Anterior'), ('27', '43', 1, 'Anterior'), ('28', '44', 1, 'Posterior'), ('29', '45', 1, 'Posterior'), ('30', '46', 1, 'Posterior'), ('31', '47', 1, 'Posterior'), ('32', '48', 1, 'Posterior');
+
 INSERT INTO tTitles (TitleID, Title) VALUES (1, 'Mr.'), (2, 'Mrs.'), (3, 'Ms.'), (4, 'Miss'), (5, 'Dr.');
 
 -- The queuing board's stations, in the order a visit moves through them; StationColor is an OLE

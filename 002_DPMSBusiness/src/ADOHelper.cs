@@ -76,14 +76,16 @@ namespace DPMS.Business
         }
 
         /// <summary>
-        /// The whole binary value of a column, or null when it is DBNull.
+        /// The whole binary value of a column, or null when it is DBNull; a text column (a list's
+        /// CONVERT(TEXT, '') placeholder) gives its UTF-8 bytes.
         /// </summary>
         public static byte[] GetBytes(SafeDataReader reader, string name)
         {
             int ordinal = reader.GetOrdinal(name);
             if (reader.IsDBNull(ordinal))
                 return null;
-            return (byte[])reader.GetValue(ordinal);
+            object value = reader.GetValue(ordinal);
+            return value as byte[] ?? System.Text.Encoding.UTF8.GetBytes(Convert.ToString(value));
         }
     }
 }

@@ -371,28 +371,28 @@ namespace DPMS.UI
             // _ImgTabBox_4
             // 
             this._ImgTabBox_4.Location = new System.Drawing.Point(640, 46);
-            this._ImgTabBox_4.Size = new System.Drawing.Size(100, 100);
+            this._ImgTabBox_4.Size = new System.Drawing.Size(20, 20);
             this._ImgTabBox_4.Name = "_ImgTabBox_4";
             this._ImgTabBox_4.TabIndex = 19;
             // 
             // _ImgTabBox_1
             // 
-            this._ImgTabBox_1.Location = new System.Drawing.Point(748, 46);
-            this._ImgTabBox_1.Size = new System.Drawing.Size(100, 100);
+            this._ImgTabBox_1.Location = new System.Drawing.Point(668, 46);
+            this._ImgTabBox_1.Size = new System.Drawing.Size(20, 20);
             this._ImgTabBox_1.Name = "_ImgTabBox_1";
             this._ImgTabBox_1.TabIndex = 20;
             // 
             // _ImgTabBox_3
             // 
-            this._ImgTabBox_3.Location = new System.Drawing.Point(856, 46);
-            this._ImgTabBox_3.Size = new System.Drawing.Size(100, 100);
+            this._ImgTabBox_3.Location = new System.Drawing.Point(696, 46);
+            this._ImgTabBox_3.Size = new System.Drawing.Size(20, 20);
             this._ImgTabBox_3.Name = "_ImgTabBox_3";
             this._ImgTabBox_3.TabIndex = 21;
             // 
             // _ImgTabBox_2
             // 
-            this._ImgTabBox_2.Location = new System.Drawing.Point(8, 152);
-            this._ImgTabBox_2.Size = new System.Drawing.Size(100, 100);
+            this._ImgTabBox_2.Location = new System.Drawing.Point(724, 46);
+            this._ImgTabBox_2.Size = new System.Drawing.Size(20, 20);
             this._ImgTabBox_2.Name = "_ImgTabBox_2";
             this._ImgTabBox_2.TabIndex = 22;
             // 
@@ -409,14 +409,15 @@ namespace DPMS.UI
             // 
             // tabPageTreatmentPlan
             // 
+            this.tabPageTreatmentPlan.Controls.Add(this.gridChart);
+            this.tabPageTreatmentPlan.Controls.Add(this.panel2);
             this.tabPageTreatmentPlan.Name = "tabPageTreatmentPlan";
             this.tabPageTreatmentPlan.Text = "Page Treatment Plan";
             // 
             // tabPageTreatmentHistory
             // 
-            this.tabPageTreatmentHistory.Controls.Add(this.gridChart);
+            this.tabPageTreatmentHistory.Controls.Add(this.gridHistory);
             this.tabPageTreatmentHistory.Controls.Add(this.plnCommands);
-            this.tabPageTreatmentHistory.Controls.Add(this.panel2);
             this.tabPageTreatmentHistory.Controls.Add(this.groupControl3);
             this.tabPageTreatmentHistory.Controls.Add(this.groupControl1);
             this.tabPageTreatmentHistory.Controls.Add(this.groupControl2);
@@ -428,6 +429,7 @@ namespace DPMS.UI
             // 
             this.gridChart.MainView = this.gvTreatmentPlan;
             this.gridChart.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {this.gvTreatmentPlan});
+            this.gridChart.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gridChart.Location = new System.Drawing.Point(8, 8);
             this.gridChart.Size = new System.Drawing.Size(600, 200);
             this.gridChart.Name = "gridChart";
@@ -596,9 +598,9 @@ namespace DPMS.UI
             this.plnCommands.Controls.Add(this.btnUndoComplete);
             this.plnCommands.Controls.Add(this.btnDeleteTx);
             this.plnCommands.Controls.Add(this.btnEdit);
-            this.plnCommands.Controls.Add(this.gridHistory);
+            this.plnCommands.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.plnCommands.Location = new System.Drawing.Point(8, 214);
-            this.plnCommands.Size = new System.Drawing.Size(910, 216);
+            this.plnCommands.Size = new System.Drawing.Size(910, 40);
             this.plnCommands.Name = "plnCommands";
             // 
             // btnUndoComplete
@@ -630,6 +632,7 @@ namespace DPMS.UI
             this.gridHistory.MainView = this.gvTreatmentHistory;
             this.gridHistory.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {this.gvTreatmentHistory, this.bandedGridView1, this.gvComments, this.gvHistoryComments});
             this.gridHistory.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {this.historyCodeLookUpEdit, this.historyProcedureLookUpEdit, this.historyProviderLookUpEdit, this.historyApptDateLookUpEdit, this.historyStatusLookUpEdit, this.historyRecallDateLookUpEdit, this.treatmentCodeLookupEdit, this.treatmentProcedureLookUpEdit, this.treatmentProviderLookUpEdit, this.treatmentStatusLookUpEdit, this.repositoryItemLookUpEdit5, this.tcApptDateLookUpEdit});
+            this.gridHistory.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gridHistory.Location = new System.Drawing.Point(302, 8);
             this.gridHistory.Size = new System.Drawing.Size(600, 200);
             this.gridHistory.Name = "gridHistory";
@@ -798,6 +801,7 @@ namespace DPMS.UI
             this.panel2.Controls.Add(this.btnViewNotes);
             this.panel2.Controls.Add(this.btnArchive);
             this.panel2.Controls.Add(this.btnCompleted);
+            this.panel2.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panel2.Location = new System.Drawing.Point(8, 436);
             this.panel2.Size = new System.Drawing.Size(890, 68);
             this.panel2.Name = "panel2";
@@ -1675,6 +1679,7 @@ namespace DPMS.UI
             // frmClinicalCharting
             // 
             this.ClientSize = new System.Drawing.Size(964, 740);
+            this.Padding = new System.Windows.Forms.Padding(0, 70, 0, 0);
             this.Controls.Add(this.lblNotesTitle);
             this.Controls.Add(this._lblNotes_1);
             this.Controls.Add(this._lblNotes_0);

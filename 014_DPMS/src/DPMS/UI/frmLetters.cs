@@ -48,8 +48,12 @@ namespace DPMS.UI
 
         private void btnOpen_Click(object sender, EventArgs e)
         {
-            if (lstLetters.SelectedItem is TLetter letter && _patsNumber != 0)
-                new frmEditor(letter, _patsNumber).Show();
+            if (!(lstLetters.SelectedItem is TLetter letter) || _patsNumber == 0)
+                return;
+            // The list holds no documents: the editor gets the whole letter, merged with the patient's data.
+            var editor = new frmEditor(TLetter.GetByLetterID(letter.LetterID), _patsNumber);
+            editor.FillForm(true, string.Empty);
+            editor.Show();
         }
 
         private void btnQueue_Click(object sender, EventArgs e)

@@ -326,6 +326,18 @@ namespace DPMS.UI
             gvTreatment.FocusedRowChanged += gvTreatment_FocusedRowChanged;
             gvTreatment.GotFocus += gvTreatment_GotFocus;
             gvTreatment.SelectionChanged += gvTreatment_SelectionChanged;
+
+            // The ends of the initialisations begun in InitializeComponent that part 5 does not close.
+            ((System.ComponentModel.ISupportInitialize)grdProcedure).EndInit();
+            ((System.ComponentModel.ISupportInitialize)bsTreatmentController).EndInit();
+            ((System.ComponentModel.ISupportInitialize)bsProcCodes).EndInit();
+            ((System.ComponentModel.ISupportInitialize)gvProcedure).EndInit();
+            ((System.ComponentModel.ISupportInitialize)gcChart).EndInit();
+            gcChart.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)chkSupernumerary.Properties).EndInit();
+            pnlChart.ResumeLayout(false);
+            pnlChart.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)groupControl2).EndInit();
         }
 
         #endregion

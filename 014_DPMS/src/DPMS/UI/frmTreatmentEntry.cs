@@ -355,6 +355,12 @@ namespace DPMS.UI
             // the user.
             tabAddEdit.ShowTabHeader = DefaultBoolean.False;
 
+            // Mono's BindingSource drops a DataMember set before its DataSource (the designer's order), so the
+            // two lists are bound to the controller's members by their grids.
+            grdProcedure.DataSource = controller;
+            grdProcedure.DataMember = "ProcCodes";
+            grdTreatment.DataSource = controller;
+            grdTreatment.DataMember = "ProcCodesToAdd";
             bsTreatmentController.DataSource = controller;
 
             // A key of 0 means no tooth has been picked yet; no tooth in the Teeth or label

@@ -23,6 +23,7 @@ namespace DevExpress.XtraGrid.Views.Base
         private IList _list;
         private PropertyDescriptorCollection _props;
         private IBindingList _bindingList;
+        private Action _unfollow;
         private Func<Func<string, object>, bool> _filter;
         private string _filterString = string.Empty;
         private int _sortLock, _updateLock;
@@ -118,6 +119,16 @@ namespace DevExpress.XtraGrid.Views.Base
                 _bindingList.ListChanged -= List_ListChanged;
             object ds = GridControl?.DataSource;
             string dm = GridControl?.DataMember ?? string.Empty;
+            _unfollow?.Invoke();
+            _unfollow = null;
+            // A member of an object (DataSource an object, DataMember its list): read again when the object says the
+            // member changed, as a binding to the object follows it.
+            if (ds is INotifyPropertyChanged item && !(ds is IEnumerable) && dm.Length > 0)
+            {
+                PropertyChangedEventHandler changed = (s, e) => { if (string.IsNullOrEmpty(e.PropertyName) || e.PropertyName == dm) OnDataSourceChanged(); };
+                item.PropertyChanged += changed;
+                _unfollow = () => item.PropertyChanged -= changed;
+            }
             try
             {
                 _list = ds == null ? null : ListBindingHelper.GetList(ds, dm) as IList;
@@ -129,7 +140,10 @@ namespace DevExpress.XtraGrid.Views.Base
             _props = _list == null ? null : ListBindingHelper.GetListItemProperties(_list);
             _bindingList = _list as IBindingList;
             if (_bindingList != null)
+            {
+                _bindingList.ListChanged -= List_ListChanged; // once, however often the view is attached
                 _bindingList.ListChanged += List_ListChanged;
+            }
             if (Columns.Count == 0 && _props != null && _props.Count > 0)
                 PopulateColumns();
             _columnsDirty = true;
