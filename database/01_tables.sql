@@ -31,6 +31,25 @@ CREATE TABLE `AgeingUtility` (
   PRIMARY KEY (`AgeingUtilityID`)
 );
 
+-- The scheduler's appointment history (Entity Framework's AppointmentLog entity); LogDate is filled
+-- by the database.
+CREATE TABLE `AppointmentLog` (
+  `Id` INT NOT NULL AUTO_INCREMENT,
+  `ApptId` INT NOT NULL,
+  `ChairId` SMALLINT,
+  `Dtappt` DATETIME(3),
+  `LogDate` DATETIME(3) NOT NULL DEFAULT CURRENT_TIMESTAMP(3),
+  `Minutes` SMALLINT,
+  `Apptnotes` VARCHAR(500),
+  `Notes` VARCHAR(500),
+  `UserName` VARCHAR(50),
+  `PatsName` VARCHAR(50),
+  `TaskDesc` VARCHAR(25),
+  `StatDesc` VARCHAR(25),
+  `ProviderName` VARCHAR(50),
+  PRIMARY KEY (`Id`)
+);
+
 CREATE TABLE `CloverEntity` (
   `Id` INT NOT NULL AUTO_INCREMENT,
   `OsiID` INT,
@@ -2465,16 +2484,16 @@ CREATE TABLE `tSystem` (
 );
 
 CREATE TABLE `tTaskcodes` (
-  `taskcd` SMALLINT NOT NULL AUTO_INCREMENT,
+  `taskcd` INT NOT NULL AUTO_INCREMENT,
   `minutes` SMALLINT,
   `taskdesclong` VARCHAR(255),
   `taskdescshort` VARCHAR(255),
   `taskred` SMALLINT,
   `taskgreen` SMALLINT,
   `taskblue` SMALLINT,
-  `userid` VARCHAR(255),
+  `userid` INT,
   `dtmodfd` DATETIME DEFAULT CURRENT_TIMESTAMP,
-  `taskclass` SMALLINT,
+  `taskclass` TINYINT(1),
   `DentalOffice` TINYINT(1) DEFAULT 0,
   `PedoOffice` TINYINT(1) DEFAULT 0,
   `OfficeNumber` VARCHAR(255),

@@ -7,6 +7,13 @@ DELIMITER //
 -- The day's appointments (ApptType 'S') followed by the slots of the day's template ('T').
 CREATE PROCEDURE usp_tAppt_GetAllAppt(IN ApptDate DATETIME)
 BEGIN
+    -- A UNION widens TINYINT(1) to TINYINT(4), so the flags are made bits again around it.
+    SELECT u.AttachedTxs, u.PatslastName, u.PatsFirstName, dpms_bit(u.NeedsApptPending) AS NeedsApptPending,
+           dpms_bit(u.RecallEnabled) AS RecallEnabled, u.Apptid, u.PatsNumber, u.Taskcd, u.Tasksubtype, u.Statcd,
+           u.Apptnotes, u.ConfirmStatus, u.Dtcreated, u.Dtresolved, u.Timestart, u.Timeend, u.Minutes, u.Chairid,
+           u.Dtappt, u.Taskdesclong, u.Taskdescshort, u.Taskgreen, u.Taskred, u.Taskblue, u.Provider, u.ApptType,
+           u.OCADocsColor, u.OCADocsName, dpms_bit(u.HasAlerts) AS HasAlerts, u.PatsAge, u.PatsHomePhone
+    FROM (
     SELECT '' AS AttachedTxs, p.PatsLastName AS PatslastName, p.PatsFirstName,
            dpms_bit(EXISTS(SELECT 1 FROM tNeedsAppt n WHERE n.NeedsApptPatsNumber = a.PatsNumber AND n.NeedsApptPending = 1)) AS NeedsApptPending,
            dpms_bit(EXISTS(SELECT 1 FROM tRecall r WHERE r.RecallPatsNumber = a.PatsNumber AND r.RecallEnabled = 1)) AS RecallEnabled,
@@ -39,7 +46,8 @@ BEGIN
     LEFT JOIN tTaskcodes t ON t.taskcd = td.taskcd
     LEFT JOIN tOCADocs d ON d.OCADocPrimary = td.Provider
     WHERE s.apptdate >= DATE(ApptDate) AND s.apptdate < DATE(ApptDate) + INTERVAL 1 DAY AND IFNULL(s.delid, 0) = 0
-    ORDER BY Dtappt, Chairid;
+    ) u
+    ORDER BY u.Dtappt, u.Chairid;
 END //
 
 -- As usp_tAppt_GetAllAppt, without the appointments already in the queue.

@@ -33,17 +33,17 @@ INSERT INTO tStatuscodes (statcd, statdesc, IsKept, IsFuture) VALUES
 -- Appointment types (task codes as TTaskcode.SchedTaskType numbers them), with minutes and colour.
 INSERT INTO tTaskcodes (taskcd, minutes, taskdesclong, taskdescshort, taskred, taskgreen, taskblue, taskclass, DentalOffice,
     PedoOffice, ShowOnNewPatsApptDental, ShowOnNewPatsApptPedo, IsDental, IsProphy) VALUES
-    (2, 30, 'Consultation', 'CONS', 255, 255, 128, 902, 1, 1, 1, 1, 1, 0),
-    (3, 30, 'Emergency', 'EMER', 255, 128, 128, 903, 1, 1, 0, 0, 1, 0),
-    (34, 60, 'Basic Dental', 'BASIC', 128, 200, 255, 900, 1, 1, 0, 0, 1, 0),
-    (35, 90, 'Major Dental', 'MAJOR', 128, 128, 255, 900, 1, 1, 0, 0, 1, 0),
-    (37, 30, 'Child Prophy', 'CPRO', 200, 255, 200, 918, 1, 1, 0, 1, 1, 1),
-    (38, 60, 'Adult Prophy', 'APRO', 160, 255, 160, 918, 1, 1, 1, 0, 1, 1),
-    (44, 30, 'Extraction', 'EXT', 255, 200, 128, 900, 1, 1, 0, 0, 1, 0),
-    (45, 30, 'Dental Evaluation', 'EVAL', 255, 255, 200, 900, 1, 1, 1, 1, 1, 0),
-    (46, 60, 'New Patient', 'NEW', 200, 200, 255, 900, 1, 1, 1, 1, 1, 0),
-    (47, 60, 'Recare', 'RCR', 160, 230, 160, 918, 1, 1, 0, 0, 1, 1),
-    (48, 15, 'X-Ray', 'XRAY', 220, 220, 220, 900, 1, 1, 0, 0, 1, 0);
+    (2, 30, 'Consultation', 'CONS', 255, 255, 128, 1, 1, 1, 1, 1, 1, 0),
+    (3, 30, 'Emergency', 'EMER', 255, 128, 128, 1, 1, 1, 0, 0, 1, 0),
+    (34, 60, 'Basic Dental', 'BASIC', 128, 200, 255, 1, 1, 1, 0, 0, 1, 0),
+    (35, 90, 'Major Dental', 'MAJOR', 128, 128, 255, 1, 1, 1, 0, 0, 1, 0),
+    (37, 30, 'Child Prophy', 'CPRO', 200, 255, 200, 1, 1, 1, 0, 1, 1, 1),
+    (38, 60, 'Adult Prophy', 'APRO', 160, 255, 160, 1, 1, 1, 1, 0, 1, 1),
+    (44, 30, 'Extraction', 'EXT', 255, 200, 128, 1, 1, 1, 0, 0, 1, 0),
+    (45, 30, 'Dental Evaluation', 'EVAL', 255, 255, 200, 1, 1, 1, 1, 1, 1, 0),
+    (46, 60, 'New Patient', 'NEW', 200, 200, 255, 1, 1, 1, 1, 1, 1, 0),
+    (47, 60, 'Recare', 'RCR', 160, 230, 160, 1, 1, 1, 0, 0, 1, 1),
+    (48, 15, 'X-Ray', 'XRAY', 220, 220, 220, 1, 1, 1, 0, 0, 1, 0);
 
 -- Treatment statuses as TxStatusENUM numbers them.
 INSERT INTO tDentalTreatmentStatus (StatusID, StatusDesc, StatusShortDesc) VALUES

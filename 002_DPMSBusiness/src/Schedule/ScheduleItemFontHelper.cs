@@ -57,7 +57,9 @@ namespace DPMS.Business.Schedule
             Font font = new Font(this._FontFamily, baseFontSize, FontStyle.Regular);
             Font fontMiddleLeft = new Font(this._FontFamily, _MinimumFontSize, this._FontStyle);
 
-            SizeF sizeMiddleLeft = this._Canvas.MeasureString(this._InputMessages[MessagePosition.MiddleLeft], fontMiddleLeft, new SizeF(this._Rectangle.Width, this._Rectangle.Height));
+            // A middle-left message is optional (the scheduler adds none); without one it measures as empty.
+            string middleLeft = this._InputMessages.TryGetValue(MessagePosition.MiddleLeft, out string added) ? added : string.Empty;
+            SizeF sizeMiddleLeft = this._Canvas.MeasureString(middleLeft, fontMiddleLeft, new SizeF(this._Rectangle.Width, this._Rectangle.Height));
             SizeF totalSize = new SizeF(0, 0);
 
             foreach (var message in this._InputMessages.Where(x => x.Key != MessagePosition.MiddleLeft))
@@ -69,7 +71,7 @@ namespace DPMS.Business.Schedule
 
             if (sizeMiddleLeft.Height + totalSize.Height > this._Rectangle.Height)
             {
-                string[] name = this._InputMessages[MessagePosition.MiddleLeft].Split(',');
+                string[] name = middleLeft.Split(',');
 
                 if (name.Length > 1)
                 {

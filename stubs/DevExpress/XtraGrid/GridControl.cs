@@ -44,6 +44,7 @@ namespace DevExpress.XtraGrid
             Grid.KeyUp += (s, e) => OnKeyUp(e);
             Grid.MouseDown += (s, e) => OnMouseDown(e);
             Grid.MouseUp += (s, e) => OnMouseUp(e);
+            Grid.Click += (s, e) => OnClick(e);
             Controls.Add(Grid);
             Controls.Add(_footer);
         }

@@ -327,7 +327,7 @@ namespace DevExpress.XtraScheduler
         private SchedulerStorage _storage;
         private DateTime _start = DateTime.Today;
         private int _updateCount;
-        private const int HeaderHeight = 24, RulerWidth = 60, MinRowHeight = 18;
+        private const int HeaderHeight = 21, RulerWidth = 60, MinRowHeight = 18;
 
         public SchedulerControl()
         {

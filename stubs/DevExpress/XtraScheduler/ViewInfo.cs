@@ -168,7 +168,8 @@ namespace DevExpress.XtraScheduler.Drawing
             int left = _control.RulerWidthPx;
             int rowHeight = Math.Max(_control.MinRowHeightPx, (_control.ClientSize.Height - top) / rows);
             int colWidth = Math.Max(20, (_control.ClientSize.Width - left) / resources.Count);
-            TimeRulers.Add(new TimeRulerViewInfo { Bounds = new Rectangle(0, top, left, rows * rowHeight), Ruler = view.TimeRulers.Count > 0 ? view.TimeRulers[0] : null });
+            // the ruler takes the column under the corner left of the headers too (handlers place their labels below it)
+            TimeRulers.Add(new TimeRulerViewInfo { Bounds = new Rectangle(0, 0, left, top + rows * rowHeight), Ruler = view.TimeRulers.Count > 0 ? view.TimeRulers[0] : null });
             for (int r = 0; r < rows; r++)
             {
                 TimeSpan rowStart = from + TimeSpan.FromTicks(scale.Ticks * r);
@@ -199,7 +200,7 @@ namespace DevExpress.XtraScheduler.Drawing
                     double y1 = (a.Start - (day + from)).Ticks / (double)scale.Ticks * rowHeight;
                     double y2 = (a.End - (day + from)).Ticks / (double)scale.Ticks * rowHeight;
                     var info = new VerticalAppointmentViewInfo { Appointment = a, Resource = resources[c], DisplayText = a.Subject, Description = a.Description, Selected = _control.SelectedAppointments.Contains(a) };
-                    info.Appearance.Font = _control.Appearance.Appointment.Font;
+                    info.Appearance.Font = _control.Appearance.Appointment.Font ?? _control.Font;
                     Appointments.Add(info);
                     info.Bounds = new Rectangle(column.X + 2, top + (int)Math.Max(0, y1), colWidth - 4, (int)Math.Max(rowHeight / 2, y2 - Math.Max(0, y1)));
                 }

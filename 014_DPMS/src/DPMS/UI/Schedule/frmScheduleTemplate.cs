@@ -84,6 +84,9 @@ namespace DPMS.UI
             _template.Tmplchairs = (short)spnChairs.Value;
             _template.Tmplminutesperunit = (short)spnUnit.Value;
             _template.Tmpldefaultstart = DateTime.Today + dtDefaultStart.Value.TimeOfDay;
+            // The template records the style it is drawn in and who saved it (both required).
+            if (string.IsNullOrEmpty(_template.Styleset)) _template.Styleset = "Default";
+            _template.UserID = frmMain.DefInstance.LoggedInUser?.UserID ?? string.Empty;
             _template = _template.Save();
             return true;
         }
