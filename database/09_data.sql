@@ -128,6 +128,11 @@ INSERT INTO tClinicalImportance (ImportanceID, ImportanceDesc, ImportanceColor, 
 
 INSERT INTO tTitles (TitleID, Title) VALUES (1, 'Mr.'), (2, 'Mrs.'), (3, 'Ms.'), (4, 'Miss'), (5, 'Dr.');
 
+-- The office's check-in settings (TConfigCheckin.Current takes the first row): a patient checked in
+-- up to LateMinutes after the appointment's time counts as on time.
+INSERT INTO tConfigCheckin (ConfigID, WelcomeMessage, SuccessMessage, FailureMessage, LateMinutes, OfficeID) VALUES
+    (1, 'Welcome! Please check in.', 'You are checked in. Please have a seat.', 'We could not find your appointment today. Please see the front desk.', 15, 1);
+
 -- The queuing board's stations, in the order a visit moves through them; StationColor is an OLE
 -- colour as decimal text (white, light green, light blue), as the queue windows parse it.
 INSERT INTO tQueuingStations (StationID, StationName, StationUsed, StationEnforced, StationColor, AutoMinutes, MinutesToAlert,
