@@ -33,17 +33,17 @@ INSERT INTO tStatuscodes (statcd, statdesc, IsKept, IsFuture) VALUES
 -- Appointment types (task codes as TTaskcode.SchedTaskType numbers them), with minutes and colour.
 INSERT INTO tTaskcodes (taskcd, minutes, taskdesclong, taskdescshort, taskred, taskgreen, taskblue, taskclass, DentalOffice,
     PedoOffice, ShowOnNewPatsApptDental, ShowOnNewPatsApptPedo, IsDental, IsProphy) VALUES
-    (2, 30, 'Consultation', 'CONS', 255, 255, 128, 902, 1, 1, 1, 1, 1, 0),
-    (3, 30, 'Emergency', 'EMER', 255, 128, 128, 903, 1, 1, 0, 0, 1, 0),
-    (34, 60, 'Basic Dental', 'BASIC', 128, 200, 255, 900, 1, 1, 0, 0, 1, 0),
-    (35, 90, 'Major Dental', 'MAJOR', 128, 128, 255, 900, 1, 1, 0, 0, 1, 0),
-    (37, 30, 'Child Prophy', 'CPRO', 200, 255, 200, 918, 1, 1, 0, 1, 1, 1),
-    (38, 60, 'Adult Prophy', 'APRO', 160, 255, 160, 918, 1, 1, 1, 0, 1, 1),
-    (44, 30, 'Extraction', 'EXT', 255, 200, 128, 900, 1, 1, 0, 0, 1, 0),
-    (45, 30, 'Dental Evaluation', 'EVAL', 255, 255, 200, 900, 1, 1, 1, 1, 1, 0),
-    (46, 60, 'New Patient', 'NEW', 200, 200, 255, 900, 1, 1, 1, 1, 1, 0),
-    (47, 60, 'Recare', 'RCR', 160, 230, 160, 918, 1, 1, 0, 0, 1, 1),
-    (48, 15, 'X-Ray', 'XRAY', 220, 220, 220, 900, 1, 1, 0, 0, 1, 0);
+    (2, 30, 'Consultation', 'CONS', 255, 255, 128, 1, 1, 1, 1, 1, 1, 0),
+    (3, 30, 'Emergency', 'EMER', 255, 128, 128, 1, 1, 1, 0, 0, 1, 0),
+    (34, 60, 'Basic Dental', 'BASIC', 128, 200, 255, 1, 1, 1, 0, 0, 1, 0),
+    (35, 90, 'Major Dental', 'MAJOR', 128, 128, 255, 1, 1, 1, 0, 0, 1, 0),
+    (37, 30, 'Child Prophy', 'CPRO', 200, 255, 200, 1, 1, 1, 0, 1, 1, 1),
+    (38, 60, 'Adult Prophy', 'APRO', 160, 255, 160, 1, 1, 1, 1, 0, 1, 1),
+    (44, 30, 'Extraction', 'EXT', 255, 200, 128, 1, 1, 1, 0, 0, 1, 0),
+    (45, 30, 'Dental Evaluation', 'EVAL', 255, 255, 200, 1, 1, 1, 1, 1, 1, 0),
+    (46, 60, 'New Patient', 'NEW', 200, 200, 255, 1, 1, 1, 1, 1, 1, 0),
+    (47, 60, 'Recare', 'RCR', 160, 230, 160, 1, 1, 1, 0, 0, 1, 1),
+    (48, 15, 'X-Ray', 'XRAY', 220, 220, 220, 1, 1, 1, 0, 0, 1, 0);
 
 -- Treatment statuses as TxStatusENUM numbers them.
 INSERT INTO tDentalTreatmentStatus (StatusID, StatusDesc, StatusShortDesc) VALUES
@@ -168,6 +168,11 @@ INSERT INTO tToothInfo (UniversalNumber, ISONumber, Permanent, Type) VALUES
     ('25', '41', 1, 'Anterior'), ('26', '42', 1, 'Anterior'), ('27', '43', 1, 'Anterior'), ('28', '44', 1, 'Posterior'), ('29', '45', 1, 'Posterior'), ('30', '46', 1, 'Posterior'), ('31', '47', 1, 'Posterior'), ('32', '48', 1, 'Posterior');
 
 INSERT INTO tTitles (TitleID, Title) VALUES (1, 'Mr.'), (2, 'Mrs.'), (3, 'Ms.'), (4, 'Miss'), (5, 'Dr.');
+
+-- The office's check-in settings (TConfigCheckin.Current takes the first row): a patient checked in
+-- up to LateMinutes after the appointment's time counts as on time.
+INSERT INTO tConfigCheckin (ConfigID, WelcomeMessage, SuccessMessage, FailureMessage, LateMinutes, OfficeID) VALUES
+    (1, 'Welcome! Please check in.', 'You are checked in. Please have a seat.', 'We could not find your appointment today. Please see the front desk.', 15, 1);
 
 -- The queuing board's stations, in the order a visit moves through them; StationColor is an OLE
 -- colour as decimal text (white, light green, light blue), as the queue windows parse it.
