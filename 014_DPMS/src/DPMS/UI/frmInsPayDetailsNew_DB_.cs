@@ -192,6 +192,7 @@ namespace DPMS.UI
                 // DataMember given while its parent source is still empty).
                 frm.searchResultsBindingSource.DataMember = "SearchResults";
                 frm.detailsAddedToChkBindingSource.DataMember = "DetailsAddedToChk";
+                frm.policiesBindingSource.DataMember = "Policies";
                 frm.ShowDialog();
             }
         }
