@@ -28,13 +28,15 @@ namespace DevExpress.XtraEditors
         /// <summary>Asks for field values of an EditValue that is not among the rows.</summary>
         public event GetNotInListValueEventHandler GetNotInListValue;
 
-        /// <summary>Raised when the rows of the data source change.</summary>
+        /// <summary>Raised when the rows of the data source change, once the editor is created (not while its form
+        /// is still being initialised).</summary>
         public event ListChangedEventHandler ListChanged;
 
         private void List_ListChanged(object sender, ListChangedEventArgs e)
         {
             UpdateText();
-            ListChanged?.Invoke(this, e);
+            if (IsHandleCreated)
+                ListChanged?.Invoke(this, e);
         }
 
         protected internal override void OnPropertiesChanged()

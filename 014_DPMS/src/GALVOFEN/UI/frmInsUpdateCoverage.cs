@@ -154,6 +154,11 @@ namespace DPMS.UI
             _Controller = new UpdateInsuranceCoverageController()
             { CarrierID = CarrierID, EmployerID = EmployerID };
             bsController.DataSource = _Controller;
+            // The lists read from the controller once it is there (Mono's BindingSource drops a
+            // DataMember given while its parent source is still empty).
+            bsEmployers.DataMember = "Employers";
+            bsCoverages.DataMember = "Coverages";
+            bsCarriers.DataMember = "Carriers";
         }
 
         private void SwitchTab(XtraTabPage page)

@@ -70,6 +70,9 @@ namespace DPMS.UI.Forms.Ins
                     // Setting this source also fills bsPolicies, which reads the Policies member
                     // of the payment.
                     frmAR.bsUnappliedInsurancePayment.DataSource = frmAR._UnappliedInsurancePayment;
+                    // (Mono's BindingSource drops a DataMember given while its parent source is
+                    // still empty, so the member is given again now.)
+                    frmAR.bsPolicies.DataMember = "Policies";
 
                     frmAR.cboPolicies.Focus();
 
