@@ -21,6 +21,7 @@ namespace DPMS.Tests.Personal
             var patient = TPat.NewTPat();
             patient.PatsFirstName = "Chart";
             patient.PatsLastName = "Number" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            patient.PatsBirthDate = new DateTime(1990, 6, 1);
             patient.PatsOfficeAccount = chartNumber;
             return patient.Save();
         }
