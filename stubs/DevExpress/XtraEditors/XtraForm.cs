@@ -20,6 +20,17 @@ namespace DevExpress.XtraEditors
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public AppearanceObject Appearance => _appearance;
+
+        /// <summary>
+        /// Hiding a modal form ends its dialog, as in Windows Forms. (Mono's dialog loop ends on the hide too, but
+        /// leaves the windows it disabled for the dialog disabled; ended through DialogResult it enables them.)
+        /// </summary>
+        protected override void SetVisibleCore(bool value)
+        {
+            if (!value && Modal && DialogResult == DialogResult.None)
+                DialogResult = DialogResult.Cancel;
+            base.SetVisibleCore(value);
+        }
     }
 
     /// <summary>A Windows Forms user control with DevExpress' look-and-feel and appearance settings.</summary>
