@@ -457,7 +457,7 @@ namespace DPMS.UI
             // StatusCode
             // 
             this.StatusCode.Caption = "Status Code";
-            this.StatusCode.FieldName = "StatusCode";
+            this.StatusCode.FieldName = "TxStatus";
             this.StatusCode.Name = "StatusCode";
             this.StatusCode.Visible = true;
             this.StatusCode.VisibleIndex = 0;
@@ -473,7 +473,7 @@ namespace DPMS.UI
             // Date
             // 
             this.Date.Caption = "Date";
-            this.Date.FieldName = "Date";
+            this.Date.FieldName = "TxDate";
             this.Date.Name = "Date";
             this.Date.Visible = true;
             this.Date.VisibleIndex = 2;
@@ -481,7 +481,8 @@ namespace DPMS.UI
             // Code
             // 
             this.Code.Caption = "Code";
-            this.Code.FieldName = "Code";
+            this.Code.FieldName = "TxProcNumber";
+            this.Code.ColumnEdit = this.treatmentCodeLookupEdit;
             this.Code.Name = "Code";
             this.Code.Visible = true;
             this.Code.VisibleIndex = 3;
@@ -489,7 +490,8 @@ namespace DPMS.UI
             // Procedure
             // 
             this.Procedure.Caption = "Procedure";
-            this.Procedure.FieldName = "Procedure";
+            this.Procedure.FieldName = "TxProcNumber";
+            this.Procedure.ColumnEdit = this.treatmentProcedureLookUpEdit;
             this.Procedure.Name = "Procedure";
             this.Procedure.Visible = true;
             this.Procedure.VisibleIndex = 4;
@@ -497,7 +499,7 @@ namespace DPMS.UI
             // Tooth
             // 
             this.Tooth.Caption = "Tooth";
-            this.Tooth.FieldName = "Tooth";
+            this.Tooth.FieldName = "TxTooth";
             this.Tooth.Name = "Tooth";
             this.Tooth.Visible = true;
             this.Tooth.VisibleIndex = 5;
@@ -505,7 +507,7 @@ namespace DPMS.UI
             // Surface
             // 
             this.Surface.Caption = "Surface";
-            this.Surface.FieldName = "Surface";
+            this.Surface.FieldName = "TxSurface";
             this.Surface.Name = "Surface";
             this.Surface.Visible = true;
             this.Surface.VisibleIndex = 6;
@@ -513,7 +515,8 @@ namespace DPMS.UI
             // Provider
             // 
             this.Provider.Caption = "Provider";
-            this.Provider.FieldName = "Provider";
+            this.Provider.FieldName = "TxProvider";
+            this.Provider.ColumnEdit = this.treatmentProviderLookUpEdit;
             this.Provider.Name = "Provider";
             this.Provider.Visible = true;
             this.Provider.VisibleIndex = 7;
@@ -521,7 +524,8 @@ namespace DPMS.UI
             // Status
             // 
             this.Status.Caption = "Status";
-            this.Status.FieldName = "Status";
+            this.Status.FieldName = "TxStatus";
+            this.Status.ColumnEdit = this.treatmentStatusLookUpEdit;
             this.Status.Name = "Status";
             this.Status.Visible = true;
             this.Status.VisibleIndex = 8;
@@ -529,7 +533,7 @@ namespace DPMS.UI
             // Visit
             // 
             this.Visit.Caption = "Visit";
-            this.Visit.FieldName = "Visit";
+            this.Visit.FieldName = "TxVisit";
             this.Visit.Name = "Visit";
             this.Visit.Visible = true;
             this.Visit.VisibleIndex = 9;
@@ -537,7 +541,7 @@ namespace DPMS.UI
             // PropDate
             // 
             this.PropDate.Caption = "Prop Date";
-            this.PropDate.FieldName = "PropDate";
+            this.PropDate.FieldName = "TxProposedDate";
             this.PropDate.Name = "PropDate";
             this.PropDate.Visible = true;
             this.PropDate.VisibleIndex = 10;
@@ -545,7 +549,8 @@ namespace DPMS.UI
             // RecallDate
             // 
             this.RecallDate.Caption = "Recall Date";
-            this.RecallDate.FieldName = "RecallDate";
+            this.RecallDate.FieldName = "TxRecallID";
+            this.RecallDate.ColumnEdit = this.repositoryItemLookUpEdit5;
             this.RecallDate.Name = "RecallDate";
             this.RecallDate.Visible = true;
             this.RecallDate.VisibleIndex = 11;
@@ -553,7 +558,7 @@ namespace DPMS.UI
             // Amount
             // 
             this.Amount.Caption = "Amount";
-            this.Amount.FieldName = "Amount";
+            this.Amount.FieldName = "TxAmount";
             this.Amount.Name = "Amount";
             this.Amount.Visible = true;
             this.Amount.VisibleIndex = 12;
@@ -561,7 +566,8 @@ namespace DPMS.UI
             // ApptDate
             // 
             this.ApptDate.Caption = "Appt Date";
-            this.ApptDate.FieldName = "ApptDate";
+            this.ApptDate.FieldName = "TxApptID";
+            this.ApptDate.ColumnEdit = this.tcApptDateLookUpEdit;
             this.ApptDate.Name = "ApptDate";
             this.ApptDate.Visible = true;
             this.ApptDate.VisibleIndex = 13;
@@ -569,7 +575,7 @@ namespace DPMS.UI
             // Color
             // 
             this.Color.Caption = "Color";
-            this.Color.FieldName = "Color";
+            this.Color.FieldName = "TxColor";
             this.Color.Name = "Color";
             this.Color.Visible = true;
             this.Color.VisibleIndex = 14;
@@ -577,7 +583,7 @@ namespace DPMS.UI
             // ApptID
             // 
             this.ApptID.Caption = "Appt ID";
-            this.ApptID.FieldName = "ApptID";
+            this.ApptID.FieldName = "TxApptID";
             this.ApptID.Name = "ApptID";
             this.ApptID.Visible = true;
             this.ApptID.VisibleIndex = 15;
@@ -585,7 +591,7 @@ namespace DPMS.UI
             // VisitNum
             // 
             this.VisitNum.Caption = "Visit Num";
-            this.VisitNum.FieldName = "VisitNum";
+            this.VisitNum.FieldName = "TxVisit";
             this.VisitNum.Name = "VisitNum";
             this.VisitNum.Visible = true;
             this.VisitNum.VisibleIndex = 16;
@@ -659,7 +665,7 @@ namespace DPMS.UI
             // historyStatusCode
             // 
             this.historyStatusCode.Caption = "History Status Code";
-            this.historyStatusCode.FieldName = "historyStatusCode";
+            this.historyStatusCode.FieldName = "TxStatus";
             this.historyStatusCode.Name = "historyStatusCode";
             this.historyStatusCode.Visible = true;
             this.historyStatusCode.VisibleIndex = 0;
@@ -667,7 +673,7 @@ namespace DPMS.UI
             // historyTxNumber
             // 
             this.historyTxNumber.Caption = "History Tx Number";
-            this.historyTxNumber.FieldName = "historyTxNumber";
+            this.historyTxNumber.FieldName = "TxNumber";
             this.historyTxNumber.Name = "historyTxNumber";
             this.historyTxNumber.Visible = true;
             this.historyTxNumber.VisibleIndex = 1;
@@ -675,7 +681,7 @@ namespace DPMS.UI
             // historyDate
             // 
             this.historyDate.Caption = "History Date";
-            this.historyDate.FieldName = "historyDate";
+            this.historyDate.FieldName = "TxDate";
             this.historyDate.Name = "historyDate";
             this.historyDate.Visible = true;
             this.historyDate.VisibleIndex = 2;
@@ -683,7 +689,8 @@ namespace DPMS.UI
             // historyCode
             // 
             this.historyCode.Caption = "History Code";
-            this.historyCode.FieldName = "historyCode";
+            this.historyCode.FieldName = "TxProcNumber";
+            this.historyCode.ColumnEdit = this.historyCodeLookUpEdit;
             this.historyCode.Name = "historyCode";
             this.historyCode.Visible = true;
             this.historyCode.VisibleIndex = 3;
@@ -691,7 +698,8 @@ namespace DPMS.UI
             // historyProcedure
             // 
             this.historyProcedure.Caption = "History Procedure";
-            this.historyProcedure.FieldName = "historyProcedure";
+            this.historyProcedure.FieldName = "TxProcNumber";
+            this.historyProcedure.ColumnEdit = this.historyProcedureLookUpEdit;
             this.historyProcedure.Name = "historyProcedure";
             this.historyProcedure.Visible = true;
             this.historyProcedure.VisibleIndex = 4;
@@ -699,7 +707,7 @@ namespace DPMS.UI
             // historyTooth
             // 
             this.historyTooth.Caption = "History Tooth";
-            this.historyTooth.FieldName = "historyTooth";
+            this.historyTooth.FieldName = "TxTooth";
             this.historyTooth.Name = "historyTooth";
             this.historyTooth.Visible = true;
             this.historyTooth.VisibleIndex = 5;
@@ -707,7 +715,7 @@ namespace DPMS.UI
             // historySurface
             // 
             this.historySurface.Caption = "History Surface";
-            this.historySurface.FieldName = "historySurface";
+            this.historySurface.FieldName = "TxSurface";
             this.historySurface.Name = "historySurface";
             this.historySurface.Visible = true;
             this.historySurface.VisibleIndex = 6;
@@ -715,7 +723,8 @@ namespace DPMS.UI
             // historyProvider
             // 
             this.historyProvider.Caption = "History Provider";
-            this.historyProvider.FieldName = "historyProvider";
+            this.historyProvider.FieldName = "TxProvider";
+            this.historyProvider.ColumnEdit = this.historyProviderLookUpEdit;
             this.historyProvider.Name = "historyProvider";
             this.historyProvider.Visible = true;
             this.historyProvider.VisibleIndex = 7;
@@ -723,7 +732,8 @@ namespace DPMS.UI
             // historyStatus
             // 
             this.historyStatus.Caption = "History Status";
-            this.historyStatus.FieldName = "historyStatus";
+            this.historyStatus.FieldName = "TxStatus";
+            this.historyStatus.ColumnEdit = this.historyStatusLookUpEdit;
             this.historyStatus.Name = "historyStatus";
             this.historyStatus.Visible = true;
             this.historyStatus.VisibleIndex = 8;
@@ -731,7 +741,7 @@ namespace DPMS.UI
             // historyVisit
             // 
             this.historyVisit.Caption = "History Visit";
-            this.historyVisit.FieldName = "historyVisit";
+            this.historyVisit.FieldName = "TxVisit";
             this.historyVisit.Name = "historyVisit";
             this.historyVisit.Visible = true;
             this.historyVisit.VisibleIndex = 9;
@@ -739,7 +749,7 @@ namespace DPMS.UI
             // historyPropDate
             // 
             this.historyPropDate.Caption = "History Prop Date";
-            this.historyPropDate.FieldName = "historyPropDate";
+            this.historyPropDate.FieldName = "TxProposedDate";
             this.historyPropDate.Name = "historyPropDate";
             this.historyPropDate.Visible = true;
             this.historyPropDate.VisibleIndex = 10;
@@ -747,7 +757,8 @@ namespace DPMS.UI
             // historyRecallDate
             // 
             this.historyRecallDate.Caption = "History Recall Date";
-            this.historyRecallDate.FieldName = "historyRecallDate";
+            this.historyRecallDate.FieldName = "TxRecallID";
+            this.historyRecallDate.ColumnEdit = this.historyRecallDateLookUpEdit;
             this.historyRecallDate.Name = "historyRecallDate";
             this.historyRecallDate.Visible = true;
             this.historyRecallDate.VisibleIndex = 11;
@@ -755,7 +766,7 @@ namespace DPMS.UI
             // historyAmount
             // 
             this.historyAmount.Caption = "History Amount";
-            this.historyAmount.FieldName = "historyAmount";
+            this.historyAmount.FieldName = "TxAmount";
             this.historyAmount.Name = "historyAmount";
             this.historyAmount.Visible = true;
             this.historyAmount.VisibleIndex = 12;
@@ -763,7 +774,8 @@ namespace DPMS.UI
             // historyApptDate
             // 
             this.historyApptDate.Caption = "History Appt Date";
-            this.historyApptDate.FieldName = "historyApptDate";
+            this.historyApptDate.FieldName = "TxApptID";
+            this.historyApptDate.ColumnEdit = this.historyApptDateLookUpEdit;
             this.historyApptDate.Name = "historyApptDate";
             this.historyApptDate.Visible = true;
             this.historyApptDate.VisibleIndex = 13;
@@ -771,7 +783,7 @@ namespace DPMS.UI
             // historyColor
             // 
             this.historyColor.Caption = "History Color";
-            this.historyColor.FieldName = "historyColor";
+            this.historyColor.FieldName = "TxColor";
             this.historyColor.Name = "historyColor";
             this.historyColor.Visible = true;
             this.historyColor.VisibleIndex = 14;
@@ -817,7 +829,7 @@ namespace DPMS.UI
             // DentalReference
             // 
             this.DentalReference.Caption = "Dental Reference";
-            this.DentalReference.FieldName = "DentalReference";
+            this.DentalReference.FieldName = "TxDentalReference";
             this.DentalReference.Name = "DentalReference";
             this.DentalReference.Visible = true;
             this.DentalReference.VisibleIndex = 17;
@@ -1146,6 +1158,7 @@ namespace DPMS.UI
             this.tabToothChart.Controls.Add(this.groupControl12);
             this.tabToothChart.Controls.Add(this.groupControl11);
             this.tabToothChart.Controls.Add(this.groupControl14);
+            this.tabToothChart.AutoScroll = true;
             this.tabToothChart.Name = "tabToothChart";
             this.tabToothChart.Text = "Tooth Chart";
             // 
@@ -1630,7 +1643,7 @@ namespace DPMS.UI
             // historyDate2
             // 
             this.historyDate2.Caption = "History Date2";
-            this.historyDate2.FieldName = "historyDate2";
+            this.historyDate2.FieldName = "TxDate";
             this.historyDate2.Name = "historyDate2";
             this.historyDate2.Visible = true;
             this.historyDate2.VisibleIndex = 3;

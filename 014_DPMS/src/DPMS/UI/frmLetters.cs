@@ -50,9 +50,9 @@ namespace DPMS.UI
         {
             if (!(lstLetters.SelectedItem is TLetter letter) || _patsNumber == 0)
                 return;
-            // The list holds no documents: the editor gets the whole letter, merged with the patient's data.
+            // The list holds no documents: the editor gets the whole letter (merged from its Insert menu).
             var editor = new frmEditor(TLetter.GetByLetterID(letter.LetterID), _patsNumber);
-            editor.FillForm(true, string.Empty);
+            editor.FillForm(false, string.Empty);
             editor.Show();
         }
 
