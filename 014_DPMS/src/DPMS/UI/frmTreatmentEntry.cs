@@ -356,11 +356,12 @@ namespace DPMS.UI
             tabAddEdit.ShowTabHeader = DefaultBoolean.False;
 
             // Mono's BindingSource drops a DataMember set before its DataSource (the designer's order), so the
-            // two lists are bound to the controller's members by their grids.
+            // lists are bound to the controller's members by their grids and the provider box.
             grdProcedure.DataSource = controller;
             grdProcedure.DataMember = "ProcCodes";
             grdTreatment.DataSource = controller;
             grdTreatment.DataMember = "ProcCodesToAdd";
+            cboProvider.Properties.DataSource = controller.DocsList;
             bsTreatmentController.DataSource = controller;
 
             // A key of 0 means no tooth has been picked yet; no tooth in the Teeth or label

@@ -24,6 +24,7 @@ namespace DevExpress.XtraGrid.Views.Base
         private PropertyDescriptorCollection _props;
         private IBindingList _bindingList;
         private Action _unfollow;
+        internal bool SyncingRows;
         private Func<Func<string, object>, bool> _filter;
         private string _filterString = string.Empty;
         private int _sortLock, _updateLock;
@@ -269,7 +270,15 @@ namespace DevExpress.XtraGrid.Views.Base
                 _rows.Clear();
                 _rows.AddRange(ordered.Select(o => o.r));
             }
-            SyncGrid();
+            SyncingRows = true; // the rows' grid drops its selection with its rows: not the user's selection
+            try
+            {
+                SyncGrid();
+            }
+            finally
+            {
+                SyncingRows = false;
+            }
             OnRowsShown();
             int index = focused == null ? -1 : _rows.IndexOf(focused);
             SetFocusedRow(index >= 0 ? index : (_rows.Count > 0 ? Math.Max(0, Math.Min(_focusedRowHandle, _rows.Count - 1)) : GridControl.InvalidRowHandle));

@@ -252,7 +252,11 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void Grid_MouseMove(object sender, MouseEventArgs e) => MouseMove?.Invoke(this, e);
 
-        private void Grid_SelectionChanged(object sender, EventArgs e) => SelectionChanged?.Invoke(this, new Data.SelectionChangedEventArgs(System.ComponentModel.CollectionChangeAction.Refresh, GridControl.InvalidRowHandle));
+        private void Grid_SelectionChanged(object sender, EventArgs e)
+        {
+            if (!SyncingRows)
+                SelectionChanged?.Invoke(this, new Data.SelectionChangedEventArgs(System.ComponentModel.CollectionChangeAction.Refresh, GridControl.InvalidRowHandle));
+        }
 
         internal override void OnDataSourceChanged()
         {
