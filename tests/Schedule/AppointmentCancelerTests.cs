@@ -53,6 +53,14 @@ namespace DPMS.Tests.Schedule
 
         public void Dispose()
         {
+            // Today's appointments of a patient who doesn't exist would stop the program's queue load.
+            using (var cn = new System.Data.SqlClient.SqlConnection(ADOHelper.ConnectionString))
+            using (var cmd = new System.Data.SqlClient.SqlCommand("DELETE FROM tAppt WHERE PatsNumber = @PatsNumber", cn))
+            {
+                cmd.Parameters.AddWithValue("@PatsNumber", _patient);
+                cn.Open();
+                cmd.ExecuteNonQuery();
+            }
             TConfig.Current.ConfigApptCancelFee = _fee;
             TConfig.Current.ConfigApptCancelDuration = _duration;
             TConfig.Current.ConfigApptCancelDurationUnit = _unit;
