@@ -251,8 +251,18 @@ BEGIN
           AND (a.dtmodfd >= ApptLastModified OR a.dtmodfd IS NULL);
     END IF;
     IF QueuingLastModified IS NOT NULL THEN
-        SELECT q.ApptID, q.Stage, q.TimeInStage, q.CheckInTime, q.TotalTime
+        SELECT q.ApptID, q.Stage, q.TimeInStage, q.CheckInTime, q.TotalTime,
+               -- the board's row: the patient, the station, and the appointment's time, chair, task and doctor
+               IFNULL(q.PatsNumber, 0) AS PatID, p.PatsFirstName AS PatientFirstName, p.PatsLastName AS PatientLastName,
+               CONCAT(IFNULL(p.PatsLastName, ''), ', ', IFNULL(p.PatsFirstName, '')) AS PatsName, st.StationName,
+               a.dtappt AS ApptTime, a.chairid AS Chair, t.taskdescshort AS ApptType, a.apptnotes AS Notes,
+               IFNULL(a.Provider, 0) AS ProviderID, d.OCADocsInitials AS ProviderInitials, dpms_age(p.PatsBirthDate, a.dtappt) AS PatsAge
         FROM tQueuing q
+        LEFT JOIN tPats p ON p.PatsNumber = q.PatsNumber
+        LEFT JOIN tQueuingStations st ON st.StationID = q.Stage
+        LEFT JOIN tAppt a ON a.apptid = q.ApptID
+        LEFT JOIN tTaskcodes t ON t.taskcd = a.taskcd
+        LEFT JOIN tOCADocs d ON d.OCADocPrimary = a.Provider
         WHERE q.dtmodfd >= QueuingLastModified OR q.dtmodfd IS NULL;
     END IF;
 END //

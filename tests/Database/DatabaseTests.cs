@@ -265,6 +265,8 @@ namespace DPMS.Tests.Database
                 Assert.Equal(2, rows.Count);
                 Assert.StartsWith("901\tPat\tDigest", rows[0]);
                 Assert.StartsWith("77\t1\t", rows[1]);
+                // The queue's row carries the patient and station the board shows.
+                Assert.Contains("\t901\tPat\tDigest\tDigest, Pat\tWaiting Room\t", rows[1]);
 
                 Assert.Empty(_db.Sql("CALL usp_DigestManager_Refresh(NULL, '2000-01-01', NOW(), NULL)", db));
             }

@@ -4,8 +4,8 @@ namespace DPMS.Business.Caching.Digest.DTO
     using System.Data.SqlClient;
 
     /// <summary>
-    /// Queue row read by column name; only five fields come from the reader, and the rest stay
-    /// default until assigned elsewhere.
+    /// Queue row read by column name: the queue's times, and the patient, station and appointment
+    /// the board shows.
     /// </summary>
     public class QueuingDigestDTO
     {
@@ -45,6 +45,20 @@ namespace DPMS.Business.Caching.Digest.DTO
             CheckInTime = reader["CheckInTime"] == DBNull.Value ? (DateTime?)null : DateTime.Parse(reader["CheckInTime"].ToString());
             // A NULL TotalTime comes back as an empty string, because DBNull.ToString() is empty.
             TotalTime = reader["TotalTime"].ToString();
+            // The board's row: who is queued, at which station, for which appointment.
+            PatID = Int32.Parse(reader["PatID"].ToString());
+            PatientFirstName = reader["PatientFirstName"].ToString();
+            PatientLastName = reader["PatientLastName"].ToString();
+            PatsName = reader["PatsName"].ToString();
+            StationName = reader["StationName"].ToString();
+            ApptTime = reader["ApptTime"] == DBNull.Value ? (DateTime?)null : DateTime.Parse(reader["ApptTime"].ToString());
+            ApptTimeShort = ApptTime?.ToShortTimeString() ?? string.Empty;
+            Chair = reader["Chair"] == DBNull.Value ? (int?)null : Int32.Parse(reader["Chair"].ToString());
+            ApptType = reader["ApptType"].ToString();
+            Notes = reader["Notes"].ToString();
+            ProviderID = Int32.Parse(reader["ProviderID"].ToString());
+            ProviderInitials = reader["ProviderInitials"].ToString();
+            PatsAge = reader["PatsAge"] == DBNull.Value ? (int?)null : Int32.Parse(reader["PatsAge"].ToString());
         }
     }
 }

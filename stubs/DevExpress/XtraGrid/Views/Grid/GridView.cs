@@ -457,7 +457,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         private static void Apply(AppearanceObject a, DataGridViewCellStyle style)
         {
             if (!a.BackColor.IsEmpty)
+            {
                 style.BackColor = style.SelectionBackColor = a.BackColor;
+                // a selected row keeps the row's colours, so its text keeps the row's text colour
+                style.SelectionForeColor = style.ForeColor.IsEmpty ? SystemColors.ControlText : style.ForeColor;
+            }
             if (!a.ForeColor.IsEmpty)
                 style.ForeColor = style.SelectionForeColor = a.ForeColor;
             if (a.Font != null)
