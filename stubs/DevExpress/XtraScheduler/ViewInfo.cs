@@ -179,7 +179,11 @@ namespace DevExpress.XtraScheduler.Drawing
             {
                 var column = new Rectangle(left + c * colWidth, 0, colWidth, top);
                 if (top > 0)
-                    ResourceHeaders.Add(new SchedulerHeader { Bounds = column, Resource = resources[c], Caption = resources[c]?.Caption ?? day.ToLongDateString(), Interval = new TimeInterval(day, day.AddDays(1)) });
+                {
+                    var header = new SchedulerHeader { Bounds = column, Resource = resources[c], Caption = resources[c]?.Caption ?? day.ToLongDateString(), Interval = new TimeInterval(day, day.AddDays(1)) };
+                    header.Appearance.HeaderCaption.Font = _control.Appearance.ResourceHeaderCaption.Font ?? _control.Font;
+                    ResourceHeaders.Add(header);
+                }
                 for (int r = 0; r < rows; r++)
                 {
                     DateTime start = day + from + TimeSpan.FromTicks(scale.Ticks * r);
