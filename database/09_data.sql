@@ -1,4 +1,4 @@
--- The rows a fresh office needs to sign in and work: the office's configuration, one user and
+-- The rows a fresh office needs to sign in and work: the office's configuration, its users and
 -- the reference lists the program loads at sign-in. No patients.
 
 -- The office. TConfig.Current takes the first row; settings kept in the MiscSettings XML start
@@ -18,6 +18,11 @@ VALUES (1, '1', 'Dental Office', '1 Main Street', 'Springfield', 'IL', '62701', 
 INSERT INTO tUsers (UserID, UserPassword, UserLevel, UserRealName, UserCloseOutAllowed, UserDeleted, AllowEditPrescription,
     AllowPrintPrescription, AllowDeletePrescription, Usermodfd, dtmodfd)
 VALUES ('admin', 'admin', 2, 'Administrator', 1, 0, 1, 1, 1, 'admin', NOW());
+-- The office's auditor, auditor / auditor: level 1 (AUDITOR_1), the level the windows that ask for
+-- Userlevel.Admin (the Maintenance menu's dentists, fee schedules, carriers, codes, settings) require.
+INSERT INTO tUsers (UserID, UserPassword, UserLevel, UserRealName, UserCloseOutAllowed, UserDeleted, AllowEditPrescription,
+    AllowPrintPrescription, AllowDeletePrescription, Usermodfd, dtmodfd)
+VALUES ('auditor', 'auditor', 1, 'Auditor', 1, 0, 1, 1, 1, 'admin', NOW());
 
 -- The office's doctor (provider 1).
 INSERT INTO tOCADocs (OCADocPrimary, OCADocsNumber, OCADocsName, OCADoctor, Deleted, OCADocsColor, OCADocsInitials,

@@ -76,14 +76,17 @@ namespace DPMS.Business
         }
 
         /// <summary>
-        /// The whole binary value of a column, or null when it is DBNull.
+        /// The whole value of a binary or text column as bytes (the reader's GetBytes), or null
+        /// when it is DBNull.
         /// </summary>
         public static byte[] GetBytes(SafeDataReader reader, string name)
         {
             int ordinal = reader.GetOrdinal(name);
             if (reader.IsDBNull(ordinal))
                 return null;
-            return (byte[])reader.GetValue(ordinal);
+            var bytes = new byte[reader.GetBytes(ordinal, 0, null, 0, 0)];
+            reader.GetBytes(ordinal, 0, bytes, 0, bytes.Length);
+            return bytes;
         }
     }
 }

@@ -115,7 +115,7 @@ namespace DevExpress.XtraEditors
                 else if (Equals(value, Properties.ValueUnchecked) || (value is IConvertible && Properties.ValueUnchecked is IConvertible && Data.FilterCriteria.Compare(value, Properties.ValueUnchecked) == 0))
                     Checked = false;
                 else
-                    Checked = Convert.ToBoolean(value);
+                    Checked = value is IConvertible && Convert.ToBoolean(value); // a value it cannot read shows unchecked
             }
         }
 

@@ -43,7 +43,7 @@ namespace DPMS.UI.Forms.Maintenance
             // The grid binds to the shared list itself, so edits made here go straight into it;
             // Close does no separate save.
             bsMacro.DataSource = TDentalMacroList.All;
-            bsProcedureCodes.DataSource = TInsProcCodeList.ActiveCodes;
+            bsProcedureCodes.DataSource = TInsProcCodeList.ActiveCodes.ToList();
             bsProviders.DataSource = TOCADocList.ActiveProviders;
 
             // One combo item per image index, so MacroPic_Int32 is the image index; removing or

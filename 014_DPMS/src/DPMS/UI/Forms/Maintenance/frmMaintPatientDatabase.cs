@@ -224,6 +224,9 @@ namespace DPMS.UI.Forms.Maintenance
         private void Bind()
         {
             this.bsController.DataSource = this._Controller;
+            // Mono's BindingSource drops a DataMember given while its parent source is still empty: the
+            // lists are read from the controller once it is bound.
+            this.bsQuestions.DataMember = "Questions";
 
             /// Systems
             var vSystems = _Controller.Systems.ToDictionary(x => DPMSExtensions.GetDescription(x)).ToList();

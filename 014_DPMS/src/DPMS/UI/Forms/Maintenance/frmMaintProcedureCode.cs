@@ -45,6 +45,18 @@ namespace DPMS.UI.Forms.Maintenance
 			_Controller = new ProcedureCodeController();
 
 			bsController.DataSource = _Controller;
+			// Mono's BindingSource drops a DataMember given while its parent source is still empty: the
+			// lists are read from the controller once it is bound.
+			bsAddRemoveProcedures.DataMember = "ProcedureCodes";
+			bsModifyProcedures.DataMember = "ProcedureCodes";
+			bsProphyRecall.DataMember = "ProcedureCodes";
+			bsInsuranceCategories.DataMember = "InsuranceCategoryDescriptions";
+			bsToothMarkUps.DataMember = "ToothMarkUps";
+			bsApplyProcedureTos.DataMember = "ApplyProcedureDescriptions";
+			bsDentitionTypes.DataMember = "DentitionTypeDescriptions";
+			bsNewProcedureCode.DataMember = "NewProcCode";
+			bsSupernumeraryExtractionCodes.DataMember = "ExtractionCodes";
+			bsSupernumeraryCodes.DataMember = "SupernumeraryCodes";
 
 			// FocusFirstRow needs _Controller, so it must follow the controller creation and
 			// binding above.

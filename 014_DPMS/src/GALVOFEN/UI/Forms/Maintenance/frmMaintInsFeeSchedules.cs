@@ -75,7 +75,7 @@ namespace DPMS.UI.Forms.Maintenance
             #endregion
 
             // Schedule Type Label
-            bsFeeScheduleTypes.DataSource = TFeeScheduleTypeList.All.Where(fsType => fsType.ScheduleTypeID == feeSchedule.ScheduleType);
+            bsFeeScheduleTypes.DataSource = TFeeScheduleTypeList.All.Where(fsType => fsType.ScheduleTypeID == feeSchedule.ScheduleType).ToList();
 
             // disable Edit button?
             btnEdit.Enabled = feeSchedule.ScheduleType != 1;
