@@ -44,7 +44,7 @@ namespace DPMS.UI.Forms.Maintenance
             // Close does no separate save.
             bsMacro.DataSource = TDentalMacroList.All;
             bsProcedureCodes.DataSource = TInsProcCodeList.ActiveCodes.ToList();
-            bsProviders.DataSource = TOCADocList.ActiveProviders;
+            bsProviders.DataSource = TOCADocList.ActiveProviders.ToList();
 
             // One combo item per image index, so MacroPic_Int32 is the image index; removing or
             // reordering images in ilMacroPics changes which picture existing macros show.

@@ -44,19 +44,19 @@ namespace DPMS.UI.Forms.Maintenance
 		{
 			_Controller = new ProcedureCodeController();
 
+			// Mono's BindingSource drops a DataMember given while its parent source is still empty,
+			// and passes the parent's item on in its place: the lists are let go of while the
+			// controller is bound and attached to it again, each by its member, once it is there.
+			BindingSource[] lists = { bsAddRemoveProcedures, bsModifyProcedures, bsProphyRecall, bsInsuranceCategories, bsToothMarkUps, bsApplyProcedureTos, bsDentitionTypes, bsNewProcedureCode, bsSupernumeraryExtractionCodes, bsSupernumeraryCodes };
+			string[] members = { "ProcedureCodes", "ProcedureCodes", "ProcedureCodes", "InsuranceCategoryDescriptions", "ToothMarkUps", "ApplyProcedureDescriptions", "DentitionTypeDescriptions", "NewProcCode", "ExtractionCodes", "SupernumeraryCodes" };
+			foreach (var list in lists)
+				list.DataSource = null;
 			bsController.DataSource = _Controller;
-			// Mono's BindingSource drops a DataMember given while its parent source is still empty: the
-			// lists are read from the controller once it is bound.
-			bsAddRemoveProcedures.DataMember = "ProcedureCodes";
-			bsModifyProcedures.DataMember = "ProcedureCodes";
-			bsProphyRecall.DataMember = "ProcedureCodes";
-			bsInsuranceCategories.DataMember = "InsuranceCategoryDescriptions";
-			bsToothMarkUps.DataMember = "ToothMarkUps";
-			bsApplyProcedureTos.DataMember = "ApplyProcedureDescriptions";
-			bsDentitionTypes.DataMember = "DentitionTypeDescriptions";
-			bsNewProcedureCode.DataMember = "NewProcCode";
-			bsSupernumeraryExtractionCodes.DataMember = "ExtractionCodes";
-			bsSupernumeraryCodes.DataMember = "SupernumeraryCodes";
+			for (int i = 0; i < lists.Length; i++)
+			{
+				lists[i].DataMember = members[i];
+				lists[i].DataSource = bsController;
+			}
 
 			// FocusFirstRow needs _Controller, so it must follow the controller creation and
 			// binding above.

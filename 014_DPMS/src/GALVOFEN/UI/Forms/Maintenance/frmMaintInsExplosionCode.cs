@@ -22,8 +22,8 @@ namespace DPMS.UI.Forms.Maintenance
 		private void frmMaintInsExplosionCode_Load(object sender, EventArgs e)
 		{
 			bsExplosionCodes.DataSource = TInsExplosionList.All;
-			bsProcedureCodes.DataSource = TInsProcCodeList.ActiveCodes;
-			bsExplosionProcedureCodes.DataSource = TInsProcCodeList.ExplosionCodes;
+			bsProcedureCodes.DataSource = TInsProcCodeList.ActiveCodes.ToList();
+			bsExplosionProcedureCodes.DataSource = TInsProcCodeList.ExplosionCodes.ToList();
 
 			List<string> TeethList = new List<string>();
 			Enum.GetNames(typeof(Tooth)).ToList().ForEach(delegate(string tooth)
