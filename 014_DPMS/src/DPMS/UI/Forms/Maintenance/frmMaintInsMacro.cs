@@ -43,8 +43,8 @@ namespace DPMS.UI.Forms.Maintenance
             // The grid binds to the shared list itself, so edits made here go straight into it;
             // Close does no separate save.
             bsMacro.DataSource = TDentalMacroList.All;
-            bsProcedureCodes.DataSource = TInsProcCodeList.ActiveCodes;
-            bsProviders.DataSource = TOCADocList.ActiveProviders;
+            bsProcedureCodes.DataSource = TInsProcCodeList.ActiveCodes.ToList();
+            bsProviders.DataSource = TOCADocList.ActiveProviders.ToList();
 
             // One combo item per image index, so MacroPic_Int32 is the image index; removing or
             // reordering images in ilMacroPics changes which picture existing macros show.
