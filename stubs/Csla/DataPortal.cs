@@ -368,6 +368,9 @@ namespace Csla
             {
                 if (!IsCleanupFault(ex))
                     throw;
+                // The fault leaves the enlisted connection counted as in use by its pool; clearing the pools
+                // lets the next opens have connections (else the pool runs out after a hundred saves).
+                System.Data.SqlClient.SqlConnection.ClearAllPools();
             }
         }
 
