@@ -8,6 +8,8 @@ CREATE FUNCTION dpms_int(v BIGINT) RETURNS INT DETERMINISTIC RETURN v //
 CREATE FUNCTION dpms_byte(v BIGINT) RETURNS TINYINT UNSIGNED DETERMINISTIC RETURN v //
 CREATE FUNCTION dpms_money(v DECIMAL(38,4)) RETURNS DECIMAL(19,4) DETERMINISTIC RETURN v //
 CREATE FUNCTION dpms_date(v DATETIME) RETURNS DATETIME DETERMINISTIC RETURN v //
+-- A date stored as text the way the program writes it (ToShortDateString, M/d/yyyy); empty is NULL.
+CREATE FUNCTION dpms_textdate(v VARCHAR(255)) RETURNS DATETIME DETERMINISTIC RETURN STR_TO_DATE(NULLIF(v, ''), '%m/%d/%Y') //
 -- Whole years between a birth date and a day, as the age columns show it.
 CREATE FUNCTION dpms_age(birth DATETIME, onday DATETIME) RETURNS SMALLINT DETERMINISTIC
     RETURN IF(birth IS NULL, NULL, TIMESTAMPDIFF(YEAR, birth, onday)) //

@@ -136,7 +136,7 @@ CREATE PROCEDURE usp_tLettersQueue_GetAllLetters()
 BEGIN
     SELECT q.`Order`, p.PatsOfficeAccount, p.PatsFirstName, p.PatsLastName, p.PatsBillPartyNumber,
            d.OCADocsName, d.OCADocPrimary, q.LetterID, q.PatsNumber, l.LetterName AS lettername,
-           q.SendTo, q.Printed, CONCAT(IFNULL(p.PatsFirstName, ''), ' ', IFNULL(p.PatsLastName, '')) AS PatsFirstLastName,
+           q.SendTo, CAST(IFNULL(q.Printed, 0) AS CHAR) AS Printed, CONCAT(IFNULL(p.PatsFirstName, ''), ' ', IFNULL(p.PatsLastName, '')) AS PatsFirstLastName,
            l.LetterClass
     FROM tLettersQueue q
     LEFT JOIN tPats p ON p.PatsNumber = q.PatsNumber
@@ -146,7 +146,8 @@ BEGIN
 END //
 
 -- Treatment attached to an appointment that is not completed, deleted, reversed or voided
--- (TxStatusENUM 3, 6, 9, 12).
+-- (TxStatusENUM 3, 6, 9, 12); a scheduled one (2) only once it has a completion date, which
+-- TDentalTreatmentPlanList reads for every scheduled row.
 CREATE PROCEDURE usp_tDentalTreatmentPlan_ByUnresolvedTreatments()
 BEGIN
     SELECT tp.*, pc.ProcedureCodeDesc, pc.ProcedureCode, pc.ProphyRecall, pc.ProcedureCodeID,
@@ -157,7 +158,7 @@ BEGIN
     LEFT JOIN tOCADocs d ON d.OCADocPrimary = tp.TxProvider
     WHERE tp.TxApptID IS NOT NULL AND tp.TxApptID <> 0
       AND IFNULL(tp.TxStatus, 0) NOT IN (3, 6, 9, 12)
-      AND tp.TxCompletionDate IS NULL;
+      AND NOT (IFNULL(tp.TxStatus, 0) = 2 AND tp.TxCompletionDate IS NULL);
 END //
 
 DELIMITER ;

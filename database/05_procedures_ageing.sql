@@ -58,10 +58,10 @@ BEGIN
     INSERT INTO dpms_age_lines
         SELECT p.PatsBillPartyNumber, a.ARPatsNumber, 0, DATEDIFF(d, a.ARRecordDate), a.ARAmount
         FROM tAR a JOIN tPats p ON p.PatsNumber = a.ARPatsNumber
-        WHERE a.ARRecordDate <= d AND a.ARCode NOT IN (81, 82, 87, 98, 99, 102)
+        WHERE a.ARRecordDate < DATE(d) + INTERVAL 1 DAY AND a.ARCode NOT IN (81, 82, 87, 98, 99, 102)
           AND (Family IS NULL OR p.PatsBillPartyNumber = Family);
     INSERT INTO dpms_age_lines
-        SELECT p.PatsBillPartyNumber, c.PatsNumber, IFNULL(c.PrimaryInsPol, 0), DATEDIFF(d, IFNULL(cd.ProcedureDate, c.FilingDateTime)),
+        SELECT p.PatsBillPartyNumber, c.PatsNumber, IFNULL(c.PrimaryInsPol, 0), DATEDIFF(d, IFNULL(dpms_textdate(cd.ProcedureDate), c.FilingDateTime)),
                cd.AmtExpected - IFNULL(cd.AmtReceived, 0)
         FROM tInsuranceInitialClaimDetails cd
         JOIN tInsuranceInitialClaim c ON c.ClaimNumber = cd.ProcedureClaimNum
@@ -113,7 +113,7 @@ CREATE FUNCTION dpms_bucket(Pat INT, Pol INT, Which INT, OnDay DATETIME) RETURNS
                       FROM tAR a
                      WHERE Pol = 0 AND a.ARPatsNumber = Pat AND a.ARRecordDate <= OnDay AND a.ARCode NOT IN (81, 82, 87, 98, 99, 102)
                     UNION ALL
-                    SELECT DATEDIFF(OnDay, IFNULL(cd.ProcedureDate, c.FilingDateTime)),
+                    SELECT DATEDIFF(OnDay, IFNULL(dpms_textdate(cd.ProcedureDate), c.FilingDateTime)),
                            IF(Pol = 0, -1, 1) * (cd.AmtExpected - IFNULL(cd.AmtReceived, 0))
                       FROM tInsuranceInitialClaimDetails cd
                       JOIN tInsuranceInitialClaim c ON c.ClaimNumber = cd.ProcedureClaimNum
@@ -202,7 +202,7 @@ BEGIN
            dpms_money(SUM(IF(g.PolID = 0, g.B120, 0))) AS Snapshot120Day,
            dpms_money(IFNULL((SELECT -SUM(a.ARAmount) FROM tAR a JOIN tPats x ON x.PatsNumber = a.ARPatsNumber
                               WHERE x.PatsBillPartyNumber = g.FamilyID AND a.ARCode = 106 AND a.ARRecordDate > NOW()), 0)) AS FamilyPostDatedPaymentSum,
-           dpms_int(0) AS TagType, dpms_int(0) AS TageType, dpms_date(NULL) AS LastTagged
+           dpms_int(0) AS TagType, dpms_int(0) AS TageType, dpms_date(NOW()) AS LastTagged
     FROM dpms_age g
     LEFT JOIN tBillParty bp ON bp.BillPartyNumber = g.FamilyID
     GROUP BY g.FamilyID
@@ -211,7 +211,8 @@ BEGIN
 END //
 
 -- The rows of a stored snapshot, with the families' ageing as it stands now beside them;
--- without a snapshot, the list as it stands now.
+-- without a snapshot, the list as it stands now. A row never tagged carries the snapshot's date
+-- as LastTagged (the list's DataRow reader reads it as a DateTime).
 CREATE PROCEDURE usp_AgeingUtility_Collections(IN SnapshotHeaderID INT)
 proc: BEGIN
     IF SnapshotHeaderID IS NULL THEN
@@ -231,8 +232,9 @@ proc: BEGIN
            dpms_money(IFNULL(SUM(IF(g.PolID <> 0, g.B120, 0)), 0)) AS Ins120Day,
            s.DueNow AS SnapshotDueNow, s.`Current` AS SnapshotCurrent, s.`30Day` AS Snapshot30Day, s.`60Day` AS Snapshot60Day,
            s.`90Day` AS Snapshot90Day, s.`120Day` AS Snapshot120Day, s.FamilyPostDatedPaymentSum,
-           s.TagType, s.TagType AS TageType, s.LastTagged
+           s.TagType, s.TagType AS TageType, dpms_date(IFNULL(s.LastTagged, h.SnapshotDate)) AS LastTagged
     FROM tAgeingSnapshotDetail s
+    JOIN tAgeingSnapshotHeader h ON h.SnapshotID = s.SnapshotID
     LEFT JOIN dpms_age g ON g.FamilyID = s.FamilyID
     WHERE s.SnapshotID = SnapshotHeaderID
     GROUP BY s.ID;

@@ -78,10 +78,11 @@ BEGIN
            dpms_money(IFNULL(cd.NonFeeSchedDiscount, 0)) AS DiscountsExpected,
            dpms_money(IF(IFNULL(cd.ClaimProcedureDenied, 0) = 0 AND IFNULL(cd.PaymentReceived, 0) = 0,
                          cd.AmtExpected - IFNULL(cd.AmtReceived, 0), 0)) AS InsBalance,
-           cd.NotPayableReason, cd.NotPayableComments
+           IFNULL(npr.NPReasonDesc, '') AS NotPayableReason, cd.NotPayableComments
     FROM tInsuranceInitialClaimDetails cd
     JOIN tInsuranceInitialClaim c ON c.ClaimNumber = cd.ProcedureClaimNum
     JOIN tPats p ON p.PatsNumber = c.PatsNumber
+    LEFT JOIN tNotPayableReasons npr ON npr.NPReasonID = cd.NotPayableReason
     WHERE p.PatsBillPartyNumber = FamilyID AND ao = 0;
     -- 9. the last end of day
     SELECT h.* FROM EndofDayHeader h ORDER BY h.Idn DESC LIMIT 1;
@@ -114,7 +115,7 @@ BEGIN
     FROM tInsuranceInitialClaim c JOIN tPats p ON p.PatsNumber = c.PatsNumber
     WHERE p.PatsBillPartyNumber = BillPartyNumber;
     SELECT cd.ProcedureClaimNum AS ClaimNumber, cd.ProcedureCode AS ProcCode, IFNULL(tp.TxTooth, '') AS Tooth,
-           cd.ProcedureAmount AS Amount, IFNULL(CAST(tp.TxSurface AS CHAR), '') AS Surface, cd.ProcedureDate AS TxDate,
+           cd.ProcedureAmount AS Amount, IFNULL(CAST(tp.TxSurface AS CHAR), '') AS Surface, dpms_textdate(cd.ProcedureDate) AS TxDate,
            IFNULL(pc.ProcedureCodeDesc, '') AS `Desc`, cd.ProcedureOrder
     FROM tInsuranceInitialClaimDetails cd
     JOIN tInsuranceInitialClaim c ON c.ClaimNumber = cd.ProcedureClaimNum

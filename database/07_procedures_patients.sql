@@ -60,7 +60,7 @@ BEGIN
     SELECT ns.* FROM tNewStatus ns WHERE ns.NewStatusPatsNumber = PatsNumber;
 END //
 
--- The waiting list: pending needs-appointment entries placed on or before the day.
+-- The waiting list: pending needs-appointment entries placed on or after the day.
 CREATE PROCEDURE usp_NeedsAppointmentList_ByDate(IN StartDate DATETIME)
 BEGIN
     SELECT CONCAT(IFNULL(p.PatsLastName, ''), ', ', IFNULL(p.PatsFirstName, '')) AS Patient, n.NeedsApptPatsNumber AS Number,
@@ -79,7 +79,7 @@ BEGIN
     JOIN tPats p ON p.PatsNumber = n.NeedsApptPatsNumber
     LEFT JOIN tTaskcodes t ON t.taskcd = n.NeedsApptTaskCode
     LEFT JOIN tOCADocs d ON d.OCADocPrimary = n.NeedsApptDoctor
-    WHERE n.NeedsApptPending = 1 AND (StartDate IS NULL OR n.NeedsApptDate < DATE(StartDate) + INTERVAL 1 DAY)
+    WHERE n.NeedsApptPending = 1 AND (StartDate IS NULL OR n.NeedsApptDate >= DATE(StartDate))
     ORDER BY n.NeedsApptDate, Patient;
 END //
 
@@ -102,7 +102,7 @@ BEGIN
     JOIN tPats p ON p.PatsNumber = n.NeedsApptPatsNumber
     LEFT JOIN tTaskcodes t ON t.taskcd = n.NeedsApptTaskCode
     LEFT JOIN tOCADocs d ON d.OCADocPrimary = n.NeedsApptDoctor
-    WHERE n.NeedsApptPending = 1 AND (StartDate IS NULL OR n.NeedsApptDate < DATE(StartDate) + INTERVAL 1 DAY)
+    WHERE n.NeedsApptPending = 1 AND (StartDate IS NULL OR n.NeedsApptDate >= DATE(StartDate))
       AND NOT EXISTS (SELECT 1 FROM tAppt a WHERE a.PatsNumber = p.PatsNumber AND a.dtappt >= NOW())
     ORDER BY n.NeedsApptDate, Patient;
 END //
@@ -131,17 +131,19 @@ END //
 
 -- Recall due between the days. RecallType 3 dental, 4 prophy, else both; RecallListing 1 due
 -- with an appointment ahead, 2 due without, 3 missed with, 4 missed without (missed = due before
--- today), else all.
+-- today), else all. LastKeptAppt leaves out broken (DNS, statcd 5) appointments; Appt is the
+-- appointment ahead; DefaultAction is the patient's recall option (none: 6, no default).
 CREATE PROCEDURE usp_RecallNotifications_v1(IN RecallType INT, IN RecallListing INT, IN StartDate DATETIME,
                                              IN EndDate DATETIME, IN ExcludeCollections TINYINT(1))
 BEGIN
-    SELECT r.RecallRecord, r.RecallPatsNumber AS PatsNumber, r.RecallType, r.RecallDate, r.RecallMonths, r.RecallReason,
-           p.PatsFirstName, p.PatsLastName, p.PatsAddress1, p.PatsAddress2, p.PatsCity, p.PatsState, p.PatsZip,
-           p.PatsHomePhone, p.PatsCellPhone, p.PatsEMail, p.PatsBillPartyNumber, p.PatsBirthDate, p.PatsRecallSendToBP,
-           CONCAT(IFNULL(bp.BillPartyFirstName, ''), ' ', IFNULL(bp.BillPartyLastName, '')) AS BillPartyName, bp.BillPartyEMail,
-           (SELECT MAX(a.dtappt) FROM tAppt a WHERE a.PatsNumber = p.PatsNumber AND a.dtappt < NOW()) AS LastAppt,
+    SELECT r.RecallRecord, r.RecallDate, r.RecallType, r.dtmodfd AS PostedDate, r.RecallPatsNumber AS PatsNumber,
+           p.PatsTitle, p.PatsFirstName, p.PatsMiddleInit, p.PatsLastName, p.PatsEMail AS PatsEmail,
+           p.PatsBillPartyNumber AS BillPartyNumber, bp.BillPartyTitle, bp.BillPartyFirstName, bp.BillPartyMiddleInit,
+           bp.BillPartyLastName, bp.BillPartyAddress1, bp.BillPartyAddress2, bp.BillPartyCity, bp.BillPartyState, bp.BillPartyZip,
+           (SELECT MAX(a.dtappt) FROM tAppt a WHERE a.PatsNumber = p.PatsNumber AND a.dtappt < NOW() AND IFNULL(a.statcd, 0) <> 5) AS LastKeptAppt,
            (SELECT MIN(a.dtappt) FROM tAppt a WHERE a.PatsNumber = p.PatsNumber AND a.dtappt >= NOW()) AS NextAppt,
-           dpms_money(IFNULL((SELECT SUM(g.FamDueNow) FROM tAgeing g WHERE g.FamilyID = p.PatsBillPartyNumber), 0)) AS Balance
+           (SELECT MIN(a.dtappt) FROM tAppt a WHERE a.PatsNumber = p.PatsNumber AND a.dtappt >= NOW()) AS Appt,
+           dpms_int(IFNULL(p.PatsRecallOptions, 6)) AS DefaultAction
     FROM tRecall r
     JOIN tPats p ON p.PatsNumber = r.RecallPatsNumber
     LEFT JOIN tBillParty bp ON bp.BillPartyNumber = p.PatsBillPartyNumber
@@ -158,13 +160,13 @@ END //
 -- A stored recall run: its header, then the patients it covered.
 CREATE PROCEDURE usp_RecallNotifications_GetHistorical(IN HeaderID INT)
 BEGIN
-    SELECT h.RecallType, h.ListingType, h.FromDate, h.ToDate, h.SendToCorp, h.Action, h.ActionDate
+    SELECT h.RecallType, dpms_int(h.ListingType) AS ListingType, h.FromDate, h.ToDate, h.SendToCorp, dpms_int(h.Action) AS Action, h.ActionDate
     FROM tRecallHistoryHeader h WHERE h.ID = HeaderID;
-    SELECT r.RecallRecord, r.RecallPatsNumber AS PatsNumber, r.RecallType, d.RecallDate, r.RecallMonths, r.RecallReason,
-           p.PatsFirstName, p.PatsLastName, p.PatsAddress1, p.PatsAddress2, p.PatsCity, p.PatsState, p.PatsZip,
-           p.PatsHomePhone, p.PatsCellPhone, p.PatsEMail, p.PatsBillPartyNumber, p.PatsBirthDate, p.PatsRecallSendToBP,
-           CONCAT(IFNULL(bp.BillPartyFirstName, ''), ' ', IFNULL(bp.BillPartyLastName, '')) AS BillPartyName, bp.BillPartyEMail,
-           d.LastAppt, d.NextAppt, d.Balance
+    SELECT r.RecallRecord, d.RecallDate, r.RecallType, r.dtmodfd AS PostedDate, r.RecallPatsNumber AS PatsNumber,
+           p.PatsTitle, p.PatsFirstName, p.PatsMiddleInit, p.PatsLastName, p.PatsEMail AS PatsEmail,
+           p.PatsBillPartyNumber AS BillPartyNumber, bp.BillPartyTitle, bp.BillPartyFirstName, bp.BillPartyMiddleInit,
+           bp.BillPartyLastName, bp.BillPartyAddress1, bp.BillPartyAddress2, bp.BillPartyCity, bp.BillPartyState, bp.BillPartyZip,
+           d.LastAppt AS LastKeptAppt, d.NextAppt, d.NextAppt AS Appt, dpms_int(IFNULL(p.PatsRecallOptions, 6)) AS DefaultAction
     FROM tRecallHistoryDetail d
     JOIN tRecall r ON r.RecallRecord = d.RecallRecord
     JOIN tPats p ON p.PatsNumber = r.RecallPatsNumber

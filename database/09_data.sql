@@ -23,6 +23,12 @@ VALUES ('admin', 'admin', 2, 'Administrator', 1, 0, 1, 1, 1, 'admin', NOW());
 INSERT INTO tUsers (UserID, UserPassword, UserLevel, UserRealName, UserCloseOutAllowed, UserDeleted, AllowEditPrescription,
     AllowPrintPrescription, AllowDeletePrescription, Usermodfd, dtmodfd)
 VALUES ('auditor', 'auditor', 1, 'Auditor', 1, 0, 1, 1, 1, 'admin', NOW());
+-- The office manager, manager / manager: level 3 (MANAGER_3), not allowed to edit prescriptions; the
+-- main window shows Eservices, Toggle Auditor Mode, Integrity Check and the financial menus (Reports >
+-- Financial, Ageing and Collections Utility) only to such a user.
+INSERT INTO tUsers (UserID, UserPassword, UserLevel, UserRealName, UserCloseOutAllowed, UserDeleted, AllowEditPrescription,
+    AllowPrintPrescription, AllowDeletePrescription, Usermodfd, dtmodfd)
+VALUES ('manager', 'manager', 3, 'Office Manager', 1, 0, 0, 1, 0, 'admin', NOW());
 
 -- The office's doctor (provider 1).
 INSERT INTO tOCADocs (OCADocPrimary, OCADocsNumber, OCADocsName, OCADoctor, Deleted, OCADocsColor, OCADocsInitials,
@@ -121,7 +127,8 @@ INSERT INTO tARSubTypes (ARCode, ARType, TypeDesc, TypeDescAbbrev, Classificatio
 
 -- Fee schedules: 1001 is the standard (office) schedule the code updates treatment from.
 INSERT INTO tFeeScheduleTypes (ScheduleTypeID, ScheduleTypeDescription, PatientSchedule, InsGroupSchedule) VALUES
-    (1, 'Patient', 1, 0), (2, 'Insurance Group', 0, 1);
+    (1, 'Patient', 1, 0), (2, 'Insurance Group', 0, 1), (3, 'Service', 1, 0), (4, 'Capitation', 0, 1), (5, 'Medicaid', 0, 1),
+    (6, 'Friend', 1, 0);
 INSERT INTO tFeeSchedule (FeeID, ScheduleName, PerDiscount, ScheduleType, OfficeID, AcceptsCoPay) VALUES
     (1001, 'Standard', '0', 1, 1, 0);
 
@@ -157,6 +164,28 @@ INSERT INTO tInsProcCodes (ProcedureCodeID, ProcedureCode, ADADesc, ProcedureCod
 INSERT INTO tFeeScheduleAmt (FeeID, ProcedureID, Amount, OfficeID) VALUES
     (1001, 1, 50, 1), (1001, 2, 85, 1), (1001, 3, 60, 1), (1001, 4, 90, 1), (1001, 5, 45, 1), (1001, 6, 120, 1),
     (1001, 7, 150, 1), (1001, 8, 130, 1), (1001, 9, 1100, 1), (1001, 10, 700, 1), (1001, 11, 180, 1);
+-- The codes verification of benefits asks about (VerificationOfBenefits.LoadBenefit), with the coverage
+-- kind each defaults to (InsCovType as ProcedureTypes: 1 preventive, 2 basic).
+INSERT INTO tInsProcCodes (ProcedureCodeID, ProcedureCode, ADADesc, ProcedureCodeDesc, ProcedureCodeAmt, ProcedureCategory, Insurance,
+    ProcedureType, Deleted, DentitionType, AnteriorPosterior, NumberOfSurfaceAllowed, PaintType, ProcedureTime, InsCovType, OfficeID) VALUES
+    (12, 'D0140', 'Limited oral evaluation, problem focused', 'Limited Exam', 65, 1, 1, 5, 0, 0, 0, 0, 0, 15, 1, 1),
+    (13, 'D0220', 'Intraoral, periapical, first radiographic image', 'Periapical First Image', 30, 1, 1, 5, 0, 0, 0, 0, 0, 10, 1, 1),
+    (14, 'D0230', 'Intraoral, periapical, each additional image', 'Periapical Additional Image', 25, 1, 1, 5, 0, 0, 0, 0, 0, 10, 1, 1),
+    (15, 'D0330', 'Panoramic radiographic image', 'Panoramic Image', 110, 1, 1, 5, 0, 0, 0, 0, 0, 15, 1, 1),
+    (16, 'D1510', 'Space maintainer, fixed, unilateral', 'Space Maintainer Unilateral', 350, 2, 1, 2, 0, 0, 0, 0, 0, 30, 2, 1),
+    (17, 'D1515', 'Space maintainer, fixed, bilateral', 'Space Maintainer Bilateral', 450, 2, 1, 5, 0, 0, 0, 0, 0, 45, 2, 1),
+    (18, 'D2390', 'Resin-based composite crown, anterior', 'Composite Crown Anterior', 400, 3, 1, 2, 0, 0, 1, 0, 0, 45, 2, 1),
+    (19, 'D2930', 'Prefabricated stainless steel crown, primary tooth', 'Steel Crown Primary', 250, 3, 1, 2, 0, 0, 0, 0, 0, 30, 2, 1),
+    (20, 'D2931', 'Prefabricated stainless steel crown, permanent tooth', 'Steel Crown Permanent', 300, 3, 1, 2, 0, 0, 0, 0, 0, 30, 2, 1),
+    (21, 'D3220', 'Therapeutic pulpotomy', 'Pulpotomy', 200, 4, 1, 2, 0, 0, 0, 0, 0, 30, 2, 1),
+    (22, 'D3230', 'Pulpal therapy, anterior, primary tooth', 'Pulpal Therapy Anterior Primary', 220, 4, 1, 2, 0, 0, 1, 0, 0, 30, 2, 1),
+    (23, 'D3240', 'Pulpal therapy, posterior, primary tooth', 'Pulpal Therapy Posterior Primary', 250, 4, 1, 2, 0, 0, 0, 0, 0, 30, 2, 1),
+    (24, 'D9110', 'Palliative treatment of dental pain', 'Palliative Treatment', 90, 12, 1, 5, 0, 0, 0, 0, 0, 15, 2, 1),
+    (25, 'D9230', 'Inhalation of nitrous oxide, analgesia', 'Nitrous Oxide', 60, 12, 1, 5, 0, 0, 0, 0, 0, 15, 2, 1);
+INSERT INTO tFeeScheduleAmt (FeeID, ProcedureID, Amount, OfficeID) VALUES
+    (1001, 12, 65, 1), (1001, 13, 30, 1), (1001, 14, 25, 1), (1001, 15, 110, 1), (1001, 16, 350, 1), (1001, 17, 450, 1),
+    (1001, 18, 400, 1), (1001, 19, 250, 1), (1001, 20, 300, 1), (1001, 21, 200, 1), (1001, 22, 220, 1), (1001, 23, 250, 1),
+    (1001, 24, 90, 1), (1001, 25, 60, 1);
 
 -- The permanent teeth (universal numbers, ISO numbers) and the surfaces each kind of tooth has: front teeth
 -- mesial, distal, incisal, facial and lingual; back teeth mesial, distal, occlusal, buccal and lingual.
@@ -173,6 +202,31 @@ INSERT INTO tToothInfo (UniversalNumber, ISONumber, Permanent, Type) VALUES
     ('25', '41', 1, 'Anterior'), ('26', '42', 1, 'Anterior'), ('27', '43', 1, 'Anterior'), ('28', '44', 1, 'Posterior'), ('29', '45', 1, 'Posterior'), ('30', '46', 1, 'Posterior'), ('31', '47', 1, 'Posterior'), ('32', '48', 1, 'Posterior');
 
 INSERT INTO tTitles (TitleID, Title) VALUES (1, 'Mr.'), (2, 'Mrs.'), (3, 'Ms.'), (4, 'Miss'), (5, 'Dr.');
+
+-- How a patient was referred (TRefList.TRefType numbers them), for Personal > Referred By.
+INSERT INTO tRefs (RefsType, RefsDesc, DescriptionWord) VALUES
+    (1, 'Patient', 0), (2, 'Dentist', 0), (3, 'Miscellaneous', 0), (4, 'Internet Search', 0), (5, 'Through Bite Me', 0),
+    (6, 'Account', 0), (7, 'Custom Reference', 0);
+
+-- Kinds of financial correspondence note (the new note's Type list).
+INSERT INTO PhoneNoteTypes (PhoneNoteTypeID, Description, IsSystem) VALUES
+    (1, 'Phone Call', 0), (2, 'Letter', 0), (3, 'E-mail', 0), (4, 'Promise to Pay', 0), (5, 'Other', 0);
+
+-- The questionnaire's answer kinds (mdlCustomDataDesign.CustomDataType numbers 1-7; MyQuestions knows
+-- "Yes/No Insurance" by its description) and the new-patient questionnaire (feature 1) the office
+-- starts with: questions (field type 0), visible, in OrderIndex order; 1008 is answered with the
+-- referral control, 1017 with the previous dentist control.
+INSERT INTO tCustomDataTypes (DataTypeID, Description) VALUES
+    (1, 'None'), (2, 'Text'), (3, 'Combo Box'), (4, 'Yes/No'), (5, 'Multiple Choice'), (6, 'Check Box'), (7, 'Date'),
+    (8, 'Yes/No Insurance');
+INSERT INTO tCustomDataDesign (FieldID, FeatureID, FieldTypeID, DataTypeID, Caption, IsOrtho, IsDental, IsPedo, IsMedical, Visible,
+    Enable, TabStop, TabIndex, OrderIndex, Manditory, MultipleChoice, HideQuestion, SaveAnswer, HideWholeQuestion, OfficeID,
+    IsPreRegistrationQuestion) VALUES
+    (1008, 1, 0, 3, 'How did you hear about our office?', 1, 1, 1, 0, 1, 1, 1, 1, 1, 0, 0, 0, 1, 0, 1, 1),
+    (1017, 1, 0, 2, 'Who was your previous dentist?', 1, 1, 1, 0, 1, 1, 1, 2, 2, 0, 0, 0, 1, 0, 1, 1),
+    (1020, 1, 0, 8, 'Do you have dental insurance?', 1, 1, 1, 0, 1, 1, 1, 3, 3, 0, 0, 0, 1, 0, 1, 1),
+    (1021, 1, 0, 4, 'Is this your first visit to a dentist?', 1, 1, 1, 0, 1, 1, 1, 4, 4, 0, 0, 0, 1, 0, 1, 0),
+    (1022, 1, 0, 4, 'Are you having any pain or discomfort?', 1, 1, 1, 0, 1, 1, 1, 5, 5, 0, 0, 0, 1, 0, 1, 0);
 
 -- The office's check-in settings (TConfigCheckin.Current takes the first row): a patient checked in
 -- up to LateMinutes after the appointment's time counts as on time.
