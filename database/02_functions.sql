@@ -6,6 +6,9 @@ CREATE FUNCTION dpms_bit(v BIGINT) RETURNS TINYINT(1) DETERMINISTIC RETURN IF(v 
 CREATE FUNCTION dpms_smallint(v BIGINT) RETURNS SMALLINT DETERMINISTIC RETURN v //
 CREATE FUNCTION dpms_int(v BIGINT) RETURNS INT DETERMINISTIC RETURN v //
 CREATE FUNCTION dpms_byte(v BIGINT) RETURNS TINYINT UNSIGNED DETERMINISTIC RETURN v //
+-- A non-negative count or rank read as bigint (GetInt64): the stand-in sends INT UNSIGNED as bigint,
+-- while a computed BIGINT whose values fit goes out as int.
+CREATE FUNCTION dpms_bigint(v BIGINT) RETURNS INT UNSIGNED DETERMINISTIC RETURN v //
 CREATE FUNCTION dpms_money(v DECIMAL(38,4)) RETURNS DECIMAL(19,4) DETERMINISTIC RETURN v //
 CREATE FUNCTION dpms_date(v DATETIME) RETURNS DATETIME DETERMINISTIC RETURN v //
 -- A date stored as text the way the program writes it (ToShortDateString, M/d/yyyy); empty is NULL.

@@ -111,7 +111,7 @@ BEGIN
                    ORDER BY cd.ProcedureOrder LIMIT 1), '') AS Proc,
            dpms_int((SELECT COUNT(*) FROM tInsuranceInitialClaim r WHERE r.OriginalClaim = c.ClaimNumber AND r.ClaimNumber <> c.ClaimNumber)) AS Refiles,
            c.PatsNumber, IFNULL(c.PrimaryInsPol, 0) AS PolicyID,
-           ROW_NUMBER() OVER (ORDER BY c.FilingDateTime DESC, c.ClaimNumber DESC) AS SortRank
+           dpms_bigint(ROW_NUMBER() OVER (ORDER BY c.FilingDateTime DESC, c.ClaimNumber DESC)) AS SortRank
     FROM tInsuranceInitialClaim c JOIN tPats p ON p.PatsNumber = c.PatsNumber
     WHERE p.PatsBillPartyNumber = BillPartyNumber;
     SELECT cd.ProcedureClaimNum AS ClaimNumber, cd.ProcedureCode AS ProcCode, IFNULL(tp.TxTooth, '') AS Tooth,

@@ -113,7 +113,7 @@ END //
 CREATE PROCEDURE usp_Token_byIDN(IN IDN INT, IN OfficeId INT)
 BEGIN
     SELECT r.RequestId AS IDN, s.PaymentToken AS TransarmorToken, r.CardHolder, r.AcctNum1, r.AcctNum2,
-           IFNULL(r.ExpMonth, 0) AS ExpMonth, IFNULL(r.ExpYear, 0) AS ExpYear, IFNULL(r.CardType, 0) AS CardType
+           dpms_byte(IFNULL(r.ExpMonth, 0)) AS ExpMonth, dpms_byte(IFNULL(r.ExpYear, 0)) AS ExpYear, dpms_byte(IFNULL(r.CardType, 0)) AS CardType
     FROM CloverRequest r JOIN CloverResponse s ON s.RequestID = r.RequestId
     WHERE r.RequestId = IDN AND (OfficeId IS NULL OR r.OfficeID = OfficeId) AND s.PaymentToken IS NOT NULL
     ORDER BY s.ResponseId DESC LIMIT 1;
@@ -122,12 +122,12 @@ END //
 -- A request with its answer, as CreditCardTransactionService reads it.
 CREATE PROCEDURE dpms_cc_transactions(IN ByRequest INT, IN Practice INT, IN RespParty INT, IN Inv1 VARCHAR(255), IN Inv2 VARCHAR(255))
 BEGIN
-    SELECT r.RequestId, r.Amount, r.AcctNum1, r.AcctNum2, s.AuthCode, IFNULL(r.CardHolder, '') AS CardHolder, IFNULL(r.CardType, 0) AS CardType,
+    SELECT r.RequestId, r.Amount, r.AcctNum1, r.AcctNum2, s.AuthCode, IFNULL(r.CardHolder, '') AS CardHolder, dpms_byte(IFNULL(r.CardType, 0)) AS CardType,
            CONCAT(LPAD(IFNULL(r.ExpMonth, 0), 2, '0'), LPAD(IFNULL(r.ExpYear, 0), 2, '0')) AS ExpiryDate,
            IFNULL(r.Invoice, '') AS Invoice1, IFNULL(r.Invoice2, '') AS Invoice2, IFNULL(r.Invoice3, '') AS Invoice3,
            CONCAT(IFNULL(r.AcctNum1, ''), '**********', IFNULL(r.AcctNum2, '')) AS MaskedCCNumber,
            IFNULL(s.PaymentToken, '') AS PaymentToken, s.TDate, s.TransID AS TransactionId, r.DateAdded AS TransactionDate,
-           IFNULL(s.TransactionResult, '') AS TransactionResult, IFNULL(r.ZipCode, '') AS ZipCode, IFNULL(r.RequestType, 0) AS RequestType,
+           IFNULL(s.TransactionResult, '') AS TransactionResult, IFNULL(r.ZipCode, '') AS ZipCode, dpms_byte(IFNULL(r.RequestType, 0)) AS RequestType,
            r.IsSwipe
     FROM CloverRequest r
     LEFT JOIN CloverResponse s ON s.ResponseId = (SELECT MAX(x.ResponseId) FROM CloverResponse x WHERE x.RequestID = r.RequestId)
@@ -181,10 +181,10 @@ BEGIN
     WHERE d.IDN = IDN;
 END //
 
--- EFT returns not processed yet.
+-- EFT returns not processed yet (OfficeNumber as the int EFTReturn casts it to).
 CREATE PROCEDURE usp_SmileLink_EFTReturn_Get()
 BEGIN
-    SELECT e.TransID, e.EFTTransNumber, e.EntityCode, e.NameFL, e.OfficeNumber, e.PatsNumber, e.Amount
+    SELECT e.TransID, e.EFTTransNumber, e.EntityCode, e.NameFL, dpms_int(e.OfficeNumber) AS OfficeNumber, e.PatsNumber, e.Amount
     FROM tEFTReturns e WHERE e.Processed = 0 ORDER BY e.TransID;
 END //
 
