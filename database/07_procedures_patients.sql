@@ -60,7 +60,7 @@ BEGIN
     SELECT ns.* FROM tNewStatus ns WHERE ns.NewStatusPatsNumber = PatsNumber;
 END //
 
--- The waiting list: pending needs-appointment entries placed on or before the day.
+-- The waiting list: pending needs-appointment entries placed on or after the day.
 CREATE PROCEDURE usp_NeedsAppointmentList_ByDate(IN StartDate DATETIME)
 BEGIN
     SELECT CONCAT(IFNULL(p.PatsLastName, ''), ', ', IFNULL(p.PatsFirstName, '')) AS Patient, n.NeedsApptPatsNumber AS Number,
@@ -79,7 +79,7 @@ BEGIN
     JOIN tPats p ON p.PatsNumber = n.NeedsApptPatsNumber
     LEFT JOIN tTaskcodes t ON t.taskcd = n.NeedsApptTaskCode
     LEFT JOIN tOCADocs d ON d.OCADocPrimary = n.NeedsApptDoctor
-    WHERE n.NeedsApptPending = 1 AND (StartDate IS NULL OR n.NeedsApptDate < DATE(StartDate) + INTERVAL 1 DAY)
+    WHERE n.NeedsApptPending = 1 AND (StartDate IS NULL OR n.NeedsApptDate >= DATE(StartDate))
     ORDER BY n.NeedsApptDate, Patient;
 END //
 
@@ -102,7 +102,7 @@ BEGIN
     JOIN tPats p ON p.PatsNumber = n.NeedsApptPatsNumber
     LEFT JOIN tTaskcodes t ON t.taskcd = n.NeedsApptTaskCode
     LEFT JOIN tOCADocs d ON d.OCADocPrimary = n.NeedsApptDoctor
-    WHERE n.NeedsApptPending = 1 AND (StartDate IS NULL OR n.NeedsApptDate < DATE(StartDate) + INTERVAL 1 DAY)
+    WHERE n.NeedsApptPending = 1 AND (StartDate IS NULL OR n.NeedsApptDate >= DATE(StartDate))
       AND NOT EXISTS (SELECT 1 FROM tAppt a WHERE a.PatsNumber = p.PatsNumber AND a.dtappt >= NOW())
     ORDER BY n.NeedsApptDate, Patient;
 END //
@@ -131,17 +131,19 @@ END //
 
 -- Recall due between the days. RecallType 3 dental, 4 prophy, else both; RecallListing 1 due
 -- with an appointment ahead, 2 due without, 3 missed with, 4 missed without (missed = due before
--- today), else all.
+-- today), else all. LastKeptAppt leaves out broken (DNS, statcd 5) appointments; Appt is the
+-- appointment ahead; DefaultAction is the patient's recall option (none: 6, no default).
 CREATE PROCEDURE usp_RecallNotifications_v1(IN RecallType INT, IN RecallListing INT, IN StartDate DATETIME,
                                              IN EndDate DATETIME, IN ExcludeCollections TINYINT(1))
 BEGIN
-    SELECT r.RecallRecord, r.RecallPatsNumber AS PatsNumber, r.RecallType, r.RecallDate, r.RecallMonths, r.RecallReason,
-           p.PatsFirstName, p.PatsLastName, p.PatsAddress1, p.PatsAddress2, p.PatsCity, p.PatsState, p.PatsZip,
-           p.PatsHomePhone, p.PatsCellPhone, p.PatsEMail, p.PatsBillPartyNumber, p.PatsBirthDate, p.PatsRecallSendToBP,
-           CONCAT(IFNULL(bp.BillPartyFirstName, ''), ' ', IFNULL(bp.BillPartyLastName, '')) AS BillPartyName, bp.BillPartyEMail,
-           (SELECT MAX(a.dtappt) FROM tAppt a WHERE a.PatsNumber = p.PatsNumber AND a.dtappt < NOW()) AS LastAppt,
+    SELECT r.RecallRecord, r.RecallDate, r.RecallType, r.dtmodfd AS PostedDate, r.RecallPatsNumber AS PatsNumber,
+           p.PatsTitle, p.PatsFirstName, p.PatsMiddleInit, p.PatsLastName, p.PatsEMail AS PatsEmail,
+           p.PatsBillPartyNumber AS BillPartyNumber, bp.BillPartyTitle, bp.BillPartyFirstName, bp.BillPartyMiddleInit,
+           bp.BillPartyLastName, bp.BillPartyAddress1, bp.BillPartyAddress2, bp.BillPartyCity, bp.BillPartyState, bp.BillPartyZip,
+           (SELECT MAX(a.dtappt) FROM tAppt a WHERE a.PatsNumber = p.PatsNumber AND a.dtappt < NOW() AND IFNULL(a.statcd, 0) <> 5) AS LastKeptAppt,
            (SELECT MIN(a.dtappt) FROM tAppt a WHERE a.PatsNumber = p.PatsNumber AND a.dtappt >= NOW()) AS NextAppt,
-           dpms_money(IFNULL((SELECT SUM(g.FamDueNow) FROM tAgeing g WHERE g.FamilyID = p.PatsBillPartyNumber), 0)) AS Balance
+           (SELECT MIN(a.dtappt) FROM tAppt a WHERE a.PatsNumber = p.PatsNumber AND a.dtappt >= NOW()) AS Appt,
+           dpms_int(IFNULL(p.PatsRecallOptions, 6)) AS DefaultAction
     FROM tRecall r
     JOIN tPats p ON p.PatsNumber = r.RecallPatsNumber
     LEFT JOIN tBillParty bp ON bp.BillPartyNumber = p.PatsBillPartyNumber
@@ -158,13 +160,13 @@ END //
 -- A stored recall run: its header, then the patients it covered.
 CREATE PROCEDURE usp_RecallNotifications_GetHistorical(IN HeaderID INT)
 BEGIN
-    SELECT h.RecallType, h.ListingType, h.FromDate, h.ToDate, h.SendToCorp, h.Action, h.ActionDate
+    SELECT h.RecallType, dpms_int(h.ListingType) AS ListingType, h.FromDate, h.ToDate, h.SendToCorp, dpms_int(h.Action) AS Action, h.ActionDate
     FROM tRecallHistoryHeader h WHERE h.ID = HeaderID;
-    SELECT r.RecallRecord, r.RecallPatsNumber AS PatsNumber, r.RecallType, d.RecallDate, r.RecallMonths, r.RecallReason,
-           p.PatsFirstName, p.PatsLastName, p.PatsAddress1, p.PatsAddress2, p.PatsCity, p.PatsState, p.PatsZip,
-           p.PatsHomePhone, p.PatsCellPhone, p.PatsEMail, p.PatsBillPartyNumber, p.PatsBirthDate, p.PatsRecallSendToBP,
-           CONCAT(IFNULL(bp.BillPartyFirstName, ''), ' ', IFNULL(bp.BillPartyLastName, '')) AS BillPartyName, bp.BillPartyEMail,
-           d.LastAppt, d.NextAppt, d.Balance
+    SELECT r.RecallRecord, d.RecallDate, r.RecallType, r.dtmodfd AS PostedDate, r.RecallPatsNumber AS PatsNumber,
+           p.PatsTitle, p.PatsFirstName, p.PatsMiddleInit, p.PatsLastName, p.PatsEMail AS PatsEmail,
+           p.PatsBillPartyNumber AS BillPartyNumber, bp.BillPartyTitle, bp.BillPartyFirstName, bp.BillPartyMiddleInit,
+           bp.BillPartyLastName, bp.BillPartyAddress1, bp.BillPartyAddress2, bp.BillPartyCity, bp.BillPartyState, bp.BillPartyZip,
+           d.LastAppt AS LastKeptAppt, d.NextAppt, d.NextAppt AS Appt, dpms_int(IFNULL(p.PatsRecallOptions, 6)) AS DefaultAction
     FROM tRecallHistoryDetail d
     JOIN tRecall r ON r.RecallRecord = d.RecallRecord
     JOIN tPats p ON p.PatsNumber = r.RecallPatsNumber
@@ -194,16 +196,27 @@ BEGIN
 END //
 
 -- Patients on recall between the days, dental and/or prophy, optionally leaving out those with
--- an appointment ahead.
+-- an appointment ahead: the columns rptPatientsOnRecall prints (account, age, first-visit date,
+-- the last and next appointment with their types, the family's balance), one row for each
+-- procedure still to do (unscheduled or scheduled treatment; none: one row without).
 CREATE PROCEDURE usp_rpt_PatientsonRecall2(IN StartDate DATETIME, IN EndDate DATETIME, IN ShowDental TINYINT(1),
                                             IN ShowProphy TINYINT(1), IN ExcludePatientsWithFutureAppointments TINYINT(1))
 BEGIN
     SELECT p.PatsNumber, CONCAT(IFNULL(p.PatsLastName, ''), ', ', IFNULL(p.PatsFirstName, '')) AS PatientName,
            p.PatsHomePhone, p.PatsCellPhone, r.RecallType, r.RecallDate, r.RecallMonths, r.RecallReason,
            (SELECT MAX(a.dtappt) FROM tAppt a WHERE a.PatsNumber = p.PatsNumber AND a.dtappt < NOW()) AS LastAppt,
-           (SELECT MIN(a.dtappt) FROM tAppt a WHERE a.PatsNumber = p.PatsNumber AND a.dtappt >= NOW()) AS NextAppt
+           (SELECT MIN(a.dtappt) FROM tAppt a WHERE a.PatsNumber = p.PatsNumber AND a.dtappt >= NOW()) AS NextAppt,
+           (SELECT t.taskdesclong FROM tAppt a LEFT JOIN tTaskcodes t ON t.taskcd = a.taskcd
+             WHERE a.PatsNumber = p.PatsNumber AND a.dtappt < NOW() ORDER BY a.dtappt DESC LIMIT 1) AS LastApType,
+           (SELECT t.taskdesclong FROM tAppt a LEFT JOIN tTaskcodes t ON t.taskcd = a.taskcd
+             WHERE a.PatsNumber = p.PatsNumber AND a.dtappt >= NOW() ORDER BY a.dtappt LIMIT 1) AS NextApType,
+           p.PatsOfficeAccount AS Acct, dpms_age(p.PatsBirthDate, NOW()) AS Age, p.PatsFirstVisitDate AS NPDate,
+           dpms_money(IFNULL((SELECT SUM(g.FamDueNow) FROM tAgeing g WHERE g.FamilyID = p.PatsBillPartyNumber), 0)) AS FamilyDueNow,
+           pc.ProcedureCode, pc.ADADesc
     FROM tRecall r
     JOIN tPats p ON p.PatsNumber = r.RecallPatsNumber
+    LEFT JOIN tDentalTreatmentPlan tp ON tp.TxPatsNumber = p.PatsNumber AND tp.TxCompletionDate IS NULL AND IFNULL(tp.TxStatus, 0) IN (0, 2)
+    LEFT JOIN tInsProcCodes pc ON pc.ProcedureCodeID = tp.TxProcNumber
     WHERE r.RecallEnabled = 1 AND r.RecallDate >= StartDate AND r.RecallDate < DATE(EndDate) + INTERVAL 1 DAY
       AND ((IFNULL(ShowDental, 0) <> 0 AND r.RecallType = 3) OR (IFNULL(ShowProphy, 0) <> 0 AND r.RecallType = 4))
       AND (IFNULL(ExcludePatientsWithFutureAppointments, 0) = 0
@@ -211,11 +224,21 @@ BEGIN
     ORDER BY r.RecallDate, PatientName;
 END //
 
--- Patients with a recall (recare) appointment between the days.
+-- Patients with a recall (recare) appointment between the days, with the columns
+-- rptPatientsOnRecall prints (the appointment is the next one, the last kept recare before it).
 CREATE PROCEDURE usp_rpt_PatientsWithRecareAppts(IN StartDate DATETIME, IN EndDate DATETIME)
 BEGIN
     SELECT p.PatsNumber, CONCAT(IFNULL(p.PatsLastName, ''), ', ', IFNULL(p.PatsFirstName, '')) AS PatientName,
-           p.PatsHomePhone, p.PatsCellPhone, a.dtappt AS ApptDate, t.taskdesclong AS ApptType, r.RecallType, r.RecallDate
+           p.PatsHomePhone, p.PatsCellPhone, a.dtappt AS ApptDate, t.taskdesclong AS ApptType, r.RecallType, r.RecallDate,
+           (SELECT MAX(k.dtappt) FROM tAppt k JOIN tTaskcodes kt ON kt.taskcd = k.taskcd
+             WHERE k.PatsNumber = p.PatsNumber AND k.dtappt < a.dtappt AND IFNULL(kt.IsProphy, 0) <> 0 AND IFNULL(k.statcd, 0) <> 5) AS LastAppt,
+           (SELECT kt.taskdesclong FROM tAppt k JOIN tTaskcodes kt ON kt.taskcd = k.taskcd
+             WHERE k.PatsNumber = p.PatsNumber AND k.dtappt < a.dtappt AND IFNULL(kt.IsProphy, 0) <> 0 AND IFNULL(k.statcd, 0) <> 5
+             ORDER BY k.dtappt DESC LIMIT 1) AS LastApType,
+           a.dtappt AS NextAppt, t.taskdesclong AS NextApType,
+           p.PatsOfficeAccount AS Acct, dpms_age(p.PatsBirthDate, NOW()) AS Age, p.PatsFirstVisitDate AS NPDate,
+           dpms_money(IFNULL((SELECT SUM(g.FamDueNow) FROM tAgeing g WHERE g.FamilyID = p.PatsBillPartyNumber), 0)) AS FamilyDueNow,
+           CAST(NULL AS CHAR) AS ProcedureCode, CAST(NULL AS CHAR) AS ADADesc
     FROM tAppt a
     JOIN tPats p ON p.PatsNumber = a.PatsNumber
     JOIN tRecall r ON r.RecallPatsNumber = p.PatsNumber AND r.RecallEnabled = 1
