@@ -45,8 +45,17 @@ namespace DevExpress.XtraGrid
             Grid.MouseDown += (s, e) => OnMouseDown(e);
             Grid.MouseUp += (s, e) => OnMouseUp(e);
             Grid.Click += (s, e) => OnClick(e);
+            Grid.DoubleClick += (s, e) => OnDoubleClick(e);
             Controls.Add(Grid);
             Controls.Add(_footer);
+        }
+
+        /// <summary>Leaving the grid keeps the open editor's value and ends the edit of the row being changed.</summary>
+        protected override void OnLeave(EventArgs e)
+        {
+            base.OnLeave(e);
+            _mainView?.PostEditor();
+            (_mainView as ColumnView)?.EndRowEdit();
         }
 
         private DataGridView _detail;

@@ -31,6 +31,8 @@ namespace DevExpress.XtraGrid.Views.Base
         private bool _columnsDirty = true, _dataDirty;
         private int _focusedRowHandle = GridControl.InvalidRowHandle;
         private bool _syncingFocus;
+        private IEditableObject _editedRow;
+        private readonly Dictionary<Tuple<object, GridColumn>, object> _unboundValues = new Dictionary<Tuple<object, GridColumn>, object>(UnboundKeyComparer.Instance);
         private Dictionary<object, int> _listIndex = new Dictionary<object, int>();
 
         /// <summary>Asks for (and hands back) the values of unbound columns.</summary>
@@ -61,13 +63,17 @@ namespace DevExpress.XtraGrid.Views.Base
             return row != null && _listIndex.TryGetValue(row, out int i) ? i : -1;
         }
 
-        /// <summary>A value of a row for a field: an unbound column's from its handler, else the data field's.</summary>
+        /// <summary>A value of a row for a field: an unbound column's as the view keeps it, given to its handler to
+        /// change; else the data field's.</summary>
         internal object GetValue(object row, string fieldName)
         {
             GridColumn column = Columns.ColumnByFieldName(fieldName);
-            if (column != null && column.UnboundType != UnboundColumnType.Bound && CustomUnboundColumnData != null)
+            if (column != null && IsUnbound(column))
             {
-                var e = new CustomColumnDataEventArgs(column, row != null && _listIndex.TryGetValue(row, out int i) ? i : -1, row, null, true);
+                _unboundValues.TryGetValue(Tuple.Create(row, column), out object kept);
+                if (CustomUnboundColumnData == null)
+                    return kept;
+                var e = new CustomColumnDataEventArgs(column, row != null && _listIndex.TryGetValue(row, out int i) ? i : -1, row, kept, true);
                 CustomUnboundColumnData(this, e);
                 return e.Value;
             }
@@ -155,7 +161,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (e.ListChangedType == ListChangedType.PropertyDescriptorChanged)
                 _props = ListBindingHelper.GetListItemProperties(_list);
-            if (e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex >= 0 && _filter == null && SortList.Count == 0)
+            if (e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex >= 0 && e.NewIndex < _list.Count && _listIndex.ContainsKey(_list[e.NewIndex]) && _filter == null && SortList.Count == 0)
                 Grid?.Invalidate();
             else
                 RefreshData();
@@ -426,10 +432,18 @@ namespace DevExpress.XtraGrid.Views.Base
             Grid?.InvalidateRow(rowHandle);
         }
 
+        /// <summary>Whether the column's values are the view's own: an unbound column whose field the rows do not have
+        /// (one whose field they have shows and changes that field).</summary>
+        private bool IsUnbound(GridColumn column) => column.UnboundType != UnboundColumnType.Bound && _props?.Find(column.FieldName, true) == null;
+
         private void SetValue(object row, GridColumn column, object value)
         {
-            if (column.UnboundType != UnboundColumnType.Bound)
+            BeginRowEdit(row);
+            if (IsUnbound(column))
+            {
+                _unboundValues[Tuple.Create(row, column)] = value;
                 CustomUnboundColumnData?.Invoke(this, new CustomColumnDataEventArgs(column, _listIndex.TryGetValue(row, out int i) ? i : -1, row, value, false));
+            }
             else
                 SetFieldValue(row, column.FieldName, value);
         }
@@ -444,8 +458,34 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>The handles of rows the stand-in does not show (no row, the new item row, the auto filter row): focusing one focuses no data row.</summary>
         private static bool IsSpecialRowHandle(int handle) => handle == GridControl.InvalidRowHandle || handle == GridControl.NewItemRowHandle || handle == GridControl.AutoFilterRowHandle;
 
+        /// <summary>Begins the edit of a row being changed (ending the edit of the row changed before), as a grid bound
+        /// to rows that keep their edits until they are ended does; leaving the row ends it.</summary>
+        internal void BeginRowEdit(object row)
+        {
+            if (ReferenceEquals(row, _editedRow))
+                return;
+            EndRowEdit();
+            _editedRow = row as IEditableObject;
+            _editedRow?.BeginEdit();
+        }
+
+        /// <summary>Ends the edit of the row being changed, keeping its changes.</summary>
+        internal void EndRowEdit()
+        {
+            IEditableObject row = _editedRow;
+            _editedRow = null;
+            row?.EndEdit();
+        }
+
         private void SetFocusedRow(int handle)
         {
+            object target = GetRow(handle);
+            if (_editedRow != null && !ReferenceEquals(target, _editedRow))
+            {
+                EndRowEdit(); // the list may save and show the row again: find the row to focus anew
+                if (target != null && _rows.IndexOf(target) >= 0)
+                    handle = _rows.IndexOf(target);
+            }
             int previous = _focusedRowHandle;
             _focusedRowHandle = handle;
             DataGridView grid = Grid;
@@ -547,9 +587,13 @@ namespace DevExpress.XtraGrid.Views.Base
             g.AutoGenerateColumns = false;
             g.CellValueNeeded += Grid_CellValueNeeded;
             g.CellValuePushed += Grid_CellValuePushed;
+            g.CellBeginEdit += Grid_LookupBeginEdit;
+            g.CellParsing += Grid_CellParsing;
+            g.DataError += Grid_DataError;
             g.CellFormatting += Grid_CellFormatting;
             g.CurrentCellChanged += Grid_CurrentCellChanged;
             g.ColumnHeaderMouseClick += Grid_ColumnHeaderMouseClick;
+            g.RowHeaderMouseClick += Grid_RowHeaderMouseClick;
             g.DoubleClick += Grid_DoubleClick;
             g.Click += Grid_Click;
             _columnsDirty = true;
@@ -561,9 +605,13 @@ namespace DevExpress.XtraGrid.Views.Base
             DataGridView g = Grid;
             g.CellValueNeeded -= Grid_CellValueNeeded;
             g.CellValuePushed -= Grid_CellValuePushed;
+            g.CellBeginEdit -= Grid_LookupBeginEdit;
+            g.CellParsing -= Grid_CellParsing;
+            g.DataError -= Grid_DataError;
             g.CellFormatting -= Grid_CellFormatting;
             g.CurrentCellChanged -= Grid_CurrentCellChanged;
             g.ColumnHeaderMouseClick -= Grid_ColumnHeaderMouseClick;
+            g.RowHeaderMouseClick -= Grid_RowHeaderMouseClick;
             g.DoubleClick -= Grid_DoubleClick;
             g.Click -= Grid_Click;
             g.RowCount = 0;
@@ -592,6 +640,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     Type t = GetFieldType(c.FieldName);
                     DataGridViewColumn dc = t == typeof(bool) ? new DataGridViewCheckBoxColumn()
                         : typeof(Image).IsAssignableFrom(t) ? new DataGridViewImageColumn()
+                        : c.ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemLookUpEditBase lookup ? LookupColumn(lookup)
                         : (DataGridViewColumn)new DataGridViewTextBoxColumn();
                     dc.HeaderText = c.Caption;
                     dc.Width = Math.Max(5, c.Width);
@@ -625,6 +674,27 @@ namespace DevExpress.XtraGrid.Views.Base
             g.Invalidate();
         }
 
+        /// <summary>A column choosing its cells' values from a lookup's rows: it lists the rows' shown texts.</summary>
+        private static DataGridViewComboBoxColumn LookupColumn(DevExpress.XtraEditors.Repository.RepositoryItemLookUpEditBase lookup)
+        {
+            var dc = new DataGridViewComboBoxColumn { DisplayStyle = DataGridViewComboBoxDisplayStyle.DropDownButton, FlatStyle = FlatStyle.Standard };
+            ListLookupRows(dc, lookup);
+            return dc;
+        }
+
+        /// <summary>Lists the lookup's rows (as they are now) in the column: its NullText, then each row's shown text.</summary>
+        private static void ListLookupRows(DataGridViewComboBoxColumn dc, DevExpress.XtraEditors.Repository.RepositoryItemLookUpEditBase lookup)
+        {
+            dc.Items.Clear();
+            dc.Items.Add(lookup.NullText ?? string.Empty);
+            foreach (object row in lookup.GetRows())
+            {
+                string text = Convert.ToString(lookup.GetFieldValue(row, lookup.DisplayFieldName));
+                if (!dc.Items.Contains(text))
+                    dc.Items.Add(text);
+            }
+        }
+
         /// <summary>Called after the rows are shown again.</summary>
         internal virtual void OnRowsShown()
         {
@@ -648,6 +718,30 @@ namespace DevExpress.XtraGrid.Views.Base
                 return;
             SetValue(row, c, e.Value);
             OnCellValueChanged(e.RowIndex, c, GetValue(row, c.FieldName));
+        }
+
+        /// <summary>A lookup cell about to be edited lists the lookup's rows as they are now.</summary>
+        private void Grid_LookupBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            if (Grid.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn dc && ColumnAt(e.ColumnIndex)?.ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemLookUpEditBase lookup)
+                ListLookupRows(dc, lookup);
+        }
+
+        /// <summary>The text chosen in a lookup cell gives the value of the lookup's row of that text (none for its NullText).</summary>
+        private void Grid_CellParsing(object sender, DataGridViewCellParsingEventArgs e)
+        {
+            if (ColumnAt(e.ColumnIndex)?.ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemLookUpEditBase lookup)
+            {
+                e.Value = lookup.GetKeyValueByDisplayText(Convert.ToString(e.Value));
+                e.ParsingApplied = true;
+            }
+        }
+
+        /// <summary>A lookup cell whose value is not among the lookup's rows shows its text as given; nothing to report.</summary>
+        private void Grid_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        {
+            if (Grid.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn)
+                e.ThrowException = false;
         }
 
         protected virtual void OnCellValueChanged(int rowHandle, GridColumn column, object value)
@@ -692,7 +786,9 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 int previous = _focusedRowHandle;
                 _focusedRowHandle = row;
-                FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, row));
+                if (_editedRow != null && !ReferenceEquals(GetRow(row), _editedRow))
+                    EndRowEdit();
+                FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, _focusedRowHandle));
             }
         }
 
@@ -707,6 +803,13 @@ namespace DevExpress.XtraGrid.Views.Base
                 ClearSorting();
             c.SortOrder = next;
             EndSort();
+        }
+
+        /// <summary>Clicking a row's header focuses that row.</summary>
+        private void Grid_RowHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            if (e.RowIndex >= 0)
+                FocusedRowHandle = e.RowIndex;
         }
 
         private void Grid_DoubleClick(object sender, EventArgs e) => RaiseDoubleClick();
@@ -748,6 +851,16 @@ namespace DevExpress.XtraGrid.Views.Base
 
 namespace DevExpress.XtraGrid.Views.Base
 {
+    /// <summary>Compares (row, column) keys by the row's reference and the column.</summary>
+    internal sealed class UnboundKeyComparer : System.Collections.Generic.IEqualityComparer<Tuple<object, Columns.GridColumn>>
+    {
+        public static readonly UnboundKeyComparer Instance = new UnboundKeyComparer();
+
+        public bool Equals(Tuple<object, Columns.GridColumn> x, Tuple<object, Columns.GridColumn> y) => ReferenceEquals(x.Item1, y.Item1) && x.Item2 == y.Item2;
+
+        public int GetHashCode(Tuple<object, Columns.GridColumn> obj) => ReferenceComparer.Instance.GetHashCode(obj.Item1) ^ obj.Item2.GetHashCode();
+    }
+
     /// <summary>Compares rows by reference, so equal-looking rows keep their own places.</summary>
     internal sealed class ReferenceComparer : System.Collections.Generic.IEqualityComparer<object>
     {

@@ -98,11 +98,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (Grid == null)
                 return true;
             bool ok = Grid.EndEdit();
+            EndRowEdit();
             RefreshData();
             return ok;
         }
 
-        /// <summary>Adds a new data row to the data source and focuses it.</summary>
+        /// <summary>Adds a new data row to the data source, focuses it and begins its edit (leaving the row ends it).</summary>
         public void AddNewRow()
         {
             if (GridControl?.DataSource == null)
@@ -115,6 +116,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             RefreshData();
             int handle = Enumerable.Range(0, RowCount).FirstOrDefault(h => ReferenceEquals(GetRow(h), row));
             FocusedRowHandle = handle;
+            BeginRowEdit(row);
         }
 
         public void MoveLastVisible() => FocusedRowHandle = RowCount - 1;
