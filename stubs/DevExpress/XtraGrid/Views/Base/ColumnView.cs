@@ -593,7 +593,7 @@ namespace DevExpress.XtraGrid.Views.Base
             g.CellFormatting += Grid_CellFormatting;
             g.CurrentCellChanged += Grid_CurrentCellChanged;
             g.ColumnHeaderMouseClick += Grid_ColumnHeaderMouseClick;
-            g.RowHeaderMouseClick += Grid_RowHeaderMouseClick;
+            g.MouseDown += Grid_RowHeaderMouseDown;
             g.DoubleClick += Grid_DoubleClick;
             g.Click += Grid_Click;
             _columnsDirty = true;
@@ -611,7 +611,7 @@ namespace DevExpress.XtraGrid.Views.Base
             g.CellFormatting -= Grid_CellFormatting;
             g.CurrentCellChanged -= Grid_CurrentCellChanged;
             g.ColumnHeaderMouseClick -= Grid_ColumnHeaderMouseClick;
-            g.RowHeaderMouseClick -= Grid_RowHeaderMouseClick;
+            g.MouseDown -= Grid_RowHeaderMouseDown;
             g.DoubleClick -= Grid_DoubleClick;
             g.Click -= Grid_Click;
             g.RowCount = 0;
@@ -805,11 +805,12 @@ namespace DevExpress.XtraGrid.Views.Base
             EndSort();
         }
 
-        /// <summary>Clicking a row's header focuses that row.</summary>
-        private void Grid_RowHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        /// <summary>Clicking a row's header focuses that row (Mono's grid only selects it, raising no header click).</summary>
+        private void Grid_RowHeaderMouseDown(object sender, MouseEventArgs e)
         {
-            if (e.RowIndex >= 0)
-                FocusedRowHandle = e.RowIndex;
+            DataGridView.HitTestInfo hit = Grid.HitTest(e.X, e.Y);
+            if (hit.Type == DataGridViewHitTestType.RowHeader && hit.RowIndex >= 0)
+                FocusedRowHandle = hit.RowIndex;
         }
 
         private void Grid_DoubleClick(object sender, EventArgs e) => RaiseDoubleClick();
