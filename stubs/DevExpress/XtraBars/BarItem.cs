@@ -468,9 +468,30 @@ namespace DevExpress.XtraBars
                 be.EditValueChanged += (s, e) => EditValue = be.EditValue;
             }
             _editors.Add(editor);
-            var host = new ToolStripControlHost(editor) { AutoSize = false, Width = EditWidth };
+            // The caption stands left of the editor, as a label; the host takes the size the two need.
+            var shown = new FlowLayoutPanel { AutoSize = true, WrapContents = false, Margin = Padding.Empty };
+            if (Caption.Trim().Length > 0)
+                shown.Controls.Add(new Label { Text = Caption, AutoSize = true, Anchor = AnchorStyles.Left, Margin = Padding.Empty });
+            editor.Margin = Padding.Empty;
+            shown.Controls.Add(editor);
+            var host = new EditorHost(shown) { Margin = Padding.Empty };
             host.Disposed += (s, e) => _editors.Remove(editor);
             return host;
+        }
+
+        /// <summary>Keeps the caption and editor over the whole place the strip gives them (Mono places the
+        /// control at the size it had before the strip measured it).</summary>
+        private class EditorHost : ToolStripControlHost
+        {
+            public EditorHost(Control control) : base(control)
+            {
+            }
+
+            protected override void OnBoundsChanged()
+            {
+                base.OnBoundsChanged();
+                Control.Bounds = Bounds;
+            }
         }
 
         protected override void UpdateStripItem(ToolStripItem item)

@@ -166,8 +166,9 @@ namespace DevExpress.XtraEditors
                     return;
                 Rectangle cell = grid.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
                 PopupWindow?.RaiseContentClick(grid, new MouseEventArgs(e.Button, e.Clicks, cell.X + e.X, cell.Y + e.Y, e.Delta));
+                // Chosen (and the grid disposed) once Mono has finished handling the click on the grid.
                 if (IsPopupOpen)
-                    Choose();
+                    BeginInvoke((Action)Choose);
             };
             grid.KeyDown += (s, e) =>
             {
