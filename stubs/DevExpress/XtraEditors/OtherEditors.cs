@@ -237,6 +237,7 @@ namespace DevExpress.XtraEditors
             Properties = new RepositoryItemPictureEdit();
             Properties.PropertiesChanged += (s, e) => ApplyProperties();
             BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            BindingFollower.Attach(this);
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]

@@ -31,12 +31,14 @@ namespace DevExpress.XtraEditors.Mask
         public virtual bool SelectAllOnEnter => false;
     }
 
-    /// <summary>Numbers: digits, one decimal separator and a leading minus; the .NET format ("c2", "n0", "P0") sets the decimals.</summary>
+    /// <summary>Numbers: digits, one decimal separator and a leading minus; the .NET format ("c2", "n0", "P0") sets the decimals.
+    /// "P" shows the value as it is with a percent sign; "p" shows a fraction as a percent (0.5 is 50 %).</summary>
     internal class NumericMaskManager : MaskManager
     {
         private readonly string _format;
         private readonly int _precision;
         private readonly bool _percent;
+        private readonly bool _fraction;
 
         public NumericMaskManager(string mask)
         {
@@ -44,6 +46,7 @@ namespace DevExpress.XtraEditors.Mask
             Match m = Regex.Match(mask, @"^([A-Za-z])(\d*)$");
             char kind = m.Success ? char.ToLowerInvariant(m.Groups[1].Value[0]) : 'n';
             _percent = kind == 'p';
+            _fraction = m.Success && m.Groups[1].Value == "p";
             if (m.Success && m.Groups[2].Value.Length > 0)
                 _precision = int.Parse(m.Groups[2].Value, CultureInfo.InvariantCulture);
             else
@@ -97,7 +100,7 @@ namespace DevExpress.XtraEditors.Mask
             if (!TryNormalize(text ?? string.Empty, 0, out string t, out _) || t.Length == 0 || t == "-")
                 return null;
             decimal value = decimal.Parse(t, NumberStyles.Number, CultureInfo.CurrentCulture);
-            return _percent ? value / 100m : value;
+            return _fraction ? value / 100m : value;
         }
 
         private static bool TryGetNumber(object value, out decimal number)
@@ -120,14 +123,17 @@ namespace DevExpress.XtraEditors.Mask
         {
             if (!TryGetNumber(value, out decimal number))
                 return string.Empty;
-            if (_percent)
+            if (_fraction)
                 number *= 100m;
             return Math.Round(number, _precision).ToString("0." + new string('#', _precision), CultureInfo.CurrentCulture);
         }
 
         public override string GetDisplayText(object value)
         {
-            return TryGetNumber(value, out decimal number) ? number.ToString(_format, CultureInfo.CurrentCulture) : string.Empty;
+            if (!TryGetNumber(value, out decimal number))
+                return string.Empty;
+            // .NET's percent format multiplies by 100, which only the fractional mask asks for.
+            return (_percent && !_fraction ? number / 100m : number).ToString(_format, CultureInfo.CurrentCulture);
         }
 
         public override bool IsComplete(string text) => true;
