@@ -1,5 +1,6 @@
 #!/usr/bin/env bash
-# Builds the whole solution and runs the xunit tests under Mono; ends with "N passed, N failed".
+# Builds the whole solution and runs the xunit tests under Mono, in the US English locale the program is written for;
+# ends with "N passed, N failed".
 set -euo pipefail
 cd "$(dirname "$0")"
 bash stubs/start-services.sh
@@ -7,7 +8,7 @@ flock /tmp/dpms-build.lock dotnet build DPMS.sln -nologo -v q -clp:ErrorsOnly
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48*/xunit.console.exe | head -1)
 rm -f tests/results.xml
 set +e
-xvfb-run -a mono "$runner" tests/bin/Debug/DPMS.Tests.dll -noshadow -parallel none -xml tests/results.xml
+LANG=en_US.UTF-8 xvfb-run -a mono "$runner" tests/bin/Debug/DPMS.Tests.dll -noshadow -parallel none -xml tests/results.xml
 rc=$?
 set -e
 python3 - <<'PY'

@@ -50,5 +50,33 @@ if ! port_open 1433; then
   port_open 1433 || { echo "SQL Server stand-in did not start; see /tmp/sqlserver-stub.log" >&2; exit 1; }
 fi
 
+# The user32 stand-in (stubs/User32): the window rectangles the program asks Windows for, from the X server.
+if [ ! stubs/User32/bin/libuser32.so -nt stubs/User32/user32.c ]; then
+  mkdir -p stubs/User32/bin
+  gcc -shared -fPIC -O2 -Wall -o stubs/User32/bin/libuser32.so stubs/User32/user32.c -lX11
+fi
+
 # The sign-in stand-in (ida:LoginUri of the programs), on 127.0.0.1:5080.
 bash stubs/SignIn/start.sh
+
+# The payment gateway stand-in (PaymentGateway_ApiEndpoint of the program), on 127.0.0.1:5083: saves cards as tokens,
+# declines every charge. Log /tmp/dpms-paymentgateway.log.
+if ! port_open 5083; then
+  flock /tmp/dpms-build.lock dotnet build stubs/PaymentGateway/PaymentGateway.csproj -nologo -v q -clp:ErrorsOnly >/dev/null
+  nohup dotnet stubs/PaymentGateway/bin/Debug/PaymentGateway.dll --port 5083 >>/tmp/dpms-paymentgateway.log 2>&1 </dev/null &
+  for _ in $(seq 1 60); do port_open 5083 && break; sleep 0.5; done
+  port_open 5083 || { echo "payment gateway stand-in did not start; see /tmp/dpms-paymentgateway.log" >&2; exit 1; }
+fi
+
+# The printer stand-in: CUPS with one default queue, DPMS-Printer (Debian's cups-pdf), that writes each job as a PDF
+# file to /var/tmp/dpms/print/ (settings: stubs/Printer/cups-pdf.conf).
+mkdir -p /var/tmp/dpms/print
+cmp -s stubs/Printer/cups-pdf.conf /etc/cups/cups-pdf.conf || cp stubs/Printer/cups-pdf.conf /etc/cups/cups-pdf.conf
+if ! lpstat -r 2>/dev/null | grep -q "scheduler is running"; then
+  /usr/sbin/cupsd
+  for _ in $(seq 1 40); do lpstat -r 2>/dev/null | grep -q "scheduler is running" && break; sleep 0.25; done
+fi
+if ! lpstat -p DPMS-Printer >/dev/null 2>&1; then
+  lpadmin -p DPMS-Printer -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd 2>/dev/null
+  lpadmin -d DPMS-Printer
+fi

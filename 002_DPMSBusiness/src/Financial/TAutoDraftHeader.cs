@@ -384,9 +384,9 @@ namespace DPMS.Business.Financial
 
         public static string DecryptField(string pstrData)
         {
-            // An empty input returns empty and skips the cipher, so blank columns round-trip as
-            // blank rather than failing to decrypt. A null input goes on to the cipher.
-            if (String.Compare(pstrData, "") == 0)
+            // An empty or null input (a new header's default) returns empty and skips the cipher,
+            // so blank columns round-trip as blank rather than failing to decrypt.
+            if (String.IsNullOrEmpty(pstrData))
             {
                 return string.Empty;
             }
