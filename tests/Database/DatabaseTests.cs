@@ -141,7 +141,7 @@ namespace DPMS.Tests.Database
         [Fact]
         public void FreshDatabase_HasTheSignInUserAndTheOffice_AndNoPatients()
         {
-            Assert.Equal(new[] { "admin\tadmin\t0", "auditor\tauditor\t0" },
+            Assert.Equal(new[] { "admin\tadmin\t0", "auditor\tauditor\t0", "manager\tmanager\t0" },
                 _db.Sql("SELECT UserID, UserPassword, UserDeleted FROM tUsers ORDER BY UserID", _db.Name));
             Assert.Equal(new[] { "1" }, _db.Sql("SELECT COUNT(*) FROM tConfig", _db.Name));
             Assert.Equal(new[] { "0" }, _db.Sql("SELECT COUNT(*) FROM tPats", _db.Name));
