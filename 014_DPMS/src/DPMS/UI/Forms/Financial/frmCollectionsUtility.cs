@@ -51,7 +51,7 @@ namespace DPMS.UI.Forms.Financial
       // Rows are sorted with the largest 120-day balance first, then by bill party name.
       var Values = AgeingCollectionsSnapshotDetail.GetBySnapshotHeaderID(_SnapshotHeader.SnapshotID)
         .OrderByDescending(x => x.Bucket120Day)
-        .ThenBy(x => x.BillPartyName);
+        .ThenBy(x => x.BillPartyName).ToList(); // a list: Mono's BindingSource cannot take a sequence
 
       bsCollections.DataSource = Values;
 
@@ -207,7 +207,7 @@ namespace DPMS.UI.Forms.Financial
         // Refresh tags
         var Values = AgeingCollectionsSnapshotDetail.GetBySnapshotHeaderID(_SnapshotHeader.SnapshotID)
           .OrderByDescending(x => x.Bucket120Day)
-          .ThenBy(x => x.BillPartyName);
+          .ThenBy(x => x.BillPartyName).ToList(); // a list: Mono's BindingSource cannot take a sequence
 
         bsCollections.DataSource = Values;
 
