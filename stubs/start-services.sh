@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # Starts what the tests and the programs need on this machine: a private MariaDB (datadir /var/tmp/dpms-mariadb,
 # socket /tmp/dpms-mariadb.sock, 127.0.0.1:3307), the program's database (database/create.sh), and the SQL Server
-# stand-in (stubs/SqlServer, TDS on 127.0.0.1:1433, log /tmp/sqlserver-stub.log). Running it again is harmless.
+# stand-in (stubs/SqlServer, TDS on 127.0.0.1:1433, log /tmp/sqlserver-stub.log), the sign-in and payment gateway
+# stand-ins and the printer (CUPS), and builds the user32 stand-in (stubs/User32). Running it again is harmless.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 datadir=/var/tmp/dpms-mariadb

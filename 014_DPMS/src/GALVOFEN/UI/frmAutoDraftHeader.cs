@@ -71,10 +71,10 @@ namespace DPMS.UI
         {
             if (isLoggedIn == false)
             {
-                // 290 x 105 is large enough for the login page alone.
+                // A 290 x 105 client area is large enough for the login page alone, whatever frame the
+                // window gets.
                 tcFrame.Location = new Point(0, 0);
-                this.Width = 290;
-                this.Height = 105;
+                this.ClientSize = new Size(290, 105);
 
             }
             else
