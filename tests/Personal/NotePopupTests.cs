@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
@@ -40,7 +41,13 @@ namespace DPMS.Tests.Personal
 
         public void Dispose()
         {
-            TNote.DeleteTNote(_patient.PatsNumber);
+            using (var cn = new SqlConnection(ADOHelper.ConnectionString))
+            using (var cmd = new SqlCommand("DELETE FROM tNotes WHERE NotesPatsNumber = @PatsNumber", cn))
+            {
+                cmd.Parameters.AddWithValue("@PatsNumber", _patient.PatsNumber);
+                cn.Open();
+                cmd.ExecuteNonQuery();
+            }
             var pat = TPat.GetByPatsNumber(_patient.PatsNumber);
             pat.Delete(); pat.Save();
             _family.Delete(); _family.Save();
