@@ -389,7 +389,7 @@ CREATE TABLE `tAR` (
   `ARCode` INT,
   `ARType` INT,
   `ARAmount` DECIMAL(19,4),
-  `dtmodfd` DATETIME DEFAULT CURRENT_TIMESTAMP,
+  `dtmodfd` DATETIME(3) DEFAULT CURRENT_TIMESTAMP(3),
   `ARAuxRef1` INT,
   `Note` LONGTEXT,
   `Color` INT,

@@ -9,9 +9,9 @@ INSERT INTO tConfig (ConfigRecord, ConfigOfficeNumber, ConfigOfficeName, ConfigO
     ConfigCenterType, ConfigStatementsInsSuppressTime, ConfigShowAlertIndicators, ConfigDefaultRecallOption, ConfigApptCancelDuration,
     ConfigApptCancelDurationUnit, ConfigApptCancelFee, ConfigDefaultFinancialTrans, DefaultEOBPercentage, DefaultEOBMaxAmount,
     ConfigUseNewDentalChart, CollectionFee, CollectionPercent, CollectionOption, OfficeLogo, OfficeID, DefaultDoctorID,
-    EnablePatientImages, EnablePatientDocuments, dtmodfd)
+    EnablePatientImages, EnablePatientDocuments, PaymentGatewayToken, dtmodfd)
 VALUES (1, '1', 'Dental Office', '1 Main Street', 'Springfield', 'IL', '62701', '2175550100', 1, '217', 0, 0, 'Doctor', 'Doctor',
-    0, 0, 1, 1, 60, 1, 1, 0, 1, 0, 24, 0, 0, 0, 0, 0, 1, 0, 0, 0, 0, 1, 1, 1, 1, NOW());
+    0, 0, 1, 1, 60, 1, 1, 0, 1, 0, 24, 0, 0, 0, 0, 0, 1, 0, 0, 0, 0, 1, 1, 1, 1, '6f1c2a34-5b6d-4e7f-8a9b-0c1d2e3f4a5b', NOW());
 
 -- The user to sign in with (the login compares UserPassword as stored): admin / admin.
 -- Level 2 (DOCTOR_2) passes every check up to SYSTEM_10; close-out is allowed.
