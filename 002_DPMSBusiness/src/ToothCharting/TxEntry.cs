@@ -79,6 +79,15 @@ namespace DPMS.Business.ToothCharting
             Generate();
         }
 
+        /// <summary>A tooth clicked on the chart: highlighted, or no longer highlighted when it was.</summary>
+        private void ToggleTooth(string toothID)
+        {
+            if (_highlighted.Remove((toothID ?? string.Empty).Trim().ToUpperInvariant()))
+                Generate();
+            else
+                HighlightTooth(toothID);
+        }
+
         public void HighlightTeethAll()
         {
             _highlighted.Clear();
@@ -176,7 +185,7 @@ namespace DPMS.Business.ToothCharting
         /// </summary>
         private void Generate()
         {
-            var data = new TxChartData();
+            var data = new TxChartData(ToggleTooth);
             for (int i = 1; i <= 32; i++)
                 data.Teeth.Add(new TxChartTooth(i.ToString()));
 
@@ -203,11 +212,12 @@ namespace DPMS.Business.ToothCharting
                     continue;
                 string code = plan.TxProcNumber.HasValue && _presenter.ProcedureCodeInfo != null
                     ? _presenter.ProcedureCodeInfo.GetProcedureCode(plan.TxProcNumber.Value) : string.Empty;
+                var procCode = plan.TxProcNumber.HasValue ? Insurance.TInsProcCodeList.All.FirstOrDefault(x => x.ProcedureCodeID == plan.TxProcNumber.Value) : null;
                 foreach (string toothID in plan.TxTooth.Split(new[] { '|', ',' }, StringSplitOptions.RemoveEmptyEntries))
                 {
                     var tooth = data.GetOrAdd(toothID);
                     if (tooth != null)
-                        tooth.Treatments.Add(new TxChartTreatment(plan, code));
+                        tooth.Treatments.Add(new TxChartTreatment(plan, code, procCode));
                 }
             }
 
@@ -222,7 +232,22 @@ namespace DPMS.Business.ToothCharting
     /// <summary>The chart data a TxEntry hands to the tooth chart: every tooth it draws.</summary>
     public class TxChartData : ToothChartData
     {
+        private readonly Action<string> _toggleTooth;
+
+        public TxChartData(Action<string> toggleTooth)
+        {
+            _toggleTooth = toggleTooth;
+        }
+
         public List<TxChartTooth> Teeth { get; } = new List<TxChartTooth>();
+
+        public override IEnumerable<ToothChartTooth> ChartTeeth { get { return Teeth; } }
+
+        /// <summary>A tooth clicked on the chart is highlighted (or no longer) in the TxEntry the data came from.</summary>
+        public override void ToggleTooth(string toothID)
+        {
+            _toggleTooth(toothID);
+        }
 
         public TxChartTooth this[string toothID]
         {
@@ -246,43 +271,48 @@ namespace DPMS.Business.ToothCharting
         }
     }
 
-    public class TxChartTooth
+    public class TxChartTooth : ToothChartTooth
     {
-        public TxChartTooth(string toothID)
+        public TxChartTooth(string toothID) : base(toothID)
         {
-            ToothID = toothID;
         }
-
-        public string ToothID { get; private set; }
-
-        public bool Highlighted { get; set; }
-
-        /// <summary>The tooth's descriptors with their movement (0 for the plain marks).</summary>
-        public Dictionary<ToothDescriptorType, float> Descriptors { get; } = new Dictionary<ToothDescriptorType, float>();
 
         public List<TxChartTreatment> Treatments { get; } = new List<TxChartTreatment>();
 
-        public bool IsPrimary { get { return Descriptors.ContainsKey(ToothDescriptorType.Primary); } }
-
-        public bool IsMissing { get { return Descriptors.ContainsKey(ToothDescriptorType.Missing); } }
+        public override IEnumerable<ToothChartPainting> Paintings { get { return Treatments; } }
     }
 
-    /// <summary>One treatment plotted on a tooth.</summary>
-    public class TxChartTreatment
+    /// <summary>
+    /// One treatment plotted on a tooth, painted as its procedure code says (paint type, graphic colour) on its
+    /// surfaces; hatched while it is not completed or existing.
+    /// </summary>
+    public class TxChartTreatment : ToothChartPainting
     {
-        public TxChartTreatment(ITDentalTreatmentPlan plan, string procedureCode)
+        private static readonly Dictionary<ToothSurfaces, ToothGroupType> SurfaceGroups = new Dictionary<ToothSurfaces, ToothGroupType>
+        {
+            { ToothSurfaces.Incisal, ToothGroupType.I }, { ToothSurfaces.Facial, ToothGroupType.F },
+            { ToothSurfaces.Occlusal, ToothGroupType.O }, { ToothSurfaces.Lingual, ToothGroupType.L },
+            { ToothSurfaces.Buccal, ToothGroupType.B }, { ToothSurfaces.Mesial, ToothGroupType.M },
+            { ToothSurfaces.Distal, ToothGroupType.D }
+        };
+
+        public TxChartTreatment(ITDentalTreatmentPlan plan, string procedureCode, Insurance.TInsProcCode procCode)
         {
             TxNumber = plan.TxNumber;
             ProcedureCode = procedureCode;
             TxStatus = plan.TxStatus;
             Surfaces = (ToothSurfaces)(plan.TxSurface ?? 0);
-            Color = plan.TxColor;
+            TxColor = plan.TxColor;
+            PaintType = procCode != null ? procCode.PaintType : ToothPaintingType.None;
+            base.Color = procCode != null ? procCode.GraphicColor : System.Drawing.Color.Empty;
+            Groups.AddRange(SurfaceGroups.Where(x => Surfaces.HasFlag(x.Key)).Select(x => x.Value));
+            Planned = !new[] { TxStatusENUM.STATUS_COMPLETED, TxStatusENUM.STATUS_EXISTING_IN_OFFICE, TxStatusENUM.STATUS_EXISTING_OUT_OF_OFFICE }.Contains((TxStatusENUM)plan.TxStatus);
         }
 
         public int TxNumber { get; private set; }
         public string ProcedureCode { get; private set; }
         public int TxStatus { get; private set; }
         public ToothSurfaces Surfaces { get; private set; }
-        public string Color { get; private set; }
+        public string TxColor { get; private set; }
     }
 }

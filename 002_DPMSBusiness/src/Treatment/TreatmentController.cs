@@ -41,13 +41,15 @@ namespace DPMS.Business.Treatment
             EditNewProcedure,
             EditOldProcedure,
             EditCompletedProcedure,
-            // The entry window's names (inferred): Add is a fresh entry, Edit and CompleteEdit edit a
-            // planned or completed item; AddReturn edits a listed item and goes back to adding.
+            // The entry window's names (inferred): Add is a fresh entry; Edit and Edit_Multiple_Entries
+            // edit one or several saved planned items (the edit-old mode, whose preloaded entries the
+            // window's Shown handler leaves alone); CompleteEdit edits a completed item; AddReturn
+            // edits a listed item and goes back to adding.
             Add = Normal,
             Edit = EditOldProcedure,
             CompleteEdit = EditCompletedProcedure,
             AddReturn,
-            Edit_Multiple_Entries
+            Edit_Multiple_Entries = EditOldProcedure
         }
 
         internal enum ToothPosition
@@ -1649,6 +1651,8 @@ namespace DPMS.Business.Treatment
                     Search(procCode.ProcedureCode);
                     CreateHelperForEdit(txNumber, helper, plan, procCode);
                     _ProcCodesToAdd.Add(helper);
+                    // The entry window's list of procedures shows the preloaded item.
+                    OnPropertyChanged("ProcCodesToAdd");
                 }
             }
         }

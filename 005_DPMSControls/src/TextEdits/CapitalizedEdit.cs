@@ -27,7 +27,7 @@ namespace DPMS.Controls.TextEdits
 			FIRST_LETTER_ONLY, //Sentence
 			ALL_WORDS,
 			ALL_LETTERS,
-			LowerCase, // inferred: every letter lower case
+			LowerCase, // inferred: named by the new-patient wizard; no branch of its own below
 			// inferred from the names the designers use: the same modes under other names
 			Default = FIRST_LETTER_ONLY,
 			FirstLetter = FIRST_LETTER_ONLY,
@@ -74,10 +74,6 @@ namespace DPMS.Controls.TextEdits
 
 					case CapitalizationType.ALL_LETTERS:
 						Result = Result.ToUpper();
-						break;
-
-					case CapitalizationType.LowerCase:
-						Result = Result.ToLower();
 						break;
 
 					case CapitalizationType.ALL_WORDS:
@@ -129,11 +125,7 @@ namespace DPMS.Controls.TextEdits
 			// The key is raised when the box is empty, when the caret is at the start, after a
 			// space in ALL_WORDS mode, and always in ALL_LETTERS mode. FIRST_LETTER_ONLY relies
 			// only on the first three conditions.
-			if (this._CapitalizationMode == CapitalizationType.LowerCase)
-			{
-				e.KeyChar = char.ToLower(e.KeyChar);
-			}
-			else if
+			if
 			(
 				(null == EditValue) ||
 				((null != EditValue) && (EditValue.ToString().Length == 0)) ||
