@@ -214,7 +214,19 @@ namespace DPMS.UI.Forms.Maintenance
             // stored settings, not a stale copy.
             TConfig.RefreshCache();
             _Controller = new SetupController(TConfig.Current, cred);
+            // Mono's BindingSource blanks a DataMember given before its DataSource and drops the list of a
+            // source chained to another: the controller's members are let go of while it is bound and
+            // named again once it is there.
+            BindingSource[] sources = { bsConfig, bsConfigRecall, bsSpecialties, bsFinancialViews, bsTimesToCollections, bsRecallOptions, bsLetters, bsOCADocs };
+            string[] members = { "Config", "ConfigRecall", "Specialties", "FinancialViews", "TimeToCollectionsTimes", "RecallOptions", "Letters", "Doctors" };
+            foreach (var source in sources)
+                source.DataSource = null;
             bsController.DataSource = _Controller;
+            for (int i = 0; i < sources.Length; i++)
+            {
+                sources[i].DataMember = members[i];
+                sources[i].DataSource = bsController;
+            }
 
             // The office group's look-and-feel becomes the parent for the sample and theme
             // controls, so a skin set on it restyles only those controls as a preview and leaves
