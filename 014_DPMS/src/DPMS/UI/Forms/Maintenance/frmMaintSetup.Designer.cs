@@ -748,6 +748,7 @@ namespace DPMS.UI.Forms.Maintenance
             this.rdgFinSettingsStatements.Size = new System.Drawing.Size(220, 102);
             this.rdgFinSettingsStatements.Name = "rdgFinSettingsStatements";
             this.rdgFinSettingsStatements.TabIndex = 26;
+            this.rdgFinSettingsStatements.Properties.Columns = 1;
             this.rdgFinSettingsStatements.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "None"), new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Past due"), new DevExpress.XtraEditors.Controls.RadioGroupItem(2, "Current"), new DevExpress.XtraEditors.Controls.RadioGroupItem(3, "Account balance")});
             this.rdgFinSettingsStatements.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsConfig, "ConfigPrintStatements", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             // 
@@ -871,6 +872,7 @@ namespace DPMS.UI.Forms.Maintenance
             this.rdgMarketInfoCollection.Size = new System.Drawing.Size(200, 54);
             this.rdgMarketInfoCollection.Name = "rdgMarketInfoCollection";
             this.rdgMarketInfoCollection.TabIndex = 36;
+            this.rdgMarketInfoCollection.Properties.Columns = 1;
             this.rdgMarketInfoCollection.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "Amount"), new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Percent")});
             this.rdgMarketInfoCollection.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsConfig, "CollectionOption", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             // 
@@ -1183,6 +1185,7 @@ namespace DPMS.UI.Forms.Maintenance
             this.rdgSchedulerSetupDisplayView.Size = new System.Drawing.Size(200, 54);
             this.rdgSchedulerSetupDisplayView.Name = "rdgSchedulerSetupDisplayView";
             this.rdgSchedulerSetupDisplayView.TabIndex = 60;
+            this.rdgSchedulerSetupDisplayView.Properties.Columns = 1;
             this.rdgSchedulerSetupDisplayView.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {new DevExpress.XtraEditors.Controls.RadioGroupItem(false, "Short name"), new DevExpress.XtraEditors.Controls.RadioGroupItem(true, "Full name")});
             this.rdgSchedulerSetupDisplayView.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsConfig, "ConfigSchedulerDisplayPatFullName", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             // 
