@@ -261,6 +261,22 @@ namespace DPMS.UI
             // Binding must be set before the drop-down sizes are read and before the saved tab and
             // policy are restored.
             this.bsController.DataSource = this._Controller;
+            // The lists read from the controller once it is there. (Mono's BindingSource can't
+            // name a member of a parent source that is still empty, and a source chained before
+            // its member is named shows the controller itself meanwhile.) The policy comes last:
+            // its CurrentChanged moves the coverage source to the policy's group.
+            foreach (var list in new[] { Tuple.Create(this.bsCoverage, "Coverages"), Tuple.Create(this.bsPatient, "Patient"),
+                Tuple.Create(this.bsCarrier, "Carrier"), Tuple.Create(this.bsPatientPolicies, "PatientPolicies"),
+                Tuple.Create(this.bsPrimaryPolicies, "PrimaryPolicies"), Tuple.Create(this.bsSecondaryPolicies, "SecondaryPolicies"),
+                Tuple.Create(this.bsSecondaryPolicyTypes, "SecondaryPolicyTypes"), Tuple.Create(this.bsMaritalStatus, "MaritalStatus"),
+                Tuple.Create(this.bsRelationship, "Relationships"), Tuple.Create(this.bsEmployedStatus, "EmployedStatus"),
+                Tuple.Create(this.bsEmployers, "Employers"), Tuple.Create(this.bsPolicy, "Policy") })
+            {
+                list.Item1.DataMember = list.Item2;
+                list.Item1.DataSource = this.bsController;
+            }
+            this.bsDeductible.DataSource = this._Controller.InsuranceInfo.PatientDeductibles;
+            this.gridClaim.DataMember = "ClaimLines";
 
             this.ResizeDropDownRows();
 

@@ -185,634 +185,269 @@ namespace DPMS.UI
             this.xscInformation.SuspendLayout();
             this.SuspendLayout();
             // 
+            // grpPolicies
+            // 
+            this.grpPolicies.Controls.Add(this.cboInsurancePolicies);
+            this.grpPolicies.Controls.Add(this.btnNewPolicyPlus);
+            this.grpPolicies.Controls.Add(this.lblPendingInsurance);
+            this.grpPolicies.Controls.Add(this.btnEdit);
+            this.grpPolicies.Controls.Add(this.btnDeletePolicy);
+            this.grpPolicies.Controls.Add(this.btnReinstatePolicy);
+            this.grpPolicies.Controls.Add(this.lblTerminated);
+            this.grpPolicies.Controls.Add(this.lblPolicyDate);
+            this.grpPolicies.Controls.Add(this.lblTerminationReason);
+            this.grpPolicies.Location = new System.Drawing.Point(8, 4);
+            this.grpPolicies.Name = "grpPolicies";
+            this.grpPolicies.Size = new System.Drawing.Size(560, 112);
+            this.grpPolicies.TabIndex = 0;
+            this.grpPolicies.Text = "Policies";
+            // 
+            // cboInsurancePolicies
+            // 
+            this.cboInsurancePolicies.Location = new System.Drawing.Point(8, 28);
+            this.cboInsurancePolicies.Name = "cboInsurancePolicies";
+            this.cboInsurancePolicies.Size = new System.Drawing.Size(330, 20);
+            this.cboInsurancePolicies.TabIndex = 1;
+            this.cboInsurancePolicies.Properties.DataSource = this.bsPatientPolicies;
+            this.cboInsurancePolicies.Properties.DisplayMember = "CustomDisplayMember";
+            this.cboInsurancePolicies.Properties.ValueMember = "";
+            this.cboInsurancePolicies.Properties.ShowHeader = false;
+            this.cboInsurancePolicies.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {new DevExpress.XtraEditors.Controls.LookUpColumnInfo("CustomDisplayMember", "")});
+            this.cboInsurancePolicies.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsController, "Policy", true));
+            this.cboInsurancePolicies.Properties.NullText = "(no policy)";
+            this.cboInsurancePolicies.EditValueChanged += new System.EventHandler(this.cboInsurancePolicies_EditValueChanged);
+            // 
+            // btnNewPolicyPlus
+            // 
+            this.btnNewPolicyPlus.Location = new System.Drawing.Point(344, 26);
+            this.btnNewPolicyPlus.Name = "btnNewPolicyPlus";
+            this.btnNewPolicyPlus.Size = new System.Drawing.Size(100, 23);
+            this.btnNewPolicyPlus.TabIndex = 2;
+            this.btnNewPolicyPlus.Text = "New Policy";
+            this.btnNewPolicyPlus.DropDownControl = this.pupNewPolicy;
+            this.btnNewPolicyPlus.ActAsDropDown = false;
+            this.btnNewPolicyPlus.DropDownArrowStyle = DevExpress.XtraEditors.DropDownArrowStyle.Hide;
+            this.btnNewPolicyPlus.Click += new System.EventHandler(this.btnNewPolicy_Click);
+            // 
+            // lblPendingInsurance
+            // 
+            this.lblPendingInsurance.Location = new System.Drawing.Point(450, 31);
+            this.lblPendingInsurance.Name = "lblPendingInsurance";
+            this.lblPendingInsurance.Size = new System.Drawing.Size(105, 13);
+            this.lblPendingInsurance.TabIndex = 3;
+            this.lblPendingInsurance.Text = "Policies waiting online";
+            this.lblPendingInsurance.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.lblPendingInsurance.Appearance.ForeColor = System.Drawing.Color.Blue;
+            this.lblPendingInsurance.Visible = false;
+            // 
+            // btnEdit
+            // 
+            this.btnEdit.Location = new System.Drawing.Point(8, 56);
+            this.btnEdit.Name = "btnEdit";
+            this.btnEdit.Size = new System.Drawing.Size(90, 23);
+            this.btnEdit.TabIndex = 4;
+            this.btnEdit.Text = "Edit Policy";
+            this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
+            // 
+            // btnDeletePolicy
+            // 
+            this.btnDeletePolicy.Location = new System.Drawing.Point(104, 56);
+            this.btnDeletePolicy.Name = "btnDeletePolicy";
+            this.btnDeletePolicy.Size = new System.Drawing.Size(100, 23);
+            this.btnDeletePolicy.TabIndex = 5;
+            this.btnDeletePolicy.Text = "Delete Policy";
+            this.btnDeletePolicy.Click += new System.EventHandler(this.btnDeletePolicy_Click);
+            // 
+            // btnReinstatePolicy
+            // 
+            this.btnReinstatePolicy.Location = new System.Drawing.Point(210, 56);
+            this.btnReinstatePolicy.Name = "btnReinstatePolicy";
+            this.btnReinstatePolicy.Size = new System.Drawing.Size(110, 23);
+            this.btnReinstatePolicy.TabIndex = 6;
+            this.btnReinstatePolicy.Text = "Reinstate Policy";
+            this.btnReinstatePolicy.Click += new System.EventHandler(this.btnReinstatePolicy_Click);
+            // 
+            // lblTerminated
+            // 
+            this.lblTerminated.Location = new System.Drawing.Point(8, 88);
+            this.lblTerminated.Name = "lblTerminated";
+            this.lblTerminated.Size = new System.Drawing.Size(90, 13);
+            this.lblTerminated.TabIndex = 7;
+            this.lblTerminated.Text = "";
+            this.lblTerminated.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.lblTerminated.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsController, "PolicyStatusMessage", true));
+            this.lblTerminated.DataBindings.Add(new System.Windows.Forms.Binding("ForeColor", this.bsController, "PolicyStatusColor", true));
+            // 
+            // lblPolicyDate
+            // 
+            this.lblPolicyDate.Location = new System.Drawing.Point(104, 88);
+            this.lblPolicyDate.Name = "lblPolicyDate";
+            this.lblPolicyDate.Size = new System.Drawing.Size(90, 13);
+            this.lblPolicyDate.TabIndex = 8;
+            this.lblPolicyDate.Text = "";
+            this.lblPolicyDate.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.lblPolicyDate.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsController, "PolicyModificationDate", true));
+            // 
+            // lblTerminationReason
+            // 
+            this.lblTerminationReason.Location = new System.Drawing.Point(200, 88);
+            this.lblTerminationReason.Name = "lblTerminationReason";
+            this.lblTerminationReason.Size = new System.Drawing.Size(350, 13);
+            this.lblTerminationReason.TabIndex = 9;
+            this.lblTerminationReason.Text = "";
+            this.lblTerminationReason.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.lblTerminationReason.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsController, "PolicyTerminationMessage", true));
+            // 
+            // grpPolicy
+            // 
+            this.grpPolicy.Controls.Add(this.lblPrimary);
+            this.grpPolicy.Controls.Add(this.cboPrimaryIns);
+            this.grpPolicy.Controls.Add(this.lblSecondary);
+            this.grpPolicy.Controls.Add(this.cboSecondaryIns);
+            this.grpPolicy.Controls.Add(this.lblSecType);
+            this.grpPolicy.Controls.Add(this.cboSecondaryInsType);
+            this.grpPolicy.Location = new System.Drawing.Point(574, 4);
+            this.grpPolicy.Name = "grpPolicy";
+            this.grpPolicy.Size = new System.Drawing.Size(418, 112);
+            this.grpPolicy.TabIndex = 10;
+            this.grpPolicy.Text = "Primary / Secondary";
+            // 
+            // lblPrimary
+            // 
+            this.lblPrimary.Location = new System.Drawing.Point(8, 31);
+            this.lblPrimary.Name = "lblPrimary";
+            this.lblPrimary.Size = new System.Drawing.Size(60, 13);
+            this.lblPrimary.TabIndex = 11;
+            this.lblPrimary.Text = "Primary";
+            // 
+            // cboPrimaryIns
+            // 
+            this.cboPrimaryIns.Location = new System.Drawing.Point(100, 28);
+            this.cboPrimaryIns.Name = "cboPrimaryIns";
+            this.cboPrimaryIns.Size = new System.Drawing.Size(310, 20);
+            this.cboPrimaryIns.TabIndex = 12;
+            this.cboPrimaryIns.Properties.DataSource = this.bsPrimaryPolicies;
+            this.cboPrimaryIns.Properties.DisplayMember = "CustomDisplayMember";
+            this.cboPrimaryIns.Properties.ValueMember = "PolicyID";
+            this.cboPrimaryIns.Properties.ShowHeader = false;
+            this.cboPrimaryIns.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {new DevExpress.XtraEditors.Controls.LookUpColumnInfo("CustomDisplayMember", "")});
+            this.cboPrimaryIns.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsPatient, "PatsPrimaryInsPolID", true));
+            // 
+            // lblSecondary
+            // 
+            this.lblSecondary.Location = new System.Drawing.Point(8, 57);
+            this.lblSecondary.Name = "lblSecondary";
+            this.lblSecondary.Size = new System.Drawing.Size(60, 13);
+            this.lblSecondary.TabIndex = 13;
+            this.lblSecondary.Text = "Secondary";
+            // 
+            // cboSecondaryIns
+            // 
+            this.cboSecondaryIns.Location = new System.Drawing.Point(100, 54);
+            this.cboSecondaryIns.Name = "cboSecondaryIns";
+            this.cboSecondaryIns.Size = new System.Drawing.Size(310, 20);
+            this.cboSecondaryIns.TabIndex = 14;
+            this.cboSecondaryIns.Properties.DataSource = this.bsSecondaryPolicies;
+            this.cboSecondaryIns.Properties.DisplayMember = "CustomDisplayMember";
+            this.cboSecondaryIns.Properties.ValueMember = "PolicyID";
+            this.cboSecondaryIns.Properties.ShowHeader = false;
+            this.cboSecondaryIns.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {new DevExpress.XtraEditors.Controls.LookUpColumnInfo("CustomDisplayMember", "")});
+            this.cboSecondaryIns.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsPatient, "PatsSecondaryInsPolID", true));
+            // 
+            // lblSecType
+            // 
+            this.lblSecType.Location = new System.Drawing.Point(8, 83);
+            this.lblSecType.Name = "lblSecType";
+            this.lblSecType.Size = new System.Drawing.Size(60, 13);
+            this.lblSecType.TabIndex = 15;
+            this.lblSecType.Text = "Secondary Type";
+            // 
+            // cboSecondaryInsType
+            // 
+            this.cboSecondaryInsType.Location = new System.Drawing.Point(100, 80);
+            this.cboSecondaryInsType.Name = "cboSecondaryInsType";
+            this.cboSecondaryInsType.Size = new System.Drawing.Size(310, 20);
+            this.cboSecondaryInsType.TabIndex = 16;
+            this.cboSecondaryInsType.Properties.DataSource = this.bsSecondaryPolicyTypes;
+            this.cboSecondaryInsType.Properties.DisplayMember = "Value";
+            this.cboSecondaryInsType.Properties.ValueMember = "Key";
+            this.cboSecondaryInsType.Properties.ShowHeader = false;
+            this.cboSecondaryInsType.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Value", "")});
+            this.cboSecondaryInsType.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsPatient, "PatsSecondaryPolType", true));
+            this.cboSecondaryInsType.Properties.Buttons.Add(new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Close));
+            this.cboSecondaryInsType.ButtonPressed += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.cboSecondaryInsType_Properties_ButtonPressed);
+            // 
             // xtcInsurance
             // 
-            this.xtcInsurance.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {this.tabClaimDetails, this.tabSubscriberEmployeeInfo});
-            this.xtcInsurance.SelectedTabPage = this.tabClaimDetails;
-            this.xtcInsurance.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.xtcInsurance.Location = new System.Drawing.Point(8, 8);
-            this.xtcInsurance.Size = new System.Drawing.Size(988, 1206);
+            this.xtcInsurance.Location = new System.Drawing.Point(0, 122);
+            this.xtcInsurance.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.xtcInsurance.Name = "xtcInsurance";
+            this.xtcInsurance.SelectedTabPage = this.tabClaimDetails;
+            this.xtcInsurance.Size = new System.Drawing.Size(1000, 463);
+            this.xtcInsurance.TabIndex = 17;
+            this.xtcInsurance.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {this.tabClaimDetails, this.tabSubscriberEmployeeInfo});
             this.xtcInsurance.SelectedPageChanged += this.xtcInsurance_SelectedPageChanged;
             // 
             // tabClaimDetails
             // 
+            this.tabClaimDetails.Controls.Add(this.grpClaimDetails);
             this.tabClaimDetails.Name = "tabClaimDetails";
-            this.tabClaimDetails.Text = "Claim Details";
+            this.tabClaimDetails.Text = "Claims";
             // 
             // tabSubscriberEmployeeInfo
             // 
-            this.tabSubscriberEmployeeInfo.Controls.Add(this.grpSubscriberInformation);
-            this.tabSubscriberEmployeeInfo.Controls.Add(this.grpEmployerInformation);
-            this.tabSubscriberEmployeeInfo.Controls.Add(this.grpPolicies);
-            this.tabSubscriberEmployeeInfo.Controls.Add(this.grpPolicy);
-            this.tabSubscriberEmployeeInfo.Controls.Add(this.grpClaimDetails);
-            this.tabSubscriberEmployeeInfo.Controls.Add(this.grpCarrierInformation);
-            this.tabSubscriberEmployeeInfo.Controls.Add(this.grpDeductible);
-            this.tabSubscriberEmployeeInfo.Controls.Add(this.groupControl1);
-            this.tabSubscriberEmployeeInfo.Controls.Add(this.groupControl4);
-            this.tabSubscriberEmployeeInfo.Controls.Add(this.groupControl3);
-            this.tabSubscriberEmployeeInfo.Controls.Add(this.groupControl2);
             this.tabSubscriberEmployeeInfo.Controls.Add(this.xscInformation);
             this.tabSubscriberEmployeeInfo.Name = "tabSubscriberEmployeeInfo";
-            this.tabSubscriberEmployeeInfo.Text = "Subscriber Employee Info";
-            // 
-            // imglInsuranceNav
-            // 
-            // 
-            // bsPatient
-            // 
-            this.bsPatient.CurrentChanged += new System.EventHandler(this.bsPatient_CurrentChanged);
-            // 
-            // bsCarrier
-            // 
-            // 
-            // bsPolicy
-            // 
-            this.bsPolicy.CurrentChanged += new System.EventHandler(this.bsPolicy_CurrentChanged);
-            // 
-            // bsCoverage
-            // 
-            // 
-            // bsDeductible
-            // 
-            // 
-            // grpSubscriberInformation
-            // 
-            this.grpSubscriberInformation.Controls.Add(this.labelControl10);
-            this.grpSubscriberInformation.Controls.Add(this.labelControl9);
-            this.grpSubscriberInformation.Controls.Add(this.labelControl8);
-            this.grpSubscriberInformation.Controls.Add(this.labelControl7);
-            this.grpSubscriberInformation.Controls.Add(this.labelControl6);
-            this.grpSubscriberInformation.Controls.Add(this.labelControl5);
-            this.grpSubscriberInformation.Controls.Add(this.labelControl4);
-            this.grpSubscriberInformation.Controls.Add(this.lblInsEmployeeSSN);
-            this.grpSubscriberInformation.Controls.Add(this.labelControl2);
-            this.grpSubscriberInformation.Controls.Add(this.labelControl1);
-            this.grpSubscriberInformation.Controls.Add(this.rdgGender);
-            this.grpSubscriberInformation.Controls.Add(this.cboEmpStatus);
-            this.grpSubscriberInformation.Controls.Add(this.cboRelationship);
-            this.grpSubscriberInformation.Controls.Add(this.cboEmpMaritalStatus);
-            this.grpSubscriberInformation.Controls.Add(this.txtInsEmployeePhoneExt);
-            this.grpSubscriberInformation.Controls.Add(this.txtInsEmployeeSSN);
-            this.grpSubscriberInformation.Controls.Add(this.txtInsEmployeeMiddleInit);
-            this.grpSubscriberInformation.Controls.Add(this.txtInsEmployeeLastName);
-            this.grpSubscriberInformation.Controls.Add(this.txtInsEmployeeAddress1);
-            this.grpSubscriberInformation.Controls.Add(this.txtInsEmployeeAddress2);
-            this.grpSubscriberInformation.Controls.Add(this.txtInsEmployeeCity);
-            this.grpSubscriberInformation.Controls.Add(this.txtInsEmployeeState);
-            this.grpSubscriberInformation.Controls.Add(this.txtInsEmployeeFirstName);
-            this.grpSubscriberInformation.Location = new System.Drawing.Point(8, 8);
-            this.grpSubscriberInformation.Size = new System.Drawing.Size(956, 164);
-            this.grpSubscriberInformation.Name = "grpSubscriberInformation";
-            this.grpSubscriberInformation.Text = "Subscriber Information";
-            // 
-            // labelControl10
-            // 
-            this.labelControl10.Location = new System.Drawing.Point(8, 25);
-            this.labelControl10.Size = new System.Drawing.Size(120, 13);
-            this.labelControl10.Name = "labelControl10";
-            this.labelControl10.TabIndex = 10;
-            this.labelControl10.Text = "Control10";
-            // 
-            // labelControl9
-            // 
-            this.labelControl9.Location = new System.Drawing.Point(136, 25);
-            this.labelControl9.Size = new System.Drawing.Size(120, 13);
-            this.labelControl9.Name = "labelControl9";
-            this.labelControl9.TabIndex = 11;
-            this.labelControl9.Text = "Control9";
-            // 
-            // labelControl8
-            // 
-            this.labelControl8.Location = new System.Drawing.Point(264, 25);
-            this.labelControl8.Size = new System.Drawing.Size(120, 13);
-            this.labelControl8.Name = "labelControl8";
-            this.labelControl8.TabIndex = 12;
-            this.labelControl8.Text = "Control8";
-            // 
-            // labelControl7
-            // 
-            this.labelControl7.Location = new System.Drawing.Point(392, 25);
-            this.labelControl7.Size = new System.Drawing.Size(120, 13);
-            this.labelControl7.Name = "labelControl7";
-            this.labelControl7.TabIndex = 13;
-            this.labelControl7.Text = "Control7";
-            // 
-            // labelControl6
-            // 
-            this.labelControl6.Location = new System.Drawing.Point(520, 25);
-            this.labelControl6.Size = new System.Drawing.Size(120, 13);
-            this.labelControl6.Name = "labelControl6";
-            this.labelControl6.TabIndex = 14;
-            this.labelControl6.Text = "Control6";
-            // 
-            // labelControl5
-            // 
-            this.labelControl5.Location = new System.Drawing.Point(648, 25);
-            this.labelControl5.Size = new System.Drawing.Size(120, 13);
-            this.labelControl5.Name = "labelControl5";
-            this.labelControl5.TabIndex = 15;
-            this.labelControl5.Text = "Control5";
-            // 
-            // labelControl4
-            // 
-            this.labelControl4.Location = new System.Drawing.Point(776, 25);
-            this.labelControl4.Size = new System.Drawing.Size(120, 13);
-            this.labelControl4.Name = "labelControl4";
-            this.labelControl4.TabIndex = 16;
-            this.labelControl4.Text = "Control4";
-            // 
-            // lblInsEmployeeSSN
-            // 
-            this.lblInsEmployeeSSN.Location = new System.Drawing.Point(8, 44);
-            this.lblInsEmployeeSSN.Size = new System.Drawing.Size(120, 13);
-            this.lblInsEmployeeSSN.Name = "lblInsEmployeeSSN";
-            this.lblInsEmployeeSSN.TabIndex = 17;
-            this.lblInsEmployeeSSN.Text = "Ins Employee SSN";
-            // 
-            // labelControl2
-            // 
-            this.labelControl2.Location = new System.Drawing.Point(136, 44);
-            this.labelControl2.Size = new System.Drawing.Size(120, 13);
-            this.labelControl2.Name = "labelControl2";
-            this.labelControl2.TabIndex = 18;
-            this.labelControl2.Text = "Control2";
-            // 
-            // labelControl1
-            // 
-            this.labelControl1.Location = new System.Drawing.Point(264, 44);
-            this.labelControl1.Size = new System.Drawing.Size(120, 13);
-            this.labelControl1.Name = "labelControl1";
-            this.labelControl1.TabIndex = 19;
-            this.labelControl1.Text = "Control1";
-            // 
-            // rdgGender
-            // 
-            this.rdgGender.Location = new System.Drawing.Point(392, 44);
-            this.rdgGender.Size = new System.Drawing.Size(150, 60);
-            this.rdgGender.Name = "rdgGender";
-            this.rdgGender.TabIndex = 20;
-            // 
-            // cboEmpStatus
-            // 
-            this.cboEmpStatus.Location = new System.Drawing.Point(550, 44);
-            this.cboEmpStatus.Size = new System.Drawing.Size(150, 20);
-            this.cboEmpStatus.Name = "cboEmpStatus";
-            this.cboEmpStatus.TabIndex = 21;
-            // 
-            // cboRelationship
-            // 
-            this.cboRelationship.Location = new System.Drawing.Point(708, 44);
-            this.cboRelationship.Size = new System.Drawing.Size(150, 20);
-            this.cboRelationship.Name = "cboRelationship";
-            this.cboRelationship.TabIndex = 22;
-            // 
-            // cboEmpMaritalStatus
-            // 
-            this.cboEmpMaritalStatus.Location = new System.Drawing.Point(8, 110);
-            this.cboEmpMaritalStatus.Size = new System.Drawing.Size(150, 20);
-            this.cboEmpMaritalStatus.Name = "cboEmpMaritalStatus";
-            this.cboEmpMaritalStatus.TabIndex = 23;
-            // 
-            // txtInsEmployeePhoneExt
-            // 
-            this.txtInsEmployeePhoneExt.Location = new System.Drawing.Point(166, 110);
-            this.txtInsEmployeePhoneExt.Size = new System.Drawing.Size(150, 20);
-            this.txtInsEmployeePhoneExt.Name = "txtInsEmployeePhoneExt";
-            this.txtInsEmployeePhoneExt.TabIndex = 24;
-            // 
-            // txtInsEmployeeSSN
-            // 
-            this.txtInsEmployeeSSN.Location = new System.Drawing.Point(324, 110);
-            this.txtInsEmployeeSSN.Size = new System.Drawing.Size(150, 20);
-            this.txtInsEmployeeSSN.Name = "txtInsEmployeeSSN";
-            this.txtInsEmployeeSSN.TabIndex = 25;
-            this.txtInsEmployeeSSN.EditValueChanged += new System.EventHandler(this.txtInsEmployeeSSN_EditValueChanged);
-            this.txtInsEmployeeSSN.DoubleClick += new System.EventHandler(this.txtInsEmployeeSSN_DoubleClick);
-            this.txtInsEmployeeSSN.CustomDisplayText += this.txtInsEmployeeSSN_CustomDisplayText;
-            // 
-            // txtInsEmployeeMiddleInit
-            // 
-            this.txtInsEmployeeMiddleInit.Location = new System.Drawing.Point(482, 110);
-            this.txtInsEmployeeMiddleInit.Size = new System.Drawing.Size(150, 20);
-            this.txtInsEmployeeMiddleInit.Name = "txtInsEmployeeMiddleInit";
-            this.txtInsEmployeeMiddleInit.TabIndex = 26;
-            // 
-            // txtInsEmployeeLastName
-            // 
-            this.txtInsEmployeeLastName.Location = new System.Drawing.Point(640, 110);
-            this.txtInsEmployeeLastName.Size = new System.Drawing.Size(150, 20);
-            this.txtInsEmployeeLastName.Name = "txtInsEmployeeLastName";
-            this.txtInsEmployeeLastName.TabIndex = 27;
-            // 
-            // txtInsEmployeeAddress1
-            // 
-            this.txtInsEmployeeAddress1.Location = new System.Drawing.Point(798, 110);
-            this.txtInsEmployeeAddress1.Size = new System.Drawing.Size(150, 20);
-            this.txtInsEmployeeAddress1.Name = "txtInsEmployeeAddress1";
-            this.txtInsEmployeeAddress1.TabIndex = 28;
-            // 
-            // txtInsEmployeeAddress2
-            // 
-            this.txtInsEmployeeAddress2.Location = new System.Drawing.Point(8, 136);
-            this.txtInsEmployeeAddress2.Size = new System.Drawing.Size(150, 20);
-            this.txtInsEmployeeAddress2.Name = "txtInsEmployeeAddress2";
-            this.txtInsEmployeeAddress2.TabIndex = 29;
-            // 
-            // txtInsEmployeeCity
-            // 
-            this.txtInsEmployeeCity.Location = new System.Drawing.Point(166, 136);
-            this.txtInsEmployeeCity.Size = new System.Drawing.Size(150, 20);
-            this.txtInsEmployeeCity.Name = "txtInsEmployeeCity";
-            this.txtInsEmployeeCity.TabIndex = 30;
-            // 
-            // txtInsEmployeeState
-            // 
-            this.txtInsEmployeeState.Location = new System.Drawing.Point(324, 136);
-            this.txtInsEmployeeState.Size = new System.Drawing.Size(150, 20);
-            this.txtInsEmployeeState.Name = "txtInsEmployeeState";
-            this.txtInsEmployeeState.TabIndex = 31;
-            // 
-            // txtInsEmployeeFirstName
-            // 
-            this.txtInsEmployeeFirstName.Location = new System.Drawing.Point(482, 136);
-            this.txtInsEmployeeFirstName.Size = new System.Drawing.Size(150, 20);
-            this.txtInsEmployeeFirstName.Name = "txtInsEmployeeFirstName";
-            this.txtInsEmployeeFirstName.TabIndex = 32;
-            // 
-            // grpEmployerInformation
-            // 
-            this.grpEmployerInformation.Controls.Add(this.labelControl14);
-            this.grpEmployerInformation.Controls.Add(this.labelControl13);
-            this.grpEmployerInformation.Controls.Add(this.labelControl12);
-            this.grpEmployerInformation.Controls.Add(this.labelControl11);
-            this.grpEmployerInformation.Controls.Add(this.txtInsEmployerState);
-            this.grpEmployerInformation.Controls.Add(this.txtInsEmployerPhoneExt);
-            this.grpEmployerInformation.Controls.Add(this.txtInsEmployerAddress1);
-            this.grpEmployerInformation.Controls.Add(this.txtInsEmployerAddress2);
-            this.grpEmployerInformation.Controls.Add(this.txtInsEmployerCity);
-            this.grpEmployerInformation.Controls.Add(this.cboEmployer);
-            this.grpEmployerInformation.Location = new System.Drawing.Point(8, 178);
-            this.grpEmployerInformation.Size = new System.Drawing.Size(836, 79);
-            this.grpEmployerInformation.Name = "grpEmployerInformation";
-            this.grpEmployerInformation.Text = "Employer Information";
-            // 
-            // labelControl14
-            // 
-            this.labelControl14.Location = new System.Drawing.Point(8, 25);
-            this.labelControl14.Size = new System.Drawing.Size(120, 13);
-            this.labelControl14.Name = "labelControl14";
-            this.labelControl14.TabIndex = 34;
-            this.labelControl14.Text = "Control14";
-            // 
-            // labelControl13
-            // 
-            this.labelControl13.Location = new System.Drawing.Point(136, 25);
-            this.labelControl13.Size = new System.Drawing.Size(120, 13);
-            this.labelControl13.Name = "labelControl13";
-            this.labelControl13.TabIndex = 35;
-            this.labelControl13.Text = "Control13";
-            // 
-            // labelControl12
-            // 
-            this.labelControl12.Location = new System.Drawing.Point(264, 25);
-            this.labelControl12.Size = new System.Drawing.Size(120, 13);
-            this.labelControl12.Name = "labelControl12";
-            this.labelControl12.TabIndex = 36;
-            this.labelControl12.Text = "Control12";
-            // 
-            // labelControl11
-            // 
-            this.labelControl11.Location = new System.Drawing.Point(392, 25);
-            this.labelControl11.Size = new System.Drawing.Size(120, 13);
-            this.labelControl11.Name = "labelControl11";
-            this.labelControl11.TabIndex = 37;
-            this.labelControl11.Text = "Control11";
-            // 
-            // txtInsEmployerState
-            // 
-            this.txtInsEmployerState.Location = new System.Drawing.Point(520, 25);
-            this.txtInsEmployerState.Size = new System.Drawing.Size(150, 20);
-            this.txtInsEmployerState.Name = "txtInsEmployerState";
-            this.txtInsEmployerState.TabIndex = 38;
-            // 
-            // txtInsEmployerPhoneExt
-            // 
-            this.txtInsEmployerPhoneExt.Location = new System.Drawing.Point(678, 25);
-            this.txtInsEmployerPhoneExt.Size = new System.Drawing.Size(150, 20);
-            this.txtInsEmployerPhoneExt.Name = "txtInsEmployerPhoneExt";
-            this.txtInsEmployerPhoneExt.TabIndex = 39;
-            // 
-            // txtInsEmployerAddress1
-            // 
-            this.txtInsEmployerAddress1.Location = new System.Drawing.Point(8, 51);
-            this.txtInsEmployerAddress1.Size = new System.Drawing.Size(150, 20);
-            this.txtInsEmployerAddress1.Name = "txtInsEmployerAddress1";
-            this.txtInsEmployerAddress1.TabIndex = 40;
-            // 
-            // txtInsEmployerAddress2
-            // 
-            this.txtInsEmployerAddress2.Location = new System.Drawing.Point(166, 51);
-            this.txtInsEmployerAddress2.Size = new System.Drawing.Size(150, 20);
-            this.txtInsEmployerAddress2.Name = "txtInsEmployerAddress2";
-            this.txtInsEmployerAddress2.TabIndex = 41;
-            // 
-            // txtInsEmployerCity
-            // 
-            this.txtInsEmployerCity.Location = new System.Drawing.Point(324, 51);
-            this.txtInsEmployerCity.Size = new System.Drawing.Size(150, 20);
-            this.txtInsEmployerCity.Name = "txtInsEmployerCity";
-            this.txtInsEmployerCity.TabIndex = 42;
-            // 
-            // cboEmployer
-            // 
-            this.cboEmployer.Location = new System.Drawing.Point(482, 51);
-            this.cboEmployer.Size = new System.Drawing.Size(150, 20);
-            this.cboEmployer.Name = "cboEmployer";
-            this.cboEmployer.TabIndex = 43;
-            this.cboEmployer.EditValueChanged += new System.EventHandler(this.cboEmployer_EditValueChanged);
-            // 
-            // grpPolicies
-            // 
-            this.grpPolicies.Controls.Add(this.lblTerminationReason);
-            this.grpPolicies.Controls.Add(this.lblTerminated);
-            this.grpPolicies.Controls.Add(this.btnReinstatePolicy);
-            this.grpPolicies.Controls.Add(this.btnDeletePolicy);
-            this.grpPolicies.Controls.Add(this.btnEdit);
-            this.grpPolicies.Controls.Add(this.cboInsurancePolicies);
-            this.grpPolicies.Location = new System.Drawing.Point(8, 263);
-            this.grpPolicies.Size = new System.Drawing.Size(716, 56);
-            this.grpPolicies.Name = "grpPolicies";
-            this.grpPolicies.Text = "Policies";
-            // 
-            // lblTerminationReason
-            // 
-            this.lblTerminationReason.Location = new System.Drawing.Point(8, 25);
-            this.lblTerminationReason.Size = new System.Drawing.Size(120, 13);
-            this.lblTerminationReason.Name = "lblTerminationReason";
-            this.lblTerminationReason.TabIndex = 45;
-            this.lblTerminationReason.Text = "Termination Reason";
-            // 
-            // lblTerminated
-            // 
-            this.lblTerminated.Location = new System.Drawing.Point(136, 25);
-            this.lblTerminated.Size = new System.Drawing.Size(120, 13);
-            this.lblTerminated.Name = "lblTerminated";
-            this.lblTerminated.TabIndex = 46;
-            this.lblTerminated.Text = "Terminated";
-            // 
-            // btnReinstatePolicy
-            // 
-            this.btnReinstatePolicy.Location = new System.Drawing.Point(264, 25);
-            this.btnReinstatePolicy.Size = new System.Drawing.Size(90, 23);
-            this.btnReinstatePolicy.Name = "btnReinstatePolicy";
-            this.btnReinstatePolicy.TabIndex = 47;
-            this.btnReinstatePolicy.Text = "Reinstate Policy";
-            this.btnReinstatePolicy.Click += new System.EventHandler(this.btnReinstatePolicy_Click);
-            // 
-            // btnDeletePolicy
-            // 
-            this.btnDeletePolicy.Location = new System.Drawing.Point(362, 25);
-            this.btnDeletePolicy.Size = new System.Drawing.Size(90, 23);
-            this.btnDeletePolicy.Name = "btnDeletePolicy";
-            this.btnDeletePolicy.TabIndex = 48;
-            this.btnDeletePolicy.Text = "Delete Policy";
-            this.btnDeletePolicy.Click += new System.EventHandler(this.btnDeletePolicy_Click);
-            // 
-            // btnEdit
-            // 
-            this.btnEdit.Location = new System.Drawing.Point(460, 25);
-            this.btnEdit.Size = new System.Drawing.Size(90, 23);
-            this.btnEdit.Name = "btnEdit";
-            this.btnEdit.TabIndex = 49;
-            this.btnEdit.Text = "Edit";
-            this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
-            // 
-            // cboInsurancePolicies
-            // 
-            this.cboInsurancePolicies.Location = new System.Drawing.Point(558, 25);
-            this.cboInsurancePolicies.Size = new System.Drawing.Size(150, 20);
-            this.cboInsurancePolicies.Name = "cboInsurancePolicies";
-            this.cboInsurancePolicies.TabIndex = 50;
-            this.cboInsurancePolicies.EditValueChanged += new System.EventHandler(this.cboInsurancePolicies_EditValueChanged);
-            // 
-            // grpPolicy
-            // 
-            this.grpPolicy.Controls.Add(this.lblSecType);
-            this.grpPolicy.Controls.Add(this.cboSecondaryIns);
-            this.grpPolicy.Controls.Add(this.lblSecondary);
-            this.grpPolicy.Controls.Add(this.cboPrimaryIns);
-            this.grpPolicy.Controls.Add(this.lblPrimary);
-            this.grpPolicy.Controls.Add(this.txtInsEmployeeBirthDate);
-            this.grpPolicy.Controls.Add(this.txtInsEmployeeZIP);
-            this.grpPolicy.Controls.Add(this.txtInsEmployeePhone);
-            this.grpPolicy.Controls.Add(this.txtInsEmployerPhone);
-            this.grpPolicy.Controls.Add(this.txtInsEmployerZIP);
-            this.grpPolicy.Controls.Add(this.lblPolicyDate);
-            this.grpPolicy.Controls.Add(this.cboSecondaryInsType);
-            this.grpPolicy.Location = new System.Drawing.Point(8, 325);
-            this.grpPolicy.Size = new System.Drawing.Size(926, 79);
-            this.grpPolicy.Name = "grpPolicy";
-            this.grpPolicy.Text = "Policy";
-            // 
-            // lblSecType
-            // 
-            this.lblSecType.Location = new System.Drawing.Point(8, 25);
-            this.lblSecType.Size = new System.Drawing.Size(120, 13);
-            this.lblSecType.Name = "lblSecType";
-            this.lblSecType.TabIndex = 52;
-            this.lblSecType.Text = "Sec Type";
-            // 
-            // cboSecondaryIns
-            // 
-            this.cboSecondaryIns.Location = new System.Drawing.Point(136, 25);
-            this.cboSecondaryIns.Size = new System.Drawing.Size(150, 20);
-            this.cboSecondaryIns.Name = "cboSecondaryIns";
-            this.cboSecondaryIns.TabIndex = 53;
-            // 
-            // lblSecondary
-            // 
-            this.lblSecondary.Location = new System.Drawing.Point(294, 25);
-            this.lblSecondary.Size = new System.Drawing.Size(120, 13);
-            this.lblSecondary.Name = "lblSecondary";
-            this.lblSecondary.TabIndex = 54;
-            this.lblSecondary.Text = "Secondary";
-            // 
-            // cboPrimaryIns
-            // 
-            this.cboPrimaryIns.Location = new System.Drawing.Point(422, 25);
-            this.cboPrimaryIns.Size = new System.Drawing.Size(150, 20);
-            this.cboPrimaryIns.Name = "cboPrimaryIns";
-            this.cboPrimaryIns.TabIndex = 55;
-            // 
-            // lblPrimary
-            // 
-            this.lblPrimary.Location = new System.Drawing.Point(580, 25);
-            this.lblPrimary.Size = new System.Drawing.Size(120, 13);
-            this.lblPrimary.Name = "lblPrimary";
-            this.lblPrimary.TabIndex = 56;
-            this.lblPrimary.Text = "Primary";
-            // 
-            // gcgrdClaimsDescription
-            // 
-            this.gcgrdClaimsDescription.Caption = "Gcgrd Claims Description";
-            this.gcgrdClaimsDescription.FieldName = "gcgrdClaimsDescription";
-            this.gcgrdClaimsDescription.Name = "gcgrdClaimsDescription";
-            this.gcgrdClaimsDescription.Visible = true;
-            this.gcgrdClaimsDescription.VisibleIndex = 0;
-            // 
-            // txtInsEmployeeBirthDate
-            // 
-            this.txtInsEmployeeBirthDate.Location = new System.Drawing.Point(708, 25);
-            this.txtInsEmployeeBirthDate.Size = new System.Drawing.Size(150, 20);
-            this.txtInsEmployeeBirthDate.Name = "txtInsEmployeeBirthDate";
-            this.txtInsEmployeeBirthDate.TabIndex = 58;
-            // 
-            // txtInsEmployeeZIP
-            // 
-            this.txtInsEmployeeZIP.Location = new System.Drawing.Point(8, 51);
-            this.txtInsEmployeeZIP.Size = new System.Drawing.Size(150, 20);
-            this.txtInsEmployeeZIP.Name = "txtInsEmployeeZIP";
-            this.txtInsEmployeeZIP.TabIndex = 59;
-            // 
-            // txtInsEmployeePhone
-            // 
-            this.txtInsEmployeePhone.Location = new System.Drawing.Point(166, 51);
-            this.txtInsEmployeePhone.Size = new System.Drawing.Size(150, 20);
-            this.txtInsEmployeePhone.Name = "txtInsEmployeePhone";
-            this.txtInsEmployeePhone.TabIndex = 60;
-            // 
-            // txtInsEmployerPhone
-            // 
-            this.txtInsEmployerPhone.Location = new System.Drawing.Point(324, 51);
-            this.txtInsEmployerPhone.Size = new System.Drawing.Size(150, 20);
-            this.txtInsEmployerPhone.Name = "txtInsEmployerPhone";
-            this.txtInsEmployerPhone.TabIndex = 61;
-            // 
-            // txtInsEmployerZIP
-            // 
-            this.txtInsEmployerZIP.Location = new System.Drawing.Point(482, 51);
-            this.txtInsEmployerZIP.Size = new System.Drawing.Size(150, 20);
-            this.txtInsEmployerZIP.Name = "txtInsEmployerZIP";
-            this.txtInsEmployerZIP.TabIndex = 62;
-            // 
-            // lblPolicyDate
-            // 
-            this.lblPolicyDate.Location = new System.Drawing.Point(640, 51);
-            this.lblPolicyDate.Size = new System.Drawing.Size(120, 13);
-            this.lblPolicyDate.Name = "lblPolicyDate";
-            this.lblPolicyDate.TabIndex = 63;
-            this.lblPolicyDate.Text = "Policy Date";
-            // 
-            // bsController
-            // 
-            // 
-            // bsPatientPolicies
-            // 
-            // 
-            // bsPrimaryPolicies
-            // 
-            // 
-            // bsSecondaryPolicies
-            // 
-            // 
-            // bsSecondaryPolicyTypes
-            // 
-            // 
-            // cboSecondaryInsType
-            // 
-            this.cboSecondaryInsType.Location = new System.Drawing.Point(768, 51);
-            this.cboSecondaryInsType.Size = new System.Drawing.Size(150, 20);
-            this.cboSecondaryInsType.Name = "cboSecondaryInsType";
-            this.cboSecondaryInsType.TabIndex = 69;
+            this.tabSubscriberEmployeeInfo.Text = "Subscriber, Employer, Carrier and Coverage";
             // 
             // grpClaimDetails
             // 
             this.grpClaimDetails.Controls.Add(this.btnFileClaim);
+            this.grpClaimDetails.Controls.Add(this.btnPrintBlankForm);
             this.grpClaimDetails.Controls.Add(this.gridClaim);
-            this.grpClaimDetails.Location = new System.Drawing.Point(8, 410);
-            this.grpClaimDetails.Size = new System.Drawing.Size(714, 233);
+            this.grpClaimDetails.Location = new System.Drawing.Point(0, 0);
             this.grpClaimDetails.Name = "grpClaimDetails";
-            this.grpClaimDetails.Text = "Claim Details";
+            this.grpClaimDetails.Size = new System.Drawing.Size(994, 450);
+            this.grpClaimDetails.TabIndex = 18;
+            this.grpClaimDetails.Text = "Claims filed on this policy";
+            this.grpClaimDetails.Dock = System.Windows.Forms.DockStyle.Fill;
             // 
             // btnFileClaim
             // 
-            this.btnFileClaim.Location = new System.Drawing.Point(8, 25);
-            this.btnFileClaim.Size = new System.Drawing.Size(90, 23);
+            this.btnFileClaim.Location = new System.Drawing.Point(8, 26);
             this.btnFileClaim.Name = "btnFileClaim";
-            this.btnFileClaim.TabIndex = 71;
+            this.btnFileClaim.Size = new System.Drawing.Size(100, 23);
+            this.btnFileClaim.TabIndex = 19;
             this.btnFileClaim.Text = "File Claim";
+            this.btnFileClaim.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", this.bsController, "PolicyCanBeFiled", true));
             this.btnFileClaim.Click += new System.EventHandler(this.btnFileClaim_Click);
+            // 
+            // btnPrintBlankForm
+            // 
+            this.btnPrintBlankForm.Location = new System.Drawing.Point(114, 26);
+            this.btnPrintBlankForm.Name = "btnPrintBlankForm";
+            this.btnPrintBlankForm.Size = new System.Drawing.Size(120, 23);
+            this.btnPrintBlankForm.TabIndex = 20;
+            this.btnPrintBlankForm.Text = "Print Blank Form";
+            this.btnPrintBlankForm.Click += new System.EventHandler(this.btnPrintBlankForm_Click);
             // 
             // gridClaim
             // 
-            this.gridClaim.MainView = this.gvClaimDetails;
-            this.gridClaim.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {this.gvClaimDetails, this.gvGridClaim});
-            this.gridClaim.Location = new System.Drawing.Point(106, 25);
-            this.gridClaim.Size = new System.Drawing.Size(600, 200);
+            this.gridClaim.Location = new System.Drawing.Point(8, 56);
             this.gridClaim.Name = "gridClaim";
-            this.gridClaim.TabIndex = 72;
-            // 
-            // gvClaimDetails
-            // 
-            this.gvClaimDetails.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {this.gcClaimDetailsProcCode, this.gcClaimDetailsDesc, this.gcClaimDetailsTooth, this.gcClaimDetailsSurface, this.gcClaimDetailsAmount, this.gcClaimDetailsTxDate, this.gcClaimDetailsRefiles});
-            this.gvClaimDetails.GridControl = this.gridClaim;
-            this.gvClaimDetails.Name = "gvClaimDetails";
-            // 
-            // gcClaimDetailsProcCode
-            // 
-            this.gcClaimDetailsProcCode.Caption = "Claim Details Proc Code";
-            this.gcClaimDetailsProcCode.FieldName = "ProcCode";
-            this.gcClaimDetailsProcCode.Name = "gcClaimDetailsProcCode";
-            this.gcClaimDetailsProcCode.Visible = true;
-            this.gcClaimDetailsProcCode.VisibleIndex = 0;
-            // 
-            // gcClaimDetailsDesc
-            // 
-            this.gcClaimDetailsDesc.Caption = "Claim Details Desc";
-            this.gcClaimDetailsDesc.FieldName = "Desc";
-            this.gcClaimDetailsDesc.Name = "gcClaimDetailsDesc";
-            this.gcClaimDetailsDesc.Visible = true;
-            this.gcClaimDetailsDesc.VisibleIndex = 1;
-            // 
-            // gcClaimDetailsTooth
-            // 
-            this.gcClaimDetailsTooth.Caption = "Claim Details Tooth";
-            this.gcClaimDetailsTooth.FieldName = "Tooth";
-            this.gcClaimDetailsTooth.Name = "gcClaimDetailsTooth";
-            this.gcClaimDetailsTooth.Visible = true;
-            this.gcClaimDetailsTooth.VisibleIndex = 2;
-            // 
-            // gcClaimDetailsSurface
-            // 
-            this.gcClaimDetailsSurface.Caption = "Claim Details Surface";
-            this.gcClaimDetailsSurface.FieldName = "Surface";
-            this.gcClaimDetailsSurface.Name = "gcClaimDetailsSurface";
-            this.gcClaimDetailsSurface.Visible = true;
-            this.gcClaimDetailsSurface.VisibleIndex = 3;
-            // 
-            // gcClaimDetailsAmount
-            // 
-            this.gcClaimDetailsAmount.Caption = "Claim Details Amount";
-            this.gcClaimDetailsAmount.FieldName = "Amount";
-            this.gcClaimDetailsAmount.Name = "gcClaimDetailsAmount";
-            this.gcClaimDetailsAmount.Visible = true;
-            this.gcClaimDetailsAmount.VisibleIndex = 4;
-            // 
-            // gcClaimDetailsTxDate
-            // 
-            this.gcClaimDetailsTxDate.Caption = "Claim Details Tx Date";
-            this.gcClaimDetailsTxDate.FieldName = "TxDate";
-            this.gcClaimDetailsTxDate.Name = "gcClaimDetailsTxDate";
-            this.gcClaimDetailsTxDate.Visible = true;
-            this.gcClaimDetailsTxDate.VisibleIndex = 5;
+            this.gridClaim.Size = new System.Drawing.Size(978, 386);
+            this.gridClaim.TabIndex = 21;
+            this.gridClaim.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.gridClaim.DataSource = this.bsController;
+            this.gridClaim.MainView = this.gvGridClaim;
+            this.gridClaim.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {this.gvGridClaim, this.gvClaimDetails});
             // 
             // gvGridClaim
             // 
-            this.gvGridClaim.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {this.gcgrdClaimsDescription, this.gcGridClaimDateFiled, this.gcGridClaimDescription, this.gcGridClaimAmount, this.gcGridClaimRefiles, this.gcGridClaimDateOfService, this.gcGridClaimSortRank});
+            this.gvGridClaim.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {this.gcGridClaimDateFiled, this.gcGridClaimDescription, this.gcGridClaimAmount, this.gcGridClaimRefiles, this.gcGridClaimSortRank});
             this.gvGridClaim.GridControl = this.gridClaim;
             this.gvGridClaim.Name = "gvGridClaim";
+            this.gvGridClaim.OptionsBehavior.Editable = false;
             this.gvGridClaim.MasterRowGetChildList += this.gvClaims_MasterRowGetChildList;
             this.gvGridClaim.MasterRowGetRelationCount += this.gvClaims_MasterRowGetRelationCount;
             this.gvGridClaim.MasterRowGetRelationName += this.gvClaims_MasterRowGetRelationName;
@@ -820,59 +455,1109 @@ namespace DPMS.UI
             // 
             // gcGridClaimDateFiled
             // 
-            this.gcGridClaimDateFiled.Caption = "Grid Claim Date Filed";
-            this.gcGridClaimDateFiled.FieldName = "DateFiled";
+            this.gcGridClaimDateFiled.Caption = "Date Filed";
+            this.gcGridClaimDateFiled.FieldName = "FilingDate";
             this.gcGridClaimDateFiled.Name = "gcGridClaimDateFiled";
             this.gcGridClaimDateFiled.Visible = true;
-            this.gcGridClaimDateFiled.VisibleIndex = 1;
+            this.gcGridClaimDateFiled.VisibleIndex = 0;
             // 
             // gcGridClaimDescription
             // 
-            this.gcGridClaimDescription.Caption = "Grid Claim Description";
-            this.gcGridClaimDescription.FieldName = "Description";
+            this.gcGridClaimDescription.Caption = "Procedures";
+            this.gcGridClaimDescription.FieldName = "Proc";
             this.gcGridClaimDescription.Name = "gcGridClaimDescription";
             this.gcGridClaimDescription.Visible = true;
-            this.gcGridClaimDescription.VisibleIndex = 2;
+            this.gcGridClaimDescription.VisibleIndex = 1;
             // 
             // gcGridClaimAmount
             // 
-            this.gcGridClaimAmount.Caption = "Grid Claim Amount";
+            this.gcGridClaimAmount.Caption = "Amount";
             this.gcGridClaimAmount.FieldName = "Amount";
             this.gcGridClaimAmount.Name = "gcGridClaimAmount";
             this.gcGridClaimAmount.Visible = true;
-            this.gcGridClaimAmount.VisibleIndex = 3;
+            this.gcGridClaimAmount.VisibleIndex = 2;
+            this.gcGridClaimAmount.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.gcGridClaimAmount.DisplayFormat.FormatString = "c2";
             // 
             // gcGridClaimRefiles
             // 
-            this.gcGridClaimRefiles.Caption = "Grid Claim Refiles";
+            this.gcGridClaimRefiles.Caption = "Refiles";
             this.gcGridClaimRefiles.FieldName = "Refiles";
             this.gcGridClaimRefiles.Name = "gcGridClaimRefiles";
             this.gcGridClaimRefiles.Visible = true;
-            this.gcGridClaimRefiles.VisibleIndex = 4;
+            this.gcGridClaimRefiles.VisibleIndex = 3;
             // 
-            // gcClaimDetailsRefiles
+            // gcGridClaimSortRank
             // 
-            this.gcClaimDetailsRefiles.Caption = "Claim Details Refiles";
-            this.gcClaimDetailsRefiles.FieldName = "Refiles";
-            this.gcClaimDetailsRefiles.Name = "gcClaimDetailsRefiles";
-            this.gcClaimDetailsRefiles.Visible = true;
-            this.gcClaimDetailsRefiles.VisibleIndex = 6;
+            this.gcGridClaimSortRank.Caption = "Sort Rank";
+            this.gcGridClaimSortRank.FieldName = "SortRank";
+            this.gcGridClaimSortRank.Name = "gcGridClaimSortRank";
+            this.gcGridClaimSortRank.Visible = false;
+            this.gcGridClaimSortRank.SortOrder = DevExpress.Data.ColumnSortOrder.Ascending;
             // 
-            // gcGridClaimDateOfService
+            // gvClaimDetails
             // 
-            this.gcGridClaimDateOfService.Caption = "Grid Claim Date Of Service";
-            this.gcGridClaimDateOfService.FieldName = "DateOfService";
-            this.gcGridClaimDateOfService.Name = "gcGridClaimDateOfService";
-            this.gcGridClaimDateOfService.Visible = true;
-            this.gcGridClaimDateOfService.VisibleIndex = 5;
+            this.gvClaimDetails.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {this.gcClaimDetailsProcCode, this.gcClaimDetailsDesc, this.gcClaimDetailsTooth, this.gcClaimDetailsSurface, this.gcClaimDetailsAmount, this.gcClaimDetailsTxDate});
+            this.gvClaimDetails.GridControl = this.gridClaim;
+            this.gvClaimDetails.Name = "gvClaimDetails";
+            this.gvClaimDetails.OptionsBehavior.Editable = false;
+            // 
+            // gcClaimDetailsProcCode
+            // 
+            this.gcClaimDetailsProcCode.Caption = "Code";
+            this.gcClaimDetailsProcCode.FieldName = "ProcCode";
+            this.gcClaimDetailsProcCode.Name = "gcClaimDetailsProcCode";
+            this.gcClaimDetailsProcCode.Visible = true;
+            this.gcClaimDetailsProcCode.VisibleIndex = 0;
+            // 
+            // gcClaimDetailsDesc
+            // 
+            this.gcClaimDetailsDesc.Caption = "Description";
+            this.gcClaimDetailsDesc.FieldName = "Desc";
+            this.gcClaimDetailsDesc.Name = "gcClaimDetailsDesc";
+            this.gcClaimDetailsDesc.Visible = true;
+            this.gcClaimDetailsDesc.VisibleIndex = 1;
+            // 
+            // gcClaimDetailsTooth
+            // 
+            this.gcClaimDetailsTooth.Caption = "Tooth";
+            this.gcClaimDetailsTooth.FieldName = "Tooth";
+            this.gcClaimDetailsTooth.Name = "gcClaimDetailsTooth";
+            this.gcClaimDetailsTooth.Visible = true;
+            this.gcClaimDetailsTooth.VisibleIndex = 2;
+            // 
+            // gcClaimDetailsSurface
+            // 
+            this.gcClaimDetailsSurface.Caption = "Surface";
+            this.gcClaimDetailsSurface.FieldName = "Surface";
+            this.gcClaimDetailsSurface.Name = "gcClaimDetailsSurface";
+            this.gcClaimDetailsSurface.Visible = true;
+            this.gcClaimDetailsSurface.VisibleIndex = 3;
+            // 
+            // gcClaimDetailsAmount
+            // 
+            this.gcClaimDetailsAmount.Caption = "Amount";
+            this.gcClaimDetailsAmount.FieldName = "Amount";
+            this.gcClaimDetailsAmount.Name = "gcClaimDetailsAmount";
+            this.gcClaimDetailsAmount.Visible = true;
+            this.gcClaimDetailsAmount.VisibleIndex = 4;
+            // 
+            // gcClaimDetailsTxDate
+            // 
+            this.gcClaimDetailsTxDate.Caption = "Treatment Date";
+            this.gcClaimDetailsTxDate.FieldName = "TxDate";
+            this.gcClaimDetailsTxDate.Name = "gcClaimDetailsTxDate";
+            this.gcClaimDetailsTxDate.Visible = true;
+            this.gcClaimDetailsTxDate.VisibleIndex = 5;
+            // 
+            // xscInformation
+            // 
+            this.xscInformation.Controls.Add(this.grpSubscriberInformation);
+            this.xscInformation.Controls.Add(this.groupControl1);
+            this.xscInformation.Controls.Add(this.grpEmployerInformation);
+            this.xscInformation.Controls.Add(this.grpCarrierInformation);
+            this.xscInformation.Controls.Add(this.grpDeductible);
+            this.xscInformation.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.xscInformation.Name = "xscInformation";
+            this.xscInformation.TabIndex = 22;
+            // 
+            // grpSubscriberInformation
+            // 
+            this.grpSubscriberInformation.Controls.Add(this.labelControl1);
+            this.grpSubscriberInformation.Controls.Add(this.txtInsEmployeeFirstName);
+            this.grpSubscriberInformation.Controls.Add(this.txtInsEmployeeMiddleInit);
+            this.grpSubscriberInformation.Controls.Add(this.txtInsEmployeeLastName);
+            this.grpSubscriberInformation.Controls.Add(this.labelControl2);
+            this.grpSubscriberInformation.Controls.Add(this.txtInsEmployeeAddress1);
+            this.grpSubscriberInformation.Controls.Add(this.txtInsEmployeeAddress2);
+            this.grpSubscriberInformation.Controls.Add(this.labelControl4);
+            this.grpSubscriberInformation.Controls.Add(this.txtInsEmployeeCity);
+            this.grpSubscriberInformation.Controls.Add(this.txtInsEmployeeState);
+            this.grpSubscriberInformation.Controls.Add(this.txtInsEmployeeZIP);
+            this.grpSubscriberInformation.Controls.Add(this.labelControl5);
+            this.grpSubscriberInformation.Controls.Add(this.txtInsEmployeePhone);
+            this.grpSubscriberInformation.Controls.Add(this.txtInsEmployeePhoneExt);
+            this.grpSubscriberInformation.Controls.Add(this.labelControl6);
+            this.grpSubscriberInformation.Controls.Add(this.txtInsEmployeeBirthDate);
+            this.grpSubscriberInformation.Controls.Add(this.lblInsEmployeeSSN);
+            this.grpSubscriberInformation.Controls.Add(this.txtInsEmployeeSSN);
+            this.grpSubscriberInformation.Controls.Add(this.labelControl7);
+            this.grpSubscriberInformation.Controls.Add(this.rdgGender);
+            this.grpSubscriberInformation.Controls.Add(this.labelControl8);
+            this.grpSubscriberInformation.Controls.Add(this.cboRelationship);
+            this.grpSubscriberInformation.Controls.Add(this.labelControl9);
+            this.grpSubscriberInformation.Controls.Add(this.cboEmpStatus);
+            this.grpSubscriberInformation.Controls.Add(this.labelControl10);
+            this.grpSubscriberInformation.Controls.Add(this.cboEmpMaritalStatus);
+            this.grpSubscriberInformation.Location = new System.Drawing.Point(4, 4);
+            this.grpSubscriberInformation.Name = "grpSubscriberInformation";
+            this.grpSubscriberInformation.Size = new System.Drawing.Size(490, 196);
+            this.grpSubscriberInformation.TabIndex = 23;
+            this.grpSubscriberInformation.Text = "Subscriber";
+            this.grpSubscriberInformation.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", this.bsController, "PolicyCanBeEdited", true));
+            // 
+            // labelControl1
+            // 
+            this.labelControl1.Location = new System.Drawing.Point(8, 31);
+            this.labelControl1.Name = "labelControl1";
+            this.labelControl1.Size = new System.Drawing.Size(60, 13);
+            this.labelControl1.TabIndex = 24;
+            this.labelControl1.Text = "Name";
+            // 
+            // txtInsEmployeeFirstName
+            // 
+            this.txtInsEmployeeFirstName.Location = new System.Drawing.Point(78, 28);
+            this.txtInsEmployeeFirstName.Name = "txtInsEmployeeFirstName";
+            this.txtInsEmployeeFirstName.Size = new System.Drawing.Size(150, 20);
+            this.txtInsEmployeeFirstName.TabIndex = 25;
+            this.txtInsEmployeeFirstName.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsPolicy, "PolEmployeeFirstName", true));
+            // 
+            // txtInsEmployeeMiddleInit
+            // 
+            this.txtInsEmployeeMiddleInit.Location = new System.Drawing.Point(232, 28);
+            this.txtInsEmployeeMiddleInit.Name = "txtInsEmployeeMiddleInit";
+            this.txtInsEmployeeMiddleInit.Size = new System.Drawing.Size(28, 20);
+            this.txtInsEmployeeMiddleInit.TabIndex = 26;
+            this.txtInsEmployeeMiddleInit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsPolicy, "PolEmployeeMiddleInit", true));
+            // 
+            // txtInsEmployeeLastName
+            // 
+            this.txtInsEmployeeLastName.Location = new System.Drawing.Point(264, 28);
+            this.txtInsEmployeeLastName.Name = "txtInsEmployeeLastName";
+            this.txtInsEmployeeLastName.Size = new System.Drawing.Size(218, 20);
+            this.txtInsEmployeeLastName.TabIndex = 27;
+            this.txtInsEmployeeLastName.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsPolicy, "PolEmployeeLastName", true));
+            // 
+            // labelControl2
+            // 
+            this.labelControl2.Location = new System.Drawing.Point(8, 55);
+            this.labelControl2.Name = "labelControl2";
+            this.labelControl2.Size = new System.Drawing.Size(60, 13);
+            this.labelControl2.TabIndex = 28;
+            this.labelControl2.Text = "Address";
+            // 
+            // txtInsEmployeeAddress1
+            // 
+            this.txtInsEmployeeAddress1.Location = new System.Drawing.Point(78, 52);
+            this.txtInsEmployeeAddress1.Name = "txtInsEmployeeAddress1";
+            this.txtInsEmployeeAddress1.Size = new System.Drawing.Size(200, 20);
+            this.txtInsEmployeeAddress1.TabIndex = 29;
+            this.txtInsEmployeeAddress1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsPolicy, "PolEmployeeAddress1", true));
+            // 
+            // txtInsEmployeeAddress2
+            // 
+            this.txtInsEmployeeAddress2.Location = new System.Drawing.Point(282, 52);
+            this.txtInsEmployeeAddress2.Name = "txtInsEmployeeAddress2";
+            this.txtInsEmployeeAddress2.Size = new System.Drawing.Size(200, 20);
+            this.txtInsEmployeeAddress2.TabIndex = 30;
+            this.txtInsEmployeeAddress2.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsPolicy, "PolEmployeeAddress2", true));
+            // 
+            // labelControl4
+            // 
+            this.labelControl4.Location = new System.Drawing.Point(8, 79);
+            this.labelControl4.Name = "labelControl4";
+            this.labelControl4.Size = new System.Drawing.Size(60, 13);
+            this.labelControl4.TabIndex = 31;
+            this.labelControl4.Text = "City/St/Zip";
+            // 
+            // txtInsEmployeeCity
+            // 
+            this.txtInsEmployeeCity.Location = new System.Drawing.Point(78, 76);
+            this.txtInsEmployeeCity.Name = "txtInsEmployeeCity";
+            this.txtInsEmployeeCity.Size = new System.Drawing.Size(200, 20);
+            this.txtInsEmployeeCity.TabIndex = 32;
+            this.txtInsEmployeeCity.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsPolicy, "PolEmployeeCity", true));
+            // 
+            // txtInsEmployeeState
+            // 
+            this.txtInsEmployeeState.Location = new System.Drawing.Point(282, 76);
+            this.txtInsEmployeeState.Name = "txtInsEmployeeState";
+            this.txtInsEmployeeState.Size = new System.Drawing.Size(40, 20);
+            this.txtInsEmployeeState.TabIndex = 33;
+            this.txtInsEmployeeState.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsPolicy, "PolEmployeeState", true));
+            // 
+            // txtInsEmployeeZIP
+            // 
+            this.txtInsEmployeeZIP.Location = new System.Drawing.Point(326, 76);
+            this.txtInsEmployeeZIP.Name = "txtInsEmployeeZIP";
+            this.txtInsEmployeeZIP.Size = new System.Drawing.Size(90, 20);
+            this.txtInsEmployeeZIP.TabIndex = 34;
+            this.txtInsEmployeeZIP.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsPolicy, "PolEmployeeZIP", true));
+            // 
+            // labelControl5
+            // 
+            this.labelControl5.Location = new System.Drawing.Point(8, 103);
+            this.labelControl5.Name = "labelControl5";
+            this.labelControl5.Size = new System.Drawing.Size(60, 13);
+            this.labelControl5.TabIndex = 35;
+            this.labelControl5.Text = "Phone/Ext";
+            // 
+            // txtInsEmployeePhone
+            // 
+            this.txtInsEmployeePhone.Location = new System.Drawing.Point(78, 100);
+            this.txtInsEmployeePhone.Name = "txtInsEmployeePhone";
+            this.txtInsEmployeePhone.Size = new System.Drawing.Size(110, 20);
+            this.txtInsEmployeePhone.TabIndex = 36;
+            this.txtInsEmployeePhone.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsPolicy, "PolEmployeePhone", true));
+            // 
+            // txtInsEmployeePhoneExt
+            // 
+            this.txtInsEmployeePhoneExt.Location = new System.Drawing.Point(192, 100);
+            this.txtInsEmployeePhoneExt.Name = "txtInsEmployeePhoneExt";
+            this.txtInsEmployeePhoneExt.Size = new System.Drawing.Size(50, 20);
+            this.txtInsEmployeePhoneExt.TabIndex = 37;
+            this.txtInsEmployeePhoneExt.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsPolicy, "PolEmployeePhoneExt", true));
+            // 
+            // lblInsEmployeeSSN
+            // 
+            this.lblInsEmployeeSSN.Location = new System.Drawing.Point(250, 103);
+            this.lblInsEmployeeSSN.Name = "lblInsEmployeeSSN";
+            this.lblInsEmployeeSSN.Size = new System.Drawing.Size(60, 13);
+            this.lblInsEmployeeSSN.TabIndex = 38;
+            this.lblInsEmployeeSSN.Text = "ID#";
+            // 
+            // txtInsEmployeeSSN
+            // 
+            this.txtInsEmployeeSSN.Location = new System.Drawing.Point(322, 100);
+            this.txtInsEmployeeSSN.Name = "txtInsEmployeeSSN";
+            this.txtInsEmployeeSSN.Size = new System.Drawing.Size(160, 20);
+            this.txtInsEmployeeSSN.TabIndex = 39;
+            this.txtInsEmployeeSSN.EditValueChanged += new System.EventHandler(this.txtInsEmployeeSSN_EditValueChanged);
+            this.txtInsEmployeeSSN.DoubleClick += new System.EventHandler(this.txtInsEmployeeSSN_DoubleClick);
+            this.txtInsEmployeeSSN.CustomDisplayText += this.txtInsEmployeeSSN_CustomDisplayText;
+            // 
+            // labelControl6
+            // 
+            this.labelControl6.Location = new System.Drawing.Point(8, 127);
+            this.labelControl6.Name = "labelControl6";
+            this.labelControl6.Size = new System.Drawing.Size(60, 13);
+            this.labelControl6.TabIndex = 40;
+            this.labelControl6.Text = "Birth Date";
+            // 
+            // txtInsEmployeeBirthDate
+            // 
+            this.txtInsEmployeeBirthDate.Location = new System.Drawing.Point(78, 124);
+            this.txtInsEmployeeBirthDate.Name = "txtInsEmployeeBirthDate";
+            this.txtInsEmployeeBirthDate.Size = new System.Drawing.Size(110, 20);
+            this.txtInsEmployeeBirthDate.TabIndex = 41;
+            this.txtInsEmployeeBirthDate.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsPolicy, "PolEmployeeBirthDate", true));
+            // 
+            // labelControl8
+            // 
+            this.labelControl8.Location = new System.Drawing.Point(250, 127);
+            this.labelControl8.Name = "labelControl8";
+            this.labelControl8.Size = new System.Drawing.Size(60, 13);
+            this.labelControl8.TabIndex = 42;
+            this.labelControl8.Text = "Relationship";
+            // 
+            // cboRelationship
+            // 
+            this.cboRelationship.Location = new System.Drawing.Point(322, 124);
+            this.cboRelationship.Name = "cboRelationship";
+            this.cboRelationship.Size = new System.Drawing.Size(160, 20);
+            this.cboRelationship.TabIndex = 43;
+            this.cboRelationship.Properties.DataSource = this.bsRelationship;
+            this.cboRelationship.Properties.DisplayMember = "Value";
+            this.cboRelationship.Properties.ValueMember = "Key";
+            this.cboRelationship.Properties.ShowHeader = false;
+            this.cboRelationship.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Value", "")});
+            this.cboRelationship.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsPolicy, "PolEmployeeRelationship", true));
+            // 
+            // labelControl7
+            // 
+            this.labelControl7.Location = new System.Drawing.Point(8, 151);
+            this.labelControl7.Name = "labelControl7";
+            this.labelControl7.Size = new System.Drawing.Size(60, 13);
+            this.labelControl7.TabIndex = 44;
+            this.labelControl7.Text = "Gender";
+            // 
+            // rdgGender
+            // 
+            this.rdgGender.Location = new System.Drawing.Point(78, 146);
+            this.rdgGender.Name = "rdgGender";
+            this.rdgGender.Size = new System.Drawing.Size(160, 24);
+            this.rdgGender.TabIndex = 45;
+            this.rdgGender.Properties.Columns = 2;
+            this.rdgGender.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {new DevExpress.XtraEditors.Controls.RadioGroupItem("M", "Male"), new DevExpress.XtraEditors.Controls.RadioGroupItem("F", "Female")});
+            this.rdgGender.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsPolicy, "PolEmployeeGender", true));
+            // 
+            // labelControl9
+            // 
+            this.labelControl9.Location = new System.Drawing.Point(250, 151);
+            this.labelControl9.Name = "labelControl9";
+            this.labelControl9.Size = new System.Drawing.Size(60, 13);
+            this.labelControl9.TabIndex = 46;
+            this.labelControl9.Text = "Employment";
+            // 
+            // cboEmpStatus
+            // 
+            this.cboEmpStatus.Location = new System.Drawing.Point(322, 148);
+            this.cboEmpStatus.Name = "cboEmpStatus";
+            this.cboEmpStatus.Size = new System.Drawing.Size(160, 20);
+            this.cboEmpStatus.TabIndex = 47;
+            this.cboEmpStatus.Properties.DataSource = this.bsEmployedStatus;
+            this.cboEmpStatus.Properties.DisplayMember = "Value";
+            this.cboEmpStatus.Properties.ValueMember = "Key";
+            this.cboEmpStatus.Properties.ShowHeader = false;
+            this.cboEmpStatus.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Value", "")});
+            this.cboEmpStatus.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsPolicy, "PolEmployeeStatus", true));
+            // 
+            // labelControl10
+            // 
+            this.labelControl10.Location = new System.Drawing.Point(250, 175);
+            this.labelControl10.Name = "labelControl10";
+            this.labelControl10.Size = new System.Drawing.Size(60, 13);
+            this.labelControl10.TabIndex = 48;
+            this.labelControl10.Text = "Marital Status";
+            // 
+            // cboEmpMaritalStatus
+            // 
+            this.cboEmpMaritalStatus.Location = new System.Drawing.Point(322, 172);
+            this.cboEmpMaritalStatus.Name = "cboEmpMaritalStatus";
+            this.cboEmpMaritalStatus.Size = new System.Drawing.Size(160, 20);
+            this.cboEmpMaritalStatus.TabIndex = 49;
+            this.cboEmpMaritalStatus.Properties.DataSource = this.bsMaritalStatus;
+            this.cboEmpMaritalStatus.Properties.DisplayMember = "Value";
+            this.cboEmpMaritalStatus.Properties.ValueMember = "Key";
+            this.cboEmpMaritalStatus.Properties.ShowHeader = false;
+            this.cboEmpMaritalStatus.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Value", "")});
+            this.cboEmpMaritalStatus.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsPolicy, "PolEmployeeMaritalStatus", true));
+            // 
+            // groupControl1
+            // 
+            this.groupControl1.Controls.Add(this.labelControl15);
+            this.groupControl1.Controls.Add(this.cboGroup);
+            this.groupControl1.Controls.Add(this.btnNewGroup);
+            this.groupControl1.Controls.Add(this.btnInsCoverage);
+            this.groupControl1.Controls.Add(this.lblMoreCoverage);
+            this.groupControl1.Controls.Add(this.lblIsCapOrDiscPlan);
+            this.groupControl1.Controls.Add(this.btnBenefits);
+            this.groupControl1.Controls.Add(this.groupControl2);
+            this.groupControl1.Controls.Add(this.groupControl3);
+            this.groupControl1.Controls.Add(this.groupControl4);
+            this.groupControl1.Location = new System.Drawing.Point(4, 204);
+            this.groupControl1.Name = "groupControl1";
+            this.groupControl1.Size = new System.Drawing.Size(490, 232);
+            this.groupControl1.TabIndex = 50;
+            this.groupControl1.Text = "Coverage (group)";
+            // 
+            // labelControl15
+            // 
+            this.labelControl15.Location = new System.Drawing.Point(8, 31);
+            this.labelControl15.Name = "labelControl15";
+            this.labelControl15.Size = new System.Drawing.Size(60, 13);
+            this.labelControl15.TabIndex = 51;
+            this.labelControl15.Text = "Group";
+            // 
+            // cboGroup
+            // 
+            this.cboGroup.Location = new System.Drawing.Point(50, 28);
+            this.cboGroup.Name = "cboGroup";
+            this.cboGroup.Size = new System.Drawing.Size(234, 20);
+            this.cboGroup.TabIndex = 52;
+            this.cboGroup.Properties.DataSource = this.bsCoverage;
+            this.cboGroup.Properties.DisplayMember = "Group";
+            this.cboGroup.Properties.ValueMember = "CoverageID";
+            this.cboGroup.Properties.ShowHeader = false;
+            this.cboGroup.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Group", "")});
+            this.cboGroup.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsPolicy, "PolCoverageID", true));
+            this.cboGroup.EditValueChanged += new System.EventHandler(this.cboGroup_EditValueChanged);
+            // 
+            // btnNewGroup
+            // 
+            this.btnNewGroup.Location = new System.Drawing.Point(290, 26);
+            this.btnNewGroup.Name = "btnNewGroup";
+            this.btnNewGroup.Size = new System.Drawing.Size(90, 23);
+            this.btnNewGroup.TabIndex = 53;
+            this.btnNewGroup.Text = "New Group";
+            this.btnNewGroup.Click += new System.EventHandler(this.btnNewGroup_Click);
+            // 
+            // btnInsCoverage
+            // 
+            this.btnInsCoverage.Location = new System.Drawing.Point(386, 26);
+            this.btnInsCoverage.Name = "btnInsCoverage";
+            this.btnInsCoverage.Size = new System.Drawing.Size(96, 23);
+            this.btnInsCoverage.TabIndex = 54;
+            this.btnInsCoverage.Text = "Edit Coverage";
+            this.btnInsCoverage.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", this.bsController, "CanUpdateCoverage", true));
+            this.btnInsCoverage.Click += new System.EventHandler(this.btnInsCoverage_Click);
+            // 
+            // lblMoreCoverage
+            // 
+            this.lblMoreCoverage.Location = new System.Drawing.Point(8, 58);
+            this.lblMoreCoverage.Name = "lblMoreCoverage";
+            this.lblMoreCoverage.Size = new System.Drawing.Size(150, 13);
+            this.lblMoreCoverage.TabIndex = 55;
+            this.lblMoreCoverage.Text = "";
+            this.lblMoreCoverage.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.lblMoreCoverage.Appearance.ForeColor = System.Drawing.Color.Red;
+            this.lblMoreCoverage.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsController, "BenefitsMessage", true));
+            // 
+            // lblIsCapOrDiscPlan
+            // 
+            this.lblIsCapOrDiscPlan.Location = new System.Drawing.Point(164, 58);
+            this.lblIsCapOrDiscPlan.Name = "lblIsCapOrDiscPlan";
+            this.lblIsCapOrDiscPlan.Size = new System.Drawing.Size(200, 13);
+            this.lblIsCapOrDiscPlan.TabIndex = 56;
+            this.lblIsCapOrDiscPlan.Text = "Capitation or discount plan";
+            this.lblIsCapOrDiscPlan.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.lblIsCapOrDiscPlan.Appearance.ForeColor = System.Drawing.Color.Red;
+            this.lblIsCapOrDiscPlan.Visible = false;
+            // 
+            // btnBenefits
+            // 
+            this.btnBenefits.Location = new System.Drawing.Point(386, 53);
+            this.btnBenefits.Name = "btnBenefits";
+            this.btnBenefits.Size = new System.Drawing.Size(96, 23);
+            this.btnBenefits.TabIndex = 57;
+            this.btnBenefits.Text = "Benefits";
+            this.btnBenefits.Click += new System.EventHandler(this.btnBenefits_Click);
+            // 
+            // groupControl2
+            // 
+            this.groupControl2.Controls.Add(this.labelControl17);
+            this.groupControl2.Controls.Add(this.txtPreventive);
+            this.groupControl2.Controls.Add(this.lblPer1);
+            this.groupControl2.Controls.Add(this.labelControl18);
+            this.groupControl2.Controls.Add(this.txtBasic);
+            this.groupControl2.Controls.Add(this.lblPer2);
+            this.groupControl2.Controls.Add(this.labelControl19);
+            this.groupControl2.Controls.Add(this.txtMajor);
+            this.groupControl2.Controls.Add(this.lblPer3);
+            this.groupControl2.Controls.Add(this.labelControl20);
+            this.groupControl2.Controls.Add(this.txtOrtho);
+            this.groupControl2.Controls.Add(this.lblPer4);
+            this.groupControl2.Location = new System.Drawing.Point(8, 80);
+            this.groupControl2.Name = "groupControl2";
+            this.groupControl2.Size = new System.Drawing.Size(474, 50);
+            this.groupControl2.TabIndex = 58;
+            this.groupControl2.Text = "Percent Covered";
+            // 
+            // labelControl17
+            // 
+            this.labelControl17.Location = new System.Drawing.Point(8, 27);
+            this.labelControl17.Name = "labelControl17";
+            this.labelControl17.Size = new System.Drawing.Size(60, 13);
+            this.labelControl17.TabIndex = 59;
+            this.labelControl17.Text = "Preventive";
+            // 
+            // txtPreventive
+            // 
+            this.txtPreventive.Location = new System.Drawing.Point(70, 24);
+            this.txtPreventive.Name = "txtPreventive";
+            this.txtPreventive.Size = new System.Drawing.Size(36, 20);
+            this.txtPreventive.TabIndex = 60;
+            this.txtPreventive.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsCoverage, "PercentCoveredPrev", true));
+            this.txtPreventive.Properties.ReadOnly = true;
+            // 
+            // lblPer1
+            // 
+            this.lblPer1.Location = new System.Drawing.Point(109, 27);
+            this.lblPer1.Name = "lblPer1";
+            this.lblPer1.Size = new System.Drawing.Size(60, 13);
+            this.lblPer1.TabIndex = 61;
+            this.lblPer1.Text = "%";
+            // 
+            // labelControl18
+            // 
+            this.labelControl18.Location = new System.Drawing.Point(124, 27);
+            this.labelControl18.Name = "labelControl18";
+            this.labelControl18.Size = new System.Drawing.Size(60, 13);
+            this.labelControl18.TabIndex = 62;
+            this.labelControl18.Text = "Basic";
+            // 
+            // txtBasic
+            // 
+            this.txtBasic.Location = new System.Drawing.Point(186, 24);
+            this.txtBasic.Name = "txtBasic";
+            this.txtBasic.Size = new System.Drawing.Size(36, 20);
+            this.txtBasic.TabIndex = 63;
+            this.txtBasic.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsCoverage, "PercentCoveredBasic", true));
+            this.txtBasic.Properties.ReadOnly = true;
+            // 
+            // lblPer2
+            // 
+            this.lblPer2.Location = new System.Drawing.Point(225, 27);
+            this.lblPer2.Name = "lblPer2";
+            this.lblPer2.Size = new System.Drawing.Size(60, 13);
+            this.lblPer2.TabIndex = 64;
+            this.lblPer2.Text = "%";
+            // 
+            // labelControl19
+            // 
+            this.labelControl19.Location = new System.Drawing.Point(240, 27);
+            this.labelControl19.Name = "labelControl19";
+            this.labelControl19.Size = new System.Drawing.Size(60, 13);
+            this.labelControl19.TabIndex = 65;
+            this.labelControl19.Text = "Major";
+            // 
+            // txtMajor
+            // 
+            this.txtMajor.Location = new System.Drawing.Point(302, 24);
+            this.txtMajor.Name = "txtMajor";
+            this.txtMajor.Size = new System.Drawing.Size(36, 20);
+            this.txtMajor.TabIndex = 66;
+            this.txtMajor.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsCoverage, "PercentCoveredMajor", true));
+            this.txtMajor.Properties.ReadOnly = true;
+            // 
+            // lblPer3
+            // 
+            this.lblPer3.Location = new System.Drawing.Point(341, 27);
+            this.lblPer3.Name = "lblPer3";
+            this.lblPer3.Size = new System.Drawing.Size(60, 13);
+            this.lblPer3.TabIndex = 67;
+            this.lblPer3.Text = "%";
+            // 
+            // labelControl20
+            // 
+            this.labelControl20.Location = new System.Drawing.Point(356, 27);
+            this.labelControl20.Name = "labelControl20";
+            this.labelControl20.Size = new System.Drawing.Size(60, 13);
+            this.labelControl20.TabIndex = 68;
+            this.labelControl20.Text = "Ortho";
+            // 
+            // txtOrtho
+            // 
+            this.txtOrtho.Location = new System.Drawing.Point(418, 24);
+            this.txtOrtho.Name = "txtOrtho";
+            this.txtOrtho.Size = new System.Drawing.Size(36, 20);
+            this.txtOrtho.TabIndex = 69;
+            this.txtOrtho.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsCoverage, "OrthoPercent", true));
+            this.txtOrtho.Properties.ReadOnly = true;
+            // 
+            // lblPer4
+            // 
+            this.lblPer4.Location = new System.Drawing.Point(457, 27);
+            this.lblPer4.Name = "lblPer4";
+            this.lblPer4.Size = new System.Drawing.Size(60, 13);
+            this.lblPer4.TabIndex = 70;
+            this.lblPer4.Text = "%";
+            // 
+            // groupControl3
+            // 
+            this.groupControl3.Controls.Add(this.labelControl21);
+            this.groupControl3.Controls.Add(this.txtMaxPay);
+            this.groupControl3.Controls.Add(this.labelControl22);
+            this.groupControl3.Controls.Add(this.txtMaxOrthoPay);
+            this.groupControl3.Controls.Add(this.labelControl23);
+            this.groupControl3.Controls.Add(this.txtYearlyDeductible);
+            this.groupControl3.Location = new System.Drawing.Point(8, 132);
+            this.groupControl3.Name = "groupControl3";
+            this.groupControl3.Size = new System.Drawing.Size(474, 50);
+            this.groupControl3.TabIndex = 71;
+            this.groupControl3.Text = "Yearly Amounts";
+            // 
+            // labelControl21
+            // 
+            this.labelControl21.Location = new System.Drawing.Point(8, 27);
+            this.labelControl21.Name = "labelControl21";
+            this.labelControl21.Size = new System.Drawing.Size(60, 13);
+            this.labelControl21.TabIndex = 72;
+            this.labelControl21.Text = "Maximum";
+            // 
+            // txtMaxPay
+            // 
+            this.txtMaxPay.Location = new System.Drawing.Point(64, 24);
+            this.txtMaxPay.Name = "txtMaxPay";
+            this.txtMaxPay.Size = new System.Drawing.Size(86, 20);
+            this.txtMaxPay.TabIndex = 73;
+            this.txtMaxPay.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsCoverage, "YearlyMaximumCoverage", true));
+            this.txtMaxPay.Properties.ReadOnly = true;
+            this.txtMaxPay.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.txtMaxPay.Properties.DisplayFormat.FormatString = "c2";
+            // 
+            // labelControl22
+            // 
+            this.labelControl22.Location = new System.Drawing.Point(160, 27);
+            this.labelControl22.Name = "labelControl22";
+            this.labelControl22.Size = new System.Drawing.Size(60, 13);
+            this.labelControl22.TabIndex = 74;
+            this.labelControl22.Text = "Ortho Max";
+            // 
+            // txtMaxOrthoPay
+            // 
+            this.txtMaxOrthoPay.Location = new System.Drawing.Point(222, 24);
+            this.txtMaxOrthoPay.Name = "txtMaxOrthoPay";
+            this.txtMaxOrthoPay.Size = new System.Drawing.Size(86, 20);
+            this.txtMaxOrthoPay.TabIndex = 75;
+            this.txtMaxOrthoPay.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsCoverage, "YearlyOrthoMaximum", true));
+            this.txtMaxOrthoPay.Properties.ReadOnly = true;
+            this.txtMaxOrthoPay.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.txtMaxOrthoPay.Properties.DisplayFormat.FormatString = "c2";
+            // 
+            // labelControl23
+            // 
+            this.labelControl23.Location = new System.Drawing.Point(318, 27);
+            this.labelControl23.Name = "labelControl23";
+            this.labelControl23.Size = new System.Drawing.Size(60, 13);
+            this.labelControl23.TabIndex = 76;
+            this.labelControl23.Text = "Deductible";
+            // 
+            // txtYearlyDeductible
+            // 
+            this.txtYearlyDeductible.Location = new System.Drawing.Point(380, 24);
+            this.txtYearlyDeductible.Name = "txtYearlyDeductible";
+            this.txtYearlyDeductible.Size = new System.Drawing.Size(86, 20);
+            this.txtYearlyDeductible.TabIndex = 77;
+            this.txtYearlyDeductible.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsCoverage, "YearlyDeductible", true));
+            this.txtYearlyDeductible.Properties.ReadOnly = true;
+            this.txtYearlyDeductible.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.txtYearlyDeductible.Properties.DisplayFormat.FormatString = "c2";
+            // 
+            // groupControl4
+            // 
+            this.groupControl4.Controls.Add(this.txtCoverageNotes);
+            this.groupControl4.Location = new System.Drawing.Point(8, 184);
+            this.groupControl4.Name = "groupControl4";
+            this.groupControl4.Size = new System.Drawing.Size(474, 44);
+            this.groupControl4.TabIndex = 78;
+            this.groupControl4.Text = "Coverage Notes";
+            // 
+            // txtCoverageNotes
+            // 
+            this.txtCoverageNotes.Location = new System.Drawing.Point(2, 21);
+            this.txtCoverageNotes.Name = "txtCoverageNotes";
+            this.txtCoverageNotes.Size = new System.Drawing.Size(470, 21);
+            this.txtCoverageNotes.TabIndex = 79;
+            this.txtCoverageNotes.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txtCoverageNotes.Properties.ReadOnly = true;
+            this.txtCoverageNotes.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsCoverage, "CoverageNotes", true));
+            // 
+            // grpEmployerInformation
+            // 
+            this.grpEmployerInformation.Controls.Add(this.labelControl11);
+            this.grpEmployerInformation.Controls.Add(this.cboEmployer);
+            this.grpEmployerInformation.Controls.Add(this.labelControl12);
+            this.grpEmployerInformation.Controls.Add(this.txtInsEmployerAddress1);
+            this.grpEmployerInformation.Controls.Add(this.txtInsEmployerAddress2);
+            this.grpEmployerInformation.Controls.Add(this.labelControl13);
+            this.grpEmployerInformation.Controls.Add(this.txtInsEmployerCity);
+            this.grpEmployerInformation.Controls.Add(this.txtInsEmployerState);
+            this.grpEmployerInformation.Controls.Add(this.txtInsEmployerZIP);
+            this.grpEmployerInformation.Controls.Add(this.labelControl14);
+            this.grpEmployerInformation.Controls.Add(this.txtInsEmployerPhone);
+            this.grpEmployerInformation.Controls.Add(this.txtInsEmployerPhoneExt);
+            this.grpEmployerInformation.Location = new System.Drawing.Point(498, 4);
+            this.grpEmployerInformation.Name = "grpEmployerInformation";
+            this.grpEmployerInformation.Size = new System.Drawing.Size(490, 128);
+            this.grpEmployerInformation.TabIndex = 80;
+            this.grpEmployerInformation.Text = "Employer";
+            // 
+            // labelControl11
+            // 
+            this.labelControl11.Location = new System.Drawing.Point(8, 31);
+            this.labelControl11.Name = "labelControl11";
+            this.labelControl11.Size = new System.Drawing.Size(60, 13);
+            this.labelControl11.TabIndex = 81;
+            this.labelControl11.Text = "Employer";
+            // 
+            // cboEmployer
+            // 
+            this.cboEmployer.Location = new System.Drawing.Point(78, 28);
+            this.cboEmployer.Name = "cboEmployer";
+            this.cboEmployer.Size = new System.Drawing.Size(404, 20);
+            this.cboEmployer.TabIndex = 82;
+            this.cboEmployer.Properties.DataSource = this.bsEmployers;
+            this.cboEmployer.Properties.DisplayMember = "EmployerName";
+            this.cboEmployer.Properties.ValueMember = "EmployerID";
+            this.cboEmployer.Properties.ShowHeader = false;
+            this.cboEmployer.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {new DevExpress.XtraEditors.Controls.LookUpColumnInfo("EmployerName", "")});
+            this.cboEmployer.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsPolicy, "PolEmployerID", true));
+            this.cboEmployer.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", this.bsController, "EmployerCanBeEdited", true));
+            this.cboEmployer.EditValueChanged += new System.EventHandler(this.cboEmployer_EditValueChanged);
+            // 
+            // labelControl12
+            // 
+            this.labelControl12.Location = new System.Drawing.Point(8, 55);
+            this.labelControl12.Name = "labelControl12";
+            this.labelControl12.Size = new System.Drawing.Size(60, 13);
+            this.labelControl12.TabIndex = 83;
+            this.labelControl12.Text = "Address";
+            // 
+            // txtInsEmployerAddress1
+            // 
+            this.txtInsEmployerAddress1.Location = new System.Drawing.Point(78, 52);
+            this.txtInsEmployerAddress1.Name = "txtInsEmployerAddress1";
+            this.txtInsEmployerAddress1.Size = new System.Drawing.Size(200, 20);
+            this.txtInsEmployerAddress1.TabIndex = 84;
+            this.txtInsEmployerAddress1.Properties.ReadOnly = true;
+            // 
+            // txtInsEmployerAddress2
+            // 
+            this.txtInsEmployerAddress2.Location = new System.Drawing.Point(282, 52);
+            this.txtInsEmployerAddress2.Name = "txtInsEmployerAddress2";
+            this.txtInsEmployerAddress2.Size = new System.Drawing.Size(200, 20);
+            this.txtInsEmployerAddress2.TabIndex = 85;
+            this.txtInsEmployerAddress2.Properties.ReadOnly = true;
+            // 
+            // labelControl13
+            // 
+            this.labelControl13.Location = new System.Drawing.Point(8, 79);
+            this.labelControl13.Name = "labelControl13";
+            this.labelControl13.Size = new System.Drawing.Size(60, 13);
+            this.labelControl13.TabIndex = 86;
+            this.labelControl13.Text = "City/St/Zip";
+            // 
+            // txtInsEmployerCity
+            // 
+            this.txtInsEmployerCity.Location = new System.Drawing.Point(78, 76);
+            this.txtInsEmployerCity.Name = "txtInsEmployerCity";
+            this.txtInsEmployerCity.Size = new System.Drawing.Size(200, 20);
+            this.txtInsEmployerCity.TabIndex = 87;
+            this.txtInsEmployerCity.Properties.ReadOnly = true;
+            // 
+            // txtInsEmployerState
+            // 
+            this.txtInsEmployerState.Location = new System.Drawing.Point(282, 76);
+            this.txtInsEmployerState.Name = "txtInsEmployerState";
+            this.txtInsEmployerState.Size = new System.Drawing.Size(40, 20);
+            this.txtInsEmployerState.TabIndex = 88;
+            this.txtInsEmployerState.Properties.ReadOnly = true;
+            // 
+            // txtInsEmployerZIP
+            // 
+            this.txtInsEmployerZIP.Location = new System.Drawing.Point(326, 76);
+            this.txtInsEmployerZIP.Name = "txtInsEmployerZIP";
+            this.txtInsEmployerZIP.Size = new System.Drawing.Size(90, 20);
+            this.txtInsEmployerZIP.TabIndex = 89;
+            this.txtInsEmployerZIP.Properties.ReadOnly = true;
+            // 
+            // labelControl14
+            // 
+            this.labelControl14.Location = new System.Drawing.Point(8, 103);
+            this.labelControl14.Name = "labelControl14";
+            this.labelControl14.Size = new System.Drawing.Size(60, 13);
+            this.labelControl14.TabIndex = 90;
+            this.labelControl14.Text = "Phone/Ext";
+            // 
+            // txtInsEmployerPhone
+            // 
+            this.txtInsEmployerPhone.Location = new System.Drawing.Point(78, 100);
+            this.txtInsEmployerPhone.Name = "txtInsEmployerPhone";
+            this.txtInsEmployerPhone.Size = new System.Drawing.Size(110, 20);
+            this.txtInsEmployerPhone.TabIndex = 91;
+            this.txtInsEmployerPhone.Properties.ReadOnly = true;
+            // 
+            // txtInsEmployerPhoneExt
+            // 
+            this.txtInsEmployerPhoneExt.Location = new System.Drawing.Point(192, 100);
+            this.txtInsEmployerPhoneExt.Name = "txtInsEmployerPhoneExt";
+            this.txtInsEmployerPhoneExt.Size = new System.Drawing.Size(50, 20);
+            this.txtInsEmployerPhoneExt.TabIndex = 92;
+            this.txtInsEmployerPhoneExt.Properties.ReadOnly = true;
+            // 
+            // grpCarrierInformation
+            // 
+            this.grpCarrierInformation.Controls.Add(this.labelControl31);
+            this.grpCarrierInformation.Controls.Add(this.txtCarrierName);
+            this.grpCarrierInformation.Controls.Add(this.labelControl32);
+            this.grpCarrierInformation.Controls.Add(this.txtCarrierAddress1);
+            this.grpCarrierInformation.Controls.Add(this.txtCarrierAddress2);
+            this.grpCarrierInformation.Controls.Add(this.labelControl33);
+            this.grpCarrierInformation.Controls.Add(this.txtCarrierCity);
+            this.grpCarrierInformation.Controls.Add(this.txtCarrierState);
+            this.grpCarrierInformation.Controls.Add(this.txtCarrierZIP);
+            this.grpCarrierInformation.Controls.Add(this.labelControl34);
+            this.grpCarrierInformation.Controls.Add(this.txtCarrierPhone);
+            this.grpCarrierInformation.Controls.Add(this.labelControl35);
+            this.grpCarrierInformation.Controls.Add(this.txtCarrierPhoneExt);
+            this.grpCarrierInformation.Controls.Add(this.chkInsAcceptAssignment);
+            this.grpCarrierInformation.Controls.Add(this.lblMediMessage);
+            this.grpCarrierInformation.Controls.Add(this.labelControl3);
+            this.grpCarrierInformation.Controls.Add(this.lblFeeSchedule);
+            this.grpCarrierInformation.Controls.Add(this.lblSpecialSoftware);
+            this.grpCarrierInformation.Controls.Add(this.lblPerVisit);
+            this.grpCarrierInformation.Controls.Add(this.lblAutoPay);
+            this.grpCarrierInformation.Location = new System.Drawing.Point(498, 136);
+            this.grpCarrierInformation.Name = "grpCarrierInformation";
+            this.grpCarrierInformation.Size = new System.Drawing.Size(490, 196);
+            this.grpCarrierInformation.TabIndex = 93;
+            this.grpCarrierInformation.Text = "Carrier";
+            // 
+            // labelControl31
+            // 
+            this.labelControl31.Location = new System.Drawing.Point(8, 31);
+            this.labelControl31.Name = "labelControl31";
+            this.labelControl31.Size = new System.Drawing.Size(60, 13);
+            this.labelControl31.TabIndex = 94;
+            this.labelControl31.Text = "Carrier";
+            // 
+            // txtCarrierName
+            // 
+            this.txtCarrierName.Location = new System.Drawing.Point(78, 28);
+            this.txtCarrierName.Name = "txtCarrierName";
+            this.txtCarrierName.Size = new System.Drawing.Size(404, 20);
+            this.txtCarrierName.TabIndex = 95;
+            this.txtCarrierName.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsCarrier, "CarrierName", true));
+            this.txtCarrierName.Properties.ReadOnly = true;
+            // 
+            // labelControl32
+            // 
+            this.labelControl32.Location = new System.Drawing.Point(8, 55);
+            this.labelControl32.Name = "labelControl32";
+            this.labelControl32.Size = new System.Drawing.Size(60, 13);
+            this.labelControl32.TabIndex = 96;
+            this.labelControl32.Text = "Address";
+            // 
+            // txtCarrierAddress1
+            // 
+            this.txtCarrierAddress1.Location = new System.Drawing.Point(78, 52);
+            this.txtCarrierAddress1.Name = "txtCarrierAddress1";
+            this.txtCarrierAddress1.Size = new System.Drawing.Size(200, 20);
+            this.txtCarrierAddress1.TabIndex = 97;
+            this.txtCarrierAddress1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsCarrier, "CarrierAddress1", true));
+            this.txtCarrierAddress1.Properties.ReadOnly = true;
+            // 
+            // txtCarrierAddress2
+            // 
+            this.txtCarrierAddress2.Location = new System.Drawing.Point(282, 52);
+            this.txtCarrierAddress2.Name = "txtCarrierAddress2";
+            this.txtCarrierAddress2.Size = new System.Drawing.Size(200, 20);
+            this.txtCarrierAddress2.TabIndex = 98;
+            this.txtCarrierAddress2.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsCarrier, "CarrierAddress2", true));
+            this.txtCarrierAddress2.Properties.ReadOnly = true;
+            // 
+            // labelControl33
+            // 
+            this.labelControl33.Location = new System.Drawing.Point(8, 79);
+            this.labelControl33.Name = "labelControl33";
+            this.labelControl33.Size = new System.Drawing.Size(60, 13);
+            this.labelControl33.TabIndex = 99;
+            this.labelControl33.Text = "City/St/Zip";
+            // 
+            // txtCarrierCity
+            // 
+            this.txtCarrierCity.Location = new System.Drawing.Point(78, 76);
+            this.txtCarrierCity.Name = "txtCarrierCity";
+            this.txtCarrierCity.Size = new System.Drawing.Size(200, 20);
+            this.txtCarrierCity.TabIndex = 100;
+            this.txtCarrierCity.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsCarrier, "CarrierCity", true));
+            this.txtCarrierCity.Properties.ReadOnly = true;
+            // 
+            // txtCarrierState
+            // 
+            this.txtCarrierState.Location = new System.Drawing.Point(282, 76);
+            this.txtCarrierState.Name = "txtCarrierState";
+            this.txtCarrierState.Size = new System.Drawing.Size(40, 20);
+            this.txtCarrierState.TabIndex = 101;
+            this.txtCarrierState.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsCarrier, "CarrierState", true));
+            this.txtCarrierState.Properties.ReadOnly = true;
+            // 
+            // txtCarrierZIP
+            // 
+            this.txtCarrierZIP.Location = new System.Drawing.Point(326, 76);
+            this.txtCarrierZIP.Name = "txtCarrierZIP";
+            this.txtCarrierZIP.Size = new System.Drawing.Size(90, 20);
+            this.txtCarrierZIP.TabIndex = 102;
+            this.txtCarrierZIP.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsCarrier, "CarrierZIP", true));
+            this.txtCarrierZIP.Properties.ReadOnly = true;
+            // 
+            // labelControl34
+            // 
+            this.labelControl34.Location = new System.Drawing.Point(8, 103);
+            this.labelControl34.Name = "labelControl34";
+            this.labelControl34.Size = new System.Drawing.Size(60, 13);
+            this.labelControl34.TabIndex = 103;
+            this.labelControl34.Text = "Phone";
+            // 
+            // txtCarrierPhone
+            // 
+            this.txtCarrierPhone.Location = new System.Drawing.Point(78, 100);
+            this.txtCarrierPhone.Name = "txtCarrierPhone";
+            this.txtCarrierPhone.Size = new System.Drawing.Size(110, 20);
+            this.txtCarrierPhone.TabIndex = 104;
+            this.txtCarrierPhone.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsCarrier, "CarrierPhone", true));
+            this.txtCarrierPhone.Properties.ReadOnly = true;
+            // 
+            // labelControl35
+            // 
+            this.labelControl35.Location = new System.Drawing.Point(196, 103);
+            this.labelControl35.Name = "labelControl35";
+            this.labelControl35.Size = new System.Drawing.Size(24, 13);
+            this.labelControl35.TabIndex = 105;
+            this.labelControl35.Text = "Ext";
+            this.labelControl35.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            // 
+            // txtCarrierPhoneExt
+            // 
+            this.txtCarrierPhoneExt.Location = new System.Drawing.Point(224, 100);
+            this.txtCarrierPhoneExt.Name = "txtCarrierPhoneExt";
+            this.txtCarrierPhoneExt.Size = new System.Drawing.Size(50, 20);
+            this.txtCarrierPhoneExt.TabIndex = 106;
+            this.txtCarrierPhoneExt.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsCarrier, "CarrierPhoneExt", true));
+            this.txtCarrierPhoneExt.Properties.ReadOnly = true;
+            // 
+            // chkInsAcceptAssignment
+            // 
+            this.chkInsAcceptAssignment.Location = new System.Drawing.Point(76, 126);
+            this.chkInsAcceptAssignment.Name = "chkInsAcceptAssignment";
+            this.chkInsAcceptAssignment.Size = new System.Drawing.Size(200, 19);
+            this.chkInsAcceptAssignment.TabIndex = 107;
+            this.chkInsAcceptAssignment.Properties.Caption = "Accept Assignment";
+            this.chkInsAcceptAssignment.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsPolicy, "PolAcceptAssignment", true));
+            // 
+            // lblMediMessage
+            // 
+            this.lblMediMessage.Location = new System.Drawing.Point(282, 129);
+            this.lblMediMessage.Name = "lblMediMessage";
+            this.lblMediMessage.Size = new System.Drawing.Size(200, 13);
+            this.lblMediMessage.TabIndex = 108;
+            this.lblMediMessage.Text = "";
+            this.lblMediMessage.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.lblMediMessage.Appearance.ForeColor = System.Drawing.Color.Red;
+            this.lblMediMessage.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsController, "CarrierMediMessage", true));
+            // 
+            // labelControl3
+            // 
+            this.labelControl3.Location = new System.Drawing.Point(8, 153);
+            this.labelControl3.Name = "labelControl3";
+            this.labelControl3.Size = new System.Drawing.Size(60, 13);
+            this.labelControl3.TabIndex = 109;
+            this.labelControl3.Text = "Fee Schedule";
+            // 
+            // lblFeeSchedule
+            // 
+            this.lblFeeSchedule.Location = new System.Drawing.Point(78, 153);
+            this.lblFeeSchedule.Name = "lblFeeSchedule";
+            this.lblFeeSchedule.Size = new System.Drawing.Size(400, 13);
+            this.lblFeeSchedule.TabIndex = 110;
+            this.lblFeeSchedule.Text = "";
+            this.lblFeeSchedule.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.lblFeeSchedule.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsController, "FeeScheduleName", true));
+            // 
+            // lblSpecialSoftware
+            // 
+            this.lblSpecialSoftware.Location = new System.Drawing.Point(78, 175);
+            this.lblSpecialSoftware.Name = "lblSpecialSoftware";
+            this.lblSpecialSoftware.Size = new System.Drawing.Size(120, 13);
+            this.lblSpecialSoftware.TabIndex = 111;
+            this.lblSpecialSoftware.Text = "Special software";
+            this.lblSpecialSoftware.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.lblSpecialSoftware.DataBindings.Add(new System.Windows.Forms.Binding("Visible", this.bsCarrier, "MedicaidSpecialSoftware", true));
+            // 
+            // lblPerVisit
+            // 
+            this.lblPerVisit.Location = new System.Drawing.Point(202, 175);
+            this.lblPerVisit.Name = "lblPerVisit";
+            this.lblPerVisit.Size = new System.Drawing.Size(120, 13);
+            this.lblPerVisit.TabIndex = 112;
+            this.lblPerVisit.Text = "Files per visit";
+            this.lblPerVisit.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.lblPerVisit.DataBindings.Add(new System.Windows.Forms.Binding("Visible", this.bsCarrier, "FilePerVisit", true));
+            // 
+            // lblAutoPay
+            // 
+            this.lblAutoPay.Location = new System.Drawing.Point(326, 175);
+            this.lblAutoPay.Name = "lblAutoPay";
+            this.lblAutoPay.Size = new System.Drawing.Size(120, 13);
+            this.lblAutoPay.TabIndex = 113;
+            this.lblAutoPay.Text = "Carrier auto pays";
+            this.lblAutoPay.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.lblAutoPay.DataBindings.Add(new System.Windows.Forms.Binding("Visible", this.bsCoverage, "CarrierAutoPays", true));
+            // 
+            // grpDeductible
+            // 
+            this.grpDeductible.Controls.Add(this.labelControl29);
+            this.grpDeductible.Controls.Add(this.txtDeductibleRemaining);
+            this.grpDeductible.Controls.Add(this.labelControl30);
+            this.grpDeductible.Controls.Add(this.txtCoverageRemaining);
+            this.grpDeductible.Location = new System.Drawing.Point(498, 336);
+            this.grpDeductible.Name = "grpDeductible";
+            this.grpDeductible.Size = new System.Drawing.Size(490, 56);
+            this.grpDeductible.TabIndex = 114;
+            this.grpDeductible.Text = "Remaining This Year";
+            // 
+            // labelControl29
+            // 
+            this.labelControl29.Location = new System.Drawing.Point(8, 31);
+            this.labelControl29.Name = "labelControl29";
+            this.labelControl29.Size = new System.Drawing.Size(64, 13);
+            this.labelControl29.TabIndex = 115;
+            this.labelControl29.Text = "Deductible";
+            this.labelControl29.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            // 
+            // txtDeductibleRemaining
+            // 
+            this.txtDeductibleRemaining.Location = new System.Drawing.Point(78, 28);
+            this.txtDeductibleRemaining.Name = "txtDeductibleRemaining";
+            this.txtDeductibleRemaining.Size = new System.Drawing.Size(110, 20);
+            this.txtDeductibleRemaining.TabIndex = 116;
+            this.txtDeductibleRemaining.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsDeductible, "DeductibleRemaining", true));
+            this.txtDeductibleRemaining.Properties.ReadOnly = true;
+            // 
+            // labelControl30
+            // 
+            this.labelControl30.Location = new System.Drawing.Point(200, 31);
+            this.labelControl30.Name = "labelControl30";
+            this.labelControl30.Size = new System.Drawing.Size(60, 13);
+            this.labelControl30.TabIndex = 117;
+            this.labelControl30.Text = "Coverage";
+            this.labelControl30.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            // 
+            // txtCoverageRemaining
+            // 
+            this.txtCoverageRemaining.Location = new System.Drawing.Point(264, 28);
+            this.txtCoverageRemaining.Name = "txtCoverageRemaining";
+            this.txtCoverageRemaining.Size = new System.Drawing.Size(110, 20);
+            this.txtCoverageRemaining.TabIndex = 118;
+            this.txtCoverageRemaining.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bsDeductible, "CoverageRemaining", true));
+            this.txtCoverageRemaining.Properties.ReadOnly = true;
+            // 
+            // bsController
+            // 
+            this.bsController.DataSource = typeof(DPMS.Business.Insurance.Controllers.InsuranceController);
+            // 
+            // bsPatient
+            // 
+            // Patient of bsController: named with its DataSource in frmInsurance_Load, once the controller is there
+            this.bsPatient.CurrentChanged += new System.EventHandler(this.bsPatient_CurrentChanged);
+            // 
+            // bsPolicy
+            // 
+            // Policy of bsController: named with its DataSource in frmInsurance_Load, once the controller is there
+            this.bsPolicy.CurrentChanged += new System.EventHandler(this.bsPolicy_CurrentChanged);
+            // 
+            // bsCarrier
+            // 
+            // Carrier of bsController: named with its DataSource in frmInsurance_Load, once the controller is there
+            // 
+            // bsCoverage
+            // 
+            // Coverages of bsController: named with its DataSource in frmInsurance_Load, once the controller is there
+            // 
+            // bsPatientPolicies
+            // 
+            // PatientPolicies of bsController: named with its DataSource in frmInsurance_Load, once the controller is there
+            // 
+            // bsPrimaryPolicies
+            // 
+            // PrimaryPolicies of bsController: named with its DataSource in frmInsurance_Load, once the controller is there
+            // 
+            // bsSecondaryPolicies
+            // 
+            // SecondaryPolicies of bsController: named with its DataSource in frmInsurance_Load, once the controller is there
+            // 
+            // bsSecondaryPolicyTypes
+            // 
+            // SecondaryPolicyTypes of bsController: named with its DataSource in frmInsurance_Load, once the controller is there
             // 
             // bsMaritalStatus
             // 
+            // MaritalStatus of bsController: named with its DataSource in frmInsurance_Load, once the controller is there
             // 
             // bsRelationship
             // 
+            // Relationships of bsController: named with its DataSource in frmInsurance_Load, once the controller is there
             // 
             // bsEmployedStatus
+            // 
+            // EmployedStatus of bsController: named with its DataSource in frmInsurance_Load, once the controller is there
+            // 
+            // bsEmployers
+            // 
+            // Employers of bsController: named with its DataSource in frmInsurance_Load, once the controller is there
+            // 
+            // bsDeductible
             // 
             // 
             // epPatient
@@ -880,528 +1565,14 @@ namespace DPMS.UI
             this.epPatient.ContainerControl = this;
             this.epPatient.DataSource = this.bsPatient;
             // 
-            // epPatientWorkAround
-            // 
-            // 
-            // grpCarrierInformation
-            // 
-            this.grpCarrierInformation.Controls.Add(this.lblFeeSchedule);
-            this.grpCarrierInformation.Controls.Add(this.labelControl3);
-            this.grpCarrierInformation.Location = new System.Drawing.Point(8, 649);
-            this.grpCarrierInformation.Size = new System.Drawing.Size(264, 46);
-            this.grpCarrierInformation.Name = "grpCarrierInformation";
-            this.grpCarrierInformation.Text = "Carrier Information";
-            // 
-            // lblFeeSchedule
-            // 
-            this.lblFeeSchedule.Location = new System.Drawing.Point(8, 25);
-            this.lblFeeSchedule.Size = new System.Drawing.Size(120, 13);
-            this.lblFeeSchedule.Name = "lblFeeSchedule";
-            this.lblFeeSchedule.TabIndex = 93;
-            this.lblFeeSchedule.Text = "Fee Schedule";
-            // 
-            // labelControl3
-            // 
-            this.labelControl3.Location = new System.Drawing.Point(136, 25);
-            this.labelControl3.Size = new System.Drawing.Size(120, 13);
-            this.labelControl3.Name = "labelControl3";
-            this.labelControl3.TabIndex = 94;
-            this.labelControl3.Text = "Control3";
-            // 
-            // grpDeductible
-            // 
-            this.grpDeductible.Controls.Add(this.labelControl30);
-            this.grpDeductible.Controls.Add(this.labelControl29);
-            this.grpDeductible.Controls.Add(this.txtDeductibleRemaining);
-            this.grpDeductible.Controls.Add(this.txtCoverageRemaining);
-            this.grpDeductible.Controls.Add(this.labelControl15);
-            this.grpDeductible.Controls.Add(this.chkInsAcceptAssignment);
-            this.grpDeductible.Controls.Add(this.txtCarrierPhone);
-            this.grpDeductible.Controls.Add(this.txtCarrierName);
-            this.grpDeductible.Controls.Add(this.txtCarrierZIP);
-            this.grpDeductible.Controls.Add(this.txtCarrierAddress1);
-            this.grpDeductible.Location = new System.Drawing.Point(8, 701);
-            this.grpDeductible.Size = new System.Drawing.Size(866, 79);
-            this.grpDeductible.Name = "grpDeductible";
-            this.grpDeductible.Text = "Deductible";
-            // 
-            // labelControl30
-            // 
-            this.labelControl30.Location = new System.Drawing.Point(8, 25);
-            this.labelControl30.Size = new System.Drawing.Size(120, 13);
-            this.labelControl30.Name = "labelControl30";
-            this.labelControl30.TabIndex = 96;
-            this.labelControl30.Text = "Control30";
-            // 
-            // labelControl29
-            // 
-            this.labelControl29.Location = new System.Drawing.Point(136, 25);
-            this.labelControl29.Size = new System.Drawing.Size(120, 13);
-            this.labelControl29.Name = "labelControl29";
-            this.labelControl29.TabIndex = 97;
-            this.labelControl29.Text = "Control29";
-            // 
-            // txtDeductibleRemaining
-            // 
-            this.txtDeductibleRemaining.Location = new System.Drawing.Point(264, 25);
-            this.txtDeductibleRemaining.Size = new System.Drawing.Size(150, 20);
-            this.txtDeductibleRemaining.Name = "txtDeductibleRemaining";
-            this.txtDeductibleRemaining.TabIndex = 98;
-            // 
-            // txtCoverageRemaining
-            // 
-            this.txtCoverageRemaining.Location = new System.Drawing.Point(422, 25);
-            this.txtCoverageRemaining.Size = new System.Drawing.Size(150, 20);
-            this.txtCoverageRemaining.Name = "txtCoverageRemaining";
-            this.txtCoverageRemaining.TabIndex = 99;
-            // 
-            // labelControl15
-            // 
-            this.labelControl15.Location = new System.Drawing.Point(580, 25);
-            this.labelControl15.Size = new System.Drawing.Size(120, 13);
-            this.labelControl15.Name = "labelControl15";
-            this.labelControl15.TabIndex = 100;
-            this.labelControl15.Text = "Control15";
-            // 
-            // chkInsAcceptAssignment
-            // 
-            this.chkInsAcceptAssignment.Location = new System.Drawing.Point(708, 25);
-            this.chkInsAcceptAssignment.Size = new System.Drawing.Size(150, 19);
-            this.chkInsAcceptAssignment.Name = "chkInsAcceptAssignment";
-            this.chkInsAcceptAssignment.TabIndex = 101;
-            this.chkInsAcceptAssignment.Properties.Caption = "Ins Accept Assignment";
-            // 
-            // txtCarrierPhone
-            // 
-            this.txtCarrierPhone.Location = new System.Drawing.Point(8, 51);
-            this.txtCarrierPhone.Size = new System.Drawing.Size(150, 20);
-            this.txtCarrierPhone.Name = "txtCarrierPhone";
-            this.txtCarrierPhone.TabIndex = 102;
-            // 
-            // txtCarrierName
-            // 
-            this.txtCarrierName.Location = new System.Drawing.Point(166, 51);
-            this.txtCarrierName.Size = new System.Drawing.Size(150, 20);
-            this.txtCarrierName.Name = "txtCarrierName";
-            this.txtCarrierName.TabIndex = 103;
-            // 
-            // txtCarrierZIP
-            // 
-            this.txtCarrierZIP.Location = new System.Drawing.Point(324, 51);
-            this.txtCarrierZIP.Size = new System.Drawing.Size(150, 20);
-            this.txtCarrierZIP.Name = "txtCarrierZIP";
-            this.txtCarrierZIP.TabIndex = 104;
-            // 
-            // txtCarrierAddress1
-            // 
-            this.txtCarrierAddress1.Location = new System.Drawing.Point(482, 51);
-            this.txtCarrierAddress1.Size = new System.Drawing.Size(150, 20);
-            this.txtCarrierAddress1.Name = "txtCarrierAddress1";
-            this.txtCarrierAddress1.TabIndex = 105;
-            // 
-            // groupControl1
-            // 
-            this.groupControl1.Location = new System.Drawing.Point(8, 786);
-            this.groupControl1.Size = new System.Drawing.Size(200, 40);
-            this.groupControl1.Name = "groupControl1";
-            this.groupControl1.Text = "Group Control1";
-            // 
-            // groupControl4
-            // 
-            this.groupControl4.Controls.Add(this.txtCoverageNotes);
-            this.groupControl4.Location = new System.Drawing.Point(216, 786);
-            this.groupControl4.Size = new System.Drawing.Size(316, 93);
-            this.groupControl4.Name = "groupControl4";
-            this.groupControl4.Text = "Group Control4";
-            // 
-            // txtCoverageNotes
-            // 
-            this.txtCoverageNotes.Location = new System.Drawing.Point(8, 25);
-            this.txtCoverageNotes.Size = new System.Drawing.Size(300, 60);
-            this.txtCoverageNotes.Name = "txtCoverageNotes";
-            this.txtCoverageNotes.TabIndex = 108;
-            // 
-            // groupControl3
-            // 
-            this.groupControl3.Controls.Add(this.labelControl23);
-            this.groupControl3.Controls.Add(this.labelControl21);
-            this.groupControl3.Controls.Add(this.labelControl22);
-            this.groupControl3.Controls.Add(this.txtYearlyDeductible);
-            this.groupControl3.Controls.Add(this.txtMaxOrthoPay);
-            this.groupControl3.Controls.Add(this.txtMaxPay);
-            this.groupControl3.Controls.Add(this.btnBenefits);
-            this.groupControl3.Controls.Add(this.btnInsCoverage);
-            this.groupControl3.Location = new System.Drawing.Point(8, 885);
-            this.groupControl3.Size = new System.Drawing.Size(964, 85);
-            this.groupControl3.Name = "groupControl3";
-            this.groupControl3.Text = "Group Control3";
-            // 
-            // labelControl23
-            // 
-            this.labelControl23.Location = new System.Drawing.Point(8, 25);
-            this.labelControl23.Size = new System.Drawing.Size(120, 13);
-            this.labelControl23.Name = "labelControl23";
-            this.labelControl23.TabIndex = 110;
-            this.labelControl23.Text = "Control23";
-            // 
-            // labelControl21
-            // 
-            this.labelControl21.Location = new System.Drawing.Point(136, 25);
-            this.labelControl21.Size = new System.Drawing.Size(120, 13);
-            this.labelControl21.Name = "labelControl21";
-            this.labelControl21.TabIndex = 111;
-            this.labelControl21.Text = "Control21";
-            // 
-            // labelControl22
-            // 
-            this.labelControl22.Location = new System.Drawing.Point(264, 25);
-            this.labelControl22.Size = new System.Drawing.Size(120, 13);
-            this.labelControl22.Name = "labelControl22";
-            this.labelControl22.TabIndex = 112;
-            this.labelControl22.Text = "Control22";
-            // 
-            // txtYearlyDeductible
-            // 
-            this.txtYearlyDeductible.Location = new System.Drawing.Point(392, 25);
-            this.txtYearlyDeductible.Size = new System.Drawing.Size(150, 20);
-            this.txtYearlyDeductible.Name = "txtYearlyDeductible";
-            this.txtYearlyDeductible.TabIndex = 113;
-            // 
-            // txtMaxOrthoPay
-            // 
-            this.txtMaxOrthoPay.Location = new System.Drawing.Point(550, 25);
-            this.txtMaxOrthoPay.Size = new System.Drawing.Size(150, 20);
-            this.txtMaxOrthoPay.Name = "txtMaxOrthoPay";
-            this.txtMaxOrthoPay.TabIndex = 114;
-            // 
-            // txtMaxPay
-            // 
-            this.txtMaxPay.Location = new System.Drawing.Point(708, 25);
-            this.txtMaxPay.Size = new System.Drawing.Size(150, 20);
-            this.txtMaxPay.Name = "txtMaxPay";
-            this.txtMaxPay.TabIndex = 115;
-            // 
-            // btnBenefits
-            // 
-            this.btnBenefits.Location = new System.Drawing.Point(866, 25);
-            this.btnBenefits.Size = new System.Drawing.Size(90, 23);
-            this.btnBenefits.Name = "btnBenefits";
-            this.btnBenefits.TabIndex = 116;
-            this.btnBenefits.Text = "Benefits";
-            this.btnBenefits.Click += new System.EventHandler(this.btnBenefits_Click);
-            // 
-            // btnInsCoverage
-            // 
-            this.btnInsCoverage.Location = new System.Drawing.Point(8, 54);
-            this.btnInsCoverage.Size = new System.Drawing.Size(90, 23);
-            this.btnInsCoverage.Name = "btnInsCoverage";
-            this.btnInsCoverage.TabIndex = 117;
-            this.btnInsCoverage.Text = "Ins Coverage";
-            this.btnInsCoverage.Click += new System.EventHandler(this.btnInsCoverage_Click);
-            // 
-            // groupControl2
-            // 
-            this.groupControl2.Controls.Add(this.lblMoreCoverage);
-            this.groupControl2.Controls.Add(this.txtPreventive);
-            this.groupControl2.Controls.Add(this.txtBasic);
-            this.groupControl2.Controls.Add(this.lblPer4);
-            this.groupControl2.Controls.Add(this.txtOrtho);
-            this.groupControl2.Controls.Add(this.txtMajor);
-            this.groupControl2.Controls.Add(this.lblPer1);
-            this.groupControl2.Controls.Add(this.lblPer2);
-            this.groupControl2.Controls.Add(this.lblPer3);
-            this.groupControl2.Controls.Add(this.labelControl20);
-            this.groupControl2.Controls.Add(this.labelControl19);
-            this.groupControl2.Controls.Add(this.labelControl18);
-            this.groupControl2.Controls.Add(this.labelControl17);
-            this.groupControl2.Controls.Add(this.txtCarrierAddress2);
-            this.groupControl2.Controls.Add(this.labelControl35);
-            this.groupControl2.Controls.Add(this.txtCarrierCity);
-            this.groupControl2.Controls.Add(this.labelControl34);
-            this.groupControl2.Controls.Add(this.txtCarrierState);
-            this.groupControl2.Controls.Add(this.labelControl33);
-            this.groupControl2.Controls.Add(this.txtCarrierPhoneExt);
-            this.groupControl2.Controls.Add(this.labelControl32);
-            this.groupControl2.Controls.Add(this.labelControl31);
-            this.groupControl2.Controls.Add(this.cboGroup);
-            this.groupControl2.Controls.Add(this.btnNewGroup);
-            this.groupControl2.Controls.Add(this.lblMediMessage);
-            this.groupControl2.Controls.Add(this.lblAutoPay);
-            this.groupControl2.Controls.Add(this.lblSpecialSoftware);
-            this.groupControl2.Controls.Add(this.lblPerVisit);
-            this.groupControl2.Location = new System.Drawing.Point(8, 976);
-            this.groupControl2.Size = new System.Drawing.Size(934, 146);
-            this.groupControl2.Name = "groupControl2";
-            this.groupControl2.Text = "Group Control2";
-            // 
-            // lblMoreCoverage
-            // 
-            this.lblMoreCoverage.Location = new System.Drawing.Point(8, 25);
-            this.lblMoreCoverage.Size = new System.Drawing.Size(120, 13);
-            this.lblMoreCoverage.Name = "lblMoreCoverage";
-            this.lblMoreCoverage.TabIndex = 119;
-            this.lblMoreCoverage.Text = "More Coverage";
-            // 
-            // txtPreventive
-            // 
-            this.txtPreventive.Location = new System.Drawing.Point(136, 25);
-            this.txtPreventive.Size = new System.Drawing.Size(150, 20);
-            this.txtPreventive.Name = "txtPreventive";
-            this.txtPreventive.TabIndex = 120;
-            // 
-            // txtBasic
-            // 
-            this.txtBasic.Location = new System.Drawing.Point(294, 25);
-            this.txtBasic.Size = new System.Drawing.Size(150, 20);
-            this.txtBasic.Name = "txtBasic";
-            this.txtBasic.TabIndex = 121;
-            // 
-            // lblPer4
-            // 
-            this.lblPer4.Location = new System.Drawing.Point(452, 25);
-            this.lblPer4.Size = new System.Drawing.Size(120, 13);
-            this.lblPer4.Name = "lblPer4";
-            this.lblPer4.TabIndex = 122;
-            this.lblPer4.Text = "Per4";
-            // 
-            // txtOrtho
-            // 
-            this.txtOrtho.Location = new System.Drawing.Point(580, 25);
-            this.txtOrtho.Size = new System.Drawing.Size(150, 20);
-            this.txtOrtho.Name = "txtOrtho";
-            this.txtOrtho.TabIndex = 123;
-            // 
-            // txtMajor
-            // 
-            this.txtMajor.Location = new System.Drawing.Point(738, 25);
-            this.txtMajor.Size = new System.Drawing.Size(150, 20);
-            this.txtMajor.Name = "txtMajor";
-            this.txtMajor.TabIndex = 124;
-            // 
-            // lblPer1
-            // 
-            this.lblPer1.Location = new System.Drawing.Point(8, 51);
-            this.lblPer1.Size = new System.Drawing.Size(120, 13);
-            this.lblPer1.Name = "lblPer1";
-            this.lblPer1.TabIndex = 125;
-            this.lblPer1.Text = "Per1";
-            // 
-            // lblPer2
-            // 
-            this.lblPer2.Location = new System.Drawing.Point(136, 51);
-            this.lblPer2.Size = new System.Drawing.Size(120, 13);
-            this.lblPer2.Name = "lblPer2";
-            this.lblPer2.TabIndex = 126;
-            this.lblPer2.Text = "Per2";
-            // 
-            // lblPer3
-            // 
-            this.lblPer3.Location = new System.Drawing.Point(264, 51);
-            this.lblPer3.Size = new System.Drawing.Size(120, 13);
-            this.lblPer3.Name = "lblPer3";
-            this.lblPer3.TabIndex = 127;
-            this.lblPer3.Text = "Per3";
-            // 
-            // labelControl20
-            // 
-            this.labelControl20.Location = new System.Drawing.Point(392, 51);
-            this.labelControl20.Size = new System.Drawing.Size(120, 13);
-            this.labelControl20.Name = "labelControl20";
-            this.labelControl20.TabIndex = 128;
-            this.labelControl20.Text = "Control20";
-            // 
-            // labelControl19
-            // 
-            this.labelControl19.Location = new System.Drawing.Point(520, 51);
-            this.labelControl19.Size = new System.Drawing.Size(120, 13);
-            this.labelControl19.Name = "labelControl19";
-            this.labelControl19.TabIndex = 129;
-            this.labelControl19.Text = "Control19";
-            // 
-            // labelControl18
-            // 
-            this.labelControl18.Location = new System.Drawing.Point(648, 51);
-            this.labelControl18.Size = new System.Drawing.Size(120, 13);
-            this.labelControl18.Name = "labelControl18";
-            this.labelControl18.TabIndex = 130;
-            this.labelControl18.Text = "Control18";
-            // 
-            // labelControl17
-            // 
-            this.labelControl17.Location = new System.Drawing.Point(776, 51);
-            this.labelControl17.Size = new System.Drawing.Size(120, 13);
-            this.labelControl17.Name = "labelControl17";
-            this.labelControl17.TabIndex = 131;
-            this.labelControl17.Text = "Control17";
-            // 
-            // txtCarrierAddress2
-            // 
-            this.txtCarrierAddress2.Location = new System.Drawing.Point(8, 70);
-            this.txtCarrierAddress2.Size = new System.Drawing.Size(150, 20);
-            this.txtCarrierAddress2.Name = "txtCarrierAddress2";
-            this.txtCarrierAddress2.TabIndex = 132;
-            // 
-            // labelControl35
-            // 
-            this.labelControl35.Location = new System.Drawing.Point(166, 70);
-            this.labelControl35.Size = new System.Drawing.Size(120, 13);
-            this.labelControl35.Name = "labelControl35";
-            this.labelControl35.TabIndex = 133;
-            this.labelControl35.Text = "Control35";
-            // 
-            // txtCarrierCity
-            // 
-            this.txtCarrierCity.Location = new System.Drawing.Point(294, 70);
-            this.txtCarrierCity.Size = new System.Drawing.Size(150, 20);
-            this.txtCarrierCity.Name = "txtCarrierCity";
-            this.txtCarrierCity.TabIndex = 134;
-            // 
-            // labelControl34
-            // 
-            this.labelControl34.Location = new System.Drawing.Point(452, 70);
-            this.labelControl34.Size = new System.Drawing.Size(120, 13);
-            this.labelControl34.Name = "labelControl34";
-            this.labelControl34.TabIndex = 135;
-            this.labelControl34.Text = "Control34";
-            // 
-            // txtCarrierState
-            // 
-            this.txtCarrierState.Location = new System.Drawing.Point(580, 70);
-            this.txtCarrierState.Size = new System.Drawing.Size(150, 20);
-            this.txtCarrierState.Name = "txtCarrierState";
-            this.txtCarrierState.TabIndex = 136;
-            // 
-            // labelControl33
-            // 
-            this.labelControl33.Location = new System.Drawing.Point(738, 70);
-            this.labelControl33.Size = new System.Drawing.Size(120, 13);
-            this.labelControl33.Name = "labelControl33";
-            this.labelControl33.TabIndex = 137;
-            this.labelControl33.Text = "Control33";
-            // 
-            // txtCarrierPhoneExt
-            // 
-            this.txtCarrierPhoneExt.Location = new System.Drawing.Point(8, 96);
-            this.txtCarrierPhoneExt.Size = new System.Drawing.Size(150, 20);
-            this.txtCarrierPhoneExt.Name = "txtCarrierPhoneExt";
-            this.txtCarrierPhoneExt.TabIndex = 138;
-            // 
-            // labelControl32
-            // 
-            this.labelControl32.Location = new System.Drawing.Point(166, 96);
-            this.labelControl32.Size = new System.Drawing.Size(120, 13);
-            this.labelControl32.Name = "labelControl32";
-            this.labelControl32.TabIndex = 139;
-            this.labelControl32.Text = "Control32";
-            // 
-            // labelControl31
-            // 
-            this.labelControl31.Location = new System.Drawing.Point(294, 96);
-            this.labelControl31.Size = new System.Drawing.Size(120, 13);
-            this.labelControl31.Name = "labelControl31";
-            this.labelControl31.TabIndex = 140;
-            this.labelControl31.Text = "Control31";
-            // 
-            // cboGroup
-            // 
-            this.cboGroup.Location = new System.Drawing.Point(422, 96);
-            this.cboGroup.Size = new System.Drawing.Size(150, 20);
-            this.cboGroup.Name = "cboGroup";
-            this.cboGroup.TabIndex = 141;
-            this.cboGroup.EditValueChanged += new System.EventHandler(this.cboGroup_EditValueChanged);
-            // 
-            // btnNewGroup
-            // 
-            this.btnNewGroup.Location = new System.Drawing.Point(580, 96);
-            this.btnNewGroup.Size = new System.Drawing.Size(90, 23);
-            this.btnNewGroup.Name = "btnNewGroup";
-            this.btnNewGroup.TabIndex = 142;
-            this.btnNewGroup.Text = "New Group";
-            this.btnNewGroup.Click += new System.EventHandler(this.btnNewGroup_Click);
-            // 
-            // lblMediMessage
-            // 
-            this.lblMediMessage.Location = new System.Drawing.Point(678, 96);
-            this.lblMediMessage.Size = new System.Drawing.Size(120, 13);
-            this.lblMediMessage.Name = "lblMediMessage";
-            this.lblMediMessage.TabIndex = 143;
-            this.lblMediMessage.Text = "Medi Message";
-            // 
-            // lblAutoPay
-            // 
-            this.lblAutoPay.Location = new System.Drawing.Point(806, 96);
-            this.lblAutoPay.Size = new System.Drawing.Size(120, 13);
-            this.lblAutoPay.Name = "lblAutoPay";
-            this.lblAutoPay.TabIndex = 144;
-            this.lblAutoPay.Text = "Auto Pay";
-            // 
-            // lblSpecialSoftware
-            // 
-            this.lblSpecialSoftware.Location = new System.Drawing.Point(8, 125);
-            this.lblSpecialSoftware.Size = new System.Drawing.Size(120, 13);
-            this.lblSpecialSoftware.Name = "lblSpecialSoftware";
-            this.lblSpecialSoftware.TabIndex = 145;
-            this.lblSpecialSoftware.Text = "Special Software";
-            // 
-            // lblPerVisit
-            // 
-            this.lblPerVisit.Location = new System.Drawing.Point(136, 125);
-            this.lblPerVisit.Size = new System.Drawing.Size(120, 13);
-            this.lblPerVisit.Name = "lblPerVisit";
-            this.lblPerVisit.TabIndex = 146;
-            this.lblPerVisit.Text = "Per Visit";
-            // 
             // epCoverage
             // 
             this.epCoverage.ContainerControl = this;
             this.epCoverage.DataSource = this.bsCoverage;
             // 
-            // gcGridClaimSortRank
+            // epPatientWorkAround
             // 
-            this.gcGridClaimSortRank.Caption = "Grid Claim Sort Rank";
-            this.gcGridClaimSortRank.FieldName = "SortRank";
-            this.gcGridClaimSortRank.Name = "gcGridClaimSortRank";
-            this.gcGridClaimSortRank.Visible = true;
-            this.gcGridClaimSortRank.VisibleIndex = 6;
-            // 
-            // xscInformation
-            // 
-            this.xscInformation.Controls.Add(this.lblIsCapOrDiscPlan);
-            this.xscInformation.Controls.Add(this.btnNewPolicyPlus);
-            this.xscInformation.Controls.Add(this.lblPendingInsurance);
-            this.xscInformation.Controls.Add(this.btnPrintBlankForm);
-            this.xscInformation.Location = new System.Drawing.Point(8, 1128);
-            this.xscInformation.Size = new System.Drawing.Size(480, 40);
-            this.xscInformation.Name = "xscInformation";
-            // 
-            // bsEmployers
-            // 
-            // 
-            // lblIsCapOrDiscPlan
-            // 
-            this.lblIsCapOrDiscPlan.Location = new System.Drawing.Point(8, 8);
-            this.lblIsCapOrDiscPlan.Size = new System.Drawing.Size(120, 13);
-            this.lblIsCapOrDiscPlan.Name = "lblIsCapOrDiscPlan";
-            this.lblIsCapOrDiscPlan.TabIndex = 151;
-            this.lblIsCapOrDiscPlan.Text = "Is Cap Or Disc Plan";
-            // 
-            // btnNewPolicyPlus
-            // 
-            this.btnNewPolicyPlus.Location = new System.Drawing.Point(136, 8);
-            this.btnNewPolicyPlus.Size = new System.Drawing.Size(110, 23);
-            this.btnNewPolicyPlus.Name = "btnNewPolicyPlus";
-            this.btnNewPolicyPlus.TabIndex = 152;
-            this.btnNewPolicyPlus.Text = "New Policy Plus";
-            this.btnNewPolicyPlus.DropDownControl = this.pupNewPolicy;
-            this.btnNewPolicyPlus.Click += new System.EventHandler(this.btnNewPolicy_Click);
-            // 
-            // lblPendingInsurance
-            // 
-            this.lblPendingInsurance.Location = new System.Drawing.Point(254, 8);
-            this.lblPendingInsurance.Size = new System.Drawing.Size(120, 13);
-            this.lblPendingInsurance.Name = "lblPendingInsurance";
-            this.lblPendingInsurance.TabIndex = 153;
-            this.lblPendingInsurance.Text = "Pending Insurance";
+            this.epPatientWorkAround.ContainerControl = this;
             // 
             // pupNewPolicy
             // 
@@ -1441,26 +1612,20 @@ namespace DPMS.UI
             this.barDockControlRight.Dock = System.Windows.Forms.DockStyle.Right;
             this.barDockControlRight.Manager = this.bmNewPolicy;
             // 
-            // btnPrintBlankForm
-            // 
-            this.btnPrintBlankForm.Location = new System.Drawing.Point(382, 8);
-            this.btnPrintBlankForm.Size = new System.Drawing.Size(90, 23);
-            this.btnPrintBlankForm.Name = "btnPrintBlankForm";
-            this.btnPrintBlankForm.TabIndex = 160;
-            this.btnPrintBlankForm.Text = "Print Blank Form";
-            this.btnPrintBlankForm.Click += new System.EventHandler(this.btnPrintBlankForm_Click);
-            // 
             // frmInsurance
             // 
-            this.ClientSize = new System.Drawing.Size(1004, 740);
+            this.ClientSize = new System.Drawing.Size(1000, 585);
+            this.Controls.Add(this.grpPolicies);
+            this.Controls.Add(this.grpPolicy);
             this.Controls.Add(this.xtcInsurance);
-            this.Controls.Add(this.barDockControlTop);
-            this.Controls.Add(this.barDockControlBottom);
             this.Controls.Add(this.barDockControlLeft);
             this.Controls.Add(this.barDockControlRight);
+            this.Controls.Add(this.barDockControlBottom);
+            this.Controls.Add(this.barDockControlTop);
             this.Name = "frmInsurance";
-            this.Text = "Frm Insurance";
+            this.Text = "Insurance";
             this.Load += new System.EventHandler(this.frmInsurance_Load);
+            this.ResumeLayout(false);
             this.xscInformation.ResumeLayout(false);
             this.groupControl2.ResumeLayout(false);
             this.groupControl3.ResumeLayout(false);
@@ -1476,7 +1641,6 @@ namespace DPMS.UI
             this.tabSubscriberEmployeeInfo.ResumeLayout(false);
             this.tabClaimDetails.ResumeLayout(false);
             this.xtcInsurance.ResumeLayout(false);
-            this.ResumeLayout(false);
             this.PerformLayout();
         }
 
