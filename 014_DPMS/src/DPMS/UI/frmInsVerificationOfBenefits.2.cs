@@ -116,6 +116,9 @@ namespace DPMS.UI
             // Hide, not Close. When the form is opened through BenefitsVerification, its using
             // block disposes it.
             Hide();
+            // Windows ends a modal dialog that is hidden; Mono keeps its loop (and the disabled
+            // windows under it) until the result is given.
+            DialogResult = DialogResult.Cancel;
         }
 
         private void frmVerificationOfBenefits_Load(object sender, EventArgs e)
@@ -146,6 +149,10 @@ namespace DPMS.UI
                 Text += " - Medicaid Carrier";
             }
             bsController.DataSource = _Controller;
+            // The grids read the controller's lists once it is there (Mono's BindingSource can't
+            // name a member of a source that is still empty).
+            grdSearchProcedures.DataMember = "ProcCodes";
+            grdBenefits.DataMember = "Benefits";
             // This runs last, so the benefits page opens with every binding, the controller and
             // the title already in place.
             if (_OpenToBenefitsTab)
