@@ -150,362 +150,212 @@ namespace DPMS.UI
             // 
             // Picture1
             // 
-            this.Picture1.Location = new System.Drawing.Point(8, 8);
-            this.Picture1.Size = new System.Drawing.Size(100, 100);
             this.Picture1.Name = "Picture1";
             this.Picture1.TabIndex = 1;
             // 
             // _lblTitle_1
             // 
-            this._lblTitle_1.Location = new System.Drawing.Point(116, 8);
-            this._lblTitle_1.Size = new System.Drawing.Size(120, 13);
             this._lblTitle_1.Name = "_lblTitle_1";
             this._lblTitle_1.TabIndex = 2;
-            this._lblTitle_1.Text = "Title 1";
             // 
             // frameBalanceFix
             // 
-            this.frameBalanceFix.Controls.Add(this.cmbNewPayment);
-            this.frameBalanceFix.Controls.Add(this.cmbCancelBalanceHelper);
-            this.frameBalanceFix.Controls.Add(this.cmbBackBalanceHelper);
-            this.frameBalanceFix.Controls.Add(this.cmbNextBalanceHelper);
-            this.frameBalanceFix.Controls.Add(this.cmbPostAnyway);
-            this.frameBalanceFix.Controls.Add(this.cmdPrint);
-            this.frameBalanceFix.Controls.Add(this.lblFixBalanceType);
-            this.frameBalanceFix.Controls.Add(this._lblLabels_0);
-            this.frameBalanceFix.Controls.Add(this._lblLabels_6);
-            this.frameBalanceFix.Controls.Add(this._lblLabels_13);
-            this.frameBalanceFix.Controls.Add(this._lblInstructions_3);
-            this.frameBalanceFix.Location = new System.Drawing.Point(8, 114);
-            this.frameBalanceFix.Size = new System.Drawing.Size(980, 58);
             this.frameBalanceFix.Name = "frameBalanceFix";
             // 
             // cmbNewPayment
             // 
-            this.cmbNewPayment.Location = new System.Drawing.Point(8, 8);
-            this.cmbNewPayment.Size = new System.Drawing.Size(90, 23);
             this.cmbNewPayment.Name = "cmbNewPayment";
             this.cmbNewPayment.TabIndex = 4;
-            this.cmbNewPayment.Text = "New Payment";
             // 
             // cmbCancelBalanceHelper
             // 
-            this.cmbCancelBalanceHelper.Location = new System.Drawing.Point(106, 8);
-            this.cmbCancelBalanceHelper.Size = new System.Drawing.Size(90, 23);
             this.cmbCancelBalanceHelper.Name = "cmbCancelBalanceHelper";
             this.cmbCancelBalanceHelper.TabIndex = 5;
-            this.cmbCancelBalanceHelper.Text = "Cancel Balance Helper";
             this.cmbCancelBalanceHelper.Click += new System.EventHandler(this.cmbCancelBalanceHelper_Click);
             // 
             // cmbBackBalanceHelper
             // 
-            this.cmbBackBalanceHelper.Location = new System.Drawing.Point(204, 8);
-            this.cmbBackBalanceHelper.Size = new System.Drawing.Size(90, 23);
             this.cmbBackBalanceHelper.Name = "cmbBackBalanceHelper";
             this.cmbBackBalanceHelper.TabIndex = 6;
-            this.cmbBackBalanceHelper.Text = "Back Balance Helper";
             this.cmbBackBalanceHelper.Click += new System.EventHandler(this.cmbBackBalanceHelper_Click);
             // 
             // cmbNextBalanceHelper
             // 
-            this.cmbNextBalanceHelper.Location = new System.Drawing.Point(302, 8);
-            this.cmbNextBalanceHelper.Size = new System.Drawing.Size(90, 23);
             this.cmbNextBalanceHelper.Name = "cmbNextBalanceHelper";
             this.cmbNextBalanceHelper.TabIndex = 7;
-            this.cmbNextBalanceHelper.Text = "Next Balance Helper";
             this.cmbNextBalanceHelper.Click += new System.EventHandler(this.cmbNextBalanceHelper_Click);
             // 
             // cmbPostAnyway
             // 
-            this.cmbPostAnyway.Location = new System.Drawing.Point(400, 8);
-            this.cmbPostAnyway.Size = new System.Drawing.Size(90, 23);
             this.cmbPostAnyway.Name = "cmbPostAnyway";
             this.cmbPostAnyway.TabIndex = 8;
-            this.cmbPostAnyway.Text = "Post Anyway";
             this.cmbPostAnyway.Click += new System.EventHandler(this.cmbPostAnyway_Click);
             // 
             // cmdPrint
             // 
-            this.cmdPrint.Location = new System.Drawing.Point(498, 8);
-            this.cmdPrint.Size = new System.Drawing.Size(90, 23);
             this.cmdPrint.Name = "cmdPrint";
             this.cmdPrint.TabIndex = 9;
-            this.cmdPrint.Text = "Print";
             this.cmdPrint.Click += new System.EventHandler(this.cmdPrint_Click);
             // 
             // lblFixBalanceType
             // 
-            this.lblFixBalanceType.Location = new System.Drawing.Point(596, 8);
-            this.lblFixBalanceType.Size = new System.Drawing.Size(120, 13);
             this.lblFixBalanceType.Name = "lblFixBalanceType";
             this.lblFixBalanceType.TabIndex = 10;
-            this.lblFixBalanceType.Text = "Fix Balance Type";
             // 
             // _lblLabels_0
             // 
-            this._lblLabels_0.Location = new System.Drawing.Point(724, 8);
-            this._lblLabels_0.Size = new System.Drawing.Size(120, 13);
             this._lblLabels_0.Name = "_lblLabels_0";
             this._lblLabels_0.TabIndex = 11;
-            this._lblLabels_0.Text = "Labels 0";
             // 
             // _lblLabels_6
             // 
-            this._lblLabels_6.Location = new System.Drawing.Point(852, 8);
-            this._lblLabels_6.Size = new System.Drawing.Size(120, 13);
             this._lblLabels_6.Name = "_lblLabels_6";
             this._lblLabels_6.TabIndex = 12;
-            this._lblLabels_6.Text = "Labels 6";
             // 
             // _lblLabels_13
             // 
-            this._lblLabels_13.Location = new System.Drawing.Point(8, 37);
-            this._lblLabels_13.Size = new System.Drawing.Size(120, 13);
             this._lblLabels_13.Name = "_lblLabels_13";
             this._lblLabels_13.TabIndex = 13;
-            this._lblLabels_13.Text = "Labels 13";
             // 
             // _lblInstructions_3
             // 
-            this._lblInstructions_3.Location = new System.Drawing.Point(136, 37);
-            this._lblInstructions_3.Size = new System.Drawing.Size(120, 13);
             this._lblInstructions_3.Name = "_lblInstructions_3";
             this._lblInstructions_3.TabIndex = 14;
-            this._lblInstructions_3.Text = "Instructions 3";
             // 
             // framePost
             // 
-            this.framePost.Controls.Add(this.cmbCancelPost);
-            this.framePost.Controls.Add(this.cmbFinishPost);
-            this.framePost.Controls.Add(this.lblDescPost);
-            this.framePost.Location = new System.Drawing.Point(8, 178);
-            this.framePost.Size = new System.Drawing.Size(332, 56);
             this.framePost.Name = "framePost";
-            this.framePost.Text = "Frame Post";
             // 
             // cmbCancelPost
             // 
-            this.cmbCancelPost.Location = new System.Drawing.Point(8, 25);
-            this.cmbCancelPost.Size = new System.Drawing.Size(90, 23);
             this.cmbCancelPost.Name = "cmbCancelPost";
             this.cmbCancelPost.TabIndex = 16;
-            this.cmbCancelPost.Text = "Cancel Post";
             this.cmbCancelPost.Click += new System.EventHandler(this.cmbCancelPost_Click);
             // 
             // cmbFinishPost
             // 
-            this.cmbFinishPost.Location = new System.Drawing.Point(106, 25);
-            this.cmbFinishPost.Size = new System.Drawing.Size(90, 23);
             this.cmbFinishPost.Name = "cmbFinishPost";
             this.cmbFinishPost.TabIndex = 17;
-            this.cmbFinishPost.Text = "Finish Post";
             this.cmbFinishPost.Click += new System.EventHandler(this.cmbFinishPost_Click);
             // 
             // lblDescPost
             // 
-            this.lblDescPost.Location = new System.Drawing.Point(204, 25);
-            this.lblDescPost.Size = new System.Drawing.Size(120, 13);
             this.lblDescPost.Name = "lblDescPost";
             this.lblDescPost.TabIndex = 18;
-            this.lblDescPost.Text = "Desc Post";
             // 
             // frameDeposit
             // 
-            this.frameDeposit.Controls.Add(this.cmbNextBalance);
-            this.frameDeposit.Controls.Add(this.cmbCancelBalance);
-            this.frameDeposit.Controls.Add(this.chkWillMakeDeposit);
-            this.frameDeposit.Controls.Add(this._lblTotalIndicators_4);
-            this.frameDeposit.Controls.Add(this._lblTotalIndicators_3);
-            this.frameDeposit.Controls.Add(this._lblTotalIndicators_2);
-            this.frameDeposit.Controls.Add(this._lblTotalIndicators_1);
-            this.frameDeposit.Controls.Add(this._lblTotalIndicators_0);
-            this.frameDeposit.Controls.Add(this._lblLabels_1);
-            this.frameDeposit.Controls.Add(this._lblLabels_2);
-            this.frameDeposit.Controls.Add(this._lblLabels_3);
-            this.frameDeposit.Controls.Add(this._lblLabels_4);
-            this.frameDeposit.Controls.Add(this._lblLabels_5);
-            this.frameDeposit.Controls.Add(this.lblBankCharge);
-            this.frameDeposit.Location = new System.Drawing.Point(8, 240);
-            this.frameDeposit.Size = new System.Drawing.Size(904, 58);
             this.frameDeposit.Name = "frameDeposit";
             // 
             // cmbNextBalance
             // 
-            this.cmbNextBalance.Location = new System.Drawing.Point(8, 8);
-            this.cmbNextBalance.Size = new System.Drawing.Size(90, 23);
             this.cmbNextBalance.Name = "cmbNextBalance";
             this.cmbNextBalance.TabIndex = 20;
-            this.cmbNextBalance.Text = "Next Balance";
             this.cmbNextBalance.Click += new System.EventHandler(this.cmbNextBalance_Click);
             // 
             // cmbCancelBalance
             // 
-            this.cmbCancelBalance.Location = new System.Drawing.Point(106, 8);
-            this.cmbCancelBalance.Size = new System.Drawing.Size(90, 23);
             this.cmbCancelBalance.Name = "cmbCancelBalance";
             this.cmbCancelBalance.TabIndex = 21;
-            this.cmbCancelBalance.Text = "Cancel Balance";
             this.cmbCancelBalance.Click += new System.EventHandler(this.cmbCancelBalance_Click);
             // 
             // chkWillMakeDeposit
             // 
-            this.chkWillMakeDeposit.Location = new System.Drawing.Point(204, 8);
-            this.chkWillMakeDeposit.Size = new System.Drawing.Size(150, 19);
             this.chkWillMakeDeposit.Name = "chkWillMakeDeposit";
             this.chkWillMakeDeposit.TabIndex = 22;
-            this.chkWillMakeDeposit.Text = "Will Make Deposit";
             this.chkWillMakeDeposit.Click += new System.EventHandler(this.chkWillMakeDeposit_Click);
             // 
             // _lblTotalIndicators_4
             // 
-            this._lblTotalIndicators_4.Location = new System.Drawing.Point(362, 8);
-            this._lblTotalIndicators_4.Size = new System.Drawing.Size(120, 13);
             this._lblTotalIndicators_4.Name = "_lblTotalIndicators_4";
             this._lblTotalIndicators_4.TabIndex = 23;
-            this._lblTotalIndicators_4.Text = "Total Indicators 4";
             // 
             // _lblTotalIndicators_3
             // 
-            this._lblTotalIndicators_3.Location = new System.Drawing.Point(490, 8);
-            this._lblTotalIndicators_3.Size = new System.Drawing.Size(120, 13);
             this._lblTotalIndicators_3.Name = "_lblTotalIndicators_3";
             this._lblTotalIndicators_3.TabIndex = 24;
-            this._lblTotalIndicators_3.Text = "Total Indicators 3";
             // 
             // _lblTotalIndicators_2
             // 
-            this._lblTotalIndicators_2.Location = new System.Drawing.Point(618, 8);
-            this._lblTotalIndicators_2.Size = new System.Drawing.Size(120, 13);
             this._lblTotalIndicators_2.Name = "_lblTotalIndicators_2";
             this._lblTotalIndicators_2.TabIndex = 25;
-            this._lblTotalIndicators_2.Text = "Total Indicators 2";
             // 
             // _lblTotalIndicators_1
             // 
-            this._lblTotalIndicators_1.Location = new System.Drawing.Point(746, 8);
-            this._lblTotalIndicators_1.Size = new System.Drawing.Size(120, 13);
             this._lblTotalIndicators_1.Name = "_lblTotalIndicators_1";
             this._lblTotalIndicators_1.TabIndex = 26;
-            this._lblTotalIndicators_1.Text = "Total Indicators 1";
             // 
             // _lblTotalIndicators_0
             // 
-            this._lblTotalIndicators_0.Location = new System.Drawing.Point(8, 37);
-            this._lblTotalIndicators_0.Size = new System.Drawing.Size(120, 13);
             this._lblTotalIndicators_0.Name = "_lblTotalIndicators_0";
             this._lblTotalIndicators_0.TabIndex = 27;
-            this._lblTotalIndicators_0.Text = "Total Indicators 0";
             // 
             // _lblLabels_1
             // 
-            this._lblLabels_1.Location = new System.Drawing.Point(136, 37);
-            this._lblLabels_1.Size = new System.Drawing.Size(120, 13);
             this._lblLabels_1.Name = "_lblLabels_1";
             this._lblLabels_1.TabIndex = 28;
-            this._lblLabels_1.Text = "Labels 1";
             // 
             // _lblLabels_2
             // 
-            this._lblLabels_2.Location = new System.Drawing.Point(264, 37);
-            this._lblLabels_2.Size = new System.Drawing.Size(120, 13);
             this._lblLabels_2.Name = "_lblLabels_2";
             this._lblLabels_2.TabIndex = 29;
-            this._lblLabels_2.Text = "Labels 2";
             // 
             // _lblLabels_3
             // 
-            this._lblLabels_3.Location = new System.Drawing.Point(392, 37);
-            this._lblLabels_3.Size = new System.Drawing.Size(120, 13);
             this._lblLabels_3.Name = "_lblLabels_3";
             this._lblLabels_3.TabIndex = 30;
-            this._lblLabels_3.Text = "Labels 3";
             // 
             // _lblLabels_4
             // 
-            this._lblLabels_4.Location = new System.Drawing.Point(520, 37);
-            this._lblLabels_4.Size = new System.Drawing.Size(120, 13);
             this._lblLabels_4.Name = "_lblLabels_4";
             this._lblLabels_4.TabIndex = 31;
-            this._lblLabels_4.Text = "Labels 4";
             // 
             // _lblLabels_5
             // 
-            this._lblLabels_5.Location = new System.Drawing.Point(648, 37);
-            this._lblLabels_5.Size = new System.Drawing.Size(120, 13);
             this._lblLabels_5.Name = "_lblLabels_5";
             this._lblLabels_5.TabIndex = 32;
-            this._lblLabels_5.Text = "Labels 5";
             // 
             // lblBankCharge
             // 
-            this.lblBankCharge.Location = new System.Drawing.Point(776, 37);
-            this.lblBankCharge.Size = new System.Drawing.Size(120, 13);
             this.lblBankCharge.Name = "lblBankCharge";
             this.lblBankCharge.TabIndex = 33;
-            this.lblBankCharge.Text = "Bank Charge";
             // 
             // frameDaysheet
             // 
-            this.frameDaysheet.Controls.Add(this.cmbCancelDaysheet);
-            this.frameDaysheet.Controls.Add(this.cmbPrintDaysheet);
-            this.frameDaysheet.Controls.Add(this.cmbNextDaysheet);
-            this.frameDaysheet.Controls.Add(this.lblAssistBreakdown);
-            this.frameDaysheet.Controls.Add(this.Label2);
-            this.frameDaysheet.Controls.Add(this.xtraTabControl1);
-            this.frameDaysheet.Location = new System.Drawing.Point(8, 304);
-            this.frameDaysheet.Size = new System.Drawing.Size(980, 827);
             this.frameDaysheet.Name = "frameDaysheet";
-            this.frameDaysheet.Text = "Frame Daysheet";
             // 
             // cmbCancelDaysheet
             // 
-            this.cmbCancelDaysheet.Location = new System.Drawing.Point(8, 25);
-            this.cmbCancelDaysheet.Size = new System.Drawing.Size(90, 23);
             this.cmbCancelDaysheet.Name = "cmbCancelDaysheet";
             this.cmbCancelDaysheet.TabIndex = 35;
-            this.cmbCancelDaysheet.Text = "Cancel Daysheet";
             this.cmbCancelDaysheet.Click += new System.EventHandler(this.cmbCancelDaysheet_Click);
             // 
             // cmbPrintDaysheet
             // 
-            this.cmbPrintDaysheet.Location = new System.Drawing.Point(106, 25);
-            this.cmbPrintDaysheet.Size = new System.Drawing.Size(90, 23);
             this.cmbPrintDaysheet.Name = "cmbPrintDaysheet";
             this.cmbPrintDaysheet.TabIndex = 36;
-            this.cmbPrintDaysheet.Text = "Print Daysheet";
             this.cmbPrintDaysheet.Click += new System.EventHandler(this.cmbPrintDaysheet_Click);
             // 
             // cmbNextDaysheet
             // 
-            this.cmbNextDaysheet.Location = new System.Drawing.Point(204, 25);
-            this.cmbNextDaysheet.Size = new System.Drawing.Size(90, 23);
             this.cmbNextDaysheet.Name = "cmbNextDaysheet";
             this.cmbNextDaysheet.TabIndex = 37;
-            this.cmbNextDaysheet.Text = "Next Daysheet";
             this.cmbNextDaysheet.Click += new System.EventHandler(this.cmbNextDaysheet_Click);
             // 
             // lblAssistBreakdown
             // 
-            this.lblAssistBreakdown.Location = new System.Drawing.Point(302, 25);
-            this.lblAssistBreakdown.Size = new System.Drawing.Size(120, 13);
             this.lblAssistBreakdown.Name = "lblAssistBreakdown";
             this.lblAssistBreakdown.TabIndex = 38;
-            this.lblAssistBreakdown.Text = "Assist Breakdown";
             // 
             // Label2
             // 
-            this.Label2.Location = new System.Drawing.Point(430, 25);
-            this.Label2.Size = new System.Drawing.Size(120, 13);
             this.Label2.Name = "Label2";
             this.Label2.TabIndex = 39;
-            this.Label2.Text = "Label2";
             // 
             // xtraTabControl1
             // 
             this.xtraTabControl1.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {this.tabCash, this.checkTab, this.tabCreditCard, this.tabThirdPartyFinancing});
             this.xtraTabControl1.SelectedTabPage = this.tabCash;
-            this.xtraTabControl1.Location = new System.Drawing.Point(8, 54);
-            this.xtraTabControl1.Size = new System.Drawing.Size(964, 765);
             this.xtraTabControl1.Name = "xtraTabControl1";
             this.xtraTabControl1.SelectedPageChanging += this.xtraTabControl1_SelectedPageChanging;
             // 
@@ -521,34 +371,6 @@ namespace DPMS.UI
             // 
             // tabCreditCard
             // 
-            this.tabCreditCard.Controls.Add(this.gcChecks);
-            this.tabCreditCard.Controls.Add(this.gridControlCash);
-            this.tabCreditCard.Controls.Add(this.gridControlCC);
-            this.tabCreditCard.Controls.Add(this.txtCashTotalCleared);
-            this.tabCreditCard.Controls.Add(this.txtCheckTotalCleared);
-            this.tabCreditCard.Controls.Add(this.txtCreditCardTotalCleared);
-            this.tabCreditCard.Controls.Add(this.txtDifferenceCash);
-            this.tabCreditCard.Controls.Add(this.txtDifferenceCreditCards);
-            this.tabCreditCard.Controls.Add(this.txtDifferenceChecks);
-            this.tabCreditCard.Controls.Add(this.txtCopyTotalCreditCard);
-            this.tabCreditCard.Controls.Add(this.txtCopyTotalCash);
-            this.tabCreditCard.Controls.Add(this.txtCopyTotalChecks);
-            this.tabCreditCard.Controls.Add(this.moneyTotalChecks);
-            this.tabCreditCard.Controls.Add(this.moneyTotalCreditCard);
-            this.tabCreditCard.Controls.Add(this.moneyTotalReceived);
-            this.tabCreditCard.Controls.Add(this.moneyBankDeposit);
-            this.tabCreditCard.Controls.Add(this.moneyBankCharge);
-            this.tabCreditCard.Controls.Add(this.moneyTotalCash);
-            this.tabCreditCard.Controls.Add(this.btnSelectAll);
-            this.tabCreditCard.Controls.Add(this.labelControl2);
-            this.tabCreditCard.Controls.Add(this.labelControl1);
-            this.tabCreditCard.Controls.Add(this.btnCreditCardTotals);
-            this.tabCreditCard.Controls.Add(this.txtDifferenceThirdPartyFinancing);
-            this.tabCreditCard.Controls.Add(this.moneyTotalThirdPartyFinancing);
-            this.tabCreditCard.Controls.Add(this.labelControl3);
-            this.tabCreditCard.Controls.Add(this.labelControl4);
-            this.tabCreditCard.Controls.Add(this.txtThirdPartyFinancingTotalCleared);
-            this.tabCreditCard.Controls.Add(this.txtCopyTotalThirdPartyFinancing);
             this.tabCreditCard.Name = "tabCreditCard";
             this.tabCreditCard.Text = "Credit Card";
             // 
@@ -557,8 +379,6 @@ namespace DPMS.UI
             this.gcChecks.MainView = this.gvChecks;
             this.gcChecks.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {this.gvChecks});
             this.gcChecks.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {this.repositoryItemCheckEdit2});
-            this.gcChecks.Location = new System.Drawing.Point(8, 8);
-            this.gcChecks.Size = new System.Drawing.Size(600, 200);
             this.gcChecks.Name = "gcChecks";
             this.gcChecks.TabIndex = 44;
             this.gcChecks.MouseUp += new System.Windows.Forms.MouseEventHandler(this.gcChecks_MouseUp);
@@ -661,8 +481,6 @@ namespace DPMS.UI
             // 
             this.gridControlCash.MainView = this.gvCash;
             this.gridControlCash.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {this.gvCash});
-            this.gridControlCash.Location = new System.Drawing.Point(8, 214);
-            this.gridControlCash.Size = new System.Drawing.Size(600, 200);
             this.gridControlCash.Name = "gridControlCash";
             this.gridControlCash.TabIndex = 58;
             // 
@@ -719,8 +537,6 @@ namespace DPMS.UI
             this.gridControlCC.MainView = this.gvCreditCard;
             this.gridControlCC.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {this.gvCreditCard, this.gridView1});
             this.gridControlCC.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {this.repositoryItemCheckEdit3, this.repositoryItemCheckEdit1});
-            this.gridControlCC.Location = new System.Drawing.Point(8, 420);
-            this.gridControlCC.Size = new System.Drawing.Size(600, 200);
             this.gridControlCC.Name = "gridControlCC";
             this.gridControlCC.TabIndex = 65;
             // 
@@ -824,71 +640,51 @@ namespace DPMS.UI
             // 
             // txtCashTotalCleared
             // 
-            this.txtCashTotalCleared.Location = new System.Drawing.Point(616, 420);
-            this.txtCashTotalCleared.Size = new System.Drawing.Size(150, 20);
             this.txtCashTotalCleared.Name = "txtCashTotalCleared";
             this.txtCashTotalCleared.TabIndex = 81;
             // 
             // txtCheckTotalCleared
             // 
-            this.txtCheckTotalCleared.Location = new System.Drawing.Point(774, 420);
-            this.txtCheckTotalCleared.Size = new System.Drawing.Size(150, 20);
             this.txtCheckTotalCleared.Name = "txtCheckTotalCleared";
             this.txtCheckTotalCleared.TabIndex = 82;
             // 
             // txtCreditCardTotalCleared
             // 
-            this.txtCreditCardTotalCleared.Location = new System.Drawing.Point(8, 626);
-            this.txtCreditCardTotalCleared.Size = new System.Drawing.Size(150, 20);
             this.txtCreditCardTotalCleared.Name = "txtCreditCardTotalCleared";
             this.txtCreditCardTotalCleared.TabIndex = 83;
             // 
             // txtDifferenceCash
             // 
-            this.txtDifferenceCash.Location = new System.Drawing.Point(166, 626);
-            this.txtDifferenceCash.Size = new System.Drawing.Size(150, 20);
             this.txtDifferenceCash.Name = "txtDifferenceCash";
             this.txtDifferenceCash.TabIndex = 84;
             // 
             // txtDifferenceCreditCards
             // 
-            this.txtDifferenceCreditCards.Location = new System.Drawing.Point(324, 626);
-            this.txtDifferenceCreditCards.Size = new System.Drawing.Size(150, 20);
             this.txtDifferenceCreditCards.Name = "txtDifferenceCreditCards";
             this.txtDifferenceCreditCards.TabIndex = 85;
             // 
             // txtDifferenceChecks
             // 
-            this.txtDifferenceChecks.Location = new System.Drawing.Point(482, 626);
-            this.txtDifferenceChecks.Size = new System.Drawing.Size(150, 20);
             this.txtDifferenceChecks.Name = "txtDifferenceChecks";
             this.txtDifferenceChecks.TabIndex = 86;
             // 
             // txtCopyTotalCreditCard
             // 
-            this.txtCopyTotalCreditCard.Location = new System.Drawing.Point(640, 626);
-            this.txtCopyTotalCreditCard.Size = new System.Drawing.Size(150, 20);
             this.txtCopyTotalCreditCard.Name = "txtCopyTotalCreditCard";
             this.txtCopyTotalCreditCard.TabIndex = 87;
             // 
             // txtCopyTotalCash
             // 
-            this.txtCopyTotalCash.Location = new System.Drawing.Point(798, 626);
-            this.txtCopyTotalCash.Size = new System.Drawing.Size(150, 20);
             this.txtCopyTotalCash.Name = "txtCopyTotalCash";
             this.txtCopyTotalCash.TabIndex = 88;
             // 
             // txtCopyTotalChecks
             // 
-            this.txtCopyTotalChecks.Location = new System.Drawing.Point(8, 652);
-            this.txtCopyTotalChecks.Size = new System.Drawing.Size(150, 20);
             this.txtCopyTotalChecks.Name = "txtCopyTotalChecks";
             this.txtCopyTotalChecks.TabIndex = 89;
             // 
             // moneyTotalChecks
             // 
-            this.moneyTotalChecks.Location = new System.Drawing.Point(166, 652);
-            this.moneyTotalChecks.Size = new System.Drawing.Size(150, 20);
             this.moneyTotalChecks.Name = "moneyTotalChecks";
             this.moneyTotalChecks.TabIndex = 90;
             this.moneyTotalChecks.TextChanged += new System.EventHandler(this.moneyTotalChecks_Change);
@@ -898,8 +694,6 @@ namespace DPMS.UI
             // 
             // moneyTotalCreditCard
             // 
-            this.moneyTotalCreditCard.Location = new System.Drawing.Point(324, 652);
-            this.moneyTotalCreditCard.Size = new System.Drawing.Size(150, 20);
             this.moneyTotalCreditCard.Name = "moneyTotalCreditCard";
             this.moneyTotalCreditCard.TabIndex = 91;
             this.moneyTotalCreditCard.TextChanged += new System.EventHandler(this.moneyTotalCreditCard_Change);
@@ -909,29 +703,21 @@ namespace DPMS.UI
             // 
             // moneyTotalReceived
             // 
-            this.moneyTotalReceived.Location = new System.Drawing.Point(482, 652);
-            this.moneyTotalReceived.Size = new System.Drawing.Size(150, 20);
             this.moneyTotalReceived.Name = "moneyTotalReceived";
             this.moneyTotalReceived.TabIndex = 92;
             // 
             // moneyBankDeposit
             // 
-            this.moneyBankDeposit.Location = new System.Drawing.Point(640, 652);
-            this.moneyBankDeposit.Size = new System.Drawing.Size(150, 20);
             this.moneyBankDeposit.Name = "moneyBankDeposit";
             this.moneyBankDeposit.TabIndex = 93;
             // 
             // moneyBankCharge
             // 
-            this.moneyBankCharge.Location = new System.Drawing.Point(798, 652);
-            this.moneyBankCharge.Size = new System.Drawing.Size(150, 20);
             this.moneyBankCharge.Name = "moneyBankCharge";
             this.moneyBankCharge.TabIndex = 94;
             // 
             // moneyTotalCash
             // 
-            this.moneyTotalCash.Location = new System.Drawing.Point(8, 678);
-            this.moneyTotalCash.Size = new System.Drawing.Size(150, 20);
             this.moneyTotalCash.Name = "moneyTotalCash";
             this.moneyTotalCash.TabIndex = 95;
             this.moneyTotalCash.TextChanged += new System.EventHandler(this.moneyTotalCash_Change);
@@ -965,28 +751,19 @@ namespace DPMS.UI
             // 
             // btnSelectAll
             // 
-            this.btnSelectAll.Location = new System.Drawing.Point(166, 678);
-            this.btnSelectAll.Size = new System.Drawing.Size(90, 23);
             this.btnSelectAll.Name = "btnSelectAll";
             this.btnSelectAll.TabIndex = 99;
-            this.btnSelectAll.Text = "Select All";
             this.btnSelectAll.Click += new System.EventHandler(this.btnSelectAll_Click);
             // 
             // labelControl2
             // 
-            this.labelControl2.Location = new System.Drawing.Point(264, 678);
-            this.labelControl2.Size = new System.Drawing.Size(120, 13);
             this.labelControl2.Name = "labelControl2";
             this.labelControl2.TabIndex = 100;
-            this.labelControl2.Text = "Control2";
             // 
             // labelControl1
             // 
-            this.labelControl1.Location = new System.Drawing.Point(392, 678);
-            this.labelControl1.Size = new System.Drawing.Size(120, 13);
             this.labelControl1.Name = "labelControl1";
             this.labelControl1.TabIndex = 101;
-            this.labelControl1.Text = "Control1";
             // 
             // gridView1
             // 
@@ -1023,11 +800,8 @@ namespace DPMS.UI
             // 
             // btnCreditCardTotals
             // 
-            this.btnCreditCardTotals.Location = new System.Drawing.Point(520, 678);
-            this.btnCreditCardTotals.Size = new System.Drawing.Size(90, 23);
             this.btnCreditCardTotals.Name = "btnCreditCardTotals";
             this.btnCreditCardTotals.TabIndex = 107;
-            this.btnCreditCardTotals.Text = "Credit Card Totals";
             this.btnCreditCardTotals.Click += new System.EventHandler(this.btnCreditCardTotals_Click_1);
             // 
             // creditCardPatsNumColumn
@@ -1045,15 +819,11 @@ namespace DPMS.UI
             // 
             // txtDifferenceThirdPartyFinancing
             // 
-            this.txtDifferenceThirdPartyFinancing.Location = new System.Drawing.Point(618, 678);
-            this.txtDifferenceThirdPartyFinancing.Size = new System.Drawing.Size(150, 20);
             this.txtDifferenceThirdPartyFinancing.Name = "txtDifferenceThirdPartyFinancing";
             this.txtDifferenceThirdPartyFinancing.TabIndex = 110;
             // 
             // moneyTotalThirdPartyFinancing
             // 
-            this.moneyTotalThirdPartyFinancing.Location = new System.Drawing.Point(776, 678);
-            this.moneyTotalThirdPartyFinancing.Size = new System.Drawing.Size(150, 20);
             this.moneyTotalThirdPartyFinancing.Name = "moneyTotalThirdPartyFinancing";
             this.moneyTotalThirdPartyFinancing.TabIndex = 111;
             this.moneyTotalThirdPartyFinancing.TextChanged += new System.EventHandler(this.moneyTotalThirdPartyFinancing_Change);
@@ -1063,37 +833,26 @@ namespace DPMS.UI
             // 
             // labelControl3
             // 
-            this.labelControl3.Location = new System.Drawing.Point(8, 707);
-            this.labelControl3.Size = new System.Drawing.Size(120, 13);
             this.labelControl3.Name = "labelControl3";
             this.labelControl3.TabIndex = 112;
-            this.labelControl3.Text = "Control3";
             // 
             // labelControl4
             // 
-            this.labelControl4.Location = new System.Drawing.Point(136, 707);
-            this.labelControl4.Size = new System.Drawing.Size(120, 13);
             this.labelControl4.Name = "labelControl4";
             this.labelControl4.TabIndex = 113;
-            this.labelControl4.Text = "Control4";
             // 
             // txtThirdPartyFinancingTotalCleared
             // 
-            this.txtThirdPartyFinancingTotalCleared.Location = new System.Drawing.Point(264, 707);
-            this.txtThirdPartyFinancingTotalCleared.Size = new System.Drawing.Size(150, 20);
             this.txtThirdPartyFinancingTotalCleared.Name = "txtThirdPartyFinancingTotalCleared";
             this.txtThirdPartyFinancingTotalCleared.TabIndex = 114;
             // 
             // txtCopyTotalThirdPartyFinancing
             // 
-            this.txtCopyTotalThirdPartyFinancing.Location = new System.Drawing.Point(422, 707);
-            this.txtCopyTotalThirdPartyFinancing.Size = new System.Drawing.Size(150, 20);
             this.txtCopyTotalThirdPartyFinancing.Name = "txtCopyTotalThirdPartyFinancing";
             this.txtCopyTotalThirdPartyFinancing.TabIndex = 115;
             // 
             // tabThirdPartyFinancing
             // 
-            this.tabThirdPartyFinancing.Controls.Add(this.gcThirdPartyFinancing);
             this.tabThirdPartyFinancing.Name = "tabThirdPartyFinancing";
             this.tabThirdPartyFinancing.Text = "Third Party Financing";
             // 
@@ -1102,8 +861,6 @@ namespace DPMS.UI
             this.gcThirdPartyFinancing.MainView = this.gvThirdPartyFinancing;
             this.gcThirdPartyFinancing.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {this.gvThirdPartyFinancing});
             this.gcThirdPartyFinancing.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {this.repositoryItemCheckEdit4});
-            this.gcThirdPartyFinancing.Location = new System.Drawing.Point(8, 8);
-            this.gcThirdPartyFinancing.Size = new System.Drawing.Size(600, 200);
             this.gcThirdPartyFinancing.Name = "gcThirdPartyFinancing";
             this.gcThirdPartyFinancing.TabIndex = 117;
             // 
@@ -1176,21 +933,342 @@ namespace DPMS.UI
             this.colARPatsNumber.Visible = true;
             this.colARPatsNumber.VisibleIndex = 6;
             // 
+            // layout of the steps: one frame a step, each with its buttons
+            // 
+            this.Controls.Add(this.Picture1);
+            this.Picture1.Location = new System.Drawing.Point(8, 8);
+            this.Picture1.Size = new System.Drawing.Size(40, 40);
+            this.Controls.Add(this._lblTitle_1);
+            this._lblTitle_1.Location = new System.Drawing.Point(56, 18);
+            this._lblTitle_1.Size = new System.Drawing.Size(400, 20);
+            this._lblTitle_1.Text = "Title";
+            this._lblTitle_1.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this._lblTitle_1.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
+            this._lblTitle_1.Size = new System.Drawing.Size(400, 22);
+            this.Controls.Add(this.frameDaysheet);
+            this.frameDaysheet.Location = new System.Drawing.Point(8, 56);
+            this.frameDaysheet.Size = new System.Drawing.Size(984, 580);
+            this.frameDaysheet.Text = "Day Sheet";
+            this.Controls.Add(this.frameDeposit);
+            this.frameDeposit.Location = new System.Drawing.Point(8, 56);
+            this.frameDeposit.Size = new System.Drawing.Size(984, 580);
+            this.frameDeposit.Text = "Balance Day";
+            this.Controls.Add(this.frameBalanceFix);
+            this.frameBalanceFix.Location = new System.Drawing.Point(8, 56);
+            this.frameBalanceFix.Size = new System.Drawing.Size(984, 580);
+            this.frameBalanceFix.Text = "Balance Helper";
+            this.Controls.Add(this.framePost);
+            this.framePost.Location = new System.Drawing.Point(8, 56);
+            this.framePost.Size = new System.Drawing.Size(984, 580);
+            this.framePost.Text = "Post";
+            this.frameDaysheet.Controls.Add(this.Label2);
+            this.Label2.Location = new System.Drawing.Point(12, 30);
+            this.Label2.Size = new System.Drawing.Size(900, 13);
+            this.Label2.Text = "Print the day sheet of the transactions not yet posted and check it, then press Next to balance the day.";
+            this.Label2.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.frameDaysheet.Controls.Add(this.lblAssistBreakdown);
+            this.lblAssistBreakdown.Location = new System.Drawing.Point(12, 52);
+            this.lblAssistBreakdown.Size = new System.Drawing.Size(900, 13);
+            this.lblAssistBreakdown.Text = "The day sheet shows the production of each provider and assistant.";
+            this.lblAssistBreakdown.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.frameDaysheet.Controls.Add(this.cmbPrintDaysheet);
+            this.cmbPrintDaysheet.Location = new System.Drawing.Point(12, 76);
+            this.cmbPrintDaysheet.Size = new System.Drawing.Size(130, 23);
+            this.cmbPrintDaysheet.Text = "Print Day Sheet";
+            this.frameDaysheet.Controls.Add(this.cmbNextDaysheet);
+            this.cmbNextDaysheet.Location = new System.Drawing.Point(790, 544);
+            this.cmbNextDaysheet.Size = new System.Drawing.Size(90, 23);
+            this.cmbNextDaysheet.Text = "Next >";
+            this.frameDaysheet.Controls.Add(this.cmbCancelDaysheet);
+            this.cmbCancelDaysheet.Location = new System.Drawing.Point(886, 544);
+            this.cmbCancelDaysheet.Size = new System.Drawing.Size(90, 23);
+            this.cmbCancelDaysheet.Text = "Cancel";
+            this.frameDeposit.Controls.Add(this._lblLabels_1);
+            this._lblLabels_1.Location = new System.Drawing.Point(12, 30);
+            this._lblLabels_1.Size = new System.Drawing.Size(600, 13);
+            this._lblLabels_1.Text = "Enter the totals you counted for the day:";
+            this._lblLabels_1.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.frameDeposit.Controls.Add(this._lblLabels_2);
+            this._lblLabels_2.Location = new System.Drawing.Point(40, 61);
+            this._lblLabels_2.Size = new System.Drawing.Size(150, 13);
+            this._lblLabels_2.Text = "Cash";
+            this._lblLabels_2.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.frameDeposit.Controls.Add(this.moneyTotalCash);
+            this.moneyTotalCash.Location = new System.Drawing.Point(196, 58);
+            this.moneyTotalCash.Size = new System.Drawing.Size(120, 20);
+            this.frameDeposit.Controls.Add(this._lblLabels_3);
+            this._lblLabels_3.Location = new System.Drawing.Point(40, 89);
+            this._lblLabels_3.Size = new System.Drawing.Size(150, 13);
+            this._lblLabels_3.Text = "Checks";
+            this._lblLabels_3.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.frameDeposit.Controls.Add(this._lblTotalIndicators_1);
+            this._lblTotalIndicators_1.Location = new System.Drawing.Point(20, 89);
+            this._lblTotalIndicators_1.Size = new System.Drawing.Size(14, 13);
+            this._lblTotalIndicators_1.Text = "+";
+            this._lblTotalIndicators_1.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.frameDeposit.Controls.Add(this.moneyTotalChecks);
+            this.moneyTotalChecks.Location = new System.Drawing.Point(196, 86);
+            this.moneyTotalChecks.Size = new System.Drawing.Size(120, 20);
+            this.frameDeposit.Controls.Add(this.labelControl1);
+            this.labelControl1.Location = new System.Drawing.Point(40, 117);
+            this.labelControl1.Size = new System.Drawing.Size(150, 13);
+            this.labelControl1.Text = "Bank Deposit";
+            this.labelControl1.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.frameDeposit.Controls.Add(this._lblTotalIndicators_0);
+            this._lblTotalIndicators_0.Location = new System.Drawing.Point(20, 117);
+            this._lblTotalIndicators_0.Size = new System.Drawing.Size(14, 13);
+            this._lblTotalIndicators_0.Text = "=";
+            this._lblTotalIndicators_0.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.frameDeposit.Controls.Add(this.moneyBankDeposit);
+            this.moneyBankDeposit.Location = new System.Drawing.Point(196, 114);
+            this.moneyBankDeposit.Size = new System.Drawing.Size(120, 20);
+            this.frameDeposit.Controls.Add(this._lblLabels_4);
+            this._lblLabels_4.Location = new System.Drawing.Point(40, 145);
+            this._lblLabels_4.Size = new System.Drawing.Size(150, 13);
+            this._lblLabels_4.Text = "Credit Cards";
+            this._lblLabels_4.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.frameDeposit.Controls.Add(this._lblTotalIndicators_2);
+            this._lblTotalIndicators_2.Location = new System.Drawing.Point(20, 145);
+            this._lblTotalIndicators_2.Size = new System.Drawing.Size(14, 13);
+            this._lblTotalIndicators_2.Text = "+";
+            this._lblTotalIndicators_2.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.frameDeposit.Controls.Add(this.moneyTotalCreditCard);
+            this.moneyTotalCreditCard.Location = new System.Drawing.Point(196, 142);
+            this.moneyTotalCreditCard.Size = new System.Drawing.Size(120, 20);
+            this.frameDeposit.Controls.Add(this._lblLabels_5);
+            this._lblLabels_5.Location = new System.Drawing.Point(40, 173);
+            this._lblLabels_5.Size = new System.Drawing.Size(150, 13);
+            this._lblLabels_5.Text = "Third Party Financing";
+            this._lblLabels_5.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.frameDeposit.Controls.Add(this._lblTotalIndicators_3);
+            this._lblTotalIndicators_3.Location = new System.Drawing.Point(20, 173);
+            this._lblTotalIndicators_3.Size = new System.Drawing.Size(14, 13);
+            this._lblTotalIndicators_3.Text = "+";
+            this._lblTotalIndicators_3.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.frameDeposit.Controls.Add(this.moneyTotalThirdPartyFinancing);
+            this.moneyTotalThirdPartyFinancing.Location = new System.Drawing.Point(196, 170);
+            this.moneyTotalThirdPartyFinancing.Size = new System.Drawing.Size(120, 20);
+            this.frameDeposit.Controls.Add(this.labelControl2);
+            this.labelControl2.Location = new System.Drawing.Point(40, 201);
+            this.labelControl2.Size = new System.Drawing.Size(150, 13);
+            this.labelControl2.Text = "Total Received";
+            this.labelControl2.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.frameDeposit.Controls.Add(this._lblTotalIndicators_4);
+            this._lblTotalIndicators_4.Location = new System.Drawing.Point(20, 201);
+            this._lblTotalIndicators_4.Size = new System.Drawing.Size(14, 13);
+            this._lblTotalIndicators_4.Text = "=";
+            this._lblTotalIndicators_4.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.frameDeposit.Controls.Add(this.moneyTotalReceived);
+            this.moneyTotalReceived.Location = new System.Drawing.Point(196, 198);
+            this.moneyTotalReceived.Size = new System.Drawing.Size(120, 20);
+            this.frameDeposit.Controls.Add(this.lblBankCharge);
+            this.lblBankCharge.Location = new System.Drawing.Point(40, 229);
+            this.lblBankCharge.Size = new System.Drawing.Size(150, 13);
+            this.lblBankCharge.Text = "Bank Charge";
+            this.lblBankCharge.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.frameDeposit.Controls.Add(this.moneyBankCharge);
+            this.moneyBankCharge.Location = new System.Drawing.Point(196, 226);
+            this.moneyBankCharge.Size = new System.Drawing.Size(120, 20);
+            this.frameDeposit.Controls.Add(this.btnCreditCardTotals);
+            this.btnCreditCardTotals.Location = new System.Drawing.Point(324, 140);
+            this.btnCreditCardTotals.Size = new System.Drawing.Size(130, 23);
+            this.btnCreditCardTotals.Text = "Credit Card Totals";
+            this.frameDeposit.Controls.Add(this.chkWillMakeDeposit);
+            this.chkWillMakeDeposit.Location = new System.Drawing.Point(40, 258);
+            this.chkWillMakeDeposit.Size = new System.Drawing.Size(250, 19);
+            this.chkWillMakeDeposit.Text = "A deposit will be made today";
+            this.frameDeposit.Controls.Add(this.cmbNextBalance);
+            this.cmbNextBalance.Location = new System.Drawing.Point(790, 544);
+            this.cmbNextBalance.Size = new System.Drawing.Size(90, 23);
+            this.cmbNextBalance.Text = "Next >";
+            this.frameDeposit.Controls.Add(this.cmbCancelBalance);
+            this.cmbCancelBalance.Location = new System.Drawing.Point(886, 544);
+            this.cmbCancelBalance.Size = new System.Drawing.Size(90, 23);
+            this.cmbCancelBalance.Text = "Cancel";
+            this.frameBalanceFix.Controls.Add(this._lblInstructions_3);
+            this._lblInstructions_3.Location = new System.Drawing.Point(12, 26);
+            this._lblInstructions_3.Size = new System.Drawing.Size(960, 13);
+            this._lblInstructions_3.Text = "The counted totals do not match the payments entered. Tick each payment you counted, or enter a missing payment.";
+            this._lblInstructions_3.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.frameBalanceFix.Controls.Add(this.xtraTabControl1);
+            this.xtraTabControl1.Location = new System.Drawing.Point(12, 46);
+            this.xtraTabControl1.Size = new System.Drawing.Size(960, 360);
+            this.frameBalanceFix.Controls.Add(this.lblFixBalanceType);
+            this.lblFixBalanceType.Location = new System.Drawing.Point(12, 416);
+            this.lblFixBalanceType.Size = new System.Drawing.Size(200, 13);
+            this.lblFixBalanceType.Text = "Cash";
+            this.lblFixBalanceType.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.frameBalanceFix.Controls.Add(this._lblLabels_0);
+            this._lblLabels_0.Location = new System.Drawing.Point(12, 440);
+            this._lblLabels_0.Size = new System.Drawing.Size(110, 13);
+            this._lblLabels_0.Text = "Counted";
+            this._lblLabels_0.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.frameBalanceFix.Controls.Add(this._lblLabels_6);
+            this._lblLabels_6.Location = new System.Drawing.Point(12, 466);
+            this._lblLabels_6.Size = new System.Drawing.Size(110, 13);
+            this._lblLabels_6.Text = "Ticked payments";
+            this._lblLabels_6.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.frameBalanceFix.Controls.Add(this._lblLabels_13);
+            this._lblLabels_13.Location = new System.Drawing.Point(12, 492);
+            this._lblLabels_13.Size = new System.Drawing.Size(110, 13);
+            this._lblLabels_13.Text = "Difference";
+            this._lblLabels_13.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.frameBalanceFix.Controls.Add(this.txtCopyTotalCash);
+            this.txtCopyTotalCash.Location = new System.Drawing.Point(128, 437);
+            this.txtCopyTotalCash.Size = new System.Drawing.Size(120, 20);
+            this.frameBalanceFix.Controls.Add(this.txtCopyTotalChecks);
+            this.txtCopyTotalChecks.Location = new System.Drawing.Point(128, 437);
+            this.txtCopyTotalChecks.Size = new System.Drawing.Size(120, 20);
+            this.frameBalanceFix.Controls.Add(this.txtCopyTotalCreditCard);
+            this.txtCopyTotalCreditCard.Location = new System.Drawing.Point(128, 437);
+            this.txtCopyTotalCreditCard.Size = new System.Drawing.Size(120, 20);
+            this.frameBalanceFix.Controls.Add(this.txtCopyTotalThirdPartyFinancing);
+            this.txtCopyTotalThirdPartyFinancing.Location = new System.Drawing.Point(128, 437);
+            this.txtCopyTotalThirdPartyFinancing.Size = new System.Drawing.Size(120, 20);
+            this.frameBalanceFix.Controls.Add(this.txtCashTotalCleared);
+            this.txtCashTotalCleared.Location = new System.Drawing.Point(128, 463);
+            this.txtCashTotalCleared.Size = new System.Drawing.Size(120, 20);
+            this.frameBalanceFix.Controls.Add(this.txtCheckTotalCleared);
+            this.txtCheckTotalCleared.Location = new System.Drawing.Point(128, 463);
+            this.txtCheckTotalCleared.Size = new System.Drawing.Size(120, 20);
+            this.frameBalanceFix.Controls.Add(this.txtCreditCardTotalCleared);
+            this.txtCreditCardTotalCleared.Location = new System.Drawing.Point(128, 463);
+            this.txtCreditCardTotalCleared.Size = new System.Drawing.Size(120, 20);
+            this.frameBalanceFix.Controls.Add(this.txtThirdPartyFinancingTotalCleared);
+            this.txtThirdPartyFinancingTotalCleared.Location = new System.Drawing.Point(128, 463);
+            this.txtThirdPartyFinancingTotalCleared.Size = new System.Drawing.Size(120, 20);
+            this.frameBalanceFix.Controls.Add(this.txtDifferenceCash);
+            this.txtDifferenceCash.Location = new System.Drawing.Point(128, 489);
+            this.txtDifferenceCash.Size = new System.Drawing.Size(120, 20);
+            this.frameBalanceFix.Controls.Add(this.txtDifferenceChecks);
+            this.txtDifferenceChecks.Location = new System.Drawing.Point(128, 489);
+            this.txtDifferenceChecks.Size = new System.Drawing.Size(120, 20);
+            this.frameBalanceFix.Controls.Add(this.txtDifferenceCreditCards);
+            this.txtDifferenceCreditCards.Location = new System.Drawing.Point(128, 489);
+            this.txtDifferenceCreditCards.Size = new System.Drawing.Size(120, 20);
+            this.frameBalanceFix.Controls.Add(this.txtDifferenceThirdPartyFinancing);
+            this.txtDifferenceThirdPartyFinancing.Location = new System.Drawing.Point(128, 489);
+            this.txtDifferenceThirdPartyFinancing.Size = new System.Drawing.Size(120, 20);
+            this.frameBalanceFix.Controls.Add(this.labelControl3);
+            this.labelControl3.Location = new System.Drawing.Point(270, 440);
+            this.labelControl3.Size = new System.Drawing.Size(400, 13);
+            this.labelControl3.Text = "Tick the payments of this kind that are in your count.";
+            this.labelControl3.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.frameBalanceFix.Controls.Add(this.labelControl4);
+            this.labelControl4.Location = new System.Drawing.Point(270, 466);
+            this.labelControl4.Size = new System.Drawing.Size(400, 13);
+            this.labelControl4.Text = "Right-click a payment to edit or delete it.";
+            this.labelControl4.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.frameBalanceFix.Controls.Add(this.btnSelectAll);
+            this.btnSelectAll.Location = new System.Drawing.Point(270, 487);
+            this.btnSelectAll.Size = new System.Drawing.Size(100, 23);
+            this.btnSelectAll.Text = "Select All";
+            this.frameBalanceFix.Controls.Add(this.cmdPrint);
+            this.cmdPrint.Location = new System.Drawing.Point(12, 544);
+            this.cmdPrint.Size = new System.Drawing.Size(90, 23);
+            this.cmdPrint.Text = "Print";
+            this.frameBalanceFix.Controls.Add(this.cmbNewPayment);
+            this.cmbNewPayment.Location = new System.Drawing.Point(108, 544);
+            this.cmbNewPayment.Size = new System.Drawing.Size(110, 23);
+            this.cmbNewPayment.Text = "New Payment";
+            this.frameBalanceFix.Controls.Add(this.cmbPostAnyway);
+            this.cmbPostAnyway.Location = new System.Drawing.Point(598, 544);
+            this.cmbPostAnyway.Size = new System.Drawing.Size(90, 23);
+            this.cmbPostAnyway.Text = "Post Anyway";
+            this.frameBalanceFix.Controls.Add(this.cmbBackBalanceHelper);
+            this.cmbBackBalanceHelper.Location = new System.Drawing.Point(694, 544);
+            this.cmbBackBalanceHelper.Size = new System.Drawing.Size(90, 23);
+            this.cmbBackBalanceHelper.Text = "< Back";
+            this.frameBalanceFix.Controls.Add(this.cmbNextBalanceHelper);
+            this.cmbNextBalanceHelper.Location = new System.Drawing.Point(790, 544);
+            this.cmbNextBalanceHelper.Size = new System.Drawing.Size(90, 23);
+            this.cmbNextBalanceHelper.Text = "Next >";
+            this.frameBalanceFix.Controls.Add(this.cmbCancelBalanceHelper);
+            this.cmbCancelBalanceHelper.Location = new System.Drawing.Point(886, 544);
+            this.cmbCancelBalanceHelper.Size = new System.Drawing.Size(90, 23);
+            this.cmbCancelBalanceHelper.Text = "Cancel";
+            this.framePost.Controls.Add(this.lblDescPost);
+            this.lblDescPost.Location = new System.Drawing.Point(12, 30);
+            this.lblDescPost.Size = new System.Drawing.Size(900, 13);
+            this.lblDescPost.Text = "This will post all un-posted transactions.";
+            this.lblDescPost.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.framePost.Controls.Add(this.cmbFinishPost);
+            this.cmbFinishPost.Location = new System.Drawing.Point(790, 544);
+            this.cmbFinishPost.Size = new System.Drawing.Size(90, 23);
+            this.cmbFinishPost.Text = "Finish";
+            this.framePost.Controls.Add(this.cmbCancelPost);
+            this.cmbCancelPost.Location = new System.Drawing.Point(886, 544);
+            this.cmbCancelPost.Size = new System.Drawing.Size(90, 23);
+            this.cmbCancelPost.Text = "Cancel";
+            this.tabCash.Controls.Add(this.gridControlCash);
+            this.gridControlCash.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.checkTab.Controls.Add(this.gcChecks);
+            this.gcChecks.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabCreditCard.Controls.Add(this.gridControlCC);
+            this.gridControlCC.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabThirdPartyFinancing.Controls.Add(this.gcThirdPartyFinancing);
+            this.gcThirdPartyFinancing.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.bar1.Visible = false;
+            this.bar2.Visible = false;
+            this.bar3.Visible = false;
+            this.tabCash.Text = "Cash";
+            this.checkTab.Text = "Checks";
+            this.tabCreditCard.Text = "Credit Cards";
+            this.tabThirdPartyFinancing.Text = "Third Party Financing";
+            this.columnChecksDate.Caption = "Date";
+            this.columnChecksDate.FieldName = "ARRecordDate";
+            this.columnChecksPatient.Caption = "Patient";
+            this.columnChecksPatient.FieldName = "ARPatsNumber";
+            this.columnChecksReference.Caption = "Reference";
+            this.columnChecksReference.FieldName = "ARReference";
+            this.columnChecksPayments.Caption = "Amount";
+            this.columnChecksPayments.FieldName = "ARAmount";
+            this.gridColumn6.Caption = "Date";
+            this.gridColumn6.FieldName = "ARRecordDate";
+            this.gridColumn7.Caption = "Patient";
+            this.gridColumn7.FieldName = "ARPatsNumber";
+            this.gridColumn8.Caption = "Reference";
+            this.gridColumn8.FieldName = "ARReference";
+            this.gridColumn9.Caption = "Amount";
+            this.gridColumn9.FieldName = "ARAmount";
+            this.PatientName.Caption = "Patient";
+            this.PatientName.FieldName = "ARPatsNumber";
+            this.gridColumn3.Caption = "Reference";
+            this.gridColumn3.FieldName = "ARReference";
+            this.gridColumn4.Caption = "Amount";
+            this.gridColumn4.FieldName = "ARAmount";
+            this.colArRecordDate.Caption = "Date";
+            this.colArRecordDate.FieldName = "ARRecordDate";
+            this.colPatientName.Caption = "Patient";
+            this.colPatientName.FieldName = "ARPatsNumber";
+            this.colARReference.Caption = "Reference";
+            this.colARReference.FieldName = "ARReference";
+            this.colARAmount.Caption = "Amount";
+            this.colARAmount.FieldName = "ARAmount";
+            this.columnChecksCI.Caption = "Counted";
+            this.columnChecksCI.UnboundType = DevExpress.Data.UnboundColumnType.Boolean;
+            this.columnCashCI.Caption = "Counted";
+            this.columnCashCI.UnboundType = DevExpress.Data.UnboundColumnType.Boolean;
+            this.columnCreditCardCI.Caption = "Counted";
+            this.columnCreditCardCI.UnboundType = DevExpress.Data.UnboundColumnType.Boolean;
+            this.columnThirdPartyFinancingCI.Caption = "Counted";
+            this.columnThirdPartyFinancingCI.UnboundType = DevExpress.Data.UnboundColumnType.Boolean;
+            this.columnArTransNumber.Visible = false;
+            this.columnCashArTransNumber.Visible = false;
+            this.columnCreditCardArTransNumber.Visible = false;
+            this.creditCardPatsNumColumn.Visible = false;
+            this.colARTransNumber.Visible = false;
+            this.colARPatsNumber.Visible = false;
+            // 
             // frmEODBalanceDay
             // 
-            this.ClientSize = new System.Drawing.Size(996, 740);
-            this.Controls.Add(this.Picture1);
-            this.Controls.Add(this._lblTitle_1);
-            this.Controls.Add(this.frameBalanceFix);
-            this.Controls.Add(this.framePost);
-            this.Controls.Add(this.frameDeposit);
-            this.Controls.Add(this.frameDaysheet);
+            this.ClientSize = new System.Drawing.Size(1000, 644);
             this.Controls.Add(this.barDockControlTop);
             this.Controls.Add(this.barDockControlBottom);
             this.Controls.Add(this.barDockControlLeft);
             this.Controls.Add(this.barDockControlRight);
             this.Name = "frmEODBalanceDay";
-            this.Text = "Frm EOD Balance Day";
+            this.Text = "End Of Day Wizard";
             this.Load += new System.EventHandler(this.Form_Load);
             this.tabThirdPartyFinancing.ResumeLayout(false);
             this.tabCreditCard.ResumeLayout(false);
