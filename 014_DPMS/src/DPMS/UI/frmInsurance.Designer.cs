@@ -247,6 +247,7 @@ namespace DPMS.UI
             this.btnEdit.Size = new System.Drawing.Size(90, 23);
             this.btnEdit.TabIndex = 4;
             this.btnEdit.Text = "Edit Policy";
+            this.btnEdit.Visible = false;
             this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
             // 
             // btnDeletePolicy
@@ -256,6 +257,7 @@ namespace DPMS.UI
             this.btnDeletePolicy.Size = new System.Drawing.Size(100, 23);
             this.btnDeletePolicy.TabIndex = 5;
             this.btnDeletePolicy.Text = "Delete Policy";
+            this.btnDeletePolicy.Visible = false;
             this.btnDeletePolicy.Click += new System.EventHandler(this.btnDeletePolicy_Click);
             // 
             // btnReinstatePolicy
@@ -265,6 +267,7 @@ namespace DPMS.UI
             this.btnReinstatePolicy.Size = new System.Drawing.Size(110, 23);
             this.btnReinstatePolicy.TabIndex = 6;
             this.btnReinstatePolicy.Text = "Reinstate Policy";
+            this.btnReinstatePolicy.Visible = false;
             this.btnReinstatePolicy.Click += new System.EventHandler(this.btnReinstatePolicy_Click);
             // 
             // lblTerminated
