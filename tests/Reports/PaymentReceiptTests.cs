@@ -67,6 +67,14 @@ namespace DPMS.Tests.Reports
             }
             finally
             {
+                // The payments go with the patient (an orphaned payment breaks the end-of-day screens).
+                using (var cn = new System.Data.SqlClient.SqlConnection(ADOHelper.ConnectionString))
+                using (var cmd = new System.Data.SqlClient.SqlCommand("DELETE FROM tAR WHERE ARPatsNumber = @Pats", cn))
+                {
+                    cmd.Parameters.AddWithValue("@Pats", pat.PatsNumber);
+                    cn.Open();
+                    cmd.ExecuteNonQuery();
+                }
                 pat.Delete(); pat.Save();
                 family.Delete(); family.Save();
             }
