@@ -587,9 +587,6 @@ namespace DevExpress.XtraGrid.Views.Base
             g.AutoGenerateColumns = false;
             g.CellValueNeeded += Grid_CellValueNeeded;
             g.CellValuePushed += Grid_CellValuePushed;
-            g.CellBeginEdit += Grid_LookupBeginEdit;
-            g.CellParsing += Grid_CellParsing;
-            g.DataError += Grid_DataError;
             g.CellFormatting += Grid_CellFormatting;
             g.CurrentCellChanged += Grid_CurrentCellChanged;
             g.ColumnHeaderMouseClick += Grid_ColumnHeaderMouseClick;
@@ -605,9 +602,6 @@ namespace DevExpress.XtraGrid.Views.Base
             DataGridView g = Grid;
             g.CellValueNeeded -= Grid_CellValueNeeded;
             g.CellValuePushed -= Grid_CellValuePushed;
-            g.CellBeginEdit -= Grid_LookupBeginEdit;
-            g.CellParsing -= Grid_CellParsing;
-            g.DataError -= Grid_DataError;
             g.CellFormatting -= Grid_CellFormatting;
             g.CurrentCellChanged -= Grid_CurrentCellChanged;
             g.ColumnHeaderMouseClick -= Grid_ColumnHeaderMouseClick;
@@ -640,7 +634,6 @@ namespace DevExpress.XtraGrid.Views.Base
                     Type t = GetFieldType(c.FieldName);
                     DataGridViewColumn dc = t == typeof(bool) ? new DataGridViewCheckBoxColumn()
                         : typeof(Image).IsAssignableFrom(t) ? new DataGridViewImageColumn()
-                        : c.ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemLookUpEditBase lookup ? LookupColumn(lookup)
                         : (DataGridViewColumn)new DataGridViewTextBoxColumn();
                     dc.HeaderText = c.Caption;
                     dc.Width = Math.Max(5, c.Width);
@@ -674,27 +667,6 @@ namespace DevExpress.XtraGrid.Views.Base
             g.Invalidate();
         }
 
-        /// <summary>A column choosing its cells' values from a lookup's rows: it lists the rows' shown texts.</summary>
-        private static DataGridViewComboBoxColumn LookupColumn(DevExpress.XtraEditors.Repository.RepositoryItemLookUpEditBase lookup)
-        {
-            var dc = new DataGridViewComboBoxColumn { DisplayStyle = DataGridViewComboBoxDisplayStyle.DropDownButton, FlatStyle = FlatStyle.Standard };
-            ListLookupRows(dc, lookup);
-            return dc;
-        }
-
-        /// <summary>Lists the lookup's rows (as they are now) in the column: its NullText, then each row's shown text.</summary>
-        private static void ListLookupRows(DataGridViewComboBoxColumn dc, DevExpress.XtraEditors.Repository.RepositoryItemLookUpEditBase lookup)
-        {
-            dc.Items.Clear();
-            dc.Items.Add(lookup.NullText ?? string.Empty);
-            foreach (object row in lookup.GetRows())
-            {
-                string text = Convert.ToString(lookup.GetFieldValue(row, lookup.DisplayFieldName));
-                if (!dc.Items.Contains(text))
-                    dc.Items.Add(text);
-            }
-        }
-
         /// <summary>Called after the rows are shown again.</summary>
         internal virtual void OnRowsShown()
         {
@@ -718,30 +690,6 @@ namespace DevExpress.XtraGrid.Views.Base
                 return;
             SetValue(row, c, e.Value);
             OnCellValueChanged(e.RowIndex, c, GetValue(row, c.FieldName));
-        }
-
-        /// <summary>A lookup cell about to be edited lists the lookup's rows as they are now.</summary>
-        private void Grid_LookupBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
-        {
-            if (Grid.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn dc && ColumnAt(e.ColumnIndex)?.ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemLookUpEditBase lookup)
-                ListLookupRows(dc, lookup);
-        }
-
-        /// <summary>The text chosen in a lookup cell gives the value of the lookup's row of that text (none for its NullText).</summary>
-        private void Grid_CellParsing(object sender, DataGridViewCellParsingEventArgs e)
-        {
-            if (ColumnAt(e.ColumnIndex)?.ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemLookUpEditBase lookup)
-            {
-                e.Value = lookup.GetKeyValueByDisplayText(Convert.ToString(e.Value));
-                e.ParsingApplied = true;
-            }
-        }
-
-        /// <summary>A lookup cell whose value is not among the lookup's rows shows its text as given; nothing to report.</summary>
-        private void Grid_DataError(object sender, DataGridViewDataErrorEventArgs e)
-        {
-            if (Grid.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn)
-                e.ThrowException = false;
         }
 
         protected virtual void OnCellValueChanged(int rowHandle, GridColumn column, object value)

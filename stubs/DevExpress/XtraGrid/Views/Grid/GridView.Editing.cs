@@ -43,7 +43,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public int SelectedRowsCount => GetSelectedRows().Length;
 
-        protected override bool IsColumnEditable(GridColumn column) => base.IsColumnEditable(column) && !(column.ColumnEdit is RepositoryItemCheckEdit);
+        protected override bool IsColumnEditable(GridColumn column) => base.IsColumnEditable(column) && !(column.ColumnEdit is RepositoryItemCheckEdit) && !(column.ColumnEdit is RepositoryItemLookUpEditBase);
 
         private bool CanEdit(GridColumn column) => base.IsColumnEditable(column);
 
@@ -79,7 +79,16 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.Controls.Add(editor);
             editor.Leave += (s, e) =>
             {
-                if (_activeEditor == editor)
+                if (_activeEditor != editor)
+                    return;
+                // a drop-down may set its choice after its window closes and the focus left: close once that is done
+                if (editor is PopupBaseEdit && g.IsHandleCreated)
+                    g.BeginInvoke(new Action(() =>
+                    {
+                        if (_activeEditor == editor && !editor.ContainsFocus)
+                            CloseEditor();
+                    }));
+                else
                     CloseEditor();
             };
             editor.Focus();
@@ -107,6 +116,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (_activeEditor == null || GetRow(_editorRow) == null)
                 return;
             object value = _activeEditor is CheckEdit ce ? ce.EditValue : _activeEditor is BaseEdit be ? be.EditValue : _activeEditor.Text;
+            if (Equals(value, GetRowCellValue(_editorRow, _editorColumn)))
+                return; // nothing changed: the row's edit does not begin
             SetRowCellValue(_editorRow, _editorColumn, value);
             OnCellValueChanged(_editorRow, _editorColumn, value);
         }
@@ -119,7 +130,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             return PostEditor();
         }
 
-        /// <summary>A click on a check cell toggles it through an editor made from the column's settings.</summary>
+        /// <summary>A click on a check cell toggles it through an editor made from the column's settings; a click on a
+        /// lookup cell opens the lookup over the cell with its list, and the row chosen goes to the cell.</summary>
         private void ToggleCheckCell(int rowIndex, int columnIndex)
         {
             bool handled = _mouseHandled;
@@ -127,11 +139,17 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (handled || rowIndex < 0 || columnIndex < 0)
                 return;
             var column = Grid.Columns[columnIndex].Tag as GridColumn;
-            if (!(column?.ColumnEdit is RepositoryItemCheckEdit) || !CanEdit(column))
+            if (!(column?.ColumnEdit is RepositoryItemCheckEdit || column?.ColumnEdit is RepositoryItemLookUpEditBase) || !CanEdit(column))
                 return;
             FocusedRowHandle = rowIndex;
             FocusedColumn = column;
             ShowEditor();
+            if (ActiveEditor is PopupBaseEdit lookup)
+            {
+                lookup.EditValueChanged += (s, e) => PostActiveEditor();
+                lookup.ShowPopup();
+                return;
+            }
             (ActiveEditor as CheckEdit)?.Toggle();
             CloseEditor();
         }
