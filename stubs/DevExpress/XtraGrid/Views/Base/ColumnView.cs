@@ -438,7 +438,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         private void SetValue(object row, GridColumn column, object value)
         {
-            BeginRowEdit(row);
             if (IsUnbound(column))
             {
                 _unboundValues[Tuple.Create(row, column)] = value;
@@ -458,7 +457,7 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>The handles of rows the stand-in does not show (no row, the new item row, the auto filter row): focusing one focuses no data row.</summary>
         private static bool IsSpecialRowHandle(int handle) => handle == GridControl.InvalidRowHandle || handle == GridControl.NewItemRowHandle || handle == GridControl.AutoFilterRowHandle;
 
-        /// <summary>Begins the edit of a row being changed (ending the edit of the row changed before), as a grid bound
+        /// <summary>Begins the edit of a row the user changes (ending the edit of the row changed before), as a grid bound
         /// to rows that keep their edits until they are ended does; leaving the row ends it.</summary>
         internal void BeginRowEdit(object row)
         {
@@ -688,6 +687,7 @@ namespace DevExpress.XtraGrid.Views.Base
             object row = GetRow(e.RowIndex);
             if (c == null || row == null)
                 return;
+            BeginRowEdit(row);
             SetValue(row, c, e.Value);
             OnCellValueChanged(e.RowIndex, c, GetValue(row, c.FieldName));
         }

@@ -118,6 +118,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             object value = _activeEditor is CheckEdit ce ? ce.EditValue : _activeEditor is BaseEdit be ? be.EditValue : _activeEditor.Text;
             if (Equals(value, GetRowCellValue(_editorRow, _editorColumn)))
                 return; // nothing changed: the row's edit does not begin
+            BeginRowEdit(GetRow(_editorRow));
             SetRowCellValue(_editorRow, _editorColumn, value);
             OnCellValueChanged(_editorRow, _editorColumn, value);
         }
