@@ -133,7 +133,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         /// <summary>A click on a check cell toggles it through an editor made from the column's settings; a click on a
         /// lookup cell opens the lookup over the cell with its list, and the row chosen goes to the cell.</summary>
-        private void ToggleCheckCell(int rowIndex, int columnIndex)
+        private void EditCellOnClick(int rowIndex, int columnIndex)
         {
             bool handled = _mouseHandled;
             _mouseHandled = false;

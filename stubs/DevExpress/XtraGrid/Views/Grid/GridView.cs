@@ -286,7 +286,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void Grid_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            ToggleCheckCell(e.RowIndex, e.ColumnIndex);
+            EditCellOnClick(e.RowIndex, e.ColumnIndex);
             if (e.RowIndex >= 0)
             {
                 Rectangle cell = Grid.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
