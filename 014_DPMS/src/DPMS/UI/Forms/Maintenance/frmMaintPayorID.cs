@@ -51,9 +51,7 @@ namespace DPMS.UI.Forms.Maintenance
                 return;
             if (XtraMessageBox.Show("Delete this payor?", Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                 return;
-            if (!payor.IsNew)
-                TPayor.DeleteTPayor(payor.RecordID);
-            _payors.Remove(payor);
+            _payors.Remove(payor); // the dynamic list deletes a removed row itself
         }
 
         private void SavePayors()
