@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DPMS.Business;
+using DPMS.Business.Letters;
 using DPMS.Business.Personal;
 using DPMS.Business.Treatment;
 using DPMS.UI;
@@ -65,6 +66,7 @@ namespace DPMS.Tests.Controls
                 // On to the fee: the box hands its value to the entry as the user leaves it.
                 Keyboard.Focus(Field<Control>(form, "txtAmount"));
                 Assert.Same(doctor, controller.SelectedProvider);
+                Assert.Equal(((TOCADoc)doctor).OCADocsName, provider.Text);
             }
         }
     }

@@ -31,6 +31,27 @@ namespace DevExpress.XtraEditors
                 DialogResult = DialogResult.Cancel;
             base.SetVisibleCore(value);
         }
+
+        /// <summary>
+        /// A window state the Shown handlers set on an MDI child is applied once the child is shown. (Mono's MDI
+        /// records it without laying the child out: a child maximised there kept its size, and its maximize box
+        /// then did nothing, the child being maximised already.)
+        /// </summary>
+        protected override void OnShown(System.EventArgs e)
+        {
+            FormWindowState before = WindowState;
+            base.OnShown(e);
+            if (!IsMdiChild || WindowState == before)
+                return;
+            FormWindowState state = WindowState;
+            BeginInvoke((System.Action)(() =>
+            {
+                if (IsDisposed || WindowState != state)
+                    return;
+                WindowState = FormWindowState.Normal;
+                WindowState = state;
+            }));
+        }
     }
 
     /// <summary>A Windows Forms user control with DevExpress' look-and-feel and appearance settings.</summary>

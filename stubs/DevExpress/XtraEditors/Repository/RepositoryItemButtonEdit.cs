@@ -120,8 +120,9 @@ namespace DevExpress.XtraEditors.Repository
         {
             if (keyValue == null || keyValue is DBNull)
                 return null;
+            // without a ValueMember an object row is itself the value: that row, not any that reads the same
             foreach (object row in GetRows())
-                if (FilterCriteria.Compare(GetFieldValue(row, ValueMember), keyValue) == 0)
+                if (_valueMember.Length == 0 && !(row is IConvertible) ? Equals(row, keyValue) : FilterCriteria.Compare(GetFieldValue(row, ValueMember), keyValue) == 0)
                     return row;
             return null;
         }
