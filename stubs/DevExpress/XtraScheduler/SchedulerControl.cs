@@ -436,8 +436,23 @@ namespace DevExpress.XtraScheduler
         public DayView DayView => Views.DayView;
         public WeekView WeekView => Views.WeekView;
         public WorkWeekView WorkWeekView => Views.WorkWeekView;
-        public SchedulerViewBase ActiveView => Views.DayView;
-        public SchedulerViewType ActiveViewType { get; set; }
+        public SchedulerViewBase ActiveView => ActiveViewType == SchedulerViewType.Month ? (SchedulerViewBase)Views.MonthView : Views.DayView;
+
+        /// <summary>The view shown: the month view for Month, else the day view.</summary>
+        public SchedulerViewType ActiveViewType
+        {
+            get => _activeViewType;
+            set
+            {
+                if (_activeViewType == value)
+                    return;
+                _activeViewType = value;
+                Invalidate();
+                ActiveViewChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        private SchedulerViewType _activeViewType;
         public SchedulerGroupType GroupType { get; set; } = SchedulerGroupType.Resource;
         public AppointmentBaseCollection SelectedAppointments { get; } = new AppointmentBaseCollection();
         public SchedulerAppearance Appearance { get; } = new SchedulerAppearance();
@@ -491,7 +506,7 @@ namespace DevExpress.XtraScheduler
         public event AppointmentDisplayTextEventHandler InitAppointmentDisplayText;
         public event EventHandler SelectionChanged;
 
-        /// <summary>Raised when another view becomes active (the stand-in shows the day view only).</summary>
+        /// <summary>Raised when another view becomes active.</summary>
         public event EventHandler ActiveViewChanged;
 
         private void Storage_Changed(object sender, EventArgs e)
@@ -542,6 +557,14 @@ namespace DevExpress.XtraScheduler
                 && (resource == null || Equals(a.ResourceId, resource.Id) || (a.ResourceId != null && resource.Id != null && a.ResourceId.ToString() == resource.Id.ToString())));
         }
 
+        /// <summary>The appointments of a day of the month view, in time order (one at midnight with no length is the day's).</summary>
+        internal IEnumerable<Appointment> AppointmentsOn(DateTime day)
+        {
+            if (_storage == null)
+                return Enumerable.Empty<Appointment>();
+            return _storage.Appointments.Items.Where(a => a.Start < day.AddDays(1) && (a.End > day || a.Start >= day)).OrderBy(a => a.Start);
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
@@ -558,7 +581,10 @@ namespace DevExpress.XtraScheduler
                     CustomDrawTimeCell?.Invoke(this, args);
                     if (!args.Handled)
                     {
-                        bool work = cell.Interval.Start.TimeOfDay >= DayView.WorkTime.Start && cell.Interval.Start.TimeOfDay < DayView.WorkTime.End;
+                        // month days outside LimitInterval are shaded like the day view's hours outside work time
+                        bool work = _activeViewType == SchedulerViewType.Month
+                            ? cell.Interval.Start >= LimitInterval.Start.Date && cell.Interval.Start <= LimitInterval.End
+                            : cell.Interval.Start.TimeOfDay >= DayView.WorkTime.Start && cell.Interval.Start.TimeOfDay < DayView.WorkTime.End;
                         e.Graphics.FillRectangle(cache.GetSolidBrush(work ? Color.White : Color.FromArgb(245, 245, 235)), cell.Bounds);
                         e.Graphics.DrawRectangle(line, cell.Bounds);
                     }

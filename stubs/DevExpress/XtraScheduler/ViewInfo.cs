@@ -150,7 +150,7 @@ namespace DevExpress.XtraScheduler.Drawing
             return copy;
         }
 
-        /// <summary>Lays out the day shown on the control's current size.</summary>
+        /// <summary>Lays out the day shown (or, in the month view, the weeks from Start) on the control's current size.</summary>
         internal void Calculate()
         {
             TimeRulers.Clear();
@@ -158,6 +158,11 @@ namespace DevExpress.XtraScheduler.Drawing
             Cells.Clear();
             Appointments.Clear();
             _rows.Clear();
+            if (_control.ActiveViewType == SchedulerViewType.Month)
+            {
+                CalculateMonth();
+                return;
+            }
             DayView view = _control.DayView;
             var resources = _control.ShownResources();
             DateTime day = _control.Start.Date;
@@ -230,6 +235,48 @@ namespace DevExpress.XtraScheduler.Drawing
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// The month view: a header of week days over WeekCount weeks of day cells from the week holding Start; each
+        /// cell is headed by its day number and lists that day's appointments one under another.
+        /// </summary>
+        private void CalculateMonth()
+        {
+            MonthView view = _control.Views.MonthView;
+            var format = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat;
+            int weeks = Math.Max(1, view.WeekCount);
+            DateTime first = _control.Start.Date.AddDays(-(((int)_control.Start.DayOfWeek - (int)format.FirstDayOfWeek + 7) % 7));
+            int top = _control.HeaderHeightPx;
+            int colWidth = Math.Max(20, _control.ClientSize.Width / 7);
+            int rowHeight = Math.Max(_control.MinRowHeightPx * 2, (_control.ClientSize.Height - top) / weeks);
+            Font font = view.Appearance.Appointment.Font ?? _control.Appearance.Appointment.Font ?? _control.Font;
+            int lineHeight = font.Height + 4;
+            for (int c = 0; c < 7; c++)
+            {
+                var header = new SchedulerHeader { Bounds = new Rectangle(c * colWidth, 0, colWidth, top), Caption = format.GetDayName(first.AddDays(c).DayOfWeek), Interval = new TimeInterval(first.AddDays(c), first.AddDays(c + 1)) };
+                header.Appearance.HeaderCaption.Font = _control.Appearance.HeaderCaption.Font ?? _control.Font;
+                ResourceHeaders.Add(header);
+            }
+            for (int w = 0; w < weeks; w++)
+                for (int c = 0; c < 7; c++)
+                {
+                    DateTime day = first.AddDays(w * 7 + c);
+                    var cell = new Rectangle(c * colWidth, top + w * rowHeight, colWidth, rowHeight);
+                    Cells.Add(new TimeCellViewInfo { ColumnIndex = c, Interval = new TimeInterval(day, day.AddDays(1)), Bounds = cell });
+                    var caption = new SchedulerHeader { Bounds = new Rectangle(cell.X + 1, cell.Y + 1, cell.Width - 2, lineHeight), Caption = day.Day == 1 ? day.ToString("MMM d") : day.Day.ToString(), Interval = new TimeInterval(day, day.AddDays(1)) };
+                    caption.Appearance.HeaderCaption.Font = view.Appearance.CellHeaderCaption.Font ?? _control.Font;
+                    ResourceHeaders.Add(caption);
+                    int y = caption.Bounds.Bottom + 2;
+                    foreach (Appointment a in _control.AppointmentsOn(day))
+                    {
+                        var info = new AppointmentViewInfo { Appointment = a, DisplayText = a.Subject, Description = a.Description, Selected = _control.SelectedAppointments.Contains(a) };
+                        info.Appearance.Font = font;
+                        info.Bounds = new Rectangle(cell.X + 2, y, cell.Width - 4, lineHeight);
+                        Appointments.Add(info);
+                        y += lineHeight + 1;
+                    }
+                }
         }
 
         public override SchedulerHitInfo CalcHitInfo(Point point, bool layoutOnly)
