@@ -1,0 +1,63 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DPMS.Business;
+using DPMS.Business.Insurance;
+using DPMS.UI;
+using Xunit;
+
+namespace DPMS.Tests.Controls
+{
+    /// <summary>
+    /// The insurance coverage window (frmInsUpdateCoverage, as the insurance window opens it for a policy's carrier)
+    /// over a coverage saved through the program's classes: its percent boxes show the stored whole percents.
+    /// </summary>
+    [Collection("Controls forms")]
+    public class CoverageWindowTests
+    {
+        public CoverageWindowTests()
+        {
+            ADOHelper.SetConnectionString("Data Source=127.0.0.1,1433;Initial Catalog=DPMS;User ID=dpms;Password=dpms");
+            Keyboard.UseUsCulture();
+        }
+
+        [Fact]
+        public void CoverageWindow_ShowsTheOrthoPercentAsStored()
+        {
+            var carrier = TInsuranceCarrier.NewTInsuranceCarrier();
+            carrier.CarrierName = "Carrier " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            carrier.CarrierAddress1 = "1 Main St";
+            carrier.CarrierCity = "Springfield";
+            carrier.CarrierState = "IL";
+            carrier.CarrierZIP = "62701";
+            carrier.CarrierPhone = "2175550199";
+            carrier = carrier.Save();
+            var coverage = TInsCoverage.NewTInsCoverage();
+            try
+            {
+                coverage.CarrierID = carrier.CarrierID;
+                coverage.GroupNumber = "G1";
+                coverage.OrthoPercent = 50;
+                coverage = coverage.Save();
+                using (var form = new frmInsUpdateCoverage(carrier.CarrierID, null))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    var ortho = (TextEdit)typeof(frmInsUpdateCoverage).GetField("txtPercentOrtho", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    Assert.Equal(0.5m.ToString("P0"), ortho.Text);
+                }
+            }
+            finally
+            {
+                if (!coverage.IsNew)
+                {
+                    coverage.Delete();
+                    coverage.Save();
+                }
+                carrier.Delete();
+                carrier.Save();
+            }
+        }
+    }
+}
