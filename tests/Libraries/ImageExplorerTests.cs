@@ -3,8 +3,11 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraEditors;
 using DICOM_Final_Project;
 using DPMS.Business;
 using DPMS.Business.Imaging;
@@ -18,11 +21,13 @@ namespace DPMS.Tests.Libraries
 {
     /// <summary>
     /// The patient image explorer (001's Explorer) as the queue opens it: the patient's x-rays in
-    /// the cache folder appear as thumbnails grouped by day.
+    /// the cache folder appear as thumbnails grouped by day; a thumbnail clicked shows its image, and Invert
+    /// shows the inverted one at once.
     /// </summary>
     [Collection("Libraries alone")]
     public class ImageExplorerTests : IDisposable
     {
+        private const int WM_LBUTTONDOWN = 0x0201, WM_LBUTTONUP = 0x0202;
         private readonly string _Folder;
         private readonly string _OldDirectory;
         private readonly ServiceProvider _OldServices;
@@ -99,6 +104,86 @@ namespace DPMS.Tests.Libraries
 
             Assert.Equal(3, items);
             Assert.Equal(new[] { new DateTime(2024, 6, 2).ToLongDateString(), new DateTime(2024, 3, 1).ToLongDateString() }, groups);
+        }
+
+        private static T Field<T>(Form form, string name)
+        {
+            return (T)typeof(Explorer).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>A left click on a control, sent to its window procedure as the mouse sends it.</summary>
+        private static void Click(Control control)
+        {
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            var position = (IntPtr)((5 << 16) | 5);
+            wndProc.Invoke(control, new object[] { Message.Create(control.Handle, WM_LBUTTONDOWN, (IntPtr)1, position) });
+            wndProc.Invoke(control, new object[] { Message.Create(control.Handle, WM_LBUTTONUP, IntPtr.Zero, position) });
+        }
+
+        [Fact]
+        public void Invert_ShowsTheInvertedImageAtOnce()
+        {
+            var patient = TPat.NewTPat();
+            patient.PatsFirstName = "Ann";
+            patient.PatsLastName = "Explorer" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            patient.PatsBirthDate = new DateTime(2001, 5, 4);
+            patient = patient.Save();
+            var xrays = Path.Combine(TConfig.Current.CacheSettings.CacheFolder, "Xrays", patient.PatsNumber.ToString());
+            Directory.CreateDirectory(xrays);
+            using (var bitmap = new Bitmap(40, 30))
+            {
+                using (Graphics g = Graphics.FromImage(bitmap))
+                    g.Clear(Color.White);
+                bitmap.Save(Path.Combine(xrays, "bw1.png"), ImageFormat.Png);
+            }
+
+            Color? shown = null, inverted = null;
+            object picked = null;
+            int step = 0, ticks = 0;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<Explorer>().FirstOrDefault();
+                if (form == null || !form.Visible)
+                    return;
+                var picture = Field<PictureEdit>(form, "picImage");
+                if (step == 0)
+                {
+                    CheckBox tile = form.Controls.Find("galleryControlThumbnails", true).Single().Controls[0].Controls.OfType<CheckBox>().FirstOrDefault();
+                    if (tile == null)
+                        return;
+                    Click(tile);
+                    step = 1;
+                }
+                else if (step == 1 && picture.EditValue is Bitmap image)
+                {
+                    picked = image;
+                    shown = image.GetPixel(1, 1);
+                    Field<BarButtonItem>(form, "bbtnInvert").PerformClick();
+                    Application.DoEvents();
+                    inverted = picture.EditValue == picked ? (Color?)null : ((Bitmap)picture.EditValue).GetPixel(1, 1);
+                    step = 2;
+                }
+                if (step == 2 || ++ticks > 50)
+                {
+                    timer.Stop();
+                    form.Close();
+                }
+            };
+            try
+            {
+                timer.Start();
+                Assert.True(Explorer.OpenPatientImages(patient));
+            }
+            finally
+            {
+                timer.Dispose();
+                patient.Delete();
+                patient.Save();
+            }
+
+            Assert.Equal(Color.White.ToArgb(), shown?.ToArgb());
+            Assert.Equal(Color.Black.ToArgb(), inverted?.ToArgb());
         }
     }
 }
