@@ -125,7 +125,7 @@ namespace DPMS.Security
         [DefaultValue(null)]
         public Userlevel? UserLevel { get; set; }
 
-        /// <summary>The user name the control starts with (the one a PasswordOnly window gives).</summary>
+        /// <summary>The user name the control starts with (a PasswordOnly control starts with the signed-in user).</summary>
         [DefaultValue(null)]
         public string UserID
         {
@@ -235,6 +235,14 @@ namespace DPMS.Security
             txtPassword.BackColor = _NormalBackColor;
             _ErrorTip.SetToolTip(txtUserName, null);
             _ErrorTip.SetToolTip(txtPassword, null);
+        }
+
+        /// <summary>A PasswordOnly control signs for the user signed in to the program, whose name it shows.</summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            if (_ValidateMode == ValidateModeTypes.PasswordOnly && txtUserName.Text.Length == 0)
+                UserID = DPMS.UI.frmMain.DefInstance.LoggedInUser?.UserID;
         }
 
         protected override void OnValidating(CancelEventArgs e)

@@ -3,7 +3,9 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
+using DPMS.Business.Financial.Ledger;
 using DPMS.Business.Financial;
 
 namespace DPMS.UI
@@ -24,26 +26,82 @@ namespace DPMS.UI
         private readonly GridControl grdLedger = new GridControl { Dock = DockStyle.Fill };
         private readonly GridControl grdAgeing = new GridControl { Dock = DockStyle.Bottom, Height = 120 };
         private readonly CheckBox chkPatientOnly = new CheckBox { Text = "This patient only", Dock = DockStyle.Top };
+        private readonly GridView gvLedger;
+        private readonly ContextMenuStrip mnuLedger = new ContextMenuStrip();
+        private readonly ToolStripMenuItem mnuTurnOver = new ToolStripMenuItem("Turn Over to Collections");
+        private readonly ToolStripMenuItem mnuDiscount = new ToolStripMenuItem("Doctor Discount this Charge");
+        private readonly ToolStripMenuItem mnuEditTOC = new ToolStripMenuItem("Edit Collections Entry");
+        private readonly ToolStripMenuItem mnuDeleteTOC = new ToolStripMenuItem("Delete Collections Entry");
 
         public frmFinancial()
         {
             Name = "frmFinancial";
             Text = "Financial";
-            new GridView(grdLedger);
+            WindowState = FormWindowState.Maximized;
+            gvLedger = new GridView(grdLedger);
+            foreach (var field in new[] { "ArRecordDate:Date", "PatName:Patient", "CodeDesc:Code", "TypeDesc:Type", "DisplayReference:Reference",
+                "BilledForService:Charges", "Payments:Payments", "CreditDebit:Credit/Debit", "ChgBalance:Balance", "FamBalance:Family Balance" })
+                gvLedger.Columns.Add(new GridColumn { FieldName = field.Split(':')[0], Caption = field.Split(':')[1], Visible = true });
             new GridView(grdAgeing);
             Controls.Add(grdLedger);
             Controls.Add(grdAgeing);
             Controls.Add(chkPatientOnly);
             chkPatientOnly.CheckedChanged += (s, e) => { _patientOnly = chkPatientOnly.Checked; ShowLedger(); };
+
+            // A line opens as its transaction (a collections entry in its own window); the menu
+            // turns the family over to collections and acts on the chosen line.
+            grdLedger.DoubleClick += (s, e) => OpenLine(gvLedger.GetFocusedRow() as FinLine);
+            mnuLedger.Items.AddRange(new ToolStripItem[] { mnuTurnOver, mnuDiscount, mnuEditTOC, mnuDeleteTOC });
+            grdLedger.ContextMenuStrip = mnuLedger;
+            mnuLedger.Opening += (s, e) =>
+            {
+                var line = gvLedger.GetFocusedRow() as FinLine;
+                mnuTurnOver.Enabled = _finInfo != null;
+                mnuDiscount.Enabled = line != null && line.IsChg && !line.IsDiscountExist();
+                mnuEditTOC.Enabled = mnuDeleteTOC.Enabled = line != null && line.ArCode == 97 && !line.IsPosted;
+            };
+            mnuTurnOver.Click += (s, e) =>
+            {
+                frmTurnOverToCollections.DefInstance.NewEntry(_finInfo.FamilyMembers.First(x => x.PatsNumber == _patsNumber), _finInfo.FamilyID);
+                Refill();
+            };
+            mnuDiscount.Click += (s, e) => { DPMS.UI.Forms.frmDiscount.NewEntry(gvLedger.GetFocusedRow() as FinLine); Refill(); };
+            mnuEditTOC.Click += (s, e) =>
+            {
+                frmTurnOverToCollections.DefInstance.EditEntry(gvLedger.GetFocusedRow() as FinLine);
+                frmTurnOverToCollections.DefInstance.ShowDialog();
+                Refill();
+            };
+            mnuDeleteTOC.Click += (s, e) => { frmTurnOverToCollections.DefInstance.DeleteEntry(gvLedger.GetFocusedRow() as FinLine); Refill(); };
+        }
+
+        private void OpenLine(FinLine line)
+        {
+            if (line == null)
+                return;
+            if (line.ArCode == 97)
+            {
+                frmTurnOverToCollections.DefInstance.ViewEntry(line);
+                frmTurnOverToCollections.DefInstance.ShowDialog();
+            }
+            else
+            {
+                DPMS.UI.Forms.Financial.frmTarView.ViewTar(line.ArTransNumber);
+            }
+            Refill();
+        }
+
+        private void Refill()
+        {
+            FillForm(_patsNumber, false, _finInfo.FamilyID);
         }
 
         /// <summary>
-        /// The financial window to host in the main window: the open one when there is one, or a
-        /// new one.
+        /// A new financial window to host in the main window (the caller disposes the one it replaces).
         /// </summary>
         public static Form LoadMDI(frmMain main)
         {
-            return main.MdiChildren.OfType<frmFinancial>().FirstOrDefault() ?? new frmFinancial();
+            return new frmFinancial();
         }
 
         public bool ViewFinancialNotes

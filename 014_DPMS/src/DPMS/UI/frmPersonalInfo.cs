@@ -116,6 +116,9 @@ namespace DPMS.UI
                 SchoolList.Add(item);
             }
             lookupPatientSchool.Properties.DataSource = SchoolList;
+            // The referral and fee schedule are read through other objects, shown as text.
+            patsRefTypeLabel2.Text = _PersonalController.PersonalInfo.PatsReferenceTypeDesc.Value;
+            feeScheduleNameLabel1.Text = _PersonalController.PersonalInfo.CurrentPatient.PrimaryFeeSchedule?.ScheduleName;
 
             CheckRegisteredEmail(true);
         }
@@ -190,13 +193,14 @@ namespace DPMS.UI
         {
             // Clones are passed so that cancelling the phone dialog leaves the bound objects
             // unchanged. On OK the controller is reloaded from storage to pick up what the dialog
-            // saved.
+            // saved, and rebound so the screen edits the reloaded copy.
             var newTpat = _PersonalController.PersonalInfo.CurrentPatient.Clone();
             var existingTpat = _PersonalController.PersonalInfo.PatsBillParty.Clone();
             frmNewPhoneNumber oPhoneNew = new frmNewPhoneNumber(newTpat, existingTpat);
             if (oPhoneNew.ShowDialog() == DialogResult.OK)
             {
                 _PersonalController = new PersonalInfoController(int.Parse(frmMain.DefInstance.CurrentPatsNumberString));
+                BindList();
             }
 
         }
@@ -205,6 +209,24 @@ namespace DPMS.UI
             frmNewPatientQuestion oPatientQuestion =
                 new frmNewPatientQuestion(_PersonalController.PersonalInfo.CurrentPatient.PatsNumber);
             oPatientQuestion.ShowDialog();
+        }
+
+        private void btnViewAnswers_Click(object sender, EventArgs e)
+        {
+            frmNewPatQuestionView.DefInstance.FillAnswers(_PersonalController.PersonalInfo.CurrentPatient.PatsNumber);
+        }
+
+        private void btnMedicalHistory_Click(object sender, EventArgs e)
+        {
+            frmMedicalHistory.Show(_PersonalController.PersonalInfo.CurrentPatient.PatsNumber);
+        }
+
+        private void btnNotes_Click(object sender, EventArgs e)
+        {
+            using (var notes = new frmNotes(_PersonalController.PersonalInfo.CurrentPatient.PatsNumber))
+            {
+                notes.ShowDialog();
+            }
         }
 
         private void cmdBillingMorePhone_Click(object sender, EventArgs e)

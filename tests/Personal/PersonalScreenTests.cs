@@ -1,0 +1,80 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DPMS.Business;
+using DPMS.Business.Personal;
+using DPMS.UI;
+using Microsoft.Extensions.DependencyInjection;
+using Xunit;
+
+namespace DPMS.Tests.Personal
+{
+    /// <summary>
+    /// The personal screen (frmPersonalInfo) of the main window's current patient, against the program's database.
+    /// </summary>
+    [Collection("Controls forms")]
+    public class PersonalScreenTests
+    {
+        private static void Click(Form form, string handler)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+        }
+
+        [Fact]
+        public void PhonesSavedThroughMorePhone_StayAfterTheScreensNextSave()
+        {
+            ADOHelper.SetConnectionString("Data Source=127.0.0.1,1433;Initial Catalog=DPMS;User ID=dpms;Password=dpms");
+            var old = ServiceLocator.ServiceProvider;
+            ServiceLocator.ServiceProvider = new ServiceCollection().BuildServiceProvider();
+            var family = TBillParty.StartNewTBillParty("Pam", "Phones" + Guid.NewGuid().ToString("N").Substring(0, 6), "1 Elm St", "Austin", "TX", "78701", "5125550100").Save();
+            var pat = TPat.NewTPat();
+            pat.PatsFirstName = "Pia";
+            pat.PatsLastName = family.BillPartyLastName;
+            pat.PatsBirthDate = new DateTime(2011, 3, 4);
+            pat.PatsBillPartyNumber = family.BillPartyNumber;
+            pat = pat.Save();
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var phones = Application.OpenForms.OfType<frmNewPhoneNumber>().FirstOrDefault(f => f.Visible);
+                if (phones == null)
+                    return;
+                timer.Stop();
+                DPMS.Tests.Controls.Keyboard.Type(phones.Controls.Find("txtPatsWorkPhone", true).Single(), "5125550177");
+                ((Button)phones.Controls.Find("cmdOK", true).Single()).PerformClick();
+            };
+            try
+            {
+                typeof(frmMain).GetField("_CurrentPatient", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frmMain.DefInstance, pat);
+                using (var screen = new frmPersonalInfo())
+                {
+                    // The main window is not shown here: the screen's editors are bound through its binding
+                    // context, and its buttons are pressed through their click handlers.
+                    screen.FillForm(pat.PatsNumber.ToString());
+                    Assert.NotNull(screen.BindingContext);
+                    Assert.Equal("Personal Information", screen.Text);
+
+                    timer.Start();
+                    Click(screen, "cmdMorePhone_Click");
+                    Assert.Equal("5125550177", TPat.GetByPatsNumber(pat.PatsNumber).PatsWorkPhone);
+
+                    // The screen edits the reloaded patient, so its next save keeps the new phone.
+                    var workPhone = (DevExpress.XtraEditors.TextEdit)screen.Controls.Find("patsWorkPhoneTextEdit", true).Single();
+                    Assert.Equal("5125550177", workPhone.EditValue);
+                    Assert.True(screen.SaveForm());
+                }
+                var saved = TPat.GetByPatsNumber(pat.PatsNumber);
+                Assert.Equal("5125550177", saved.PatsWorkPhone);
+            }
+            finally
+            {
+                timer.Dispose();
+                ServiceLocator.ServiceProvider = old;
+                pat = TPat.GetByPatsNumber(pat.PatsNumber);
+                pat.Delete(); pat.Save();
+                TBillParty.DeleteTBillParty(family.BillPartyNumber);
+            }
+        }
+    }
+}
