@@ -50,7 +50,8 @@ namespace DPMS.UI
 
             // A line opens as its transaction (a collections entry in its own window); the menu
             // turns the family over to collections and acts on the chosen line.
-            grdLedger.DoubleClick += (s, e) => OpenLine(gvLedger.GetFocusedRow() as FinLine);
+            gvLedger.OptionsBehavior.Editable = false;
+            gvLedger.DoubleClick += (s, e) => OpenLine(gvLedger.GetFocusedRow() as FinLine);
             mnuLedger.Items.AddRange(new ToolStripItem[] { mnuTurnOver, mnuDiscount, mnuEditTOC, mnuDeleteTOC });
             grdLedger.ContextMenuStrip = mnuLedger;
             mnuLedger.Opening += (s, e) =>

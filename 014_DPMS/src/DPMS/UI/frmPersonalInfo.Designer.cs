@@ -989,6 +989,10 @@ namespace DPMS.UI
             this.patsGenderRadioGroup.Location = new System.Drawing.Point(8, 25);
             this.patsGenderRadioGroup.Size = new System.Drawing.Size(184, 58);
             this.patsGenderRadioGroup.Name = "patsGenderRadioGroup";
+            this.patsGenderRadioGroup.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
+            new DevExpress.XtraEditors.Controls.RadioGroupItem("M", "Male"),
+            new DevExpress.XtraEditors.Controls.RadioGroupItem("F", "Female"),
+            new DevExpress.XtraEditors.Controls.RadioGroupItem("U", "(U)")});
             this.patsGenderRadioGroup.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tPatBindingSource, "PatsGender", true));
             this.patsGenderRadioGroup.TabIndex = 82;
             // 

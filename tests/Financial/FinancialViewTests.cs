@@ -1,0 +1,197 @@
+using System;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using DPMS.Business;
+using DPMS.Business.Financial;
+using DPMS.Business.Financial.Ledger;
+using DPMS.Business.Personal;
+using DPMS.Business.Security;
+using DPMS.UI;
+using Microsoft.Extensions.DependencyInjection;
+using Xunit;
+
+namespace DPMS.Tests.Financial
+{
+    /// <summary>
+    /// The financial view (frmFinancial) of a family, and the windows its ledger opens, against the program's database.
+    /// </summary>
+    [Collection("Controls forms")]
+    public class FinancialViewTests
+    {
+        private const string ConnectionString = "Data Source=127.0.0.1,1433;Initial Catalog=DPMS;User ID=dpms;Password=dpms";
+
+        public FinancialViewTests()
+        {
+            ADOHelper.SetConnectionString(ConnectionString);
+        }
+
+        private static TPat NewPatient(string tag)
+        {
+            var family = TBillParty.StartNewTBillParty("Fay", "Ledger" + tag, "2 Oak St", "Austin", "TX", "78701", "5125550100").Save();
+            var pat = TPat.NewTPat();
+            pat.PatsFirstName = "Finn";
+            pat.PatsLastName = family.BillPartyLastName;
+            pat.PatsBirthDate = new DateTime(1990, 5, 6);
+            pat.PatsOfficeAccount = "F" + tag;
+            pat.PatsBillPartyNumber = family.BillPartyNumber;
+            return pat.Save();
+        }
+
+        private static void Remove(TPat pat)
+        {
+            using (var cn = new SqlConnection(ConnectionString))
+            {
+                cn.Open();
+                foreach (var sql in new[]
+                {
+                    "DELETE FROM tLetterLog WHERE EntityID = @bp",
+                    "DELETE FROM tAR WHERE ARPatsNumber = @pat",
+                })
+                {
+                    using (var cm = new SqlCommand(sql, cn))
+                    {
+                        cm.Parameters.AddWithValue("@bp", pat.PatsBillPartyNumber.Value);
+                        cm.Parameters.AddWithValue("@pat", pat.PatsNumber);
+                        cm.ExecuteNonQuery();
+                    }
+                }
+            }
+            pat = TPat.GetByPatsNumber(pat.PatsNumber);
+            int family = pat.PatsBillPartyNumber.Value;
+            pat.Delete(); pat.Save();
+            TBillParty.DeleteTBillParty(family);
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>The ledger of the patient's family, in the financial window the main window (signed in) hosts.</summary>
+        private static frmFinancial OpenLedger(TPat pat)
+        {
+            if (ServiceLocator.ServiceProvider == null)
+                ServiceLocator.ServiceProvider = new ServiceCollection().BuildServiceProvider();
+            if (frmMain.DefInstance.LoggedInUser == null)
+                frmMain.DefInstance.LoggedInUser = Credential.SystemUser;
+            var financial = (frmFinancial)frmFinancial.LoadMDI(frmMain.DefInstance);
+            financial.FillForm(pat.PatsNumber, false, pat.PatsBillPartyNumber);
+            return financial;
+        }
+
+        /// <summary>Runs the step on each tick until it returns true (a modal window it waits for has shown).</summary>
+        private static Timer Every(Func<bool> step)
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) => { if (step()) timer.Stop(); };
+            timer.Start();
+            return timer;
+        }
+
+        [Fact]
+        public void PaymentLine_OpensItsTransaction_WhoseReceiptGoesToThePrinter()
+        {
+            var tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            var pat = NewPatient(tag);
+            try
+            {
+                var cash = TAR.Factory.StartNewCore(CodeType.NEW_DENTAL_PAYMENT_74, 1, Credential.SystemUser);
+                cash.ARPatsNumber = pat.PatsNumber;
+                cash.ARAmount = -42.5m;
+                cash = cash.Save();
+
+                string title = null;
+                bool receiptShown = false, printAsked = false;
+                Form tarView = null;
+                var timer = Every(() =>
+                {
+                    var open = Application.OpenForms.Cast<Form>().ToList();
+                    if (tarView == null)
+                    {
+                        tarView = open.FirstOrDefault(f => f is DPMS.UI.Forms.Financial.frmTarView && f.Visible);
+                        if (tarView != null)
+                        {
+                            title = tarView.Text;
+                            var reprint = (Button)tarView.Controls.Find("btnReprintReceipt", true).Single();
+                            receiptShown = reprint.Visible;
+                            tarView.BeginInvoke((Action)reprint.PerformClick);
+                        }
+                        return false;
+                    }
+                    // The receipt's print dialog, over the transaction window.
+                    var dialog = open.FirstOrDefault(f => f != tarView && f.Visible && f.Modal);
+                    if (dialog == null)
+                        return false;
+                    printAsked = true;
+                    dialog.DialogResult = DialogResult.Cancel;
+                    tarView.BeginInvoke((Action)tarView.Close);
+                    return true;
+                });
+                using (timer)
+                using (var financial = OpenLedger(pat))
+                {
+                    var grid = Field<GridControl>(financial, "grdLedger");
+                    var view = (GridView)grid.MainView;
+                    var lines = (System.Collections.Generic.List<FinLine>)grid.DataSource;
+                    view.FocusedRowHandle = lines.FindIndex(l => l.ArTransNumber == cash.ARTransNumber);
+                    typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid.Controls.OfType<DataGridView>().Single(), new object[] { EventArgs.Empty });
+                }
+                Assert.Equal("Patient : Finn Ledger" + tag, title);
+                Assert.True(receiptShown);
+                Assert.True(printAsked);
+            }
+            finally
+            {
+                Remove(pat);
+            }
+        }
+
+        // The DevExpress stand-in's numeric mask refuses the amount text the window sets ("30.0000", four
+        // decimals read from the ledger, under the "c" mask), so the amount stays 0 and Post is refused.
+        [Fact(Skip = "DevExpress stand-in: TextEdit's numeric mask refuses \"30.0000\" set as Text (frmTurnOverToCollections.txtAmount)")]
+        public void FamilyWithAPastDueCharge_IsTurnedOverToCollections()
+        {
+            var tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            var pat = NewPatient(tag);
+            try
+            {
+                var charge = TAR.Factory.StartNewCore(CodeType.NEW_NSF_CHARGE_10, 1, Credential.SystemUser);
+                charge.ARPatsNumber = pat.PatsNumber;
+                charge.ARAmount = 30m;
+                charge.ARRecordDate = DateTime.Today.AddDays(-60);
+                charge = charge.Save();
+
+                var timer = Every(() =>
+                {
+                    var form = Application.OpenForms.OfType<frmTurnOverToCollections>().FirstOrDefault(f => f.Visible);
+                    if (form == null)
+                        return false;
+                    Field<TextBox>(form, "txtComments").Text = "Sent to agency";
+                    var login = Field<DPMS.Security.LoginUserControl>(form, "loginControl");
+                    login.txtUserName.Text = "admin";
+                    login.txtPassword.Text = "admin";
+                    form.BeginInvoke((Action)Field<Button>(form, "btnPost").PerformClick);
+                    return true;
+                });
+                using (timer)
+                using (var financial = OpenLedger(pat))
+                {
+                    var menu = Field<ContextMenuStrip>(financial, "mnuLedger");
+                    menu.Items.Cast<ToolStripItem>().Single(i => i.Text == "Turn Over to Collections").PerformClick();
+
+                    var lines = (System.Collections.Generic.List<FinLine>)Field<GridControl>(financial, "grdLedger").DataSource;
+                    Assert.Contains(lines, l => l.ArCode == 97);
+                }
+                Assert.Single(TARList.GetPatient(pat.PatsNumber), t => t.ARCode == 97);
+            }
+            finally
+            {
+                Remove(pat);
+            }
+        }
+    }
+}
