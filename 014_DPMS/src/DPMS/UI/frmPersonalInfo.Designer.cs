@@ -472,7 +472,7 @@ namespace DPMS.UI
             this.gcPatTabOtherStatus.Controls.Add(this.rdgStatus);
             this.gcPatTabOtherStatus.Controls.Add(this.patsDeceasedCheckEdit);
             this.gcPatTabOtherStatus.Location = new System.Drawing.Point(616, 104);
-            this.gcPatTabOtherStatus.Size = new System.Drawing.Size(200, 110);
+            this.gcPatTabOtherStatus.Size = new System.Drawing.Size(250, 110);
             this.gcPatTabOtherStatus.Text = "Status";
             this.gcPatTabOtherStatus.Name = "gcPatTabOtherStatus";
             // 
@@ -980,14 +980,14 @@ namespace DPMS.UI
             // 
             this.gcPatTabOtherInfo.Controls.Add(this.patsGenderRadioGroup);
             this.gcPatTabOtherInfo.Location = new System.Drawing.Point(616, 8);
-            this.gcPatTabOtherInfo.Size = new System.Drawing.Size(200, 90);
+            this.gcPatTabOtherInfo.Size = new System.Drawing.Size(250, 90);
             this.gcPatTabOtherInfo.Text = "Gender";
             this.gcPatTabOtherInfo.Name = "gcPatTabOtherInfo";
             // 
             // patsGenderRadioGroup
             // 
             this.patsGenderRadioGroup.Location = new System.Drawing.Point(8, 25);
-            this.patsGenderRadioGroup.Size = new System.Drawing.Size(184, 58);
+            this.patsGenderRadioGroup.Size = new System.Drawing.Size(234, 58);
             this.patsGenderRadioGroup.Name = "patsGenderRadioGroup";
             this.patsGenderRadioGroup.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
             new DevExpress.XtraEditors.Controls.RadioGroupItem("M", "Male"),
@@ -1006,7 +1006,7 @@ namespace DPMS.UI
             // 
             // pbPatTabPatientImage
             // 
-            this.pbPatTabPatientImage.Location = new System.Drawing.Point(830, 8);
+            this.pbPatTabPatientImage.Location = new System.Drawing.Point(880, 8);
             this.pbPatTabPatientImage.Size = new System.Drawing.Size(120, 120);
             this.pbPatTabPatientImage.Name = "pbPatTabPatientImage";
             this.pbPatTabPatientImage.TabIndex = 84;
@@ -1014,7 +1014,7 @@ namespace DPMS.UI
             // rdgStatus
             // 
             this.rdgStatus.Location = new System.Drawing.Point(8, 25);
-            this.rdgStatus.Size = new System.Drawing.Size(184, 55);
+            this.rdgStatus.Size = new System.Drawing.Size(234, 55);
             this.rdgStatus.Name = "rdgStatus";
             this.rdgStatus.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tPatBindingSource, "Status", true));
             this.rdgStatus.TabIndex = 85;
