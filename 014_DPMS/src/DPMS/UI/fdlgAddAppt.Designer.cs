@@ -28,6 +28,7 @@ namespace DPMS.UI
             this.lblNotes = new DevExpress.XtraEditors.LabelControl();
             this.btnOK = new DevExpress.XtraEditors.SimpleButton();
             this.btnCancel = new DevExpress.XtraEditors.SimpleButton();
+            this.btnDoctor = new DevExpress.XtraEditors.SimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.dtStart.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.cboTask.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.spnMinutes.Properties)).BeginInit();
@@ -51,6 +52,7 @@ namespace DPMS.UI
             // 
             this.dtStart.Location = new System.Drawing.Point(110, 40);
             this.dtStart.Name = "dtStart";
+            this.dtStart.Properties.Mask.EditMask = "g";
             this.dtStart.Size = new System.Drawing.Size(200, 20);
             this.dtStart.TabIndex = 1;
             // 
@@ -112,6 +114,15 @@ namespace DPMS.UI
             this.btnCancel.TabIndex = 6;
             this.btnCancel.Text = "&Cancel";
             // 
+            // btnDoctor
+            // 
+            this.btnDoctor.Location = new System.Drawing.Point(12, 160);
+            this.btnDoctor.Name = "btnDoctor";
+            this.btnDoctor.Size = new System.Drawing.Size(75, 23);
+            this.btnDoctor.TabIndex = 7;
+            this.btnDoctor.Text = "&Doctor...";
+            this.btnDoctor.Click += new System.EventHandler(this.btnDoctor_Click);
+            // 
             // fdlgAddAppt
             // 
             this.AcceptButton = this.btnOK;
@@ -128,6 +139,7 @@ namespace DPMS.UI
             this.Controls.Add(this.lblNotes);
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.btnCancel);
+            this.Controls.Add(this.btnDoctor);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -155,5 +167,6 @@ namespace DPMS.UI
         private DevExpress.XtraEditors.LabelControl lblNotes;
         private DevExpress.XtraEditors.SimpleButton btnOK;
         private DevExpress.XtraEditors.SimpleButton btnCancel;
+        private DevExpress.XtraEditors.SimpleButton btnDoctor;
     }
 }

@@ -23,6 +23,7 @@ namespace DPMS.UI
         private readonly TimeSpan _dayEnd, _dayStart;
         private readonly bool _preventOverlap;
         private readonly Credential _user;
+        private TPat _pat;
 
         public fdlgAddAppt(Appointment appt, IEnumerable<Appointment> items, TimeSpan dayEnd, TimeSpan dayStart, int totalMinutes, bool preventOverlap, Credential user)
         {
@@ -33,8 +34,8 @@ namespace DPMS.UI
             _dayStart = dayStart;
             _preventOverlap = preventOverlap;
             _user = user;
-            var pat = TPat.GetByPatsNumber(Convert.ToInt32(appt.CustomFields["PatsNumber"]));
-            lblPatient.Text = pat == null ? string.Empty : pat.PatsFirstName + " " + pat.PatsLastName;
+            _pat = TPat.GetByPatsNumber(Convert.ToInt32(appt.CustomFields["PatsNumber"]));
+            lblPatient.Text = _pat == null ? string.Empty : _pat.PatsFirstName + " " + _pat.PatsLastName;
             FillTasks(cboTask);
             dtStart.DateTime = appt.Start;
             spnMinutes.Properties.MaxValue = totalMinutes;
@@ -65,6 +66,12 @@ namespace DPMS.UI
             return null;
         }
 
+        /// <summary>The chair's bookings: an empty template slot ("T") is time to book into, not an overlap.</summary>
+        internal static IEnumerable<Appointment> Booked(IEnumerable<Appointment> items)
+        {
+            return items.Where(a => Convert.ToString(a.CustomFields["ApptType"]) != "T");
+        }
+
         private void cboTask_EditValueChanged(object sender, EventArgs e)
         {
             var task = cboTask.GetSelectedDataRow() as TTaskcode;
@@ -72,11 +79,21 @@ namespace DPMS.UI
                 spnMinutes.Value = task.Minutes;
         }
 
+        /// <summary>Chooses the patient's doctor (frmDoctorChooser) and saves it with the patient.</summary>
+        private void btnDoctor_Click(object sender, EventArgs e)
+        {
+            using (var chooser = new DPMS.UI.Forms.Schedule.frmDoctorChooser(_pat))
+            {
+                if (chooser.ShowDialog(this) == DialogResult.OK)
+                    _pat = _pat.Save();
+            }
+        }
+
         private void btnOK_Click(object sender, EventArgs e)
         {
             int minutes = Convert.ToInt32(spnMinutes.Value);
             string problem = cboTask.EditValue == null ? "Please choose a task."
-                : CheckSlot(dtStart.DateTime, minutes, _appt.ResourceId, null, _items, _dayStart, _dayEnd, _preventOverlap);
+                : CheckSlot(dtStart.DateTime, minutes, _appt.ResourceId, null, Booked(_items), _dayStart, _dayEnd, _preventOverlap);
             if (problem != null)
             {
                 XtraMessageBox.Show(problem, Text);

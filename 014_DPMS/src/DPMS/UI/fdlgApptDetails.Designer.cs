@@ -51,6 +51,7 @@ namespace DPMS.UI
             // 
             this.dtStart.Location = new System.Drawing.Point(110, 40);
             this.dtStart.Name = "dtStart";
+            this.dtStart.Properties.Mask.EditMask = "g";
             this.dtStart.Size = new System.Drawing.Size(200, 20);
             this.dtStart.TabIndex = 1;
             // 

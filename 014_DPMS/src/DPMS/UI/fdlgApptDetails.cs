@@ -52,7 +52,7 @@ namespace DPMS.UI
         {
             int minutes = Convert.ToInt32(spnMinutes.Value);
             string problem = cboTask.EditValue == null ? "Please choose a task."
-                : fdlgAddAppt.CheckSlot(dtStart.DateTime, minutes, _appt.ResourceId, _tappt.Apptid, _items, _dayStart, _dayEnd, true);
+                : fdlgAddAppt.CheckSlot(dtStart.DateTime, minutes, _appt.ResourceId, _tappt.Apptid, fdlgAddAppt.Booked(_items), _dayStart, _dayEnd, true);
             if (problem != null)
             {
                 XtraMessageBox.Show(problem, Text);

@@ -367,7 +367,7 @@ namespace DPMS.UI
                     // a family of 4.
                     defInstance.luePatient.Properties.DataSource = Patient.FamilyMembers
                         .OrderBy(x => x.PatsLastName)
-                        .ThenBy(x => x.PatsFirstName);
+                        .ThenBy(x => x.PatsFirstName).ToList();
                     defInstance.luePatient.Properties.DropDownRows = Patient.FamilyMembers.Count;
                     defInstance.luePatient.EditValue = Patient.PatsNumber;
 

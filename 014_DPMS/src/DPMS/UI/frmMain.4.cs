@@ -580,6 +580,15 @@ namespace DPMS.UI
                 frmInsPayMultiple.Init(credential);
             }
         }
+
+        private void btnUnappliedInsCheck_Click(object sender, EventArgs e)
+        {
+            var credential = frmLogin.GetCredential(Userlevel.Receptionist, "Login for Unapplied Insurance Check");
+            if (credential != null)
+            {
+                DPMS.UI.Forms.Ins.frmInsUnappliedCheckEntry.NewUnappliedInsCheck(credential);
+            }
+        }
         #endregion
 
         private void mainMenu1_MenuActivate(object sender, EventArgs e)

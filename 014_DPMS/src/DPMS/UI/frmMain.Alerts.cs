@@ -7,22 +7,23 @@ namespace DPMS.UI
     {
         /// <summary>
         /// Marks the alert buttons of the categories in which the current patient has alerts:
-        /// those are enabled and shown in red, the others are greyed out.
+        /// those show in red, the others show their greyed-out twin in the same place.
         /// </summary>
         public void SetupAlertButtons()
         {
             var alerts = _AlertManager?.Alerts;
-            SetAlertButton(btnMedicalAlert, alerts != null && alerts.Any(x => x.IsMedical()));
-            SetAlertButton(btnClinicalAlert, alerts != null && alerts.Any(x => x.IsClinical()));
-            SetAlertButton(btnFinancialAlert, alerts != null && alerts.Any(x => x.IsFinancial()));
-            SetAlertButton(btnPersonalAlert, alerts != null && alerts.Any(x => x.IsPersonal()));
-            SetAlertButton(btnInsuranceAlert, alerts != null && alerts.Any(x => x.IsInsurance()));
+            SetAlertButton(btnMedicalAlert, btnMedicalDisabled, alerts != null && alerts.Any(x => x.IsMedical()));
+            SetAlertButton(btnClinicalAlert, btnClinicalDisabled, alerts != null && alerts.Any(x => x.IsClinical()));
+            SetAlertButton(btnFinancialAlert, btnFinancialDisabled, alerts != null && alerts.Any(x => x.IsFinancial()));
+            SetAlertButton(btnPersonalAlert, btnPersonalDisabled, alerts != null && alerts.Any(x => x.IsPersonal()));
+            SetAlertButton(btnInsuranceAlert, btnInsuranceDisabled, alerts != null && alerts.Any(x => x.IsInsurance()));
         }
 
-        private static void SetAlertButton(DevExpress.XtraEditors.SimpleButton button, bool hasAlerts)
+        private static void SetAlertButton(DevExpress.XtraEditors.SimpleButton button, DevExpress.XtraEditors.SimpleButton disabled, bool hasAlerts)
         {
-            button.Enabled = hasAlerts;
-            button.ForeColor = hasAlerts ? Color.Red : SystemColors.GrayText;
+            button.Visible = hasAlerts;
+            disabled.Visible = !hasAlerts;
+            button.ForeColor = Color.Red;
         }
 
         /// <summary>Pops up the current patient's alerts that are marked to pop up.</summary>

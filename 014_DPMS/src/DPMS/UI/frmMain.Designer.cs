@@ -151,6 +151,7 @@ namespace DPMS.UI
             this.btnPatienDB = new DevExpress.XtraEditors.SimpleButton();
             this.barStaticItem1 = new DevExpress.XtraBars.BarStaticItem();
             this.Alerts = new DevExpress.XtraBars.BarLargeButtonItem();
+            this.barAlerts = new DevExpress.XtraBars.Bar();
             this.barStaticItem2 = new DevExpress.XtraBars.BarStaticItem();
             this.barButtonItem2 = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem3 = new DevExpress.XtraBars.BarButtonItem();
@@ -184,6 +185,7 @@ namespace DPMS.UI
             this.sendTestRTEToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.btnSearch = new DevExpress.XtraEditors.SimpleButton();
             this.btnInsCheck = new DevExpress.XtraEditors.SimpleButton();
+            this.btnUnappliedInsCheck = new DevExpress.XtraEditors.SimpleButton();
             this.btnCheckin = new DevExpress.XtraEditors.SimpleButton();
             this.btnAddPatient = new DevExpress.XtraEditors.SimpleButton();
             this.spinPatient = new DevExpress.XtraEditors.SpinEdit();
@@ -277,6 +279,7 @@ namespace DPMS.UI
             this.btnClinicalAlert.TabIndex = 2;
             this.btnClinicalAlert.Text = "C";
             this.btnClinicalAlert.Location = new System.Drawing.Point(86, 48);
+            this.btnClinicalAlert.Visible = false;
             this.btnClinicalAlert.Size = new System.Drawing.Size(24, 24);
             // 
             // btnInsuranceAlert
@@ -285,6 +288,7 @@ namespace DPMS.UI
             this.btnInsuranceAlert.TabIndex = 3;
             this.btnInsuranceAlert.Text = "I";
             this.btnInsuranceAlert.Location = new System.Drawing.Point(190, 48);
+            this.btnInsuranceAlert.Visible = false;
             this.btnInsuranceAlert.Size = new System.Drawing.Size(24, 24);
             // 
             // btnPersonalAlert
@@ -293,6 +297,7 @@ namespace DPMS.UI
             this.btnPersonalAlert.TabIndex = 4;
             this.btnPersonalAlert.Text = "P";
             this.btnPersonalAlert.Location = new System.Drawing.Point(242, 48);
+            this.btnPersonalAlert.Visible = false;
             this.btnPersonalAlert.Size = new System.Drawing.Size(24, 24);
             // 
             // btnFinancialAlert
@@ -301,6 +306,7 @@ namespace DPMS.UI
             this.btnFinancialAlert.TabIndex = 5;
             this.btnFinancialAlert.Text = "F";
             this.btnFinancialAlert.Location = new System.Drawing.Point(138, 48);
+            this.btnFinancialAlert.Visible = false;
             this.btnFinancialAlert.Size = new System.Drawing.Size(24, 24);
             // 
             // btnMedicalAlert
@@ -309,6 +315,7 @@ namespace DPMS.UI
             this.btnMedicalAlert.TabIndex = 6;
             this.btnMedicalAlert.Text = "M";
             this.btnMedicalAlert.Location = new System.Drawing.Point(34, 48);
+            this.btnMedicalAlert.Visible = false;
             this.btnMedicalAlert.Size = new System.Drawing.Size(24, 24);
             // 
             // mainMenu1
@@ -426,12 +433,14 @@ namespace DPMS.UI
             // 
             this.mnu_viewFinancialNotes.Name = "mnu_viewFinancialNotes";
             this.mnu_viewFinancialNotes.Text = "Financial Notes";
+            this.mnu_viewFinancialNotes.CheckOnClick = true;
             this.mnu_viewFinancialNotes.Click += new System.EventHandler(this.mnu_viewFinancialNotes_Click);
             // 
             // mnu_ViewOfficeNotes
             // 
             this.mnu_ViewOfficeNotes.Name = "mnu_ViewOfficeNotes";
             this.mnu_ViewOfficeNotes.Text = "Office Notes";
+            this.mnu_ViewOfficeNotes.CheckOnClick = true;
             this.mnu_ViewOfficeNotes.Click += new System.EventHandler(this.mnu_ViewOfficeNotes_Click);
             // 
             // mnu_viewTransactionReversals
@@ -1046,6 +1055,7 @@ namespace DPMS.UI
             // 
             // barManager1
             // 
+            this.barManager1.Bars.AddRange(new DevExpress.XtraBars.Bar[] {this.barAlerts});
             this.barManager1.DockControls.Add(this.barDockControlTop);
             this.barManager1.DockControls.Add(this.barDockControlBottom);
             this.barManager1.DockControls.Add(this.barDockControlLeft);
@@ -1053,6 +1063,13 @@ namespace DPMS.UI
             this.barManager1.Form = this;
             this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] {this.barButtonItem1, this.barStaticItem1, this.Alerts, this.barStaticItem2, this.barButtonItem2, this.barButtonItem3});
             this.barManager1.MaxItemId = 6;
+            // 
+            // barAlerts
+            // 
+            this.barAlerts.BarName = "Alerts";
+            this.barAlerts.DockStyle = DevExpress.XtraBars.BarDockStyle.Bottom;
+            this.barAlerts.Text = "Alerts";
+            this.barAlerts.AddItem(this.Alerts);
             // 
             // barDockControlTop
             // 
@@ -1114,6 +1131,7 @@ namespace DPMS.UI
             this.headerPanel.Controls.Add(this.btnAddPatient);
             this.headerPanel.Controls.Add(this.btnCheckin);
             this.headerPanel.Controls.Add(this.btnInsCheck);
+            this.headerPanel.Controls.Add(this.btnUnappliedInsCheck);
             this.headerPanel.Controls.Add(this.spinPatient);
             this.headerPanel.Controls.Add(this.luePatient);
             this.headerPanel.Controls.Add(this.txtChart);
@@ -1362,6 +1380,14 @@ namespace DPMS.UI
             this.btnInsCheck.Size = new System.Drawing.Size(74, 23);
             this.btnInsCheck.Click += new System.EventHandler(this.btnInsCheck_Click);
             // 
+            // btnUnappliedInsCheck
+            // 
+            this.btnUnappliedInsCheck.Name = "btnUnappliedInsCheck";
+            this.btnUnappliedInsCheck.Text = "Unapplied Check";
+            this.btnUnappliedInsCheck.Location = new System.Drawing.Point(926, 52);
+            this.btnUnappliedInsCheck.Size = new System.Drawing.Size(100, 20);
+            this.btnUnappliedInsCheck.Click += new System.EventHandler(this.btnUnappliedInsCheck_Click);
+            // 
             // btnCheckin
             // 
             this.btnCheckin.Name = "btnCheckin";
@@ -1392,7 +1418,8 @@ namespace DPMS.UI
             this.btnMedicalDisabled.Name = "btnMedicalDisabled";
             this.btnMedicalDisabled.TabIndex = 180;
             this.btnMedicalDisabled.Text = "M";
-            this.btnMedicalDisabled.Location = new System.Drawing.Point(60, 48);
+            this.btnMedicalDisabled.Location = new System.Drawing.Point(34, 48);
+            this.btnMedicalDisabled.Enabled = false;
             this.btnMedicalDisabled.Size = new System.Drawing.Size(24, 24);
             // 
             // btnInsuranceDisabled
@@ -1400,7 +1427,8 @@ namespace DPMS.UI
             this.btnInsuranceDisabled.Name = "btnInsuranceDisabled";
             this.btnInsuranceDisabled.TabIndex = 181;
             this.btnInsuranceDisabled.Text = "I";
-            this.btnInsuranceDisabled.Location = new System.Drawing.Point(216, 48);
+            this.btnInsuranceDisabled.Location = new System.Drawing.Point(190, 48);
+            this.btnInsuranceDisabled.Enabled = false;
             this.btnInsuranceDisabled.Size = new System.Drawing.Size(24, 24);
             // 
             // btnClinicalDisabled
@@ -1408,7 +1436,8 @@ namespace DPMS.UI
             this.btnClinicalDisabled.Name = "btnClinicalDisabled";
             this.btnClinicalDisabled.TabIndex = 182;
             this.btnClinicalDisabled.Text = "C";
-            this.btnClinicalDisabled.Location = new System.Drawing.Point(112, 48);
+            this.btnClinicalDisabled.Location = new System.Drawing.Point(86, 48);
+            this.btnClinicalDisabled.Enabled = false;
             this.btnClinicalDisabled.Size = new System.Drawing.Size(24, 24);
             // 
             // btnPersonalDisabled
@@ -1416,7 +1445,8 @@ namespace DPMS.UI
             this.btnPersonalDisabled.Name = "btnPersonalDisabled";
             this.btnPersonalDisabled.TabIndex = 183;
             this.btnPersonalDisabled.Text = "P";
-            this.btnPersonalDisabled.Location = new System.Drawing.Point(268, 48);
+            this.btnPersonalDisabled.Location = new System.Drawing.Point(242, 48);
+            this.btnPersonalDisabled.Enabled = false;
             this.btnPersonalDisabled.Size = new System.Drawing.Size(24, 24);
             // 
             // btnFinancialDisabled
@@ -1424,7 +1454,8 @@ namespace DPMS.UI
             this.btnFinancialDisabled.Name = "btnFinancialDisabled";
             this.btnFinancialDisabled.TabIndex = 184;
             this.btnFinancialDisabled.Text = "F";
-            this.btnFinancialDisabled.Location = new System.Drawing.Point(164, 48);
+            this.btnFinancialDisabled.Location = new System.Drawing.Point(138, 48);
+            this.btnFinancialDisabled.Enabled = false;
             this.btnFinancialDisabled.Size = new System.Drawing.Size(24, 24);
             // 
             // tmrServerDateRefresh
@@ -1626,6 +1657,8 @@ namespace DPMS.UI
             this.luePatient.Location = new System.Drawing.Point(1094, 30);
             this.luePatient.Size = new System.Drawing.Size(200, 20);
             this.luePatient.Properties.NullText = "";
+            this.luePatient.Properties.DisplayMember = "NameLF";
+            this.luePatient.Properties.ValueMember = "PatsNumber";
             this.luePatient.EditValueChanged += new System.EventHandler(this.luePatient_EditValueChanged);
             // 
             // txtChart
@@ -1841,5 +1874,7 @@ namespace DPMS.UI
         }
 
         #endregion
+        private DevExpress.XtraBars.Bar barAlerts;
+        private DevExpress.XtraEditors.SimpleButton btnUnappliedInsCheck;
     }
 }

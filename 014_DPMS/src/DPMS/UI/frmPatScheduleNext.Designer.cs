@@ -287,6 +287,7 @@ namespace DPMS.UI
             this.cboDayRange.Name = "cboDayRange";
             this.cboDayRange.TabIndex = 20;
             this.cboDayRange.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboDayRange.Items.AddRange(new object[] {"0", "1", "2", "3", "4", "5", "6", "7", "8", "9", "10"});
             this.cboDayRange.SelectedIndexChanged += new System.EventHandler(this.cboDayRange_SelectedIndexChanged);
             // 
             // txtFromDate
@@ -645,7 +646,7 @@ namespace DPMS.UI
             // 
             this.frameTx.Controls.Add(this.txtTreatment);
             this.frameTx.Controls.Add(this.scgridTxControl);
-            this.frameTx.Location = new System.Drawing.Point(8, 507);
+            this.frameTx.Location = new System.Drawing.Point(8, 27);
             this.frameTx.Size = new System.Drawing.Size(616, 259);
             this.frameTx.Name = "frameTx";
             this.frameTx.Text = "Treatment";
@@ -756,7 +757,7 @@ namespace DPMS.UI
             this.FrameNotes.Controls.Add(this.txtFutureNotes);
             this.FrameNotes.Controls.Add(this.chkPrintApptCard);
             this.FrameNotes.Controls.Add(this.chkGenerateEstimate);
-            this.FrameNotes.Location = new System.Drawing.Point(8, 772);
+            this.FrameNotes.Location = new System.Drawing.Point(8, 27);
             this.FrameNotes.Size = new System.Drawing.Size(648, 137);
             this.FrameNotes.Name = "FrameNotes";
             this.FrameNotes.Text = "Notes";
@@ -834,7 +835,7 @@ namespace DPMS.UI
             // 
             // btnBack
             // 
-            this.btnBack.Location = new System.Drawing.Point(664, 772);
+            this.btnBack.Location = new System.Drawing.Point(8, 509);
             this.btnBack.Size = new System.Drawing.Size(90, 23);
             this.btnBack.Name = "btnBack";
             this.btnBack.TabIndex = 81;
@@ -843,7 +844,7 @@ namespace DPMS.UI
             // 
             // btnSearch
             // 
-            this.btnSearch.Location = new System.Drawing.Point(8, 915);
+            this.btnSearch.Location = new System.Drawing.Point(106, 509);
             this.btnSearch.Size = new System.Drawing.Size(90, 23);
             this.btnSearch.Name = "btnSearch";
             this.btnSearch.TabIndex = 82;
@@ -852,7 +853,7 @@ namespace DPMS.UI
             // 
             // btnBook
             // 
-            this.btnBook.Location = new System.Drawing.Point(106, 915);
+            this.btnBook.Location = new System.Drawing.Point(204, 509);
             this.btnBook.Size = new System.Drawing.Size(90, 23);
             this.btnBook.Name = "btnBook";
             this.btnBook.TabIndex = 83;
@@ -861,7 +862,7 @@ namespace DPMS.UI
             // 
             // btnCancel
             // 
-            this.btnCancel.Location = new System.Drawing.Point(204, 915);
+            this.btnCancel.Location = new System.Drawing.Point(302, 509);
             this.btnCancel.Size = new System.Drawing.Size(90, 23);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.TabIndex = 84;
@@ -870,7 +871,7 @@ namespace DPMS.UI
             // 
             // frmPatScheduleNext
             // 
-            this.ClientSize = new System.Drawing.Size(762, 740);
+            this.ClientSize = new System.Drawing.Size(762, 540);
             this.Controls.Add(this.lblPatsName);
             this.Controls.Add(this.lblLastApptInfo);
             this.Controls.Add(this.frameSearch);

@@ -32,6 +32,7 @@ namespace DPMS.UI
             // Replaces the designer's type placeholder with the live controller the date editors
             // and grid bind to.
             confirmApptControllerBindingSource.DataSource = _confirmApptController;
+            BindLists();
         }
 
 		public frmConfirmTypesNew(DPMS.Business.Security.Credential user)
@@ -40,13 +41,30 @@ namespace DPMS.UI
 			InitializeComponent();
 			_confirmApptController = new ConfirmApptController();
 			confirmApptControllerBindingSource.DataSource = _confirmApptController;
+			BindLists();
 		}
+
+        /// <summary>
+        /// Names the chained lists again once the controller is bound or has read a new list: Mono's
+        /// BindingSource loses a chained source's list name (and doesn't follow the controller's new
+        /// list), so each is let go of and attached to its parent again by its member.
+        /// </summary>
+        private void BindLists()
+        {
+            confirmApptLinesBindingSource.DataSource = null;
+            confirmApptInfoFactoryBindingSource.DataSource = null;
+            confirmApptInfoFactoryBindingSource.DataMember = "ConfirmApptInfo";
+            confirmApptInfoFactoryBindingSource.DataSource = confirmApptControllerBindingSource;
+            confirmApptLinesBindingSource.DataMember = "ConfirmApptLines";
+            confirmApptLinesBindingSource.DataSource = confirmApptInfoFactoryBindingSource;
+        }
 
 		#region Control Event Prog
 
 		private void simpleButton1_Click(object sender, EventArgs e)
         {
             _confirmApptController.Refresh();
+            BindLists();
         }
 
         private void btnAction_Click(object sender, EventArgs e)
@@ -75,6 +93,7 @@ namespace DPMS.UI
             if (result == System.Windows.Forms.DialogResult.OK)
             {
                 _confirmApptController.Refresh();
+                BindLists();
             }
             confirmApptLinesGridControl.EndUpdate();
 

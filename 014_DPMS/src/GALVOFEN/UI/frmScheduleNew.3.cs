@@ -107,6 +107,7 @@ namespace DPMS.UI
                 DPMS.UI.Classes.CustomDXMenuItem menuViewChart = new CustomDXMenuItem("Treatment Chart", onMenuItemRighClickClose_Schedule);
                 DPMS.UI.Classes.CustomDXMenuItem menuViewPatientQueuing = new CustomDXMenuItem("Patient Queuing", onMenuItemRighClickClose_Schedule);
                 DPMS.UI.Classes.CustomDXMenuItem menuViewPatientDocs = new CustomDXMenuItem("Patient Documents", onMenuItemRighClickClose_Schedule);
+                DPMS.UI.Classes.CustomDXMenuItem menuViewApptHistory = new CustomDXMenuItem("Appointment History", onMenuItemRighClickClose_Schedule);
                 DPMS.UI.Classes.CustomDXMenuItem menuApptProperties = new CustomDXMenuItem("Properties", onMenuItemRightClick_Schedule);
                 iStepWhereErrorOccurrs = 30;
 
@@ -348,6 +349,7 @@ namespace DPMS.UI
                         menuView.Items.Add(menuViewChart);
                         menuView.Items.Add(menuViewPatientQueuing);
                         menuView.Items.Add(menuViewPatientDocs);
+                        menuView.Items.Add(menuViewApptHistory);
                         iStepWhereErrorOccurrs = 300;
                         if (TConfig.Current.SchedulerAuditMode)
                         {

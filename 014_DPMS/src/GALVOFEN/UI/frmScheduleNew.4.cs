@@ -202,6 +202,9 @@ namespace DPMS.UI
                 case "Patient Documents":
                     mnuPatientDocuments(appoint);
                     break;
+                case "Appointment History":
+                    DPMS.UI.Schedule.frmApptHistory.ShowHistory(TApptList.GetAllApptForPats(Convert.ToInt32(appoint.CustomFields["PatsNumber"])), Cursor.Position);
+                    break;
             }
         }
 

@@ -96,7 +96,7 @@ namespace DPMS.UI
             var tasks = TTaskcodeList.All;
             grid.DataSource = _template.IsNew ? null : TTemplatedetailList.GetByTmpId(_template.Tmplid)
                 .OrderBy(d => d.Chairid).ThenBy(d => d.Timebegin.TimeOfDay)
-                .Select(d => new CellRow { Chairid = d.Chairid, Time = d.Timebegin.ToShortTimeString(), Task = tasks.FirstOrDefault(t => t.Taskcd == d.Taskcd)?.TaskLongShortName, Minutes = d.Minutes, Begin = d.Timebegin })
+                .Select(d => new CellRow { Chairid = d.Chairid, Time = DateTime.Today.Add(_template.Tmpldefaultstart.TimeOfDay + d.Timebegin.TimeOfDay).ToShortTimeString(), Task = tasks.FirstOrDefault(t => t.Taskcd == d.Taskcd)?.TaskLongShortName, Minutes = d.Minutes, Begin = d.Timebegin })
                 .ToList();
         }
 
@@ -107,7 +107,8 @@ namespace DPMS.UI
             var cell = TTemplatedetail.NewTTemplatedetail();
             cell.Tmplid = _template.Tmplid;
             cell.Chairid = (short)spnCellChair.Value;
-            cell.Timebegin = DateTime.Today + dtCellTime.Value.TimeOfDay;
+            // A cell begins this long after the template's day start (its readers add the two).
+            cell.Timebegin = new DateTime(1899, 12, 30) + (dtCellTime.Value.TimeOfDay - _template.Tmpldefaultstart.TimeOfDay);
             cell.Taskcd = (short)task.Taskcd;
             cell.Minutes = (short)spnCellMinutes.Value;
             cell.Save();

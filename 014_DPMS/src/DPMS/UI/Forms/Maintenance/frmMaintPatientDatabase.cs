@@ -325,6 +325,11 @@ namespace DPMS.UI.Forms.Maintenance
         private void SetSystem(PatientDatabaseSystem System)
         {
             _Controller.SetSystem(System);
+            // Mono's BindingSource keeps the list it read first: the controller's new question list
+            // is named again, the source let go of and attached once more.
+            this.bsQuestions.DataSource = null;
+            this.bsQuestions.DataMember = "Questions";
+            this.bsQuestions.DataSource = this.bsController;
             this.BindSystemSpecific();
             this.SetEditMode(EditMode.None);
         }

@@ -1,0 +1,170 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraScheduler;
+using DPMS.Business;
+using DPMS.Business.Personal;
+using DPMS.Business.Schedule;
+using DPMS.Business.Schedule.Services;
+using DPMS.UI;
+using Microsoft.Extensions.DependencyInjection;
+using Pritavik.Data.SmileLink.SmileLink;
+using Xunit;
+
+namespace DPMS.Tests.Schedule
+{
+    /// <summary>
+    /// The scheduling windows a user books through: Schedule Next (File > Make Appointment) for the
+    /// current patient, and the scheduler's booking dialog on an empty template slot.
+    /// </summary>
+    [Collection("Controls forms")]
+    public class SchedulingWindowsTests : IDisposable
+    {
+        /// <summary>The appointment log (kept in the SmileLink database by the program), here in memory.</summary>
+        private class LogService : IAppointmentLogService
+        {
+            public IEnumerable<AppointmentLog> ByApptId(int id) { return new AppointmentLog[0]; }
+            public void InsertLog(AppointmentLog log) { }
+            public void InsertLog(TAppt appt) { }
+        }
+
+        private readonly ServiceProvider _oldServices = ServiceLocator.ServiceProvider;
+        private readonly TPat _pat;
+        private readonly TTemplate _template;
+        // A day of the office's schedule, far enough ahead to disturb no one's.
+        private readonly DateTime _day = DateTime.Today.AddYears(3);
+        private readonly List<string> _messages = new List<string>();
+
+        public SchedulingWindowsTests()
+        {
+            ADOHelper.SetConnectionString("Data Source=127.0.0.1,1433;Initial Catalog=DPMS;User ID=dpms;Password=dpms");
+            var pat = TPat.NewTPat();
+            pat.PatsFirstName = "Ann";
+            pat.PatsLastName = "Booking " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            pat.PatsBirthDate = new DateTime(1990, 3, 4);
+            _pat = pat.Save();
+            // The office's schedule: a 4-chair template from 8:00 on one day.
+            var template = TTemplate.NewTTemplate();
+            template.Tmpldesc = "Test " + _pat.PatsLastName;
+            template.Tmplchairs = 4;
+            template.Tmplminutesperunit = 10;
+            template.Tmpldefaultstart = DateTime.Today.AddHours(8);
+            template.Styleset = "Default";
+            template.UserID = "admin";
+            _template = template.Save();
+            var schedule = TSchedule.NewTSchedule();
+            schedule.Apptdate = _day;
+            schedule.Tmplid = _template.Tmplid;
+            schedule.Timestart = _day.AddHours(8);
+            schedule.Timeend = _day.AddHours(17);
+            schedule.Delid = 0;
+            schedule.Save();
+            var services = new ServiceCollection();
+            services.AddSingleton<IAppointmentLogService>(new LogService());
+            ServiceLocator.ServiceProvider = services.BuildServiceProvider();
+        }
+
+        public void Dispose()
+        {
+            foreach (var appt in TApptList.GetAllApptForPats(_pat.PatsNumber))
+                TAppt.DeleteTAppt(appt.Apptid);
+            _pat.Delete();
+            _pat.Save();
+            TSchedule.DeleteTSchedule(_day, 0);
+            TTemplate.DeleteTTemplate(_template.Tmplid);
+            ServiceLocator.ServiceProvider = _oldServices;
+        }
+
+        /// <summary>
+        /// Shows a modal window through its own entry point; once it is up, reads it with
+        /// <paramref name="use"/> (which may act on it), then closes what is left. Message boxes
+        /// are read and closed.
+        /// </summary>
+        private T ShowModal<T>(Action show, Action<T> use) where T : Form
+        {
+            T seen = null;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => !(f is T)).ToList())
+                {
+                    _messages.Add(string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text)) + box.Text);
+                    box.Close();
+                }
+                var window = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (window == null)
+                    return;
+                if (seen == null)
+                {
+                    seen = window;
+                    use(window);
+                }
+                else
+                    window.Close();
+            };
+            timer.Start();
+            try
+            {
+                show();
+            }
+            finally
+            {
+                timer.Stop();
+            }
+            return seen;
+        }
+
+        private static TControl Field<TControl>(object form, string name)
+        {
+            return (TControl)form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+        }
+
+        [Fact]
+        public void ScheduleNext_OpensForThePatient()
+        {
+            string shown = null;
+            var window = ShowModal<frmPatScheduleNext>(() => frmPatScheduleNext.LoadForm(_pat.PatsNumber.ToString()),
+                f => shown = Field<Control>(f, "lblPatsName").Text);
+
+            Assert.NotNull(window);
+            Assert.Contains(_pat.PatsLastName, shown);
+            Assert.Empty(_messages);
+        }
+
+        [Fact]
+        public void Booking_IntoAnEmptyTemplateSlot_IsSaved()
+        {
+            var task = TTaskcodeList.All.First(t => t.Taskcd > 0);
+            DateTime start = _day.AddHours(9);
+            // The template slot as the scheduler shows it: chair 1, 9:00 to 10:00, no patient.
+            var slot = new SchedulerStorage().CreateAppointment(AppointmentType.Normal, start, start.AddHours(1));
+            slot.ResourceId = 1;
+            slot.CustomFields["ApptType"] = "T";
+            slot.CustomFields["Apptid"] = 0;
+            slot.CustomFields["Provider"] = 0;
+            slot.CustomFields["PatsNumber"] = 0;
+            var booking = slot.Copy();
+            booking.CustomFields["PatsNumber"] = _pat.PatsNumber;
+
+            var dialog = ShowModal<fdlgAddAppt>(() =>
+            {
+                using (var f = new fdlgAddAppt(booking, new[] { slot }, TimeSpan.FromHours(17), TimeSpan.FromHours(8), 540, true, null))
+                    f.ShowDialog();
+            }, f =>
+            {
+                Field<DevExpress.XtraEditors.LookUpEdit>(f, "cboTask").EditValue = (int)task.Taskcd;
+                Field<DevExpress.XtraEditors.SpinEdit>(f, "spnMinutes").Value = 30;
+                // Posted, so that this tick ends and the next ones can answer a message box.
+                f.BeginInvoke((Action)Field<Button>(f, "btnOK").PerformClick);
+            });
+
+            Assert.NotNull(dialog);
+            Assert.Empty(_messages);
+            var saved = Assert.Single(TApptList.GetAllApptForPats(_pat.PatsNumber));
+            Assert.Equal(start, saved.Dtappt);
+            Assert.Equal(1, (int)saved.Chairid);
+            Assert.Equal(30, (int)saved.Minutes);
+        }
+    }
+}
