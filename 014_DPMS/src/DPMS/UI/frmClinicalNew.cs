@@ -23,6 +23,7 @@ namespace DPMS.UI
         {
             Name = "frmClinicalNew";
             Text = "Clinical";
+            ClientSize = new System.Drawing.Size(800, 450);
             var gvTreatments = new GridView(grdTreatments);
             var gvAlerts = new GridView(grdAlerts);
             // The columns a user reads; the status and the alert's category show by name.

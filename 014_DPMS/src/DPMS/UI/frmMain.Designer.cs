@@ -1384,8 +1384,8 @@ namespace DPMS.UI
             // 
             this.btnUnappliedInsCheck.Name = "btnUnappliedInsCheck";
             this.btnUnappliedInsCheck.Text = "Unapplied Check";
-            this.btnUnappliedInsCheck.Location = new System.Drawing.Point(926, 52);
-            this.btnUnappliedInsCheck.Size = new System.Drawing.Size(100, 20);
+            this.btnUnappliedInsCheck.Location = new System.Drawing.Point(896, 50);
+            this.btnUnappliedInsCheck.Size = new System.Drawing.Size(130, 23);
             this.btnUnappliedInsCheck.Click += new System.EventHandler(this.btnUnappliedInsCheck_Click);
             // 
             // btnCheckin

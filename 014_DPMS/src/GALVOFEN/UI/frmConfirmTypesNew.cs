@@ -29,9 +29,6 @@ namespace DPMS.UI
         {
             InitializeComponent();
             _confirmApptController = new ConfirmApptController();
-            // Replaces the designer's type placeholder with the live controller the date editors
-            // and grid bind to.
-            confirmApptControllerBindingSource.DataSource = _confirmApptController;
             BindLists();
         }
 
@@ -40,19 +37,22 @@ namespace DPMS.UI
 			_user = user;
 			InitializeComponent();
 			_confirmApptController = new ConfirmApptController();
-			confirmApptControllerBindingSource.DataSource = _confirmApptController;
 			BindLists();
 		}
 
         /// <summary>
-        /// Names the chained lists again once the controller is bound or has read a new list: Mono's
-        /// BindingSource loses a chained source's list name (and doesn't follow the controller's new
-        /// list), so each is let go of and attached to its parent again by its member.
+        /// Binds the controller and names the chained lists again (also once the controller has read
+        /// a new list): Mono's BindingSource loses a chained source's list name and passes the
+        /// parent's item on in its place, so the lists are let go of while the controller is bound
+        /// and attached to their parents again, each by its member.
         /// </summary>
         private void BindLists()
         {
             confirmApptLinesBindingSource.DataSource = null;
             confirmApptInfoFactoryBindingSource.DataSource = null;
+            // Replaces the designer's type placeholder with the live controller the date editors
+            // and grid bind to.
+            confirmApptControllerBindingSource.DataSource = _confirmApptController;
             confirmApptInfoFactoryBindingSource.DataMember = "ConfirmApptInfo";
             confirmApptInfoFactoryBindingSource.DataSource = confirmApptControllerBindingSource;
             confirmApptLinesBindingSource.DataMember = "ConfirmApptLines";
