@@ -65,6 +65,8 @@ namespace DPMS.UI
             // 
             this.cboTask.Location = new System.Drawing.Point(110, 68);
             this.cboTask.Name = "cboTask";
+            this.cboTask.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.cboTask.Size = new System.Drawing.Size(200, 20);
             this.cboTask.TabIndex = 2;
             this.cboTask.EditValueChanged += new System.EventHandler(this.cboTask_EditValueChanged);
