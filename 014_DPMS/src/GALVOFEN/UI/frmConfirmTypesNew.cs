@@ -29,9 +29,7 @@ namespace DPMS.UI
         {
             InitializeComponent();
             _confirmApptController = new ConfirmApptController();
-            // Replaces the designer's type placeholder with the live controller the date editors
-            // and grid bind to.
-            confirmApptControllerBindingSource.DataSource = _confirmApptController;
+            BindLists();
         }
 
 		public frmConfirmTypesNew(DPMS.Business.Security.Credential user)
@@ -39,14 +37,34 @@ namespace DPMS.UI
 			_user = user;
 			InitializeComponent();
 			_confirmApptController = new ConfirmApptController();
-			confirmApptControllerBindingSource.DataSource = _confirmApptController;
+			BindLists();
 		}
+
+        /// <summary>
+        /// Binds the controller and names the chained lists again (also once the controller has read
+        /// a new list): Mono's BindingSource loses a chained source's list name and passes the
+        /// parent's item on in its place, so the lists are let go of while the controller is bound
+        /// and attached to their parents again, each by its member.
+        /// </summary>
+        private void BindLists()
+        {
+            confirmApptLinesBindingSource.DataSource = null;
+            confirmApptInfoFactoryBindingSource.DataSource = null;
+            // Replaces the designer's type placeholder with the live controller the date editors
+            // and grid bind to.
+            confirmApptControllerBindingSource.DataSource = _confirmApptController;
+            confirmApptInfoFactoryBindingSource.DataMember = "ConfirmApptInfo";
+            confirmApptInfoFactoryBindingSource.DataSource = confirmApptControllerBindingSource;
+            confirmApptLinesBindingSource.DataMember = "ConfirmApptLines";
+            confirmApptLinesBindingSource.DataSource = confirmApptInfoFactoryBindingSource;
+        }
 
 		#region Control Event Prog
 
 		private void simpleButton1_Click(object sender, EventArgs e)
         {
             _confirmApptController.Refresh();
+            BindLists();
         }
 
         private void btnAction_Click(object sender, EventArgs e)
@@ -75,6 +93,7 @@ namespace DPMS.UI
             if (result == System.Windows.Forms.DialogResult.OK)
             {
                 _confirmApptController.Refresh();
+                BindLists();
             }
             confirmApptLinesGridControl.EndUpdate();
 
