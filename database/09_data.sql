@@ -114,6 +114,7 @@ INSERT INTO tARSubTypes (ARCode, ARType, TypeDesc, TypeDescAbbrev, Classificatio
     (94, 1, 'Dental Payment Transfer', 'DXFR', 3, 0, -1, 0, 'Dental Payment Transfer', 'DXFR'),
     (95, 1, 'Suppress Collection', 'SUPP', 4, 0, 0, 0, 'Suppress Collection', 'SUPP'),
     (96, 1, 'Insurance Interest Payment', 'IINT', 3, 1, -1, 0, 'Insurance Interest Payment', 'IINT'),
+    (97, 0, 'Collection Fee', 'COLL', 1, 0, 1, 0, 'Turn Over to Collections', 'COLL'),
     (97, 1, 'Turned Over to Collections', 'COLL', 4, 0, 0, 0, 'Turn Over to Collections', 'COLL'),
     (98, 1, 'Policy Terminated', 'TERM', 4, 1, 0, 0, 'Terminate Policy', 'TERM'),
     (99, 1, 'Policy Reinstated', 'REIN', 4, 1, 0, 0, 'Reinstate Policy', 'REIN'),
@@ -240,11 +241,12 @@ INSERT INTO tQueuingStations (StationID, StationName, StationUsed, StationEnforc
     (1, 'Waiting Room', 1, 0, '16777215', 0, 15, 0, 0, 1), (2, 'Chair', 1, 0, '9498256', 0, 30, 0, 0, 1),
     (3, 'Check Out', 1, 0, '15128749', 0, 10, 0, 0, 1);
 
+-- MedAnswerType: MedicalHistoryController.MedQuestionType as a number (1 yes/no, 2 text, 3 pregnant with due date).
 INSERT INTO tMedicalHistoryQuestions (MedQuestionID, MedQuestion, MedAnswerType, MedAlert, MedDeleted, OfficeID) VALUES
-    (1, 'Are you allergic to any medicine?', 'YesNo', 1, 0, 1),
-    (2, 'Are you taking any medicine?', 'YesNo', 0, 0, 1),
-    (3, 'Do you have a heart condition?', 'YesNo', 1, 0, 1),
-    (4, 'Are you pregnant?', 'YesNo', 1, 0, 1);
+    (1, 'Are you allergic to any medicine?', '1', 1, 0, 1),
+    (2, 'Are you taking any medicine?', '1', 0, 0, 1),
+    (3, 'Do you have a heart condition?', '1', 1, 0, 1),
+    (4, 'Are you pregnant?', '3', 1, 0, 1);
 
 -- Letters the office prints: 100 the statement, 101 the recall e-mail (ids the code uses).
 INSERT INTO tLetters (LetterID, LetterName, LetterVSReportName, LetterClass, ToPatient, ToBilling, IsDPMSLetter, IsBillPartyLetter, LetterType) VALUES

@@ -150,9 +150,7 @@ namespace DPMS.Tests.Financial
             }
         }
 
-        // The DevExpress stand-in's numeric mask refuses the amount text the window sets ("30.0000", four
-        // decimals read from the ledger, under the "c" mask), so the amount stays 0 and Post is refused.
-        [Fact(Skip = "DevExpress stand-in: TextEdit's numeric mask refuses \"30.0000\" set as Text (frmTurnOverToCollections.txtAmount)")]
+        [Fact]
         public void FamilyWithAPastDueCharge_IsTurnedOverToCollections()
         {
             var tag = Guid.NewGuid().ToString("N").Substring(0, 6);

@@ -75,7 +75,11 @@ namespace DevExpress.XtraEditors.Mask
                 if (char.IsDigit(c))
                 {
                     if (hasSep && ++decimals > _precision)
+                    {
+                        if (c == '0')
+                            continue; // trailing zeros past the precision (a stored 30.0000) change nothing
                         return false;
+                    }
                     sb.Append(c);
                 }
                 else if (c == '-' && sb.Length == 0)
