@@ -361,7 +361,8 @@ namespace DPMS.Stubs.SqlServer
                     return ((long)BitConverter.ToInt32(b, 0) << 32 | BitConverter.ToUInt32(b, 4)) / 10000m;
                 case DateTime: case DateTim4: case DateTimN:
                     if (b.Length == 4) return Base1900.AddDays(BitConverter.ToUInt16(b, 0)).AddMinutes(BitConverter.ToUInt16(b, 2));
-                    return Base1900.AddDays(BitConverter.ToInt32(b, 0)).AddTicks((long)Math.Round(BitConverter.ToUInt32(b, 4) * (TimeSpan.TicksPerSecond / 300.0)));
+                    // SQL Server's datetime to the millisecond (.000/.003/.007), which DATETIME(3) keeps exactly
+                    return Base1900.AddDays(BitConverter.ToInt32(b, 0)).AddMilliseconds(Math.Round(BitConverter.ToUInt32(b, 4) / 0.3));
                 case DateN: return System.DateTime.MinValue.AddDays(b[0] | b[1] << 8 | b[2] << 16);
                 case TimeN: return TimeSpan.FromTicks(TimeTicks(b, 0, b.Length));
                 case DateTime2N:
