@@ -72,7 +72,10 @@ namespace Csla.Rules
             return Run(rules);
         }
 
-        /// <summary>Runs the rules of a property, and of the properties that depend on it.</summary>
+        /// <summary>
+        /// Runs the rules of a property; then, once each, the rules of the properties those rules affect and of the
+        /// primary properties of the rules that take this property as an input.
+        /// </summary>
         public List<string> CheckRules(IPropertyInfo property)
         {
             var all = Current.Snapshot();
@@ -80,19 +83,17 @@ namespace Csla.Rules
             var affected = Run(rules);
             if (!affected.Contains(property.Name))
                 affected.Insert(0, property.Name);
-            foreach (var dependency in rules.OfType<CommonRules.Dependency>())
+            var others = rules.SelectMany(r => r.AffectedProperties)
+                .Concat(all.Where(r => r.PrimaryProperty != null && r.InputProperties != null && r.InputProperties.Any(i => i.Name == property.Name)).Select(r => r.PrimaryProperty))
+                .Select(p => p.Name).Where(n => n != property.Name).Distinct().ToList();
+            foreach (var other in others)
             {
-                foreach (var dependent in dependency.AffectedProperties)
-                {
-                    if (dependent.Name == property.Name)
-                        continue;
-                    var dependentRules = all.Where(r => !(r is CommonRules.Dependency) && r.PrimaryProperty != null && r.PrimaryProperty.Name == dependent.Name).ToList();
-                    foreach (var name in Run(dependentRules))
-                        if (!affected.Contains(name))
-                            affected.Add(name);
-                    if (!affected.Contains(dependent.Name))
-                        affected.Add(dependent.Name);
-                }
+                var otherRules = all.Where(r => !(r is CommonRules.Dependency) && r.PrimaryProperty != null && r.PrimaryProperty.Name == other).ToList();
+                foreach (var name in Run(otherRules))
+                    if (!affected.Contains(name))
+                        affected.Add(name);
+                if (!affected.Contains(other))
+                    affected.Add(other);
             }
             return affected;
         }

@@ -10,13 +10,15 @@ namespace DevExpress.XtraEditors
     /// Makes an editor's data bindings follow their object: when the bound item (the binding's current item) raises
     /// PropertyChanged for the bound field, the binding reads the value again. (Mono's Windows Forms bindings do not
     /// listen to INotifyPropertyChanged themselves.) An empty value goes back to a Nullable or null field as null,
-    /// and an editor's typed value written to its object is not written back into the editor.
+    /// and an editor's typed value written to its object is not written back into the editor. A hidden editor of a shown form
+    /// reads its field once it is shown.
     /// </summary>
     internal static class BindingFollower
     {
         public static void Attach(Control control)
         {
             var unsubscribe = new List<Action>();
+            var unread = new HashSet<Binding>();
             void Clear()
             {
                 foreach (Action u in unsubscribe)
@@ -50,6 +52,10 @@ namespace DevExpress.XtraEditors
                     {
                         if (control is BaseEdit edit && edit.WritingTypedValue)
                             edit.SkipBindingEcho = true;
+                        // as Windows Forms binds a control only once it is created: a hidden editor of a shown form
+                        // keeps its value until it is shown, and then reads its field (Mono's binding writes it at once)
+                        else if (binding.PropertyName == "EditValue" && !control.IsHandleCreated && control.Parent != null && control.Parent.IsHandleCreated && SkipNextValue(control))
+                            unread.Add(binding);
                     };
                     binding.Format += format;
                     unsubscribe.Add(() => binding.Format -= format);
@@ -82,9 +88,28 @@ namespace DevExpress.XtraEditors
                     unsubscribe.Add(() => source.PropertyChanged -= changed);
                 }
             }
+            control.HandleCreated += (s, e) =>
+            {
+                var pending = new List<Binding>(unread);
+                unread.Clear();
+                foreach (Binding binding in pending)
+                    binding.ReadValue();
+            };
             control.DataBindings.CollectionChanged += (s, e) => Subscribe();
             control.BindingContextChanged += (s, e) => Subscribe();
             control.Disposed += (s, e) => Clear();
+        }
+
+        /// <summary>Makes the editor skip the value about to be written into it; false for a control that can not.</summary>
+        private static bool SkipNextValue(Control control)
+        {
+            if (control is BaseEdit edit)
+                edit.SkipBindingEcho = true;
+            else if (control is RadioGroup group)
+                group.SkipBindingEcho = true;
+            else
+                return false;
+            return true;
         }
 
         private static bool Converts(string text, Type type)

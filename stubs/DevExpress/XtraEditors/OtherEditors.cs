@@ -150,6 +150,11 @@ namespace DevExpress.XtraEditors
             get => _editValue;
             set
             {
+                if (SkipBindingEcho)
+                {
+                    SkipBindingEcho = false;
+                    return;
+                }
                 if (Equals(_editValue, value))
                     return;
                 if (EditValueChanging != null)
@@ -168,6 +173,9 @@ namespace DevExpress.XtraEditors
                 Properties.RaiseEditValueChanged(this);
             }
         }
+
+        /// <summary>Set by BindingFollower when a binding writes into the group before it is shown: that one set is skipped.</summary>
+        internal bool SkipBindingEcho { get; set; }
 
         public int SelectedIndex
         {
