@@ -105,11 +105,17 @@ namespace DevExpress.XtraPrinting
         /// <summary>The text on the page, top to bottom.</summary>
         public string GetText() => string.Join("\n", Bricks.OfType<TextBrick>().OrderBy(b => b.Rect.Top).ThenBy(b => b.Rect.Left).Select(b => b.Text).Where(t => !string.IsNullOrEmpty(t)));
 
-        /// <summary>Draws the page in hundredths of an inch (scaled to the device's pixels: Mono's GDI+ draws nothing in Inch units).</summary>
-        internal void Draw(Graphics g)
+        /// <summary>
+        /// Draws the page in hundredths of an inch: on screen scaled to the device's pixels (Mono's GDI+ draws nothing in
+        /// Inch units), on a printer scaled to points (Mono's printer graphics print nothing in pixels).
+        /// </summary>
+        internal void Draw(Graphics g, bool printer = false)
         {
-            g.PageUnit = GraphicsUnit.Pixel;
-            g.ScaleTransform(g.DpiX / 100f, g.DpiY / 100f);
+            g.PageUnit = printer ? GraphicsUnit.Point : GraphicsUnit.Pixel;
+            if (printer)
+                g.ScaleTransform(0.72f, 0.72f);
+            else
+                g.ScaleTransform(g.DpiX / 100f, g.DpiY / 100f);
             foreach (Brick b in Bricks)
                 b.Draw(g);
         }
@@ -197,7 +203,7 @@ namespace DevExpress.XtraPrinting
                 doc.PrintPage += (s, e) =>
                 {
                     if (index < Pages.Count)
-                        Pages[index++].Draw(e.Graphics);
+                        Pages[index++].Draw(e.Graphics, true);
                     e.HasMorePages = index < Pages.Count;
                 };
                 if (Pages.Count > 0)
