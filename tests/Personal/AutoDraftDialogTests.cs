@@ -1,0 +1,75 @@
+using System;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraTab;
+using DPMS.Business;
+using DPMS.Business.Financial;
+using DPMS.Business.Personal;
+using DPMS.UI;
+using Xunit;
+
+namespace DPMS.Tests.Personal
+{
+    /// <summary>Personal > Auto Draft > New: the auto-draft dialog (frmAutoDraftHeader) saves a bank draft's header.</summary>
+    [Collection("Controls forms")]
+    public class AutoDraftDialogTests : IDisposable
+    {
+        private readonly TBillParty _family;
+
+        public AutoDraftDialogTests()
+        {
+            ADOHelper.SetConnectionString("Data Source=127.0.0.1,1433;Initial Catalog=DPMS;User ID=dpms;Password=dpms");
+            var tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            _family = TBillParty.StartNewTBillParty("Bea", "Bank" + tag, "1 Main St", "Austin", "TX", "78701", "5125550100").Save();
+        }
+
+        public void Dispose()
+        {
+            using (var cn = new SqlConnection(ADOHelper.ConnectionString))
+            using (var cmd = new SqlCommand("DELETE FROM tAutoDraftHeader WHERE BillPartyNumber = @Family", cn))
+            {
+                cmd.Parameters.AddWithValue("@Family", _family.BillPartyNumber);
+                cn.Open();
+                cmd.ExecuteNonQuery();
+            }
+            _family.Delete();
+            _family.Save();
+        }
+
+        [Fact]
+        public void BankDraft_FilledAfterSignIn_IsSaved()
+        {
+            var header = TAutoDraftHeader.NewTAutoDraftHeader();
+            header.BillPartyNumber = _family.BillPartyNumber;
+            using (var form = new frmAutoDraftHeader(header, "Bea Bank"))
+            {
+                form.Show();
+                Application.DoEvents();
+                Assert.Equal("tpLogin", ((XtraTabControl)form.Controls.Find("tcFrame", true)[0]).SelectedTabPage.Name);
+
+                form.Controls.Find("txtUserName", true)[0].Text = "admin";
+                form.Controls.Find("txtPassword", true)[0].Text = "admin";
+                ((SimpleButton)form.Controls.Find("btnLogin", true)[0]).PerformClick();
+                Application.DoEvents();
+
+                // the bank account's fields, as the account page's editors write them
+                header.AutoDraftType = 1;
+                header.InstitutionName = "First Bank";
+                header.EftRoutingNumberDecrypted = "111000025";
+                header.EftAccountNumberByUserLevel = "123456789";
+                header.EFTAcctType = 1;
+                ((SimpleButton)form.Controls.Find("cmdSave", true)[0]).PerformClick();
+
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            using (var cn = new SqlConnection(ADOHelper.ConnectionString))
+            using (var cmd = new SqlCommand("SELECT COUNT(*) FROM tAutoDraftHeader WHERE BillPartyNumber = @Family AND AutoDraftType = 1", cn))
+            {
+                cmd.Parameters.AddWithValue("@Family", _family.BillPartyNumber);
+                cn.Open();
+                Assert.Equal(1, Convert.ToInt32(cmd.ExecuteScalar()));
+            }
+        }
+    }
+}
