@@ -22,7 +22,15 @@ namespace DPMS.UI
             }
         }
 
-        public frmEODResolveTreatments() : base("Resolve Treatments", 700) { }
+        public frmEODResolveTreatments() : base("Resolve Treatments", 700)
+        {
+            // The columns a user reads to resolve a treatment: its status is set by name, and a
+            // completed one needs its provider.
+            string[,] columns = { { "TxPatsNumber", "Patient #" }, { "TxDate", "Date" }, { "CodeAndADADesc", "Procedure" }, { "TxTooth", "Tooth" },
+                                  { "TxStatus_Enum", "Status" }, { "TxProvider", "Provider #" }, { "TxAmount", "Fee" } };
+            for (int i = 0; i < columns.GetLength(0); i++)
+                gvRows.Columns.AddField(columns[i, 0]).Caption = columns[i, 1];
+        }
 
         protected override System.Collections.ICollection LoadRows()
         {
