@@ -67,8 +67,9 @@ namespace DevExpress.XtraEditors
                 return;
             Popup.PopupBaseForm popup = _popup;
             _popup = null;
+            // Closed, not disposed: Mono's tool strip manager keeps the drop-downs it has shown and touches them when
+            // the next dialog runs, so a disposed one ended that dialog and hid the windows.
             popup.Close();
-            popup.Dispose();
         }
 
         protected override void OnClickButton(EditorButton button)
