@@ -33,6 +33,9 @@ namespace DPMS.UI
         public bool SaveForm()
         {
             bool res = false;
+            // A value still in the focused edit (the main window leaves the screen without leaving the edit)
+            // is written to its patient or bill party, as leaving the edit would.
+            if (ActiveControl != null) foreach (Binding binding in ActiveControl.DataBindings) binding.WriteValue();
             // Leaving the patient tab first lets PersonalInfo finish tab-specific state before
             // IsValid is checked, the same step done when the user leaves that tab.
             _PersonalController.PersonalInfo.ChangeTab(PersonalInfo.PersonalTabPage.None);
