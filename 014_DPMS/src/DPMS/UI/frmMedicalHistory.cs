@@ -32,6 +32,10 @@ namespace DPMS.UI
 				// Back, which enforce that every yes/no question is answered.
 				MyMedicalHistoryDialog.xtcQuestions.ShowTabHeader = DevExpress.Utils.DefaultBoolean.False;
 				MyMedicalHistoryDialog.bsMedicalHistoryController.DataSource = MyMedicalHistoryDialog._Controller;
+				// Mono's BindingSource blanks a DataMember given before its DataSource: the chained lists are named again.
+				MyMedicalHistoryDialog.bsYesNo.DataMember = "YesNoQuestions";
+				MyMedicalHistoryDialog.bsString.DataMember = "StringQuestions";
+				MyMedicalHistoryDialog.bsPregnant.DataMember = "DueDateQuestion";
 				MyMedicalHistoryDialog.ShowDialog();
 			}
 		}
