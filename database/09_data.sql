@@ -2,7 +2,8 @@
 -- the reference lists the program loads at sign-in. No patients.
 
 -- The office. TConfig.Current takes the first row; settings kept in the MiscSettings XML start
--- at their defaults (NULL).
+-- at their defaults (NULL). ConfigCenterType 4 is a dental office (ConfigCenterTypeEnum.Fixed): the appointment-type
+-- lists show the task codes of its class (0: not the free-form scheduler) marked DentalOffice.
 INSERT INTO tConfig (ConfigRecord, ConfigOfficeNumber, ConfigOfficeName, ConfigOfficeAddress1, ConfigOfficeCity, ConfigOfficeState,
     ConfigOfficeZIP, ConfigOfficePhone, ConfigReceiptNumber, DefaultAreaCode, DNSFee, NSFFee, DentistName, ConfigPrimaryDentistName,
     ConfigDNSWaiveCount, ConfigPrintStatements, ConfigQueuing, ConfigQClearCheckedOut, ConfigQClearMinutes, ConfigClinicalCharting,
@@ -11,7 +12,7 @@ INSERT INTO tConfig (ConfigRecord, ConfigOfficeNumber, ConfigOfficeName, ConfigO
     ConfigUseNewDentalChart, CollectionFee, CollectionPercent, CollectionOption, OfficeLogo, OfficeID, DefaultDoctorID,
     EnablePatientImages, EnablePatientDocuments, PaymentGatewayToken, dtmodfd)
 VALUES (1, '1', 'Dental Office', '1 Main Street', 'Springfield', 'IL', '62701', '2175550100', 1, '217', 0, 0, 'Doctor', 'Doctor',
-    0, 0, 1, 1, 60, 1, 1, 0, 1, 0, 24, 0, 0, 0, 0, 0, 1, 0, 0, 0, 0, 1, 1, 1, 1, '6f1c2a34-5b6d-4e7f-8a9b-0c1d2e3f4a5b', NOW());
+    0, 0, 1, 1, 60, 1, 4, 0, 1, 0, 24, 0, 0, 0, 0, 0, 1, 0, 0, 0, 0, 1, 1, 1, 1, '6f1c2a34-5b6d-4e7f-8a9b-0c1d2e3f4a5b', NOW());
 
 -- The user to sign in with (the login compares UserPassword as stored): admin / admin.
 -- Level 2 (DOCTOR_2) passes every check up to SYSTEM_10; close-out is allowed.
@@ -44,17 +45,17 @@ INSERT INTO tStatuscodes (statcd, statdesc, IsKept, IsFuture) VALUES
 -- Appointment types (task codes as TTaskcode.SchedTaskType numbers them), with minutes and colour.
 INSERT INTO tTaskcodes (taskcd, minutes, taskdesclong, taskdescshort, taskred, taskgreen, taskblue, taskclass, DentalOffice,
     PedoOffice, ShowOnNewPatsApptDental, ShowOnNewPatsApptPedo, IsDental, IsProphy) VALUES
-    (2, 30, 'Consultation', 'CONS', 255, 255, 128, 1, 1, 1, 1, 1, 1, 0),
-    (3, 30, 'Emergency', 'EMER', 255, 128, 128, 1, 1, 1, 0, 0, 1, 0),
-    (34, 60, 'Basic Dental', 'BASIC', 128, 200, 255, 1, 1, 1, 0, 0, 1, 0),
-    (35, 90, 'Major Dental', 'MAJOR', 128, 128, 255, 1, 1, 1, 0, 0, 1, 0),
-    (37, 30, 'Child Prophy', 'CPRO', 200, 255, 200, 1, 1, 1, 0, 1, 1, 1),
-    (38, 60, 'Adult Prophy', 'APRO', 160, 255, 160, 1, 1, 1, 1, 0, 1, 1),
-    (44, 30, 'Extraction', 'EXT', 255, 200, 128, 1, 1, 1, 0, 0, 1, 0),
-    (45, 30, 'Dental Evaluation', 'EVAL', 255, 255, 200, 1, 1, 1, 1, 1, 1, 0),
-    (46, 60, 'New Patient', 'NEW', 200, 200, 255, 1, 1, 1, 1, 1, 1, 0),
-    (47, 60, 'Recare', 'RCR', 160, 230, 160, 1, 1, 1, 0, 0, 1, 1),
-    (48, 15, 'X-Ray', 'XRAY', 220, 220, 220, 1, 1, 1, 0, 0, 1, 0);
+    (2, 30, 'Consultation', 'CONS', 255, 255, 128, 0, 1, 1, 1, 1, 1, 0),
+    (3, 30, 'Emergency', 'EMER', 255, 128, 128, 0, 1, 1, 0, 0, 1, 0),
+    (34, 60, 'Basic Dental', 'BASIC', 128, 200, 255, 0, 1, 1, 0, 0, 1, 0),
+    (35, 90, 'Major Dental', 'MAJOR', 128, 128, 255, 0, 1, 1, 0, 0, 1, 0),
+    (37, 30, 'Child Prophy', 'CPRO', 200, 255, 200, 0, 1, 1, 0, 1, 1, 1),
+    (38, 60, 'Adult Prophy', 'APRO', 160, 255, 160, 0, 1, 1, 1, 0, 1, 1),
+    (44, 30, 'Extraction', 'EXT', 255, 200, 128, 0, 1, 1, 0, 0, 1, 0),
+    (45, 30, 'Dental Evaluation', 'EVAL', 255, 255, 200, 0, 1, 1, 1, 1, 1, 0),
+    (46, 60, 'New Patient', 'NEW', 200, 200, 255, 0, 1, 1, 1, 1, 1, 0),
+    (47, 60, 'Recare', 'RCR', 160, 230, 160, 0, 1, 1, 0, 0, 1, 1),
+    (48, 15, 'X-Ray', 'XRAY', 220, 220, 220, 0, 1, 1, 0, 0, 1, 0);
 
 -- Treatment statuses as TxStatusENUM numbers them.
 INSERT INTO tDentalTreatmentStatus (StatusID, StatusDesc, StatusShortDesc) VALUES
