@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -67,9 +68,13 @@ namespace DevExpress.XtraEditors
                 return;
             Popup.PopupBaseForm popup = _popup;
             _popup = null;
-            // Closed, not disposed: Mono's tool strip manager keeps the drop-downs it has shown and touches them when
-            // the next dialog runs, so a disposed one ended that dialog and hid the windows.
             popup.Close();
+            // Mono's Windows Forms keeps a closed drop-down that has no owner item as its keyboard capture and reads it
+            // on the next click or dialog (a disposed one ended the program's windows); it lets go of it first.
+            var capture = typeof(Application).GetProperty("KeyboardCapture", BindingFlags.NonPublic | BindingFlags.Static);
+            if (capture != null && capture.GetValue(null) == popup)
+                capture.SetValue(null, null);
+            popup.Dispose();
         }
 
         protected override void OnClickButton(EditorButton button)
