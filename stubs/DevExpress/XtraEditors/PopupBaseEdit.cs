@@ -18,6 +18,9 @@ namespace DevExpress.XtraEditors
     {
         private Popup.PopupBaseForm _popup;
 
+        /// <summary>Mono's Windows Forms' keyboard capture (Application.KeyboardCapture), or null where there is none.</summary>
+        private static readonly PropertyInfo MonoKeyboardCapture = typeof(Application).GetProperty("KeyboardCapture", BindingFlags.NonPublic | BindingFlags.Static);
+
         /// <summary>The drop-down window now shown, or null.</summary>
         public Popup.PopupBaseForm PopupWindow => _popup;
 
@@ -71,9 +74,8 @@ namespace DevExpress.XtraEditors
             popup.Close();
             // Mono's Windows Forms keeps a closed drop-down that has no owner item as its keyboard capture and reads it
             // on the next click or dialog (a disposed one ended the program's windows); it lets go of it first.
-            var capture = typeof(Application).GetProperty("KeyboardCapture", BindingFlags.NonPublic | BindingFlags.Static);
-            if (capture != null && capture.GetValue(null) == popup)
-                capture.SetValue(null, null);
+            if (MonoKeyboardCapture != null && MonoKeyboardCapture.GetValue(null) == popup)
+                MonoKeyboardCapture.SetValue(null, null);
             popup.Dispose();
         }
 

@@ -482,8 +482,9 @@ namespace DevExpress.XtraGrid.Views.Base
             if (_editedRow != null && !ReferenceEquals(target, _editedRow))
             {
                 EndRowEdit(); // the list may save and show the row again: find the row to focus anew
-                if (target != null && _rows.IndexOf(target) >= 0)
-                    handle = _rows.IndexOf(target);
+                int shown = target != null ? _rows.IndexOf(target) : -1;
+                if (shown >= 0)
+                    handle = shown;
             }
             int previous = _focusedRowHandle;
             _focusedRowHandle = handle;
