@@ -196,21 +196,25 @@ BEGIN
 END //
 
 -- Patients on recall between the days, dental and/or prophy, optionally leaving out those with
--- an appointment ahead: the columns rptPatientsOnRecall prints (account, age, first-visit date,
--- the last and next appointment with their types, the family's balance), one row for each
+-- an appointment ahead: the columns rptPatientsOnRecall prints (account, age, first visit (the
+-- first kept appointment where none is stored), the recall type's name as the recall tabs name
+-- it, the last and next appointment with their types, the family's balance), one row for each
 -- procedure still to do (unscheduled or scheduled treatment; none: one row without).
 CREATE PROCEDURE usp_rpt_PatientsonRecall2(IN StartDate DATETIME, IN EndDate DATETIME, IN ShowDental TINYINT(1),
                                             IN ShowProphy TINYINT(1), IN ExcludePatientsWithFutureAppointments TINYINT(1))
 BEGIN
     SELECT p.PatsNumber, CONCAT(IFNULL(p.PatsLastName, ''), ', ', IFNULL(p.PatsFirstName, '')) AS PatientName,
-           p.PatsHomePhone, p.PatsCellPhone, r.RecallType, r.RecallDate, r.RecallMonths, r.RecallReason,
+           p.PatsHomePhone, p.PatsCellPhone, ELT(r.RecallType, 'Retention', 'Consult', 'Dental', 'Prophy', 'Follow Up', 'Check Up') AS RecallType,
+           r.RecallDate, r.RecallMonths, r.RecallReason,
            (SELECT MAX(a.dtappt) FROM tAppt a WHERE a.PatsNumber = p.PatsNumber AND a.dtappt < NOW()) AS LastAppt,
            (SELECT MIN(a.dtappt) FROM tAppt a WHERE a.PatsNumber = p.PatsNumber AND a.dtappt >= NOW()) AS NextAppt,
            (SELECT t.taskdesclong FROM tAppt a LEFT JOIN tTaskcodes t ON t.taskcd = a.taskcd
              WHERE a.PatsNumber = p.PatsNumber AND a.dtappt < NOW() ORDER BY a.dtappt DESC LIMIT 1) AS LastApType,
            (SELECT t.taskdesclong FROM tAppt a LEFT JOIN tTaskcodes t ON t.taskcd = a.taskcd
              WHERE a.PatsNumber = p.PatsNumber AND a.dtappt >= NOW() ORDER BY a.dtappt LIMIT 1) AS NextApType,
-           p.PatsOfficeAccount AS Acct, dpms_age(p.PatsBirthDate, NOW()) AS Age, p.PatsFirstVisitDate AS NPDate,
+           p.PatsOfficeAccount AS Acct, dpms_age(p.PatsBirthDate, NOW()) AS Age,
+           IFNULL(p.PatsFirstVisitDate, (SELECT MIN(a.dtappt) FROM tAppt a JOIN tStatuscodes s ON s.statcd = a.statcd
+                                          WHERE a.PatsNumber = p.PatsNumber AND s.IsKept = 1)) AS NPDate,
            dpms_money(IFNULL((SELECT SUM(g.FamDueNow) FROM tAgeing g WHERE g.FamilyID = p.PatsBillPartyNumber), 0)) AS FamilyDueNow,
            pc.ProcedureCode, pc.ADADesc
     FROM tRecall r
@@ -229,14 +233,17 @@ END //
 CREATE PROCEDURE usp_rpt_PatientsWithRecareAppts(IN StartDate DATETIME, IN EndDate DATETIME)
 BEGIN
     SELECT p.PatsNumber, CONCAT(IFNULL(p.PatsLastName, ''), ', ', IFNULL(p.PatsFirstName, '')) AS PatientName,
-           p.PatsHomePhone, p.PatsCellPhone, a.dtappt AS ApptDate, t.taskdesclong AS ApptType, r.RecallType, r.RecallDate,
+           p.PatsHomePhone, p.PatsCellPhone, a.dtappt AS ApptDate, t.taskdesclong AS ApptType,
+           ELT(r.RecallType, 'Retention', 'Consult', 'Dental', 'Prophy', 'Follow Up', 'Check Up') AS RecallType, r.RecallDate,
            (SELECT MAX(k.dtappt) FROM tAppt k JOIN tTaskcodes kt ON kt.taskcd = k.taskcd
              WHERE k.PatsNumber = p.PatsNumber AND k.dtappt < a.dtappt AND IFNULL(kt.IsProphy, 0) <> 0 AND IFNULL(k.statcd, 0) <> 5) AS LastAppt,
            (SELECT kt.taskdesclong FROM tAppt k JOIN tTaskcodes kt ON kt.taskcd = k.taskcd
              WHERE k.PatsNumber = p.PatsNumber AND k.dtappt < a.dtappt AND IFNULL(kt.IsProphy, 0) <> 0 AND IFNULL(k.statcd, 0) <> 5
              ORDER BY k.dtappt DESC LIMIT 1) AS LastApType,
            a.dtappt AS NextAppt, t.taskdesclong AS NextApType,
-           p.PatsOfficeAccount AS Acct, dpms_age(p.PatsBirthDate, NOW()) AS Age, p.PatsFirstVisitDate AS NPDate,
+           p.PatsOfficeAccount AS Acct, dpms_age(p.PatsBirthDate, NOW()) AS Age,
+           IFNULL(p.PatsFirstVisitDate, (SELECT MIN(k.dtappt) FROM tAppt k JOIN tStatuscodes s ON s.statcd = k.statcd
+                                          WHERE k.PatsNumber = p.PatsNumber AND s.IsKept = 1)) AS NPDate,
            dpms_money(IFNULL((SELECT SUM(g.FamDueNow) FROM tAgeing g WHERE g.FamilyID = p.PatsBillPartyNumber), 0)) AS FamilyDueNow,
            CAST(NULL AS CHAR) AS ProcedureCode, CAST(NULL AS CHAR) AS ADADesc
     FROM tAppt a
