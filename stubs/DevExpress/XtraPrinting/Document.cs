@@ -176,7 +176,8 @@ namespace DevExpress.XtraPrinting
             foreach (Page p in Pages)
             {
                 Page page = p;
-                var box = new PictureBox { Width = (int)(page.PageSize.Width * 0.96f), Height = (int)(page.PageSize.Height * 0.96f), BackColor = Color.White, Margin = new Padding(10) };
+                // The page's words are its accessible description, for screen readers.
+                var box = new PictureBox { Width = (int)(page.PageSize.Width * 0.96f), Height = (int)(page.PageSize.Height * 0.96f), BackColor = Color.White, Margin = new Padding(10), AccessibleDescription = page.GetText() };
                 box.Paint += (s, e) => page.Draw(e.Graphics);
                 pages.Controls.Add(box);
             }

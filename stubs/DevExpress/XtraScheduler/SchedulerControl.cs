@@ -302,9 +302,25 @@ namespace DevExpress.XtraScheduler
         public bool Visible { get; set; } = true;
     }
 
+    /// <summary>The scheduler's print styles: one of each kind the suite provides to begin with; a style added for a kind held takes its place.</summary>
     public class SchedulerPrintStyleCollection : Collection<SchedulerPrintStyle>
     {
+        public SchedulerPrintStyleCollection()
+        {
+            foreach (SchedulerPrintStyle style in new SchedulerPrintStyle[] { new DailyPrintStyle(), new WeeklyPrintStyle(), new MonthlyPrintStyle(), new TriFoldPrintStyle(), new CalendarDetailsPrintStyle(), new MemoPrintStyle() })
+                Add(style);
+        }
+
         public SchedulerPrintStyle this[SchedulerPrintStyleKind kind] => this.FirstOrDefault(s => s.Kind == kind);
+
+        protected override void InsertItem(int index, SchedulerPrintStyle item)
+        {
+            int held = IndexOf(this[item.Kind]);
+            if (held >= 0)
+                SetItem(held, item);
+            else
+                base.InsertItem(index, item);
+        }
     }
 
     public class SchedulerState
@@ -357,20 +373,16 @@ namespace DevExpress.XtraScheduler
         /// <summary>The resource of the selected range: the clicked column's, else the first shown (an empty one when there are none).</summary>
         public Resource SelectedResource => _selectedResource ?? ShownResources()[0] ?? new Resource(null);
 
-        /// <summary>The print style used when printing: the one set, else the daily style of PrintStyles (added when missing).</summary>
+        /// <summary>The print style used when printing: the one set, else the daily style of PrintStyles.</summary>
         public SchedulerPrintStyle ActivePrintStyle
         {
-            get
-            {
-                if (_activePrintStyle != null)
-                    return _activePrintStyle;
-                SchedulerPrintStyle daily = PrintStyles[SchedulerPrintStyleKind.Daily];
-                if (daily == null)
-                    PrintStyles.Add(daily = new DailyPrintStyle());
-                return daily;
-            }
+            get => _activePrintStyle ?? PrintStyles[SchedulerPrintStyleKind.Daily];
             set => _activePrintStyle = value;
         }
+
+        /// <summary>The style a printout takes: the kind OptionsPrint names, else the monthly style in the month view, else the active style.</summary>
+        private SchedulerPrintStyle PrintedStyle => OptionsPrint.PrintStyle != SchedulerPrintStyleKind.Default ? PrintStyles[OptionsPrint.PrintStyle]
+            : _activeViewType == SchedulerViewType.Month ? PrintStyles[SchedulerPrintStyleKind.Monthly] : ActivePrintStyle;
 
         /// <summary>Asks for a printer and prints the shown day's appointments.</summary>
         public void ShowPrintOptionsForm()
@@ -747,12 +759,29 @@ namespace DevExpress.XtraScheduler
             Invalidate();
         }
 
-        string[] XtraPrinting.ITableSource.GetHeader() => new[] { "Start", "End", "Resource", "Subject" };
+        string[] XtraPrinting.ITableSource.GetHeader() => PrintedStyle is MonthlyPrintStyle ? new[] { "Date", "Appointment" } : new[] { "Start", "End", "Resource", "Subject" };
 
+        /// <summary>
+        /// The printed rows: with the monthly style each appointment of whole months (those of the style's range, else the shown
+        /// month) with its day and the text the month view shows; else the shown day's appointments.
+        /// </summary>
         IEnumerable<string[]> XtraPrinting.ITableSource.GetRows()
         {
             if (_storage == null)
                 yield break;
+            if (PrintedStyle is MonthlyPrintStyle month)
+            {
+                DateTime first = month.UseDefaultRange ? _start : month.StartRangeDate, last = month.UseDefaultRange ? _start : month.EndRangeDate;
+                first = new DateTime(first.Year, first.Month, 1);
+                DateTime end = new DateTime(last.Year, last.Month, 1).AddMonths(1);
+                foreach (Appointment a in _storage.Appointments.Items.Where(x => x.Start >= first && x.Start < end).OrderBy(x => x.Start))
+                {
+                    var text = new AppointmentDisplayTextEventArgs(a, a.Subject);
+                    InitAppointmentDisplayText?.Invoke(this, text);
+                    yield return new[] { a.Start.ToShortDateString(), text.Text };
+                }
+                yield break;
+            }
             foreach (Appointment a in _storage.Appointments.Items.Where(x => x.Start.Date == _start.Date).OrderBy(x => x.Start))
                 yield return new[] { a.Start.ToShortTimeString(), a.End.ToShortTimeString(), _storage.Resources.GetResourceById(a.ResourceId)?.Caption ?? string.Empty, a.Subject };
         }
