@@ -1,8 +1,9 @@
 #!/usr/bin/env bash
 # Starts what the tests and the programs need on this machine: a private MariaDB (datadir /var/tmp/dpms-mariadb,
 # socket /tmp/dpms-mariadb.sock, 127.0.0.1:3307), the program's database (database/create.sh), and the SQL Server
-# stand-in (stubs/SqlServer, TDS on 127.0.0.1:1433, log /tmp/sqlserver-stub.log), the sign-in and payment gateway
-# stand-ins and the printer (CUPS), and builds the user32 stand-in (stubs/User32). Running it again is harmless.
+# stand-in (stubs/SqlServer, TDS on 127.0.0.1:1433, log /tmp/sqlserver-stub.log), the sign-in, blob storage
+# (stubs/Azurite) and payment gateway stand-ins and the printer (CUPS), and builds the user32 stand-in
+# (stubs/User32). Running it again is harmless.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 datadir=/var/tmp/dpms-mariadb
@@ -59,6 +60,24 @@ fi
 
 # The sign-in stand-in (ida:LoginUri of the programs), on 127.0.0.1:5080.
 bash stubs/SignIn/start.sh
+
+# The blob storage stand-in (stubs/Azurite: the npm package azurite, installed there by `npm ci`), blob service only on
+# 127.0.0.1:10000 (azure:BlobHost of the programs), data /var/tmp/dpms-azurite, log /tmp/dpms-azurite.log. It serves
+# the storage account of stubs/SignIn/signin.json; setup.js makes its container and the placeholder office logo.
+azure() { node -e 'const c = require("./stubs/SignIn/signin.json").Connections[0]; console.log(c["Azure" + process.argv[1]])' "$1"; }
+if [ ! stubs/Azurite/node_modules/.package-lock.json -nt stubs/Azurite/package-lock.json ]; then
+  (cd stubs/Azurite && npm ci --no-audit --no-fund >/tmp/dpms-azurite-npm.log 2>&1) || { cat /tmp/dpms-azurite-npm.log >&2; exit 1; }
+fi
+if ! port_open 10000; then
+  mkdir -p /var/tmp/dpms-azurite
+  AZURITE_ACCOUNTS="$(azure ContainerAccountName):$(azure ContainerAccessKey)" nohup node \
+    stubs/Azurite/node_modules/azurite/dist/src/blob/main.js --blobHost 127.0.0.1 --blobPort 10000 \
+    --location /var/tmp/dpms-azurite >>/tmp/dpms-azurite.log 2>&1 </dev/null &
+  for _ in $(seq 1 60); do port_open 10000 && break; sleep 0.5; done
+  port_open 10000 || { echo "blob storage stand-in did not start; see /tmp/dpms-azurite.log" >&2; exit 1; }
+fi
+node stubs/Azurite/setup.js http://127.0.0.1:10000/ "$(azure ContainerAccountName)" "$(azure ContainerAccessKey)" \
+  "$(azure ContainerName)"
 
 # The payment gateway stand-in (PaymentGateway_ApiEndpoint of the program), on 127.0.0.1:5083: saves cards as tokens,
 # declines every charge. Log /tmp/dpms-paymentgateway.log.

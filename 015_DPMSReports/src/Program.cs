@@ -133,7 +133,12 @@ namespace DPMS.Reports
                         Scope = "https://tenant.example/access-api/user_impersonation"
                     });
 
-            services.AddScoped<IAzureContainerConfig, AzureContainerConfig>();
+            services.AddScoped<IAzureContainerConfig>(_ => new AzureContainerConfig
+                {
+                    AccountName = System.Configuration.ConfigurationManager.AppSettings["AzureContainerAccountName"],
+                    AccessKey = System.Configuration.ConfigurationManager.AppSettings["AzureContainerAccessKey"],
+                    ContainerName = System.Configuration.ConfigurationManager.AppSettings["AzureContainerName"]
+                });
             services.AddScoped<IAzureContainerService, AzureContainerService>();
 
             // The factory ignores the provider. Each scope gets its own empty cache, so entries

@@ -3,7 +3,7 @@
 // TOP n / OFFSET..FETCH (to LIMIT), table hints, COLLATE, SCOPE_IDENTITY()/@@IDENTITY, @@ROWCOUNT, ISNULL,
 // GETDATE()/GETUTCDATE()/SYSDATETIME(), NEWID(), LEN, DATALENGTH, CHARINDEX, REPLICATE, STUFF, IIF, EOMONTH,
 // DATEADD/DATEDIFF/DATEPART/DATENAME, CONVERT (with date styles)/CAST/TRY_CONVERT types, string + to CONCAT,
-// SERVERPROPERTY, DB_NAME(), SUSER_SNAME().
+// SERVERPROPERTY, DB_NAME(), SUSER_SNAME(), an XML column's .value() (ExtractValue).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -362,6 +362,21 @@ namespace DPMS.Stubs.SqlServer
                 {
                     o.AddRange(Tokenize("(SELECT SCHEMA_NAME AS name FROM information_schema.SCHEMATA) AS sys_databases"));
                     i = dbs; continue;
+                }
+
+                // column.value('xpath', 'type') of an XML column: MariaDB's ExtractValue ("(path)[n]" read as "path[n]",
+                // the form its XPath takes), cast to the type; a missing node is NULL as in SQL Server
+                if (t.IsOp(".") && nt != null && nt.Is("value") && NextSolid(seq, next + 1) is int vg && vg < seq.Count && seq[vg].IsGroup
+                    && Args(seq[vg].Items) is var xa && xa.Count == 2 && xa[0].Count == 1 && xa[0][0].Kind == K.Str && xa[1].Count == 1 && xa[1][0].Kind == K.Str)
+                {
+                    int c = o.Count - 1;
+                    while (c >= 2 && o[c - 1].IsOp(".") && (o[c - 2].Kind == K.Ident || o[c - 2].Kind == K.Word)) c -= 2;
+                    var column = o.GetRange(c, o.Count - c);
+                    o.RemoveRange(c, o.Count - c);
+                    string path = System.Text.RegularExpressions.Regex.Replace(xa[0][0].Text.TrimStart('N', 'n').Trim('\''), @"^\((.*)\)(\[\d+\])$", "$1$2");
+                    string type = MapType(Tokenize(xa[1][0].Text.TrimStart('N', 'n').Trim('\'')), out _);
+                    o.AddRange(Seq("CAST(NULLIF(ExtractValue(", column, ", '" + path.Replace("'", "''") + "'), '') AS " + type + ")"));
+                    i = vg; continue;
                 }
 
                 // function calls

@@ -8,6 +8,7 @@ using DPMS.Business;
 using DPMS.Business.Maint;
 using DPMS.Business.Security;
 using DPMS.Business.Security.Services;
+using DPMS.Business.Services;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace DPMS.UI
@@ -121,6 +122,10 @@ namespace DPMS.UI
 
             ADOHelper.SetConnectionString(connection.ConnectionString);
             DPMS.Business.OnlineServices.OnlineServicesDatabase.ConnectionString = connection.OnlineServicesConnectionString;
+            var azureContainerConfig = ServiceLocator.ServiceProvider.GetService<IAzureContainerConfig>();
+            azureContainerConfig.AccountName = connection.AzureContainerAccountName;
+            azureContainerConfig.AccessKey = connection.AzureContainerAccessKey;
+            azureContainerConfig.ContainerName = connection.AzureContainerName;
 
             if (_reloadCredential != null)
             {

@@ -13,9 +13,13 @@ namespace Pritavik.Lib.Files.Azure
         public CloudStorageAccount GetStorageAccount(string accountName, string accountKey)
         {
             // The account name and key are placed into the connection string as given, so a value
-            // containing ';' or '=' changes how Parse reads it. The endpoint is always HTTPS on
-            // the core.windows.net suffix.
+            // containing ';' or '=' changes how Parse reads it. The endpoint is HTTPS on the
+            // core.windows.net suffix unless azure:BlobHost names a host serving the account's
+            // blobs at <host><account>.
             var storageConnectionString = $"DefaultEndpointsProtocol=https;AccountName={accountName};AccountKey={accountKey};EndpointSuffix=core.windows.net";
+            var blobHost = System.Configuration.ConfigurationManager.AppSettings["azure:BlobHost"];
+            if (!string.IsNullOrEmpty(blobHost))
+                storageConnectionString += $";BlobEndpoint={blobHost}{accountName}";
             return CloudStorageAccount.Parse(storageConnectionString);
         }
 

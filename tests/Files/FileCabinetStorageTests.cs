@@ -1,0 +1,112 @@
+using System;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using DPMS.Business;
+using DPMS.Business.Security.Services;
+using DPMS.Business.Services;
+using DPMS.Business.Services.Family;
+using DPMS.Business.Services.Imaging;
+using DPMS.Business.Services.Patient;
+using DPMS.Business.Services.Storage;
+using DPMS.UI.Services;
+using Microsoft.Extensions.Caching.Memory;
+using Microsoft.Extensions.DependencyInjection;
+using Newtonsoft.Json.Linq;
+using PdfSharp.Pdf;
+using Pritavik.Lib.Files.Azure;
+using Xunit;
+
+namespace DPMS.Tests.Files
+{
+    /// <summary>
+    /// A patient's file cabinet in blob storage (the blob storage stand-in, stubs/Azurite) through the program's own
+    /// services (registered as MainCode registers them), with the storage account the sign-in hands out (stubs/SignIn/signin.json)
+    /// given to the program's IAzureContainerConfig as the sign-in window does. The patient and the document go
+    /// afterwards.
+    /// </summary>
+    [Collection("Libraries alone")]
+    public class FileCabinetStorageTests : IDisposable
+    {
+        private readonly ServiceProvider _OldServices;
+        private readonly int _Patient;
+
+        public FileCabinetStorageTests()
+        {
+            ADOHelper.SetConnectionString("Data Source=127.0.0.1,1433;Initial Catalog=DPMS;User ID=dpms;Password=dpms");
+            _Patient = Execute("INSERT INTO tPats (PatsLastName, PatsFirstName, PatsBillPartyNumber) VALUES ('Cabinet', 'Storage', 0); SELECT CAST(SCOPE_IDENTITY() AS INT)");
+            _OldServices = ServiceLocator.ServiceProvider;
+            // The cabinet's services as MainCode.RegisterServices registers them.
+            var services = new ServiceCollection();
+            services.AddScoped<ISmileLinkConfig, SmileLinkConfig>();
+            services.AddScoped<IBaseStorageService, BaseStorageService>();
+            services.AddScoped<IAzureFileService, AzureFileService>();
+            services.AddScoped<IAzureContainerService, AzureContainerService>();
+            services.AddScoped<IAzureContainerConfig, AzureContainerConfig>();
+            services.AddScoped<IImageService, ImageService>();
+            services.AddScoped<IThumbnailService, ThumbnailService>();
+            services.AddScoped<IFileCabinetThumbnailService, FileCabinetThumbnailService>();
+            services.AddScoped<IFileCabinetStorageService, FileCabinetStorageService>();
+            services.AddScoped<IFileCabinetPdfService, FileCabinetPdfService>();
+            services.AddScoped<IFileCabinetFileService, FileCabinetFileService>();
+            services.AddScoped<IFileCabinetService, FileCabinetService>();
+            services.AddScoped<IFamilyService, FamilyService>();
+            services.AddScoped<IPdfService, PdfService>();
+            services.AddScoped<IExternalPdfService, ExternalPdfService>();
+            services.AddScoped<IMemoryCache, MemoryCache>(p => new MemoryCache(new MemoryCacheOptions()));
+            services.AddScoped<IPatientPictureDataService, PatientPictureDataService>();
+            services.AddScoped<IPatientPictureService, PatientPictureService>();
+            ServiceLocator.ServiceProvider = services.BuildServiceProvider();
+
+            string signIn = Path.Combine(Path.GetDirectoryName(typeof(FileCabinetStorageTests).Assembly.Location), "..", "..", "..", "stubs", "SignIn", "signin.json");
+            var connection = JObject.Parse(File.ReadAllText(signIn))["Connections"][0].ToObject<SmileLinkConnection>();
+            var azureContainerConfig = ServiceLocator.ServiceProvider.GetService<IAzureContainerConfig>();
+            azureContainerConfig.AccountName = connection.AzureContainerAccountName;
+            azureContainerConfig.AccessKey = connection.AzureContainerAccessKey;
+            azureContainerConfig.ContainerName = connection.AzureContainerName;
+        }
+
+        public void Dispose()
+        {
+            var cabinet = ServiceLocator.ServiceProvider.GetService<IFileCabinetService>();
+            foreach (var listing in cabinet.GetFileListings(_Patient))
+                cabinet.DeleteListing(listing);
+            ServiceLocator.ServiceProvider = _OldServices;
+            Execute("DELETE FROM tPats WHERE PatsNumber = @Pat");
+        }
+
+        private int Execute(string sql)
+        {
+            using (var cn = new SqlConnection(ADOHelper.ConnectionString))
+            using (var cmd = new SqlCommand(sql, cn))
+            {
+                cmd.Parameters.AddWithValue("@Pat", _Patient);
+                cn.Open();
+                return Convert.ToInt32(cmd.ExecuteScalar() ?? 0);
+            }
+        }
+
+        [Fact]
+        public void AddFile_ADocumentIsListedAndReadsBackTheSameBytes()
+        {
+            byte[] pdf;
+            using (var document = new PdfDocument())
+            using (var stream = new MemoryStream())
+            {
+                document.AddPage();
+                document.Save(stream);
+                pdf = stream.ToArray();
+            }
+            var files = ServiceLocator.ServiceProvider.GetService<IFileCabinetFileService>();
+            var cabinet = ServiceLocator.ServiceProvider.GetService<IFileCabinetService>();
+            var file = files.CreateFile(pdf, FileCabinetFileType.Pdf, "consent.pdf");
+            file.MetaData.KeepTogether = true;
+
+            cabinet.AddFile(FileCabinetDemographicType.Patient, _Patient, file);
+
+            var listing = Assert.Single(cabinet.GetFileListings(_Patient));
+            Assert.Equal(_Patient, listing.MetaData.DemographicId);
+            Assert.Equal(pdf, cabinet.GetFiles(new[] { listing }).Single().Data);
+        }
+    }
+}
