@@ -1,14 +1,15 @@
 // Stand-in for the programs' Azure blob storage (stubs/Azurite, the npm package azurite): readies the account that
 // stubs/SignIn/signin.json hands out on the local blob server (stubs/start-services.sh runs it after starting that
-// server). It makes the account's container and puts a blank placeholder office logo where the letter merge lists
-// it (ProcessorHelper.LoadOfficeLogo: the blobs under "images\practicelogo"); an existing container or logo is kept.
+// server). It makes the account's container and puts a blank placeholder office logo where the letter merge reads it
+// (ProcessorHelper.LoadOfficeLogo: the blobs under "images\practicelogo", which blob storage names with "/";
+// LogoService.Logo_Practice reads the same blob); an existing container or logo is kept.
 // Arguments: blob server URL (http://127.0.0.1:10000/), account name, account key (base64), container name.
 'use strict';
 const http = require('http');
 const crypto = require('crypto');
 
 const [host, account, key, container] = process.argv.slice(2);
-const logoName = 'images\\practicelogo/logo.png';
+const logoName = 'images/practicelogo/logo.png';
 // A 1x1 white PNG.
 const blankLogo = Buffer.from('iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAIAAACQd1PeAAAADElEQVR42mP4//8/AAX+Av4zEpUUAAAAAElFTkSuQmCC', 'base64');
 
@@ -35,7 +36,7 @@ function send(method, path, query, headers, body) {
 (async () => {
   const made = await send('PUT', container, 'restype=container', {});
   if (made !== 201 && made !== 409) throw new Error('creating container ' + container + ' answered ' + made);
-  const logo = await send('PUT', container + '/' + encodeURIComponent(logoName).replace(/%2F/g, '/'), '',
+  const logo = await send('PUT', container + '/' + logoName, '',
     { 'x-ms-blob-type': 'BlockBlob', 'Content-Type': 'image/png', 'If-None-Match': '*' }, blankLogo);
   if (logo !== 201 && logo !== 409) throw new Error('putting the office logo answered ' + logo);
 })().catch(e => { console.error(e.message); process.exit(1); });
