@@ -12,7 +12,7 @@ namespace DPMS.Tests.Reports
 {
     /// <summary>
     /// Report windows of the report chooser run over rows saved through the program's own classes
-    /// (TPat, TAR, TRef), their text read back from the laid-out report.
+    /// (TPat, TAR, TRef; a first visit is a kept appointment), their text read back from the laid-out report.
     /// </summary>
     public class ReportWindowTests
     {
@@ -28,8 +28,12 @@ namespace DPMS.Tests.Reports
             pat.PatsLastName = last;
             pat.PatsBirthDate = birthDate;
             pat.PatsRefType = referralType;
-            pat.PatsFirstVisitDate = firstVisit;
-            return pat.Save();
+            pat = pat.Save();
+            // The first visit is the patient's first kept appointment (status 1, Kept).
+            if (firstVisit.HasValue)
+                ReportWindow.Read("INSERT INTO tAppt (PatsNumber, dtappt, chairid, minutes, statcd) VALUES (@PatsNumber, @Day, 1, 30, 1)",
+                    "PatsNumber", pat.PatsNumber, "Day", firstVisit.Value);
+            return pat;
         }
 
         private static string Text(DevExpress.XtraReports.UI.XtraReport report)
@@ -134,6 +138,7 @@ namespace DPMS.Tests.Reports
             }
             finally
             {
+                ReportWindow.Read("DELETE FROM tAppt WHERE PatsNumber IN (@Referred, @Heard)", "Referred", referred.PatsNumber, "Heard", heard.PatsNumber);
                 referred.Delete(); referred.Save();
                 heard.Delete(); heard.Save();
                 TRef.DeleteTRef(type); TRef.DeleteTRef(type + 1);

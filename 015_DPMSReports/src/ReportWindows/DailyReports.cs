@@ -1,16 +1,21 @@
 using System;
+using DPMS.Business;
+using DPMS.Business.Schedule;
 
 namespace DPMS.Reports
 {
     // The plain daily and monthly report windows of the chooser (see ReportWindow).
 
-    /// <summary>Appointments in the range.</summary>
+    /// <summary>Appointments in the range (the next day by default), each with its time.</summary>
     public class frmNextPrt : ReportWindow
     {
         public frmNextPrt() : base("Appointment List", true,
             @"SELECT a.dtappt AS Appointment, a.chairid AS Chair, CONCAT(p.PatsLastName, ', ', p.PatsFirstName) AS Patient, t.taskdesclong AS Task, a.minutes AS Minutes, s.statdesc AS Status
               FROM tAppt a JOIN tPats p ON p.PatsNumber = a.PatsNumber LEFT JOIN tTaskcodes t ON t.taskcd = a.taskcd LEFT JOIN tStatuscodes s ON s.statcd = a.statcd
-              WHERE a.dtappt >= @From AND a.dtappt < @To ORDER BY a.dtappt, a.chairid") { }
+              WHERE a.dtappt >= @From AND a.dtappt < @To ORDER BY a.dtappt, a.chairid")
+        {
+            deFrom.DateTime = deTo.DateTime = DateTimer.Today.AddDays(1);
+        }
     }
 
     /// <summary>Appointments kept in the range.</summary>
@@ -71,12 +76,12 @@ namespace DPMS.Reports
         }
     }
 
-    /// <summary>Appointments in the range confirmed or not, with the phone to call.</summary>
+    /// <summary>Appointments in the range confirmed or not (TAppt.ConfirmStatusEnum: Confirmed, Confirmed_Online), with the phone to call.</summary>
     public class ConfirmRpt : ReportWindow
     {
         public ConfirmRpt() : base("Confirmation Report", true,
             @"SELECT a.dtappt AS Appointment, CONCAT(p.PatsLastName, ', ', p.PatsFirstName) AS Patient, p.PatsHomePhone AS Phone,
-                     CASE WHEN a.ConfirmStatus > 0 THEN 'Yes' ELSE 'No' END AS Confirmed, a.ConfirmNotes AS Notes
+                     CASE WHEN a.ConfirmStatus IN (" + (int)TAppt.ConfirmStatusEnum.Confirmed + ", " + (int)TAppt.ConfirmStatusEnum.Confirmed_Online + @") THEN 'Yes' ELSE 'No' END AS Confirmed, a.ConfirmNotes AS Notes
               FROM tAppt a JOIN tPats p ON p.PatsNumber = a.PatsNumber
               WHERE a.dtappt >= @From AND a.dtappt < @To ORDER BY a.dtappt") { }
     }

@@ -40,14 +40,15 @@ namespace DPMS.Reports
         }
     }
 
-    /// <summary>Patients' balances (entries weighed by their type's amount factor) as of the end of the range.</summary>
+    /// <summary>Patients' balances as of the end of the range: the ledger's signed amounts (payments are stored
+    /// negative) of the entries whose type carries money (amount factor not 0).</summary>
     public class frmCollect : ReportWindow
     {
         public frmCollect() : base("Ageing / Collections", true,
-            @"SELECT CONCAT(p.PatsLastName, ', ', p.PatsFirstName) AS Patient, p.PatsHomePhone AS Phone, MAX(a.ARRecordDate) AS LastEntry, SUM(a.ARAmount * s.AmountFactor) AS Balance
+            @"SELECT CONCAT(p.PatsLastName, ', ', p.PatsFirstName) AS Patient, p.PatsHomePhone AS Phone, MAX(a.ARRecordDate) AS LastEntry, SUM(a.ARAmount) AS Balance
               FROM tAR a JOIN tPats p ON p.PatsNumber = a.ARPatsNumber JOIN tARSubTypes s ON s.ARCode = a.ARCode AND s.ARType = a.ARType
-              WHERE a.ARRecordDate < @To GROUP BY p.PatsNumber, p.PatsLastName, p.PatsFirstName, p.PatsHomePhone
-              HAVING SUM(a.ARAmount * s.AmountFactor) > 0 ORDER BY Balance DESC") { }
+              WHERE s.AmountFactor <> 0 AND a.ARRecordDate < @To GROUP BY p.PatsNumber, p.PatsLastName, p.PatsFirstName, p.PatsHomePhone
+              HAVING SUM(a.ARAmount) > 0 ORDER BY Balance DESC") { }
     }
 
     /// <summary>Insurance claims filed in the range and their age in days.</summary>
@@ -68,11 +69,11 @@ namespace DPMS.Reports
               WHERE d.Active = 1 AND h.AccountActive = 1 ORDER BY d.AutoDraftStartDate") { }
     }
 
-    /// <summary>The range in figures: new patients, appointments kept, charges and payments.</summary>
+    /// <summary>The range in figures: new patients (first kept appointment in the range), appointments kept, charges and payments.</summary>
     public class frmPranal : ReportWindow
     {
         public frmPranal() : base("Practice Analysis", true,
-            @"SELECT (SELECT COUNT(*) FROM tPats WHERE PatsFirstVisitDate >= @From AND PatsFirstVisitDate < @To) AS NewPatients,
+            @"SELECT (SELECT COUNT(*) FROM " + frmNewPatient.FirstVisits + @" v WHERE v.FirstVisit >= @From AND v.FirstVisit < @To) AS NewPatients,
                      (SELECT COUNT(*) FROM tAppt a JOIN tStatuscodes s ON s.statcd = a.statcd WHERE s.IsKept = 1 AND a.dtappt >= @From AND a.dtappt < @To) AS ApptsKept,
                      (SELECT SUM(a.ARAmount) FROM tAR a JOIN tARSubTypes s ON s.ARCode = a.ARCode AND s.ARType = a.ARType WHERE s.Classification = 1 AND a.ARRecordDate >= @From AND a.ARRecordDate < @To) AS Charges,
                      (SELECT SUM(a.ARAmount) FROM tAR a JOIN tARSubTypes s ON s.ARCode = a.ARCode AND s.ARType = a.ARType WHERE s.Classification = 3 AND a.ARRecordDate >= @From AND a.ARRecordDate < @To) AS Payments") { }

@@ -68,7 +68,7 @@ namespace DPMS.Reports
         }
     }
 
-    /// <summary>Referrals of the range by type: the patients referred, or only the count per type.</summary>
+    /// <summary>Referrals of the range (patients whose first kept appointment is in it) by type: the patients referred, or only the count per type.</summary>
     public class rptReferralAnalysis : ListReport
     {
         public void HideParameters() { }
@@ -76,9 +76,9 @@ namespace DPMS.Reports
         public void GetReport(DateTime startDate, DateTime endDate, List<string> referralTypes, bool suppressPatientDetail, bool typesOnly)
         {
             var rows = ReportWindow.Read(
-                @"SELECT r.RefsDesc AS Type, CONCAT(p.PatsLastName, ', ', p.PatsFirstName) AS Patient, p.PatsRefReference AS Reference, p.PatsFirstVisitDate AS FirstVisit
-                  FROM tPats p JOIN tRefs r ON r.RefsType = p.PatsRefType
-                  WHERE p.PatsFirstVisitDate >= @From AND p.PatsFirstVisitDate < @To ORDER BY r.RefsDesc, Patient",
+                @"SELECT r.RefsDesc AS Type, CONCAT(p.PatsLastName, ', ', p.PatsFirstName) AS Patient, p.PatsRefReference AS Reference, v.FirstVisit
+                  FROM tPats p JOIN tRefs r ON r.RefsType = p.PatsRefType JOIN " + frmNewPatient.FirstVisits + @" v ON v.PatsNumber = p.PatsNumber
+                  WHERE v.FirstVisit >= @From AND v.FirstVisit < @To ORDER BY r.RefsDesc, Patient",
                 "From", startDate.Date, "To", endDate.Date.AddDays(1));
             var kept = rows.AsEnumerable().Where(r => referralTypes.Contains(r.Field<string>("Type"))).ToList();
             if (typesOnly || suppressPatientDetail)

@@ -2,14 +2,14 @@ namespace DPMS.Reports
 {
     // The plain patient report windows of the chooser (see ReportWindow): each names its rows.
 
-    /// <summary>Patients whose birthday (month and day) falls in the range.</summary>
+    /// <summary>Patients whose birthday (month and day) falls in the range, which may cross the year's end.</summary>
     public class frmBrthList : ReportWindow
     {
         public frmBrthList() : base("Birthday List", true,
             @"SELECT p.PatsNumber, CONCAT(p.PatsLastName, ', ', p.PatsFirstName) AS Patient, p.PatsBirthDate AS BirthDate, p.PatsHomePhone AS Phone
-              FROM tPats p WHERE p.PatsBirthDate IS NOT NULL
-              AND MONTH(p.PatsBirthDate) * 100 + DAY(p.PatsBirthDate) BETWEEN MONTH(@From) * 100 + DAY(@From)
-                  AND MONTH(DATEADD(day, -1, @To)) * 100 + DAY(DATEADD(day, -1, @To))
+              FROM tPats p CROSS JOIN (SELECT MONTH(@From) * 100 + DAY(@From) AS First, MONTH(DATEADD(day, -1, @To)) * 100 + DAY(DATEADD(day, -1, @To)) AS Last) r
+              WHERE p.PatsBirthDate IS NOT NULL AND (MONTH(p.PatsBirthDate) * 100 + DAY(p.PatsBirthDate) BETWEEN r.First AND r.Last
+                  OR r.First > r.Last AND MONTH(p.PatsBirthDate) * 100 + DAY(p.PatsBirthDate) NOT BETWEEN r.Last + 1 AND r.First - 1)
               ORDER BY MONTH(p.PatsBirthDate), DAY(p.PatsBirthDate)") { }
     }
 
@@ -23,12 +23,12 @@ namespace DPMS.Reports
             "PatsNumber", int.Parse(patsNumber)) { }
     }
 
-    /// <summary>Patients with their insurance policies and carriers.</summary>
+    /// <summary>Patients with their insurance policies, carriers and subscriber IDs (the policy wizard's PolEmployeeSSN); the kind is the patient's primary or secondary policy.</summary>
     public class frmPatsInsList : ReportWindow
     {
         public frmPatsInsList() : base("Patients' Insurance List", false,
-            @"SELECT p.PatsNumber, CONCAT(p.PatsLastName, ', ', p.PatsFirstName) AS Patient, c.CarrierName AS Carrier, i.PolSubscriberID AS SubscriberID,
-                     CASE WHEN i.PolPrimary = 1 THEN 'Primary' ELSE 'Secondary' END AS Kind
+            @"SELECT p.PatsNumber, CONCAT(p.PatsLastName, ', ', p.PatsFirstName) AS Patient, c.CarrierName AS Carrier, i.PolEmployeeSSN AS SubscriberID,
+                     CASE WHEN i.PolicyID = p.PatsPrimaryInsPolID THEN 'Primary' WHEN i.PolicyID = p.PatsSecondaryInsPolID THEN 'Secondary' END AS Kind
               FROM tInsurancePol i JOIN tPats p ON p.PatsNumber = i.PolPatientID JOIN tInsuranceCarrier c ON c.CarrierID = i.PolCarrierID
               WHERE i.PolTerminatedDate IS NULL ORDER BY Patient") { }
     }
@@ -105,12 +105,12 @@ namespace DPMS.Reports
               WHERE n.NeedsApptPending = 1 AND n.NeedsApptDate >= @From AND n.NeedsApptDate < @To ORDER BY n.NeedsApptDate") { }
     }
 
-    /// <summary>Patients last seen in the range.</summary>
+    /// <summary>The number of patients seen (with a kept appointment) in the range.</summary>
     public class frmActivePatientListing : ReportWindow
     {
-        public frmActivePatientListing() : base("Active Patient Listing", true,
-            @"SELECT CONCAT(PatsLastName, ', ', PatsFirstName) AS Patient, PatsLastAppt AS LastAppt, PatsNextAppt AS NextAppt, PatsHomePhone AS Phone
-              FROM tPats WHERE PatsLastAppt >= @From AND PatsLastAppt < @To ORDER BY Patient") { }
+        public frmActivePatientListing() : base("Active Patient Count", true,
+            @"SELECT COUNT(DISTINCT a.PatsNumber) AS ActivePatients FROM tAppt a JOIN tStatuscodes s ON s.statcd = a.statcd
+              WHERE s.IsKept = 1 AND a.dtappt >= @From AND a.dtappt < @To") { }
     }
 
     /// <summary>Number of patients per zip code.</summary>

@@ -8,29 +8,41 @@ namespace DPMS.Reports
 {
     // The report windows and reports that the main program opens besides the chooser's.
 
-    /// <summary>Patients whose first visit falls in the range.</summary>
+    /// <summary>Patients whose first visit (their first kept appointment) falls in the range.</summary>
     public class frmNewPatient : ReportWindow
     {
+        /// <summary>Each patient's first visit: PatsNumber and FirstVisit, the day of the patient's first kept appointment.</summary>
+        public const string FirstVisits =
+            @"(SELECT a.PatsNumber, CAST(MIN(a.dtappt) AS date) AS FirstVisit FROM tAppt a JOIN tStatuscodes s ON s.statcd = a.statcd
+               WHERE s.IsKept = 1 GROUP BY a.PatsNumber)";
+
         public frmNewPatient() : base("New Patients", true,
-            @"SELECT PatsFirstVisitDate AS FirstVisit, CONCAT(PatsLastName, ', ', PatsFirstName) AS Patient, r.RefsDesc AS Referral, PatsHomePhone AS Phone
-              FROM tPats LEFT JOIN tRefs r ON r.RefsType = PatsRefType
-              WHERE PatsFirstVisitDate >= @From AND PatsFirstVisitDate < @To ORDER BY PatsFirstVisitDate") { }
+            @"SELECT v.FirstVisit, CONCAT(PatsLastName, ', ', PatsFirstName) AS Patient, r.RefsDesc AS Referral, PatsHomePhone AS Phone
+              FROM tPats JOIN " + FirstVisits + @" v ON v.PatsNumber = tPats.PatsNumber LEFT JOIN tRefs r ON r.RefsType = PatsRefType
+              WHERE v.FirstVisit >= @From AND v.FirstVisit < @To ORDER BY v.FirstVisit") { }
     }
 
     /// <summary>The payments to deposit: each payment of the range with its type, the total per type.</summary>
     public class frmDepslip : ReportWindow
     {
+        /// <summary>The payments that {0} picks, each type's followed by a Total line of the type.</summary>
         private const string Deposits =
-            @"SELECT s.TypeDesc AS Type, CONCAT(p.PatsLastName, ', ', p.PatsFirstName) AS Patient, a.ARReference AS Reference, -a.ARAmount AS Amount
-              FROM tAR a JOIN tPats p ON p.PatsNumber = a.ARPatsNumber JOIN tARSubTypes s ON s.ARCode = a.ARCode AND s.ARType = a.ARType
-              WHERE s.Classification = 3 AND ";
+            @"SELECT Type, Patient, Reference, Amount FROM (
+                SELECT s.TypeDesc AS Type, CONCAT(p.PatsLastName, ', ', p.PatsFirstName) AS Patient, a.ARReference AS Reference, -a.ARAmount AS Amount, 0 AS IsTotal
+                FROM tAR a JOIN tPats p ON p.PatsNumber = a.ARPatsNumber JOIN tARSubTypes s ON s.ARCode = a.ARCode AND s.ARType = a.ARType
+                WHERE s.Classification = 3 AND {0}
+                UNION ALL
+                SELECT s.TypeDesc, 'Total', NULL, -SUM(a.ARAmount), 1
+                FROM tAR a JOIN tARSubTypes s ON s.ARCode = a.ARCode AND s.ARType = a.ARType
+                WHERE s.Classification = 3 AND {0} GROUP BY s.TypeDesc) d
+              ORDER BY Type, IsTotal, Patient";
 
-        public frmDepslip() : base("Deposit Slip", true, Deposits + "a.ARRecordDate >= @From AND a.ARRecordDate < @To ORDER BY s.TypeDesc, Patient") { }
+        public frmDepslip() : base("Deposit Slip", true, string.Format(Deposits, "a.ARRecordDate >= @From AND a.ARRecordDate < @To")) { }
 
         /// <summary>Prints the deposit slip of the payments one end-of-day (its header number) closed out.</summary>
         public static void PrintReportForEOD(DateTime recordDate, int eodHeader)
         {
-            var rows = Read(Deposits + "a.EODHeader = @EOD ORDER BY s.TypeDesc, Patient", "EOD", eodHeader);
+            var rows = Read(string.Format(Deposits, "a.EODHeader = @EOD"), "EOD", eodHeader);
             using (var report = new ListReport($"Deposit Slip {recordDate:d}", rows))
                 report.PrintDialog();
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
@@ -122,7 +123,9 @@ namespace DPMS.Reports
             {
                 header.Controls.Add(new XRLabel { Text = c.ColumnName, Font = new Font("Arial", 8, FontStyle.Bold), LocationFloat = new PointFloat(c.Ordinal * width, 38), SizeF = new SizeF(width, 20) });
                 var field = new XRLabel { Font = new Font("Arial", 8), LocationFloat = new PointFloat(c.Ordinal * width, 0), SizeF = new SizeF(width, 18) };
-                field.DataBindings.Add("Text", null, c.ColumnName, c.DataType == typeof(DateTime) ? "{0:d}" : c.DataType == typeof(decimal) ? "{0:N2}" : null);
+                // Dates print as days, unless a value of the column has a time of day (appointments).
+                bool timed = c.DataType == typeof(DateTime) && rows.AsEnumerable().Any(r => r[c] is DateTime d && d.TimeOfDay != TimeSpan.Zero);
+                field.DataBindings.Add("Text", null, c.ColumnName, timed ? "{0:g}" : c.DataType == typeof(DateTime) ? "{0:d}" : c.DataType == typeof(decimal) ? "{0:N2}" : null);
                 detail.Controls.Add(field);
             }
             Bands.AddRange(new Band[] { header, detail });
