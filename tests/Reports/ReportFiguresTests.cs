@@ -189,6 +189,7 @@ namespace DPMS.Tests.Reports
                     var text = ReportText(window, new DateTime(2026, 12, 15), new DateTime(2027, 1, 15));
                     Assert.Contains(_pat.PatsLastName + ", Ann", text);
                     Assert.Contains("January" + _tag + ", Ann", text);
+                    Assert.True(text.IndexOf(_pat.PatsLastName) < text.IndexOf("January" + _tag), "December's birthday comes first");
                     Assert.DoesNotContain("June" + _tag, text);
                 }
             }

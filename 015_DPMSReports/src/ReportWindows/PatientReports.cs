@@ -10,7 +10,7 @@ namespace DPMS.Reports
               FROM tPats p CROSS JOIN (SELECT MONTH(@From) * 100 + DAY(@From) AS First, MONTH(DATEADD(day, -1, @To)) * 100 + DAY(DATEADD(day, -1, @To)) AS Last) r
               WHERE p.PatsBirthDate IS NOT NULL AND (MONTH(p.PatsBirthDate) * 100 + DAY(p.PatsBirthDate) BETWEEN r.First AND r.Last
                   OR r.First > r.Last AND MONTH(p.PatsBirthDate) * 100 + DAY(p.PatsBirthDate) NOT BETWEEN r.Last + 1 AND r.First - 1)
-              ORDER BY MONTH(p.PatsBirthDate), DAY(p.PatsBirthDate)") { }
+              ORDER BY CASE WHEN MONTH(p.PatsBirthDate) * 100 + DAY(p.PatsBirthDate) >= r.First THEN 0 ELSE 1 END, MONTH(p.PatsBirthDate), DAY(p.PatsBirthDate)") { }
     }
 
     /// <summary>The patient database fields entered for a patient ("0": every patient).</summary>

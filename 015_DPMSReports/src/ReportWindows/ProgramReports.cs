@@ -33,7 +33,7 @@ namespace DPMS.Reports
                 WHERE s.Classification = 3 AND {0}
                 UNION ALL
                 SELECT s.TypeDesc, 'Total', NULL, -SUM(a.ARAmount), 1
-                FROM tAR a JOIN tARSubTypes s ON s.ARCode = a.ARCode AND s.ARType = a.ARType
+                FROM tAR a JOIN tPats p ON p.PatsNumber = a.ARPatsNumber JOIN tARSubTypes s ON s.ARCode = a.ARCode AND s.ARType = a.ARType
                 WHERE s.Classification = 3 AND {0} GROUP BY s.TypeDesc) d
               ORDER BY Type, IsTotal, Patient";
 
