@@ -205,10 +205,11 @@ INSERT INTO tToothInfo (UniversalNumber, ISONumber, Permanent, Type) VALUES
 
 INSERT INTO tTitles (TitleID, Title) VALUES (1, 'Mr.'), (2, 'Mrs.'), (3, 'Ms.'), (4, 'Miss'), (5, 'Dr.');
 
--- How a patient was referred (TRefList.TRefType numbers them), for Personal > Referred By.
+-- How a patient was referred (TRefList.TRefType numbers them), for Personal > Referred By; named as the Referral
+-- Analysis window's referral types.
 INSERT INTO tRefs (RefsType, RefsDesc, DescriptionWord) VALUES
-    (1, 'Patient', 0), (2, 'Dentist', 0), (3, 'Miscellaneous', 0), (4, 'Internet Search', 0), (5, 'Through Bite Me', 0),
-    (6, 'Account', 0), (7, 'Custom Reference', 0);
+    (1, 'Patient', 0), (2, 'Doctor', 0), (3, 'Other', 0), (4, 'Internet', 0), (5, 'Through Bite Me', 0),
+    (6, 'Account', 0), (7, 'Custom', 0);
 
 -- Kinds of financial correspondence note (the new note's Type list).
 INSERT INTO PhoneNoteTypes (PhoneNoteTypeID, Description, IsSystem) VALUES
