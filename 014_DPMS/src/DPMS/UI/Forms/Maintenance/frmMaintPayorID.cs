@@ -58,7 +58,15 @@ namespace DPMS.UI.Forms.Maintenance
         {
             gvPayors.PostEditor();
             foreach (var payor in _payors.Where(x => x.IsDirty).ToList())
+            {
+                // A row whose rules are broken is not saved: its rules are shown and the window stays open.
+                if (!payor.IsValid)
+                {
+                    XtraMessageBox.Show(payor.BrokenRulesCollection.ToString(), Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
+                }
                 _payors.SaveItem(payor);
+            }
         }
     }
 }

@@ -68,7 +68,15 @@ namespace DPMS.UI.Forms.Maintenance
         {
             gvUsers.PostEditor();
             foreach (var user in _users.Where(x => x.IsDirty).ToList())
+            {
+                // A row whose rules are broken is not saved: its rules are shown and the window stays open.
+                if (!user.IsValid)
+                {
+                    XtraMessageBox.Show(user.BrokenRulesCollection.ToString(), Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    break;
+                }
                 _users.SaveItem(user);
+            }
             TUserList.ResetCache();
         }
     }
