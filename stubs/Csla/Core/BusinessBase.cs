@@ -54,39 +54,46 @@ namespace Csla.Core
 
         #region State
 
+        [Browsable(false)]
         public bool IsNew
         {
             get { return _isNew; }
         }
 
+        [Browsable(false)]
         public bool IsDeleted
         {
             get { return _isDeleted; }
         }
 
         /// <summary>True when this object or any child it holds has unsaved changes.</summary>
+        [Browsable(false)]
         public virtual bool IsDirty
         {
             get { return IsSelfDirty || (_fieldManager != null && _fieldManager.IsDirty()); }
         }
 
+        [Browsable(false)]
         public virtual bool IsSelfDirty
         {
             get { return _isDirty || (_fieldManager != null && _fieldManager.IsSelfDirty()); }
         }
 
         /// <summary>True when no rule of this object, nor of a child it holds, is broken with an error.</summary>
+        [Browsable(false)]
         public virtual bool IsValid
         {
             get { return IsSelfValid && (_fieldManager == null || _fieldManager.IsValid()); }
         }
 
+        [Browsable(false)]
         public virtual bool IsSelfValid
         {
             get { return BusinessRules.IsValid; }
         }
 
         /// <summary>True when Save would write: dirty, valid, not busy and allowed for the current state.</summary>
+        [Browsable(false)]
         public virtual bool IsSavable
         {
             get
@@ -99,11 +106,13 @@ namespace Csla.Core
             }
         }
 
+        [Browsable(false)]
         public bool IsChild
         {
             get { return _isChild; }
         }
 
+        [Browsable(false)]
         public virtual bool IsBusy
         {
             get { return _isBusy; }

@@ -28,6 +28,9 @@ namespace DPMS.UI.Forms.Maintenance
             Width = 820;
             Height = 520;
             gvPayors = new GridView(grdPayors);
+            ((System.ComponentModel.ISupportInitialize)gvPayors).BeginInit();
+            gvPayors.OptionsView.ColumnAutoWidth = false; // the many fields keep readable widths and scroll
+            ((System.ComponentModel.ISupportInitialize)gvPayors).EndInit();
             var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
             buttons.Controls.AddRange(new Control[] { btnClose, btnSave, btnDelete, btnAdd });
             Controls.Add(grdPayors);
