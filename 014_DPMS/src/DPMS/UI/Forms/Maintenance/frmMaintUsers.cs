@@ -32,6 +32,9 @@ namespace DPMS.UI.Forms.Maintenance
             Width = 760;
             Height = 480;
             gvUsers = new GridView(grdUsers);
+            ((System.ComponentModel.ISupportInitialize)gvUsers).BeginInit();
+            gvUsers.OptionsView.ColumnAutoWidth = false; // the many fields keep readable widths and scroll
+            ((System.ComponentModel.ISupportInitialize)gvUsers).EndInit();
             var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
             buttons.Controls.AddRange(new Control[] { btnClose, btnSave, btnAdd, cboLevel });
             Controls.Add(grdUsers);
