@@ -217,8 +217,7 @@ namespace DPMS.Business.Notes
         private static NoteTemplateList _Cache;
 
         /// <summary>
-        /// Loads every template once (at sign-in, and after the templates are maintained) for the
-        /// note editors' template lists.
+        /// Loads every template once (at sign-in) for the note editors' template lists.
         /// </summary>
         public static void RefreshCache()
         {
@@ -226,7 +225,7 @@ namespace DPMS.Business.Notes
         }
 
         /// <summary>
-        /// Drops the cache (another office signed in).
+        /// Drops the cache (another office signed in, or the templates were changed).
         /// </summary>
         public static void ResetCache()
         {

@@ -43,15 +43,6 @@ namespace DPMS.UI.Forms.Maintenance
             this.Close();
         }
 
-        /// <summary>
-        /// The note editors' template lists read the cache; it is loaded again with what was saved here.
-        /// </summary>
-        protected override void OnFormClosed(FormClosedEventArgs e)
-        {
-            base.OnFormClosed(e);
-            NoteTemplateList.RefreshCache();
-        }
-
         private void frmMaintNoteTemplates_Load(object sender, EventArgs e)
         {
             bsNoteTemplates.DataSource = NoteTemplateList.GetAll();
