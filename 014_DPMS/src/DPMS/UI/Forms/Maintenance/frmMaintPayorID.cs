@@ -28,6 +28,9 @@ namespace DPMS.UI.Forms.Maintenance
             Width = 820;
             Height = 520;
             gvPayors = new GridView(grdPayors);
+            ((System.ComponentModel.ISupportInitialize)gvPayors).BeginInit();
+            gvPayors.OptionsView.ColumnAutoWidth = false; // the many fields keep readable widths and scroll
+            ((System.ComponentModel.ISupportInitialize)gvPayors).EndInit();
             var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
             buttons.Controls.AddRange(new Control[] { btnClose, btnSave, btnDelete, btnAdd });
             Controls.Add(grdPayors);
@@ -58,7 +61,15 @@ namespace DPMS.UI.Forms.Maintenance
         {
             gvPayors.PostEditor();
             foreach (var payor in _payors.Where(x => x.IsDirty).ToList())
+            {
+                // A row whose rules are broken is not saved: its rules are shown and the window stays open.
+                if (!payor.IsValid)
+                {
+                    XtraMessageBox.Show(payor.BrokenRulesCollection.ToString(), Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
+                }
                 _payors.SaveItem(payor);
+            }
         }
     }
 }

@@ -32,6 +32,9 @@ namespace DPMS.UI.Forms.Maintenance
             Width = 760;
             Height = 480;
             gvUsers = new GridView(grdUsers);
+            ((System.ComponentModel.ISupportInitialize)gvUsers).BeginInit();
+            gvUsers.OptionsView.ColumnAutoWidth = false; // the many fields keep readable widths and scroll
+            ((System.ComponentModel.ISupportInitialize)gvUsers).EndInit();
             var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
             buttons.Controls.AddRange(new Control[] { btnClose, btnSave, btnAdd, cboLevel });
             Controls.Add(grdUsers);
@@ -68,7 +71,15 @@ namespace DPMS.UI.Forms.Maintenance
         {
             gvUsers.PostEditor();
             foreach (var user in _users.Where(x => x.IsDirty).ToList())
+            {
+                // A row whose rules are broken is not saved: its rules are shown and the window stays open.
+                if (!user.IsValid)
+                {
+                    XtraMessageBox.Show(user.BrokenRulesCollection.ToString(), Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    break;
+                }
                 _users.SaveItem(user);
+            }
             TUserList.ResetCache();
         }
     }
