@@ -377,7 +377,8 @@ namespace DevExpress.XtraBars.Ribbon
                 else if (e.Button == MouseButtons.Right)
                     Gallery.RightClick(item);
             };
-            tile.DoubleClick += (s, e) => Gallery.DoubleClick(item);
+            // Raised once the tile has handled the click: a handler may rebuild the gallery and dispose the tile.
+            tile.DoubleClick += (s, e) => BeginInvoke((Action)(() => Gallery.DoubleClick(item)));
             tile.MouseEnter += (s, e) => Gallery.Hover(item, true);
             tile.MouseLeave += (s, e) => Gallery.Hover(item, false);
             return tile;
