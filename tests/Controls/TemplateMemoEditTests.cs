@@ -12,7 +12,7 @@ namespace DPMS.Tests.Controls
 {
     /// <summary>The notes memo edit: its context menu offers the note templates of its category; choosing one puts the template at the caret.</summary>
     [Collection("Controls forms")]
-    public class TemplateMemoEditTests
+    public class TemplateMemoEditTests : IDisposable
     {
         private const string ConnectionString = "Data Source=127.0.0.1,1433;Initial Catalog=DPMS;User ID=dpms;Password=dpms";
 
@@ -22,7 +22,23 @@ namespace DPMS.Tests.Controls
             Keyboard.UseUsCulture();
         }
 
-        private static string NewTemplate(NoteTemplateCategory category, string definition)
+        private readonly System.Collections.Generic.List<string> _titles = new System.Collections.Generic.List<string>();
+
+        public void Dispose()
+        {
+            using (var cn = new SqlConnection(ConnectionString))
+            {
+                cn.Open();
+                foreach (string title in _titles)
+                    using (var cm = new SqlCommand("DELETE FROM [dbo].[tNoteTemplates] WHERE [TemplateTitle] = @Title", cn))
+                    {
+                        cm.Parameters.AddWithValue("@Title", title);
+                        cm.ExecuteNonQuery();
+                    }
+            }
+        }
+
+        private string NewTemplate(NoteTemplateCategory category, string definition)
         {
             string title = category + " " + Guid.NewGuid().ToString("N").Substring(0, 8);
             using (var cn = new SqlConnection(ConnectionString))
@@ -36,6 +52,7 @@ namespace DPMS.Tests.Controls
                     cm.ExecuteNonQuery();
                 }
             }
+            _titles.Add(title);
             return title;
         }
 
