@@ -9,8 +9,9 @@ using UglyToad.PdfPig.Content;
 namespace DevExpress.XtraPdfViewer
 {
     /// <summary>
-    /// Loads a PDF (with PdfPig) and gives page sizes and plain page images: a white page with the page's words drawn
-    /// at their places. No renderer: pictures and vector drawings of the page are not drawn.
+    /// Loads a PDF (with PdfPig) and gives page sizes and plain page images: a white page with the page's pictures (those
+    /// GDI+ reads, such as a scanned or added image) and words drawn at their places. No renderer: vector drawings of the
+    /// page are not drawn.
     /// </summary>
     public class PdfViewer : System.ComponentModel.Component
     {
@@ -52,6 +53,25 @@ namespace DevExpress.XtraPdfViewer
             using (Graphics g = Graphics.FromImage(bitmap))
             {
                 g.Clear(Color.White);
+                foreach (IPdfImage image in page.GetImages())
+                {
+                    if (!image.TryGetPng(out byte[] bytes))
+                        bytes = image.RawMemory.ToArray();
+                    try
+                    {
+                        using (var stream = new MemoryStream(bytes))
+                        using (Image picture = Image.FromStream(stream))
+                        {
+                            var box = image.Bounds;
+                            g.DrawImage(picture, (float)(box.Left * scale), (float)((page.Height - box.Top) * scale),
+                                (float)(box.Width * scale), (float)(box.Height * scale));
+                        }
+                    }
+                    catch (ArgumentException)
+                    {
+                        // a picture in a form GDI+ doesn't read (not a PNG or JPEG stream) is left out
+                    }
+                }
                 foreach (Word word in page.GetWords())
                 {
                     var box = word.BoundingBox;
