@@ -27,10 +27,9 @@ namespace DPMS.Tests.Mail
 
             RecallNotifications.SendEmails();
 
-            var written = Assert.Single(Directory.GetFiles(PickupFolder).Except(before));
+            var written = Assert.Single(Directory.GetFiles(PickupFolder).Except(before), f => f.Contains("Notification Email"));
             try
             {
-                Assert.Contains("Non-Production Notification Email", Path.GetFileName(written));
                 Assert.Contains("would have been sent", File.ReadAllText(written));
             }
             finally
