@@ -1,18 +1,21 @@
 -- The rows a fresh office needs to sign in and work: the office's configuration, its users and
 -- the reference lists the program loads at sign-in. No patients.
 
--- The office. TConfig.Current takes the first row; settings kept in the MiscSettings XML start
--- at their defaults (NULL). ConfigCenterType 4 is a dental office (ConfigCenterTypeEnum.Fixed): the appointment-type
--- lists show the task codes of its class (0: not the free-form scheduler) marked DentalOffice.
+-- The office. TConfig.Current takes the first row; of the settings kept in the MiscSettings XML only the statement
+-- vendor's SFTP server is set (the stand-in of stubs/Sftp), the others start at their defaults. ConfigCenterType 4 is
+-- a dental office (ConfigCenterTypeEnum.Fixed): the appointment-type lists show the task codes of its class (0: not
+-- the free-form scheduler) marked DentalOffice.
 INSERT INTO tConfig (ConfigRecord, ConfigOfficeNumber, ConfigOfficeName, ConfigOfficeAddress1, ConfigOfficeCity, ConfigOfficeState,
     ConfigOfficeZIP, ConfigOfficePhone, ConfigReceiptNumber, DefaultAreaCode, DNSFee, NSFFee, DentistName, ConfigPrimaryDentistName,
     ConfigDNSWaiveCount, ConfigPrintStatements, ConfigQueuing, ConfigQClearCheckedOut, ConfigQClearMinutes, ConfigClinicalCharting,
     ConfigCenterType, ConfigStatementsInsSuppressTime, ConfigShowAlertIndicators, ConfigDefaultRecallOption, ConfigApptCancelDuration,
     ConfigApptCancelDurationUnit, ConfigApptCancelFee, ConfigDefaultFinancialTrans, DefaultEOBPercentage, DefaultEOBMaxAmount,
     ConfigUseNewDentalChart, CollectionFee, CollectionPercent, CollectionOption, OfficeLogo, OfficeID, DefaultDoctorID,
-    EnablePatientImages, EnablePatientDocuments, PaymentGatewayToken, dtmodfd)
+    EnablePatientImages, EnablePatientDocuments, PaymentGatewayToken, MiscSettings, dtmodfd)
 VALUES (1, '1', 'Dental Office', '1 Main Street', 'Springfield', 'IL', '62701', '2175550100', 1, '217', 0, 0, 'Doctor', 'Doctor',
-    0, 0, 1, 1, 60, 1, 4, 0, 1, 0, 24, 0, 0, 0, 0, 0, 1, 0, 0, 0, 0, 1, 1, 1, 1, '6f1c2a34-5b6d-4e7f-8a9b-0c1d2e3f4a5b', NOW());
+    0, 0, 1, 1, 60, 1, 4, 0, 1, 0, 24, 0, 0, 0, 0, 0, 1, 0, 0, 0, 0, 1, 1, 1, 1, '6f1c2a34-5b6d-4e7f-8a9b-0c1d2e3f4a5b',
+    '<Root><IStatement_SFTP_Config_Hostname>127.0.0.1</IStatement_SFTP_Config_Hostname><IStatement_SFTP_Config_Port>2222</IStatement_SFTP_Config_Port><IStatement_SFTP_Config_Username>dpms-statements</IStatement_SFTP_Config_Username><IStatement_SFTP_Config_Password>statements</IStatement_SFTP_Config_Password></Root>',
+    NOW());
 
 -- The user to sign in with (the login compares UserPassword as stored): admin / admin.
 -- Level 2 (DOCTOR_2) passes every check up to SYSTEM_10; close-out is allowed.

@@ -2,7 +2,7 @@
 # Starts what the tests and the programs need on this machine: a private MariaDB (datadir /var/tmp/dpms-mariadb,
 # socket /tmp/dpms-mariadb.sock, 127.0.0.1:3307), the program's database (database/create.sh), and the SQL Server
 # stand-in (stubs/SqlServer, TDS on 127.0.0.1:1433, log /tmp/sqlserver-stub.log), the sign-in, blob storage
-# (stubs/Azurite) and payment gateway stand-ins and the printer (CUPS), and builds the user32 stand-in
+# (stubs/Azurite), SFTP (stubs/Sftp) and payment gateway stand-ins and the printer (CUPS), and builds the user32 stand-in
 # (stubs/User32). Running it again is harmless.
 set -euo pipefail
 cd "$(dirname "$0")/.."
@@ -86,6 +86,19 @@ if ! port_open 5083; then
   nohup dotnet stubs/PaymentGateway/bin/Debug/PaymentGateway.dll --port 5083 >>/tmp/dpms-paymentgateway.log 2>&1 </dev/null &
   for _ in $(seq 1 60); do port_open 5083 && break; sleep 0.5; done
   port_open 5083 || { echo "payment gateway stand-in did not start; see /tmp/dpms-paymentgateway.log" >&2; exit 1; }
+fi
+
+# The statement vendor's SFTP server stand-in (stubs/Sftp/sshd_config: Debian's OpenSSH server, SFTP only) on
+# 127.0.0.1:2222, for the user and password of the office's statement SFTP settings; files land in /var/tmp/dpms/sftp.
+if ! port_open 2222; then
+  mkdir -p /var/tmp/dpms-sftp /var/tmp/dpms/sftp/To_Kaleidoscope /run/sshd
+  id dpms-statements >/dev/null 2>&1 || useradd -M -d /var/tmp/dpms/sftp -s /usr/sbin/nologin dpms-statements
+  echo 'dpms-statements:statements' | chpasswd
+  chown -R dpms-statements /var/tmp/dpms/sftp
+  [ -f /var/tmp/dpms-sftp/ssh_host_ed25519_key ] || ssh-keygen -q -t ed25519 -N '' -f /var/tmp/dpms-sftp/ssh_host_ed25519_key
+  /usr/sbin/sshd -f "$PWD/stubs/Sftp/sshd_config" -E /tmp/dpms-sftp.log
+  for _ in $(seq 1 40); do port_open 2222 && break; sleep 0.25; done
+  port_open 2222 || { echo "SFTP stand-in did not start; see /tmp/dpms-sftp.log" >&2; exit 1; }
 fi
 
 # The printer stand-in: CUPS with one default queue, DPMS-Printer (Debian's cups-pdf), that writes each job as a PDF
