@@ -138,7 +138,7 @@ namespace DPMS.Reports
 
         private void butDepositSlip_Click(object sender, EventArgs e)
         {
-            using (var rpt = new frmProductionForecast())
+            using (var rpt = new frmDepslip())
                 rpt.ShowDialog();
         }
         private void butProductionDaysheet_Click(object sender, EventArgs e)
