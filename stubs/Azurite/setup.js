@@ -1,7 +1,7 @@
 // Stand-in for the programs' Azure blob storage (stubs/Azurite, the npm package azurite): readies the account that
 // stubs/SignIn/signin.json hands out on the local blob server (stubs/start-services.sh runs it after starting that
 // server). It makes the account's container and puts a blank placeholder office logo where the letter merge reads it
-// (ProcessorHelper.LoadOfficeLogo: the blobs under "images\practicelogo", which blob storage names with "/";
+// (ProcessorHelper.LoadOfficeLogo: the blobs under "images/practicelogo";
 // LogoService.Logo_Practice reads the same blob); an existing container or logo is kept.
 // Arguments: blob server URL (http://127.0.0.1:10000/), account name, account key (base64), container name.
 'use strict';

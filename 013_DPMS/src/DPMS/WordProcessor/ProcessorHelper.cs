@@ -555,7 +555,7 @@ namespace DPMS.WordProcessor
             // matches, compared case-insensitively, so "PracticeLogo.PNG" also qualifies. If
             // several files match, the last one visited becomes the logo. If none match, the
             // method returns null.
-            ServiceLocator.ServiceProvider.GetService<IDocumentFileService>().GetFiles(@"images\practicelogo", (fs, name) =>
+            ServiceLocator.ServiceProvider.GetService<IDocumentFileService>().GetFiles("images/practicelogo", (fs, name) =>
             {
                 if (name.EndsWith("logo.png", StringComparison.CurrentCultureIgnoreCase))
                 {
