@@ -32,6 +32,8 @@ namespace DevExpress.XtraGrid.Views.Base
         private int _focusedRowHandle = GridControl.InvalidRowHandle;
         private bool _syncingFocus;
         private IEditableObject _editedRow;
+        private bool _refreshAfterEdit;
+        private object _newItemRow;
         private readonly Dictionary<Tuple<object, GridColumn>, object> _unboundValues = new Dictionary<Tuple<object, GridColumn>, object>(UnboundKeyComparer.Instance);
         private Dictionary<object, int> _listIndex = new Dictionary<object, int>();
 
@@ -47,12 +49,13 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>The grid's data source, as the view shows it.</summary>
         public object DataSource => GridControl?.DataSource;
 
-        /// <summary>The handle of the row at a place of the data source, or the invalid handle.</summary>
+        /// <summary>The handle of the row at a place of the data source (the new item row's handle for the row added and still
+        /// in its first edit), or the invalid handle.</summary>
         public int GetRowHandle(int dataSourceIndex)
         {
             for (int h = 0; h < _rows.Count; h++)
                 if (_listIndex.TryGetValue(_rows[h], out int i) && i == dataSourceIndex)
-                    return h;
+                    return ReferenceEquals(_rows[h], _newItemRow) ? GridControl.NewItemRowHandle : h;
             return GridControl.InvalidRowHandle;
         }
 
@@ -116,7 +119,8 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>Number of rows shown (after filtering).</summary>
         public int RowCount => _rows.Count;
 
-        public int DataRowCount => _rows.Count;
+        /// <summary>Number of data rows shown, not counting the new item row.</summary>
+        public int DataRowCount => _rows.Count - (_newItemRow != null && _rows.Contains(_newItemRow) ? 1 : 0);
 
         #region Data
 
@@ -161,8 +165,12 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (e.ListChangedType == ListChangedType.PropertyDescriptorChanged)
                 _props = ListBindingHelper.GetListItemProperties(_list);
-            if (e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex >= 0 && e.NewIndex < _list.Count && _listIndex.ContainsKey(_list[e.NewIndex]) && _filter == null && SortList.Count == 0)
+            bool ordered = _filter != null || SortList.Count > 0;
+            if (e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex >= 0 && e.NewIndex < _list.Count && _listIndex.ContainsKey(_list[e.NewIndex]) && (!ordered || ReferenceEquals(_list[e.NewIndex], _editedRow)))
+            {
+                _refreshAfterEdit |= ordered; // the row being edited is filtered and sorted again once its edit ends
                 Grid?.Invalidate();
+            }
             else
                 RefreshData();
         }
@@ -321,7 +329,8 @@ namespace DevExpress.XtraGrid.Views.Base
         #region Rows
 
         /// <summary>The data row at the handle, or null.</summary>
-        public override object GetRow(int rowHandle) => rowHandle >= 0 && rowHandle < _rows.Count ? _rows[rowHandle] : null;
+        public override object GetRow(int rowHandle) => rowHandle >= 0 && rowHandle < _rows.Count ? _rows[rowHandle]
+            : rowHandle == GridControl.NewItemRowHandle && _rows.Contains(_newItemRow) ? _newItemRow : null;
 
         public object GetFocusedRow() => GetRow(_focusedRowHandle);
 
@@ -391,7 +400,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (row == null)
                 return;
             SetFieldValue(row, fieldName, value);
-            Grid?.InvalidateRow(rowHandle);
+            Grid?.InvalidateRow(FindRow(row));
         }
 
         public object GetRowCellValue(int rowHandle, string fieldName) => GetValue(GetRow(rowHandle), fieldName);
@@ -429,7 +438,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (row == null || column == null)
                 return;
             SetValue(row, column, value);
-            Grid?.InvalidateRow(rowHandle);
+            Grid?.InvalidateRow(FindRow(row));
         }
 
         /// <summary>Whether the column's values are the view's own: an unbound column whose field the rows do not have
@@ -459,13 +468,14 @@ namespace DevExpress.XtraGrid.Views.Base
 
         /// <summary>Begins the edit of a row the user changes (ending the edit of the row changed before), as a grid bound
         /// to rows that keep their edits until they are ended does; leaving the row ends it.</summary>
-        internal void BeginRowEdit(object row)
+        internal void BeginRowEdit(object row, bool newItemRow = false)
         {
             if (ReferenceEquals(row, _editedRow))
                 return;
             EndRowEdit();
             _editedRow = row as IEditableObject;
             _editedRow?.BeginEdit();
+            _newItemRow = newItemRow ? row : null;
         }
 
         /// <summary>Ends the edit of the row being changed, keeping its changes.</summary>
@@ -473,7 +483,13 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             IEditableObject row = _editedRow;
             _editedRow = null;
+            _newItemRow = null;
             row?.EndEdit();
+            if (_refreshAfterEdit)
+            {
+                _refreshAfterEdit = false;
+                RefreshData();
+            }
         }
 
         private void SetFocusedRow(int handle)

@@ -103,7 +103,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             return ok;
         }
 
-        /// <summary>Adds a new data row to the data source, focuses it and begins its edit (leaving the row ends it).</summary>
+        /// <summary>Adds a new data row to the data source, focuses it and begins its edit (leaving the row ends it); until
+        /// then it is the new item row.</summary>
         public void AddNewRow()
         {
             if (GridControl?.DataSource == null)
@@ -116,7 +117,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             RefreshData();
             int handle = Enumerable.Range(0, RowCount).FirstOrDefault(h => ReferenceEquals(GetRow(h), row));
             FocusedRowHandle = handle;
-            BeginRowEdit(row);
+            BeginRowEdit(row, true);
         }
 
         public void MoveLastVisible() => FocusedRowHandle = RowCount - 1;

@@ -1,0 +1,153 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DPMS.Business;
+using DPMS.Business.Personal;
+using DPMS.Business.Treatment;
+using DPMS.Tests.Controls;
+using DPMS.Tests.Csla;
+using DPMS.UI.Forms.Maintenance;
+using Xunit;
+
+namespace DPMS.Tests.Maintenance
+{
+    /// <summary>
+    /// Rows the Maintenance windows edit in their grids: a macro ticked Delete? is kept deleted by Save &amp; Close, a
+    /// choice added under a Patient Database question is saved with that question's ID.
+    /// </summary>
+    [Collection("Controls forms")]
+    public class MaintenanceGridTests
+    {
+        public MaintenanceGridTests()
+        {
+            ADOHelper.SetConnectionString(PayorSaveTests.ConnectionString);
+        }
+
+        private static IEnumerable<Control> All(Control parent)
+            => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+
+        private static DataGridView Rows(Control form, string gridName)
+            => All(form).OfType<GridControl>().First(g => g.Name == gridName).Controls.OfType<DataGridView>().First();
+
+        private static DataGridViewColumn Column(DataGridView rows, string fieldName)
+            => rows.Columns.Cast<DataGridViewColumn>().First(c => ((GridColumn)c.Tag).FieldName == fieldName);
+
+        private static int RowIndex(DataGridView rows, string fieldName, object value)
+        {
+            int column = Column(rows, fieldName).Index;
+            return rows.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells[column].Value, value)).Index;
+        }
+
+        /// <summary>Clicks a cell with the left button.</summary>
+        private static void Click(DataGridView rows, int columnIndex, int rowIndex)
+        {
+            rows.CurrentCell = rows[columnIndex, rowIndex];
+            var args = new DataGridViewCellMouseEventArgs(columnIndex, rowIndex, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(rows, new object[] { args });
+            Application.DoEvents();
+        }
+
+        private static void Press(Form window, string buttonName)
+        {
+            Button button = All(window).OfType<Button>().First(b => b.Name == buttonName);
+            Keyboard.Focus(button);
+            button.PerformClick();
+            Application.DoEvents();
+        }
+
+        private static int Count(string sql, object value)
+        {
+            using (var connection = new SqlConnection(PayorSaveTests.ConnectionString))
+            using (var cmd = new SqlCommand(sql, connection))
+            {
+                connection.Open();
+                cmd.Parameters.AddWithValue("@Value", value);
+                return Convert.ToInt32(cmd.ExecuteScalar());
+            }
+        }
+
+        [Fact]
+        public void MacroTickedDelete_IsKeptDeletedBySaveAndClose_AndLeavesTheList()
+        {
+            var macro = TDentalMacro.NewTDentalMacro();
+            macro.ProcedureID = 1;
+            macro.MacroName = "GrdT";
+            macro = macro.Save();
+            TDentalMacroList.RefreshCache();
+            try
+            {
+                using (var window = new frmMaintInsMacro())
+                {
+                    window.Show();
+                    Application.DoEvents();
+                    DataGridView rows = Rows(window, "grdMacro");
+                    Keyboard.Focus(rows);
+                    int row = TDentalMacroList.All.Where(m => !m.Deleted).ToList().FindIndex(m => m.MacroButton == macro.MacroButton);
+                    rows.CurrentCell = rows[Column(rows, "Deleted").Index, row];
+                    rows.BeginEdit(true);
+                    ((IDataGridViewEditingCell)rows.CurrentCell).EditingCellFormattedValue = true;
+                    rows.NotifyCurrentCellDirty(true);
+                    Application.DoEvents();
+                    Press(window, "btnClose");
+                    Assert.False(window.Visible);
+                }
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM [dbo].[tDentalMacro] WHERE [MacroButton] = @Value AND [Deleted] = 1", macro.MacroButton));
+
+                TDentalMacroList.RefreshCache();
+                using (var window = new frmMaintInsMacro())
+                {
+                    window.Show();
+                    Application.DoEvents();
+                    DataGridView rows = Rows(window, "grdMacro");
+                    Assert.Equal(TDentalMacroList.All.Count(m => !m.Deleted), rows.RowCount);
+                }
+            }
+            finally
+            {
+                Count("DELETE FROM [dbo].[tDentalMacro] WHERE [MacroButton] = @Value; SELECT 0", macro.MacroButton);
+                TDentalMacroList.RefreshCache();
+            }
+        }
+
+        [Fact]
+        public void ChoiceAddedUnderAQuestion_IsSavedWithTheQuestionsId()
+        {
+            string name = "Grid " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var question = TPDField.NewTPDField();
+            question.FieldName = name;
+            question.GroupName = "Tests";
+            question.AnswerType = PatientDatabaseType.DropdownList;
+            question.System = PatientDatabaseSystem.PatientDatabase;
+            question = question.Save();
+            try
+            {
+                using (var window = new frmMaintPatientDatabase())
+                {
+                    window.Show();
+                    Application.DoEvents();
+                    All(window).OfType<LookUpEdit>().First(c => c.Name == "cboSystem").EditValue = PatientDatabaseSystem.PatientDatabase;
+                    Application.DoEvents();
+                    DataGridView questions = Rows(window, "grdQuestions");
+                    Click(questions, Column(questions, "FieldName").Index, RowIndex(questions, "FieldName", name));
+                    Press(window, "btnAddChoice");
+                    DataGridView choices = Rows(window, "grdChoices");
+                    choices.EditingControl.Text = "Often";
+                    choices.EndEdit();
+                    Application.DoEvents();
+                    Press(window, "btnClose");
+                }
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM [dbo].[tPDcboAnswers] WHERE [cboFieldID] = @Value AND [cboAnswerText] = 'Often'", question.FieldID));
+            }
+            finally
+            {
+                Count("DELETE FROM [dbo].[tPDcboAnswers] WHERE [cboFieldID] = @Value; DELETE FROM [dbo].[tPDFields] WHERE [FieldID] = @Value; SELECT 0", question.FieldID);
+            }
+        }
+    }
+}
