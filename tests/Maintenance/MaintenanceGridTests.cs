@@ -19,7 +19,8 @@ namespace DPMS.Tests.Maintenance
 {
     /// <summary>
     /// Rows the Maintenance windows edit in their grids: a macro ticked Delete? is kept deleted by Save &amp; Close, a
-    /// choice added under a Patient Database question is saved with that question's ID.
+    /// note template's Definition opens for editing on one click, a choice added under a Patient Database question is
+    /// saved with that question's ID.
     /// </summary>
     [Collection("Controls forms")]
     public class MaintenanceGridTests
@@ -112,6 +113,21 @@ namespace DPMS.Tests.Maintenance
             {
                 Count("DELETE FROM [dbo].[tDentalMacro] WHERE [MacroButton] = @Value; SELECT 0", macro.MacroButton);
                 TDentalMacroList.RefreshCache();
+            }
+        }
+
+        [Fact]
+        public void NoteTemplateDefinitionClickedOnce_OpensItsEditor()
+        {
+            using (var window = new frmMaintNoteTemplates())
+            {
+                window.Show();
+                Application.DoEvents();
+                GridControl grid = All(window).OfType<GridControl>().First();
+                DataGridView rows = grid.Controls.OfType<DataGridView>().First();
+                Keyboard.Focus(rows);
+                Click(rows, Column(rows, "TemplateDefinition").Index, 0);
+                Assert.NotNull(((DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView).ActiveEditor);
             }
         }
 

@@ -2,6 +2,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
@@ -132,7 +133,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         /// <summary>A click on a check cell toggles it through an editor made from the column's settings; a click on a
-        /// lookup cell opens the lookup over the cell with its list, and the row chosen goes to the cell.</summary>
+        /// lookup cell opens the lookup over the cell with its list, and the row chosen goes to the cell; a click on
+        /// another editable cell opens its editor, as the editor show modes that need no focused cell do (Default,
+        /// with one row selected at a time, is MouseDown).</summary>
         private void EditCellOnClick(int rowIndex, int columnIndex)
         {
             bool handled = _mouseHandled;
@@ -140,11 +143,16 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (handled || rowIndex < 0 || columnIndex < 0)
                 return;
             var column = Grid.Columns[columnIndex].Tag as GridColumn;
-            if (!(column?.ColumnEdit is RepositoryItemCheckEdit || column?.ColumnEdit is RepositoryItemLookUpEditBase) || !CanEdit(column))
+            bool popup = column?.ColumnEdit is RepositoryItemCheckEdit || column?.ColumnEdit is RepositoryItemLookUpEditBase;
+            EditorShowMode mode = OptionsBehavior.EditorShowMode;
+            bool onClick = mode == EditorShowMode.MouseDown || mode == EditorShowMode.MouseUp || mode == EditorShowMode.Default && !OptionsSelection.MultiSelect;
+            if (column == null || !(popup || onClick) || !CanEdit(column))
                 return;
             FocusedRowHandle = rowIndex;
             FocusedColumn = column;
             ShowEditor();
+            if (!popup)
+                return;
             if (ActiveEditor is PopupBaseEdit lookup)
             {
                 lookup.EditValueChanged += (s, e) => PostActiveEditor();
