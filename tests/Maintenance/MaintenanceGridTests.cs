@@ -9,10 +9,13 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DPMS.Business;
 using DPMS.Business.Personal;
+using DPMS.Business.Services.Storage;
 using DPMS.Business.Treatment;
 using DPMS.Tests.Controls;
 using DPMS.Tests.Csla;
+using DPMS.UI.Documents;
 using DPMS.UI.Forms.Maintenance;
+using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 
 namespace DPMS.Tests.Maintenance
@@ -20,7 +23,7 @@ namespace DPMS.Tests.Maintenance
     /// <summary>
     /// Rows the Maintenance windows edit in their grids: a macro ticked Delete? is kept deleted by Save &amp; Close, a
     /// note template's Definition opens for editing on one click, a choice added under a Patient Database question is
-    /// saved with that question's ID.
+    /// saved with that question's ID; and the document scan window keeps its Cancel and Scan buttons below its scanner list.
     /// </summary>
     [Collection("Controls forms")]
     public class MaintenanceGridTests
@@ -129,6 +132,39 @@ namespace DPMS.Tests.Maintenance
                 Click(rows, Column(rows, "TemplateDefinition").Index, 0);
                 Assert.NotNull(((DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView).ActiveEditor);
             }
+        }
+
+        [Fact]
+        public void ScanWindow_ShowsCancelAndScanBelowTheScannerList()
+        {
+            var old = ServiceLocator.ServiceProvider;
+            var services = new ServiceCollection();
+            services.AddSingleton<IFileCabinetConfig, FileCabinetConfig>();
+            ServiceLocator.ServiceProvider = services.BuildServiceProvider();
+            int listBottom = -1, cancelTop = -1, scanTop = -1;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<frmAcquire_2019>().FirstOrDefault();
+                if (form == null || !form.Visible)
+                    return;
+                timer.Stop();
+                listBottom = form.Controls.Find("lstScannerSources", true).Single().Bottom;
+                cancelTop = form.Controls.Find("btnScanCancel", true).Single().Top;
+                scanTop = form.Controls.Find("btnScan", true).Single().Top;
+                form.Close();
+            };
+            try
+            {
+                timer.Start();
+                frmAcquire_2019.Scan(1, new[] { "X-Rays" }, null);
+            }
+            finally
+            {
+                timer.Dispose();
+                ServiceLocator.ServiceProvider = old;
+            }
+            Assert.True(listBottom > 0 && listBottom <= cancelTop && listBottom <= scanTop, $"list ends at {listBottom}, Cancel at {cancelTop}, Scan at {scanTop}");
         }
 
         [Fact]

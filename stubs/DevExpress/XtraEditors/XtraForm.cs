@@ -22,6 +22,19 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance => _appearance;
 
         /// <summary>
+        /// Scaling to the font scales the client area, as Windows Forms scales a form. (Mono scales the whole window
+        /// with the borders it then assumes: a dialog without a control box came out shorter than its contents,
+        /// its bottom row of buttons under the controls above or cut off.)
+        /// </summary>
+        protected override void ScaleControl(System.Drawing.SizeF factor, BoundsSpecified specified)
+        {
+            System.Drawing.Size client = ClientSize;
+            base.ScaleControl(factor, specified);
+            if ((specified & BoundsSpecified.Size) == BoundsSpecified.Size && WindowState == FormWindowState.Normal)
+                ClientSize = new System.Drawing.Size((int)System.Math.Round(client.Width * factor.Width), (int)System.Math.Round(client.Height * factor.Height));
+        }
+
+        /// <summary>
         /// Hiding a modal form ends its dialog, as in Windows Forms. (Mono's dialog loop ends on the hide too, but
         /// leaves the windows it disabled for the dialog disabled; ended through DialogResult it enables them.)
         /// </summary>
