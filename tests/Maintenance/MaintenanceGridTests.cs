@@ -22,8 +22,9 @@ namespace DPMS.Tests.Maintenance
 {
     /// <summary>
     /// Rows the Maintenance windows edit in their grids: a macro ticked Delete? is kept deleted by Save &amp; Close, a
-    /// note template's Definition opens for editing on one click, a choice added under a Patient Database question is
-    /// saved with that question's ID; and the document scan window keeps its Cancel and Scan buttons below its scanner list.
+    /// note template's Definition opens for editing on one click, a multiple-choice question just added has its choices
+    /// open, a choice added under a Patient Database question is saved with that question's ID; and the document scan
+    /// window keeps its Cancel and Scan buttons below its scanner list.
     /// </summary>
     [Collection("Controls forms")]
     public class MaintenanceGridTests
@@ -165,6 +166,33 @@ namespace DPMS.Tests.Maintenance
                 ServiceLocator.ServiceProvider = old;
             }
             Assert.True(listBottom > 0 && listBottom <= cancelTop && listBottom <= scanTop, $"list ends at {listBottom}, Cancel at {cancelTop}, Scan at {scanTop}");
+        }
+
+        [Fact]
+        public void MultipleChoiceQuestionJustAdded_HasItsChoicesOpen()
+        {
+            string name = "Grid " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            try
+            {
+                using (var window = new frmMaintPatientDatabase())
+                {
+                    window.Show();
+                    Application.DoEvents();
+                    All(window).OfType<LookUpEdit>().First(c => c.Name == "cboSystem").EditValue = PatientDatabaseSystem.PatientDatabase;
+                    Application.DoEvents();
+                    Press(window, "btnAddNewQuestion");
+                    Keyboard.Type(All(window).OfType<TextEdit>().First(c => c.Name == "txtEditAddNewCategory"), "Tests");
+                    Keyboard.Type(All(window).OfType<TextEdit>().First(c => c.Name == "txtEditAddQuestion"), name);
+                    All(window).OfType<RadioGroup>().First().SelectedIndex = 2;
+                    Application.DoEvents();
+                    Press(window, "btnEditAddSave");
+                    Assert.True(All(window).OfType<GroupControl>().First(c => c.Name == "grpChoices").Enabled);
+                }
+            }
+            finally
+            {
+                Count("DELETE FROM [dbo].[tPDFields] WHERE [FieldName] = @Value; SELECT 0", name);
+            }
         }
 
         [Fact]

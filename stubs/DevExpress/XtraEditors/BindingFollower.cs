@@ -70,6 +70,13 @@ namespace DevExpress.XtraEditors
                     }
                     if (manager == null)
                         continue;
+                    if (control is RadioGroup group && binding.PropertyName == "EditValue" && (manager as CurrencyManager)?.List is IBindingList list)
+                    {
+                        // as Windows Forms shows no value once the bound list is emptied (Mono's binding keeps the last one)
+                        ListChangedEventHandler emptied = (s, e) => { if (list.Count == 0) group.EditValue = null; };
+                        list.ListChanged += emptied;
+                        unsubscribe.Add(() => list.ListChanged -= emptied);
+                    }
                     EventHandler currentChanged = (s, e) => Subscribe();
                     manager.CurrentChanged += currentChanged;
                     unsubscribe.Add(() => manager.CurrentChanged -= currentChanged);
