@@ -1858,7 +1858,7 @@ namespace DPMS.UI
             this.Name = "frmMain";
             this.IsMdiContainer = true;
             this.KeyPreview = true;
-            this.ClientSize = new System.Drawing.Size(1300, 760);
+            this.ClientSize = new System.Drawing.Size(1350, 760);
             this.Text = "SmileLink";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.MDIForm_Load);
