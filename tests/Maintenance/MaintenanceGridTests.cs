@@ -123,15 +123,24 @@ namespace DPMS.Tests.Maintenance
         [Fact]
         public void NoteTemplateDefinitionClickedOnce_OpensItsEditor()
         {
-            using (var window = new frmMaintNoteTemplates())
+            string title = "Click " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Count("INSERT INTO [dbo].[tNoteTemplates] ([TemplateTitle], [TemplateCategory], [TemplateDefinition]) VALUES (@Value, 0, 'Any.'); SELECT 0", title);
+            try
             {
-                window.Show();
-                Application.DoEvents();
-                GridControl grid = All(window).OfType<GridControl>().First();
-                DataGridView rows = grid.Controls.OfType<DataGridView>().First();
-                Keyboard.Focus(rows);
-                Click(rows, Column(rows, "TemplateDefinition").Index, 0);
-                Assert.NotNull(((DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView).ActiveEditor);
+                using (var window = new frmMaintNoteTemplates())
+                {
+                    window.Show();
+                    Application.DoEvents();
+                    GridControl grid = All(window).OfType<GridControl>().First();
+                    DataGridView rows = grid.Controls.OfType<DataGridView>().First();
+                    Keyboard.Focus(rows);
+                    Click(rows, Column(rows, "TemplateDefinition").Index, RowIndex(rows, "TemplateTitle", title));
+                    Assert.NotNull(((DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView).ActiveEditor);
+                }
+            }
+            finally
+            {
+                Count("DELETE FROM [dbo].[tNoteTemplates] WHERE [TemplateTitle] = @Value; SELECT 0", title);
             }
         }
 
