@@ -12,7 +12,7 @@ namespace DPMS.Tests.Business
     /// the age of its charges, payments paying off the oldest first; the update repeats until
     /// nothing changes.
     /// </summary>
-    public class AgeingTests
+    public class AgeingTests : IDisposable
     {
         private const string ConnectionString = "Data Source=127.0.0.1,1433;Initial Catalog=DPMS;User ID=dpms;Password=dpms";
 
@@ -21,7 +21,24 @@ namespace DPMS.Tests.Business
             ADOHelper.SetConnectionString(ConnectionString);
         }
 
-        private static int NewPatient()
+        private int _Patient;
+
+        /// <summary>The patient's ledger, ageing row and the patient go afterwards.</summary>
+        public void Dispose()
+        {
+            using (var cn = new SqlConnection(ConnectionString))
+            {
+                cn.Open();
+                foreach (string table in new[] { "[tAR] WHERE [ARPatsNumber]", "[tAgeing] WHERE [PatientID]", "[tPats] WHERE [PatsNumber]" })
+                    using (var cm = new SqlCommand("DELETE FROM [dbo]." + table + " = @Pat", cn))
+                    {
+                        cm.Parameters.AddWithValue("@Pat", _Patient);
+                        cm.ExecuteNonQuery();
+                    }
+            }
+        }
+
+        private int NewPatient()
         {
             using (var cn = new SqlConnection(ConnectionString))
             {
@@ -35,7 +52,7 @@ namespace DPMS.Tests.Business
                         family.Parameters.AddWithValue("@Pat", patient);
                         family.ExecuteNonQuery();
                     }
-                    return patient;
+                    return _Patient = patient;
                 }
             }
         }

@@ -103,7 +103,20 @@ namespace DPMS.Tests.Reports
             }
             finally
             {
+                DeleteLedger(pat.PatsNumber);
                 pat.Delete(); pat.Save();
+            }
+        }
+
+        /// <summary>Deletes a test patient's ledger lines, which would be in the day's reports.</summary>
+        internal static void DeleteLedger(int patient)
+        {
+            using (var cn = new System.Data.SqlClient.SqlConnection(ADOHelper.ConnectionString))
+            using (var cmd = new System.Data.SqlClient.SqlCommand("DELETE FROM tAR WHERE ARPatsNumber = @Patient", cn))
+            {
+                cmd.Parameters.AddWithValue("@Patient", patient);
+                cn.Open();
+                cmd.ExecuteNonQuery();
             }
         }
 

@@ -53,9 +53,10 @@ namespace DPMS.Tests.Schedule
 
         public void Dispose()
         {
-            // Today's appointments of a patient who doesn't exist would stop the program's queue load.
+            // Today's appointments of a patient who doesn't exist would stop the program's queue load; its cancel fees
+            // would be in the day's reports.
             using (var cn = new System.Data.SqlClient.SqlConnection(ADOHelper.ConnectionString))
-            using (var cmd = new System.Data.SqlClient.SqlCommand("DELETE FROM tAppt WHERE PatsNumber = @PatsNumber", cn))
+            using (var cmd = new System.Data.SqlClient.SqlCommand("DELETE FROM tAppt WHERE PatsNumber = @PatsNumber; DELETE FROM tAR WHERE ARPatsNumber = @PatsNumber", cn))
             {
                 cmd.Parameters.AddWithValue("@PatsNumber", _patient);
                 cn.Open();

@@ -26,15 +26,22 @@ namespace DPMS.Tests.Business
             payment.ARAmount = -50m;
             payment.ARReference = "Cash";
             payment = payment.Save();
+            try
+            {
+                var ledger = TARList.GetPatient(patient);
 
-            var ledger = TARList.GetPatient(patient);
-
-            var line = Assert.Single(ledger);
-            Assert.Equal(payment.ARTransNumber, line.ARTransNumber);
-            Assert.Equal(-50m, line.ARAmount);
-            Assert.Equal((int)CodeType.NEW_DENTAL_PAYMENT_74, line.ARCode);
-            Assert.True(TAR.Exists(new TARCriteria { ARPatsNumber = patient, ARCode = 74 }));
-            Assert.False(TAR.Exists(new TARCriteria { ARPatsNumber = patient, ARCode = 73 }));
+                var line = Assert.Single(ledger);
+                Assert.Equal(payment.ARTransNumber, line.ARTransNumber);
+                Assert.Equal(-50m, line.ARAmount);
+                Assert.Equal((int)CodeType.NEW_DENTAL_PAYMENT_74, line.ARCode);
+                Assert.True(TAR.Exists(new TARCriteria { ARPatsNumber = patient, ARCode = 74 }));
+                Assert.False(TAR.Exists(new TARCriteria { ARPatsNumber = patient, ARCode = 73 }));
+            }
+            finally
+            {
+                // The payment would be in the day's reports.
+                Tests.Reports.ReportWindowTests.DeleteLedger(patient);
+            }
         }
     }
 }

@@ -12,7 +12,7 @@ namespace DPMS.Tests.Business.Imaging
     /// The main window's "set patient imaging directory": a patient's MIRETO directory is made
     /// under the office's imaging network path, and the answer tells success or what went wrong.
     /// </summary>
-    public class PatientImagingTests
+    public class PatientImagingTests : IDisposable
     {
         private const string ConnectionString = "Data Source=127.0.0.1,1433;Initial Catalog=DPMS;User ID=dpms;Password=dpms";
 
@@ -21,7 +21,23 @@ namespace DPMS.Tests.Business.Imaging
             ADOHelper.SetConnectionString(ConnectionString);
         }
 
-        private static TPat NewPatient()
+        private int _Patient;
+
+        /// <summary>The patient goes afterwards.</summary>
+        public void Dispose()
+        {
+            using (var cn = new SqlConnection(ConnectionString))
+            {
+                cn.Open();
+                using (var cm = new SqlCommand("DELETE FROM [dbo].[tPats] WHERE [PatsNumber] = @Pat", cn))
+                {
+                    cm.Parameters.AddWithValue("@Pat", _Patient);
+                    cm.ExecuteNonQuery();
+                }
+            }
+        }
+
+        private TPat NewPatient()
         {
             using (var cn = new SqlConnection(ConnectionString))
             {
@@ -29,7 +45,8 @@ namespace DPMS.Tests.Business.Imaging
                 using (var cm = new SqlCommand("INSERT INTO [dbo].[tPats] ([PatsLastName], [PatsFirstName]) VALUES (@Last, 'Imaging'); SELECT CAST(SCOPE_IDENTITY() AS INT)", cn))
                 {
                     cm.Parameters.AddWithValue("@Last", "Imaging" + Guid.NewGuid().ToString("N").Substring(0, 8));
-                    return TPat.GetByPatsNumber(Convert.ToInt32(cm.ExecuteScalar()));
+                    _Patient = Convert.ToInt32(cm.ExecuteScalar());
+                    return TPat.GetByPatsNumber(_Patient);
                 }
             }
         }
