@@ -2,26 +2,22 @@ using System;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using DPMS.Business;
 using DPMS.Business.Security.Services;
 using DPMS.Business.Services;
-using DPMS.Business.Services.Family;
-using DPMS.Business.Services.Imaging;
-using DPMS.Business.Services.Patient;
 using DPMS.Business.Services.Storage;
-using DPMS.UI.Services;
-using Microsoft.Extensions.Caching.Memory;
+using DPMS.UI;
 using Microsoft.Extensions.DependencyInjection;
 using Newtonsoft.Json.Linq;
 using PdfSharp.Pdf;
-using Pritavik.Lib.Files.Azure;
 using Xunit;
 
 namespace DPMS.Tests.Files
 {
     /// <summary>
     /// A patient's file cabinet in blob storage (the blob storage stand-in, stubs/Azurite) through the program's own
-    /// services (registered as MainCode registers them), with the storage account the sign-in hands out (stubs/SignIn/signin.json)
+    /// services (MainCode.RegisterServices), with the storage account the sign-in hands out (stubs/SignIn/signin.json)
     /// given to the program's IAzureContainerConfig as the sign-in window does. The patient and the document go
     /// afterwards.
     /// </summary>
@@ -36,28 +32,16 @@ namespace DPMS.Tests.Files
             ADOHelper.SetConnectionString("Data Source=127.0.0.1,1433;Initial Catalog=DPMS;User ID=dpms;Password=dpms");
             _Patient = Execute("INSERT INTO tPats (PatsLastName, PatsFirstName, PatsBillPartyNumber) VALUES ('Cabinet', 'Storage', 0); SELECT CAST(SCOPE_IDENTITY() AS INT)");
             _OldServices = ServiceLocator.ServiceProvider;
-            // The cabinet's services as MainCode.RegisterServices registers them.
-            var services = new ServiceCollection();
-            services.AddScoped<ISmileLinkConfig, SmileLinkConfig>();
-            services.AddScoped<IBaseStorageService, BaseStorageService>();
-            services.AddScoped<IAzureFileService, AzureFileService>();
-            services.AddScoped<IAzureContainerService, AzureContainerService>();
-            services.AddScoped<IAzureContainerConfig, AzureContainerConfig>();
-            services.AddScoped<IImageService, ImageService>();
-            services.AddScoped<IThumbnailService, ThumbnailService>();
-            services.AddScoped<IFileCabinetThumbnailService, FileCabinetThumbnailService>();
-            services.AddScoped<IFileCabinetStorageService, FileCabinetStorageService>();
-            services.AddScoped<IFileCabinetPdfService, FileCabinetPdfService>();
-            services.AddScoped<IFileCabinetFileService, FileCabinetFileService>();
-            services.AddScoped<IFileCabinetService, FileCabinetService>();
-            services.AddScoped<IFamilyService, FamilyService>();
-            services.AddScoped<IPdfService, PdfService>();
-            services.AddScoped<IExternalPdfService, ExternalPdfService>();
-            services.AddScoped<IMemoryCache, MemoryCache>(p => new MemoryCache(new MemoryCacheOptions()));
-            services.AddScoped<IPatientPictureDataService, PatientPictureDataService>();
-            services.AddScoped<IPatientPictureService, PatientPictureService>();
-            ServiceLocator.ServiceProvider = services.BuildServiceProvider();
+            UseTheProgramsServicesAndStorage();
+        }
 
+        /// <summary>
+        /// The program's services as MainCode.RegisterServices registers them, with the storage account the sign-in
+        /// hands out (stubs/SignIn/signin.json) given to the program's IAzureContainerConfig as the sign-in window does.
+        /// </summary>
+        internal static void UseTheProgramsServicesAndStorage()
+        {
+            typeof(MainCode).GetMethod("RegisterServices", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
             string signIn = Path.Combine(Path.GetDirectoryName(typeof(FileCabinetStorageTests).Assembly.Location), "..", "..", "..", "stubs", "SignIn", "signin.json");
             var connection = JObject.Parse(File.ReadAllText(signIn))["Connections"][0].ToObject<SmileLinkConnection>();
             var azureContainerConfig = ServiceLocator.ServiceProvider.GetService<IAzureContainerConfig>();

@@ -1,16 +1,11 @@
 using System;
-using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using DPMS.Business;
 using DPMS.Business.Letters;
 using DPMS.Business.Personal;
-using DPMS.Business.Security.Services;
 using DPMS.Business.Services;
-using DPMS.UI;
 using DPMS.WordProcessor;
 using Microsoft.Extensions.DependencyInjection;
-using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace DPMS.Tests.Letters
@@ -30,13 +25,7 @@ namespace DPMS.Tests.Letters
         public LetterMergeTests()
         {
             ADOHelper.SetConnectionString("Data Source=127.0.0.1,1433;Initial Catalog=DPMS;User ID=dpms;Password=dpms");
-            typeof(MainCode).GetMethod("RegisterServices", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-            string signIn = Path.Combine(Path.GetDirectoryName(typeof(LetterMergeTests).Assembly.Location), "..", "..", "..", "stubs", "SignIn", "signin.json");
-            var connection = JObject.Parse(File.ReadAllText(signIn))["Connections"][0].ToObject<SmileLinkConnection>();
-            var azureContainerConfig = ServiceLocator.ServiceProvider.GetService<IAzureContainerConfig>();
-            azureContainerConfig.AccountName = connection.AzureContainerAccountName;
-            azureContainerConfig.AccessKey = connection.AzureContainerAccessKey;
-            azureContainerConfig.ContainerName = connection.AzureContainerName;
+            Files.FileCabinetStorageTests.UseTheProgramsServicesAndStorage();
 
             var tag = Guid.NewGuid().ToString("N").Substring(0, 6);
             var family = TBillParty.StartNewTBillParty("Mae", "Merge" + tag, "4 Elm St", "Austin", "TX", "78701", "5125550100").Save();

@@ -1,15 +1,11 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using DPMS.Business;
-using DPMS.Business.Security.Services;
 using DPMS.Business.Services;
 using DPMS.Business.Services.EOD;
 using DPMS.Business.Services.Statements;
-using DPMS.UI;
 using Microsoft.Extensions.DependencyInjection;
-using Newtonsoft.Json.Linq;
 using PdfSharp.Pdf;
 using Xunit;
 
@@ -28,13 +24,7 @@ namespace DPMS.Tests.Letters
         public StatementVendorTests()
         {
             ADOHelper.SetConnectionString("Data Source=127.0.0.1,1433;Initial Catalog=DPMS;User ID=dpms;Password=dpms");
-            typeof(MainCode).GetMethod("RegisterServices", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-            string signIn = Path.Combine(Path.GetDirectoryName(typeof(StatementVendorTests).Assembly.Location), "..", "..", "..", "stubs", "SignIn", "signin.json");
-            var connection = JObject.Parse(File.ReadAllText(signIn))["Connections"][0].ToObject<SmileLinkConnection>();
-            var azureContainerConfig = ServiceLocator.ServiceProvider.GetService<IAzureContainerConfig>();
-            azureContainerConfig.AccountName = connection.AzureContainerAccountName;
-            azureContainerConfig.AccessKey = connection.AzureContainerAccessKey;
-            azureContainerConfig.ContainerName = connection.AzureContainerName;
+            Files.FileCabinetStorageTests.UseTheProgramsServicesAndStorage();
         }
 
         public void Dispose() => ServiceLocator.ServiceProvider = _OldServices;
