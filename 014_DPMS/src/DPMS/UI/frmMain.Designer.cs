@@ -7,6 +7,7 @@ namespace DPMS.UI
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmMain));
             this.ToolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.tmrBlink = new System.Windows.Forms.Timer(this.components);
             this.btnClinicalAlert = new DevExpress.XtraEditors.SimpleButton();
@@ -1690,6 +1691,7 @@ namespace DPMS.UI
             // 
             // ilMacro
             // 
+            this.ilMacro.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ilMacro.ImageStream")));
             // 
             // btnCorrespondence
             // 

@@ -1,0 +1,117 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DPMS.Business;
+using DPMS.Business.Insurance;
+using DPMS.Business.Personal;
+using DPMS.Business.Treatment;
+using DPMS.UI;
+using Microsoft.Extensions.DependencyInjection;
+using Xunit;
+
+namespace DPMS.Tests.Clinical
+{
+    /// <summary>
+    /// The Tx Chart window (frmClinicalCharting) of the main window's patient: Add New Plan opens the treatment
+    /// entry with the office's macro buttons.
+    /// </summary>
+    [Collection("Controls forms")]
+    public class TxHistoryAndMacroTests : IDisposable
+    {
+        private readonly ServiceProvider _oldServices = ServiceLocator.ServiceProvider;
+        private readonly TBillParty _family;
+        private readonly TPat _pat;
+
+        public TxHistoryAndMacroTests()
+        {
+            ADOHelper.SetConnectionString("Data Source=127.0.0.1,1433;Initial Catalog=DPMS;User ID=dpms;Password=dpms");
+            ServiceLocator.ServiceProvider = new ServiceCollection().BuildServiceProvider();
+            _family = TBillParty.StartNewTBillParty("Hal", "Chart" + Guid.NewGuid().ToString("N").Substring(0, 6), "1 Elm St", "Austin", "TX", "78701", "5125550100").Save();
+            var pat = TPat.NewTPat();
+            pat.PatsFirstName = "Hal";
+            pat.PatsLastName = _family.BillPartyLastName;
+            pat.PatsBirthDate = new DateTime(1980, 2, 3);
+            pat.PatsBillPartyNumber = _family.BillPartyNumber;
+            _pat = pat.Save();
+            typeof(frmMain).GetField("_CurrentPatient", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frmMain.DefInstance, _pat);
+        }
+
+        public void Dispose()
+        {
+            Sql("DELETE FROM [dbo].[tARTxLookup] WHERE [ARTransNumber] IN (SELECT [ARTransNumber] FROM [dbo].[tAR] WHERE [ARPatsNumber] = @Value); SELECT 0", _pat.PatsNumber);
+            foreach (var plan in TDentalTreatmentPlanList.GetByPatsNumberAll(_pat.PatsNumber).ToList())
+            {
+                plan.Delete();
+                plan.Save();
+            }
+            Sql("DELETE FROM [dbo].[tAR] WHERE [ARPatsNumber] = @Value; SELECT 0", _pat.PatsNumber);
+            var pat = TPat.GetByPatsNumber(_pat.PatsNumber);
+            pat.Delete();
+            pat.Save();
+            TBillParty.DeleteTBillParty(_family.BillPartyNumber);
+            frmMain.DefInstance.Dispose();
+            frmMain.DefInstance = null;
+            ServiceLocator.ServiceProvider = _oldServices;
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        private static int Sql(string text, int value)
+        {
+            using (var connection = new System.Data.SqlClient.SqlConnection(ADOHelper.ConnectionString))
+            using (var command = new System.Data.SqlClient.SqlCommand(text, connection))
+            {
+                command.Parameters.AddWithValue("@Value", value);
+                connection.Open();
+                return Convert.ToInt32(command.ExecuteScalar());
+            }
+        }
+
+        [Fact]
+        public void AddNewPlan_WithAMacro_OpensTheTreatmentEntryWithItsButton()
+        {
+            var macro = TDentalMacro.NewTDentalMacro();
+            macro.ProcedureID = TInsProcCodeList.All.First(x => x.ProcedureCode == "D1110").ProcedureCodeID;
+            macro.MacroPic = 38;
+            macro = macro.Save();
+            TDentalMacroList.RefreshCache();
+            System.Drawing.Image shown = null;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var entry = Application.OpenForms.OfType<frmTreatmentEntry>().FirstOrDefault(f => f.Visible);
+                if (entry == null)
+                    return;
+                timer.Stop();
+                shown = All(entry).OfType<DevExpress.XtraEditors.SimpleButton>().FirstOrDefault(b => Equals(b.Tag, macro.MacroButton))?.Image;
+                entry.Close();
+            };
+            try
+            {
+                using (var chart = frmClinicalCharting.FillForm(_pat))
+                {
+                    chart.Show();
+                    timer.Start();
+                    Field<Button>(chart, "btnAddNewPlan").PerformClick();
+                }
+                Assert.NotNull(shown);
+            }
+            finally
+            {
+                timer.Dispose();
+                Sql("DELETE FROM [dbo].[tDentalMacro] WHERE [MacroButton] = @Value; SELECT 0", macro.MacroButton);
+                TDentalMacroList.RefreshCache();
+            }
+        }
+
+        private static IEnumerable<Control> All(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+    }
+}
