@@ -15,7 +15,8 @@ namespace DPMS.Tests.Clinical
 {
     /// <summary>
     /// The Tx Chart window (frmClinicalCharting) of the main window's patient: Add New Plan opens the treatment
-    /// entry with the office's macro buttons.
+    /// entry with the office's macro buttons; Undo Complete on the history tab returns a completed treatment to
+    /// the plan once an administrator has signed for it.
     /// </summary>
     [Collection("Controls forms")]
     public class TxHistoryAndMacroTests : IDisposable
@@ -107,6 +108,62 @@ namespace DPMS.Tests.Clinical
                 Sql("DELETE FROM [dbo].[tDentalMacro] WHERE [MacroButton] = @Value; SELECT 0", macro.MacroButton);
                 TDentalMacroList.RefreshCache();
             }
+        }
+
+        [Fact]
+        public void UndoComplete_OnTheHistoryTab_ReturnsTheTreatmentToThePlanAndDropsItsCharge()
+        {
+            var plan = TDentalTreatmentPlan.NewTDentalTreatmentPlan();
+            plan.TxPatsNumber = _pat.PatsNumber;
+            plan.TxDate = DateTime.Today;
+            plan.TxStatus = (int)TxStatusENUM.STATUS_UNSCHEDULED;
+            plan.TxProcNumber = TInsProcCodeList.All.First(x => x.ProcedureCode == "D1110").ProcedureCodeID;
+            plan.TxProvider = 1;
+            plan.TxAmount = 90m;
+            plan = plan.Save();
+            // Completed as the treatment entry completes it: a charge in tAR.
+            frmClinicalCharting.CompleteTreatmentsFromEntryForm(new List<TDentalTreatmentPlan> { plan }, _pat);
+            Assert.NotNull(TDentalTreatmentPlan.GetByTxNumber(plan.TxNumber).TxCompletionDate);
+            Assert.Equal(1, Sql("SELECT COUNT(*) FROM [dbo].[tAR] WHERE [ARPatsNumber] = @Value", _pat.PatsNumber));
+
+            string asked = null;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var login = Application.OpenForms.OfType<frmLogin>().FirstOrDefault(f => f.Visible);
+                if (login == null)
+                    return;
+                timer.Stop();
+                asked = Field<Control>(login, "lblCaption").Text;
+                Field<Control>(login, "txtUserID").Text = "auditor";
+                Field<Control>(login, "txtPassword").Text = "auditor";
+                Field<Button>(login, "btnOK").PerformClick();
+            };
+            try
+            {
+                using (var chart = frmClinicalCharting.FillForm(_pat))
+                {
+                    chart.Show();
+                    var tabs = Field<DevExpress.XtraTab.XtraTabControl>(chart, "tabControlTreatment");
+                    tabs.SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(chart, "tabPageTreatmentHistory");
+                    Application.DoEvents();
+                    var history = Field<DevExpress.XtraGrid.Views.Grid.GridView>(chart, "gvTreatmentHistory");
+                    Assert.Equal(plan.TxNumber, ((TDentalTreatmentPlan)history.GetRow(history.GetSelectedRows().Single())).TxNumber);
+                    timer.Start();
+                    Field<Button>(chart, "btnUndoComplete").PerformClick();
+                }
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+
+            Assert.Equal("Undo Complete", asked);
+            var undone = TDentalTreatmentPlan.GetByTxNumber(plan.TxNumber);
+            Assert.Equal((int)TreatmentResolver.TxStatus.STATUS_TXPLAN, undone.TxStatus);
+            Assert.Null(undone.TxCompletionDate);
+            Assert.Equal("auditor", undone.TxUserID);
+            Assert.Equal(0, Sql("SELECT COUNT(*) FROM [dbo].[tAR] WHERE [ARPatsNumber] = @Value", _pat.PatsNumber));
         }
 
         private static IEnumerable<Control> All(Control control)

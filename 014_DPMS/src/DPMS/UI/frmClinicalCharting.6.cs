@@ -149,6 +149,19 @@ namespace DPMS.UI
 
         }
 
+        /// <summary>
+        /// Undo Complete and Delete Tx: the selected history rows, once an administrator has signed
+        /// for it as Edit Treatment asks.
+        /// </summary>
+        private void btnUndoCompleteOrDeleteTx_Click(object sender, EventArgs e)
+        {
+            var validatedUser = frmLogin.GetCredential(Userlevel.Administrator, ((Control)sender).Text);
+            if (validatedUser != null && validatedUser.UserLevel == Userlevel.Administrator)
+            {
+                UndoDeleleteCompletedTreatment(validatedUser, sender == btnDeleteTx ? TreatmentUndoer.TreatmentUndoerType.Delete : TreatmentUndoer.TreatmentUndoerType.UNDOER_UNDO);
+            }
+        }
+
         private void editTreatment_Click(object sender, EventArgs e)
         {
             var selectionTx = gvTreatmentHistory.GetSelectedRows().Where(x => x >= 0).ToArray();

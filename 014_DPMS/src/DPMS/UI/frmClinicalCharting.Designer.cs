@@ -616,6 +616,7 @@ namespace DPMS.UI
             this.btnUndoComplete.Name = "btnUndoComplete";
             this.btnUndoComplete.TabIndex = 47;
             this.btnUndoComplete.Text = "Undo Complete";
+            this.btnUndoComplete.Click += new System.EventHandler(this.btnUndoCompleteOrDeleteTx_Click);
             // 
             // btnDeleteTx
             // 
@@ -624,6 +625,7 @@ namespace DPMS.UI
             this.btnDeleteTx.Name = "btnDeleteTx";
             this.btnDeleteTx.TabIndex = 48;
             this.btnDeleteTx.Text = "Delete Tx";
+            this.btnDeleteTx.Click += new System.EventHandler(this.btnUndoCompleteOrDeleteTx_Click);
             // 
             // btnEdit
             // 
@@ -635,6 +637,7 @@ namespace DPMS.UI
             // 
             // gridHistory
             // 
+            this.gridHistory.ContextMenuStrip = this.treatmentPlan;
             this.gridHistory.MainView = this.gvTreatmentHistory;
             this.gridHistory.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {this.gvTreatmentHistory, this.bandedGridView1, this.gvComments, this.gvHistoryComments});
             this.gridHistory.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {this.historyCodeLookUpEdit, this.historyProcedureLookUpEdit, this.historyProviderLookUpEdit, this.historyApptDateLookUpEdit, this.historyStatusLookUpEdit, this.historyRecallDateLookUpEdit, this.treatmentCodeLookupEdit, this.treatmentProcedureLookUpEdit, this.treatmentProviderLookUpEdit, this.treatmentStatusLookUpEdit, this.repositoryItemLookUpEdit5, this.tcApptDateLookUpEdit});
