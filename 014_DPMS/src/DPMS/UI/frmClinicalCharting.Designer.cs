@@ -612,7 +612,7 @@ namespace DPMS.UI
             // btnUndoComplete
             // 
             this.btnUndoComplete.Location = new System.Drawing.Point(8, 8);
-            this.btnUndoComplete.Size = new System.Drawing.Size(90, 23);
+            this.btnUndoComplete.Size = new System.Drawing.Size(110, 23);
             this.btnUndoComplete.Name = "btnUndoComplete";
             this.btnUndoComplete.TabIndex = 47;
             this.btnUndoComplete.Text = "Undo Complete";
@@ -620,7 +620,7 @@ namespace DPMS.UI
             // 
             // btnDeleteTx
             // 
-            this.btnDeleteTx.Location = new System.Drawing.Point(106, 8);
+            this.btnDeleteTx.Location = new System.Drawing.Point(126, 8);
             this.btnDeleteTx.Size = new System.Drawing.Size(90, 23);
             this.btnDeleteTx.Name = "btnDeleteTx";
             this.btnDeleteTx.TabIndex = 48;
@@ -629,7 +629,7 @@ namespace DPMS.UI
             // 
             // btnEdit
             // 
-            this.btnEdit.Location = new System.Drawing.Point(204, 8);
+            this.btnEdit.Location = new System.Drawing.Point(224, 8);
             this.btnEdit.Size = new System.Drawing.Size(90, 23);
             this.btnEdit.Name = "btnEdit";
             this.btnEdit.TabIndex = 49;
