@@ -200,6 +200,7 @@ namespace DPMS.UI
 
             serviceCollection.AddScoped<IAppointmentLogService, AppointmentLogService>();
             serviceCollection.AddScoped<IAppointmentDNSService, AppointmentDNSService>();
+            serviceCollection.AddScoped<IResolveTreatmentService, ResolveTreatmentService>();
             serviceCollection.AddScoped<ILoginAuthenticationService, SmileLinkLoginAuthenticationService>();
             serviceCollection.AddScoped<ILogoService, LogoService>();
 

@@ -1,6 +1,9 @@
 using System.Windows.Forms;
+using DevExpress.Utils;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace DPMS.UI
@@ -34,6 +37,24 @@ namespace DPMS.UI
             Controls.Add(new LabelControl { Dock = DockStyle.Top, Height = 30, Text = title });
             cmdNext.Click += (s, e) => { gvRows.PostEditor(); SaveRows(); fAbort = false; Hide(); };
             cmdCancel.Click += (s, e) => { fAbort = true; Hide(); };
+        }
+
+        /// <summary>Shows a field of the rows under a caption; only a column given an editor can be changed.</summary>
+        protected GridColumn AddColumn(string fieldName, string caption, RepositoryItem edit = null)
+        {
+            GridColumn column = gvRows.Columns.AddField(fieldName);
+            column.Caption = caption;
+            column.ColumnEdit = edit;
+            column.OptionsColumn.AllowEdit = edit != null;
+            return column;
+        }
+
+        /// <summary>Shows a field of the rows under a caption in a display format (e.g. "d" for a date).</summary>
+        protected void AddColumn(string fieldName, string caption, FormatType formatType, string formatString)
+        {
+            GridColumn column = AddColumn(fieldName, caption);
+            column.DisplayFormat.FormatType = formatType;
+            column.DisplayFormat.FormatString = formatString;
         }
 
         /// <summary>The step's rows, for the grid.</summary>

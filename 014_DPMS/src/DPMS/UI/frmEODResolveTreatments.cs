@@ -1,16 +1,23 @@
 using System.Linq;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+using DPMS.Business;
+using DPMS.Business.EOD.Services;
+using DPMS.Business.Letters;
 using DPMS.Business.Treatment;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace DPMS.UI
 {
     /// <summary>
-    /// End-of-day screen: the treatments still unresolved. The user sets each one's status in the
-    /// grid; Next saves the changed ones and moves the wizard on.
+    /// End-of-day screen: the treatments still unresolved. The user gives each one an outcome (and a
+    /// completed one its provider); Next resolves them, each patient's by outcome, through the resolve service.
     /// </summary>
     public class frmEODResolveTreatments : frmEODGridScreen
     {
         private static frmEODResolveTreatments m_vb6FormDefInstance;
-        private TDentalTreatmentPlanList _txs;
+        private TDentalUnresolvedTreatmentInfoList _txs;
 
         public static frmEODResolveTreatments DefInstance
         {
@@ -22,26 +29,30 @@ namespace DPMS.UI
             }
         }
 
-        public frmEODResolveTreatments() : base("Resolve Treatments", 700)
+        public frmEODResolveTreatments() : base("Resolve Treatments", 900)
         {
-            // The columns a user reads to resolve a treatment: its status is set by name, and a
-            // completed one needs its provider.
-            string[,] columns = { { "TxPatsNumber", "Patient #" }, { "TxDate", "Date" }, { "CodeAndADADesc", "Procedure" }, { "TxTooth", "Tooth" },
-                                  { "TxStatus_Enum", "Status" }, { "TxProvider", "Provider #" }, { "TxAmount", "Fee" } };
-            for (int i = 0; i < columns.GetLength(0); i++)
-                gvRows.Columns.AddField(columns[i, 0]).Caption = columns[i, 1];
+            AddColumn("Patient", "Patient");
+            AddColumn("TxDate", "Date", FormatType.DateTime, "d");
+            AddColumn("ProcedureCode", "Code");
+            AddColumn("ProcedureCodeDesc", "Procedure");
+            AddColumn("TxTooth", "Tooth");
+            AddColumn("TxAmount", "Fee", FormatType.Numeric, "c");
+            AddColumn("TxProvider", "Provider", new RepositoryItemLookUpEdit { DataSource = TOCADocList.ActiveProviders.ToList(), DisplayMember = "OCADocsName", ValueMember = "OCADocPrimary", Columns = { new LookUpColumnInfo("OCADocsName") }, ShowHeader = false });
+            // The outcomes the resolve service groups the treatments by.
+            AddColumn("Action", "Outcome", new RepositoryItemLookUpEdit { DataSource = new[] { "Completed", "Unschedule", "Delete", "Decline" }, ShowHeader = false });
         }
 
         protected override System.Collections.ICollection LoadRows()
         {
-            return _txs = TDentalTreatmentPlanList.GetUnresolvedTreatment();
+            return _txs = TDentalUnresolvedTreatmentInfoList.GetUnresolvedTreatment();
         }
 
         protected override void SaveRows()
         {
-            foreach (var tx in _txs.Where(x => x.IsDirty).ToList())
+            var service = ServiceLocator.ServiceProvider.GetService<IResolveTreatmentService>();
+            foreach (var patient in _txs.Where(x => !string.IsNullOrEmpty(x.Action)).GroupBy(x => x.TxPatsNumber))
             {
-                _txs.SaveItem(tx);
+                service.ResolveTreatment(patient.GroupBy(x => x.Action), patient.Key);
             }
         }
     }
