@@ -18,7 +18,8 @@ namespace DPMS.Tests.Schedule
 {
     /// <summary>
     /// To Do > Mid Day > Resolve Appts (frmEODResolveAppt, the day to close set as mdlEndOfDay sets it) in the
-    /// office's US locale, against the program's database through the SQL Server stand-in.
+    /// office's US locale, against the program's database through the SQL Server stand-in. The rows it adds and the
+    /// resolve writes are taken away afterwards.
     /// </summary>
     [Collection("Controls forms")]
     public class ResolveApptsTests : IDisposable
@@ -32,7 +33,7 @@ namespace DPMS.Tests.Schedule
         }
 
         private readonly ServiceProvider _oldServices = ServiceLocator.ServiceProvider;
-        private readonly int _patient = new Random().Next(800000, 899999);
+        private readonly int _patient;
 
         public ResolveApptsTests()
         {
@@ -40,23 +41,29 @@ namespace DPMS.Tests.Schedule
             var services = new ServiceCollection();
             services.AddSingleton<IAppointmentLogService>(new LogService());
             ServiceLocator.ServiceProvider = services.BuildServiceProvider();
+            _patient = Execute("INSERT INTO tPats (PatsLastName, PatsFirstName) VALUES ('Resolve', 'Appt'); SELECT CAST(SCOPE_IDENTITY() AS INT)");
         }
 
         public void Dispose()
         {
-            // Open appointments of a patient who doesn't exist would stay on the office's list to resolve.
-            using (var cn = new SqlConnection(ADOHelper.ConnectionString))
-            using (var cmd = new SqlCommand("DELETE FROM tAppt WHERE PatsNumber = @PatsNumber", cn))
-            {
-                cmd.Parameters.AddWithValue("@PatsNumber", _patient);
-                cn.Open();
-                cmd.ExecuteNonQuery();
-            }
+            Execute("DELETE FROM tClinical WHERE ClinicalTransPats = @Pat; DELETE FROM tNeedsAppt WHERE NeedsApptPatsNumber = @Pat; DELETE FROM tAR WHERE ARPatsNumber = @Pat; " +
+                    "DELETE FROM tLettersQueue WHERE PatsNumber = @Pat; DELETE FROM tLetterLog WHERE EntityID = @Pat; DELETE FROM tAppt WHERE PatsNumber = @Pat; DELETE FROM tPats WHERE PatsNumber = @Pat");
             ServiceLocator.ServiceProvider = _oldServices;
         }
 
+        private int Execute(string sql)
+        {
+            using (var cn = new SqlConnection(ADOHelper.ConnectionString))
+            using (var cmd = new SqlCommand(sql, cn))
+            {
+                cmd.Parameters.AddWithValue("@Pat", _patient);
+                cn.Open();
+                return Convert.ToInt32(cmd.ExecuteScalar() ?? 0);
+            }
+        }
+
         [Fact]
-        public void ResolveAppts_ListsTodaysOpenAppointment_AndSavesItsResolution()
+        public void ResolveAppts_ShowsTheOpenAppointmentReadably_AndResolvesTheStatusChosenByName()
         {
             var appt = TAppt.NewTAppt();
             appt.Dtappt = DateTimer.Today.AddHours(16).AddMinutes(30);
@@ -77,14 +84,28 @@ namespace DPMS.Tests.Schedule
                 form.Show();
                 Application.DoEvents();
                 var view = (GridView)typeof(frmEODGridScreen).GetField("gvRows", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                Assert.Equal(new[] { "Date and Time", "Patient", "Chair", "Task", "Status" }, view.Columns.Where(c => c.Visible).Select(c => c.Caption).ToArray());
                 int row = Enumerable.Range(0, view.RowCount).Single(i => (int)view.GetRowCellValue(i, "Apptid") == appt.Apptid);
-                // The appointment's line as the US office reads it: its day and 12-hour time.
-                Assert.StartsWith(appt.Dtappt.ToString("M/d/yyyy") + " 4:30 PM - ", view.GetRowCellDisplayText(row, "ApptLongDesc"));
+                // The appointment's line as the US office reads it: its day and 12-hour time, the patient, the task, the status.
+                Assert.Equal(new[] { appt.Dtappt.ToString("M/d/yyyy") + " 4:30 PM", "Resolve, Appt", "1", "Consultation", "New Appointment" },
+                    view.Columns.Where(c => c.Visible).Select(c => view.GetRowCellDisplayText(row, c)).ToArray());
 
-                view.SetRowCellValue(row, "Statcd", (short)TAppt.SCHD_CELL_KEPT);
+                // The status chosen by its name in the cell's list; the row is then left, as clicking Next leaves it.
+                view.FocusedRowHandle = row;
+                view.FocusedColumn = view.Columns.ColumnByFieldName("Statcd");
+                view.ShowEditor();
+                var status = (LookUpEdit)view.ActiveEditor;
+                status.EditValue = status.Properties.GetKeyValueByDisplayText("Did Not Show");
+                view.CloseEditor();
+                view.UpdateCurrentRow();
                 form.Controls.OfType<Panel>().SelectMany(p => p.Controls.OfType<SimpleButton>()).Single(b => b.Text == "Next >").PerformClick();
             }
-            Assert.Equal((short)TAppt.SCHD_CELL_KEPT, TAppt.GetByApptid(appt.Apptid).Statcd);
+            var resolved = TAppt.GetByApptid(appt.Apptid);
+            Assert.Equal((short)TAppt.SCHD_CELL_DNS, resolved.Statcd);
+            Assert.NotNull(resolved.Dtresolved);
+            // The did-not-show's own steps: its clinical note and the patient's need of a new appointment.
+            Assert.Equal(1, Execute("SELECT COUNT(*) FROM tClinical WHERE ClinicalTransPats = @Pat AND ClinicalTransCode = 15"));
+            Assert.Equal(1, Execute("SELECT COUNT(*) FROM tNeedsAppt WHERE NeedsApptPatsNumber = @Pat AND NeedsApptPending = 1"));
         }
     }
 }
