@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
@@ -23,7 +24,14 @@ namespace DPMS.UI
             Text = "Appointment Queue";
             Width = 700;
             Height = 460;
-            new GridView(grdAppts);
+            var view = new GridView(grdAppts);
+            // The columns a user reads of each appointment.
+            string[,] columns = { { "Timestart", "Time" }, { "PatsLastFirstName", "Patient" }, { "Chairid", "Chair" }, { "Taskdesclong", "Appointment" },
+                                  { "OCADocsName", "Provider" }, { "StatusCdDesc", "Status" } };
+            for (int i = 0; i < columns.GetLength(0); i++)
+                view.Columns.AddField(columns[i, 0]).Caption = columns[i, 1];
+            view.Columns[0].DisplayFormat.FormatType = FormatType.DateTime;
+            view.Columns[0].DisplayFormat.FormatString = "t";
             var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
             buttons.Controls.AddRange(new Control[] { btnClose, btnQueueAll });
             Controls.Add(grdAppts);
