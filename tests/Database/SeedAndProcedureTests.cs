@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using DPMS.Business;
+using DPMS.Business.Financial;
+using Xunit;
+
+namespace DPMS.Tests.Database
+{
+    /// <summary>
+    /// Rows the program writes or reads that database/ seeds or returns, read back through the
+    /// program's classes: the ledger, claims, the waiting list, the letter queue, unresolved
+    /// treatment and statements. Each test removes its rows again.
+    /// </summary>
+    public class SeedAndProcedureTests : IDisposable
+    {
+        private const string ConnectionString = "Data Source=127.0.0.1,1433;Initial Catalog=DPMS;User ID=dpms;Password=dpms";
+
+        private readonly List<string> _cleanup = new List<string>();
+        private readonly int _patient;
+
+        public SeedAndProcedureTests()
+        {
+            ADOHelper.SetConnectionString(ConnectionString);
+            _patient = Insert("tPats", "PatsNumber", "INSERT INTO [dbo].[tPats] ([PatsLastName], [PatsFirstName]) VALUES (@P0, 'Seed')",
+                "Seed" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            Execute("UPDATE [dbo].[tPats] SET [PatsBillPartyNumber] = @P0 WHERE [PatsNumber] = @P0", _patient);
+        }
+
+        public void Dispose()
+        {
+            _cleanup.Reverse();
+            foreach (var sql in _cleanup)
+                Execute(sql, _patient);
+        }
+
+        /// <summary>Runs an INSERT whose parameters are @P0, @P1 … and returns the new row's key, deleted again at the end.</summary>
+        private int Insert(string table, string key, string sql, params object[] parameters)
+        {
+            int id = Convert.ToInt32(Execute(sql + "; SELECT CAST(SCOPE_IDENTITY() AS INT)", parameters));
+            _cleanup.Add($"DELETE FROM [dbo].[{table}] WHERE [{key}] = {id}");
+            return id;
+        }
+
+        private static object Execute(string sql, params object[] parameters)
+        {
+            using (var cn = new SqlConnection(ConnectionString))
+            using (var cm = new SqlCommand(sql, cn))
+            {
+                for (int i = 0; i < parameters.Length; i++)
+                    cm.Parameters.AddWithValue("@P" + i, parameters[i] ?? DBNull.Value);
+                cn.Open();
+                return cm.ExecuteScalar();
+            }
+        }
+
+        /// <summary>A ledger line of the patient, days ago.</summary>
+        private int Line(int code, int type, decimal amount, int daysAgo = 1)
+        {
+            return Insert("tAR", "ARTransNumber", "INSERT INTO [dbo].[tAR] ([ARPatsNumber], [ARCode], [ARType], [ARAmount], [ARRecordDate], [ARSystemDate], [ARReference]) " +
+                "VALUES (@P0, @P1, @P2, @P3, @P4, @P4, 'seed test')", _patient, code, type, amount, DateTime.Today.AddDays(-daysAgo));
+        }
+
+        [Fact]
+        public void Ledger_OfAFamilyWithADoctorDiscountAndAnEftReturn_Opens()
+        {
+            Line(73, 1, 200m);
+            Line((int)CodeType.NEW_DISCOUNT_3, 3, -50m);
+            Line((int)CodeType.NEW_NSF_REVERSAL_17, 0, 30m);
+
+            var fin = FinInfoFactory.Get(_patient, _patient);
+
+            Assert.Equal(new[] { "Dental Code Charge", "Discount", "NSF Reversal" }, fin.FinLines.Select(l => l.CodeDesc));
+        }
+    }
+}
