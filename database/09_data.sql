@@ -181,20 +181,22 @@ INSERT INTO tClinicalSetting (SetID, SetInfoBarVisible, SetIconBarVisible, SetCu
 -- Procedure codes the treatment entry lists, with their standard fees (schedule 1001).
 -- ProcedureCategory: 1 diagnostic, 2 preventive, 3 restorative, 4 endodontics, 10 oral surgery
 -- (CdtProcedures); ProcedureType: 1 tooth and surfaces, 2 tooth, 5 no tooth; DentitionType 0 both
--- sets of teeth; AnteriorPosterior 0 any tooth, 1 front teeth; PaintType as ToothPaintingType.
+-- sets of teeth; AnteriorPosterior 0 any tooth, 1 front teeth; PaintType as ToothPaintingType; InsCovType the
+-- coverage a claim estimates it by (ProcedureTypes: 1 preventive for diagnostic and preventive codes, 2 basic for
+-- fillings, root canals and extractions, 3 major for crowns).
 INSERT INTO tInsProcCodes (ProcedureCodeID, ProcedureCode, ADADesc, ProcedureCodeDesc, ProcedureCodeAmt, ProcedureCategory, Insurance,
-    ProcedureType, Deleted, DentitionType, AnteriorPosterior, NumberOfSurfaceAllowed, PaintType, ProcedureTime, OfficeID) VALUES
-    (1, 'D0120', 'Periodic oral evaluation', 'Periodic Exam', 50, 1, 1, 5, 0, 0, 0, 0, 0, 15, 1),
-    (2, 'D0150', 'Comprehensive oral evaluation', 'Comprehensive Exam', 85, 1, 1, 5, 0, 0, 0, 0, 0, 30, 1),
-    (3, 'D0274', 'Bitewings, four radiographic images', 'Four Bitewings', 60, 1, 1, 5, 0, 0, 0, 0, 0, 15, 1),
-    (4, 'D1110', 'Prophylaxis, adult', 'Adult Cleaning', 90, 2, 1, 5, 0, 0, 0, 0, 0, 60, 1),
-    (5, 'D1351', 'Sealant, per tooth', 'Sealant', 45, 2, 1, 2, 0, 0, 0, 0, 13, 15, 1),
-    (6, 'D2140', 'Amalgam, one surface', 'Amalgam 1 Surface', 120, 3, 1, 1, 0, 0, 0, 1, 5, 30, 1),
-    (7, 'D2150', 'Amalgam, two surfaces', 'Amalgam 2 Surfaces', 150, 3, 1, 1, 0, 0, 0, 2, 5, 45, 1),
-    (8, 'D2330', 'Resin composite, one surface, anterior', 'Composite 1 Surface Anterior', 130, 3, 1, 1, 0, 0, 1, 1, 6, 30, 1),
-    (9, 'D2740', 'Crown, porcelain/ceramic', 'Ceramic Crown', 1100, 3, 1, 2, 0, 0, 0, 0, 8, 90, 1),
-    (10, 'D3310', 'Endodontic therapy, anterior tooth', 'Root Canal Anterior', 700, 4, 1, 2, 0, 0, 1, 0, 3, 90, 1),
-    (11, 'D7140', 'Extraction, erupted tooth', 'Simple Extraction', 180, 10, 1, 2, 0, 0, 0, 0, 1, 30, 1);
+    ProcedureType, Deleted, DentitionType, AnteriorPosterior, NumberOfSurfaceAllowed, PaintType, ProcedureTime, InsCovType, OfficeID) VALUES
+    (1, 'D0120', 'Periodic oral evaluation', 'Periodic Exam', 50, 1, 1, 5, 0, 0, 0, 0, 0, 15, 1, 1),
+    (2, 'D0150', 'Comprehensive oral evaluation', 'Comprehensive Exam', 85, 1, 1, 5, 0, 0, 0, 0, 0, 30, 1, 1),
+    (3, 'D0274', 'Bitewings, four radiographic images', 'Four Bitewings', 60, 1, 1, 5, 0, 0, 0, 0, 0, 15, 1, 1),
+    (4, 'D1110', 'Prophylaxis, adult', 'Adult Cleaning', 90, 2, 1, 5, 0, 0, 0, 0, 0, 60, 1, 1),
+    (5, 'D1351', 'Sealant, per tooth', 'Sealant', 45, 2, 1, 2, 0, 0, 0, 0, 13, 15, 1, 1),
+    (6, 'D2140', 'Amalgam, one surface', 'Amalgam 1 Surface', 120, 3, 1, 1, 0, 0, 0, 1, 5, 30, 2, 1),
+    (7, 'D2150', 'Amalgam, two surfaces', 'Amalgam 2 Surfaces', 150, 3, 1, 1, 0, 0, 0, 2, 5, 45, 2, 1),
+    (8, 'D2330', 'Resin composite, one surface, anterior', 'Composite 1 Surface Anterior', 130, 3, 1, 1, 0, 0, 1, 1, 6, 30, 2, 1),
+    (9, 'D2740', 'Crown, porcelain/ceramic', 'Ceramic Crown', 1100, 3, 1, 2, 0, 0, 0, 0, 8, 90, 3, 1),
+    (10, 'D3310', 'Endodontic therapy, anterior tooth', 'Root Canal Anterior', 700, 4, 1, 2, 0, 0, 1, 0, 3, 90, 2, 1),
+    (11, 'D7140', 'Extraction, erupted tooth', 'Simple Extraction', 180, 10, 1, 2, 0, 0, 0, 0, 1, 30, 2, 1);
 INSERT INTO tFeeScheduleAmt (FeeID, ProcedureID, Amount, OfficeID) VALUES
     (1001, 1, 50, 1), (1001, 2, 85, 1), (1001, 3, 60, 1), (1001, 4, 90, 1), (1001, 5, 45, 1), (1001, 6, 120, 1),
     (1001, 7, 150, 1), (1001, 8, 130, 1), (1001, 9, 1100, 1), (1001, 10, 700, 1), (1001, 11, 180, 1);

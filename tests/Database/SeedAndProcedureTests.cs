@@ -4,6 +4,8 @@ using System.Data.SqlClient;
 using System.Linq;
 using DPMS.Business;
 using DPMS.Business.Financial;
+using DPMS.Business.Insurance;
+using DPMS.Business.Treatment;
 using Xunit;
 
 namespace DPMS.Tests.Database
@@ -72,6 +74,26 @@ namespace DPMS.Tests.Database
             var fin = FinInfoFactory.Get(_patient, _patient);
 
             Assert.Equal(new[] { "Dental Code Charge", "Discount", "NSF Reversal" }, fin.FinLines.Select(l => l.CodeDesc));
+        }
+
+        [Fact]
+        public void Claim_OfAnInsuredPatientsFilling_ExpectsTheBasicCoverage()
+        {
+            int carrier = Insert("tInsuranceCarrier", "CarrierID", "INSERT INTO [dbo].[tInsuranceCarrier] ([CarrierName]) VALUES ('Seed Carrier')");
+            int policy = Insert("tInsurancePol", "PolicyID", "INSERT INTO [dbo].[tInsurancePol] ([PolPatientID], [PolCarrierID], [PolPrimary], [PolStatus]) VALUES (@P0, @P1, 1, @P2)",
+                _patient, carrier, (int)InsPolStatus.INS_STATUS_ACTIVE);
+            Execute("UPDATE [dbo].[tPats] SET [PatsPrimaryInsPolID] = @P1 WHERE [PatsNumber] = @P0", _patient, policy);
+            var tx = TDentalTreatmentPlan.NewTDentalTreatmentPlan();
+            tx.TxPatsNumber = _patient;
+            tx.TxDate = DateTime.Today;
+            tx.TxProcNumber = 6;   // D2140, a one-surface filling: basic
+            tx.TxAmount = 120m;
+            tx = tx.Save();
+            _cleanup.Add("DELETE FROM [dbo].[tDentalTreatmentPlan] WHERE [TxNumber] = " + tx.TxNumber);
+
+            var estimate = InsuranceCoverageEstimator.GetICEByTxList(new[] { tx }).Single();
+
+            Assert.Equal(96m, estimate.Single(l => l.Policy.PolicyID == policy).AmountExpected);   // 80 % of 120
         }
     }
 }
