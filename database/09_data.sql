@@ -34,10 +34,13 @@ INSERT INTO tUsers (UserID, UserPassword, UserLevel, UserRealName, UserCloseOutA
     AllowPrintPrescription, AllowDeletePrescription, Usermodfd, dtmodfd)
 VALUES ('manager', 'manager', 3, 'Office Manager', 1, 0, 0, 1, 0, 'admin', NOW());
 
--- The office's doctor (provider 1).
+-- The office's doctor (provider 1), a general dentist (the specialty a claim prints for its doctor; DocSpecialtyCode
+-- the provider taxonomy code).
+INSERT INTO tOCADocSpecialty (DocSpecNum, DocSpecDesc, DocSpecLongDesc, DocSpecialtyCode) VALUES
+    ('1', 'General Dentistry', 'General Practice Dentistry', '1223G0001X');
 INSERT INTO tOCADocs (OCADocPrimary, OCADocsNumber, OCADocsName, OCADoctor, Deleted, OCADocsColor, OCADocsInitials,
-    OCADocsFirstName, OCADocsLastName, OfficeID)
-VALUES (1, '1', 'Doctor', 1, 0, 16777215, 'DR', 'Office', 'Doctor', 1);
+    OCADocsFirstName, OCADocsLastName, OCADocSpecialty, OfficeID)
+VALUES (1, '1', 'Doctor', 1, 0, 16777215, 'DR', 'Office', 'Doctor', '1', 1);
 
 -- Appointment statuses as TApptInfo numbers them (negative: template cells).
 INSERT INTO tStatuscodes (statcd, statdesc, IsKept, IsFuture) VALUES
