@@ -1,11 +1,11 @@
 -- Ageing: a family's balance split by the age of what is owed, for the patient's own part and
 -- for what insurance is expected to pay.
 --
--- The lines of a patient are the patient's ledger rows (tAR) up to the day, leaving out notes
--- (81, 82), estimates (87) and policy events (98, 99, 102). A policy's lines are the amounts its
--- claims still expect (AmtExpected less AmtReceived); the same amounts come off the patient's
--- own part. Credits are taken off the oldest amounts first; what is left of them stays in the
--- current bucket as a credit.
+-- The lines of a patient are the patient's ledger rows (tAR) up to the day, leaving out those
+-- whose sub-type carries no money (AmountFactor 0: notes, estimates, claims, policy events). A
+-- policy's lines are the amounts its claims still expect (AmtExpected less AmtReceived); the same
+-- amounts come off the patient's own part. Credits are taken off the oldest amounts first; what
+-- is left of them stays in the current bucket as a credit.
 CREATE TABLE tAgeingSnapshotHeader (
   SnapshotID INT NOT NULL AUTO_INCREMENT,
   SnapshotDate DATETIME NOT NULL,
@@ -58,7 +58,8 @@ BEGIN
     INSERT INTO dpms_age_lines
         SELECT p.PatsBillPartyNumber, a.ARPatsNumber, 0, DATEDIFF(d, a.ARRecordDate), a.ARAmount
         FROM tAR a JOIN tPats p ON p.PatsNumber = a.ARPatsNumber
-        WHERE a.ARRecordDate < DATE(d) + INTERVAL 1 DAY AND a.ARCode NOT IN (81, 82, 87, 98, 99, 102)
+        LEFT JOIN tARSubTypes st ON st.ARCode = a.ARCode AND st.ARType = a.ARType
+        WHERE a.ARRecordDate < DATE(d) + INTERVAL 1 DAY AND IFNULL(st.AmountFactor, 1) <> 0
           AND (Family IS NULL OR p.PatsBillPartyNumber = Family);
     INSERT INTO dpms_age_lines
         SELECT p.PatsBillPartyNumber, c.PatsNumber, IFNULL(c.PrimaryInsPol, 0), DATEDIFF(d, IFNULL(dpms_textdate(cd.ProcedureDate), c.FilingDateTime)),
@@ -110,8 +111,8 @@ CREATE FUNCTION dpms_bucket(Pat INT, Pol INT, Which INT, OnDay DATETIME) RETURNS
                    IFNULL(SUM(IF(x.Amount > 0 AND x.Age >= 120, x.Amount, 0)), 0) AS b120,
                    IFNULL(-SUM(IF(x.Amount < 0, x.Amount, 0)), 0) AS cr
               FROM (SELECT DATEDIFF(OnDay, a.ARRecordDate) AS Age, a.ARAmount AS Amount
-                      FROM tAR a
-                     WHERE Pol = 0 AND a.ARPatsNumber = Pat AND a.ARRecordDate <= OnDay AND a.ARCode NOT IN (81, 82, 87, 98, 99, 102)
+                      FROM tAR a LEFT JOIN tARSubTypes st ON st.ARCode = a.ARCode AND st.ARType = a.ARType
+                     WHERE Pol = 0 AND a.ARPatsNumber = Pat AND a.ARRecordDate <= OnDay AND IFNULL(st.AmountFactor, 1) <> 0
                     UNION ALL
                     SELECT DATEDIFF(OnDay, IFNULL(dpms_textdate(cd.ProcedureDate), c.FilingDateTime)),
                            IF(Pol = 0, -1, 1) * (cd.AmtExpected - IFNULL(cd.AmtReceived, 0))
@@ -323,7 +324,7 @@ BEGIN
     JOIN tBillParty bp ON bp.BillPartyNumber = p.PatsBillPartyNumber AND IFNULL(bp.BPSupressStatements, 0) = 0
     LEFT JOIN tARSubTypes st ON st.ARCode = a.ARCode AND st.ARType = a.ARType
     WHERE p.PatsBillPartyNumber IN (SELECT FamilyID FROM dpms_stmt WHERE Fam > 0)
-      AND a.ARCode NOT IN (81, 82, 87, 98, 99, 102)
+      AND IFNULL(st.AmountFactor, 1) <> 0
       AND a.ARRecordDate >= IFNULL((SELECT MAX(ll.LetLogDate) FROM tLetterLog ll WHERE ll.EntityID = p.PatsBillPartyNumber AND ll.LetLogLetterID = 100),
                                    NOW() - INTERVAL 90 DAY)
     ORDER BY p.PatsBillPartyNumber, a.ARRecordDate, a.ARTransNumber;

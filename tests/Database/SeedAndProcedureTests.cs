@@ -77,6 +77,17 @@ namespace DPMS.Tests.Database
         }
 
         [Fact]
+        public void FamilyAgeing_LeavesOutAFiledClaimLine()
+        {
+            Line(73, 1, 200m);
+            Line((int)CodeType.NEW_INS_DENTAL_CLAIM_78, 1, 140m);
+
+            var family = FinInfoFactory.Get(_patient, _patient).FamilyAgeLines.Single(l => l.LineLabel == "Family");
+
+            Assert.Equal(200m, family.Bucket00 + family.Bucket30 + family.Bucket60 + family.Bucket90 + family.Bucket120);
+        }
+
+        [Fact]
         public void Claim_OfAnInsuredPatientsFilling_ExpectsTheBasicCoverage()
         {
             int carrier = Insert("tInsuranceCarrier", "CarrierID", "INSERT INTO [dbo].[tInsuranceCarrier] ([CarrierName]) VALUES ('Seed Carrier')");
