@@ -83,7 +83,8 @@ BEGIN
     ORDER BY n.NeedsApptDate, Patient;
 END //
 
--- As usp_NeedsAppointmentList_ByDate, for the scheduler: only patients with no appointment ahead.
+-- As usp_NeedsAppointmentList_ByDate, for the scheduler: only patients with no appointment ahead that still
+-- stands (new or kept, statcd 0 or 1, as the confirmations take them; a cancelled one doesn't keep them off).
 CREATE PROCEDURE usp_NeedsAppointmentList_Scheduler_ByDate(IN StartDate DATETIME)
 BEGIN
     SELECT CONCAT(IFNULL(p.PatsLastName, ''), ', ', IFNULL(p.PatsFirstName, '')) AS Patient, n.NeedsApptPatsNumber AS Number,
@@ -103,7 +104,7 @@ BEGIN
     LEFT JOIN tTaskcodes t ON t.taskcd = n.NeedsApptTaskCode
     LEFT JOIN tOCADocs d ON d.OCADocPrimary = n.NeedsApptDoctor
     WHERE n.NeedsApptPending = 1 AND (StartDate IS NULL OR n.NeedsApptDate >= DATE(StartDate))
-      AND NOT EXISTS (SELECT 1 FROM tAppt a WHERE a.PatsNumber = p.PatsNumber AND a.dtappt >= NOW())
+      AND NOT EXISTS (SELECT 1 FROM tAppt a WHERE a.PatsNumber = p.PatsNumber AND a.dtappt >= NOW() AND a.statcd IN (0, 1))
     ORDER BY n.NeedsApptDate, Patient;
 END //
 

@@ -5,6 +5,7 @@ using System.Linq;
 using DPMS.Business;
 using DPMS.Business.Financial;
 using DPMS.Business.Insurance;
+using DPMS.Business.Schedule;
 using DPMS.Business.Treatment;
 using Xunit;
 
@@ -105,6 +106,20 @@ namespace DPMS.Tests.Database
             var estimate = InsuranceCoverageEstimator.GetICEByTxList(new[] { tx }).Single();
 
             Assert.Equal(96m, estimate.Single(l => l.Policy.PolicyID == policy).AmountExpected);   // 80 % of 120
+        }
+
+        [Fact]
+        public void NeedsAppointmentList_ForTheScheduler_HasThePatientOfACancelledAppointment()
+        {
+            Insert("tAppt", "apptid", "INSERT INTO [dbo].[tAppt] ([dtappt], [chairid], [PatsNumber], [taskcd], [minutes], [statcd]) VALUES (@P0, 1, @P1, 2, 30, @P2)",
+                DateTime.Today.AddDays(2).AddHours(9), _patient, TAppt.SCHD_CELL_CANCELLED);
+            Execute("INSERT INTO [dbo].[tNeedsAppt] ([NeedsApptPatsNumber], [NeedsApptNumber], [NeedsApptDate], [NeedsApptPending]) VALUES (@P0, 0, @P1, 1)",
+                _patient, DateTime.Today);
+            _cleanup.Add("DELETE FROM [dbo].[tNeedsAppt] WHERE [NeedsApptPatsNumber] = @P0");
+
+            var list = WaitingListItemList.Get_ForScheduler(DateTime.Today).WaitingListItems;
+
+            Assert.Contains(list, x => x.Number == _patient);
         }
     }
 }
