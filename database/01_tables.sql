@@ -1842,24 +1842,6 @@ CREATE TABLE `tLettersQueue` (
   PRIMARY KEY (`Order`)
 );
 
-CREATE TABLE `tLettersQueueInfo` (
-  `Order` INT NOT NULL,
-  `PatsOfficeAccount` VARCHAR(255),
-  `PatsFirstName` VARCHAR(255),
-  `PatsLastName` VARCHAR(255),
-  `PatsBillPartyNumber` INT,
-  `OCADocsName` VARCHAR(255),
-  `OCADocPrimary` INT,
-  `LetterID` INT,
-  `PatsNumber` INT,
-  `lettername` VARCHAR(255),
-  `SendTo` VARCHAR(255),
-  `Printed` VARCHAR(255),
-  `PatsFirstLastName` VARCHAR(255),
-  `LetterClass` INT,
-  PRIMARY KEY (`Order`)
-);
-
 CREATE TABLE `tLetterTriggers` (
   `ID` INT NOT NULL AUTO_INCREMENT,
   `LetterName` VARCHAR(255),

@@ -131,18 +131,26 @@ BEGIN
     SELECT q.* FROM tQueuing q ORDER BY q.CheckInTime;
 END //
 
+-- The letter queue as TLettersQueueInfo reads and deletes it: each letter waiting in tLettersQueue, with the
+-- patient, the patient's doctor and the letter's name. Those are looked up in the column list, not joined, so
+-- the view stays a view of tLettersQueue alone and a delete through it takes the letter out of the queue.
+CREATE VIEW tLettersQueueInfo AS
+    SELECT q.`Order`, (SELECT p.PatsOfficeAccount FROM tPats p WHERE p.PatsNumber = q.PatsNumber) AS PatsOfficeAccount,
+           (SELECT p.PatsFirstName FROM tPats p WHERE p.PatsNumber = q.PatsNumber) AS PatsFirstName,
+           (SELECT p.PatsLastName FROM tPats p WHERE p.PatsNumber = q.PatsNumber) AS PatsLastName,
+           (SELECT p.PatsBillPartyNumber FROM tPats p WHERE p.PatsNumber = q.PatsNumber) AS PatsBillPartyNumber,
+           (SELECT d.OCADocsName FROM tPats p JOIN tOCADocs d ON d.OCADocPrimary = p.PatsOCADocNumber WHERE p.PatsNumber = q.PatsNumber) AS OCADocsName,
+           (SELECT d.OCADocPrimary FROM tPats p JOIN tOCADocs d ON d.OCADocPrimary = p.PatsOCADocNumber WHERE p.PatsNumber = q.PatsNumber) AS OCADocPrimary,
+           q.LetterID, q.PatsNumber, (SELECT l.LetterName FROM tLetters l WHERE l.LetterID = q.LetterID) AS lettername,
+           q.SendTo, CAST(IFNULL(q.Printed, 0) AS CHAR) AS Printed,
+           (SELECT CONCAT(IFNULL(p.PatsFirstName, ''), ' ', IFNULL(p.PatsLastName, '')) FROM tPats p WHERE p.PatsNumber = q.PatsNumber) AS PatsFirstLastName,
+           (SELECT l.LetterClass FROM tLetters l WHERE l.LetterID = q.LetterID) AS LetterClass
+    FROM tLettersQueue q //
+
 -- The letters waiting in the queue, with the patient and the letter's name.
 CREATE PROCEDURE usp_tLettersQueue_GetAllLetters()
 BEGIN
-    SELECT q.`Order`, p.PatsOfficeAccount, p.PatsFirstName, p.PatsLastName, p.PatsBillPartyNumber,
-           d.OCADocsName, d.OCADocPrimary, q.LetterID, q.PatsNumber, l.LetterName AS lettername,
-           q.SendTo, CAST(IFNULL(q.Printed, 0) AS CHAR) AS Printed, CONCAT(IFNULL(p.PatsFirstName, ''), ' ', IFNULL(p.PatsLastName, '')) AS PatsFirstLastName,
-           l.LetterClass
-    FROM tLettersQueue q
-    LEFT JOIN tPats p ON p.PatsNumber = q.PatsNumber
-    LEFT JOIN tOCADocs d ON d.OCADocPrimary = p.PatsOCADocNumber
-    LEFT JOIN tLetters l ON l.LetterID = q.LetterID
-    ORDER BY q.`Order`;
+    SELECT * FROM tLettersQueueInfo ORDER BY `Order`;
 END //
 
 -- Treatment attached to an appointment that is not completed, deleted, reversed or voided

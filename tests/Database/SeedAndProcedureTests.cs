@@ -5,6 +5,7 @@ using System.Linq;
 using DPMS.Business;
 using DPMS.Business.Financial;
 using DPMS.Business.Insurance;
+using DPMS.Business.Letters;
 using DPMS.Business.Schedule;
 using DPMS.Business.Treatment;
 using Xunit;
@@ -120,6 +121,18 @@ namespace DPMS.Tests.Database
             var list = WaitingListItemList.Get_ForScheduler(DateTime.Today).WaitingListItems;
 
             Assert.Contains(list, x => x.Number == _patient);
+        }
+
+        [Fact]
+        public void LetterQueue_DeletesAQueuedLetter()
+        {
+            int order = Insert("tLettersQueue", "Order", "INSERT INTO [dbo].[tLettersQueue] ([PatsNumber], [LetterID], [SendTo], [Printed], [Date]) VALUES (@P0, 100, 'Patient', 0, @P1)",
+                _patient, DateTime.Now);
+            Assert.Contains(TLettersQueueInfoList.GetLettersQueueAll(), x => x.Order == order);
+
+            TLettersQueueInfo.DeleteTLettersQueueInfo(order);
+
+            Assert.Equal(0, Convert.ToInt32(Execute("SELECT COUNT(*) FROM [dbo].[tLettersQueue] WHERE [Order] = @P0", order)));
         }
     }
 }
