@@ -153,20 +153,18 @@ BEGIN
     SELECT * FROM tLettersQueueInfo ORDER BY `Order`;
 END //
 
--- Treatment attached to an appointment that is not completed, deleted, reversed or voided
--- (TxStatusENUM 3, 6, 9, 12); a scheduled one (2) only once it has a completion date, which
--- TDentalTreatmentPlanList reads for every scheduled row.
+-- Treatment of an appointment of today or before (the day's end resolves them) that is still
+-- open: not completed, deleted, reversed or voided (TxStatusENUM 3, 6, 9, 12).
 CREATE PROCEDURE usp_tDentalTreatmentPlan_ByUnresolvedTreatments()
 BEGIN
     SELECT tp.*, pc.ProcedureCodeDesc, pc.ProcedureCode, pc.ProphyRecall, pc.ProcedureCodeID,
            d.OCADocsName, d.OCADocsInitials, CONCAT(IFNULL(p.PatsLastName, ''), ', ', IFNULL(p.PatsFirstName, '')) AS Patient
     FROM tDentalTreatmentPlan tp
+    JOIN tAppt a ON a.apptid = tp.TxApptID
     JOIN tPats p ON p.PatsNumber = tp.TxPatsNumber
     LEFT JOIN tInsProcCodes pc ON pc.ProcedureCodeID = tp.TxProcNumber
     LEFT JOIN tOCADocs d ON d.OCADocPrimary = tp.TxProvider
-    WHERE tp.TxApptID IS NOT NULL AND tp.TxApptID <> 0
-      AND IFNULL(tp.TxStatus, 0) NOT IN (3, 6, 9, 12)
-      AND NOT (IFNULL(tp.TxStatus, 0) = 2 AND tp.TxCompletionDate IS NULL);
+    WHERE a.dtappt < CURDATE() + INTERVAL 1 DAY AND IFNULL(tp.TxStatus, 0) NOT IN (3, 6, 9, 12);
 END //
 
 DELIMITER ;

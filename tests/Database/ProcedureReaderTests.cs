@@ -166,7 +166,8 @@ namespace DPMS.Tests.Database
             var list = TDentalTreatmentPlanList.GetUnresolvedTreatment();
 
             Assert.Contains(list, x => x.TxNumber == planned);
-            Assert.DoesNotContain(list, x => x.TxNumber == scheduled);
+            Assert.Contains(list, x => x.TxNumber == scheduled);
+            Assert.Contains(TDentalUnresolvedTreatmentInfoList.GetUnresolvedTreatment(), x => x.TxNumber == scheduled);
         }
 
         [Fact]

@@ -125,9 +125,8 @@ namespace DPMS.Business.Treatment
                 }                    
                 else if (plan.TxStatus == (int)TDentalTreatmentPlan.TreatmentStatus.Scheduled)
                 {
-                    // Scheduled plans read the completion date with no null check, so a scheduled
-                    // row without one throws InvalidOperationException.
-                    plan.TxHistDateToSort = plan.TxCompletionDate.Value;
+                    if (plan.TxCompletionDate != null)
+                        plan.TxHistDateToSort = plan.TxCompletionDate.Value;
                 }                    
                 else if (plan.TxStatus == (int)TDentalTreatmentPlan.TreatmentStatus.Referred)
                 {
