@@ -162,9 +162,10 @@ INSERT INTO tARSubTypes (ARCode, ARType, TypeDesc, TypeDescAbbrev, Classificatio
     (106, 3, 'Post-dated Card Declined', 'PDDC', 3, 0, 0, 1, 'Post-dated Payment', 'PD'),
     (801, 1, 'Conversion Balance', 'CONV', 1, 0, 1, 0, 'Conversion Balance', 'CONV');
 
--- Fee schedules: 1001 is the standard (office) schedule the code updates treatment from.
+-- Fee schedules: 1001 is the standard (office) schedule the code updates treatment from. The types
+-- are named as FeeScheduleTypes numbers them.
 INSERT INTO tFeeScheduleTypes (ScheduleTypeID, ScheduleTypeDescription, PatientSchedule, InsGroupSchedule) VALUES
-    (1, 'Patient', 1, 0), (2, 'Insurance Group', 0, 1), (3, 'Service', 1, 0), (4, 'Capitation', 0, 1), (5, 'Medicaid', 0, 1),
+    (1, 'Standard', 1, 0), (2, 'Discount Percent', 0, 1), (3, 'Service', 1, 0), (4, 'Capitation', 0, 1), (5, 'Medicaid', 0, 1),
     (6, 'Friend', 1, 0);
 INSERT INTO tFeeSchedule (FeeID, ScheduleName, PerDiscount, ScheduleType, OfficeID, AcceptsCoPay) VALUES
     (1001, 'Standard', '0', 1, 1, 0);
