@@ -290,7 +290,9 @@ BEGIN
 END //
 
 -- Statements: one row per family that owes money (and does not suppress statements), then the
--- ledger lines of those families since their last statement (or the last 90 days).
+-- ledger lines of those families since their last statement (or the last 90 days), in the order
+-- the statement shows them (by day, then patient), which is the order StatementService adds them
+-- to its running balance in.
 CREATE PROCEDURE usp_Statements_2019()
 BEGIN
     CALL dpms_ageing(NOW(), NULL);
@@ -327,7 +329,7 @@ BEGIN
       AND IFNULL(st.AmountFactor, 1) <> 0
       AND a.ARRecordDate >= IFNULL((SELECT MAX(ll.LetLogDate) FROM tLetterLog ll WHERE ll.EntityID = p.PatsBillPartyNumber AND ll.LetLogLetterID = 100),
                                    NOW() - INTERVAL 90 DAY)
-    ORDER BY p.PatsBillPartyNumber, a.ARRecordDate, a.ARTransNumber;
+    ORDER BY p.PatsBillPartyNumber, DATE(a.ARRecordDate), PatientName, a.ARRecordDate, a.ARTransNumber;
     DROP TEMPORARY TABLE dpms_stmt;
 END //
 

@@ -7,7 +7,10 @@ using DPMS.Business.Financial;
 using DPMS.Business.Insurance;
 using DPMS.Business.Letters;
 using DPMS.Business.Schedule;
+using DPMS.Business.Services;
+using DPMS.Business.Services.Statements;
 using DPMS.Business.Treatment;
+using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 
 namespace DPMS.Tests.Database
@@ -22,6 +25,7 @@ namespace DPMS.Tests.Database
         private const string ConnectionString = "Data Source=127.0.0.1,1433;Initial Catalog=DPMS;User ID=dpms;Password=dpms";
 
         private readonly List<string> _cleanup = new List<string>();
+        private readonly ServiceProvider _oldServices = ServiceLocator.ServiceProvider;
         private readonly int _patient;
 
         public SeedAndProcedureTests()
@@ -37,6 +41,7 @@ namespace DPMS.Tests.Database
             _cleanup.Reverse();
             foreach (var sql in _cleanup)
                 Execute(sql, _patient);
+            ServiceLocator.ServiceProvider = _oldServices;
         }
 
         /// <summary>Runs an INSERT whose parameters are @P0, @P1 … and returns the new row's key, deleted again at the end.</summary>
@@ -59,11 +64,11 @@ namespace DPMS.Tests.Database
             }
         }
 
-        /// <summary>A ledger line of the patient, days ago.</summary>
-        private int Line(int code, int type, decimal amount, int daysAgo = 1)
+        /// <summary>A ledger line of the patient (the test's own by default), yesterday unless a time is given.</summary>
+        private int Line(int code, int type, decimal amount, DateTime? when = null, int? patient = null)
         {
             return Insert("tAR", "ARTransNumber", "INSERT INTO [dbo].[tAR] ([ARPatsNumber], [ARCode], [ARType], [ARAmount], [ARRecordDate], [ARSystemDate], [ARReference]) " +
-                "VALUES (@P0, @P1, @P2, @P3, @P4, @P4, 'seed test')", _patient, code, type, amount, DateTime.Today.AddDays(-daysAgo));
+                "VALUES (@P0, @P1, @P2, @P3, @P4, @P4, 'seed test')", patient ?? _patient, code, type, amount, when ?? DateTime.Today.AddDays(-1));
         }
 
         [Fact]
@@ -133,6 +138,26 @@ namespace DPMS.Tests.Database
             TLettersQueueInfo.DeleteTLettersQueueInfo(order);
 
             Assert.Equal(0, Convert.ToInt32(Execute("SELECT COUNT(*) FROM [dbo].[tLettersQueue] WHERE [Order] = @P0", order)));
+        }
+
+        [Fact]
+        public void Statement_RunningBalance_AddsTheLinesInTheOrderItShowsThem()
+        {
+            int family = Insert("tBillParty", "BillPartyNumber", "INSERT INTO [dbo].[tBillParty] ([BillPartyLastName], [BillPartyFirstName]) VALUES ('Seed', 'Stmt')");
+            Execute("UPDATE [dbo].[tPats] SET [PatsBillPartyNumber] = @P1, [PatsFirstName] = 'Zed' WHERE [PatsNumber] = @P0", _patient, family);
+            int amy = Insert("tPats", "PatsNumber", "INSERT INTO [dbo].[tPats] ([PatsLastName], [PatsFirstName], [PatsBillPartyNumber]) VALUES ('Seed', 'Amy', @P0)", family);
+            DateTime yesterday = DateTime.Today.AddDays(-1);
+            Line(73, 1, 320m, yesterday.AddDays(-1).AddHours(9));
+            Line(73, 1, 85m, yesterday.AddHours(10));                              // Zed, at ten
+            Line((int)CodeType.NEW_DENTAL_PAYMENT_74, 1, -105m, yesterday.AddHours(11), amy);
+            Files.FileCabinetStorageTests.UseTheProgramsServicesAndStorage();
+            var service = ServiceLocator.ServiceProvider.GetService<IStatementService>();
+
+            var statement = service.ToStatementReportModel(service.GenerateStatements().Single(x => x.FamilyId == family));
+
+            // Balance forward, then the day before yesterday, then yesterday's lines by patient.
+            Assert.Equal(new[] { "0.00", "320.00", "215.00", "300.00" }, statement.Details.Select(d => d.Balance));
+            Assert.StartsWith("Amy", statement.Details[2].Patient);
         }
     }
 }

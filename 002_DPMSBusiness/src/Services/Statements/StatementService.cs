@@ -214,8 +214,8 @@ namespace DPMS.Business.Services.Statements
             };
 
             // The running balance starts from the amount owed before the listed items. Each item
-            // group adds to it in the order the stored procedure returned the rows. The sort below
-            // does not recompute it.
+            // group adds to it in the order the stored procedure returned the rows, which is the
+            // order the sort below shows them in (by day, then patient).
             var balance = statementModel.Balance_Forward;
 
             // Items for the same patient on the same day are merged into one row, with one line
