@@ -34,10 +34,13 @@ INSERT INTO tUsers (UserID, UserPassword, UserLevel, UserRealName, UserCloseOutA
     AllowPrintPrescription, AllowDeletePrescription, Usermodfd, dtmodfd)
 VALUES ('manager', 'manager', 3, 'Office Manager', 1, 0, 0, 1, 0, 'admin', NOW());
 
--- The office's doctor (provider 1).
+-- The office's doctor (provider 1), a general dentist (the specialty a claim prints for its doctor; DocSpecialtyCode
+-- the provider taxonomy code).
+INSERT INTO tOCADocSpecialty (DocSpecNum, DocSpecDesc, DocSpecLongDesc, DocSpecialtyCode) VALUES
+    ('1', 'General Dentistry', 'General Practice Dentistry', '1223G0001X');
 INSERT INTO tOCADocs (OCADocPrimary, OCADocsNumber, OCADocsName, OCADoctor, Deleted, OCADocsColor, OCADocsInitials,
-    OCADocsFirstName, OCADocsLastName, OfficeID)
-VALUES (1, '1', 'Doctor', 1, 0, 16777215, 'DR', 'Office', 'Doctor', 1);
+    OCADocsFirstName, OCADocsLastName, OCADocSpecialty, OfficeID)
+VALUES (1, '1', 'Doctor', 1, 0, 16777215, 'DR', 'Office', 'Doctor', '1', 1);
 
 -- Appointment statuses as TApptInfo numbers them (negative: template cells).
 INSERT INTO tStatuscodes (statcd, statdesc, IsKept, IsFuture) VALUES
@@ -70,20 +73,29 @@ INSERT INTO tDentalTreatmentStatus (StatusID, StatusDesc, StatusShortDesc) VALUE
 
 -- Ledger codes (CodeType) with their sub-types. Classification: 1 charge, 2 adjustment
 -- (credit/debit), 3 payment (TARSubType.CLASS_Payment_3; FinLine.Payments/CreditDebit),
--- 4 other (notes, policy events, end of day). AmountFactor is the sign an amount takes on
--- the ledger.
+-- 4 other (notes, policy events, end of day); a reversal of a payment (refund 7/8, NSF 17, stop
+-- 22, charge back 71/2) is a charge, as TArApplyTo.ReverseApplied takes it. AmountFactor is the
+-- sign an amount takes on the ledger, 0 where the line carries no money. A row for every
+-- code/type pair the code writes (waived charges type 0, waived after end of day type 2).
 INSERT INTO tARSubTypes (ARCode, ARType, TypeDesc, TypeDescAbbrev, Classification, IsIns, AmountFactor, IsCreditDebit, CodeDesc, CodeDescAbbrev) VALUES
     (3, 1, 'Discount', 'DISC', 2, 0, -1, 0, 'Discount', 'DISC'),
+    (3, 3, 'Doctor Discount', 'DRDS', 2, 0, -1, 0, 'Discount', 'DISC'),
+    (3, 5, 'Treatment Void Adjustment', 'VOID', 2, 0, -1, 0, 'Discount', 'DISC'),
     (3, 7, 'Courtesy Discount', 'CRT', 2, 0, -1, 0, 'Discount', 'DISC'),
     (3, 8, 'Insurance Write-off', 'WO', 2, 1, -1, 0, 'Discount', 'DISC'),
     (4, 1, 'Referral Credit', 'REF', 2, 0, -1, 0, 'Referral Credit', 'REF'),
     (7, 1, 'Refund', 'RFND', 2, 0, 1, 0, 'Refund Adjustment', 'RFND'),
+    (7, 8, 'Refund', 'RFND', 1, 0, 1, 0, 'Refund Adjustment', 'RFND'),
+    (10, 0, 'EFT NSF Charge', 'NSF', 1, 0, 1, 0, 'NSF Charge', 'NSF'),
     (10, 1, 'NSF Charge', 'NSF', 1, 0, 1, 0, 'NSF Charge', 'NSF'),
+    (11, 0, 'Did Not Show Charge Waived', 'DNSW', 1, 0, 1, 0, 'DNS Charge', 'DNS'),
     (11, 1, 'Did Not Show Charge', 'DNS', 1, 0, 1, 0, 'DNS Charge', 'DNS'),
+    (11, 2, 'Did Not Show Charge Waived after End of Day', 'DNSW', 2, 0, -1, 0, 'DNS Charge', 'DNS'),
     (12, 1, 'Late Charge', 'LATE', 1, 0, 1, 0, 'Late Charge', 'LATE'),
-    (17, 1, 'NSF Reversal', 'NSFR', 2, 0, 1, 0, 'NSF Reversal', 'NSFR'),
+    (17, 0, 'EFT Return', 'EFTR', 1, 0, 1, 0, 'NSF Reversal', 'NSFR'),
+    (17, 1, 'NSF Reversal', 'NSFR', 1, 0, 1, 0, 'NSF Reversal', 'NSFR'),
     (20, 1, 'Payment Transfer', 'XFER', 3, 0, -1, 0, 'Payment Transfer', 'XFER'),
-    (22, 1, 'Stop Insurance Payment', 'STOP', 4, 1, 0, 0, 'Stop Insurance Payment', 'STOP'),
+    (22, 1, 'Stop Insurance Payment', 'STOP', 1, 1, 1, 0, 'Stop Insurance Payment', 'STOP'),
     (24, 1, 'Gift Certificate', 'GIFT', 3, 0, -1, 0, 'Gift Certificate', 'GIFT'),
     (28, 1, 'Miscellaneous Adjustment', 'MISC', 2, 0, 1, 0, 'Miscellaneous Adjustment', 'MISC'),
     (32, 1, 'End of Day', 'EOD', 4, 0, 0, 0, 'End of Day', 'EOD'),
@@ -92,6 +104,7 @@ INSERT INTO tARSubTypes (ARCode, ARType, TypeDesc, TypeDescAbbrev, Classificatio
     (47, 1, 'Charge Discount', 'CDSC', 2, 0, -1, 0, 'Charge Discount', 'CDSC'),
     (64, 1, 'Insurance EOB', 'EOB', 4, 1, 0, 0, 'Insurance EOB', 'EOB'),
     (71, 1, 'Charge Back', 'CB', 2, 0, 1, 0, 'Charge Back', 'CB'),
+    (71, 2, 'Charge Back', 'CB', 1, 0, 1, 0, 'Charge Back', 'CB'),
     (72, 1, 'Lockbox Payment', 'LBOX', 3, 0, -1, 0, 'Lockbox Payment', 'LBOX'),
     (73, 1, 'Dental Charge', 'CHG', 1, 0, 1, 0, 'Dental Code Charge', 'CHG'),
     (74, 1, 'Cash', 'CASH', 3, 0, -1, 0, 'Patient Payment', 'PMT'),
@@ -108,31 +121,51 @@ INSERT INTO tARSubTypes (ARCode, ARType, TypeDesc, TypeDescAbbrev, Classificatio
     (80, 1, 'ACH Transaction', 'ACH', 3, 0, -1, 0, 'ACH Transaction', 'ACH'),
     (81, 1, 'Financial Note', 'NOTE', 4, 0, 0, 0, 'Financial Note', 'NOTE'),
     (82, 1, 'Office Note', 'ONOTE', 4, 0, 0, 0, 'Office Note', 'ONOTE'),
+    (86, 0, 'Appointment Cancel Charge Waived', 'CANW', 1, 0, 1, 0, 'Appointment Cancel', 'CANC'),
     (86, 1, 'Appointment Cancel Charge', 'CANC', 1, 0, 1, 0, 'Appointment Cancel', 'CANC'),
+    (86, 2, 'Appointment Cancel Charge Waived after End of Day', 'CANW', 2, 0, -1, 0, 'Appointment Cancel', 'CANC'),
+    (87, 0, 'Dental Estimate', 'EST', 4, 0, 0, 0, 'Dental Estimate', 'EST'),
     (87, 1, 'Dental Estimate', 'EST', 4, 0, 0, 0, 'Dental Estimate', 'EST'),
     (92, 1, 'Credit Card', 'CC', 3, 0, -1, 1, 'Credit Card Payment', 'CC'),
     (92, 2, 'Credit Card Refund', 'CCR', 3, 0, 1, 1, 'Credit Card Payment', 'CC'),
     (92, 3, 'Offline Visa', 'VISA', 3, 0, -1, 1, 'Credit Card Payment', 'CC'),
     (92, 4, 'AutoPay', 'AUTO', 3, 0, -1, 1, 'Credit Card Payment', 'CC'),
+    (92, 11, 'Voided Discover', 'VOID', 3, 0, -1, 1, 'Credit Card Payment', 'CC'),
+    (92, 12, 'Voided Amex', 'VOID', 3, 0, -1, 1, 'Credit Card Payment', 'CC'),
+    (92, 13, 'Voided Visa', 'VOID', 3, 0, -1, 1, 'Credit Card Payment', 'CC'),
+    (92, 14, 'Voided Master Card', 'VOID', 3, 0, -1, 1, 'Credit Card Payment', 'CC'),
     (92, 20, 'Credit Card', 'CC', 3, 0, -1, 1, 'Credit Card Payment', 'CC'),
     (94, 1, 'Dental Payment Transfer', 'DXFR', 3, 0, -1, 0, 'Dental Payment Transfer', 'DXFR'),
     (95, 1, 'Suppress Collection', 'SUPP', 4, 0, 0, 0, 'Suppress Collection', 'SUPP'),
+    (96, 0, 'Insurance Interest Payment', 'IINT', 3, 1, -1, 0, 'Insurance Interest Payment', 'IINT'),
     (96, 1, 'Insurance Interest Payment', 'IINT', 3, 1, -1, 0, 'Insurance Interest Payment', 'IINT'),
     (97, 0, 'Collection Fee', 'COLL', 1, 0, 1, 0, 'Turn Over to Collections', 'COLL'),
     (97, 1, 'Turned Over to Collections', 'COLL', 4, 0, 0, 0, 'Turn Over to Collections', 'COLL'),
+    (98, 0, 'Policy Terminated, Verified', 'TERM', 4, 1, 0, 0, 'Terminate Policy', 'TERM'),
     (98, 1, 'Policy Terminated', 'TERM', 4, 1, 0, 0, 'Terminate Policy', 'TERM'),
+    (98, 2, 'Policy Terminated, Revised', 'TERM', 4, 1, 0, 0, 'Terminate Policy', 'TERM'),
+    (98, 3, 'Policy Terminated, Revised', 'TERM', 4, 1, 0, 0, 'Terminate Policy', 'TERM'),
+    (99, 0, 'Policy Reinstated', 'REIN', 4, 1, 0, 0, 'Reinstate Policy', 'REIN'),
     (99, 1, 'Policy Reinstated', 'REIN', 4, 1, 0, 0, 'Reinstate Policy', 'REIN'),
     (100, 1, 'Online Payment Transfer', 'OXFR', 3, 0, -1, 0, 'Online Payment Transfer', 'OXFR'),
+    (102, 0, 'Policy Terminated by System', 'STRM', 4, 1, 0, 0, 'System Terminate Policy', 'STRM'),
     (102, 1, 'Policy Terminated by System', 'STRM', 4, 1, 0, 0, 'System Terminate Policy', 'STRM'),
+    (102, 2, 'Policy Terminated by System, Revised', 'STRM', 4, 1, 0, 0, 'System Terminate Policy', 'STRM'),
+    (102, 5, 'Policy Terminated by System, Revised', 'STRM', 4, 1, 0, 0, 'System Terminate Policy', 'STRM'),
+    (102, 6, 'Policy Terminated by System (OOT)', 'STRM', 4, 1, 0, 0, 'System Terminate Policy', 'STRM'),
+    (102, 7, 'Policy Terminated by System (DOT)', 'STRM', 4, 1, 0, 0, 'System Terminate Policy', 'STRM'),
+    (102, 8, 'Policy Terminated by System (Collections)', 'STRM', 4, 1, 0, 0, 'System Terminate Policy', 'STRM'),
+    (102, 9, 'Policy Terminated by System (NB)', 'STRM', 4, 1, 0, 0, 'System Terminate Policy', 'STRM'),
     (105, 1, 'Transaction Reversal', 'REV', 2, 0, 1, 0, 'Transaction Reversal', 'REV'),
     (106, 1, 'Post-dated Check', 'PDCK', 3, 0, -1, 0, 'Post-dated Payment', 'PD'),
     (106, 2, 'Post-dated Credit Card', 'PDCC', 3, 0, -1, 1, 'Post-dated Payment', 'PD'),
     (106, 3, 'Post-dated Card Declined', 'PDDC', 3, 0, 0, 1, 'Post-dated Payment', 'PD'),
     (801, 1, 'Conversion Balance', 'CONV', 1, 0, 1, 0, 'Conversion Balance', 'CONV');
 
--- Fee schedules: 1001 is the standard (office) schedule the code updates treatment from.
+-- Fee schedules: 1001 is the standard (office) schedule the code updates treatment from. The types
+-- are named as FeeScheduleTypes numbers them.
 INSERT INTO tFeeScheduleTypes (ScheduleTypeID, ScheduleTypeDescription, PatientSchedule, InsGroupSchedule) VALUES
-    (1, 'Patient', 1, 0), (2, 'Insurance Group', 0, 1), (3, 'Service', 1, 0), (4, 'Capitation', 0, 1), (5, 'Medicaid', 0, 1),
+    (1, 'Standard', 1, 0), (2, 'Discount Percent', 0, 1), (3, 'Service', 1, 0), (4, 'Capitation', 0, 1), (5, 'Medicaid', 0, 1),
     (6, 'Friend', 1, 0);
 INSERT INTO tFeeSchedule (FeeID, ScheduleName, PerDiscount, ScheduleType, OfficeID, AcceptsCoPay) VALUES
     (1001, 'Standard', '0', 1, 1, 0);
@@ -152,20 +185,22 @@ INSERT INTO tClinicalSetting (SetID, SetInfoBarVisible, SetIconBarVisible, SetCu
 -- Procedure codes the treatment entry lists, with their standard fees (schedule 1001).
 -- ProcedureCategory: 1 diagnostic, 2 preventive, 3 restorative, 4 endodontics, 10 oral surgery
 -- (CdtProcedures); ProcedureType: 1 tooth and surfaces, 2 tooth, 5 no tooth; DentitionType 0 both
--- sets of teeth; AnteriorPosterior 0 any tooth, 1 front teeth; PaintType as ToothPaintingType.
+-- sets of teeth; AnteriorPosterior 0 any tooth, 1 front teeth; PaintType as ToothPaintingType; InsCovType the
+-- coverage a claim estimates it by (ProcedureTypes: 1 preventive for diagnostic and preventive codes, 2 basic for
+-- fillings, root canals and extractions, 3 major for crowns).
 INSERT INTO tInsProcCodes (ProcedureCodeID, ProcedureCode, ADADesc, ProcedureCodeDesc, ProcedureCodeAmt, ProcedureCategory, Insurance,
-    ProcedureType, Deleted, DentitionType, AnteriorPosterior, NumberOfSurfaceAllowed, PaintType, ProcedureTime, OfficeID) VALUES
-    (1, 'D0120', 'Periodic oral evaluation', 'Periodic Exam', 50, 1, 1, 5, 0, 0, 0, 0, 0, 15, 1),
-    (2, 'D0150', 'Comprehensive oral evaluation', 'Comprehensive Exam', 85, 1, 1, 5, 0, 0, 0, 0, 0, 30, 1),
-    (3, 'D0274', 'Bitewings, four radiographic images', 'Four Bitewings', 60, 1, 1, 5, 0, 0, 0, 0, 0, 15, 1),
-    (4, 'D1110', 'Prophylaxis, adult', 'Adult Cleaning', 90, 2, 1, 5, 0, 0, 0, 0, 0, 60, 1),
-    (5, 'D1351', 'Sealant, per tooth', 'Sealant', 45, 2, 1, 2, 0, 0, 0, 0, 13, 15, 1),
-    (6, 'D2140', 'Amalgam, one surface', 'Amalgam 1 Surface', 120, 3, 1, 1, 0, 0, 0, 1, 5, 30, 1),
-    (7, 'D2150', 'Amalgam, two surfaces', 'Amalgam 2 Surfaces', 150, 3, 1, 1, 0, 0, 0, 2, 5, 45, 1),
-    (8, 'D2330', 'Resin composite, one surface, anterior', 'Composite 1 Surface Anterior', 130, 3, 1, 1, 0, 0, 1, 1, 6, 30, 1),
-    (9, 'D2740', 'Crown, porcelain/ceramic', 'Ceramic Crown', 1100, 3, 1, 2, 0, 0, 0, 0, 8, 90, 1),
-    (10, 'D3310', 'Endodontic therapy, anterior tooth', 'Root Canal Anterior', 700, 4, 1, 2, 0, 0, 1, 0, 3, 90, 1),
-    (11, 'D7140', 'Extraction, erupted tooth', 'Simple Extraction', 180, 10, 1, 2, 0, 0, 0, 0, 1, 30, 1);
+    ProcedureType, Deleted, DentitionType, AnteriorPosterior, NumberOfSurfaceAllowed, PaintType, ProcedureTime, InsCovType, OfficeID) VALUES
+    (1, 'D0120', 'Periodic oral evaluation', 'Periodic Exam', 50, 1, 1, 5, 0, 0, 0, 0, 0, 15, 1, 1),
+    (2, 'D0150', 'Comprehensive oral evaluation', 'Comprehensive Exam', 85, 1, 1, 5, 0, 0, 0, 0, 0, 30, 1, 1),
+    (3, 'D0274', 'Bitewings, four radiographic images', 'Four Bitewings', 60, 1, 1, 5, 0, 0, 0, 0, 0, 15, 1, 1),
+    (4, 'D1110', 'Prophylaxis, adult', 'Adult Cleaning', 90, 2, 1, 5, 0, 0, 0, 0, 0, 60, 1, 1),
+    (5, 'D1351', 'Sealant, per tooth', 'Sealant', 45, 2, 1, 2, 0, 0, 0, 0, 13, 15, 1, 1),
+    (6, 'D2140', 'Amalgam, one surface', 'Amalgam 1 Surface', 120, 3, 1, 1, 0, 0, 0, 1, 5, 30, 2, 1),
+    (7, 'D2150', 'Amalgam, two surfaces', 'Amalgam 2 Surfaces', 150, 3, 1, 1, 0, 0, 0, 2, 5, 45, 2, 1),
+    (8, 'D2330', 'Resin composite, one surface, anterior', 'Composite 1 Surface Anterior', 130, 3, 1, 1, 0, 0, 1, 1, 6, 30, 2, 1),
+    (9, 'D2740', 'Crown, porcelain/ceramic', 'Ceramic Crown', 1100, 3, 1, 2, 0, 0, 0, 0, 8, 90, 3, 1),
+    (10, 'D3310', 'Endodontic therapy, anterior tooth', 'Root Canal Anterior', 700, 4, 1, 2, 0, 0, 1, 0, 3, 90, 2, 1),
+    (11, 'D7140', 'Extraction, erupted tooth', 'Simple Extraction', 180, 10, 1, 2, 0, 0, 0, 0, 1, 30, 2, 1);
 INSERT INTO tFeeScheduleAmt (FeeID, ProcedureID, Amount, OfficeID) VALUES
     (1001, 1, 50, 1), (1001, 2, 85, 1), (1001, 3, 60, 1), (1001, 4, 90, 1), (1001, 5, 45, 1), (1001, 6, 120, 1),
     (1001, 7, 150, 1), (1001, 8, 130, 1), (1001, 9, 1100, 1), (1001, 10, 700, 1), (1001, 11, 180, 1);
@@ -219,16 +254,17 @@ INSERT INTO PhoneNoteTypes (PhoneNoteTypeID, Description, IsSystem) VALUES
     (1, 'Phone Call', 0), (2, 'Letter', 0), (3, 'E-mail', 0), (4, 'Promise to Pay', 0), (5, 'Other', 0);
 
 -- The questionnaire's answer kinds (mdlCustomDataDesign.CustomDataType numbers 1-7; MyQuestions knows
--- "Yes/No Insurance" by its description) and the new-patient questionnaire (feature 1) the office
--- starts with: questions (field type 0), visible, in OrderIndex order; 1008 is answered with the
--- referral control, 1017 with the previous dentist control.
+-- "Yes/No Insurance" and PatientQuestionnaire "Text Referral" by their descriptions) and the new-patient
+-- questionnaire (feature 1) the office starts with: questions (field type 0), visible, in OrderIndex order;
+-- 1008 is answered with the referral control (a Text Referral answer, copied to the patient's referral),
+-- 1017 with the previous dentist control.
 INSERT INTO tCustomDataTypes (DataTypeID, Description) VALUES
     (1, 'None'), (2, 'Text'), (3, 'Combo Box'), (4, 'Yes/No'), (5, 'Multiple Choice'), (6, 'Check Box'), (7, 'Date'),
-    (8, 'Yes/No Insurance');
+    (8, 'Yes/No Insurance'), (9, 'Text Referral');
 INSERT INTO tCustomDataDesign (FieldID, FeatureID, FieldTypeID, DataTypeID, Caption, IsOrtho, IsDental, IsPedo, IsMedical, Visible,
     Enable, TabStop, TabIndex, OrderIndex, Manditory, MultipleChoice, HideQuestion, SaveAnswer, HideWholeQuestion, OfficeID,
     IsPreRegistrationQuestion) VALUES
-    (1008, 1, 0, 3, 'How did you hear about our office?', 1, 1, 1, 0, 1, 1, 1, 1, 1, 0, 0, 0, 1, 0, 1, 1),
+    (1008, 1, 0, 9, 'How did you hear about our office?', 1, 1, 1, 0, 1, 1, 1, 1, 1, 0, 0, 0, 1, 0, 1, 1),
     (1017, 1, 0, 2, 'Who was your previous dentist?', 1, 1, 1, 0, 1, 1, 1, 2, 2, 0, 0, 0, 1, 0, 1, 1),
     (1020, 1, 0, 8, 'Do you have dental insurance?', 1, 1, 1, 0, 1, 1, 1, 3, 3, 0, 0, 0, 1, 0, 1, 1),
     (1021, 1, 0, 4, 'Is this your first visit to a dentist?', 1, 1, 1, 0, 1, 1, 1, 4, 4, 0, 0, 0, 1, 0, 1, 0),
