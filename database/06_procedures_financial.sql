@@ -1,6 +1,7 @@
 -- Procedures of the ledger, the insurance screens and the end of day.
 -- Money applied to a charge is in tArApplyTo (ArTransNumber pays AppToArTrans, for treatment
--- AppToTxNumber); a charge's treatment is found through tARTxLookup; insurance expected on a
+-- AppToTxNumber), as a credit (negative): a charge's balance is its amount plus what was applied
+-- to it, a payment's or discount's its amount less what it applied; a charge's treatment is found through tARTxLookup; insurance expected on a
 -- charge is in the claim details (AmtExpected, AmtReceived).
 DELIMITER //
 
@@ -17,9 +18,9 @@ BEGIN
            a.ARRecordDate AS ArRecordDate, a.ARCode AS ArCode, a.ARType AS ArType, a.ARReference AS ArReference,
            a.ARAmount AS ArAmount, IFNULL(a.AdjLine, 0) AS AdjLine, IFNULL(a.ARAuxRef1, 0) AS ARAuxRef1,
            IFNULL(a.InsPolID, 0) AS PolID, dpms_bit(IFNULL(a.EODHeader, 0) > 0) AS IsPosted, IFNULL(a.Color, 0) AS RowColor,
-           dpms_money(IF(a.ARAmount > 0, a.ARAmount - IFNULL(ap.Applied, 0) - IFNULL(ins.Expected, 0), 0)) AS FamBalance,
+           dpms_money(IF(a.ARAmount > 0, a.ARAmount + IFNULL(ap.Applied, 0) - IFNULL(ins.Expected, 0), 0)) AS FamBalance,
            dpms_money(IF(a.ARAmount > 0, IFNULL(ins.Expected, 0), 0)) AS InsBalance,
-           dpms_money(IF(a.ARAmount > 0, a.ARAmount - IFNULL(ap.Applied, 0), a.ARAmount + IFNULL(pd.Paid, 0))) AS ChgBalance,
+           dpms_money(IF(a.ARAmount > 0, a.ARAmount + IFNULL(ap.Applied, 0), a.ARAmount - IFNULL(pd.Paid, 0))) AS ChgBalance,
            IFNULL(a.NonFinAmt, 0) AS NonFinAmt, IFNULL(a.EODHeader, 0) AS EODHeader
     FROM tAR a
     JOIN tPats p ON p.PatsNumber = a.ARPatsNumber
@@ -34,9 +35,9 @@ BEGIN
     -- 2. treatment charged on the ledger
     SELECT l.ARTransNumber AS ChgNum, tp.TxNumber AS TxNum, tp.TxCompletionDate, tp.TxTooth, IFNULL(tp.TxSurface, 0) AS TxSurface,
            IFNULL(tp.TxProvider, 0) AS Provider, tp.TxAmount AS TxAmt, tp.TxProcNumber AS ProcNumber, tp.TxStatus,
-           dpms_money(tp.TxAmount - IFNULL(ap.Applied, 0) - IFNULL(ins.Expected, 0)) AS TxFamBalance,
+           dpms_money(tp.TxAmount + IFNULL(ap.Applied, 0) - IFNULL(ins.Expected, 0)) AS TxFamBalance,
            dpms_money(IFNULL(ins.Expected, 0)) AS TxInsBalance,
-           dpms_money(tp.TxAmount - IFNULL(ap.Applied, 0)) AS TxBalance,
+           dpms_money(tp.TxAmount + IFNULL(ap.Applied, 0)) AS TxBalance,
            dpms_money(tp.TxAmount - IFNULL(ins.InsPart, 0)) AS TxFamPortion
     FROM tARTxLookup l
     JOIN tDentalTreatmentPlan tp ON tp.TxNumber = l.TxNumber
@@ -195,7 +196,7 @@ BEGIN
                                   WHERE t.AppToTxNumber = tp.TxNumber AND a.ARCode IN (3, 47)), 0)) AS Discounts,
                dpms_money(IFNULL((SELECT SUM(t.Amount) FROM tArApplyTo t JOIN tAR a ON a.ARTransNumber = t.ArTransNumber
                                   WHERE t.AppToTxNumber = tp.TxNumber AND a.ARCode NOT IN (3, 47)), 0)) AS Payments,
-               dpms_money(tp.TxAmount - IFNULL((SELECT SUM(t.Amount) FROM tArApplyTo t WHERE t.AppToTxNumber = tp.TxNumber), 0)) AS Balance
+               dpms_money(tp.TxAmount + IFNULL((SELECT SUM(t.Amount) FROM tArApplyTo t WHERE t.AppToTxNumber = tp.TxNumber), 0)) AS Balance
         FROM tDentalTreatmentPlan tp
         WHERE (DateFrom IS NULL OR tp.TxCompletionDate >= DateFrom)
           AND (DateTo IS NULL OR tp.TxCompletionDate < DATE(DateTo) + INTERVAL 1 DAY)
