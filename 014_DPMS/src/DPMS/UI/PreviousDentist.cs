@@ -17,12 +17,12 @@ namespace DPMS.UI
         public PreviousDentist(bool manditory)
         {
             Manditory = manditory;
+            Size = new Size(540, 40);
             lblQuestion = new LabelControl() { Name = "lblQuestion", Location = new Point(24, 15), AutoSize = true };
             txtDentist = new TextEdit() { Name = "txtDentist", Location = new Point(327, 12), Size = new Size(200, 20),
                                           Anchor = AnchorStyles.Top | AnchorStyles.Right };
             Controls.Add(lblQuestion);
             Controls.Add(txtDentist);
-            Size = new Size(540, 40);
         }
 
         public MyQuestion QuestionObject

@@ -24,6 +24,7 @@ namespace DPMS.UI.UserControls
         public Insurance(bool manditory)
         {
             Manditory = manditory;
+            Size = new Size(540, 40);
             lblQuestion = new LabelControl() { Name = "lblQuestion", Location = new Point(24, 15), AutoSize = true };
             rdoAnswer = new RadioGroup() { Name = "rdoAnswer", Location = new Point(327, 8), Size = new Size(200, 28),
                                            Anchor = AnchorStyles.Top | AnchorStyles.Right };
@@ -34,7 +35,6 @@ namespace DPMS.UI.UserControls
             rdoAnswer.EditValueChanged += rdoAnswer_EditValueChanged;
             Controls.Add(lblQuestion);
             Controls.Add(rdoAnswer);
-            Size = new Size(540, 40);
         }
 
         /// <summary>
