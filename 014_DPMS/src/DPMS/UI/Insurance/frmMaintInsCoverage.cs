@@ -43,6 +43,9 @@ namespace DPMS.UI
             NewText("Ortho maximum", "YearlyOrthoMaximum", 0, 7);
             NewText("Co-pay", "CoPayAmount", 0, 8);
             NewText("Notes", "CoverageNotes", 0, 9);
+            NewText("Prev. coverage %", "PercentCoveredPrev", 0, 10);
+            NewText("Basic coverage %", "PercentCoveredBasic", 0, 11);
+            NewText("Major coverage %", "PercentCoveredMajor", 0, 12);
             string[,] percents =
             {
                 { "Diagnostic %", "DiagnosticPercent" }, { "Preventive %", "PreventivePercent" }, { "Restorative %", "RestorativePercent" },
