@@ -6,6 +6,7 @@ using DevExpress.XtraTab;
 using DPMS.Business;
 using DPMS.Business.Financial;
 using DPMS.Business.Personal;
+using DPMS.Business.Personal.Info;
 using DPMS.UI;
 using Xunit;
 
@@ -69,6 +70,58 @@ namespace DPMS.Tests.Personal
                 cmd.Parameters.AddWithValue("@Family", _family.BillPartyNumber);
                 cn.Open();
                 Assert.Equal(1, Convert.ToInt32(cmd.ExecuteScalar()));
+            }
+        }
+
+        [Fact]
+        public void NewDraftFromPersonalScreen_IsEnteredAndSavedActive()
+        {
+            var pat = TPat.NewTPat();
+            pat.PatsFirstName = "Bea";
+            pat.PatsLastName = _family.BillPartyLastName;
+            pat.PatsBirthDate = new DateTime(1980, 1, 2);
+            pat.PatsBillPartyNumber = _family.BillPartyNumber;
+            pat = pat.Save();
+            try
+            {
+                // Personal > Auto Draft > New: the controller's new header in the auto-draft window
+                var header = new PersonalInfoController(pat.PatsNumber).AddNewAutoDraftHeader();
+                using (var form = new frmAutoDraftHeader(header, "Bea Bank"))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    form.Controls.Find("txtUserName", true)[0].Text = "admin";
+                    form.Controls.Find("txtPassword", true)[0].Text = "admin";
+                    ((SimpleButton)form.Controls.Find("btnLogin", true)[0]).PerformClick();
+                    Application.DoEvents();
+                    Assert.True(form.Controls.Find("tcFrame", true)[0].Enabled);
+
+                    ((RadioGroup)form.Controls.Find("autoDraftTypeRadioGroup", true)[0]).EditValue = (byte)1;
+                    // the account page's editors, typed in and left
+                    foreach (var entry in new[] { ("institutionNameTextEdit", (object)"First Bank"), ("eFTRoutingNumberTextEdit", "111000025"),
+                                                  ("eFTAccountNumberTextEdit", "123456789"), ("eFTAcctTypeLookUpEdit", 1) })
+                    {
+                        var editor = (BaseEdit)form.Controls.Find(entry.Item1, true)[0];
+                        editor.EditValue = entry.Item2;
+                        editor.DataBindings["EditValue"].WriteValue();
+                    }
+                    ((SimpleButton)form.Controls.Find("cmdSave", true)[0]).PerformClick();
+
+                    Assert.Equal(DialogResult.OK, form.DialogResult);
+                }
+                using (var cn = new SqlConnection(ADOHelper.ConnectionString))
+                using (var cmd = new SqlCommand("SELECT COUNT(*) FROM tAutoDraftHeader WHERE BillPartyNumber = @Family AND AccountActive = 1 AND InstitutionName = 'First Bank'", cn))
+                {
+                    cmd.Parameters.AddWithValue("@Family", _family.BillPartyNumber);
+                    cn.Open();
+                    Assert.Equal(1, Convert.ToInt32(cmd.ExecuteScalar()));
+                }
+            }
+            finally
+            {
+                pat = TPat.GetByPatsNumber(pat.PatsNumber);
+                pat.Delete();
+                pat.Save();
             }
         }
     }

@@ -49,11 +49,12 @@ namespace DPMS.Business.Personal.Info
         }
 
         /// <summary>
-        /// A new auto-draft of the patient's family, not yet in the list.
+        /// A new auto-draft of the patient's family, active, not yet in the list.
         /// </summary>
         public TAutoDraftHeader AddNewAutoDraftHeader()
         {
             var header = TAutoDraftHeader.NewTAutoDraftHeader();
+            header.AccountActive = true;
             if (PersonalInfo.PatsBillParty != null)
                 header.BillPartyNumber = PersonalInfo.PatsBillParty.BillPartyNumber;
             return header;
