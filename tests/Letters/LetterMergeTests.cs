@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 using DPMS.Business;
 using DPMS.Business.Letters;
@@ -58,6 +59,24 @@ namespace DPMS.Tests.Letters
 
                 var document = (RichTextBox)editor.Controls.Find("rtbDocument", false)[0];
                 Assert.Equal("Dear Mae " + _Patient.PatsLastName + " of Austin,", document.Text);
+            }
+        }
+
+        [Fact]
+        public void MergePatientData_PutsTheOfficeLogoInAsAPicture()
+        {
+            using (var editor = new frmEditor(TLetter.NewTLetter(), _Patient.PatsNumber))
+            {
+                editor.FillForm(true, "«officeLogo»\nDear «patientFirstName»,");
+
+                var document = (RichTextBox)editor.Controls.Find("rtbDocument", false)[0];
+                Assert.DoesNotContain("System.Drawing", document.Text);
+                Assert.EndsWith("\nDear Mae,", document.Text);
+                // Mono's RichTextBox keeps a picture as a PictureTag on its line (its Rtf writes none out).
+                const BindingFlags Internal = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+                var text = typeof(TextBoxBase).GetField("document", Internal).GetValue(document);
+                var line = text.GetType().GetMethod("GetLine", Internal).Invoke(text, new object[] { 1 });
+                Assert.Equal("PictureTag", line.GetType().GetMethod("FindTag", Internal).Invoke(line, new object[] { 1 }).GetType().Name);
             }
         }
     }

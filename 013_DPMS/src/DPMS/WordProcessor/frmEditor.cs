@@ -84,7 +84,7 @@ namespace DPMS.WordProcessor
 
         /// <summary>
         /// Fills the editor: with text given, that text (rich text or plain) replaces the document; then, with
-        /// merge set, every merge field is replaced by the patient's value.
+        /// merge set, every merge field is replaced by the patient's value (an image field by the picture).
         /// </summary>
         public void FillForm(bool merge, string text)
         {
@@ -104,8 +104,23 @@ namespace DPMS.WordProcessor
                 var property = typeof(Processor).GetProperty(match.Groups[1].Value);
                 if (property == null)
                     continue;
+                var value = property.GetValue(data, null);
                 rtbDocument.Select(match.Index, match.Length);
-                rtbDocument.SelectedText = Convert.ToString(property.GetValue(data, null));
+                if (value is Image)
+                    rtbDocument.SelectedRtf = PictureRtf((Image)value);
+                else
+                    rtbDocument.SelectedText = Convert.ToString(value);
+            }
+        }
+
+        /// <summary>The image as rich text: one PNG picture of its size.</summary>
+        private static string PictureRtf(Image image)
+        {
+            using (var stream = new System.IO.MemoryStream())
+            {
+                image.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                return string.Format(@"{{\rtf1{{\pict\pngblip\picw{0}\pich{1} {2}}}}}", image.Width, image.Height,
+                                     BitConverter.ToString(stream.ToArray()).Replace("-", string.Empty));
             }
         }
 
