@@ -252,5 +252,15 @@ namespace DPMS.Tests.Reports
                 Assert.Contains("Check\nTotal\n25.00", text);
             }
         }
+
+        [Fact]
+        public void TimeManagement_LeavesOutACancelledAppointment()
+        {
+            Book(_day.AddHours(9), TAppt.SCHD_CELL_NEW_APPT);
+            Book(_day.AddHours(10), TAppt.SCHD_CELL_CANCELLED);
+            // the day, chair 1: one appointment of 30 minutes
+            using (var window = new TimeManage())
+                Assert.EndsWith(_day.ToString("d") + "\n1\n1\n30", ReportText(window, _day, _day));
+        }
     }
 }

@@ -86,12 +86,13 @@ namespace DPMS.Reports
               WHERE a.dtappt >= @From AND a.dtappt < @To ORDER BY a.dtappt") { }
     }
 
-    /// <summary>Minutes booked per day and chair in the range.</summary>
+    /// <summary>Minutes booked per day and chair in the range (cancelled appointments, by the patient or the office, left out).</summary>
     public class TimeManage : ReportWindow
     {
         public TimeManage() : base("Time Management", true,
             @"SELECT CAST(dtappt AS date) AS Day, chairid AS Chair, COUNT(*) AS Appointments, SUM(minutes) AS Minutes
-              FROM tAppt WHERE dtappt >= @From AND dtappt < @To GROUP BY CAST(dtappt AS date), chairid ORDER BY Day, Chair") { }
+              FROM tAppt WHERE dtappt >= @From AND dtappt < @To AND statcd NOT IN (@Cancelled, @OfficeCancelled) GROUP BY CAST(dtappt AS date), chairid ORDER BY Day, Chair",
+            "Cancelled", TAppt.SCHD_CELL_CANCELLED, "OfficeCancelled", TAppt.SCHD_CELL_OFFICE_CANCELLED) { }
     }
 
     /// <summary>The active credit cards on file for automatic payments and their expiry.</summary>
