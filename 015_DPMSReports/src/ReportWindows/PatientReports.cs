@@ -23,14 +23,15 @@ namespace DPMS.Reports
             "PatsNumber", int.Parse(patsNumber)) { }
     }
 
-    /// <summary>Patients with their insurance policies, carriers and subscriber IDs (the policy wizard's PolEmployeeSSN); the kind is the patient's primary or secondary policy.</summary>
+    /// <summary>Patients with their current insurance policies (active or reinstated, as InsuranceStatusCodes), carriers and subscriber IDs (the policy wizard's PolEmployeeSSN); the kind is the patient's primary or secondary policy.</summary>
     public class frmPatsInsList : ReportWindow
     {
         public frmPatsInsList() : base("Patients' Insurance List", false,
             @"SELECT p.PatsNumber, CONCAT(p.PatsLastName, ', ', p.PatsFirstName) AS Patient, c.CarrierName AS Carrier, i.PolEmployeeSSN AS SubscriberID,
                      CASE WHEN i.PolicyID = p.PatsPrimaryInsPolID THEN 'Primary' WHEN i.PolicyID = p.PatsSecondaryInsPolID THEN 'Secondary' END AS Kind
               FROM tInsurancePol i JOIN tPats p ON p.PatsNumber = i.PolPatientID JOIN tInsuranceCarrier c ON c.CarrierID = i.PolCarrierID
-              WHERE i.PolTerminatedDate IS NULL ORDER BY Patient") { }
+              WHERE i.PolStatus IN (@Active, @Reinstated) ORDER BY Patient",
+            "Active", (int)Business.Insurance.InsuranceStatusCodes.ActiveAssigned, "Reinstated", (int)Business.Insurance.InsuranceStatusCodes.ActiveUnassigned) { }
     }
 
     /// <summary>A patient's appointments in the range, with the task and status, to route the visit.</summary>
