@@ -40,6 +40,13 @@ namespace DPMS.Tests.Schedule
 
         public void Dispose()
         {
+            using (var cn = new System.Data.SqlClient.SqlConnection(ADOHelper.ConnectionString))
+            using (var cmd = new System.Data.SqlClient.SqlCommand("DELETE FROM tDentalTreatmentPlan WHERE TxPatsNumber = @Pats; DELETE FROM tAppt WHERE PatsNumber = @Pats", cn))
+            {
+                cmd.Parameters.AddWithValue("@Pats", _patient);
+                cn.Open();
+                cmd.ExecuteNonQuery();
+            }
             ServiceLocator.ServiceProvider = _oldServices;
         }
 

@@ -691,6 +691,7 @@ namespace DPMS.UI
             // 
             // tAutoDraftHeaderListGridControl
             // 
+            this.tAutoDraftHeaderListGridControl.DataSource = this.tAutoDraftHeaderListBindingSource;
             this.tAutoDraftHeaderListGridControl.Location = new System.Drawing.Point(106, 25);
             this.tAutoDraftHeaderListGridControl.Size = new System.Drawing.Size(916, 167);
             this.tAutoDraftHeaderListGridControl.MainView = this.gvAutoPay;
