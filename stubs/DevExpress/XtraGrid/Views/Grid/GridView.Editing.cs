@@ -12,13 +12,15 @@ namespace DevExpress.XtraGrid.Views.Grid
     /// <summary>
     /// In-place editing, selection and scrolling of a grid view. A cell of a column with a ColumnEdit is edited by an
     /// editor made from those settings, laid over the cell; its value goes to the row when the editor is posted or
-    /// closed. Check cells toggle through such an editor, so the settings' CheckedChanged handlers see the click.
+    /// closed. Check cells toggle through such an editor, so the settings' CheckedChanged handlers see the click. An
+    /// editor belongs to its row object: once the rows are shown again without it (the list reset or reloaded), it is
+    /// closed without writing into another row.
     /// </summary>
     public partial class GridView
     {
         private Control _activeEditor;
         private GridColumn _editorColumn;
-        private int _editorRow = GridControl.InvalidRowHandle;
+        private object _editorRow;
         private bool _mouseHandled;
         private int _footerPanelHeight = -1;
 
@@ -76,7 +78,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             editor.Bounds = g.GetCellDisplayRectangle(dc.Index, row, false);
             _activeEditor = editor;
             _editorColumn = column;
-            _editorRow = row;
+            _editorRow = GetRow(row);
             g.Controls.Add(editor);
             editor.Leave += (s, e) =>
             {
@@ -114,14 +116,15 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void PostActiveEditor()
         {
-            if (_activeEditor == null || GetRow(_editorRow) == null)
+            int row = FindRow(_editorRow);
+            if (_activeEditor == null || row < 0)
                 return;
             object value = _activeEditor is CheckEdit ce ? ce.EditValue : _activeEditor is BaseEdit be ? be.EditValue : _activeEditor.Text;
-            if (Equals(value, GetRowCellValue(_editorRow, _editorColumn)))
+            if (Equals(value, GetRowCellValue(row, _editorColumn)))
                 return; // nothing changed: the row's edit does not begin
-            BeginRowEdit(GetRow(_editorRow));
-            SetRowCellValue(_editorRow, _editorColumn, value);
-            OnCellValueChanged(_editorRow, _editorColumn, value);
+            BeginRowEdit(_editorRow);
+            SetRowCellValue(row, _editorColumn, value);
+            OnCellValueChanged(row, _editorColumn, value);
         }
 
         /// <summary>Posts the open editor's value; false when the grid refuses it.</summary>

@@ -371,9 +371,11 @@ namespace DevExpress.XtraGrid.Views.Grid
                 Grid.Rows[e.RowIndex].ErrorText = string.Empty;
         }
 
-        /// <summary>Shows the column totals in the grid's footer.</summary>
+        /// <summary>Closes an editor whose row is no longer shown; shows the column totals in the grid's footer.</summary>
         internal override void OnRowsShown()
         {
+            if (_activeEditor != null && FindRow(_editorRow) < 0)
+                HideEditor();
             EndGrouping?.Invoke(this, EventArgs.Empty);
             DataGridView g = Grid;
             if (g != null && (CalcRowHeight != null || RowLoaded != null))

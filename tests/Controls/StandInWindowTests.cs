@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using DPMS.Business;
+using DPMS.Business.Insurance;
+using DPMS.Business.Letters;
+using DPMS.Business.Personal;
+using DPMS.Business.Treatment;
+using DPMS.Tests.Files;
+using DPMS.UI;
+using Xunit;
+
+namespace DPMS.Tests.Controls
+{
+    /// <summary>
+    /// The program's windows where they lean on the grid and editor stand-ins: what the user does in each, against
+    /// the program's database through the SQL Server stand-in; the rows added are taken away afterwards.
+    /// </summary>
+    [Collection("Controls forms")]
+    public class StandInWindowTests : IDisposable
+    {
+        private readonly int _family, _patient;
+
+        public StandInWindowTests()
+        {
+            ADOHelper.SetConnectionString("Data Source=127.0.0.1,1433;Initial Catalog=DPMS;User ID=dpms;Password=dpms");
+            _family = Execute("INSERT INTO tBillParty (BillPartyLastName, BillPartyFirstName) VALUES ('StandIn', 'Window'); SELECT CAST(SCOPE_IDENTITY() AS INT)");
+            _patient = Execute("INSERT INTO tPats (PatsLastName, PatsFirstName, PatsBillPartyNumber) VALUES ('StandIn', 'Window', @P0); SELECT CAST(SCOPE_IDENTITY() AS INT)", _family);
+        }
+
+        public void Dispose()
+        {
+            Execute("DELETE FROM tARTxLookup WHERE TxNumber IN (SELECT TxNumber FROM tDentalTreatmentPlan WHERE TxPatsNumber = @Pat); DELETE FROM tAR WHERE ARPatsNumber = @Pat; "
+                + "DELETE FROM tDentalTreatmentPlan WHERE TxPatsNumber = @Pat; DELETE FROM tPats WHERE PatsNumber = @Pat; DELETE FROM tBillParty WHERE BillPartyNumber = @P0", _family);
+        }
+
+        private int Execute(string sql, params object[] values)
+        {
+            using (var cn = new SqlConnection(ADOHelper.ConnectionString))
+            using (var cmd = new SqlCommand(sql, cn))
+            {
+                cmd.Parameters.AddWithValue("@Pat", _patient);
+                for (int i = 0; i < values.Length; i++)
+                    cmd.Parameters.AddWithValue("@P" + i, values[i]);
+                cn.Open();
+                return Convert.ToInt32(cmd.ExecuteScalar() ?? 0);
+            }
+        }
+
+        private static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+
+        private static DataGridView Rows(GridView view) => view.GridControl.Controls.OfType<DataGridView>().First();
+
+        /// <summary>Clicks a cell with the left button.</summary>
+        private static void Click(DataGridView rows, int columnIndex, int rowIndex)
+        {
+            var args = new DataGridViewCellMouseEventArgs(columnIndex, rowIndex, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(rows, new object[] { args });
+            Application.DoEvents();
+        }
+
+        private static int ColumnIndex(DataGridView rows, GridColumn column) => rows.Columns.Cast<DataGridViewColumn>().First(c => c.Tag == column).Index;
+
+        [Fact]
+        public void TxChart_CompletedReload_KeepsEachRowsCode()
+        {
+            int amalgam = TInsProcCodeList.All.First(x => x.ProcedureCode == "D2140").ProcedureCodeID;
+            int sealant = TInsProcCodeList.All.First(x => x.ProcedureCode == "D1351").ProcedureCodeID;
+            int provider = TOCADocList.All.First().OCADocPrimary;
+            foreach (int code in new[] { amalgam, sealant })
+                Execute("INSERT INTO tDentalTreatmentPlan (TxPatsNumber, TxProcNumber, TxStatus, TxDate, TxAmount, TxProvider) VALUES (@Pat, @P0, 0, @P1, 0, @P2); SELECT CAST(SCOPE_IDENTITY() AS INT)",
+                    code, DateTime.Today, provider);
+            var services = ServiceLocator.ServiceProvider;
+            FileCabinetStorageTests.UseTheProgramsServicesAndStorage();
+            try
+            {
+                using (var form = frmClinicalCharting.FillForm(TPat.GetByPatsNumber(_patient)))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    var view = Field<GridView>(form, "gvTreatmentPlan");
+                    var code = Field<GridColumn>(form, "Code");
+                    Assert.Equal(amalgam, view.GetRowCellValue(0, code));
+
+                    // The amalgam's Code cell clicked (its editor opens), then the amalgam completed: the list reloads.
+                    Click(Rows(view), ColumnIndex(Rows(view), code), 0);
+                    view.ClearSelection();
+                    view.SelectRow(0);
+                    Field<Button>(form, "btnCompleted").PerformClick();
+                    Application.DoEvents();
+                    view.CloseEditor(); // the focus leaves
+
+                    Assert.Equal(1, view.RowCount);
+                    Assert.Equal(sealant, view.GetRowCellValue(0, code));
+                }
+            }
+            finally
+            {
+                frmMain.DefInstance.Dispose();
+                frmMain.DefInstance = null;
+                ServiceLocator.ServiceProvider = services;
+            }
+        }
+    }
+}
