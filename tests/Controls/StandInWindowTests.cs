@@ -36,7 +36,7 @@ namespace DPMS.Tests.Controls
 
         public void Dispose()
         {
-            Execute("DELETE FROM tARTxLookup WHERE TxNumber IN (SELECT TxNumber FROM tDentalTreatmentPlan WHERE TxPatsNumber = @Pat); DELETE FROM tAR WHERE ARPatsNumber = @Pat; "
+            Execute("DELETE FROM tARTxLookup WHERE TxNumber IN (SELECT TxNumber FROM tDentalTreatmentPlan WHERE TxPatsNumber = @Pat); DELETE FROM tAR WHERE ARPatsNumber = @Pat; DELETE FROM tAppt WHERE PatsNumber = @Pat; "
                 + "DELETE FROM tDentalTreatmentPlan WHERE TxPatsNumber = @Pat; DELETE FROM tPats WHERE PatsNumber = @Pat; DELETE FROM tBillParty WHERE BillPartyNumber = @P0", _family);
         }
 
@@ -105,6 +105,23 @@ namespace DPMS.Tests.Controls
                 frmMain.DefInstance.Dispose();
                 frmMain.DefInstance = null;
                 ServiceLocator.ServiceProvider = services;
+            }
+        }
+
+        [Fact]
+        public void ConfirmAppt_WithAnUnconfirmedBooking_DrawsItsRows()
+        {
+            Execute("INSERT INTO tAppt (PatsNumber, dtappt, minutes, chairid, statcd, taskcd) VALUES (@Pat, @P0, 30, 1, 0, 34)", DateTime.Today.AddHours(9));
+            using (var form = new frmConfirmTypesNew())
+            {
+                form.Show();
+                Field<Button>(form, "simpleButton1").PerformClick(); // Display
+                Application.DoEvents();
+                var view = Field<GridView>(form, "gvConfirmApps");
+                Assert.Contains(Enumerable.Range(0, view.RowCount), h => Equals(view.GetRowCellValue(h, "PatsNumber"), _patient));
+                DataGridView rows = Rows(view);
+                using (var picture = new System.Drawing.Bitmap(rows.Width, rows.Height))
+                    rows.DrawToBitmap(picture, new System.Drawing.Rectangle(0, 0, rows.Width, rows.Height)); // the focused row's cells are drawn bold
             }
         }
     }

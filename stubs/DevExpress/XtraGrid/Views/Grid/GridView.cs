@@ -327,7 +327,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (CustomDrawCell == null || e.RowIndex < 0 || e.ColumnIndex < 0)
                 return;
             var column = Grid.Columns[e.ColumnIndex].Tag as GridColumn;
-            var appearance = new AppearanceObject();
+            AppearanceObject given = CellAppearance(e.CellStyle), appearance = CellAppearance(e.CellStyle);
             var args = new Base.RowCellCustomDrawEventArgs(e.Graphics, e.CellBounds, e.RowIndex, column, GetRowCellValue(e.RowIndex, column), Convert.ToString(e.FormattedValue), appearance);
             CustomDrawCell(this, args);
             if (args.Handled)
@@ -335,11 +335,11 @@ namespace DevExpress.XtraGrid.Views.Grid
                 e.Handled = true;
                 return;
             }
-            if (!appearance.BackColor.IsEmpty)
+            if (appearance.BackColor != given.BackColor)
                 e.CellStyle.BackColor = appearance.BackColor;
-            if (!appearance.ForeColor.IsEmpty)
+            if (appearance.ForeColor != given.ForeColor)
                 e.CellStyle.ForeColor = appearance.ForeColor;
-            if (appearance.Font != null)
+            if (appearance.Font != given.Font)
                 e.CellStyle.Font = appearance.Font;
             if (args.DisplayText != Convert.ToString(e.FormattedValue))
             {
@@ -451,29 +451,38 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             if (RowStyle != null)
             {
-                var args = new RowStyleEventArgs(rowHandle, new AppearanceObject());
+                var args = new RowStyleEventArgs(rowHandle, CellAppearance(style));
                 RowStyle(this, args);
-                Apply(args.Appearance, style);
+                Apply(args.Appearance, style, CellAppearance(style));
             }
             if (RowCellStyle != null)
             {
-                var args = new RowCellStyleEventArgs(rowHandle, column, GetRowCellValue(rowHandle, column), new AppearanceObject());
+                var args = new RowCellStyleEventArgs(rowHandle, column, GetRowCellValue(rowHandle, column), CellAppearance(style));
                 RowCellStyle(this, args);
-                Apply(args.Appearance, style);
+                Apply(args.Appearance, style, CellAppearance(style));
             }
         }
 
-        private static void Apply(AppearanceObject a, DataGridViewCellStyle style)
+        /// <summary>The appearance a style handler is given: the cell's font and colours as it would be drawn.</summary>
+        private AppearanceObject CellAppearance(DataGridViewCellStyle style) => new AppearanceObject
         {
-            if (!a.BackColor.IsEmpty)
+            BackColor = style.BackColor.IsEmpty ? Grid?.DefaultCellStyle.BackColor ?? Color.Empty : style.BackColor,
+            ForeColor = style.ForeColor.IsEmpty ? Grid?.DefaultCellStyle.ForeColor ?? Color.Empty : style.ForeColor,
+            Font = style.Font ?? Grid?.DefaultCellStyle.Font ?? Grid?.Font
+        };
+
+        /// <summary>Applies the values of the appearance that are set (and differ from those it was given).</summary>
+        private static void Apply(AppearanceObject a, DataGridViewCellStyle style, AppearanceObject given = null)
+        {
+            if (!a.BackColor.IsEmpty && a.BackColor != given?.BackColor)
             {
                 style.BackColor = style.SelectionBackColor = a.BackColor;
                 // a selected row keeps the row's colours, so its text keeps the row's text colour
                 style.SelectionForeColor = style.ForeColor.IsEmpty ? SystemColors.ControlText : style.ForeColor;
             }
-            if (!a.ForeColor.IsEmpty)
+            if (!a.ForeColor.IsEmpty && a.ForeColor != given?.ForeColor)
                 style.ForeColor = style.SelectionForeColor = a.ForeColor;
-            if (a.Font != null)
+            if (a.Font != null && a.Font != given?.Font)
                 style.Font = a.Font;
         }
 
