@@ -377,6 +377,10 @@ namespace DevExpress.XtraEditors
             }
         }
 
+        /// <summary>Typed text that is not yet a whole date leaves the date as it was (a date mask always holds a date);
+        /// empty text is no date.</summary>
+        protected override object ParseText(string text) => base.ParseText(text) ?? (string.IsNullOrEmpty(text) ? null : EditValue);
+
         protected override string GetDisplayText(object value)
         {
             if (value is DateTime d && Properties.DisplayFormat.FormatString.Length > 0 && !Properties.Mask.UseMaskAsDisplayFormat)

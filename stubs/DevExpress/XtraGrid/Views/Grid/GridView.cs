@@ -292,6 +292,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 Rectangle cell = Grid.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
                 RowClick?.Invoke(this, new RowClickEventArgs(e, e.RowIndex, CalcHitInfo(new Point(cell.X + e.X, cell.Y + e.Y))));
+                // a plain click leaves its row selected and focused, whatever the handlers cleared
+                if (Grid != null && e.Button == MouseButtons.Left && (Control.ModifierKeys & (Keys.Control | Keys.Shift)) == 0 && e.RowIndex < Grid.RowCount)
+                {
+                    FocusedRowHandle = e.RowIndex;
+                    Grid.Rows[e.RowIndex].Selected = true;
+                }
             }
         }
 
