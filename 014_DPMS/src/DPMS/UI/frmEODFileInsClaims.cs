@@ -25,6 +25,7 @@ namespace DPMS.UI
 
         public frmEODFileInsClaims() : base("Insurance Claims To File", 760)
         {
+            gvRows.OptionsBehavior.Editable = false; // a list to open patients from: a double-click on a cell opens no editor
             grdRows.DoubleClick += grdClaims_DoubleClick;
         }
 
