@@ -132,9 +132,10 @@ namespace DevExpress.XtraGrid.Views.Base
             string dm = GridControl?.DataMember ?? string.Empty;
             _unfollow?.Invoke();
             _unfollow = null;
-            // A member of an object (DataSource an object, DataMember its list): read again when the object says the
-            // member changed, as a binding to the object follows it.
-            if (ds is INotifyPropertyChanged item && !(ds is IEnumerable) && dm.Length > 0)
+            // A member of an object (DataSource the object or a BindingSource of it, DataMember its list): read again
+            // when the object says the member changed, as a binding to the object follows it.
+            object owner = ds is BindingSource source && dm.Length > 0 ? source.Current : ds;
+            if (owner is INotifyPropertyChanged item && !(owner is IEnumerable) && dm.Length > 0)
             {
                 PropertyChangedEventHandler changed = (s, e) => { if (string.IsNullOrEmpty(e.PropertyName) || e.PropertyName == dm) OnDataSourceChanged(); };
                 item.PropertyChanged += changed;
