@@ -4,7 +4,9 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
+using DevExpress.XtraTab;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DPMS.Business;
@@ -14,6 +16,7 @@ using DPMS.Business.Personal;
 using DPMS.Business.Treatment;
 using DPMS.Tests.Files;
 using DPMS.UI;
+using DPMS.UI.Forms.Maintenance;
 using Xunit;
 
 namespace DPMS.Tests.Controls
@@ -122,6 +125,36 @@ namespace DPMS.Tests.Controls
                 DataGridView rows = Rows(view);
                 using (var picture = new System.Drawing.Bitmap(rows.Width, rows.Height))
                     rows.DrawToBitmap(picture, new System.Drawing.Rectangle(0, 0, rows.Width, rows.Height)); // the focused row's cells are drawn bold
+            }
+        }
+
+        [Fact]
+        public void NewProcedureCode_IsSavedWithoutAnError()
+        {
+            string code = "Z" + new Random().Next(1000, 10000);
+            try
+            {
+                using (var window = new frmMaintProcedureCode())
+                {
+                    window.Show();
+                    Application.DoEvents();
+                    Field<XtraTabControl>(window, "xtcProcedureCode").SelectedTabPage = Field<XtraTabPage>(window, "tabCreateNewCodes");
+                    Field<Button>(window, "btnNewProcCode").PerformClick();
+                    Application.DoEvents();
+                    Field<RadioGroup>(window, "rdgNewCodeCreateAs").SelectedIndex = 0; // Office Code
+                    Keyboard.Type(Field<TextEdit>(window, "txtNewCodeID"), code);
+                    Keyboard.Type(Field<Control>(window, "txtNewOfficeDescription"), "Stand-in test code");
+                    Keyboard.Focus(Field<Button>(window, "btnNewSave"));
+                    Field<Button>(window, "btnNewSave").PerformClick(); // the new code's fields are let go of
+                    Application.DoEvents();
+                    Field<Button>(window, "btnClose").PerformClick();
+                }
+                Assert.Equal(1, Execute("SELECT COUNT(*) FROM tInsProcCodes WHERE ProcedureCode = @P0 AND ProcedureCodeDesc = 'Stand-in test code'", code));
+            }
+            finally
+            {
+                Execute("DELETE FROM tFeeScheduleAmt WHERE ProcedureID IN (SELECT ProcedureCodeID FROM tInsProcCodes WHERE ProcedureCode = @P0); DELETE FROM tInsProcCodes WHERE ProcedureCode = @P0", code);
+                TInsProcCodeList.RefreshCache();
             }
         }
     }

@@ -72,8 +72,9 @@ namespace DevExpress.XtraEditors
                         continue;
                     if (control is RadioGroup group && binding.PropertyName == "EditValue" && (manager as CurrencyManager)?.List is IBindingList list)
                     {
-                        // as Windows Forms shows no value once the bound list is emptied (Mono's binding keeps the last one)
-                        ListChangedEventHandler emptied = (s, e) => { if (list.Count == 0) group.EditValue = null; };
+                        // as Windows Forms shows no value once the bound list is emptied (Mono's binding keeps the last one),
+                        // raising no value change: there is no new value to hand the group's handlers
+                        ListChangedEventHandler emptied = (s, e) => { if (list.Count == 0) group.ShowNoValue(); };
                         list.ListChanged += emptied;
                         unsubscribe.Add(() => list.ListChanged -= emptied);
                     }

@@ -174,6 +174,13 @@ namespace DevExpress.XtraEditors
             }
         }
 
+        /// <summary>Shows no value, raising no value change (its bound list was emptied).</summary>
+        internal void ShowNoValue()
+        {
+            _editValue = null;
+            ShowValue();
+        }
+
         /// <summary>Set by BindingFollower when a binding writes into the group before it is shown: that one set is skipped.</summary>
         internal bool SkipBindingEcho { get; set; }
 
