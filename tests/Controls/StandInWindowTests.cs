@@ -17,6 +17,7 @@ using DPMS.Business.Treatment;
 using DPMS.Tests.Files;
 using DPMS.UI;
 using DPMS.UI.Forms.Maintenance;
+using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 
 namespace DPMS.Tests.Controls
@@ -39,7 +40,7 @@ namespace DPMS.Tests.Controls
 
         public void Dispose()
         {
-            Execute("DELETE FROM tARTxLookup WHERE TxNumber IN (SELECT TxNumber FROM tDentalTreatmentPlan WHERE TxPatsNumber = @Pat); DELETE FROM tAR WHERE ARPatsNumber = @Pat; DELETE FROM tAppt WHERE PatsNumber = @Pat; "
+            Execute("DELETE FROM tARTxLookup WHERE TxNumber IN (SELECT TxNumber FROM tDentalTreatmentPlan WHERE TxPatsNumber = @Pat); DELETE FROM tAR WHERE ARPatsNumber = @Pat; DELETE FROM tAppt WHERE PatsNumber = @Pat; DELETE FROM tMedicalHistory WHERE PatsNumber = @Pat; "
                 + "DELETE FROM tDentalTreatmentPlan WHERE TxPatsNumber = @Pat; DELETE FROM tPats WHERE PatsNumber = @Pat; DELETE FROM tBillParty WHERE BillPartyNumber = @P0", _family);
         }
 
@@ -156,6 +157,44 @@ namespace DPMS.Tests.Controls
                 Execute("DELETE FROM tFeeScheduleAmt WHERE ProcedureID IN (SELECT ProcedureCodeID FROM tInsProcCodes WHERE ProcedureCode = @P0); DELETE FROM tInsProcCodes WHERE ProcedureCode = @P0", code);
                 TInsProcCodeList.RefreshCache();
             }
+        }
+
+        [Fact]
+        public void MedicalHistory_AnswerClickedYes_IsSaved()
+        {
+            bool shown = false;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var window = Application.OpenForms.OfType<frmMedicalHistory>().FirstOrDefault(f => f.Visible);
+                if (window == null || shown)
+                    return;
+                shown = true;
+                Field<CheckEdit>(window, "chkAddToFileCabinet").Checked = false;
+                Field<Button>(window, "cmdMarkAll").PerformClick();
+                var view = Field<GridView>(window, "gvYesNoQuestions");
+                Click(Rows(view), ColumnIndex(Rows(view), Field<GridColumn>(window, "colAnswer")), 0);
+                ((Control)view.ActiveEditor).Controls.OfType<RadioButton>().First(b => b.Text == "Yes").PerformClick();
+                var next = Field<Button>(window, "cmdNext");
+                next.PerformClick();
+                next.PerformClick();
+                window.Close();
+            };
+            var services = ServiceLocator.ServiceProvider;
+            ServiceLocator.ServiceProvider = new ServiceCollection().BuildServiceProvider();
+            timer.Start();
+            try
+            {
+                frmMedicalHistory.Show(_patient);
+            }
+            finally
+            {
+                timer.Dispose();
+                ServiceLocator.ServiceProvider = services;
+            }
+
+            Assert.True(shown);
+            Assert.Equal(1, Execute("SELECT COUNT(*) FROM tMedicalHistory WHERE PatsNumber = @Pat AND Answer = 'Yes'"));
         }
     }
 }

@@ -84,6 +84,15 @@ namespace DevExpress.XtraEditors.Repository
         public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
 
         public int Columns { get; set; }
+
+        /// <summary>A radio group with these items: the editor of a grid cell.</summary>
+        internal override Control CreateControl()
+        {
+            var group = new RadioGroup();
+            group.Properties.Columns = Columns;
+            group.Properties.Items.AddRange(Items.ToArray());
+            return group;
+        }
     }
 
     public class RepositoryItemPictureEdit : RepositoryItem

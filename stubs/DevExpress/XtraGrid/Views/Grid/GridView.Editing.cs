@@ -71,6 +71,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             object value = GetRowCellValue(row, column);
             if (editor is CheckEdit ce)
                 ce.EditValue = value;
+            else if (editor is RadioGroup group)
+            {
+                group.EditValue = value;
+                group.EditValueChanged += (s, e) => PostActiveEditor(); // a choice picked is the cell's value
+            }
             else if (editor is BaseEdit be)
                 be.EditValue = value;
             else
@@ -119,7 +124,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             int row = FindRow(_editorRow);
             if (_activeEditor == null || row < 0)
                 return;
-            object value = _activeEditor is CheckEdit ce ? ce.EditValue : _activeEditor is BaseEdit be ? be.EditValue : _activeEditor.Text;
+            object value = _activeEditor is CheckEdit ce ? ce.EditValue : _activeEditor is RadioGroup group ? group.EditValue : _activeEditor is BaseEdit be ? be.EditValue : _activeEditor.Text;
             if (Equals(value, GetRowCellValue(row, _editorColumn)))
                 return; // nothing changed: the row's edit does not begin
             BeginRowEdit(_editorRow);
