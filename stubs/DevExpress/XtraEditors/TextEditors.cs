@@ -142,6 +142,17 @@ namespace DevExpress.XtraEditors.Repository
         public bool Sorted { get; set; }
         public bool CycleOnDblClick { get; set; } = true;
         public bool ImmediatePopup { get; set; }
+
+        /// <summary>Copies the settings with the items (a grid cell's editor lists its column's items).</summary>
+        public override void Assign(RepositoryItem item)
+        {
+            base.Assign(item);
+            if (item is RepositoryItemComboBox combo && combo != this)
+            {
+                Items.Clear();
+                Items.AddRange(combo.Items);
+            }
+        }
     }
 
     public class RepositoryItemImageComboBox : RepositoryItemComboBox
