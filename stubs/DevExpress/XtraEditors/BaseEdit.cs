@@ -56,7 +56,8 @@ namespace DevExpress.XtraEditors
                     SkipBindingEcho = false;
                     return;
                 }
-                bool changed = !Equals(_editValue, value);
+                // null and DBNull are both no value: a binding showing an empty field (as DBNull, with formatting off) changes nothing
+                bool changed = !Equals(_editValue, value) && !((_editValue == null || _editValue is DBNull) && (value == null || value is DBNull));
                 if (changed && EditValueChanging != null)
                 {
                     var args = new ChangingEventArgs(_editValue, value);
