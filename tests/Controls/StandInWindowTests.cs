@@ -196,5 +196,30 @@ namespace DPMS.Tests.Controls
             Assert.True(shown);
             Assert.Equal(1, Execute("SELECT COUNT(*) FROM tMedicalHistory WHERE PatsNumber = @Pat AND Answer = 'Yes'"));
         }
+
+        [Fact]
+        public void TurnOverToCollections_Cancelled_LeavesTheMainWindowEnabled()
+        {
+            using (var main = new Form())
+            {
+                main.Show();
+                var timer = new Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    var window = Application.OpenForms.OfType<frmTurnOverToCollections>().FirstOrDefault(f => f.Visible);
+                    if (window == null)
+                        return;
+                    timer.Stop();
+                    Field<Button>(window, "btnCancel").PerformClick(); // the dialog disposes itself
+                };
+                timer.Start();
+                frmTurnOverToCollections.DefInstance.ShowDialog();
+                timer.Dispose();
+                Application.DoEvents();
+
+                var xplat = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI");
+                Assert.True((bool)xplat.GetMethod("IsEnabled", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { main.Handle }));
+            }
+        }
     }
 }

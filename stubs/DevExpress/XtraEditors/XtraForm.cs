@@ -46,6 +46,29 @@ namespace DevExpress.XtraEditors
         }
 
         /// <summary>
+        /// Disposing a modal form ends its dialog first, as in Windows Forms, and the form is disposed once the dialog has
+        /// ended. (Mono's dialog loop waits on for a form whose window is gone, leaving the windows it disabled disabled.)
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && Modal && IsHandleCreated)
+            {
+                Hide();
+                System.EventHandler ended = null;
+                ended = (s, e) =>
+                {
+                    if (Modal)
+                        return;
+                    Application.Idle -= ended;
+                    Dispose();
+                };
+                Application.Idle += ended;
+                return;
+            }
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
         /// A window state the Shown handlers set on an MDI child is applied once the child is shown. (Mono's MDI
         /// records it without laying the child out: a child maximised there kept its size, and its maximize box
         /// then did nothing, the child being maximised already.)
