@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraEditors
@@ -59,6 +60,18 @@ namespace DevExpress.XtraEditors
                     };
                     binding.Format += format;
                     unsubscribe.Add(() => binding.Format -= format);
+                    // as Windows Forms hands a completed binding the bound object's error for its field (IDataErrorInfo),
+                    // before the binding's other handlers see it (Mono's leaves the error text empty)
+                    BindingCompleteEventHandler complete = (s, e) =>
+                    {
+                        if (e.BindingCompleteState == BindingCompleteState.Success && string.IsNullOrEmpty(e.ErrorText) && binding.BindingManagerBase?.Current is IDataErrorInfo info)
+                            SetErrorText?.Invoke(e, new object[] { info[binding.BindingMemberInfo.BindingField] });
+                    };
+                    if (BindingCompleteHandlers != null)
+                        BindingCompleteHandlers.SetValue(binding, Delegate.Combine(complete, (Delegate)BindingCompleteHandlers.GetValue(binding)));
+                    else
+                        binding.BindingComplete += complete;
+                    unsubscribe.Add(() => binding.BindingComplete -= complete);
                     BindingManagerBase manager;
                     try
                     {
@@ -107,6 +120,10 @@ namespace DevExpress.XtraEditors
             control.BindingContextChanged += (s, e) => Subscribe();
             control.Disposed += (s, e) => Clear();
         }
+
+        /// <summary>Mono's Binding keeps its BindingComplete handlers in this field, and sets a completion's error text with this method.</summary>
+        private static readonly FieldInfo BindingCompleteHandlers = typeof(Binding).GetField("BindingComplete", BindingFlags.NonPublic | BindingFlags.Instance);
+        private static readonly MethodInfo SetErrorText = typeof(BindingCompleteEventArgs).GetMethod("SetErrorText", BindingFlags.NonPublic | BindingFlags.Instance);
 
         /// <summary>Makes the editor skip the value about to be written into it; false for a control that can not.</summary>
         private static bool SkipNextValue(Control control)
