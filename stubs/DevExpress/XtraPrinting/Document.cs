@@ -201,10 +201,19 @@ namespace DevExpress.XtraPrinting
                             return r;
                     }
                 int index = 0;
+                // a page wider than tall prints landscape, and each page is fitted within the printer's page
+                doc.DefaultPageSettings.Landscape = Pages.Count > 0 && Pages[0].PageSize.Width > Pages[0].PageSize.Height;
                 doc.PrintPage += (s, e) =>
                 {
                     if (index < Pages.Count)
-                        Pages[index++].Draw(e.Graphics, true);
+                    {
+                        Page page = Pages[index++];
+                        PaperSize paper = e.PageSettings.PaperSize;
+                        bool turned = e.PageSettings.Landscape;
+                        float fit = Math.Min(1f, Math.Min((turned ? paper.Height : paper.Width) / page.PageSize.Width, (turned ? paper.Width : paper.Height) / page.PageSize.Height));
+                        e.Graphics.ScaleTransform(fit, fit);
+                        page.Draw(e.Graphics, true);
+                    }
                     e.HasMorePages = index < Pages.Count;
                 };
                 if (Pages.Count > 0)
