@@ -84,6 +84,15 @@ namespace DevExpress.XtraEditors.Repository
         public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
 
         public int Columns { get; set; }
+
+        /// <summary>A radio group with these items: the editor of a grid cell.</summary>
+        internal override Control CreateControl()
+        {
+            var group = new RadioGroup();
+            group.Properties.Columns = Columns;
+            group.Properties.Items.AddRange(Items.ToArray());
+            return group;
+        }
     }
 
     public class RepositoryItemPictureEdit : RepositoryItem
@@ -172,6 +181,13 @@ namespace DevExpress.XtraEditors
                 EditValueChanged?.Invoke(this, EventArgs.Empty);
                 Properties.RaiseEditValueChanged(this);
             }
+        }
+
+        /// <summary>Shows no value, raising no value change (its bound list was emptied).</summary>
+        internal void ShowNoValue()
+        {
+            _editValue = null;
+            ShowValue();
         }
 
         /// <summary>Set by BindingFollower when a binding writes into the group before it is shown: that one set is skipped.</summary>

@@ -142,6 +142,17 @@ namespace DevExpress.XtraEditors.Repository
         public bool Sorted { get; set; }
         public bool CycleOnDblClick { get; set; } = true;
         public bool ImmediatePopup { get; set; }
+
+        /// <summary>Copies the settings with the items (a grid cell's editor lists its column's items).</summary>
+        public override void Assign(RepositoryItem item)
+        {
+            base.Assign(item);
+            if (item is RepositoryItemComboBox combo && combo != this)
+            {
+                Items.Clear();
+                Items.AddRange(combo.Items);
+            }
+        }
     }
 
     public class RepositoryItemImageComboBox : RepositoryItemComboBox
@@ -376,6 +387,10 @@ namespace DevExpress.XtraEditors
                 base.EditValue = value;
             }
         }
+
+        /// <summary>Typed text that is not yet a whole date leaves the date as it was (a date mask always holds a date);
+        /// empty text is no date.</summary>
+        protected override object ParseText(string text) => base.ParseText(text) ?? (string.IsNullOrEmpty(text) ? null : EditValue);
 
         protected override string GetDisplayText(object value)
         {

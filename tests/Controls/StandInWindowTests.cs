@@ -1,0 +1,225 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraTab;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using DPMS.Business;
+using DPMS.Business.Insurance;
+using DPMS.Business.Letters;
+using DPMS.Business.Personal;
+using DPMS.Business.Treatment;
+using DPMS.Tests.Files;
+using DPMS.UI;
+using DPMS.UI.Forms.Maintenance;
+using Microsoft.Extensions.DependencyInjection;
+using Xunit;
+
+namespace DPMS.Tests.Controls
+{
+    /// <summary>
+    /// The program's windows where they lean on the grid and editor stand-ins: what the user does in each, against
+    /// the program's database through the SQL Server stand-in; the rows added are taken away afterwards.
+    /// </summary>
+    [Collection("Controls forms")]
+    public class StandInWindowTests : IDisposable
+    {
+        private readonly int _family, _patient;
+
+        public StandInWindowTests()
+        {
+            ADOHelper.SetConnectionString("Data Source=127.0.0.1,1433;Initial Catalog=DPMS;User ID=dpms;Password=dpms");
+            _family = Execute("INSERT INTO tBillParty (BillPartyLastName, BillPartyFirstName) VALUES ('StandIn', 'Window'); SELECT CAST(SCOPE_IDENTITY() AS INT)");
+            _patient = Execute("INSERT INTO tPats (PatsLastName, PatsFirstName, PatsBillPartyNumber) VALUES ('StandIn', 'Window', @P0); SELECT CAST(SCOPE_IDENTITY() AS INT)", _family);
+        }
+
+        public void Dispose()
+        {
+            Execute("DELETE FROM tARTxLookup WHERE TxNumber IN (SELECT TxNumber FROM tDentalTreatmentPlan WHERE TxPatsNumber = @Pat); DELETE FROM tAR WHERE ARPatsNumber = @Pat; DELETE FROM tAppt WHERE PatsNumber = @Pat; DELETE FROM tMedicalHistory WHERE PatsNumber = @Pat; "
+                + "DELETE FROM tDentalTreatmentPlan WHERE TxPatsNumber = @Pat; DELETE FROM tPats WHERE PatsNumber = @Pat; DELETE FROM tBillParty WHERE BillPartyNumber = @P0", _family);
+        }
+
+        private int Execute(string sql, params object[] values)
+        {
+            using (var cn = new SqlConnection(ADOHelper.ConnectionString))
+            using (var cmd = new SqlCommand(sql, cn))
+            {
+                cmd.Parameters.AddWithValue("@Pat", _patient);
+                for (int i = 0; i < values.Length; i++)
+                    cmd.Parameters.AddWithValue("@P" + i, values[i]);
+                cn.Open();
+                return Convert.ToInt32(cmd.ExecuteScalar() ?? 0);
+            }
+        }
+
+        private static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+
+        private static DataGridView Rows(GridView view) => view.GridControl.Controls.OfType<DataGridView>().First();
+
+        /// <summary>Clicks a cell with the left button.</summary>
+        private static void Click(DataGridView rows, int columnIndex, int rowIndex)
+        {
+            var args = new DataGridViewCellMouseEventArgs(columnIndex, rowIndex, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(rows, new object[] { args });
+            Application.DoEvents();
+        }
+
+        private static int ColumnIndex(DataGridView rows, GridColumn column) => rows.Columns.Cast<DataGridViewColumn>().First(c => c.Tag == column).Index;
+
+        [Fact]
+        public void TxChart_CompletedReload_KeepsEachRowsCode()
+        {
+            int amalgam = TInsProcCodeList.All.First(x => x.ProcedureCode == "D2140").ProcedureCodeID;
+            int sealant = TInsProcCodeList.All.First(x => x.ProcedureCode == "D1351").ProcedureCodeID;
+            int provider = TOCADocList.All.First().OCADocPrimary;
+            foreach (int code in new[] { amalgam, sealant })
+                Execute("INSERT INTO tDentalTreatmentPlan (TxPatsNumber, TxProcNumber, TxStatus, TxDate, TxAmount, TxProvider) VALUES (@Pat, @P0, 0, @P1, 0, @P2); SELECT CAST(SCOPE_IDENTITY() AS INT)",
+                    code, DateTime.Today, provider);
+            var services = ServiceLocator.ServiceProvider;
+            FileCabinetStorageTests.UseTheProgramsServicesAndStorage();
+            try
+            {
+                using (var form = frmClinicalCharting.FillForm(TPat.GetByPatsNumber(_patient)))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    var view = Field<GridView>(form, "gvTreatmentPlan");
+                    var code = Field<GridColumn>(form, "Code");
+                    Assert.Equal(amalgam, view.GetRowCellValue(0, code));
+
+                    // The amalgam's Code cell clicked (its editor opens), then the amalgam completed: the list reloads.
+                    Click(Rows(view), ColumnIndex(Rows(view), code), 0);
+                    view.ClearSelection();
+                    view.SelectRow(0);
+                    Field<Button>(form, "btnCompleted").PerformClick();
+                    Application.DoEvents();
+                    view.CloseEditor(); // the focus leaves
+
+                    Assert.Equal(1, view.RowCount);
+                    Assert.Equal(sealant, view.GetRowCellValue(0, code));
+                }
+            }
+            finally
+            {
+                frmMain.DefInstance.Dispose();
+                frmMain.DefInstance = null;
+                ServiceLocator.ServiceProvider = services;
+            }
+        }
+
+        [Fact]
+        public void ConfirmAppt_WithAnUnconfirmedBooking_DrawsItsRows()
+        {
+            Execute("INSERT INTO tAppt (PatsNumber, dtappt, minutes, chairid, statcd, taskcd) VALUES (@Pat, @P0, 30, 1, 0, 34)", DateTime.Today.AddHours(9));
+            using (var form = new frmConfirmTypesNew())
+            {
+                form.Show();
+                Field<Button>(form, "simpleButton1").PerformClick(); // Display
+                Application.DoEvents();
+                var view = Field<GridView>(form, "gvConfirmApps");
+                Assert.Contains(Enumerable.Range(0, view.RowCount), h => Equals(view.GetRowCellValue(h, "PatsNumber"), _patient));
+                DataGridView rows = Rows(view);
+                using (var picture = new System.Drawing.Bitmap(rows.Width, rows.Height))
+                    rows.DrawToBitmap(picture, new System.Drawing.Rectangle(0, 0, rows.Width, rows.Height)); // the focused row's cells are drawn bold
+            }
+        }
+
+        [Fact]
+        public void NewProcedureCode_IsSavedWithoutAnError()
+        {
+            string code = "Z" + new Random().Next(1000, 10000);
+            try
+            {
+                using (var window = new frmMaintProcedureCode())
+                {
+                    window.Show();
+                    Application.DoEvents();
+                    Field<XtraTabControl>(window, "xtcProcedureCode").SelectedTabPage = Field<XtraTabPage>(window, "tabCreateNewCodes");
+                    Field<Button>(window, "btnNewProcCode").PerformClick();
+                    Application.DoEvents();
+                    Field<RadioGroup>(window, "rdgNewCodeCreateAs").SelectedIndex = 0; // Office Code
+                    Keyboard.Type(Field<TextEdit>(window, "txtNewCodeID"), code);
+                    Keyboard.Type(Field<Control>(window, "txtNewOfficeDescription"), "Stand-in test code");
+                    Keyboard.Focus(Field<Button>(window, "btnNewSave"));
+                    Field<Button>(window, "btnNewSave").PerformClick(); // the new code's fields are let go of
+                    Application.DoEvents();
+                    Field<Button>(window, "btnClose").PerformClick();
+                }
+                Assert.Equal(1, Execute("SELECT COUNT(*) FROM tInsProcCodes WHERE ProcedureCode = @P0 AND ProcedureCodeDesc = 'Stand-in test code'", code));
+            }
+            finally
+            {
+                Execute("DELETE FROM tFeeScheduleAmt WHERE ProcedureID IN (SELECT ProcedureCodeID FROM tInsProcCodes WHERE ProcedureCode = @P0); DELETE FROM tInsProcCodes WHERE ProcedureCode = @P0", code);
+                TInsProcCodeList.RefreshCache();
+            }
+        }
+
+        [Fact]
+        public void MedicalHistory_AnswerClickedYes_IsSaved()
+        {
+            bool shown = false;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var window = Application.OpenForms.OfType<frmMedicalHistory>().FirstOrDefault(f => f.Visible);
+                if (window == null || shown)
+                    return;
+                shown = true;
+                Field<CheckEdit>(window, "chkAddToFileCabinet").Checked = false;
+                Field<Button>(window, "cmdMarkAll").PerformClick();
+                var view = Field<GridView>(window, "gvYesNoQuestions");
+                Click(Rows(view), ColumnIndex(Rows(view), Field<GridColumn>(window, "colAnswer")), 0);
+                ((Control)view.ActiveEditor).Controls.OfType<RadioButton>().First(b => b.Text == "Yes").PerformClick();
+                var next = Field<Button>(window, "cmdNext");
+                next.PerformClick();
+                next.PerformClick();
+                window.Close();
+            };
+            var services = ServiceLocator.ServiceProvider;
+            ServiceLocator.ServiceProvider = new ServiceCollection().BuildServiceProvider();
+            timer.Start();
+            try
+            {
+                frmMedicalHistory.Show(_patient);
+            }
+            finally
+            {
+                timer.Dispose();
+                ServiceLocator.ServiceProvider = services;
+            }
+
+            Assert.True(shown);
+            Assert.Equal(1, Execute("SELECT COUNT(*) FROM tMedicalHistory WHERE PatsNumber = @Pat AND Answer = 'Yes'"));
+        }
+
+        [Fact]
+        public void TurnOverToCollections_Cancelled_LeavesTheMainWindowEnabled()
+        {
+            using (var main = new Form())
+            {
+                main.Show();
+                var timer = new Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    var window = Application.OpenForms.OfType<frmTurnOverToCollections>().FirstOrDefault(f => f.Visible);
+                    if (window == null)
+                        return;
+                    timer.Stop();
+                    Field<Button>(window, "btnCancel").PerformClick(); // the dialog disposes itself
+                };
+                timer.Start();
+                frmTurnOverToCollections.DefInstance.ShowDialog();
+                timer.Dispose();
+                Application.DoEvents();
+
+                var xplat = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI");
+                Assert.True((bool)xplat.GetMethod("IsEnabled", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { main.Handle }));
+            }
+        }
+    }
+}
