@@ -113,6 +113,48 @@ namespace DPMS.Tests.Controls
         }
 
         [Fact]
+        public void TxHistory_RightClick_ShowsTheMenuOnlyForARowTheHandlerAllows()
+        {
+            int provider = TOCADocList.All.First().OCADocPrimary;
+            foreach (int status in new[] { 3, 12 }) // completed, voided
+                Execute("INSERT INTO tDentalTreatmentPlan (TxPatsNumber, TxProcNumber, TxStatus, TxDate, TxAmount, TxProvider, TxCompletionDate) VALUES (@Pat, @P0, @P1, @P2, 0, @P3, @P2); SELECT 0",
+                    TInsProcCodeList.All.First().ProcedureCodeID, status, DateTime.Today, provider);
+            var services = ServiceLocator.ServiceProvider;
+            FileCabinetStorageTests.UseTheProgramsServicesAndStorage();
+            try
+            {
+                using (var form = frmClinicalCharting.FillForm(TPat.GetByPatsNumber(_patient)))
+                {
+                    form.Show();
+                    Field<XtraTabControl>(form, "tabControlTreatment").SelectedTabPage = Field<XtraTabPage>(form, "tabPageTreatmentHistory");
+                    Application.DoEvents();
+                    var view = Field<GridView>(form, "gvTreatmentHistory");
+                    var menu = Field<ContextMenuStrip>(form, "treatmentPlan");
+                    DataGridView rows = Rows(view);
+                    Assert.Equal(2, view.RowCount);
+                    for (int h = 0; h < 2; h++)
+                    {
+                        view.ClearSelection();
+                        view.SelectRow(h);
+                        // a right button let go over the row, as Mono hands it to the rows' grid
+                        System.Drawing.Rectangle cell = rows.GetCellDisplayRectangle(ColumnIndex(rows, Field<GridColumn>(form, "historyStatus")), h, false);
+                        var up = Message.Create(rows.Handle, 0x0205, IntPtr.Zero, (IntPtr)((cell.Y + 5) << 16 | (cell.X + 5)));
+                        typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(rows, new object[] { up });
+                        Application.DoEvents();
+                        Assert.Equal(!Equals(view.GetRowCellValue(h, "TxStatus"), 12), menu.Visible);
+                        menu.Close();
+                    }
+                }
+            }
+            finally
+            {
+                frmMain.DefInstance.Dispose();
+                frmMain.DefInstance = null;
+                ServiceLocator.ServiceProvider = services;
+            }
+        }
+
+        [Fact]
         public void ConfirmAppt_WithAnUnconfirmedBooking_DrawsItsRows()
         {
             Execute("INSERT INTO tAppt (PatsNumber, dtappt, minutes, chairid, statcd, taskcd) VALUES (@Pat, @P0, 30, 1, 0, 34)", DateTime.Today.AddHours(9));

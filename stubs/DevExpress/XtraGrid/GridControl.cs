@@ -58,6 +58,14 @@ namespace DevExpress.XtraGrid
             (_mainView as ColumnView)?.EndRowEdit();
         }
 
+        /// <summary>The view shows the context menu on a right click, after its PopupMenuShowing handlers allowed it; Mono's
+        /// own showing (its rows' grid passes the click up as WM_CONTEXTMENU) would ignore them.</summary>
+        protected override void WndProc(ref Message m)
+        {
+            if (m.Msg != 0x007B || !(MainView is Views.Grid.GridView))
+                base.WndProc(ref m);
+        }
+
         private DataGridView _detail;
 
         /// <summary>Shows detail rows under the grid with their relation's name, or hides them for null.</summary>

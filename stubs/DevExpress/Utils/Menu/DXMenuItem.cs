@@ -86,13 +86,14 @@ namespace DevExpress.Utils.Menu
             }
         }
 
-        /// <summary>Shows the entries as a context menu at a point of a control.</summary>
-        internal void ShowAt(Control control, Point point)
+        /// <summary>Shows the entries as a context menu at a point of a control; false when there are none.</summary>
+        internal bool ShowAt(Control control, Point point)
         {
             var menu = new ContextMenuStrip();
             AddItems(menu.Items);
             if (menu.Items.Count > 0)
                 menu.Show(control, point);
+            return menu.Items.Count > 0;
         }
     }
 

@@ -287,7 +287,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void Grid_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            EditCellOnClick(e.RowIndex, e.ColumnIndex);
+            if (e.Button == MouseButtons.Left)
+                EditCellOnClick(e.RowIndex, e.ColumnIndex);
             if (e.RowIndex >= 0)
             {
                 Rectangle cell = Grid.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
@@ -311,13 +312,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         private void Grid_MouseUp(object sender, MouseEventArgs e)
         {
             MouseUp?.Invoke(this, e);
-            if (e.Button != MouseButtons.Right || !OptionsMenu.EnableColumnMenu && PopupMenuShowing == null)
+            if (e.Button != MouseButtons.Right)
                 return;
             GridHitInfo hit = CalcHitInfo(e.Location);
             var args = new PopupMenuShowingEventArgs(new GridViewMenu(this), hit, hit.InRow ? GridMenuType.Row : hit.InColumn ? GridMenuType.Column : GridMenuType.User, e.Location);
             PopupMenuShowing?.Invoke(this, args);
-            if (args.Allow && args.Menu != null)
-                args.Menu.ShowAt(Grid, e.Location);
+            // the grid control's own context menu shows where the view's menu has no entries, and only if allowed
+            if (args.Allow && args.Menu?.ShowAt(Grid, e.Location) != true)
+                GridControl?.ContextMenuStrip?.Show(Grid, e.Location);
         }
 
         private void Grid_GotFocus(object sender, EventArgs e) => GotFocus?.Invoke(this, e);
