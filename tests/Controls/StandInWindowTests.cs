@@ -155,6 +155,40 @@ namespace DPMS.Tests.Controls
         }
 
         [Fact]
+        public void Scheduler_NeedsAppointment_ListsTheCancelledAppointmentsPatient()
+        {
+            // what cancelling a booking of tomorrow leaves: the cancelled appointment and the patient's needs-appointment entry
+            Execute("INSERT INTO tAppt (PatsNumber, dtappt, minutes, chairid, statcd, taskcd) VALUES (@Pat, @P0, 30, 1, 2, 34); "
+                + "INSERT INTO tNeedsAppt (NeedsApptPatsNumber, NeedsApptNumber, NeedsApptDate, NeedsApptPending) VALUES (@Pat, 0, @P1, 1); SELECT 0", DateTime.Today.AddDays(1).AddHours(9), DateTime.Today);
+            var services = ServiceLocator.ServiceProvider;
+            FileCabinetStorageTests.UseTheProgramsServicesAndStorage();
+            try
+            {
+                frmScheduleNew.ShowScheduler();
+                using (var scheduler = Application.OpenForms.OfType<frmScheduleNew>().Single())
+                {
+                    scheduler.GetType().GetMethod("tmrRefreshNeedsAppt_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(scheduler, new object[] { null, EventArgs.Empty });
+                    var worker = Field<System.ComponentModel.BackgroundWorker>(scheduler, "workerNeedsAppt");
+                    for (int i = 0; i < 200 && worker.IsBusy; i++)
+                    {
+                        System.Threading.Thread.Sleep(50);
+                        Application.DoEvents();
+                    }
+                    Application.DoEvents();
+                    var view = Field<GridView>(scheduler, "grvNeedsAppt");
+                    Assert.Contains(Enumerable.Range(0, view.RowCount), h => Equals(view.GetRowCellValue(h, "Number"), _patient));
+                }
+            }
+            finally
+            {
+                Execute("DELETE FROM tNeedsAppt WHERE NeedsApptPatsNumber = @Pat; SELECT 0");
+                frmMain.DefInstance.Dispose();
+                frmMain.DefInstance = null;
+                ServiceLocator.ServiceProvider = services;
+            }
+        }
+
+        [Fact]
         public void ConfirmAppt_WithAnUnconfirmedBooking_DrawsItsRows()
         {
             Execute("INSERT INTO tAppt (PatsNumber, dtappt, minutes, chairid, statcd, taskcd) VALUES (@Pat, @P0, 30, 1, 0, 34)", DateTime.Today.AddHours(9));

@@ -141,14 +141,16 @@ namespace DevExpress.XtraGrid.Views.Base
                 item.PropertyChanged += changed;
                 _unfollow = () => item.PropertyChanged -= changed;
             }
+            object data;
             try
             {
-                _list = ds == null ? null : ListBindingHelper.GetList(ds, dm) as IList;
+                data = ds == null ? null : ListBindingHelper.GetList(ds, dm);
             }
             catch (ArgumentException)
             {
-                _list = ListBindingHelper.GetList(ds) as IList; // a member the source does not have yet
+                data = ListBindingHelper.GetList(ds); // a member the source does not have yet
             }
+            _list = data as IList ?? (data as IEnumerable)?.Cast<object>().ToList(); // a plain sequence is copied as it is bound
             _props = _list == null ? null : ListBindingHelper.GetListItemProperties(_list);
             _bindingList = _list as IBindingList;
             if (_bindingList != null)
