@@ -20,6 +20,7 @@ namespace DevExpress.XtraEditors
         private bool _editing;
         private bool _modified;
         private bool _changingText;
+        private bool _normalizing;
         private string _lastText = string.Empty;
         private int _lastCaret;
 
@@ -123,7 +124,8 @@ namespace DevExpress.XtraEditors
         {
             if (_settingText)
             {
-                base.OnTextChanged(e);
+                if (!_normalizing) // the mask's rewrite of a change is raised once, with the change
+                    base.OnTextChanged(e);
                 return;
             }
             _changingText = true;
@@ -147,13 +149,24 @@ namespace DevExpress.XtraEditors
                     return;
                 }
                 if (accepted != text)
-                    SetTextQuietly(accepted, newCaret);
+                {
+                    _normalizing = true;
+                    try
+                    {
+                        SetTextQuietly(accepted, newCaret);
+                    }
+                    finally
+                    {
+                        _normalizing = false;
+                    }
+                }
             }
             _lastText = Text;
             _lastCaret = SelectionStart;
             _modified = true;
-            base.OnTextChanged(e);
+            // TextChanged handlers read the new text's value
             SetEditValueFromText(ParseText(Text));
+            base.OnTextChanged(e);
             if (!_editing && !Focused)
                 UpdateText();
         }
