@@ -189,6 +189,36 @@ namespace DPMS.Tests.Controls
         }
 
         [Fact]
+        public void Personal_LastNameCleared_TheUnsavedBoxNamesTheBrokenRule()
+        {
+            var services = ServiceLocator.ServiceProvider;
+            ServiceLocator.ServiceProvider = new ServiceCollection().BuildServiceProvider();
+            var pat = TPat.GetByPatsNumber(_patient);
+            typeof(frmMain).GetField("_CurrentPatient", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frmMain.DefInstance, pat);
+            try
+            {
+                using (var screen = new frmPersonalInfo())
+                {
+                    screen.FillForm(_patient.ToString());
+                    screen.BindingContext = new BindingContext();
+                    var lastName = (TextEdit)screen.Controls.Find("patsLastNameTextEdit", true).Single();
+                    screen.ActiveControl = lastName;
+                    lastName.SelectAll();
+                    Keyboard.Type(lastName, "\b");
+
+                    Assert.False(screen.SaveForm());
+                    Assert.Contains(screen.ErrorProviderErrorList.Values, text => text.IndexOf("last", StringComparison.OrdinalIgnoreCase) >= 0);
+                }
+            }
+            finally
+            {
+                frmMain.DefInstance.Dispose();
+                frmMain.DefInstance = null;
+                ServiceLocator.ServiceProvider = services;
+            }
+        }
+
+        [Fact]
         public void ConfirmAppt_WithAnUnconfirmedBooking_DrawsItsRows()
         {
             Execute("INSERT INTO tAppt (PatsNumber, dtappt, minutes, chairid, statcd, taskcd) VALUES (@Pat, @P0, 30, 1, 0, 34)", DateTime.Today.AddHours(9));

@@ -60,18 +60,6 @@ namespace DevExpress.XtraEditors
                     };
                     binding.Format += format;
                     unsubscribe.Add(() => binding.Format -= format);
-                    // as Windows Forms hands a completed binding the bound object's error for its field (IDataErrorInfo),
-                    // before the binding's other handlers see it (Mono's leaves the error text empty)
-                    BindingCompleteEventHandler complete = (s, e) =>
-                    {
-                        if (e.BindingCompleteState == BindingCompleteState.Success && string.IsNullOrEmpty(e.ErrorText) && binding.BindingManagerBase?.Current is IDataErrorInfo info)
-                            SetErrorText?.Invoke(e, new object[] { info[binding.BindingMemberInfo.BindingField] });
-                    };
-                    if (BindingCompleteHandlers != null)
-                        BindingCompleteHandlers.SetValue(binding, Delegate.Combine(complete, (Delegate)BindingCompleteHandlers.GetValue(binding)));
-                    else
-                        binding.BindingComplete += complete;
-                    unsubscribe.Add(() => binding.BindingComplete -= complete);
                     BindingManagerBase manager;
                     try
                     {
@@ -104,7 +92,14 @@ namespace DevExpress.XtraEditors
                     }
                     if (!(item is INotifyPropertyChanged source))
                         continue;
-                    PropertyChangedEventHandler changed = (s, e) => Reread(control, binding, e.PropertyName);
+                    PropertyChangedEventHandler changed = (s, e) =>
+                    {
+                        Reread(control, binding, e.PropertyName);
+                        // as Windows Forms completes a binding whose field changed, handing it the object's error for the field
+                        // (IDataErrorInfo); Mono's raises BindingComplete only for a failed one
+                        if (e.PropertyName == binding.BindingMemberInfo.BindingField && s is IDataErrorInfo info)
+                            OnBindingComplete.Invoke(binding, new object[] { new BindingCompleteEventArgs(binding, BindingCompleteState.Success, BindingCompleteContext.DataSourceUpdate, info[e.PropertyName]) });
+                    };
                     source.PropertyChanged += changed;
                     unsubscribe.Add(() => source.PropertyChanged -= changed);
                 }
@@ -121,9 +116,7 @@ namespace DevExpress.XtraEditors
             control.Disposed += (s, e) => Clear();
         }
 
-        /// <summary>Mono's Binding keeps its BindingComplete handlers in this field, and sets a completion's error text with this method.</summary>
-        private static readonly FieldInfo BindingCompleteHandlers = typeof(Binding).GetField("BindingComplete", BindingFlags.NonPublic | BindingFlags.Instance);
-        private static readonly MethodInfo SetErrorText = typeof(BindingCompleteEventArgs).GetMethod("SetErrorText", BindingFlags.NonPublic | BindingFlags.Instance);
+        private static readonly MethodInfo OnBindingComplete = typeof(Binding).GetMethod("OnBindingComplete", BindingFlags.NonPublic | BindingFlags.Instance);
 
         /// <summary>Makes the editor skip the value about to be written into it; false for a control that can not.</summary>
         private static bool SkipNextValue(Control control)

@@ -1294,10 +1294,14 @@ namespace DPMS.UI
             // 
             // tBillPartyErrorProvider
             // 
+            this.tBillPartyErrorProvider.ContainerControl = this;
+            this.tBillPartyErrorProvider.DataSource = this.tBillPartyBindingSource;
             this.tBillPartyErrorProvider.BindingValidated += this.tBillPartyErrorProvider_BindingValidated;
             // 
             // tPatErrorProvider
             // 
+            this.tPatErrorProvider.ContainerControl = this;
+            this.tPatErrorProvider.DataSource = this.tPatBindingSource;
             this.tPatErrorProvider.BindingValidated += this.tPatErrorProvider_BindingValidated;
             // 
             // gcMain
