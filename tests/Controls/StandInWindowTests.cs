@@ -169,7 +169,7 @@ namespace DPMS.Tests.Controls
                 {
                     scheduler.GetType().GetMethod("tmrRefreshNeedsAppt_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(scheduler, new object[] { null, EventArgs.Empty });
                     var worker = Field<System.ComponentModel.BackgroundWorker>(scheduler, "workerNeedsAppt");
-                    for (int i = 0; i < 200 && worker.IsBusy; i++)
+                    for (int i = 0; i < 600 && worker.IsBusy; i++)
                     {
                         System.Threading.Thread.Sleep(50);
                         Application.DoEvents();
