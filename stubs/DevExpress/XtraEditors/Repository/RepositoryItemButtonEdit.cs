@@ -161,6 +161,7 @@ namespace DevExpress.XtraEditors.Repository
                 _dataSource = l.DataSource;
                 _displayMember = l.DisplayMember;
                 _valueMember = l.ValueMember;
+                ShowHeader = l.ShowHeader;
             }
         }
     }
