@@ -74,8 +74,16 @@ namespace DPMS.Tests.Clinical
         [Fact]
         public void EditPlan_OpensWithTheTreatment_AndSavesItsNewFee()
         {
+            // The main window's patient, whose plan the entry window edits (a fresh office has no other patient).
+            var family = DPMS.Business.Personal.TBillParty.StartNewTBillParty("Eddie", "Plan" + Guid.NewGuid().ToString("N").Substring(0, 6), "1 Elm St", "Austin", "TX", "78701", "5125550100").Save();
+            var pat = DPMS.Business.Personal.TPat.NewTPat();
+            pat.PatsFirstName = "Eddie";
+            pat.PatsLastName = family.BillPartyLastName;
+            pat.PatsBirthDate = new DateTime(1980, 2, 3);
+            pat.PatsBillPartyNumber = family.BillPartyNumber;
+            pat = pat.Save();
             var plan = TDentalTreatmentPlan.NewTDentalTreatmentPlan();
-            plan.TxPatsNumber = 900000 + new Random().Next(90000);
+            plan.TxPatsNumber = pat.PatsNumber;
             plan.TxDate = DateTime.Today;
             plan.TxStatus = (int)TxStatusENUM.STATUS_UNSCHEDULED;
             plan.TxProcNumber = TInsProcCodeList.All.First(x => x.ProcedureCode == "D2140").ProcedureCodeID;
@@ -86,6 +94,7 @@ namespace DPMS.Tests.Clinical
             // The entry window takes its patient from the main window (none shown here; it needs no service).
             var services = ServiceLocator.ServiceProvider;
             ServiceLocator.ServiceProvider = new ServiceCollection().BuildServiceProvider();
+            typeof(frmMain).GetField("_CurrentPatient", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frmMain.DefInstance, pat);
             try
             {
                 decimal? shownFee = null;
@@ -121,6 +130,10 @@ namespace DPMS.Tests.Clinical
                 plan = TDentalTreatmentPlan.GetByTxNumber(plan.TxNumber);
                 plan.Delete();
                 plan.Save();
+                pat = DPMS.Business.Personal.TPat.GetByPatsNumber(pat.PatsNumber);
+                pat.Delete();
+                pat.Save();
+                DPMS.Business.Personal.TBillParty.DeleteTBillParty(family.BillPartyNumber);
             }
         }
     }
