@@ -75,7 +75,7 @@ BEGIN
 END //
 
 -- Open template slots between the two days (status -2), for one task code or all, that no
--- booked appointment covers.
+-- booked appointment still standing covers (a cancelled or rescheduled one frees its time).
 CREATE PROCEDURE usp_tAppt_AvailableAppointments_2(IN StartDate DATETIME, IN EndDate DATETIME, IN TaskCd INT)
 BEGIN
     SELECT * FROM (
@@ -93,7 +93,7 @@ BEGIN
           AND (TaskCd IS NULL OR td.taskcd = TaskCd)
     ) slot
     WHERE NOT EXISTS (SELECT 1 FROM tAppt a
-                      WHERE a.chairid = slot.chairid AND a.PatsNumber IS NOT NULL
+                      WHERE a.chairid = slot.chairid AND a.PatsNumber IS NOT NULL AND a.statcd NOT IN (-2, -1, 2, 3, 6, 8)
                         AND a.dtappt < slot.endDate AND a.dtappt + INTERVAL a.minutes MINUTE > slot.startDate)
       AND slot.startDate >= StartDate
     ORDER BY slot.startDate, slot.chairid;
@@ -118,7 +118,7 @@ BEGIN
           AND (TaskCd IS NULL OR td.taskcd = TaskCd)
     ) slot
     WHERE NOT EXISTS (SELECT 1 FROM tAppt a
-                      WHERE a.chairid = slot.chairid AND a.PatsNumber IS NOT NULL AND a.statcd <> 5
+                      WHERE a.chairid = slot.chairid AND a.PatsNumber IS NOT NULL AND a.statcd NOT IN (-2, -1, 2, 3, 5, 6, 8)
                         AND a.dtappt < slot.endDate AND a.dtappt + INTERVAL a.minutes MINUTE > slot.startDate)
       AND slot.startDate >= StartDate
     UNION ALL
@@ -251,7 +251,7 @@ BEGIN
           AND (a.dtmodfd >= ApptLastModified OR a.dtmodfd IS NULL);
     END IF;
     IF QueuingLastModified IS NOT NULL THEN
-        SELECT q.ApptID, q.Stage, q.TimeInStage, q.CheckInTime, q.TotalTime,
+        SELECT q.ApptID, q.Stage, NULLIF(q.TimeInStage, '') AS TimeInStage, q.CheckInTime, q.TotalTime,
                -- the board's row: the patient, the station, and the appointment's time, chair, task and doctor
                IFNULL(q.PatsNumber, 0) AS PatID, p.PatsFirstName AS PatientFirstName, p.PatsLastName AS PatientLastName,
                CONCAT(IFNULL(p.PatsLastName, ''), ', ', IFNULL(p.PatsFirstName, '')) AS PatsName, st.StationName,

@@ -30,20 +30,22 @@ CREATE TABLE tLogEvents (
 
 DELIMITER //
 
--- Appointments between the days that still need confirming, one line per appointment.
+-- Appointments between the days, one line per appointment, with its confirmation status by name
+-- (TAppt.ConfirmStatusEnum, as the confirmation list colours its rows).
 CREATE PROCEDURE usp_ConfirmAppointmentsList_ByDate(IN StartDate DATETIME, IN EndDate DATETIME)
 BEGIN
     SELECT a.PatsNumber, CONCAT(IFNULL(p.PatsLastName, ''), ', ', IFNULL(p.PatsFirstName, ''), '  ', DATE_FORMAT(a.dtappt, '%l:%i %p')) AS ButtonCaption,
            a.dtappt AS ApptTime, a.chairid AS Chair, CONCAT(IFNULL(p.PatsFirstName, ''), ' ', IFNULL(p.PatsLastName, '')) AS PatientName,
            p.PatsHomePhone AS PatientHomePhone, dpms_int(IF(IFNULL(p.PatsAdult, 0) <> 0, 1, 0)) AS PatientType,
-           p.PatsConfirmation AS Confirmation, a.apptid AS ApptID, a.apptnotes AS ApptNotes,
+           ELT(IFNULL(a.ConfirmStatus, 0) + 1, 'Not Confirmed', 'Confirmed', 'Left Message', 'Email Sent', 'Do Not Confirm',
+               'Online Confirmation', 'Text Messaging', 'Arrived', 'Completed', 'CallBack') AS Confirmation, a.apptid AS ApptID, a.apptnotes AS ApptNotes,
            CONCAT(IFNULL(bp.BillPartyFirstName, ''), ' ', IFNULL(bp.BillPartyLastName, '')) AS BillingPartyName,
            a.taskcd, a.tasksubtype
     FROM tAppt a
     JOIN tPats p ON p.PatsNumber = a.PatsNumber
     LEFT JOIN tBillParty bp ON bp.BillPartyNumber = p.PatsBillPartyNumber
     WHERE a.dtappt >= DATE(StartDate) AND a.dtappt < DATE(EndDate) + INTERVAL 1 DAY
-      AND a.statcd IN (0, 1) AND IFNULL(a.ConfirmStatus, 0) = 0
+      AND a.statcd IN (0, 1)
     ORDER BY a.dtappt, a.chairid;
 END //
 

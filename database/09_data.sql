@@ -256,7 +256,7 @@ INSERT INTO PhoneNoteTypes (PhoneNoteTypeID, Description, IsSystem) VALUES
 -- The questionnaire's answer kinds (mdlCustomDataDesign.CustomDataType numbers 1-7; MyQuestions knows
 -- "Yes/No Insurance" and PatientQuestionnaire "Text Referral" by their descriptions) and the new-patient
 -- questionnaire (feature 1) the office starts with: questions (field type 0), visible, in OrderIndex order;
--- 1008 is answered with the referral control (a Text Referral answer, copied to the patient's referral),
+-- 1008 is answered with the referral control (a Text Referral answer, copied to the patient's referral; mandatory),
 -- 1017 with the previous dentist control.
 INSERT INTO tCustomDataTypes (DataTypeID, Description) VALUES
     (1, 'None'), (2, 'Text'), (3, 'Combo Box'), (4, 'Yes/No'), (5, 'Multiple Choice'), (6, 'Check Box'), (7, 'Date'),
@@ -264,7 +264,7 @@ INSERT INTO tCustomDataTypes (DataTypeID, Description) VALUES
 INSERT INTO tCustomDataDesign (FieldID, FeatureID, FieldTypeID, DataTypeID, Caption, IsOrtho, IsDental, IsPedo, IsMedical, Visible,
     Enable, TabStop, TabIndex, OrderIndex, Manditory, MultipleChoice, HideQuestion, SaveAnswer, HideWholeQuestion, OfficeID,
     IsPreRegistrationQuestion) VALUES
-    (1008, 1, 0, 9, 'How did you hear about our office?', 1, 1, 1, 0, 1, 1, 1, 1, 1, 0, 0, 0, 1, 0, 1, 1),
+    (1008, 1, 0, 9, 'How did you hear about our office?', 1, 1, 1, 0, 1, 1, 1, 1, 1, 1, 0, 0, 1, 0, 1, 1),
     (1017, 1, 0, 2, 'Who was your previous dentist?', 1, 1, 1, 0, 1, 1, 1, 2, 2, 0, 0, 0, 1, 0, 1, 1),
     (1020, 1, 0, 8, 'Do you have dental insurance?', 1, 1, 1, 0, 1, 1, 1, 3, 3, 0, 0, 0, 1, 0, 1, 1),
     (1021, 1, 0, 4, 'Is this your first visit to a dentist?', 1, 1, 1, 0, 1, 1, 1, 4, 4, 0, 0, 0, 1, 0, 1, 0),

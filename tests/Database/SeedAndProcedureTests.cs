@@ -3,10 +3,14 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using DPMS.Business;
+using DPMS.Business.Caching.Digest;
 using DPMS.Business.Financial;
 using DPMS.Business.Insurance;
 using DPMS.Business.Letters;
+using DPMS.Business.Personal;
+using DPMS.Business.Queuing;
 using DPMS.Business.Schedule;
+using DPMS.Business.Schedule.Controllers;
 using DPMS.Business.Services;
 using DPMS.Business.Services.Statements;
 using DPMS.Business.Treatment;
@@ -126,6 +130,47 @@ namespace DPMS.Tests.Database
             var list = WaitingListItemList.Get_ForScheduler(DateTime.Today).WaitingListItems;
 
             Assert.Contains(list, x => x.Number == _patient);
+        }
+
+        [Fact]
+        public void SearchDigest_LoadsAQueueRowTakenOutOfTheQueue()
+        {
+            int appt = Insert("tAppt", "apptid", "INSERT INTO [dbo].[tAppt] ([dtappt], [chairid], [PatsNumber], [taskcd], [minutes], [statcd]) VALUES (@P0, 1, @P1, 2, 30, 0)",
+                DateTime.Now, _patient);
+            _cleanup.Add("DELETE FROM [dbo].[tQueuing] WHERE [ApptID] = " + appt);
+            TQueuing.CreateNewTQueuing(TAppt.GetByApptid(appt), null);
+            TQueuing.RemoveFromQueue(TQueuingList.GetByApptID(appt).Single());
+            var digest = DigestManager.NewManager(new DigestDAL());
+
+            digest.Refresh(new DigestCriteria { QueuingDigestFlag = true });
+
+            Assert.Contains(digest._QueuingDigestBag, x => x.ApptID == appt);
+        }
+
+        [Fact]
+        public void ConfirmationList_NamesEachBookingsStatus()
+        {
+            DateTime day = DateTime.Today.AddDays(3);
+            foreach (var status in new[] { TAppt.ConfirmStatusEnum.Confirmed, TAppt.ConfirmStatusEnum.Not_Confirmed })
+                Insert("tAppt", "apptid", "INSERT INTO [dbo].[tAppt] ([dtappt], [chairid], [PatsNumber], [taskcd], [minutes], [statcd], [ConfirmStatus]) VALUES (@P0, 1, @P1, 2, 30, 0, @P2)",
+                    day.AddHours(9 + (int)status), _patient, (int)status);
+            var list = new ConfirmApptController { StartDate = day, EndDate = day };
+
+            list.Refresh();
+
+            Assert.Equal(new[] { "Not Confirmed", "Confirmed" }, list.ConfirmApptInfo.ConfirmApptLines.Where(l => l.PatsNumber == _patient).Select(l => l.Confirmation));
+        }
+
+        [Fact]
+        public void NewPatientQuestionnaire_AsksForTheReferral()
+        {
+            var questionnaire = new DPMS.UI.UserControls.PatientQuestionnaire();
+            questionnaire.SetPatsNumber(TPat.GetByPatsNumber(_patient));
+            var referral = questionnaire.Controls.Cast<System.Windows.Forms.Control>().SelectMany(c => c.Controls.Cast<System.Windows.Forms.Control>()).OfType<DPMS.UI.Referral>().Single();
+
+            Assert.False(questionnaire.IsValid);
+            referral.Answer = "4";   // Internet
+            Assert.True(questionnaire.IsValid);
         }
 
         [Fact]

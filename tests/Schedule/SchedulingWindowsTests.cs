@@ -71,6 +71,8 @@ namespace DPMS.Tests.Schedule
                 TAppt.DeleteTAppt(appt.Apptid);
             _pat.Delete();
             _pat.Save();
+            foreach (var detail in TTemplatedetailList.GetByTmpId(_template.Tmplid))
+                TTemplatedetail.DeleteTTemplatedetail(detail.Tmplid, detail.Chairid, detail.Timebegin);
             TSchedule.DeleteTSchedule(_day, 0);
             TTemplate.DeleteTTemplate(_template.Tmplid);
             ServiceLocator.ServiceProvider = _oldServices;
@@ -130,6 +132,33 @@ namespace DPMS.Tests.Schedule
             Assert.NotNull(window);
             Assert.Contains(_pat.PatsLastName, shown);
             Assert.Empty(_messages);
+        }
+
+        [Fact]
+        public void ScheduleNext_OffersTheSlotOfACancelledBooking()
+        {
+            var task = TTaskcodeList.All.First(t => t.Taskcd > 0);
+            // The template's slot: chair 1, 9:00 to 10:00 (an hour after the template's 8:00 start).
+            var detail = TTemplatedetail.NewTTemplatedetail();
+            detail.Tmplid = _template.Tmplid;
+            detail.Chairid = 1;
+            detail.Timebegin = new DateTime(1899, 12, 30).AddHours(1);
+            detail.Taskcd = (short)task.Taskcd;
+            detail.Minutes = 60;
+            detail.Save();
+            var appt = TAppt.NewTAppt();
+            appt.Dtappt = _day.AddHours(9);
+            appt.PatsNumber = _pat.PatsNumber;
+            appt.Chairid = 1;
+            appt.Taskcd = (short)task.Taskcd;
+            appt.Minutes = 30;
+            appt.Apptnotes = string.Empty;
+            appt.Statcd = TAppt.SCHD_CELL_CANCELLED;
+            appt.Save();
+
+            var offered = TApptAvailableAppointmentList.GetByDateRangeTaskCode(_day, _day, task.Taskcd);
+
+            Assert.Contains(offered, x => x.Chairid == 1 && x.StartDate == _day.AddHours(9));
         }
 
         [Fact]

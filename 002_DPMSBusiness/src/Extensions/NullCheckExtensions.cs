@@ -5,7 +5,7 @@ namespace DPMS.Extensions
     public static class NullCheckExtensions
     {
         /// <summary>
-        /// The value to hand to a command parameter: DBNull when the value is null.
+        /// The value to hand to a command parameter: DBNull when the value is null (a text, also when empty).
         /// </summary>
         public static object NullCheck<T>(this T? value) where T : struct
         {
@@ -14,7 +14,7 @@ namespace DPMS.Extensions
 
         public static object NullCheck(this string value)
         {
-            return (object)value ?? DBNull.Value;
+            return string.IsNullOrEmpty(value) ? DBNull.Value : (object)value;
         }
     }
 }
