@@ -137,7 +137,7 @@ namespace DPMS.UI.Forms
             }
             else if (xtcNewPatientWiz.SelectedTabPage == tabQuestionnaire)
             {
-                if (pqNewPatientWiz.IsValid && pqNewPatientWiz.Save())
+                if (pqNewPatientWiz.Save())
                 {
                     tabAppt.PageEnabled = true;
                     xtcNewPatientWiz.SelectedTabPage = tabAppt;
