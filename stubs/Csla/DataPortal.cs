@@ -334,55 +334,29 @@ namespace Csla
 
         /// <summary>
         /// Runs the method in a TransactionScope that commits when it returns and rolls back when it
-        /// throws. Mono's SqlClient faults after the commit or rollback itself has been carried out
-        /// when the enlisted connection was closed before the scope ended (the usual pattern of the
-        /// data portal methods); that fault in its clean-up is not a failure of the transaction.
+        /// throws. The data portal methods close their connection inside the scope; Mono's SqlClient
+        /// then disposes its copies of the transaction during the commit or rollback, and Mono rolls
+        /// back a disposed copy whose status still reads Active, which fails and leaves the connection
+        /// counted as in use by its pool. A copy taken before any connection enlists shares the status
+        /// but no enlistment: rolling it back first only ends the status, so SqlClient's copies are
+        /// disposed quietly and the connection goes back to its pool.
         /// </summary>
         private static void InvokeInScope(object obj, System.Reflection.MethodInfo method, object[] callArgs)
         {
-            var scope = new TransactionScope(TransactionScopeOption.Required,
-                new TransactionOptions { IsolationLevel = IsolationLevel.ReadCommitted });
-            try
+            using (var scope = new TransactionScope(TransactionScopeOption.Required,
+                new TransactionOptions { IsolationLevel = IsolationLevel.ReadCommitted }))
             {
-                method.Invoke(obj, callArgs);
-                scope.Complete();
-            }
-            catch
-            {
+                var status = Transaction.Current.Clone();
                 try
                 {
-                    scope.Dispose();
+                    method.Invoke(obj, callArgs);
                 }
-                catch (Exception cleanup)
+                finally
                 {
-                    if (!IsCleanupFault(cleanup))
-                        throw;
+                    status.Rollback();
                 }
-                throw;
+                scope.Complete();
             }
-            try
-            {
-                scope.Dispose();
-            }
-            catch (TransactionAbortedException ex)
-            {
-                if (!IsCleanupFault(ex))
-                    throw;
-                // The fault leaves the enlisted connection counted as in use by its pool; clearing the pools
-                // lets the next opens have connections (else the pool runs out after a hundred saves).
-                System.Data.SqlClient.SqlConnection.ClearAllPools();
-            }
-        }
-
-        private static bool IsCleanupFault(Exception ex)
-        {
-            for (var e = ex; e != null; e = e.InnerException)
-            {
-                if (e is ObjectDisposedException && e.StackTrace != null
-                    && e.StackTrace.Contains("SqlDelegatedTransaction") && e.StackTrace.Contains("GetValidConnection"))
-                    return true;
-            }
-            return false;
         }
 
         private static Exception Unwrap(TargetInvocationException ex)
