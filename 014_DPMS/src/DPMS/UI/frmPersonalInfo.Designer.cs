@@ -1551,7 +1551,7 @@ namespace DPMS.UI
             this.eFTRoutingNumberTextEdit.Size = new System.Drawing.Size(200, 20);
             this.eFTRoutingNumberTextEdit.Name = "eFTRoutingNumberTextEdit";
             this.eFTRoutingNumberTextEdit.TabIndex = 147;
-            this.eFTRoutingNumberTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tAutoDraftHeaderBindingSource, "EFTRoutingNumber", true));
+            this.eFTRoutingNumberTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tAutoDraftHeaderBindingSource, "EftRoutingNumberDecrypted", true));
             // 
             // mnuFamily
             // 
