@@ -89,7 +89,7 @@ namespace DPMS.Business.Personal.Info
 
         /// <summary>
         /// The referral: Key is the referral type (0 for none), Value its text, "Patient: Ann Lee",
-        /// "Doctor: Smith, John", or "Other: " and the stored reference.
+        /// "Doctor: Smith, John", or the type's name (e.g. "Internet: ") and the stored reference.
         /// </summary>
         public KeyValuePair<int, string> PatsReferenceTypeDesc
         {
@@ -105,7 +105,7 @@ namespace DPMS.Business.Personal.Info
                 else if (type == (int)Personal.TRefList.TRefType.Dentist && int.TryParse(reference, out number))
                     text = "Doctor: " + TProf.GetByProfNumber(number).ProfLastNameFirst;
                 else
-                    text = string.IsNullOrEmpty(reference) ? string.Empty : "Other: " + reference;
+                    text = string.IsNullOrEmpty(reference) ? string.Empty : (Personal.TRefList.GetByRefsType(type).FirstOrDefault()?.RefsDesc ?? "Other") + ": " + reference;
                 return new KeyValuePair<int, string>(type, text);
             }
         }

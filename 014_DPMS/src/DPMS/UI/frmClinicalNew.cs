@@ -43,7 +43,7 @@ namespace DPMS.UI
             gvTreatments.CustomColumnDisplayText += (s, e) =>
             {
                 if (e.Column.FieldName == "TxStatus" && e.Value != null)
-                    e.DisplayText = ((TDentalTreatmentPlan.TreatmentStatus)(int)e.Value).ToString();
+                    e.DisplayText = ((TxStatusENUM)(int)e.Value).ToString();
             };
             gvAlerts.Columns.AddRange(new[]
             {
