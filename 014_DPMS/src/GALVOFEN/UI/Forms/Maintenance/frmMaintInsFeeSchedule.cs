@@ -19,7 +19,8 @@ namespace DPMS.UI.Forms.Maintenance
             _schedule = schedule ?? TFeeSchedule.NewTFeeSchedule();
             cboType.Properties.Items.AddRange(Enum.GetNames(typeof(TFeeSchedule.FeeScheduleTypes)).Select(n => n.Replace('_', ' ')).ToArray());
             txtName.Text = _schedule.ScheduleName;
-            cboType.SelectedIndex = Math.Max(0, _schedule.ScheduleType - 1);
+            // a new schedule (type 0) starts on the first type it can take: the one standard schedule already exists
+            cboType.SelectedIndex = (_schedule.ScheduleType > 0 ? _schedule.ScheduleType : (int)TFeeSchedule.FeeScheduleTypes.DISCOUNT_PERCENT_FEE) - 1;
             txtDiscount.Text = _schedule.PerDiscount;
             chkCoPay.Checked = _schedule.AcceptsCoPay;
         }
@@ -32,7 +33,7 @@ namespace DPMS.UI.Forms.Maintenance
             _schedule.AcceptsCoPay = chkCoPay.Checked;
             if (!_schedule.IsValid)
             {
-                XtraMessageBox.Show("Please enter a name for the fee schedule.", Text);
+                XtraMessageBox.Show(_schedule.BrokenRulesCollection.ToString(), Text);
                 return;
             }
             _schedule = _schedule.Save();
