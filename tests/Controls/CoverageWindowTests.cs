@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -52,6 +53,61 @@ namespace DPMS.Tests.Controls
             {
                 if (!coverage.IsNew)
                 {
+                    coverage.Delete();
+                    coverage.Save();
+                }
+                carrier.Delete();
+                carrier.Save();
+            }
+        }
+
+        [Fact]
+        public void EditCoverage_ShowsTheSavedPercentInTheOpenWindow()
+        {
+            var carrier = TInsuranceCarrier.NewTInsuranceCarrier();
+            carrier.CarrierName = "Carrier " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            carrier.CarrierAddress1 = "1 Main St";
+            carrier.CarrierCity = "Springfield";
+            carrier.CarrierState = "IL";
+            carrier.CarrierZIP = "62701";
+            carrier.CarrierPhone = "2175550199";
+            carrier = carrier.Save();
+            var coverage = TInsCoverage.NewTInsCoverage();
+            try
+            {
+                coverage.CarrierID = carrier.CarrierID;
+                coverage.GroupNumber = "G1";
+                coverage.PercentCoveredPrev = 50;
+                coverage = coverage.Save();
+                using (var form = new frmInsUpdateCoverage(carrier.CarrierID, null))
+                using (var timer = new Timer { Interval = 50 })
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    // the Coverage dialog, as the user types the new percent and presses OK
+                    timer.Tick += (s, e) =>
+                    {
+                        var dialog = Application.OpenForms.OfType<frmMaintInsCoverage>().FirstOrDefault(f => f.Visible);
+                        if (dialog == null)
+                            return;
+                        timer.Stop();
+                        dialog.Controls.Find("txtPercentCoveredPrev", true)[0].Text = "80";
+                        ((SimpleButton)dialog.Controls.Find("cmdOK", true)[0]).PerformClick();
+                    };
+                    timer.Start();
+                    ((SimpleButton)form.Controls.Find("btnEditCoverage", true)[0]).PerformClick();
+                    Application.DoEvents();
+
+                    Assert.Equal(80, TInsCoverage.GetByCoverageID(coverage.CoverageID).PercentCoveredPrev);
+                    var prev = (TextEdit)typeof(frmInsUpdateCoverage).GetField("txtPercentPrev", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    Assert.Equal(0.8m.ToString("P0"), prev.Text);
+                }
+            }
+            finally
+            {
+                if (!coverage.IsNew)
+                {
+                    coverage = TInsCoverage.GetByCoverageID(coverage.CoverageID);
                     coverage.Delete();
                     coverage.Save();
                 }

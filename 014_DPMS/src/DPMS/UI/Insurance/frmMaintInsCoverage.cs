@@ -91,6 +91,7 @@ namespace DPMS.UI
                 XtraMessageBox.Show(_Coverage.BrokenRulesCollection.ToString(), Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
+            _Coverage.ApplyEdit();
             _Coverage = _Coverage.Save();
             DialogResult = DialogResult.OK;
         }
@@ -112,15 +113,17 @@ namespace DPMS.UI
         }
 
         /// <summary>
-        /// Edits the coverage given (nothing for null).
+        /// Edits the coverage given (nothing for null), so a window showing it shows what is saved; Cancel undoes the edits.
         /// </summary>
         public static void EditCoverage(TInsCoverage coverage)
         {
             if (coverage == null)
                 return;
-            using (var form = new frmMaintInsCoverage(TInsCoverage.GetByCoverageID(coverage.CoverageID), true))
+            coverage.BeginEdit();
+            using (var form = new frmMaintInsCoverage(coverage, true))
             {
-                form.ShowDialog();
+                if (form.ShowDialog() != DialogResult.OK)
+                    coverage.CancelEdit();
             }
         }
     }
