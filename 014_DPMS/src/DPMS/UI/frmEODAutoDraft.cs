@@ -1,53 +1,57 @@
 using System;
-using System.Collections.Generic;
-using System.Linq;
 using System.Windows.Forms;
+using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Views.Grid;
 using DPMS.Business.Financial;
 
 namespace DPMS.UI
 {
     /// <summary>
     /// End-of-day screen: the post-dated autopays due and not yet posted. Process runs each through
-    /// AutoPaymentProcessor under the wizard's credential and shows the result per row.
+    /// AutoPaymentProcessor under the wizard's credential and shows the result per row; Next is offered after that.
     /// </summary>
-    public class frmEODAutoDraft : XtraForm
+    public class frmEODAutoDraft : frmEODGridScreen
     {
-        private static TARGetAutoDraftInfoList _drafts;
-        private bool fAbort = true;
+        private static frmEODAutoDraft m_vb6FormDefInstance;
 
-        private readonly GridControl grdDrafts = new GridControl { Dock = DockStyle.Fill };
-        private readonly GridView gvDrafts;
-        private readonly LabelControl lblTitle = new LabelControl { Dock = DockStyle.Top, Height = 30, Text = "Process Auto Drafts" };
-        private readonly SimpleButton cmdProcess = new SimpleButton { Text = "Process" };
-        private readonly SimpleButton cmdCancel = new SimpleButton { Text = "Cancel" };
-
-        public frmEODAutoDraft()
+        private static frmEODAutoDraft DefInstance
         {
-            Text = "End Of Day Wizard";
-            Width = 760;
-            Height = 480;
-            gvDrafts = new GridView(grdDrafts);
-            var buttons = new Panel { Dock = DockStyle.Bottom, Height = 40 };
-            cmdProcess.SetBounds(560, 8, 85, 25);
-            cmdCancel.SetBounds(655, 8, 85, 25);
-            buttons.Controls.AddRange(new Control[] { cmdProcess, cmdCancel });
-            Controls.Add(grdDrafts);
-            Controls.Add(buttons);
-            Controls.Add(lblTitle);
+            get
+            {
+                if (m_vb6FormDefInstance == null || m_vb6FormDefInstance.IsDisposed)
+                    m_vb6FormDefInstance = new frmEODAutoDraft();
+                return m_vb6FormDefInstance;
+            }
+        }
+
+        private readonly SimpleButton cmdProcess = new SimpleButton { Text = "Process" };
+
+        public frmEODAutoDraft() : base("Process Auto Drafts", 760)
+        {
+            AddColumn("ARRecordDate", "Date", FormatType.DateTime, "d");
+            AddColumn("PatsLastName", "Last Name");
+            AddColumn("PatsFirstName", "First Name");
+            AddColumn("PayTypeDesc", "Pay Type");
+            AddColumn("NonFinAmt", "Amount", FormatType.Numeric, "c");
+            AddColumn("ProcessStatus", "Result");
+            cmdProcess.SetBounds(cmdNext.Left - 95, 8, 85, 25);
+            cmdNext.Parent.Controls.Add(cmdProcess);
             cmdProcess.Click += cmdProcess_Click;
-            cmdCancel.Click += (s, e) => Close();
+        }
+
+        protected override System.Collections.ICollection LoadRows()
+        {
+            cmdNext.Enabled = false;
+            cmdProcess.Enabled = true;
+            return TARGetAutoDraftInfoList.GetAutoDraftsNotPosted();
         }
 
         /// <summary>
         /// Loads the autopays not yet posted; true when there are any.
         /// </summary>
-        public static bool RecordExist()
+        public static new bool RecordExist()
         {
-            _drafts = TARGetAutoDraftInfoList.GetAutoDraftsNotPosted();
-            return _drafts.Count > 0;
+            return ((frmEODGridScreen)DefInstance).RecordExist();
         }
 
         /// <summary>
@@ -55,42 +59,28 @@ namespace DPMS.UI
         /// </summary>
         public static bool RunAutoPayments()
         {
-            if (_drafts == null) RecordExist();
-            bool abort;
-            using (var frm = new frmEODAutoDraft())
-            {
-                frm.grdDrafts.DataSource = _drafts;
-                frm.ShowDialog();
-                abort = frm.fAbort;
-            }
-            _drafts = null;
-            if (!abort) mdlEndOfDay.LoadNextEODScreen();
-            return abort;
+            return DefInstance.Run();
         }
 
         private void cmdProcess_Click(object sender, EventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
             var credential = mdlEndOfDay.EODWiz.Credential;
-            var results = new List<KeyValuePair<int, string>>();
-            foreach (var draft in _drafts.ToList())
+            foreach (TARGetAutoDraftInfo draft in (TARGetAutoDraftInfoList)grdRows.DataSource)
             {
-                string message;
                 try
                 {
-                    message = AutoPaymentProcessor.Process(draft.ARTransNumber, credential);
+                    draft.ProcessStatus = AutoPaymentProcessor.Process(draft.ARTransNumber, credential);
                 }
                 catch (Exception ex)
                 {
-                    message = ex.Message;
+                    draft.ProcessStatus = ex.Message;
                 }
-                results.Add(new KeyValuePair<int, string>(draft.ARTransNumber, message));
             }
             Cursor.Current = Cursors.Default;
-            grdDrafts.DataSource = results.Select(x => new { Transaction = x.Key, Result = x.Value }).ToList();
+            gvRows.RefreshData();
             cmdProcess.Enabled = false;
-            cmdCancel.Text = "Next >";
-            fAbort = false;
+            cmdNext.Enabled = true;
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using DevExpress.Utils;
 using DPMS.Business.EOD;
 
 namespace DPMS.UI
@@ -25,6 +26,13 @@ namespace DPMS.UI
 
         public frmEODFileInsClaims() : base("Insurance Claims To File", 760)
         {
+            AddColumn("patsLastName", "Last Name");
+            AddColumn("patsFirstName", "First Name");
+            AddColumn("txDate", "Date", FormatType.DateTime, "d");
+            AddColumn("procedureCode", "Code");
+            AddColumn("procedureCodeDesc", "Procedure");
+            AddColumn("txAmount", "Amount", FormatType.Numeric, "c");
+            AddColumn("preAuthID", "Pre-Auth");
             gvRows.OptionsBehavior.Editable = false; // a list to open patients from: a double-click on a cell opens no editor
             grdRows.DoubleClick += grdClaims_DoubleClick;
         }

@@ -19,7 +19,7 @@ namespace DPMS.UI
 
         protected readonly GridControl grdRows = new GridControl { Dock = DockStyle.Fill };
         protected readonly GridView gvRows;
-        private readonly SimpleButton cmdNext = new SimpleButton { Text = "Next >" };
+        protected readonly SimpleButton cmdNext = new SimpleButton { Text = "Next >" };
         private readonly SimpleButton cmdCancel = new SimpleButton { Text = "Cancel" };
 
         protected frmEODGridScreen(string title, int width)
