@@ -46,6 +46,10 @@ namespace Csla
         /// <summary>Inserts, updates or deletes the object by its state; lists and commands run their own method.</summary>
         internal static T Update<T>(T obj)
         {
+            // as Csla's local data portal does (AutoCloneOnUpdate): an object is saved as a copy, which is returned, so
+            // what the save sets on it (keys, gateway tokens) does not reach controls bound to the object on screen
+            if (obj is Core.BusinessBase)
+                obj = (T)ObjectCloner.Clone(obj);
             return (T)Root("Update", () =>
             {
                 var business = obj as Core.BusinessBase;

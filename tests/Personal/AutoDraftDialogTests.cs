@@ -1,5 +1,6 @@
 using System;
 using System.Data.SqlClient;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
@@ -8,6 +9,7 @@ using DPMS.Business.Financial;
 using DPMS.Business.Personal;
 using DPMS.Business.Personal.Info;
 using DPMS.UI;
+using Pritavik.Lib.PaymentGateway;
 using Xunit;
 
 namespace DPMS.Tests.Personal
@@ -122,6 +124,53 @@ namespace DPMS.Tests.Personal
                 pat = TPat.GetByPatsNumber(pat.PatsNumber);
                 pat.Delete();
                 pat.Save();
+            }
+        }
+
+        [Fact]
+        public void CardDraft_IsSavedWithTheCardTypeTheDialogShows()
+        {
+            var services = ServiceLocator.ServiceProvider;
+            // the program's services, with the payment gateway client that keeps the card (stubs/PaymentGateway)
+            typeof(MainCode).GetMethod("RegisterServices", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            try
+            {
+                var header = TAutoDraftHeader.NewTAutoDraftHeader();
+                header.BillPartyNumber = _family.BillPartyNumber;
+                using (var form = new frmAutoDraftHeader(header, "Bea Bank"))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    form.Controls.Find("txtUserName", true)[0].Text = "admin";
+                    form.Controls.Find("txtPassword", true)[0].Text = "admin";
+                    ((SimpleButton)form.Controls.Find("btnLogin", true)[0]).PerformClick();
+                    Application.DoEvents();
+                    // the card page's editors, typed in and left
+                    foreach (var entry in new[] { ("creditCardNumTextEdit", "4111111111111111"), ("creditCardExpireDateTextEdit", "1230"), ("creditCardCVV", "123"),
+                                                  ("creditCardBillAddress1TextEdit", "1 Main St"), ("creditCardBillCityTextEdit", "Austin"),
+                                                  ("creditCardBillStateTextEdit", "TX"), ("txtZipCode", "78701") })
+                    {
+                        var editor = (BaseEdit)form.Controls.Find(entry.Item1, true)[0];
+                        editor.EditValue = entry.Item2;
+                        editor.DataBindings["EditValue"].WriteValue();
+                    }
+                    Application.DoEvents();
+                    Assert.Equal("Visa", form.Controls.Find("cCVTypeLabel1", true)[0].Text);
+                    ((SimpleButton)form.Controls.Find("cmdSave", true)[0]).PerformClick();
+
+                    Assert.Equal(DialogResult.OK, form.DialogResult);
+                }
+                using (var cn = new SqlConnection(ADOHelper.ConnectionString))
+                using (var cmd = new SqlCommand("SELECT CreditCardType FROM tAutoDraftHeader WHERE BillPartyNumber = @Family AND AutoDraftType = 2", cn))
+                {
+                    cmd.Parameters.AddWithValue("@Family", _family.BillPartyNumber);
+                    cn.Open();
+                    Assert.Equal((int)CardType.Visa, Convert.ToInt32(cmd.ExecuteScalar()));
+                }
+            }
+            finally
+            {
+                ServiceLocator.ServiceProvider = services;
             }
         }
     }
