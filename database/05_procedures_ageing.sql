@@ -289,6 +289,15 @@ BEGIN
     WHERE cur.SnapshotID = CurrentTag;
 END //
 
+-- A charge turned over to collections (its row in tTurnOverToCollectionsHistory, which Collector
+-- writes) is of type 2, which the collections entry lists (Collector.ViewToEntry); when the row
+-- goes, the charge gets back the type it had before.
+CREATE TRIGGER dpms_collections_in AFTER INSERT ON tTurnOverToCollectionsHistory FOR EACH ROW
+    UPDATE tAR SET ARType = 2 WHERE ARTransNumber = NEW.ArTransNumber //
+
+CREATE TRIGGER dpms_collections_out AFTER DELETE ON tTurnOverToCollectionsHistory FOR EACH ROW
+    UPDATE tAR SET ARType = OLD.ARTypeBeforeCollections WHERE ARTransNumber = OLD.ArTransNumber //
+
 -- Statements: one row per family that owes money (and does not suppress statements), then the
 -- ledger lines of those families since their last statement (or the last 90 days), in the order
 -- the statement shows them (by day, then patient), which is the order StatementService adds them

@@ -76,7 +76,8 @@ INSERT INTO tDentalTreatmentStatus (StatusID, StatusDesc, StatusShortDesc) VALUE
 -- 4 other (notes, policy events, end of day); a reversal of a payment (refund 7/8, NSF 17, stop
 -- 22, charge back 71/2) is a charge, as TArApplyTo.ReverseApplied takes it. AmountFactor is the
 -- sign an amount takes on the ledger, 0 where the line carries no money. A row for every
--- code/type pair the code writes (waived charges type 0, waived after end of day type 2).
+-- code/type pair the code writes (waived charges type 0, waived after end of day type 2, a
+-- charge turned over to collections type 2).
 INSERT INTO tARSubTypes (ARCode, ARType, TypeDesc, TypeDescAbbrev, Classification, IsIns, AmountFactor, IsCreditDebit, CodeDesc, CodeDescAbbrev) VALUES
     (3, 1, 'Discount', 'DISC', 2, 0, -1, 0, 'Discount', 'DISC'),
     (3, 3, 'Doctor Discount', 'DRDS', 2, 0, -1, 0, 'Discount', 'DISC'),
@@ -88,16 +89,19 @@ INSERT INTO tARSubTypes (ARCode, ARType, TypeDesc, TypeDescAbbrev, Classificatio
     (7, 8, 'Refund', 'RFND', 1, 0, 1, 0, 'Refund Adjustment', 'RFND'),
     (10, 0, 'EFT NSF Charge', 'NSF', 1, 0, 1, 0, 'NSF Charge', 'NSF'),
     (10, 1, 'NSF Charge', 'NSF', 1, 0, 1, 0, 'NSF Charge', 'NSF'),
+    (10, 2, 'NSF Charge in Collections', 'NSFC', 1, 0, 1, 0, 'NSF Charge', 'NSF'),
     (11, 0, 'Did Not Show Charge Waived', 'DNSW', 1, 0, 1, 0, 'DNS Charge', 'DNS'),
     (11, 1, 'Did Not Show Charge', 'DNS', 1, 0, 1, 0, 'DNS Charge', 'DNS'),
     (11, 2, 'Did Not Show Charge Waived after End of Day', 'DNSW', 2, 0, -1, 0, 'DNS Charge', 'DNS'),
     (12, 1, 'Late Charge', 'LATE', 1, 0, 1, 0, 'Late Charge', 'LATE'),
+    (12, 2, 'Late Charge in Collections', 'LATC', 1, 0, 1, 0, 'Late Charge', 'LATE'),
     (17, 0, 'EFT Return', 'EFTR', 1, 0, 1, 0, 'NSF Reversal', 'NSFR'),
     (17, 1, 'NSF Reversal', 'NSFR', 1, 0, 1, 0, 'NSF Reversal', 'NSFR'),
     (20, 1, 'Payment Transfer', 'XFER', 3, 0, -1, 0, 'Payment Transfer', 'XFER'),
     (22, 1, 'Stop Insurance Payment', 'STOP', 1, 1, 1, 0, 'Stop Insurance Payment', 'STOP'),
     (24, 1, 'Gift Certificate', 'GIFT', 3, 0, -1, 0, 'Gift Certificate', 'GIFT'),
     (28, 1, 'Miscellaneous Adjustment', 'MISC', 2, 0, 1, 0, 'Miscellaneous Adjustment', 'MISC'),
+    (28, 2, 'Miscellaneous Adjustment in Collections', 'MISCC', 2, 0, 1, 0, 'Miscellaneous Adjustment', 'MISC'),
     (32, 1, 'End of Day', 'EOD', 4, 0, 0, 0, 'End of Day', 'EOD'),
     (36, 1, 'Insurance Owes Balance', 'INSO', 4, 1, 0, 0, 'Insurance Owes Balance', 'INSO'),
     (44, 1, 'End of Month', 'EOM', 4, 0, 0, 0, 'End of Month', 'EOM'),
@@ -107,6 +111,7 @@ INSERT INTO tARSubTypes (ARCode, ARType, TypeDesc, TypeDescAbbrev, Classificatio
     (71, 2, 'Charge Back', 'CB', 1, 0, 1, 0, 'Charge Back', 'CB'),
     (72, 1, 'Lockbox Payment', 'LBOX', 3, 0, -1, 0, 'Lockbox Payment', 'LBOX'),
     (73, 1, 'Dental Charge', 'CHG', 1, 0, 1, 0, 'Dental Code Charge', 'CHG'),
+    (73, 2, 'Dental Charge in Collections', 'CHGC', 1, 0, 1, 0, 'Dental Code Charge', 'CHG'),
     (74, 1, 'Cash', 'CASH', 3, 0, -1, 0, 'Patient Payment', 'PMT'),
     (74, 2, 'Check', 'CHK', 3, 0, -1, 0, 'Patient Payment', 'PMT'),
     (74, 3, 'Offline Visa', 'VISA', 3, 0, -1, 1, 'Patient Payment', 'PMT'),

@@ -48,6 +48,8 @@ namespace DPMS.Tests.Financial
                 cn.Open();
                 foreach (var sql in new[]
                 {
+                    // a collections entry's charges, found through its letter (which names the entry)
+                    "DELETE FROM tTurnOverToCollectionsHistory WHERE TOCArTransNumber IN (SELECT LetLogOldLetterName FROM tLetterLog WHERE EntityID = @bp)",
                     "DELETE FROM tLetterLog WHERE EntityID = @bp",
                     "DELETE FROM tAR WHERE ARPatsNumber = @pat",
                 })
@@ -185,6 +187,31 @@ namespace DPMS.Tests.Financial
                     Assert.Contains(lines, l => l.ArCode == 97);
                 }
                 Assert.Single(TARList.GetPatient(pat.PatsNumber), t => t.ARCode == 97);
+            }
+            finally
+            {
+                Remove(pat);
+            }
+        }
+
+        [Fact]
+        public void CollectionsEntry_ListsTheChargesTurnedOver()
+        {
+            var tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            var pat = NewPatient(tag);
+            try
+            {
+                var charge = TAR.Factory.StartNewCore(CodeType.NEW_DENTAL_CODE_CHARGE_73, 1, Credential.SystemUser);
+                charge.ARPatsNumber = pat.PatsNumber;
+                charge.ARAmount = 85m;
+                charge.ARRecordDate = DateTime.Today.AddDays(-60);
+                charge = charge.Save();
+
+                // As Turn Over to Collections posts, then as double-clicking the code-97 line views it.
+                Collector.NewTOCEntry(pat.PatsNumber, FinInfoFactory.GetPastDueTreatments(pat.PatsNumber), "$85.00", 0m, "Sent to agency", string.Empty, Credential.SystemUser, 85m);
+                var entry = FinInfoFactory.GetByPatient(pat.PatsNumber).FinLines.Single(l => l.ArCode == 97);
+
+                Assert.Equal(new[] { charge.ARTransNumber }, Collector.ViewToEntry(entry).Select(l => l.ArTransNumber));
             }
             finally
             {
