@@ -1,8 +1,9 @@
 -- Procedures of the ledger, the insurance screens and the end of day.
 -- Money applied to a charge is in tArApplyTo (ArTransNumber pays AppToArTrans, for treatment
--- AppToTxNumber), as a credit (negative): a charge's balance is its amount plus what was applied
--- to it, a payment's or discount's its amount less what it applied; a charge's treatment is found through tARTxLookup; insurance expected on a
--- charge is in the claim details (AmtExpected, AmtReceived).
+-- AppToTxNumber, or with none, as a doctor discount, for the charge's treatment), as a credit
+-- (negative): a charge's balance is its amount plus what was applied to it, a payment's or
+-- discount's its amount less what it applied; a charge's treatment is found through tARTxLookup;
+-- insurance expected on a charge is in the claim details (AmtExpected, AmtReceived).
 DELIMITER //
 
 -- The family's ledger in nine result sets, in the order FinInfoFactory reads them: ledger
@@ -42,7 +43,9 @@ BEGIN
     FROM tARTxLookup l
     JOIN tDentalTreatmentPlan tp ON tp.TxNumber = l.TxNumber
     JOIN tPats p ON p.PatsNumber = tp.TxPatsNumber
-    LEFT JOIN (SELECT t.AppToTxNumber, SUM(t.Amount) AS Applied FROM tArApplyTo t GROUP BY t.AppToTxNumber) ap ON ap.AppToTxNumber = tp.TxNumber
+    LEFT JOIN (SELECT IFNULL(t.AppToTxNumber, tl.TxNumber) AS TxNumber, SUM(t.Amount) AS Applied FROM tArApplyTo t
+               LEFT JOIN tARTxLookup tl ON t.AppToTxNumber IS NULL AND tl.ARTransNumber = t.AppToArTrans
+               GROUP BY IFNULL(t.AppToTxNumber, tl.TxNumber)) ap ON ap.TxNumber = tp.TxNumber
     LEFT JOIN (SELECT cd.ProcedureTxNumber, SUM(IF(IFNULL(cd.ClaimProcedureDenied, 0) = 0 AND IFNULL(cd.PaymentReceived, 0) = 0,
                                                  cd.AmtExpected - IFNULL(cd.AmtReceived, 0), 0)) AS Expected,
                       SUM(IF(IFNULL(cd.ClaimProcedureDenied, 0) = 0, cd.AmtExpected, 0)) AS InsPart
@@ -192,12 +195,14 @@ BEGIN
     SELECT * FROM (
         SELECT tp.TxNumber, tp.TxPatsNumber, tp.TxProcNumber, tp.TxDate, tp.TxCompletionDate, dpms_int(tp.TxStatus) AS TxStatus,
                tp.TxTooth, IFNULL(tp.TxSurface, 0) AS TxSurface, IFNULL(tp.TxProvider, 0) AS TxProvider, tp.TxComments, tp.TxAmount,
-               dpms_money(IFNULL((SELECT SUM(t.Amount) FROM tArApplyTo t JOIN tAR a ON a.ARTransNumber = t.ArTransNumber
-                                  WHERE t.AppToTxNumber = tp.TxNumber AND a.ARCode IN (3, 47)), 0)) AS Discounts,
-               dpms_money(IFNULL((SELECT SUM(t.Amount) FROM tArApplyTo t JOIN tAR a ON a.ARTransNumber = t.ArTransNumber
-                                  WHERE t.AppToTxNumber = tp.TxNumber AND a.ARCode NOT IN (3, 47)), 0)) AS Payments,
-               dpms_money(tp.TxAmount + IFNULL((SELECT SUM(t.Amount) FROM tArApplyTo t WHERE t.AppToTxNumber = tp.TxNumber), 0)) AS Balance
+               dpms_money(IFNULL(ap.Discounts, 0)) AS Discounts, dpms_money(IFNULL(ap.Payments, 0)) AS Payments,
+               dpms_money(tp.TxAmount + IFNULL(ap.Applied, 0)) AS Balance
         FROM tDentalTreatmentPlan tp
+        LEFT JOIN (SELECT IFNULL(t.AppToTxNumber, tl.TxNumber) AS TxNumber, SUM(IF(a.ARCode IN (3, 47), t.Amount, 0)) AS Discounts,
+                          SUM(IF(a.ARCode NOT IN (3, 47), t.Amount, 0)) AS Payments, SUM(t.Amount) AS Applied
+                   FROM tArApplyTo t LEFT JOIN tAR a ON a.ARTransNumber = t.ArTransNumber
+                   LEFT JOIN tARTxLookup tl ON t.AppToTxNumber IS NULL AND tl.ARTransNumber = t.AppToArTrans
+                   GROUP BY IFNULL(t.AppToTxNumber, tl.TxNumber)) ap ON ap.TxNumber = tp.TxNumber
         WHERE (DateFrom IS NULL OR tp.TxCompletionDate >= DateFrom)
           AND (DateTo IS NULL OR tp.TxCompletionDate < DATE(DateTo) + INTERVAL 1 DAY)
           AND (TxStatus IS NULL OR TxStatus = -1 OR tp.TxStatus = TxStatus)

@@ -5,13 +5,14 @@ using DPMS.Business;
 using DPMS.Business.Financial;
 using DPMS.Business.Financial.Ledger;
 using DPMS.Business.Security;
+using DPMS.Business.Treatment;
 using Xunit;
 
 namespace DPMS.Tests.Database
 {
     /// <summary>
-    /// The ledger's per-line balances (usp_Financials_v6) once a payment and a doctor discount are
-    /// applied to charges the way the program applies them (as negative amounts).
+    /// The ledger's per-line balances (usp_Financials_v6) and the Treatment Scanner's figures (usp_TxScanner) once a
+    /// payment and a doctor discount are applied to charges the way the program applies them (as negative amounts).
     /// </summary>
     public class LedgerBalanceTests : IDisposable
     {
@@ -28,7 +29,9 @@ namespace DPMS.Tests.Database
         public void Dispose()
         {
             Execute("DELETE FROM [dbo].[tArApplyTo] WHERE [ArTransNumber] IN (SELECT [ARTransNumber] FROM [dbo].[tAR] WHERE [ARPatsNumber] = @P0)", _patient);
+            Execute("DELETE FROM [dbo].[tARTxLookup] WHERE [ARTransNumber] IN (SELECT [ARTransNumber] FROM [dbo].[tAR] WHERE [ARPatsNumber] = @P0)", _patient);
             Execute("DELETE FROM [dbo].[tAR] WHERE [ARPatsNumber] = @P0", _patient);
+            Execute("DELETE FROM [dbo].[tDentalTreatmentPlan] WHERE [TxPatsNumber] = @P0", _patient);
             Execute("DELETE FROM [dbo].[tPats] WHERE [PatsNumber] = @P0", _patient);
         }
 
@@ -53,6 +56,15 @@ namespace DPMS.Tests.Database
             return tar.Save();
         }
 
+        /// <summary>As Doctor Discount this Charge posts it: a discount applied to the charge, naming no treatment.</summary>
+        private void DoctorDiscount(int charge)
+        {
+            TAR discount = Post(CodeType.NEW_DISCOUNT_3, 3, -85m);
+            var discountApplier = new DiscountApplier();
+            discountApplier.AddApplyTo(discount.ARAmount, null, charge);
+            discountApplier.Apply(discount);
+        }
+
         [Fact]
         public void PaidCharge_AndDiscountedCharge_LeaveNoBalance()
         {
@@ -62,15 +74,28 @@ namespace DPMS.Tests.Database
             var payApplier = new PaymentApplier(payment);
             payApplier.AddApplyTo(payment.ARAmount, null, paidCharge.ARTransNumber);
             payApplier.Apply(payment);
-            TAR discount = Post(CodeType.NEW_DISCOUNT_3, 3, -85m);   // as Doctor Discount this Charge posts it
-            var discountApplier = new DiscountApplier();
-            discountApplier.AddApplyTo(discount.ARAmount, null, discountedCharge.ARTransNumber);
-            discountApplier.Apply(discount);
+            DoctorDiscount(discountedCharge.ARTransNumber);
 
             var lines = FinInfoFactory.Get(_patient, _patient).FinLines;
 
             Assert.Equal(new[] { 0m, 0m, 0m, 0m }, lines.Select(l => l.ChgBalance));
             Assert.Equal(new[] { 0m, 0m }, lines.Where(l => l.ArAmount > 0).Select(l => l.FamBalance));
+        }
+
+        [Fact]
+        public void DiscountedTreatment_InTheScannerAndTheTreatmentFigures_HasNoBalance()
+        {
+            int tx = Convert.ToInt32(Execute("INSERT INTO [dbo].[tDentalTreatmentPlan] ([TxPatsNumber], [TxProcNumber], [TxStatus], [TxDate], [TxAmount], [TxProvider]) " +
+                                             "VALUES (@P0, 6, 0, @P1, 85, 1); SELECT CAST(SCOPE_IDENTITY() AS INT)", _patient, DateTime.Today));
+            TreatmentResolver.Resolve(_patient, new[] { TDentalTreatmentPlan.GetByTxNumber(tx) }, TreatmentResolver.TxStatus.STATUS_COMPLETED);
+            DoctorDiscount(FinInfoFactory.Get(_patient, _patient).FinLines.Single(l => l.ArCode == 73).ArTransNumber);
+
+            // As To Do > Treatment Scanner runs it when it opens: the last two months, every status and provider.
+            var scanned = TxScanInfo.ScanTx(new TxScanCriteria { CompletionDateFrom = DateTime.Now.AddMonths(-2), CompletionDateTo = DateTime.Now, TxStatus = -1, Provider = -1 })
+                .Single(t => t.TxNumber == tx);
+
+            Assert.Equal(new[] { -85m, 0m }, new[] { scanned.Discounts, scanned.Balance });
+            Assert.Equal(0m, FinInfoFactory.Get(_patient, _patient).TxChgLines.Single(l => l.TxNum == tx).TxBalance);
         }
     }
 }
