@@ -3,8 +3,9 @@
 --
 -- The lines of a patient are the patient's ledger rows (tAR) up to the day, leaving out those
 -- whose sub-type carries no money (AmountFactor 0: notes, estimates, claims, policy events). A
--- policy's lines are the amounts its claims still expect (AmtExpected less AmtReceived); the same
--- amounts come off the patient's own part. Credits are taken off the oldest amounts first; what
+-- policy's lines are the amounts its claims still expect (AmtExpected less what the policy's
+-- insurance payments applied to the treatment, as Post Check posts them); the same amounts come
+-- off the patient's own part. Credits are taken off the oldest amounts first; what
 -- is left of them stays in the current bucket as a credit.
 CREATE TABLE tAgeingSnapshotHeader (
   SnapshotID INT NOT NULL AUTO_INCREMENT,
@@ -45,6 +46,12 @@ CREATE TABLE tAgeingSnapshotDetail (
   KEY (SnapshotID)
 );
 
+-- What each policy's insurance payments (code 75) applied to each treatment, a credit (negative).
+CREATE VIEW dpms_ins_paid AS
+    SELECT t.AppToTxNumber AS TxNumber, pay.InsPolID AS PolID, SUM(t.Amount) AS Paid
+    FROM tArApplyTo t JOIN tAR pay ON pay.ARTransNumber = t.ArTransNumber
+    WHERE pay.ARCode = 75 GROUP BY t.AppToTxNumber, pay.InsPolID;
+
 DELIMITER //
 
 -- Fills the temporary table dpms_age (FamilyID, PatientID, PolID, B00 .. B120) for one family
@@ -63,12 +70,12 @@ BEGIN
           AND (Family IS NULL OR p.PatsBillPartyNumber = Family);
     INSERT INTO dpms_age_lines
         SELECT p.PatsBillPartyNumber, c.PatsNumber, IFNULL(c.PrimaryInsPol, 0), DATEDIFF(d, IFNULL(dpms_textdate(cd.ProcedureDate), c.FilingDateTime)),
-               cd.AmtExpected - IFNULL(cd.AmtReceived, 0)
+               cd.AmtExpected + IFNULL(pd.Paid, 0)
         FROM tInsuranceInitialClaimDetails cd
         JOIN tInsuranceInitialClaim c ON c.ClaimNumber = cd.ProcedureClaimNum
         JOIN tPats p ON p.PatsNumber = c.PatsNumber
-        WHERE IFNULL(cd.ClaimProcedureDenied, 0) = 0 AND IFNULL(cd.PaymentReceived, 0) = 0
-          AND cd.AmtExpected - IFNULL(cd.AmtReceived, 0) > 0
+        LEFT JOIN dpms_ins_paid pd ON pd.TxNumber = cd.ProcedureTxNumber AND pd.PolID = c.PrimaryInsPol
+        WHERE IFNULL(cd.ClaimProcedureDenied, 0) = 0 AND cd.AmtExpected + IFNULL(pd.Paid, 0) > 0
           AND (Family IS NULL OR p.PatsBillPartyNumber = Family);
     INSERT INTO dpms_age_lines
         SELECT FamilyID, PatientID, 0, Age, -Amount FROM (SELECT * FROM dpms_age_lines WHERE PolID <> 0) ins;
@@ -115,12 +122,12 @@ CREATE FUNCTION dpms_bucket(Pat INT, Pol INT, Which INT, OnDay DATETIME) RETURNS
                      WHERE Pol = 0 AND a.ARPatsNumber = Pat AND a.ARRecordDate <= OnDay AND IFNULL(st.AmountFactor, 1) <> 0
                     UNION ALL
                     SELECT DATEDIFF(OnDay, IFNULL(dpms_textdate(cd.ProcedureDate), c.FilingDateTime)),
-                           IF(Pol = 0, -1, 1) * (cd.AmtExpected - IFNULL(cd.AmtReceived, 0))
+                           IF(Pol = 0, -1, 1) * (cd.AmtExpected + IFNULL(pd.Paid, 0))
                       FROM tInsuranceInitialClaimDetails cd
                       JOIN tInsuranceInitialClaim c ON c.ClaimNumber = cd.ProcedureClaimNum
+                      LEFT JOIN dpms_ins_paid pd ON pd.TxNumber = cd.ProcedureTxNumber AND pd.PolID = c.PrimaryInsPol
                      WHERE c.PatsNumber = Pat AND (Pol IN (0, -1) OR c.PrimaryInsPol = Pol)
-                       AND IFNULL(cd.ClaimProcedureDenied, 0) = 0 AND IFNULL(cd.PaymentReceived, 0) = 0
-                       AND cd.AmtExpected - IFNULL(cd.AmtReceived, 0) > 0) x) z) //
+                       AND IFNULL(cd.ClaimProcedureDenied, 0) = 0 AND cd.AmtExpected + IFNULL(pd.Paid, 0) > 0) x) z) //
 
 -- Brings tAgeing up to date (one row per patient). It changes only rows whose figures moved, and
 -- all its work is in these three statements, so the call reports just the rows it changed: a

@@ -9,6 +9,7 @@ using DPMS.Business.Personal;
 using DPMS.Business.Schedule;
 using DPMS.Business.Schedule.Services;
 using DPMS.Business.Security;
+using DPMS.Business.Treatment;
 using DPMS.Reports;
 using Microsoft.Extensions.DependencyInjection;
 using Pritavik.Data.SmileLink.SmileLink;
@@ -200,10 +201,10 @@ namespace DPMS.Tests.Reports
             }
         }
 
-        [Fact]
-        public void PatientsInsuranceList_ReadsThePatientsPrimaryPolicy_AndTheWizardsSubscriberID()
+        /// <summary>A carrier and a policy of the patient's, as the new policy wizard leaves it (PolPrimary unset, the subscriber ID in PolEmployeeSSN).</summary>
+        private TInsurancePol NewPolicy(out TInsuranceCarrier carrier)
         {
-            var carrier = TInsuranceCarrier.NewTInsuranceCarrier();
+            carrier = TInsuranceCarrier.NewTInsuranceCarrier();
             carrier.CarrierName = "Carrier " + _tag;
             carrier.CarrierAddress1 = "1 Main St";
             carrier.CarrierCity = "Springfield";
@@ -211,7 +212,6 @@ namespace DPMS.Tests.Reports
             carrier.CarrierZIP = "62701";
             carrier.CarrierPhone = "2175550199";
             carrier = carrier.Save();
-            // As the new policy wizard leaves it: PolPrimary unset, the subscriber ID in PolEmployeeSSN.
             var pol = TInsurancePol.NewTInsurancePol();
             pol.PolPatientID = _pat.PatsNumber;
             pol.PolCarrierID = carrier.CarrierID;
@@ -227,6 +227,14 @@ namespace DPMS.Tests.Reports
             pol = pol.Save();
             _pat.PatsPrimaryInsPolID = pol.PolicyID;
             _pat = _pat.Save();
+            return pol;
+        }
+
+        [Fact]
+        public void PatientsInsuranceList_ReadsThePatientsPrimaryPolicy_AndTheWizardsSubscriberID()
+        {
+            TInsuranceCarrier carrier;
+            var pol = NewPolicy(out carrier);
             try
             {
                 using (var window = new frmPatsInsList())
@@ -234,6 +242,67 @@ namespace DPMS.Tests.Reports
             }
             finally
             {
+                pol.Delete(); pol.Save();
+                carrier.Delete(); carrier.Save();
+            }
+        }
+
+        [Fact]
+        public void InsuranceAgeing_ListsTheClaimOwed_UntilACheckIsPostedOnIt()
+        {
+            _pat.PatsBillPartyNumber = _pat.PatsNumber;
+            _pat = _pat.Save();
+            var tx = TDentalTreatmentPlan.NewTDentalTreatmentPlan();
+            tx.TxPatsNumber = _pat.PatsNumber; tx.TxProcNumber = 6; tx.TxStatus = 0; tx.TxDate = DateTimer.Today; tx.TxAmount = 170m; tx.TxProvider = 1;
+            tx = tx.Save();
+            TreatmentResolver.Resolve(_pat.PatsNumber, new[] { tx }, TreatmentResolver.TxStatus.STATUS_COMPLETED);
+            int charge = FinInfoFactory.GetByPatient(_pat.PatsNumber).FinLines.Single(l => l.ArCode == 73).ArTransNumber;
+            TInsuranceCarrier carrier;
+            var pol = NewPolicy(out carrier);
+            TInsuranceCarrierList.RefreshCache();
+            var claim = TInsuranceInitialClaim.NewTInsuranceInitialClaim();
+            claim.PatsNumber = _pat.PatsNumber; claim.PrimaryInsPol = pol.PolicyID; claim.FilingDateTime = DateTimer.Now;
+            claim.TreatmentMethod = ((int)Claim_Treatment_Method.TREATMENT_ACTUAL_SERVICES).ToString();
+            claim = claim.Save();
+            var line = TInsuranceInitialClaimDetail.NewTInsuranceInitialClaimDetail();
+            line.ProcedureClaimNum = claim.ClaimNumber; line.ProcedureTxNumber = tx.TxNumber; line.ARTransNumber = charge; line.ApplyToARTrans = charge;
+            line.ProcedureAmount = 170m; line.InsCoveredAmt = 170m; line.AmtExpected = 170m; line.FilingPolicyType = 1;
+            line.Save();
+            try
+            {
+                // Reports > Financial > Insurance Ageing brings the ageing up to date first; the row is the patient's.
+                new AgeingUpdater().UpdateAgeing();
+                using (var window = new DPMS.Reports.Forms.Insurance.frmInsuranceAgeing())
+                    Assert.Contains(_pat.PatsLastName + ", Ann\n170.00", ReportText(window));
+
+                // Post Check for the whole amount, as the insurance check window posts it.
+                var check = InsuranceCheck.StartNewCheck(170m, DateTimer.Today, "C" + _tag, Credential.SystemUser);
+                check.CarrierID = carrier.CarrierID;
+                check.LoadPatient(_pat.PatsNumber);
+                check.SearchResults.Single().Included = true;
+                check.SaveCheck();
+                check.AddDetailsToCheck(true);
+                check.PostCheck();
+
+                new AgeingUpdater().UpdateAgeing();
+                using (var window = new DPMS.Reports.Forms.Insurance.frmInsuranceAgeing())
+                    Assert.DoesNotContain(_pat.PatsLastName, ReportText(window));
+            }
+            finally
+            {
+                using (var cn = new SqlConnection(ADOHelper.ConnectionString))
+                using (var cmd = new SqlCommand("DELETE FROM tInsCheckDetails WHERE PatsNumber = @Pat; DELETE FROM tInsCheckUsers WHERE CheckID IN (SELECT CheckID FROM tInsChecks WHERE CheckNumber = @Check); " +
+                                                "DELETE FROM tInsChecks WHERE CheckNumber = @Check; DELETE FROM tArApplyTo WHERE AppToArTrans = @Charge; " +
+                                                "DELETE FROM tARTxLookup WHERE ARTransNumber = @Charge; DELETE FROM tInsuranceInitialClaimDetails WHERE ProcedureClaimNum = @Claim; " +
+                                                "DELETE FROM tInsuranceInitialClaim WHERE ClaimNumber = @Claim; DELETE FROM tDentalTreatmentPlan WHERE TxPatsNumber = @Pat", cn))
+                {
+                    cmd.Parameters.AddWithValue("@Pat", _pat.PatsNumber);
+                    cmd.Parameters.AddWithValue("@Charge", charge);
+                    cmd.Parameters.AddWithValue("@Claim", claim.ClaimNumber);
+                    cmd.Parameters.AddWithValue("@Check", "C" + _tag);
+                    cn.Open();
+                    cmd.ExecuteNonQuery();
+                }
                 pol.Delete(); pol.Save();
                 carrier.Delete(); carrier.Save();
             }

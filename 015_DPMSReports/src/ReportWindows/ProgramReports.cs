@@ -127,15 +127,15 @@ namespace DPMS.Reports.Forms
 
 namespace DPMS.Reports.Forms.Insurance
 {
-    /// <summary>What insurance owes each family by age as the last ageing update left it (tAgeing).</summary>
+    /// <summary>What insurance owes for each patient by age as the last ageing update left it (tAgeing).</summary>
     public class frmInsuranceAgeing : ReportWindow
     {
         public frmInsuranceAgeing() : base("Insurance Ageing", false,
-            @"SELECT CONCAT(b.BillPartyLastName, ', ', b.BillPartyFirstName) AS Family, g.InsDueNow AS DueNow, g.InsCurrent AS Current,
+            @"SELECT CONCAT(p.PatsLastName, ', ', p.PatsFirstName) AS Patient, g.InsDueNow AS DueNow, g.InsCurrent AS Current,
                      g.Ins30Day AS Days30, g.Ins60Day AS Days60, g.Ins90Day AS Days90, g.Ins120Day AS Days120
-              FROM tAgeing g JOIN tBillParty b ON b.BillPartyNumber = g.FamilyID
+              FROM tAgeing g JOIN tPats p ON p.PatsNumber = g.PatientID
               WHERE g.InsDueNow <> 0 OR g.InsCurrent <> 0 OR g.Ins30Day <> 0 OR g.Ins60Day <> 0 OR g.Ins90Day <> 0 OR g.Ins120Day <> 0
-              ORDER BY Family") { }
+              ORDER BY Patient") { }
     }
 }
 
