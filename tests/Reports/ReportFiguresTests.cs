@@ -274,6 +274,8 @@ namespace DPMS.Tests.Reports
                 new AgeingUpdater().UpdateAgeing();
                 using (var window = new DPMS.Reports.Forms.Insurance.frmInsuranceAgeing())
                     Assert.Contains(_pat.PatsLastName + ", Ann\n170.00", ReportText(window));
+                using (var window = new frmInsAgeing())   // the reports program's: the claims still owed
+                    Assert.Contains(_pat.PatsLastName + ", Ann", ReportText(window));
 
                 // Post Check for the whole amount, as the insurance check window posts it.
                 var check = InsuranceCheck.StartNewCheck(170m, DateTimer.Today, "C" + _tag, Credential.SystemUser);
@@ -286,6 +288,8 @@ namespace DPMS.Tests.Reports
 
                 new AgeingUpdater().UpdateAgeing();
                 using (var window = new DPMS.Reports.Forms.Insurance.frmInsuranceAgeing())
+                    Assert.DoesNotContain(_pat.PatsLastName, ReportText(window));
+                using (var window = new frmInsAgeing())
                     Assert.DoesNotContain(_pat.PatsLastName, ReportText(window));
             }
             finally

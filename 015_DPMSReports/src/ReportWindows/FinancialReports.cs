@@ -51,13 +51,16 @@ namespace DPMS.Reports
               HAVING SUM(a.ARAmount) > 0 ORDER BY Balance DESC") { }
     }
 
-    /// <summary>Insurance claims filed in the range and their age in days.</summary>
+    /// <summary>Insurance claims filed in the range that still expect money (as the ageing judges it), and their age in days.</summary>
     public class frmInsAgeing : ReportWindow
     {
         public frmInsAgeing() : base("Insurance Ageing", true,
             @"SELECT c.ClaimNumber AS Claim, CONCAT(p.PatsLastName, ', ', p.PatsFirstName) AS Patient, c.FilingDateTime AS Filed, DATEDIFF(day, c.FilingDateTime, GETDATE()) AS Days
               FROM tInsuranceInitialClaim c JOIN tPats p ON p.PatsNumber = c.PatsNumber
-              WHERE c.FilingDateTime >= @From AND c.FilingDateTime < @To ORDER BY c.FilingDateTime") { }
+              WHERE c.FilingDateTime >= @From AND c.FilingDateTime < @To
+                AND EXISTS (SELECT 1 FROM tInsuranceInitialClaimDetails cd LEFT JOIN dpms_ins_paid pd ON pd.TxNumber = cd.ProcedureTxNumber AND pd.PolID = c.PrimaryInsPol
+                            WHERE cd.ProcedureClaimNum = c.ClaimNumber AND ISNULL(cd.ClaimProcedureDenied, 0) = 0 AND cd.AmtExpected + ISNULL(pd.Paid, 0) > 0)
+              ORDER BY c.FilingDateTime") { }
     }
 
     /// <summary>The active automatic payments and what they draft.</summary>
