@@ -13,11 +13,14 @@ using DPMS.Business;
 using DPMS.Business.Insurance;
 using DPMS.Business.Letters;
 using DPMS.Business.Personal;
+using DPMS.Business.Schedule;
+using DPMS.Business.Schedule.Services;
 using DPMS.Business.Treatment;
 using DPMS.Tests.Files;
 using DPMS.UI;
 using DPMS.UI.Forms.Maintenance;
 using Microsoft.Extensions.DependencyInjection;
+using Pritavik.Data.SmileLink.SmileLink;
 using Xunit;
 
 namespace DPMS.Tests.Controls
@@ -113,7 +116,7 @@ namespace DPMS.Tests.Controls
         }
 
         [Fact]
-        public void TxHistory_RightClick_ShowsTheMenuOnlyForARowTheHandlerAllows()
+        public void TxHistory_CtrlRightClick_KeepsTheRowSelectedAndShowsTheMenuOnlyForARowTheHandlerAllows()
         {
             int provider = TOCADocList.All.First().OCADocPrimary;
             foreach (int status in new[] { 3, 12 }) // completed, voided
@@ -132,17 +135,29 @@ namespace DPMS.Tests.Controls
                     var menu = Field<ContextMenuStrip>(form, "treatmentPlan");
                     DataGridView rows = Rows(view);
                     Assert.Equal(2, view.RowCount);
-                    for (int h = 0; h < 2; h++)
+                    HoldCtrl(true);
+                    try
                     {
-                        view.ClearSelection();
-                        view.SelectRow(h);
-                        // a right button let go over the row, as Mono hands it to the rows' grid
-                        System.Drawing.Rectangle cell = rows.GetCellDisplayRectangle(ColumnIndex(rows, Field<GridColumn>(form, "historyStatus")), h, false);
-                        var up = Message.Create(rows.Handle, 0x0205, IntPtr.Zero, (IntPtr)((cell.Y + 5) << 16 | (cell.X + 5)));
-                        typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(rows, new object[] { up });
-                        Application.DoEvents();
-                        Assert.Equal(!Equals(view.GetRowCellValue(h, "TxStatus"), 12), menu.Visible);
-                        menu.Close();
+                        for (int h = 0; h < 2; h++)
+                        {
+                            view.ClearSelection();
+                            view.SelectRow(h);
+                            // the right button pressed and let go over the row with Ctrl held, as Mono hands them to the rows' grid
+                            System.Drawing.Rectangle cell = rows.GetCellDisplayRectangle(ColumnIndex(rows, Field<GridColumn>(form, "historyStatus")), h, false);
+                            foreach (int message in new[] { 0x0204, 0x0205 })
+                                typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(rows,
+                                    new object[] { Message.Create(rows.Handle, message, (IntPtr)0x0A, (IntPtr)((cell.Y + 5) << 16 | (cell.X + 5))) });
+                            Application.DoEvents();
+                            Assert.Equal(new[] { h }, view.GetSelectedRows());
+                            bool completed = !Equals(view.GetRowCellValue(h, "TxStatus"), 12);
+                            Assert.Equal(completed, menu.Visible);
+                            Assert.Equal(completed, Field<ToolStripMenuItem>(form, "editTreatment").Visible);
+                            menu.Close();
+                        }
+                    }
+                    finally
+                    {
+                        HoldCtrl(false);
                     }
                 }
             }
@@ -154,6 +169,15 @@ namespace DPMS.Tests.Controls
             }
         }
 
+        /// <summary>Holds the Ctrl key down, or lets it go, in Mono's keyboard state (which X updates as keys are pressed).</summary>
+        private static void HoldCtrl(bool down)
+        {
+            Type x11 = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUIX11");
+            FieldInfo keyboard = x11.GetField("Keyboard", BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance);
+            object state = keyboard.GetValue(keyboard.IsStatic ? null : x11.GetField("Instance", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null));
+            ((byte[])state.GetType().GetField("key_state_table", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(state))[0x11] = (byte)(down ? 0x80 : 0);
+        }
+
         [Fact]
         public void Scheduler_NeedsAppointment_ListsTheCancelledAppointmentsPatient()
         {
@@ -162,30 +186,45 @@ namespace DPMS.Tests.Controls
                 + "INSERT INTO tNeedsAppt (NeedsApptPatsNumber, NeedsApptNumber, NeedsApptDate, NeedsApptPending) VALUES (@Pat, 0, @P1, 1); SELECT 0", DateTime.Today.AddDays(1).AddHours(9), DateTime.Today);
             var services = ServiceLocator.ServiceProvider;
             FileCabinetStorageTests.UseTheProgramsServicesAndStorage();
+            // Mono's WindowsFormsSynchronizationContext hands a worker's completion to the thread that made the process'
+            // first control; a test run on another thread would never see it. The scheduler's workers complete on this one.
+            var context = System.Threading.SynchronizationContext.Current;
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new ThisThreadContext());
             try
             {
-                frmScheduleNew.ShowScheduler();
+                frmScheduleNew.ShowScheduler(); // its constructor starts the needs-appointment worker
                 using (var scheduler = Application.OpenForms.OfType<frmScheduleNew>().Single())
                 {
-                    scheduler.GetType().GetMethod("tmrRefreshNeedsAppt_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(scheduler, new object[] { null, EventArgs.Empty });
-                    var worker = Field<System.ComponentModel.BackgroundWorker>(scheduler, "workerNeedsAppt");
-                    for (int i = 0; i < 600 && worker.IsBusy; i++)
+                    var view = Field<GridView>(scheduler, "grvNeedsAppt");
+                    Func<bool> listed = () => Enumerable.Range(0, view.RowCount).Any(h => Equals(view.GetRowCellValue(h, "Number"), _patient));
+                    for (int i = 0; i < 600 && !listed(); i++)
                     {
                         System.Threading.Thread.Sleep(50);
                         Application.DoEvents();
                     }
-                    Application.DoEvents();
-                    var view = Field<GridView>(scheduler, "grvNeedsAppt");
-                    Assert.Contains(Enumerable.Range(0, view.RowCount), h => Equals(view.GetRowCellValue(h, "Number"), _patient));
+                    Assert.True(listed());
                 }
             }
             finally
             {
+                WindowsFormsSynchronizationContext.AutoInstall = true;
+                System.Threading.SynchronizationContext.SetSynchronizationContext(context);
                 Execute("DELETE FROM tNeedsAppt WHERE NeedsApptPatsNumber = @Pat; SELECT 0");
                 frmMain.DefInstance.Dispose();
                 frmMain.DefInstance = null;
                 ServiceLocator.ServiceProvider = services;
             }
+        }
+
+        /// <summary>Runs what is posted to it on the thread that made it, as that thread handles its messages.</summary>
+        private class ThisThreadContext : System.Threading.SynchronizationContext
+        {
+            private readonly Control _control = new Control();
+
+            public ThisThreadContext() => _control.CreateControl();
+
+            public override void Post(System.Threading.SendOrPostCallback d, object state) => _control.BeginInvoke(d, state);
         }
 
         [Fact]
@@ -233,6 +272,56 @@ namespace DPMS.Tests.Controls
                 using (var picture = new System.Drawing.Bitmap(rows.Width, rows.Height))
                     rows.DrawToBitmap(picture, new System.Drawing.Rectangle(0, 0, rows.Width, rows.Height)); // the focused row's cells are drawn bold
             }
+        }
+
+        [Fact]
+        public void ConfirmAppt_ActionCellClicked_ConfirmsTheBooking()
+        {
+            int appt = Execute("INSERT INTO tAppt (PatsNumber, dtappt, minutes, chairid, statcd, taskcd) VALUES (@Pat, @P0, 30, 1, 0, 34); SELECT CAST(SCOPE_IDENTITY() AS INT)", DateTime.Today.AddHours(9));
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var wizard = Application.OpenForms.OfType<frmConfirmationWizNew>().FirstOrDefault(f => f.Visible);
+                if (wizard == null)
+                    return;
+                timer.Stop();
+                Field<ComboBoxEdit>(wizard, "cboStatus").SelectedIndex = (int)TAppt.ConfirmStatusEnum.Confirmed;
+                Field<Button>(wizard, "btnOK").PerformClick();
+            };
+            var services = ServiceLocator.ServiceProvider;
+            ServiceLocator.ServiceProvider = new ServiceCollection().AddSingleton<IAppointmentLogService>(new LogService()).BuildServiceProvider();
+            try
+            {
+                using (var form = new frmConfirmTypesNew())
+                {
+                    form.Show();
+                    Field<Button>(form, "simpleButton1").PerformClick(); // Display
+                    Application.DoEvents();
+                    var view = Field<GridView>(form, "gvConfirmApps");
+                    int row = Enumerable.Range(0, view.RowCount).First(h => Equals(view.GetRowCellValue(h, "PatsNumber"), _patient));
+                    DataGridView rows = Rows(view);
+                    System.Drawing.Rectangle cell = rows.GetCellDisplayRectangle(ColumnIndex(rows, Field<GridColumn>(form, "colButtonCaption")), row, false);
+                    // the left button pressed over the Action cell opens its editor; its button clicked opens the wizard
+                    typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(rows,
+                        new object[] { Message.Create(rows.Handle, 0x0201, (IntPtr)1, (IntPtr)((cell.Y + 5) << 16 | (cell.X + 5))) });
+                    timer.Start();
+                    ((Control)view.ActiveEditor).Controls.OfType<Button>().Single().PerformClick();
+                    timer.Dispose();
+                }
+            }
+            finally
+            {
+                ServiceLocator.ServiceProvider = services;
+            }
+            Assert.Equal((int)TAppt.ConfirmStatusEnum.Confirmed, Execute("SELECT ConfirmStatus FROM tAppt WHERE ApptID = @P0", appt));
+        }
+
+        /// <summary>The appointment log (kept in the SmileLink database by the program), here kept nowhere.</summary>
+        private class LogService : IAppointmentLogService
+        {
+            public IEnumerable<AppointmentLog> ByApptId(int id) { return new AppointmentLog[0]; }
+            public void InsertLog(AppointmentLog log) { }
+            public void InsertLog(TAppt appt) { }
         }
 
         [Fact]

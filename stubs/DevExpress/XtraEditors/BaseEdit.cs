@@ -203,6 +203,10 @@ namespace DevExpress.XtraEditors
             }
         }
 
+        /// <summary>Selects text; a start before the text is its start (the suite's editors take -1 without an error,
+        /// a text box refuses it).</summary>
+        public new void Select(int start, int length) => base.Select(Math.Max(0, start), length);
+
         protected override void Dispose(bool disposing)
         {
             if (disposing)

@@ -62,7 +62,11 @@ namespace DevExpress.XtraEditors
                     Tag = eb
                 };
                 b.FlatAppearance.BorderSize = 0;
-                b.Click += (s, e) => PerformClick(eb);
+                b.Click += (s, e) =>
+                {
+                    PerformClick(eb);
+                    OnClick(e); // a button lies inside the editor: its click is the editor's too
+                };
                 _buttons.Add(b);
                 Controls.Add(b);
             }

@@ -95,6 +95,13 @@ namespace DevExpress.XtraEditors
             return string.IsNullOrEmpty(text) ? null : Properties.GetKeyValueByDisplayText(text);
         }
 
+        /// <summary>A click on the box opens the list: the value is chosen from its rows, not typed.</summary>
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            ShowPopup();
+        }
+
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Base;
 
@@ -23,7 +24,7 @@ namespace DevExpress.XtraGrid
 
         public GridControl()
         {
-            Grid = new DataGridView
+            Grid = new RowsGrid
             {
                 Dock = DockStyle.Fill,
                 AllowUserToAddRows = false,
@@ -64,6 +65,22 @@ namespace DevExpress.XtraGrid
         {
             if (m.Msg != 0x007B || !(MainView is Views.Grid.GridView))
                 base.WndProc(ref m);
+        }
+
+        /// <summary>The rows' grid. A right button pressed over it is only told to its MouseDown handlers: Mono's grid
+        /// would make the row under it current and select it (with Ctrl, toggle it), where a right click keeps the
+        /// selection the context menu acts on.</summary>
+        private class RowsGrid : DataGridView
+        {
+            private static readonly object MouseDownKey = typeof(Control).GetField("MouseDownEvent", BindingFlags.NonPublic | BindingFlags.Static)?.GetValue(null);
+
+            protected override void OnMouseDown(MouseEventArgs e)
+            {
+                if (e.Button == MouseButtons.Right && MouseDownKey != null)
+                    (Events[MouseDownKey] as MouseEventHandler)?.Invoke(this, e);
+                else
+                    base.OnMouseDown(e);
+            }
         }
 
         private DataGridView _detail;

@@ -72,6 +72,10 @@ namespace DevExpress.XtraEditors.Repository
             _appearance.ForeColor = item.Appearance.ForeColor;
             _appearance.Font = item.Appearance.Font;
             _appearance.TextOptions.HAlignment = item.Appearance.TextOptions.HAlignment;
+            // the handlers go with the settings: an editor made from them raises the events its item was given
+            EditValueChanged = item.EditValueChanged;
+            Click = item.Click;
+            Leave = item.Leave;
             EndInit();
         }
 

@@ -1,6 +1,7 @@
 // Stand-in for DevExpress (no registry serves it): written from the project's calls only.
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
@@ -67,8 +68,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             DataGridViewColumn dc = g.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Tag == column);
             if (dc == null)
                 return;
-            Control editor = column.ColumnEdit is RepositoryItemCheckEdit check ? new CheckEdit(check) : column.ColumnEdit.CreateControl();
             object value = GetRowCellValue(row, column);
+            // the cell's own settings, where a CustomRowCellEdit handler gives them
+            var cell = new CustomRowCellEditEventArgs(row, column, column.ColumnEdit, value);
+            CustomRowCellEdit?.Invoke(this, cell);
+            RepositoryItem edit = cell.RepositoryItem ?? column.ColumnEdit;
+            Control editor = edit is RepositoryItemCheckEdit check ? new CheckEdit(check) : edit.CreateControl();
             if (editor is CheckEdit ce)
                 ce.EditValue = value;
             else if (editor is RadioGroup group)
@@ -221,6 +226,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             g.LostFocus += Grid_LostFocus;
             g.Scroll += Grid_ScrollCloseEditor;
+            foreach (HScrollBar bar in g.Controls.OfType<HScrollBar>())
+                bar.Scroll += Grid_HorizontalScroll;
             if (_footerPanelHeight > 0)
                 GridControl.FooterHeight = _footerPanelHeight;
         }
@@ -230,9 +237,31 @@ namespace DevExpress.XtraGrid.Views.Grid
             HideEditor();
             g.LostFocus -= Grid_LostFocus;
             g.Scroll -= Grid_ScrollCloseEditor;
+            foreach (HScrollBar bar in g.Controls.OfType<HScrollBar>())
+                bar.Scroll -= Grid_HorizontalScroll;
         }
 
         private void Grid_LostFocus(object sender, EventArgs e) => LostFocus?.Invoke(this, e);
+
+        /// <summary>Mono's rows' grid shows its columns from the first whose right edge lies past the horizontal bar's
+        /// value, so a scroll range shorter than the first column never moves them and the last columns stay out of
+        /// sight. After Mono, they are shown from the first column that starts at or past the value: the bar's end shows
+        /// the last column.</summary>
+        private void Grid_HorizontalScroll(object sender, ScrollEventArgs e)
+        {
+            int left = 0;
+            foreach (DataGridViewColumn c in Grid.Columns)
+            {
+                if (left >= e.NewValue)
+                {
+                    MonoHorizontalScroll?.Invoke(Grid, new object[] { sender, new ScrollEventArgs(e.Type, left) });
+                    return;
+                }
+                left += c.Width;
+            }
+        }
+
+        private static readonly MethodInfo MonoHorizontalScroll = typeof(DataGridView).GetMethod("OnHScrollBarScroll", BindingFlags.NonPublic | BindingFlags.Instance);
 
         private void Grid_ScrollCloseEditor(object sender, ScrollEventArgs e)
         {

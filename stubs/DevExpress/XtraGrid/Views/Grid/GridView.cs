@@ -360,6 +360,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         private void Grid_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
             var column = Grid.Columns[e.ColumnIndex].Tag as GridColumn;
+            // a click on the current cell starts Mono's own edit, whose text box would take the focus from the editor open there
+            e.Cancel = _activeEditor != null && column == _editorColumn;
+            if (e.Cancel)
+                return;
             if (CustomRowCellEdit != null)
                 CustomRowCellEdit(this, new CustomRowCellEditEventArgs(e.RowIndex, column, column?.ColumnEdit, GetRowCellValue(e.RowIndex, column)));
         }
