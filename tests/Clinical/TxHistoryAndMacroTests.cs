@@ -16,7 +16,8 @@ namespace DPMS.Tests.Clinical
     /// <summary>
     /// The Tx Chart window (frmClinicalCharting) of the main window's patient: Add New Plan opens the treatment
     /// entry with the office's macro buttons; Undo Complete on the history tab returns a completed treatment to
-    /// the plan once an administrator has signed for it.
+    /// the plan once an administrator has signed for it; Delete and Declined on the plan tab give the selected
+    /// treatment their status; Edit Treatment on a completed row opens it and Save Edit keeps its new fee.
     /// </summary>
     [Collection("Controls forms")]
     public class TxHistoryAndMacroTests : IDisposable
@@ -60,6 +61,29 @@ namespace DPMS.Tests.Clinical
         private static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        /// <summary>The Tx Chart of the main window's patient, shown on its History tab.</summary>
+        private frmClinicalCharting ShowHistory()
+        {
+            var chart = frmClinicalCharting.FillForm(_pat);
+            chart.Show();
+            Field<DevExpress.XtraTab.XtraTabControl>(chart, "tabControlTreatment").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(chart, "tabPageTreatmentHistory");
+            Application.DoEvents();
+            return chart;
+        }
+
+        /// <summary>A planned adult cleaning (D1110, $90, provider 1) of the patient, saved.</summary>
+        internal static TDentalTreatmentPlan NewPlan(int patsNumber)
+        {
+            var plan = TDentalTreatmentPlan.NewTDentalTreatmentPlan();
+            plan.TxPatsNumber = patsNumber;
+            plan.TxDate = DateTime.Today;
+            plan.TxStatus = (int)TxStatusENUM.STATUS_UNSCHEDULED;
+            plan.TxProcNumber = TInsProcCodeList.All.First(x => x.ProcedureCode == "D1110").ProcedureCodeID;
+            plan.TxProvider = 1;
+            plan.TxAmount = 90m;
+            return plan.Save();
         }
 
         private static int Sql(string text, int value)
@@ -113,14 +137,7 @@ namespace DPMS.Tests.Clinical
         [Fact]
         public void UndoComplete_OnTheHistoryTab_ReturnsTheTreatmentToThePlanAndDropsItsCharge()
         {
-            var plan = TDentalTreatmentPlan.NewTDentalTreatmentPlan();
-            plan.TxPatsNumber = _pat.PatsNumber;
-            plan.TxDate = DateTime.Today;
-            plan.TxStatus = (int)TxStatusENUM.STATUS_UNSCHEDULED;
-            plan.TxProcNumber = TInsProcCodeList.All.First(x => x.ProcedureCode == "D1110").ProcedureCodeID;
-            plan.TxProvider = 1;
-            plan.TxAmount = 90m;
-            plan = plan.Save();
+            var plan = NewPlan(_pat.PatsNumber);
             // Completed as the treatment entry completes it: a charge in tAR.
             frmClinicalCharting.CompleteTreatmentsFromEntryForm(new List<TDentalTreatmentPlan> { plan }, _pat);
             Assert.NotNull(TDentalTreatmentPlan.GetByTxNumber(plan.TxNumber).TxCompletionDate);
@@ -141,12 +158,8 @@ namespace DPMS.Tests.Clinical
             };
             try
             {
-                using (var chart = frmClinicalCharting.FillForm(_pat))
+                using (var chart = ShowHistory())
                 {
-                    chart.Show();
-                    var tabs = Field<DevExpress.XtraTab.XtraTabControl>(chart, "tabControlTreatment");
-                    tabs.SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(chart, "tabPageTreatmentHistory");
-                    Application.DoEvents();
                     var history = Field<DevExpress.XtraGrid.Views.Grid.GridView>(chart, "gvTreatmentHistory");
                     Assert.Equal(plan.TxNumber, ((TDentalTreatmentPlan)history.GetRow(history.GetSelectedRows().Single())).TxNumber);
                     timer.Start();
@@ -164,6 +177,87 @@ namespace DPMS.Tests.Clinical
             Assert.Null(undone.TxCompletionDate);
             Assert.Equal("auditor", undone.TxUserID);
             Assert.Equal(0, Sql("SELECT COUNT(*) FROM [dbo].[tAR] WHERE [ARPatsNumber] = @Value", _pat.PatsNumber));
+        }
+
+        [Fact]
+        public void DeleteAndDeclined_OnThePlanTab_ChangeTheSelectedTreatmentsStatus()
+        {
+            var plans = new[] { "btnDelete", "btnDeclined" }.ToDictionary(button => button, button => NewPlan(_pat.PatsNumber));
+            using (var chart = frmClinicalCharting.FillForm(_pat))
+            {
+                chart.Show();
+                Application.DoEvents();
+                var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(chart, "gvTreatmentPlan");
+                foreach (var pair in plans)
+                {
+                    grid.FocusedRowHandle = Enumerable.Range(0, grid.DataRowCount).Single(h => ((TDentalTreatmentPlan)grid.GetRow(h)).TxNumber == pair.Value.TxNumber);
+                    Field<Button>(chart, pair.Key).PerformClick();
+                }
+            }
+
+            Assert.Equal((int)TxStatusENUM.STATUS_DELETED, TDentalTreatmentPlan.GetByTxNumber(plans["btnDelete"].TxNumber).TxStatus);
+            Assert.Equal((int)TxStatusENUM.STATUS_PAT_CANCELLED, TDentalTreatmentPlan.GetByTxNumber(plans["btnDeclined"].TxNumber).TxStatus);
+        }
+
+        [Fact]
+        public void EditTreatment_OnACompletedRow_OpensItsValuesAndSavesAChangedFee()
+        {
+            var plan = NewPlan(_pat.PatsNumber);
+            frmClinicalCharting.CompleteTreatmentsFromEntryForm(new List<TDentalTreatmentPlan> { plan }, _pat);
+
+            decimal? shownFee = null;
+            string message = null;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var login = Application.OpenForms.OfType<frmLogin>().FirstOrDefault(f => f.Visible);
+                if (login != null)
+                {
+                    Field<Control>(login, "txtUserID").Text = "auditor";
+                    Field<Control>(login, "txtPassword").Text = "auditor";
+                    Field<Button>(login, "btnOK").PerformClick();
+                    return;
+                }
+                // A message (the entry refusing to save) is read and closed, so that the test ends.
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().DeclaringType == typeof(MessageBox)).ToList())
+                {
+                    message = box.Controls.Cast<Control>().Aggregate("", (text, c) => text + c.Text);
+                    box.Close();
+                }
+                var entry = Application.OpenForms.OfType<frmTreatmentEntry>().FirstOrDefault(f => f.Visible);
+                if (entry == null || shownFee != null)
+                {
+                    if (message != null)
+                        entry?.Close();
+                    return;
+                }
+                var fee = Field<Control>(entry, "txtAmount");
+                shownFee = Convert.ToDecimal(fee.GetType().GetProperty("EditValue").GetValue(fee));
+                fee.GetType().GetProperty("EditValue").SetValue(fee, 135m);
+                foreach (Binding binding in fee.DataBindings)
+                    binding.WriteValue();
+                Field<Control>(entry, "txtComments").Text = "Fee corrected";
+                entry.BeginInvoke((Action)Field<Button>(entry, "cmdSaveEdit").PerformClick);
+            };
+            try
+            {
+                using (var chart = ShowHistory())
+                {
+                    timer.Start();
+                    // The history menu's Edit Treatment (offered on a completed row with Ctrl held).
+                    Field<ToolStripMenuItem>(chart, "editTreatment").PerformClick();
+                }
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+
+            Assert.Equal(90m, shownFee);
+            Assert.Null(message);
+            var completed = TDentalTreatmentPlanList.GetByPatsNumberAll(_pat.PatsNumber).Single(x => x.TxStatus == (int)TxStatusENUM.STATUS_COMPLETED);
+            Assert.Equal(135m, completed.TxAmount);
+            Assert.Equal((int)TxStatusENUM.STATUS_VOIDED, TDentalTreatmentPlan.GetByTxNumber(plan.TxNumber).TxStatus);
         }
 
         private static IEnumerable<Control> All(Control control)

@@ -7,6 +7,7 @@ using DPMS.Business;
 using DPMS.Business.Personal;
 using DPMS.Business.Schedule;
 using DPMS.Business.Schedule.Services;
+using DPMS.Business.Treatment;
 using DPMS.UI;
 using Microsoft.Extensions.DependencyInjection;
 using Pritavik.Data.SmileLink.SmileLink;
@@ -16,7 +17,8 @@ namespace DPMS.Tests.Schedule
 {
     /// <summary>
     /// The scheduling windows a user books through: Schedule Next (File > Make Appointment) for the
-    /// current patient, and the scheduler's booking dialog on an empty template slot.
+    /// current patient (booking ties the ticked treatments to the appointment), and the scheduler's booking
+    /// dialog on an empty template slot.
     /// </summary>
     [Collection("Controls forms")]
     public class SchedulingWindowsTests : IDisposable
@@ -130,6 +132,46 @@ namespace DPMS.Tests.Schedule
             Assert.NotNull(window);
             Assert.Contains(_pat.PatsLastName, shown);
             Assert.Empty(_messages);
+        }
+
+        [Fact]
+        public void ScheduleAppt_BooksEachTickedTreatment()
+        {
+            // Four planned treatments; the last three come ticked from the chart (the first row is the grid's current one).
+            var plans = Enumerable.Range(0, 4).Select(i => Clinical.TxHistoryAndMacroTests.NewPlan(_pat.PatsNumber)).ToList();
+            var cell = TTemplatedetail.NewTTemplatedetail();
+            try
+            {
+                ShowModal<frmPatScheduleNext>(() => frmPatScheduleNext.LoadForm(_pat.PatsNumber.ToString(), plans.Skip(1).Select(p => p.TxNumber).ToList()), f =>
+                {
+                    // A 9:00 slot of the shown task in the office's template, found by Search and booked.
+                    cell.Tmplid = _template.Tmplid;
+                    cell.Chairid = 1;
+                    cell.Timebegin = new DateTime(1899, 12, 30, 1, 0, 0);
+                    cell.Taskcd = Convert.ToInt16(Field<ComboBox>(f, "cboTaskCode").SelectedValue);
+                    cell.Minutes = 30;
+                    cell = cell.Save();
+                    Field<Control>(f, "txtFromDate").Text = _day.ToString("MM/dd/yyyy");
+                    Field<Control>(f, "txtToDate").Text = _day.ToString("MM/dd/yyyy");
+                    Field<Button>(f, "btnSearch").PerformClick();
+                    var slots = Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvAppointments");
+                    slots.FocusedRowHandle = 0;
+                    slots.SelectRow(0);
+                    Field<Button>(f, "btnBook").PerformClick();
+                    f.BeginInvoke((Action)Field<Button>(f, "btnBook").PerformClick);
+                });
+
+                Assert.Empty(_messages);
+                var appt = Assert.Single(TApptList.GetAllApptForPats(_pat.PatsNumber));
+                var booked = plans.Select(p => TDentalTreatmentPlan.GetByTxNumber(p.TxNumber)).ToList();
+                Assert.Equal(new int?[] { null, appt.Apptid, appt.Apptid, appt.Apptid }, booked.Select(p => p.TxApptID));
+                Assert.All(booked.Skip(1), p => Assert.Equal((int)TxStatusENUM.STATUS_SCHEDULED, p.TxStatus));
+            }
+            finally
+            {
+                plans.ForEach(p => { var plan = TDentalTreatmentPlan.GetByTxNumber(p.TxNumber); plan.Delete(); plan.Save(); });
+                TTemplatedetail.DeleteTTemplatedetail(_template.Tmplid, 1, new DateTime(1899, 12, 30, 1, 0, 0));
+            }
         }
 
         [Fact]

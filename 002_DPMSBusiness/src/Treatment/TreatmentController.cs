@@ -1672,6 +1672,7 @@ namespace DPMS.Business.Treatment
                     Search(procCode.ProcedureCode);
                     CreateHelperForEdit(txNumber, helper, plan, procCode);
                     _ProcCodesToAdd.Add(helper);
+                    OnPropertyChanged("ProcCodesToAdd");
                     _Cred = cred;
                 }
             }

@@ -37,16 +37,21 @@ namespace DPMS.UI
             BindGrid(mdlClinicalCharting.TabScreenType.TAB_SCREEN_DENTALCHART);
         }
 
+        private void btnPropose_Click(object sender, EventArgs e) => ChangeSelectedTxStatus(TxStatus.STATUS_PROPOSED);
+        private void btnDelete_Click(object sender, EventArgs e) => ChangeSelectedTxStatus(TxStatus.STATUS_DELETED);
+        private void btnDeclined_Click(object sender, EventArgs e) => ChangeSelectedTxStatus(TxStatus.STATUS_PAT_CANCELLED);
+        private void btnUnscheduled_Click(object sender, EventArgs e) => ChangeSelectedTxStatus(TxStatus.STATUS_UNSCHEDULED);
+
         /// <summary>
-        /// Marks the selected treatments (notes excepted) as proposed.
+        /// Gives the selected treatments (notes excepted) the status of the plan button clicked.
         /// </summary>
-        private void btnPropose_Click(object sender, EventArgs e)
+        private void ChangeSelectedTxStatus(TxStatus status)
         {
             GetTreatmentsList(out var rows, out var txTreatments, out var unselected, out var txNotes);
             if (!txTreatments.Any())
                 return;
             txTreatments = TDentalTreatmentPlanList.GetByTxNumberArray(txTreatments.Select(x => x.TxNumber).ToArray()).ToList();
-            TreatmentResolver.ChangeTxStatus(txTreatments, TxStatus.STATUS_PROPOSED, string.Empty);
+            TreatmentResolver.ChangeTxStatus(txTreatments, status, string.Empty);
             refreshChart = true;
             BindGrid(mdlClinicalCharting.TabScreenType.TAB_SCREEN_DENTALCHART);
         }

@@ -427,6 +427,7 @@ namespace DPMS.UI
             // 
             // gridChart
             // 
+            this.gridChart.ContextMenuStrip = this.treatmentPlan;
             this.gridChart.MainView = this.gvTreatmentPlan;
             this.gridChart.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {this.gvTreatmentPlan});
             this.gridChart.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -1026,6 +1027,7 @@ namespace DPMS.UI
             this.btnDelete.Name = "btnDelete";
             this.btnDelete.TabIndex = 103;
             this.btnDelete.Text = "Delete";
+            this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
             // 
             // btnDeclined
             // 
@@ -1034,6 +1036,7 @@ namespace DPMS.UI
             this.btnDeclined.Name = "btnDeclined";
             this.btnDeclined.TabIndex = 104;
             this.btnDeclined.Text = "Declined";
+            this.btnDeclined.Click += new System.EventHandler(this.btnDeclined_Click);
             // 
             // btnUnscheduled
             // 
@@ -1042,6 +1045,7 @@ namespace DPMS.UI
             this.btnUnscheduled.Name = "btnUnscheduled";
             this.btnUnscheduled.TabIndex = 105;
             this.btnUnscheduled.Text = "Unscheduled";
+            this.btnUnscheduled.Click += new System.EventHandler(this.btnUnscheduled_Click);
             // 
             // btnAddNewPlan
             // 

@@ -263,14 +263,14 @@ namespace DPMS.UI
 
         private void frmTreatmentEntry_Shown(object sender, EventArgs e)
         {
-            if (controller.Mode == TreatmentController.ChartMode.Edit_Multiple_Entries)
+            if (controller.Mode == TreatmentController.ChartMode.Edit_Multiple_Entries || controller.Mode == TreatmentController.ChartMode.CompleteEdit)
             {
                 grdTreatment.Focus();
             }
             else if (controller.Mode != TreatmentController.ChartMode.Add)
             {
-                // For any mode other than Add or Edit_Multiple_Entries, the entry fields are reset
-                // when the form opens.
+                // For any mode other than Add, Edit_Multiple_Entries or CompleteEdit, the entry fields
+                // are reset when the form opens.
                 cmdClear_Click(null, null);
             }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using DevExpress.XtraGrid.Views.Grid;
 using DPMS.Business.Schedule;
 using DPMS.Business.Treatment;
@@ -9,12 +10,12 @@ namespace DPMS.UI
     internal static class mdlScheduler
     {
         /// <summary>
-        /// Ties the treatments chosen in the grid (rows with a TxNumber) to the booked appointment:
+        /// Ties the treatments ticked in the grid (TxSelected rows with a TxNumber) to the booked appointment:
         /// each becomes scheduled on it, or marked for an estimate when one is to be generated.
         /// </summary>
         public static void UpdateDentalTxEntry(TAppt appt, GridView grid, bool generateEstimate, int? insPolicyId)
         {
-            foreach (int handle in grid.GetSelectedRows())
+            foreach (int handle in Enumerable.Range(0, grid.DataRowCount).Where(h => Convert.ToBoolean(grid.GetRowCellValue(h, "TxSelected"))))
             {
                 var tx = TDentalTreatmentPlan.GetByTxNumber(Convert.ToInt32(grid.GetRowCellValue(handle, "TxNumber")));
                 if (tx == null) continue;
