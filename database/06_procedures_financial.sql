@@ -3,7 +3,8 @@
 -- AppToTxNumber, or with none, as a doctor discount, for the charge's treatment), as a credit
 -- (negative): a charge's balance is its amount plus what was applied to it, a payment's or
 -- discount's its amount less what it applied; a charge's treatment is found through tARTxLookup;
--- insurance expected on a charge is in the claim details (AmtExpected, AmtReceived).
+-- insurance expected on a charge is in the claim details (AmtExpected), less what the policy's
+-- insurance payments applied to the treatment (dpms_ins_paid, as Post Check posts them).
 DELIMITER //
 
 -- The family's ledger in nine result sets, in the order FinInfoFactory reads them: ledger
@@ -27,9 +28,10 @@ BEGIN
     JOIN tPats p ON p.PatsNumber = a.ARPatsNumber
     LEFT JOIN (SELECT t.AppToArTrans, SUM(t.Amount) AS Applied FROM tArApplyTo t GROUP BY t.AppToArTrans) ap ON ap.AppToArTrans = a.ARTransNumber
     LEFT JOIN (SELECT t.ArTransNumber, SUM(t.Amount) AS Paid FROM tArApplyTo t GROUP BY t.ArTransNumber) pd ON pd.ArTransNumber = a.ARTransNumber
-    LEFT JOIN (SELECT cd.ARTransNumber, SUM(cd.AmtExpected - IFNULL(cd.AmtReceived, 0)) AS Expected
-               FROM tInsuranceInitialClaimDetails cd
-               WHERE IFNULL(cd.ClaimProcedureDenied, 0) = 0 AND IFNULL(cd.PaymentReceived, 0) = 0
+    LEFT JOIN (SELECT cd.ARTransNumber, SUM(GREATEST(cd.AmtExpected + IFNULL(pd.Paid, 0), 0)) AS Expected
+               FROM tInsuranceInitialClaimDetails cd JOIN tInsuranceInitialClaim c ON c.ClaimNumber = cd.ProcedureClaimNum
+               LEFT JOIN dpms_ins_paid pd ON pd.TxNumber = cd.ProcedureTxNumber AND pd.PolID = c.PrimaryInsPol
+               WHERE IFNULL(cd.ClaimProcedureDenied, 0) = 0
                GROUP BY cd.ARTransNumber) ins ON ins.ARTransNumber = a.ARTransNumber
     WHERE p.PatsBillPartyNumber = FamilyID AND ao = 0
     ORDER BY a.ARRecordDate, a.ARTransNumber;
@@ -46,10 +48,12 @@ BEGIN
     LEFT JOIN (SELECT IFNULL(t.AppToTxNumber, tl.TxNumber) AS TxNumber, SUM(t.Amount) AS Applied FROM tArApplyTo t
                LEFT JOIN tARTxLookup tl ON t.AppToTxNumber IS NULL AND tl.ARTransNumber = t.AppToArTrans
                GROUP BY IFNULL(t.AppToTxNumber, tl.TxNumber)) ap ON ap.TxNumber = tp.TxNumber
-    LEFT JOIN (SELECT cd.ProcedureTxNumber, SUM(IF(IFNULL(cd.ClaimProcedureDenied, 0) = 0 AND IFNULL(cd.PaymentReceived, 0) = 0,
-                                                 cd.AmtExpected - IFNULL(cd.AmtReceived, 0), 0)) AS Expected,
+    LEFT JOIN (SELECT cd.ProcedureTxNumber, SUM(IF(IFNULL(cd.ClaimProcedureDenied, 0) = 0,
+                                                 GREATEST(cd.AmtExpected + IFNULL(pd.Paid, 0), 0), 0)) AS Expected,
                       SUM(IF(IFNULL(cd.ClaimProcedureDenied, 0) = 0, cd.AmtExpected, 0)) AS InsPart
-               FROM tInsuranceInitialClaimDetails cd GROUP BY cd.ProcedureTxNumber) ins ON ins.ProcedureTxNumber = tp.TxNumber
+               FROM tInsuranceInitialClaimDetails cd JOIN tInsuranceInitialClaim c ON c.ClaimNumber = cd.ProcedureClaimNum
+               LEFT JOIN dpms_ins_paid pd ON pd.TxNumber = cd.ProcedureTxNumber AND pd.PolID = c.PrimaryInsPol
+               GROUP BY cd.ProcedureTxNumber) ins ON ins.ProcedureTxNumber = tp.TxNumber
     WHERE p.PatsBillPartyNumber = FamilyID AND ao = 0;
     -- 3. amounts applied to charges
     SELECT t.AppToArTrans AS ChgNum, t.ArTransNumber AS TranNum, IFNULL(t.AppToTxNumber, 0) AS TxNum,
@@ -78,14 +82,14 @@ BEGIN
     -- 8. insurance per treatment
     SELECT cd.ARTransNumber AS ChgNum, cd.ProcedureTxNumber AS TxNum, IFNULL(c.PrimaryInsPol, 0) AS PolID, c.ClaimNumber,
            dpms_money(IF(IFNULL(cd.ClaimProcedureDenied, 0) = 0, cd.AmtExpected, 0)) AS InsPortion,
-           dpms_money(IFNULL(cd.AmtReceived, 0)) AS Payments, dpms_money(IFNULL(cd.NonFeeSchedDiscount, 0)) AS Discounts,
+           dpms_money(IFNULL(pd.Paid, 0)) AS Payments, dpms_money(IFNULL(cd.NonFeeSchedDiscount, 0)) AS Discounts,
            dpms_money(IFNULL(cd.NonFeeSchedDiscount, 0)) AS DiscountsExpected,
-           dpms_money(IF(IFNULL(cd.ClaimProcedureDenied, 0) = 0 AND IFNULL(cd.PaymentReceived, 0) = 0,
-                         cd.AmtExpected - IFNULL(cd.AmtReceived, 0), 0)) AS InsBalance,
+           dpms_money(IF(IFNULL(cd.ClaimProcedureDenied, 0) = 0, GREATEST(cd.AmtExpected + IFNULL(pd.Paid, 0), 0), 0)) AS InsBalance,
            IFNULL(npr.NPReasonDesc, '') AS NotPayableReason, cd.NotPayableComments
     FROM tInsuranceInitialClaimDetails cd
     JOIN tInsuranceInitialClaim c ON c.ClaimNumber = cd.ProcedureClaimNum
     JOIN tPats p ON p.PatsNumber = c.PatsNumber
+    LEFT JOIN dpms_ins_paid pd ON pd.TxNumber = cd.ProcedureTxNumber AND pd.PolID = c.PrimaryInsPol
     LEFT JOIN tNotPayableReasons npr ON npr.NPReasonID = cd.NotPayableReason
     WHERE p.PatsBillPartyNumber = FamilyID AND ao = 0;
     -- 9. the last end of day

@@ -286,6 +286,9 @@ namespace DPMS.Tests.Reports
                 check.AddDetailsToCheck(true);
                 check.PostCheck();
 
+                // The Financial view: nothing owed by the family or insurance, the line's insurance payment recorded.
+                var fin = FinInfoFactory.GetByPatient(_pat.PatsNumber);
+                Assert.Equal(new[] { 0m, 0m, -170m }, new[] { fin.FinLines.Sum(l => l.FamBalance), fin.FinLines.Sum(l => l.InsBalance), fin.TxInsDetails.Single().Payments });
                 new AgeingUpdater().UpdateAgeing();
                 using (var window = new DPMS.Reports.Forms.Insurance.frmInsuranceAgeing())
                     Assert.DoesNotContain(_pat.PatsLastName, ReportText(window));
