@@ -39,10 +39,14 @@ namespace DPMS.UI
             Text = "Financial";
             WindowState = FormWindowState.Maximized;
             gvLedger = new GridView(grdLedger);
-            foreach (var field in new[] { "ArRecordDate:Date", "PatName:Patient", "CodeDesc:Code", "TypeDesc:Type", "DisplayReference:Reference",
-                "BilledForService:Charges", "Payments:Payments", "CreditDebit:Credit/Debit", "ChgBalance:Balance", "FamBalance:Family Balance" })
-                gvLedger.Columns.Add(new GridColumn { FieldName = field.Split(':')[0], Caption = field.Split(':')[1], Visible = true });
-            new GridView(grdAgeing);
+            // Each field:caption[:format] (dates and amounts in a display format).
+            foreach (var field in new[] { "ArRecordDate:Date:d", "PatName:Patient", "CodeDesc:Code", "TypeDesc:Type", "DisplayReference:Reference",
+                "BilledForService:Charges:c", "Payments:Payments:c", "CreditDebit:Credit/Debit:c", "ChgBalance:Balance:c", "FamBalance:Family Balance:c" })
+                AddColumn(gvLedger, field.Split(':'));
+            var gvAgeing = new GridView(grdAgeing);
+            foreach (var field in new[] { "LineLabel:", "Bucket00:Current:c", "Bucket30:30 Days:c", "Bucket60:60 Days:c", "Bucket90:90 Days:c",
+                "Bucket120:120+ Days:c", "DueNow:Due Now:c" })
+                AddColumn(gvAgeing, field.Split(':'));
             Controls.Add(grdLedger);
             Controls.Add(grdAgeing);
             Controls.Add(chkPatientOnly);
@@ -74,6 +78,17 @@ namespace DPMS.UI
                 Refill();
             };
             mnuDeleteTOC.Click += (s, e) => { frmTurnOverToCollections.DefInstance.DeleteEntry(gvLedger.GetFocusedRow() as FinLine); Refill(); };
+        }
+
+        private static void AddColumn(GridView view, string[] field)
+        {
+            var column = new GridColumn { FieldName = field[0], Caption = field[1], Visible = true };
+            if (field.Length > 2)
+            {
+                column.DisplayFormat.FormatType = field[2] == "d" ? DevExpress.Utils.FormatType.DateTime : DevExpress.Utils.FormatType.Numeric;
+                column.DisplayFormat.FormatString = field[2];
+            }
+            view.Columns.Add(column);
         }
 
         private void OpenLine(FinLine line)
