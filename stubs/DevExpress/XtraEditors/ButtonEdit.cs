@@ -51,17 +51,20 @@ namespace DevExpress.XtraEditors
                     continue;
                 var b = new Button
                 {
-                    Text = eb.DisplayText,
                     Image = eb.Image,
                     Dock = DockStyle.Right,
                     Width = Math.Max(18, eb.Caption.Length * 7 + 8),
                     TabStop = false,
                     Enabled = eb.Enabled,
                     FlatStyle = FlatStyle.Flat,
+                    BackColor = SystemColors.Control,
                     Cursor = Cursors.Default,
                     Tag = eb
                 };
                 b.FlatAppearance.BorderSize = 0;
+                // Mono draws no text on a button this short, so the caption or the kind's glyph is drawn here
+                b.Paint += (s, e) => TextRenderer.DrawText(e.Graphics, eb.DisplayText, b.Font, b.ClientRectangle,
+                    b.Enabled ? b.ForeColor : SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
                 b.Click += (s, e) =>
                 {
                     PerformClick(eb);
