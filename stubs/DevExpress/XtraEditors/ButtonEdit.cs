@@ -52,7 +52,7 @@ namespace DevExpress.XtraEditors
                 var b = new Button
                 {
                     Image = eb.Image,
-                    Dock = DockStyle.Right,
+                    Dock = Properties.TextEditStyle == TextEditStyles.HideTextEditor ? DockStyle.Fill : DockStyle.Right,
                     Width = Math.Max(18, eb.Caption.Length * 7 + 8),
                     TabStop = false,
                     Enabled = eb.Enabled,
@@ -63,8 +63,8 @@ namespace DevExpress.XtraEditors
                 };
                 b.FlatAppearance.BorderSize = 0;
                 // Mono draws no text on a button this short, so the caption or the kind's glyph is drawn here
-                b.Paint += (s, e) => TextRenderer.DrawText(e.Graphics, eb.DisplayText, b.Font, b.ClientRectangle,
-                    b.Enabled ? b.ForeColor : SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+                b.Paint += (s, e) => TextRenderer.DrawText(e.Graphics, eb.DisplayText, b.Font, b.ClientRectangle, b.Enabled ? b.ForeColor : SystemColors.GrayText,
+                    TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
                 b.Click += (s, e) =>
                 {
                     PerformClick(eb);
