@@ -96,12 +96,13 @@ namespace DevExpress.XtraEditors.Repository
 
         public int SortColumnIndex { get; set; }
 
-        /// <summary>The rows of the data source.</summary>
+        /// <summary>The rows of the data source (a dictionary's rows are its key/value pairs).</summary>
         public IList GetRows()
         {
             if (_dataSource == null)
                 return new object[0];
-            return ListBindingHelper.GetList(_dataSource) as IList ?? new object[0];
+            object list = ListBindingHelper.GetList(_dataSource);
+            return list as IList ?? (list is IEnumerable rows ? new ArrayList(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Cast<object>(rows))) : new ArrayList());
         }
 
         /// <summary>A field of a row of the data source.</summary>
