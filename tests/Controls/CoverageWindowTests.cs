@@ -23,8 +23,7 @@ namespace DPMS.Tests.Controls
             Keyboard.UseUsCulture();
         }
 
-        [Fact]
-        public void CoverageWindow_ShowsTheOrthoPercentAsStored()
+        private static TInsuranceCarrier NewCarrier()
         {
             var carrier = TInsuranceCarrier.NewTInsuranceCarrier();
             carrier.CarrierName = "Carrier " + Guid.NewGuid().ToString("N").Substring(0, 6);
@@ -33,7 +32,13 @@ namespace DPMS.Tests.Controls
             carrier.CarrierState = "IL";
             carrier.CarrierZIP = "62701";
             carrier.CarrierPhone = "2175550199";
-            carrier = carrier.Save();
+            return carrier.Save();
+        }
+
+        [Fact]
+        public void CoverageWindow_ShowsTheOrthoPercentAsStored()
+        {
+            var carrier = NewCarrier();
             var coverage = TInsCoverage.NewTInsCoverage();
             try
             {
@@ -64,14 +69,7 @@ namespace DPMS.Tests.Controls
         [Fact]
         public void EditCoverage_ShowsTheSavedPercentInTheOpenWindow()
         {
-            var carrier = TInsuranceCarrier.NewTInsuranceCarrier();
-            carrier.CarrierName = "Carrier " + Guid.NewGuid().ToString("N").Substring(0, 6);
-            carrier.CarrierAddress1 = "1 Main St";
-            carrier.CarrierCity = "Springfield";
-            carrier.CarrierState = "IL";
-            carrier.CarrierZIP = "62701";
-            carrier.CarrierPhone = "2175550199";
-            carrier = carrier.Save();
+            var carrier = NewCarrier();
             var coverage = TInsCoverage.NewTInsCoverage();
             try
             {

@@ -27,6 +27,29 @@ namespace DPMS.Tests.Personal
             _family = TBillParty.StartNewTBillParty("Bea", "Bank" + tag, "1 Main St", "Austin", "TX", "78701", "5125550100").Save();
         }
 
+        /// <summary>Shows the dialog and signs in as admin, as its sign-in box asks.</summary>
+        private static void ShowSignedIn(Form form)
+        {
+            form.Show();
+            Application.DoEvents();
+            form.Controls.Find("txtUserName", true)[0].Text = "admin";
+            form.Controls.Find("txtPassword", true)[0].Text = "admin";
+            ((SimpleButton)form.Controls.Find("btnLogin", true)[0]).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>A number read about the family's auto drafts (@Family is the family).</summary>
+        private int FamilyScalar(string sql)
+        {
+            using (var cn = new SqlConnection(ADOHelper.ConnectionString))
+            using (var cmd = new SqlCommand(sql, cn))
+            {
+                cmd.Parameters.AddWithValue("@Family", _family.BillPartyNumber);
+                cn.Open();
+                return Convert.ToInt32(cmd.ExecuteScalar());
+            }
+        }
+
         public void Dispose()
         {
             using (var cn = new SqlConnection(ADOHelper.ConnectionString))
@@ -66,13 +89,7 @@ namespace DPMS.Tests.Personal
 
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
-            using (var cn = new SqlConnection(ADOHelper.ConnectionString))
-            using (var cmd = new SqlCommand("SELECT COUNT(*) FROM tAutoDraftHeader WHERE BillPartyNumber = @Family AND AutoDraftType = 1", cn))
-            {
-                cmd.Parameters.AddWithValue("@Family", _family.BillPartyNumber);
-                cn.Open();
-                Assert.Equal(1, Convert.ToInt32(cmd.ExecuteScalar()));
-            }
+            Assert.Equal(1, FamilyScalar("SELECT COUNT(*) FROM tAutoDraftHeader WHERE BillPartyNumber = @Family AND AutoDraftType = 1"));
         }
 
         [Fact]
@@ -90,12 +107,7 @@ namespace DPMS.Tests.Personal
                 var header = new PersonalInfoController(pat.PatsNumber).AddNewAutoDraftHeader();
                 using (var form = new frmAutoDraftHeader(header, "Bea Bank"))
                 {
-                    form.Show();
-                    Application.DoEvents();
-                    form.Controls.Find("txtUserName", true)[0].Text = "admin";
-                    form.Controls.Find("txtPassword", true)[0].Text = "admin";
-                    ((SimpleButton)form.Controls.Find("btnLogin", true)[0]).PerformClick();
-                    Application.DoEvents();
+                    ShowSignedIn(form);
                     Assert.True(form.Controls.Find("tcFrame", true)[0].Enabled);
 
                     ((RadioGroup)form.Controls.Find("autoDraftTypeRadioGroup", true)[0]).EditValue = (byte)1;
@@ -111,13 +123,7 @@ namespace DPMS.Tests.Personal
 
                     Assert.Equal(DialogResult.OK, form.DialogResult);
                 }
-                using (var cn = new SqlConnection(ADOHelper.ConnectionString))
-                using (var cmd = new SqlCommand("SELECT COUNT(*) FROM tAutoDraftHeader WHERE BillPartyNumber = @Family AND AccountActive = 1 AND InstitutionName = 'First Bank'", cn))
-                {
-                    cmd.Parameters.AddWithValue("@Family", _family.BillPartyNumber);
-                    cn.Open();
-                    Assert.Equal(1, Convert.ToInt32(cmd.ExecuteScalar()));
-                }
+                Assert.Equal(1, FamilyScalar("SELECT COUNT(*) FROM tAutoDraftHeader WHERE BillPartyNumber = @Family AND AccountActive = 1 AND InstitutionName = 'First Bank'"));
             }
             finally
             {
@@ -139,12 +145,7 @@ namespace DPMS.Tests.Personal
                 header.BillPartyNumber = _family.BillPartyNumber;
                 using (var form = new frmAutoDraftHeader(header, "Bea Bank"))
                 {
-                    form.Show();
-                    Application.DoEvents();
-                    form.Controls.Find("txtUserName", true)[0].Text = "admin";
-                    form.Controls.Find("txtPassword", true)[0].Text = "admin";
-                    ((SimpleButton)form.Controls.Find("btnLogin", true)[0]).PerformClick();
-                    Application.DoEvents();
+                    ShowSignedIn(form);
                     // the card page's editors, typed in and left
                     foreach (var entry in new[] { ("creditCardNumTextEdit", "4111111111111111"), ("creditCardExpireDateTextEdit", "1230"), ("creditCardCVV", "123"),
                                                   ("creditCardBillAddress1TextEdit", "1 Main St"), ("creditCardBillCityTextEdit", "Austin"),
@@ -160,13 +161,7 @@ namespace DPMS.Tests.Personal
 
                     Assert.Equal(DialogResult.OK, form.DialogResult);
                 }
-                using (var cn = new SqlConnection(ADOHelper.ConnectionString))
-                using (var cmd = new SqlCommand("SELECT CreditCardType FROM tAutoDraftHeader WHERE BillPartyNumber = @Family AND AutoDraftType = 2", cn))
-                {
-                    cmd.Parameters.AddWithValue("@Family", _family.BillPartyNumber);
-                    cn.Open();
-                    Assert.Equal((int)CardType.Visa, Convert.ToInt32(cmd.ExecuteScalar()));
-                }
+                Assert.Equal((int)CardType.Visa, FamilyScalar("SELECT CreditCardType FROM tAutoDraftHeader WHERE BillPartyNumber = @Family AND AutoDraftType = 2"));
             }
             finally
             {
