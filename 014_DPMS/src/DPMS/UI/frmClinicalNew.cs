@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
@@ -43,7 +44,7 @@ namespace DPMS.UI
             gvTreatments.CustomColumnDisplayText += (s, e) =>
             {
                 if (e.Column.FieldName == "TxStatus" && e.Value != null)
-                    e.DisplayText = ((TxStatusENUM)(int)e.Value).ToString();
+                    e.DisplayText = TDentalTreatmentStatusList.All.FirstOrDefault(x => x.StatusID == (int)e.Value)?.StatusDesc;
             };
             gvAlerts.Columns.AddRange(new[]
             {
