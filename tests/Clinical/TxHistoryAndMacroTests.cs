@@ -17,7 +17,8 @@ namespace DPMS.Tests.Clinical
     /// The Tx Chart window (frmClinicalCharting) of the main window's patient: Add New Plan opens the treatment
     /// entry with the office's macro buttons; Undo Complete on the history tab returns a completed treatment to
     /// the plan once an administrator has signed for it; Delete and Declined on the plan tab give the selected
-    /// treatment their status; Edit Treatment on a completed row opens it and Save Edit keeps its new fee.
+    /// treatment their status; Edit Treatment on a completed row opens it, its code in the Procedure box, and Save Edit
+    /// keeps its new fee.
     /// </summary>
     [Collection("Controls forms")]
     public class TxHistoryAndMacroTests : IDisposable
@@ -206,7 +207,7 @@ namespace DPMS.Tests.Clinical
             frmClinicalCharting.CompleteTreatmentsFromEntryForm(new List<TDentalTreatmentPlan> { plan }, _pat);
 
             decimal? shownFee = null;
-            string message = null;
+            string message = null, searched = null;
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
@@ -231,6 +232,7 @@ namespace DPMS.Tests.Clinical
                         entry?.Close();
                     return;
                 }
+                searched = Field<Control>(entry, "txtSearch").Text;
                 var fee = Field<Control>(entry, "txtAmount");
                 shownFee = Convert.ToDecimal(fee.GetType().GetProperty("EditValue").GetValue(fee));
                 fee.GetType().GetProperty("EditValue").SetValue(fee, 135m);
@@ -254,6 +256,8 @@ namespace DPMS.Tests.Clinical
             }
 
             Assert.Equal(90m, shownFee);
+            // The Procedure box names the treatment's code, as the list of procedures under it does.
+            Assert.Equal("D1110", searched);
             Assert.Null(message);
             var completed = TDentalTreatmentPlanList.GetByPatsNumberAll(_pat.PatsNumber).Single(x => x.TxStatus == (int)TxStatusENUM.STATUS_COMPLETED);
             Assert.Equal(135m, completed.TxAmount);
