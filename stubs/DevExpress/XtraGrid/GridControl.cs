@@ -83,9 +83,10 @@ namespace DevExpress.XtraGrid
             }
         }
 
-        private DataGridView _detail;
+        private GridControl _detail;
 
-        /// <summary>Shows detail rows under the grid with their relation's name, or hides them for null.</summary>
+        /// <summary>Shows detail rows under the grid through the view the level tree names for their relation (a view of
+        /// all their properties where none is named), or hides them for null.</summary>
         internal void ShowDetail(string caption, System.Collections.IList rows)
         {
             if (rows == null)
@@ -96,15 +97,18 @@ namespace DevExpress.XtraGrid
             }
             if (_detail == null)
             {
-                _detail = new DataGridView { Dock = DockStyle.Bottom, Height = Math.Max(60, Height / 3), ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
+                _detail = new GridControl { Dock = DockStyle.Bottom, Height = Math.Max(60, Height / 3) };
                 Controls.Add(_detail);
                 Controls.SetChildIndex(_detail, 1);
             }
             _detail.AccessibleName = caption;
-            _detail.DataSource = null;
+            _detail.MainView = LevelTree.Nodes.TryGetValue(caption ?? string.Empty, out BaseView view) ? view : _detail.MainView ?? new Views.Grid.GridView();
             _detail.DataSource = rows;
             _detail.Visible = true;
         }
+
+        /// <summary>The views that show the detail rows of each relation, by the relation's name.</summary>
+        public GridLevelTree LevelTree { get; } = new GridLevelTree();
 
         /// <summary>Shows the footer text under the rows, or hides the footer for null.</summary>
         internal void ShowFooter(string text)

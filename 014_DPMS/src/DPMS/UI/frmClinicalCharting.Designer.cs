@@ -429,7 +429,8 @@ namespace DPMS.UI
             // 
             this.gridChart.ContextMenuStrip = this.treatmentPlan;
             this.gridChart.MainView = this.gvTreatmentPlan;
-            this.gridChart.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {this.gvTreatmentPlan});
+            this.gridChart.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {this.gvTreatmentPlan, this.gvComments});
+            this.gridChart.LevelTree.Nodes.Add("levelComments", this.gvComments);
             this.gridChart.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gridChart.Location = new System.Drawing.Point(8, 8);
             this.gridChart.Size = new System.Drawing.Size(600, 200);
@@ -640,7 +641,8 @@ namespace DPMS.UI
             // 
             this.gridHistory.ContextMenuStrip = this.treatmentPlan;
             this.gridHistory.MainView = this.gvTreatmentHistory;
-            this.gridHistory.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {this.gvTreatmentHistory, this.bandedGridView1, this.gvComments, this.gvHistoryComments});
+            this.gridHistory.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {this.gvTreatmentHistory, this.bandedGridView1, this.gvHistoryComments});
+            this.gridHistory.LevelTree.Nodes.Add("levelHistoryComments", this.gvHistoryComments);
             this.gridHistory.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {this.historyCodeLookUpEdit, this.historyProcedureLookUpEdit, this.historyProviderLookUpEdit, this.historyApptDateLookUpEdit, this.historyStatusLookUpEdit, this.historyRecallDateLookUpEdit, this.treatmentCodeLookupEdit, this.treatmentProcedureLookUpEdit, this.treatmentProviderLookUpEdit, this.treatmentStatusLookUpEdit, this.repositoryItemLookUpEdit5, this.tcApptDateLookUpEdit});
             this.gridHistory.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gridHistory.Location = new System.Drawing.Point(302, 8);
@@ -825,7 +827,7 @@ namespace DPMS.UI
             // Comments
             // 
             this.Comments.Caption = "Comments";
-            this.Comments.FieldName = "Comments";
+            this.Comments.FieldName = "TxComments";
             this.Comments.Name = "Comments";
             this.Comments.Visible = true;
             this.Comments.VisibleIndex = 0;
@@ -950,7 +952,7 @@ namespace DPMS.UI
             // gvComments
             // 
             this.gvComments.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {this.Comments, this.ChildTxComments});
-            this.gvComments.GridControl = this.gridHistory;
+            this.gvComments.GridControl = this.gridChart;
             this.gvComments.Name = "gvComments";
             this.gvComments.RowStyle += this.gvComments_RowStyle;
             this.gvComments.CustomColumnDisplayText += this.gvComments_CustomColumnDisplayText;
@@ -998,7 +1000,7 @@ namespace DPMS.UI
             // HistoryComments
             // 
             this.HistoryComments.Caption = "History Comments";
-            this.HistoryComments.FieldName = "HistoryComments";
+            this.HistoryComments.FieldName = "TxComments";
             this.HistoryComments.Name = "HistoryComments";
             this.HistoryComments.Visible = true;
             this.HistoryComments.VisibleIndex = 0;
@@ -1633,7 +1635,7 @@ namespace DPMS.UI
             // gcHistoryQuadrant
             // 
             this.gcHistoryQuadrant.Caption = "History Quadrant";
-            this.gcHistoryQuadrant.FieldName = "HistoryQuadrant";
+            this.gcHistoryQuadrant.FieldName = "Quadrant";
             this.gcHistoryQuadrant.Name = "gcHistoryQuadrant";
             this.gcHistoryQuadrant.Visible = true;
             this.gcHistoryQuadrant.VisibleIndex = 2;

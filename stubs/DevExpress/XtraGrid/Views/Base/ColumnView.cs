@@ -298,7 +298,8 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             OnRowsShown();
             int index = focused == null ? -1 : _rows.IndexOf(focused);
-            SetFocusedRow(index >= 0 ? index : (_rows.Count > 0 ? Math.Max(0, Math.Min(_focusedRowHandle, _rows.Count - 1)) : GridControl.InvalidRowHandle));
+            int handle = index >= 0 ? index : (_rows.Count > 0 ? Math.Max(0, Math.Min(_focusedRowHandle, _rows.Count - 1)) : GridControl.InvalidRowHandle);
+            SetFocusedRow(handle, !ReferenceEquals(focused, GetRow(handle))); // another row under the same handle is a change of focus
         }
 
         public void BeginUpdate() => _updateLock++;
@@ -495,7 +496,7 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        private void SetFocusedRow(int handle)
+        private void SetFocusedRow(int handle, bool rowChanged = false)
         {
             object target = GetRow(handle);
             if (_editedRow != null && !ReferenceEquals(target, _editedRow))
@@ -526,7 +527,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 }
                 grid.Invalidate();
             }
-            if (previous != handle)
+            if (previous != handle || rowChanged)
                 FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, handle));
         }
 

@@ -389,6 +389,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (_activeEditor != null && FindRow(_editorRow) < 0)
                 HideEditor();
             EndGrouping?.Invoke(this, EventArgs.Empty);
+            SetMasterRowExpanded(_expandedRow, false); // the rows shown anew are expanded again as they load
             DataGridView g = Grid;
             if (g != null && (CalcRowHeight != null || RowLoaded != null))
                 for (int h = 0; h < g.RowCount; h++)
