@@ -216,7 +216,9 @@ namespace DevExpress.XtraEditors
             SuspendLayout();
             Controls.Clear();
             int count = Math.Max(1, Properties.Items.Count);
-            int columns = Properties.Columns > 0 ? Properties.Columns : count;
+            // Columns 0: the columns follow the size, as many rows of 20 pixels as the height takes
+            int fit = Math.Max(1, Math.Min(count, (Height - 4) / 20));
+            int columns = Properties.Columns > 0 ? Properties.Columns : (count + fit - 1) / fit;
             int rows = (count + columns - 1) / columns;
             for (int i = 0; i < Properties.Items.Count; i++)
             {

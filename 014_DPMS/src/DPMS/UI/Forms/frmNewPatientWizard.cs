@@ -142,6 +142,8 @@ namespace DPMS.UI.Forms
                     tabAppt.PageEnabled = true;
                     xtcNewPatientWiz.SelectedTabPage = tabAppt;
                 }
+                else
+                    XtraMessageBox.Show("Please answer every required question.", Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 
