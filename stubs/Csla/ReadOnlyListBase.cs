@@ -4,12 +4,12 @@ using Csla.Core;
 
 namespace Csla
 {
-    /// <summary>A list that can only be changed while its own code has switched IsReadOnly off.</summary>
+    /// <summary>A list that its own code fills, then locks with IsReadOnly (TARGetAutoDraftInfoList adds its rows before it locks).</summary>
     [Serializable]
     public abstract class ReadOnlyListBase<T, C> : ObservableBindingList<C>, ICloneable
         where T : ReadOnlyListBase<T, C>
     {
-        private bool _isReadOnly = true;
+        private bool _isReadOnly;
 
         protected ReadOnlyListBase()
         {

@@ -107,6 +107,7 @@ namespace DPMS.Tests.Business.Financial
             due.NonFinAmt = -25m;
             due.EditingUser = Credential.SystemUser;
             int arTransNumber = due.Save().ARTransNumber;
+            Assert.Contains(TARGetAutoDraftInfoList.GetAutoDraftsNotPosted(), d => d.ARTransNumber == arTransNumber);
 
             var message = AutoPaymentProcessor.Process(arTransNumber, Credential.SystemUser);
 
