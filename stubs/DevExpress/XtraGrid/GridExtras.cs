@@ -197,13 +197,13 @@ namespace DevExpress.XtraGrid
         }
     }
 
-    /// <summary>The grid's record navigator (kept as settings).</summary>
     /// <summary>The views of a grid's detail levels, by relation name.</summary>
     public class GridLevelTree
     {
         public Dictionary<string, BaseView> Nodes { get; } = new Dictionary<string, BaseView>();
     }
 
+    /// <summary>The grid's record navigator (kept as settings).</summary>
     public class ControlNavigator
     {
         public ControlNavigatorButtons Buttons { get; } = new ControlNavigatorButtons();

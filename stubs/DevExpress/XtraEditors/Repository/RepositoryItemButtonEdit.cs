@@ -102,7 +102,7 @@ namespace DevExpress.XtraEditors.Repository
             if (_dataSource == null)
                 return new object[0];
             object list = ListBindingHelper.GetList(_dataSource);
-            return list as IList ?? (list is IEnumerable rows ? new ArrayList(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Cast<object>(rows))) : new ArrayList());
+            return list as IList ?? (list is ICollection rows ? new ArrayList(rows) : new object[0]);
         }
 
         /// <summary>A field of a row of the data source.</summary>
