@@ -5,6 +5,16 @@
 -- discount's its amount less what it applied; a charge's treatment is found through tARTxLookup;
 -- insurance expected on a charge is in the claim details (AmtExpected), less what the policy's
 -- insurance payments applied to the treatment (dpms_ins_paid, as Post Check posts them).
+
+-- What was applied to each treatment (by its number, or to its charge without one), the discounts
+-- (codes 3, 47) and the payments apart; the ledger's and the treatment scanner's treatment figures.
+CREATE VIEW dpms_tx_applied AS
+    SELECT IFNULL(t.AppToTxNumber, tl.TxNumber) AS TxNumber, SUM(IF(a.ARCode IN (3, 47), t.Amount, 0)) AS Discounts,
+           SUM(IF(a.ARCode NOT IN (3, 47), t.Amount, 0)) AS Payments, SUM(t.Amount) AS Applied
+    FROM tArApplyTo t LEFT JOIN tAR a ON a.ARTransNumber = t.ArTransNumber
+    LEFT JOIN tARTxLookup tl ON t.AppToTxNumber IS NULL AND tl.ARTransNumber = t.AppToArTrans
+    GROUP BY IFNULL(t.AppToTxNumber, tl.TxNumber);
+
 DELIMITER //
 
 -- The family's ledger in nine result sets, in the order FinInfoFactory reads them: ledger
@@ -45,9 +55,7 @@ BEGIN
     FROM tARTxLookup l
     JOIN tDentalTreatmentPlan tp ON tp.TxNumber = l.TxNumber
     JOIN tPats p ON p.PatsNumber = tp.TxPatsNumber
-    LEFT JOIN (SELECT IFNULL(t.AppToTxNumber, tl.TxNumber) AS TxNumber, SUM(t.Amount) AS Applied FROM tArApplyTo t
-               LEFT JOIN tARTxLookup tl ON t.AppToTxNumber IS NULL AND tl.ARTransNumber = t.AppToArTrans
-               GROUP BY IFNULL(t.AppToTxNumber, tl.TxNumber)) ap ON ap.TxNumber = tp.TxNumber
+    LEFT JOIN dpms_tx_applied ap ON ap.TxNumber = tp.TxNumber
     LEFT JOIN (SELECT cd.ProcedureTxNumber, SUM(IF(IFNULL(cd.ClaimProcedureDenied, 0) = 0,
                                                  GREATEST(cd.AmtExpected + IFNULL(pd.Paid, 0), 0), 0)) AS Expected,
                       SUM(IF(IFNULL(cd.ClaimProcedureDenied, 0) = 0, cd.AmtExpected, 0)) AS InsPart
@@ -202,11 +210,7 @@ BEGIN
                dpms_money(IFNULL(ap.Discounts, 0)) AS Discounts, dpms_money(IFNULL(ap.Payments, 0)) AS Payments,
                dpms_money(tp.TxAmount + IFNULL(ap.Applied, 0)) AS Balance
         FROM tDentalTreatmentPlan tp
-        LEFT JOIN (SELECT IFNULL(t.AppToTxNumber, tl.TxNumber) AS TxNumber, SUM(IF(a.ARCode IN (3, 47), t.Amount, 0)) AS Discounts,
-                          SUM(IF(a.ARCode NOT IN (3, 47), t.Amount, 0)) AS Payments, SUM(t.Amount) AS Applied
-                   FROM tArApplyTo t LEFT JOIN tAR a ON a.ARTransNumber = t.ArTransNumber
-                   LEFT JOIN tARTxLookup tl ON t.AppToTxNumber IS NULL AND tl.ARTransNumber = t.AppToArTrans
-                   GROUP BY IFNULL(t.AppToTxNumber, tl.TxNumber)) ap ON ap.TxNumber = tp.TxNumber
+        LEFT JOIN dpms_tx_applied ap ON ap.TxNumber = tp.TxNumber
         WHERE (DateFrom IS NULL OR tp.TxCompletionDate >= DateFrom)
           AND (DateTo IS NULL OR tp.TxCompletionDate < DATE(DateTo) + INTERVAL 1 DAY)
           AND (TxStatus IS NULL OR TxStatus = -1 OR tp.TxStatus = TxStatus)
