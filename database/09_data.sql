@@ -294,10 +294,23 @@ INSERT INTO tMedicalHistoryQuestions (MedQuestionID, MedQuestion, MedAnswerType,
     (3, 'Do you have a heart condition?', '1', 1, 0, 1),
     (4, 'Are you pregnant?', '3', 1, 0, 1);
 
--- Letters the office prints: 100 the statement, 101 the recall e-mail (ids the code uses).
+-- The letters the program logs (tLetterLog.LetLogLetterID: the ids of LetterManager.LetterType, named after its
+-- members). LetterType is the Eservices process type (LetterManager.LetterProcessType) that sends them: 1 statements,
+-- 2 claims, 3 recall postcards, 5 recall e-mails, 6 collections; none for the letters printed at the office.
 INSERT INTO tLetters (LetterID, LetterName, LetterVSReportName, LetterClass, ToPatient, ToBilling, IsDPMSLetter, IsBillPartyLetter, LetterType) VALUES
-    (100, 'Statement', 'Statement', 1, 0, 1, 1, 1, 1),
-    (101, 'Recall E-mail', 'RecallEmail', 3, 1, 0, 1, 0, 5);
+    (7, 'DNS No Charge', 'DNSNoCharge', 2, 1, 0, 1, 0, NULL),
+    (8, 'Insurance Filing', 'InsuranceFiling', 2, 1, 0, 1, 0, 2),
+    (20, '30 Day Statement', '30DayStatement', 1, 0, 1, 1, 1, 1),
+    (21, '60 Day Statement', '60DayStatement', 1, 0, 1, 1, 1, 1),
+    (38, 'Current Statement', 'CurrentStatement', 1, 0, 1, 1, 1, 1),
+    (39, '90 Day Statement', '90DayStatement', 1, 0, 1, 1, 1, 1),
+    (44, 'Recall With Appointment', 'RecallWithAppt', 2, 1, 0, 1, 0, NULL),
+    (45, 'Recall Without Appointment', 'RecallWithoutAppt', 2, 1, 0, 1, 0, NULL),
+    (47, 'Account Balance Statement', 'AccountBalanceStatement', 1, 0, 1, 1, 1, 1),
+    (48, 'Recall Missed Without Appointment', 'RecallMissedWithoutAppt', 2, 1, 0, 1, 0, NULL),
+    (52, 'Turn Over To Collections', 'TurnOverToCollections', 2, 0, 1, 1, 1, 6),
+    (100, 'Postcard Recall Notification', 'RecallPostcard', 2, 0, 1, 1, 1, 3),
+    (101, 'Email Recall Notification', 'RecallEmail', 3, 1, 0, 1, 0, 5);
 
 INSERT INTO tInsLetterTypes (LetterTypeID, LetterName) VALUES ('1', 'Initial Claim'), ('2', 'Pre-Authorization');
 

@@ -2,8 +2,8 @@
 # Starts what the tests and the programs need on this machine: a private MariaDB (datadir /var/tmp/dpms-mariadb,
 # socket /tmp/dpms-mariadb.sock, 127.0.0.1:3307), the program's database (database/create.sh), and the SQL Server
 # stand-in (stubs/SqlServer, TDS on 127.0.0.1:1433, log /tmp/sqlserver-stub.log), the sign-in, blob storage
-# (stubs/Azurite), SFTP (stubs/Sftp) and payment gateway stand-ins and the printer (CUPS), and builds the user32 stand-in
-# (stubs/User32). Running it again is harmless.
+# (stubs/Azurite), SFTP (stubs/Sftp) and payment gateway stand-ins and the printer (CUPS), makes the Eservices folder and
+# the statements' gpg key, and builds the user32 stand-in (stubs/User32). Running it again is harmless.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 datadir=/var/tmp/dpms-mariadb
@@ -99,6 +99,18 @@ if ! port_open 2222; then
   /usr/sbin/sshd -f "$PWD/stubs/Sftp/sshd_config" -E /tmp/dpms-sftp.log
   for _ in $(seq 1 40); do port_open 2222 && break; sleep 0.25; done
   port_open 2222 || { echo "SFTP stand-in did not start; see /tmp/dpms-sftp.log" >&2; exit 1; }
+fi
+
+# Eservices (EnterpriseFTP and StatementGpg of the program): the folder its claim, statement, recall and collection files
+# are written to, and the statements' gpg folder: gpg.exe there is the distribution's gpg, and the folder is its home,
+# whose key ring holds the "Statement Recipient" key, the stand-in for the statement vendor's key.
+gpghome=/var/tmp/dpms/gpg
+mkdir -p /var/tmp/dpms/EnterpriseFTP "$gpghome"
+chmod 700 "$gpghome"
+ln -sfn "$(command -v gpg)" "$gpghome/gpg.exe"
+if ! gpg --homedir "$gpghome" --batch --list-keys "Statement Recipient" >/dev/null 2>&1; then
+  gpg --homedir "$gpghome" --batch --passphrase '' --quick-generate-key "Statement Recipient" default default never 2>/dev/null
+  gpgconf --homedir "$gpghome" --kill gpg-agent
 fi
 
 # The printer stand-in: CUPS with one default queue, DPMS-Printer (Debian's cups-pdf), that writes each job as a PDF
