@@ -120,7 +120,7 @@ namespace DPMS.Tests.Database
             var queued = TLettersQueueInfoList.GetLettersQueueAll().Single(x => x.Order == order);
 
             Assert.Equal("0", queued.Printed);
-            Assert.Equal("Statement", queued.Lettername);
+            Assert.Equal("Postcard Recall Notification", queued.Lettername);
         }
 
         [Fact]

@@ -17,9 +17,9 @@ namespace DPMS.Tests.Letters
         public void LetterList_ListsTheOfficesLetters_WithAnEmptyDocument()
         {
             TLetterList.RefreshCache();
-            var statement = Assert.Single(TLetterList.All.Where(x => x.LetterID == 100));
-            Assert.Equal("Statement", statement.LetterName);
-            Assert.Empty(statement.LetterData);
+            var postcard = Assert.Single(TLetterList.All.Where(x => x.LetterID == 100));
+            Assert.Equal("Postcard Recall Notification", postcard.LetterName);
+            Assert.Empty(postcard.LetterData);
         }
     }
 }
