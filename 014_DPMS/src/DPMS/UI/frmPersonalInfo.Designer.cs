@@ -1455,7 +1455,7 @@ namespace DPMS.UI
             this.cCVTypeLabel1.Text = "";
             this.cCVTypeLabel1.Name = "cCVTypeLabel1";
             this.cCVTypeLabel1.TabIndex = 135;
-            this.cCVTypeLabel1.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.tAutoDraftHeaderBindingSource, "CcvType", true));
+            this.cCVTypeLabel1.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.tAutoDraftHeaderBindingSource, "CreditCardTypeDesc", true));
             // 
             // creditCardZipCodeTextEdit
             // 
@@ -1986,7 +1986,7 @@ namespace DPMS.UI
             // 
             this.lblCCVType.Location = new System.Drawing.Point(8, 63);
             this.lblCCVType.Name = "lblCCVType";
-            this.lblCCVType.Text = "CCV:";
+            this.lblCCVType.Text = "Card Type:";
             // 
             // lblNameOnAccount
             // 

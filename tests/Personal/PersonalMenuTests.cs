@@ -1,0 +1,136 @@
+using System;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using DPMS.Business;
+using DPMS.Business.Personal;
+using DPMS.UI;
+using Microsoft.Extensions.DependencyInjection;
+using Xunit;
+
+namespace DPMS.Tests.Personal
+{
+    /// <summary>
+    /// The personal screen's Auto Draft panel and Referred By, and the main window's To Do > EFT Returns and
+    /// Pending Merges, against the program's database.
+    /// </summary>
+    [Collection("Controls forms")]
+    public class PersonalMenuTests : IDisposable
+    {
+        private readonly ServiceProvider _oldServices = ServiceLocator.ServiceProvider;
+        private readonly TBillParty _family;
+        private readonly TPat _pat;
+
+        public PersonalMenuTests()
+        {
+            ADOHelper.SetConnectionString("Data Source=127.0.0.1,1433;Initial Catalog=DPMS;User ID=dpms;Password=dpms");
+            typeof(MainCode).GetMethod("RegisterServices", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            var tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            _family = TBillParty.StartNewTBillParty("Mia", "Menu" + tag, "1 Main St", "Austin", "TX", "78701", "5125550100").Save();
+            var pat = TPat.NewTPat();
+            pat.PatsFirstName = "Mia";
+            pat.PatsLastName = _family.BillPartyLastName;
+            pat.PatsBirthDate = new DateTime(1980, 1, 2);
+            pat.PatsBillPartyNumber = _family.BillPartyNumber;
+            _pat = pat.Save();
+            typeof(frmMain).GetField("_CurrentPatient", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frmMain.DefInstance, _pat);
+        }
+
+        public void Dispose()
+        {
+            Execute("DELETE FROM tAutoDraftHeader WHERE BillPartyNumber = @Family");
+            var pat = TPat.GetByPatsNumber(_pat.PatsNumber);
+            pat.Delete();
+            pat.Save();
+            TBillParty.DeleteTBillParty(_family.BillPartyNumber);
+            ServiceLocator.ServiceProvider = _oldServices;
+        }
+
+        /// <summary>Runs SQL about this test's family (@Family), patient (@Pat) and the given values (@V0, @V1 …); returns the first value.</summary>
+        private object Execute(string sql, params object[] values)
+        {
+            using (var cn = new SqlConnection(ADOHelper.ConnectionString))
+            using (var cmd = new SqlCommand(sql, cn))
+            {
+                cmd.Parameters.AddWithValue("@Family", _family.BillPartyNumber);
+                cmd.Parameters.AddWithValue("@Pat", _pat.PatsNumber);
+                for (int i = 0; i < values.Length; i++)
+                    cmd.Parameters.AddWithValue("@V" + i, values[i]);
+                cn.Open();
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        private static T Field<T>(object owner, string name) =>
+            (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+
+        private static void Click(Form form, string handler) =>
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+
+        [Fact]
+        public void SavedVisa_KeepsItsTypeThroughSelectingAndInactivating()
+        {
+            // cards saved through the gateway: its token, and the number as the gateway masks it (first two digits, last four)
+            const string card = "INSERT INTO tAutoDraftHeader (BillPartyNumber, AutoDraftType, AccountActive, NameOnAccount, InstitutionName, CreditCardNumber, " +
+                "CreditCardLastFour, CreditCardExpireDate, CreditCardBillAddress1, CreditCardBillCity, CreditCardBillState, CreditCardZipCode, CreditCardType) " +
+                "VALUES (@Family, 2, 1, 'Mia Menu', '123456789', @V0, @V1, '1230', '1 Main St', 'Austin', 'TX', '78701', @V2); SELECT CAST(SCOPE_IDENTITY() AS INT)";
+            Execute(card, "60***1117", "1117", 3);
+            int visa = Convert.ToInt32(Execute(card, "41***1111", "1111", 4));
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm");
+                if (box != null)
+                {
+                    box.DialogResult = DialogResult.Yes;
+                    box.Close();
+                    return;
+                }
+                // a failed save's notice is closed, so that the test ends
+                Application.OpenForms.OfType<frmPopup>().FirstOrDefault(f => f.Visible)?.Close();
+                var dialog = Application.OpenForms.OfType<frmAutoDraftHeader>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                if (dialog.Controls.Find("txtUserName", true)[0].Visible)
+                {
+                    dialog.Controls.Find("txtUserName", true)[0].Text = "admin";
+                    dialog.Controls.Find("txtPassword", true)[0].Text = "admin";
+                    ((SimpleButton)dialog.Controls.Find("btnLogin", true)[0]).PerformClick();
+                }
+                else if (dialog.AutoDraftHeader.AccountActive)
+                    dialog.BeginInvoke((Action)((SimpleButton)dialog.Controls.Find("cmdActivate", true)[0]).PerformClick);
+                else
+                    dialog.BeginInvoke((Action)((SimpleButton)dialog.Controls.Find("cmdSave", true)[0]).PerformClick);
+            };
+            try
+            {
+                using (var screen = new frmPersonalInfo())
+                {
+                    screen.FillForm(_pat.PatsNumber.ToString());
+                    screen.BindingContext = new BindingContext();
+                    var grid = Field<GridView>(screen, "gvAutoPay");
+                    // Selecting a card shows its type, whether or not its masked number still tells it (a Discover's does not).
+                    grid.FocusedRowHandle = 0;
+                    Application.DoEvents();
+                    Assert.Equal("Discover", screen.Controls.Find("cCVTypeLabel1", true)[0].Text);
+                    Assert.Equal("Discover", grid.GetRowCellDisplayText(0, grid.Columns.ColumnByFieldName("CreditCardTypeDesc")));
+                    grid.FocusedRowHandle = 1;
+                    Application.DoEvents();
+                    Assert.Equal("Visa", screen.Controls.Find("cCVTypeLabel1", true)[0].Text);
+
+                    timer.Start();
+                    Click(screen, "cmdEdit_Click");
+                }
+                Assert.False(Convert.ToBoolean(Execute("SELECT AccountActive FROM tAutoDraftHeader WHERE AutoDraftHeaderNumber = @V0", visa)));
+                Assert.Equal(4, Convert.ToInt32(Execute("SELECT CreditCardType FROM tAutoDraftHeader WHERE AutoDraftHeaderNumber = @V0", visa)));
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+        }
+    }
+}
