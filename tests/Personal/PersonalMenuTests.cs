@@ -132,5 +132,38 @@ namespace DPMS.Tests.Personal
                 timer.Dispose();
             }
         }
+
+        [Fact]
+        public void ReferredBy_OpenedTwice_ShowsTheStoredReferralEachTime()
+        {
+            Execute("UPDATE tPats SET PatsRefType = 3, PatsRefReference = @V0 WHERE PatsNumber = @Pat", "Dr Ruiz");
+            var shown = new System.Collections.Generic.List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var referral = Application.OpenForms.OfType<frmModifyReferral>().FirstOrDefault(f => f.Visible);
+                if (referral == null)
+                    return;
+                var text = referral.Controls.Find("txtPatient", true)[0];
+                shown.Add(text.Visible ? text.Text : "(hidden)");
+                // OK the first time, as read, then Cancel
+                ((SimpleButton)referral.Controls.Find(shown.Count == 1 ? "cmdOK" : "cmdCancel", true)[0]).PerformClick();
+            };
+            try
+            {
+                using (var screen = new frmPersonalInfo())
+                {
+                    screen.FillForm(_pat.PatsNumber.ToString());
+                    timer.Start();
+                    Click(screen, "cmdReferredBy_Click");
+                    Click(screen, "cmdReferredBy_Click");
+                }
+                Assert.Equal(new[] { "Dr Ruiz", "Dr Ruiz" }, shown);
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+        }
     }
 }

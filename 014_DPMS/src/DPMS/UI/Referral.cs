@@ -370,6 +370,8 @@ namespace DPMS.UI
                     this.cmbAccount.Visible = true;
                     this.cmbRefsType.EditValue = int.Parse(ans[0].Trim());
                     this.txtPatient.Text = ans[1].Trim();
+                    // The type's handler cut the answer to the bare type; the loaded answer stands until it is edited.
+                    Answer = _Answer;
                 }
 
             }

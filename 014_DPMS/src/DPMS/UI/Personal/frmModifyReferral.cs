@@ -50,7 +50,11 @@ namespace DPMS.UI
         {
             if (refType.HasValue)
                 ctlReferral.LoadAnswer(string.Format("{0}:{1}", refType.Value, refReference));
-            if (ShowDialog() != DialogResult.OK || string.IsNullOrWhiteSpace(ctlReferral.Answer))
+            var result = ShowDialog();
+            // Used once: the next DefInstance is a new window, whose picker starts blank and shows the
+            // referral as stored (a reused picker keeps the controls of the last pick).
+            Dispose();
+            if (result != DialogResult.OK || string.IsNullOrWhiteSpace(ctlReferral.Answer))
                 return;
             string[] answer = ctlReferral.Answer.Split(new[] { ':' }, 2);
             int type;
