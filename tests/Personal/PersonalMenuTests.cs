@@ -165,5 +165,36 @@ namespace DPMS.Tests.Personal
                 timer.Dispose();
             }
         }
+
+        [Fact]
+        public void PendingMerges_NamesThePatientAndTheAppointmentsTime()
+        {
+            Execute("INSERT INTO tAppt (PatsNumber, dtappt, minutes, chairid, statcd, taskcd) VALUES (@Pat, @V0, 30, 1, 0, 34)", DateTimer.Today.AddHours(9.5));
+            string[] captions = null, row = null;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var window = Application.OpenForms.OfType<DPMS.UI.Forms.OnlineServices.frmPendingMerges>().FirstOrDefault(f => f.Visible);
+                if (window == null)
+                    return;
+                var view = Field<GridView>(window, "gvPatients");
+                captions = view.Columns.Where(c => c.Visible).Select(c => c.Caption).ToArray();
+                int mine = Enumerable.Range(0, view.RowCount).Single(i => Equals(view.GetRowCellValue(i, "PatsNumber"), _pat.PatsNumber));
+                row = view.Columns.Where(c => c.Visible).Select(c => view.GetRowCellDisplayText(mine, c)).ToArray();
+                window.Close();
+            };
+            try
+            {
+                timer.Start();
+                Click(frmMain.DefInstance, "pendingMergesToolStripMenuItem_Click");
+                Assert.Equal(new[] { "Patient", "Time" }, captions);
+                Assert.Equal(new[] { _pat.PatsLastName + ", Mia", "9:30 AM" }, row);
+            }
+            finally
+            {
+                timer.Dispose();
+                Execute("DELETE FROM tAppt WHERE PatsNumber = @Pat");
+            }
+        }
     }
 }

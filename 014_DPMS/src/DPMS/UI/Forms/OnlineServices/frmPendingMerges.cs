@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DPMS.Business;
 using DPMS.Business.Schedule;
@@ -26,6 +27,14 @@ namespace DPMS.UI.Forms.OnlineServices
             Width = 600;
             Height = 420;
             gvPatients = new GridView(grdPatients);
+            // Each patient by name and the appointment's time; the patient's number stays in the row for Merge.
+            gvPatients.Columns.AddRange(new[]
+            {
+                new GridColumn { FieldName = "PatsLastFirstName", Caption = "Patient", Visible = true },
+                new GridColumn { FieldName = "Dtappt", Caption = "Time", Visible = true },
+            });
+            gvPatients.Columns["Dtappt"].DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            gvPatients.Columns["Dtappt"].DisplayFormat.FormatString = "t";
             var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
             buttons.Controls.AddRange(new Control[] { btnClose, btnMerge });
             Controls.Add(grdPatients);
@@ -39,7 +48,7 @@ namespace DPMS.UI.Forms.OnlineServices
             base.OnLoad(e);
             grdPatients.DataSource = TApptTempList.GetByDateRange(DateTimer.Today)
                 .Where(x => x.PatsNumber != null)
-                .Select(x => new { x.PatsNumber, x.Dtappt })
+                .Select(x => new { x.PatsNumber, x.PatsLastFirstName, x.Dtappt })
                 .ToList();
         }
 
