@@ -27,7 +27,7 @@ namespace DPMS.Tests.Personal
         public PersonalMenuTests()
         {
             ADOHelper.SetConnectionString("Data Source=127.0.0.1,1433;Initial Catalog=DPMS;User ID=dpms;Password=dpms");
-            typeof(MainCode).GetMethod("RegisterServices", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            DPMS.Tests.Files.FileCabinetStorageTests.UseTheProgramsServicesAndStorage();
             var tag = Guid.NewGuid().ToString("N").Substring(0, 6);
             _family = TBillParty.StartNewTBillParty("Mia", "Menu" + tag, "1 Main St", "Austin", "TX", "78701", "5125550100").Save();
             var pat = TPat.NewTPat();
@@ -194,6 +194,47 @@ namespace DPMS.Tests.Personal
             {
                 timer.Dispose();
                 Execute("DELETE FROM tAppt WHERE PatsNumber = @Pat");
+            }
+        }
+
+        [Fact]
+        public void EftReturns_FromTheMenu_ListsTheReturnsWaiting()
+        {
+            // an ACH return waiting in the office's storage, as the EFT service leaves it
+            int transId = new Random().Next(100000000, 999999999);
+            string file = string.Format(@"eftreturns\{0}_{1}.xml", DPMS.Business.Maint.TConfig.Current.OfficeId, transId);
+            var store = ServiceLocator.ServiceProvider.GetService<DPMS.Business.Services.IDocumentFileService>();
+            store.SaveFile(file, new System.IO.MemoryStream(System.Text.Encoding.UTF8.GetBytes("<EFTReturn><EFTTransNumber>1</EFTTransNumber><TransID>" + transId +
+                "</TransID><PatsNumber>" + _pat.PatsNumber + "</PatsNumber><NameFL>Mia Menu</NameFL><Amount>25.50</Amount></EFTReturn>")));
+            var listed = new System.Collections.Generic.List<int>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                // the mid-day helper's sign-in, then the returns
+                var signIn = Application.OpenForms.OfType<frmEODWiz>().FirstOrDefault(f => f.Visible);
+                if (signIn != null)
+                {
+                    signIn.Controls.Find("txtUserName", true)[0].Text = "admin";
+                    signIn.Controls.Find("txtPassword", true)[0].Text = "admin";
+                    signIn.BeginInvoke((Action)signIn.Controls.Find("cmbNextUser", true).OfType<Button>().Single().PerformClick);
+                    return;
+                }
+                var returns = Application.OpenForms.OfType<DPMS.UI.Forms.EOD.frmEODEFTReturns>().FirstOrDefault(f => f.Visible);
+                if (returns == null)
+                    return;
+                listed.AddRange(Field<System.Collections.Generic.List<DPMS.EFT.Library.EFTReturn>>(returns, "_EFTs").Select(r => r.TransID));
+                returns.Close();
+            };
+            try
+            {
+                timer.Start();
+                Field<ToolStripMenuItem>(frmMain.DefInstance, "mnuEftReturns").PerformClick();
+                Assert.Contains(transId, listed);
+            }
+            finally
+            {
+                timer.Dispose();
+                store.DeleteFile(file);
             }
         }
     }

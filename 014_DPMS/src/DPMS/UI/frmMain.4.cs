@@ -49,6 +49,13 @@ namespace DPMS.UI
 
             mdlEndOfDay.RunEODHelper(mdlEndOfDay.EODWizStates.EOD_STATEMENTS);
         }
+
+        private void mnuEftReturns_Click(object sender, System.EventArgs e)
+        {
+            this.CloseAllFormsExceptFormMain(sender, new frmMain.CloseChildFormEventArgs(true));
+
+            mdlEndOfDay.RunEODHelper(mdlEndOfDay.EODWizStates.EOD_EFTRETURNS);
+        }
         #endregion
 
         #region Drop Down Patient

@@ -1823,6 +1823,7 @@ namespace DPMS.UI
             // 
             this.mnuEftReturns.Name = "mnuEftReturns";
             this.mnuEftReturns.Text = "EFT Returns";
+            this.mnuEftReturns.Click += new System.EventHandler(this.mnuEftReturns_Click);
             // 
             // miniQueueToolStripMenuItem
             // 
