@@ -105,7 +105,8 @@ namespace PaymentGateway
 
             if ((int?)request["RequestType"] == Tokenize)
             {
-                // The card is kept as a token made from its number; the program stores the token and the masked number.
+                // The card is kept as a token made from its number; the program stores the token and the masked number, masked
+                // as 019's own gateway code masks it (first two digits, ***, last four), from which the program reads the card's type.
                 string number = CardNumber((string)request["CreditCardNumber"] ?? (string)request["TrackData"]);
                 if (number.Length < 12)
                 {
@@ -114,7 +115,7 @@ namespace PaymentGateway
                     return response;
                 }
                 response["TransactionResult"] = "Approved";
-                response["MaskedCC"] = number[0] + new string('X', number.Length - 5) + number.Substring(number.Length - 4);
+                response["MaskedCC"] = number.Substring(0, 2) + "***" + number.Substring(number.Length - 4);
                 response["TransarmorToken"] = Token(number).ToString();
                 return response;
             }
