@@ -1,13 +1,14 @@
 namespace DPMS.Business
 {
     /// <summary>
-    /// Treatment statuses (TDentalTreatmentPlan.TxStatus) by the short names the charting window uses.
+    /// Treatment statuses (TDentalTreatmentPlan.TxStatus) by the short names the charting window uses. Proposed
+    /// is a treatment on an appointment (the window offers to cancel the appointment once none is left on it).
     /// </summary>
     public enum Txsts
     {
         Planned = Treatment.TxStatusENUM.STATUS_UNSCHEDULED,
         Canceled = Treatment.TxStatusENUM.STATUS_PAT_CANCELLED,
-        Proposed = Treatment.TxStatusENUM.STATUS_PROPOSED,
+        Proposed = Treatment.TxStatusENUM.STATUS_SCHEDULED,
         Note = Treatment.TxStatusENUM.STATUS_NOTES
     }
 

@@ -40,7 +40,19 @@ namespace DPMS.UI
         private void btnPropose_Click(object sender, EventArgs e) => ChangeSelectedTxStatus(TxStatus.STATUS_PROPOSED);
         private void btnDelete_Click(object sender, EventArgs e) => ChangeSelectedTxStatus(TxStatus.STATUS_DELETED);
         private void btnDeclined_Click(object sender, EventArgs e) => ChangeSelectedTxStatus(TxStatus.STATUS_PAT_CANCELLED);
-        private void btnUnscheduled_Click(object sender, EventArgs e) => ChangeSelectedTxStatus(TxStatus.STATUS_UNSCHEDULED);
+
+        /// <summary>
+        /// Returns the selected treatments to the plan without their appointment, then offers to cancel each
+        /// appointment left with none of its treatments.
+        /// </summary>
+        private void btnUnscheduled_Click(object sender, EventArgs e)
+        {
+            GetTreatmentsList(out var rows, out var txTreatments, out var unselected, out var txNotes);
+            ChangeSelectedTxStatus(TxStatus.STATUS_UNSCHEDULED);
+            var appt = TAppt.NewTAppt();
+            foreach (var tx in txTreatments.Where(x => x.TxApptID > 0).OrderBy(x => x.TxApptID))
+                appt = UpdateScheduleInfo(txTreatments.Concat(unselected).ToList(), txTreatments, appt, tx);
+        }
 
         /// <summary>
         /// Gives the selected treatments (notes excepted) the status of the plan button clicked.
