@@ -441,7 +441,7 @@ namespace DPMS.UI
             // 
             // gvTreatmentPlan
             // 
-            this.gvTreatmentPlan.Columns.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn[] {this.StatusCode, this.TxNumber, this.Date, this.Code, this.Procedure, this.Tooth, this.Surface, this.Provider, this.Status, this.Visit, this.PropDate, this.RecallDate, this.Amount, this.ApptDate, this.Color, this.ApptID, this.VisitNum, this.DentalReference});
+            this.gvTreatmentPlan.Columns.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn[] {this.StatusCode, this.TxNumber, this.Date, this.Procedure, this.Code, this.Tooth, this.Surface, this.Provider, this.Status, this.Visit, this.PropDate, this.RecallDate, this.Amount, this.ApptDate, this.Color, this.ApptID, this.VisitNum, this.DentalReference});
             this.gvTreatmentPlan.GridControl = this.gridChart;
             this.gvTreatmentPlan.Name = "gvTreatmentPlan";
             this.gvTreatmentPlan.MasterRowEmpty += this.gvTreatmentPlan_MasterRowEmpty;
@@ -652,7 +652,7 @@ namespace DPMS.UI
             // 
             // gvTreatmentHistory
             // 
-            this.gvTreatmentHistory.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {this.historyStatusCode, this.historyTxNumber, this.historyDate, this.historyCode, this.historyProcedure, this.historyTooth, this.historySurface, this.historyProvider, this.historyStatus, this.historyVisit, this.historyPropDate, this.historyRecallDate, this.historyAmount, this.historyApptDate, this.historyColor, this.gridColumn16});
+            this.gvTreatmentHistory.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {this.historyStatusCode, this.historyTxNumber, this.historyDate, this.historyProcedure, this.historyCode, this.historyTooth, this.historySurface, this.historyProvider, this.historyStatus, this.historyVisit, this.historyPropDate, this.historyRecallDate, this.historyAmount, this.historyApptDate, this.historyColor, this.gridColumn16});
             this.gvTreatmentHistory.GridControl = this.gridHistory;
             this.gvTreatmentHistory.Name = "gvTreatmentHistory";
             this.gvTreatmentHistory.CalcRowHeight += this.gvTreatmentHistory_CalcRowHeight;
@@ -686,7 +686,7 @@ namespace DPMS.UI
             // 
             // historyDate
             // 
-            this.historyDate.Caption = "History Date";
+            this.historyDate.Caption = "Date";
             this.historyDate.FieldName = "TxDate";
             this.historyDate.Name = "historyDate";
             this.historyDate.Visible = true;
@@ -694,7 +694,7 @@ namespace DPMS.UI
             // 
             // historyCode
             // 
-            this.historyCode.Caption = "History Code";
+            this.historyCode.Caption = "Code";
             this.historyCode.FieldName = "TxProcNumber";
             this.historyCode.ColumnEdit = this.historyCodeLookUpEdit;
             this.historyCode.Name = "historyCode";
@@ -703,7 +703,7 @@ namespace DPMS.UI
             // 
             // historyProcedure
             // 
-            this.historyProcedure.Caption = "History Procedure";
+            this.historyProcedure.Caption = "Procedure";
             this.historyProcedure.FieldName = "TxProcNumber";
             this.historyProcedure.ColumnEdit = this.historyProcedureLookUpEdit;
             this.historyProcedure.Name = "historyProcedure";

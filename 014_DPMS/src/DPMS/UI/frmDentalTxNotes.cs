@@ -1,15 +1,15 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DPMS.Business;
 using DPMS.Business.Treatment;
 
 namespace DPMS.UI
 {
     /// <summary>
     /// A treatment note of the dental chart: a new note is a plan row with the notes status, an amended note
-    /// has its text changed, a viewed note is read only.
+    /// stays as it is and its edit is added as a new note referring to it, a viewed note is read only.
     /// </summary>
     public class frmDentalTxNotes : XtraForm
     {
@@ -36,20 +36,12 @@ namespace DPMS.UI
 
         /// <summary>
         /// Add: a new note for the patient, saved when its text is not blank. Amend and view: the note with the
-        /// given TxNumber; amend saves the changed text.
+        /// given TxNumber; amend saves changed text as an edit of the first note of its line.
         /// </summary>
         public static void ShowTxNotes(string patsNumber, string callingForm, frmFinNotes.NotesViewMode mode, string txNumber = null)
         {
-            TDentalTreatmentPlan note;
-            if (mode == frmFinNotes.NotesViewMode.NOTE_MODE_ADD)
-            {
-                note = TDentalTreatmentPlan.NewTDentalTreatmentPlan();
-                note.TxPatsNumber = int.Parse(patsNumber);
-                note.TxDate = DateTimer.Now;
-                note.TxStatus = (int)TxStatusENUM.STATUS_NOTES;
-                note.TxAmount = 0;
-            }
-            else
+            TDentalTreatmentPlan note = null;
+            if (mode != frmFinNotes.NotesViewMode.NOTE_MODE_ADD)
             {
                 note = TDentalTreatmentPlanList.GetByTxNumberArray(new[] { int.Parse(txNumber) }).FirstOrDefault();
                 if (note == null)
@@ -59,13 +51,15 @@ namespace DPMS.UI
             using (var dlg = new frmDentalTxNotes())
             {
                 dlg.Text = mode == frmFinNotes.NotesViewMode.NOTE_MODE_VIEW ? "View Note" : mode == frmFinNotes.NotesViewMode.NOTE_MODE_AMEND ? "Amend Note" : "New Note";
-                dlg.txtNote.Text = note.TxComments;
+                dlg.txtNote.Text = note?.TxComments;
                 dlg.txtNote.ReadOnly = mode == frmFinNotes.NotesViewMode.NOTE_MODE_VIEW;
                 dlg.cmdSave.Visible = !dlg.txtNote.ReadOnly;
-                if (dlg.ShowDialog() == DialogResult.OK && !dlg.txtNote.ReadOnly && !string.IsNullOrWhiteSpace(dlg.txtNote.Text))
+                if (dlg.ShowDialog() == DialogResult.OK && !dlg.txtNote.ReadOnly && !string.IsNullOrWhiteSpace(dlg.txtNote.Text) && dlg.txtNote.Text != note?.TxComments)
                 {
-                    note.TxComments = dlg.txtNote.Text;
-                    note.Save();
+                    // A new note refers to none (0); an edit refers to the first note, as the archive gathers them.
+                    TDentalTreatmentPlan.SaveEditNotesExtracted(ColorTranslator.ToWin32(Color.White), dlg.txtNote.Text,
+                        note == null ? 0 : note.TxDentalReference > 0 ? note.TxDentalReference : note.TxNumber,
+                        frmMain.DefInstance.LoggedInUser?.UserID, int.Parse(patsNumber));
                 }
             }
         }
