@@ -23,7 +23,7 @@ namespace DPMS.Tests.Clinical
 
         public TxChartPlanTests()
         {
-            _pat = Field<TPat>(_patient, "_pat");
+            _pat = _patient._pat;
         }
 
         public void Dispose()
@@ -32,10 +32,7 @@ namespace DPMS.Tests.Clinical
             _patient.Dispose();
         }
 
-        private static int Sql(string text, int value)
-        {
-            return (int)typeof(TxHistoryAndMacroTests).GetMethod("Sql", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { text, value });
-        }
+        private static int Sql(string text, int value) => TxHistoryAndMacroTests.Sql(text, value);
 
         private static T Field<T>(object owner, string name)
         {

@@ -25,7 +25,7 @@ namespace DPMS.Tests.Clinical
     {
         private readonly ServiceProvider _oldServices = ServiceLocator.ServiceProvider;
         private readonly TBillParty _family;
-        private readonly TPat _pat;
+        internal readonly TPat _pat;
 
         public TxHistoryAndMacroTests()
         {
@@ -87,7 +87,7 @@ namespace DPMS.Tests.Clinical
             return plan.Save();
         }
 
-        private static int Sql(string text, int value)
+        internal static int Sql(string text, int value)
         {
             using (var connection = new System.Data.SqlClient.SqlConnection(ADOHelper.ConnectionString))
             using (var command = new System.Data.SqlClient.SqlCommand(text, connection))
