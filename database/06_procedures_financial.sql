@@ -1,10 +1,13 @@
 -- Procedures of the ledger, the insurance screens and the end of day.
 -- Money applied to a charge is in tArApplyTo (ArTransNumber pays AppToArTrans, for treatment
 -- AppToTxNumber, or with none, as a doctor discount, for the charge's treatment), as a credit
--- (negative): a charge's balance is its amount plus what was applied to it, a payment's or
--- discount's its amount less what it applied; a charge's treatment is found through tARTxLookup;
--- insurance expected on a charge is in the claim details (AmtExpected), less what the policy's
--- insurance payments applied to the treatment (dpms_ins_paid, as Post Check posts them).
+-- (negative): a line's balance is its amount plus what was applied to it less what it applied
+-- (a payment's or discount's, and an EFT return's, which applies back to the charges its payment
+-- had paid), none where its kind carries no money (tARSubTypes.AmountFactor 0: a claim, a note),
+-- so that the lines add up to the ageing's Due Now; a charge's treatment is found through tARTxLookup;
+-- insurance expected on a charge's treatment is in the claim details (AmtExpected; the detail's
+-- ARTransNumber is the claim's line), less what the policy's insurance payments applied to the
+-- treatment (dpms_ins_paid, as Post Check posts them).
 
 -- What was applied to each treatment (by its number, or to its charge without one), the discounts
 -- (codes 3, 47) and the payments apart; the ledger's and the treatment scanner's treatment figures.
@@ -30,19 +33,21 @@ BEGIN
            a.ARRecordDate AS ArRecordDate, a.ARCode AS ArCode, a.ARType AS ArType, a.ARReference AS ArReference,
            a.ARAmount AS ArAmount, IFNULL(a.AdjLine, 0) AS AdjLine, IFNULL(a.ARAuxRef1, 0) AS ARAuxRef1,
            IFNULL(a.InsPolID, 0) AS PolID, dpms_bit(IFNULL(a.EODHeader, 0) > 0) AS IsPosted, IFNULL(a.Color, 0) AS RowColor,
-           dpms_money(IF(a.ARAmount > 0, a.ARAmount + IFNULL(ap.Applied, 0) - IFNULL(ins.Expected, 0), 0)) AS FamBalance,
-           dpms_money(IF(a.ARAmount > 0, IFNULL(ins.Expected, 0), 0)) AS InsBalance,
-           dpms_money(IF(a.ARAmount > 0, a.ARAmount + IFNULL(ap.Applied, 0), a.ARAmount - IFNULL(pd.Paid, 0))) AS ChgBalance,
+           dpms_money(IF(IFNULL(st.AmountFactor, 1) <> 0, a.ARAmount + IFNULL(ap.Applied, 0) - IFNULL(pd.Paid, 0) - IFNULL(ins.Expected, 0), 0)) AS FamBalance,
+           dpms_money(IF(IFNULL(st.AmountFactor, 1) <> 0, IFNULL(ins.Expected, 0), 0)) AS InsBalance,
+           dpms_money(IF(IFNULL(st.AmountFactor, 1) <> 0, a.ARAmount + IFNULL(ap.Applied, 0) - IFNULL(pd.Paid, 0), 0)) AS ChgBalance,
            IFNULL(a.NonFinAmt, 0) AS NonFinAmt, IFNULL(a.EODHeader, 0) AS EODHeader
     FROM tAR a
     JOIN tPats p ON p.PatsNumber = a.ARPatsNumber
+    LEFT JOIN tARSubTypes st ON st.ARCode = a.ARCode AND st.ARType = a.ARType
     LEFT JOIN (SELECT t.AppToArTrans, SUM(t.Amount) AS Applied FROM tArApplyTo t GROUP BY t.AppToArTrans) ap ON ap.AppToArTrans = a.ARTransNumber
     LEFT JOIN (SELECT t.ArTransNumber, SUM(t.Amount) AS Paid FROM tArApplyTo t GROUP BY t.ArTransNumber) pd ON pd.ArTransNumber = a.ARTransNumber
-    LEFT JOIN (SELECT cd.ARTransNumber, SUM(GREATEST(cd.AmtExpected + IFNULL(pd.Paid, 0), 0)) AS Expected
-               FROM tInsuranceInitialClaimDetails cd JOIN tInsuranceInitialClaim c ON c.ClaimNumber = cd.ProcedureClaimNum
+    LEFT JOIN (SELECT l.ARTransNumber, SUM(GREATEST(cd.AmtExpected + IFNULL(pd.Paid, 0), 0)) AS Expected
+               FROM tARTxLookup l JOIN tInsuranceInitialClaimDetails cd ON cd.ProcedureTxNumber = l.TxNumber
+               JOIN tInsuranceInitialClaim c ON c.ClaimNumber = cd.ProcedureClaimNum
                LEFT JOIN dpms_ins_paid pd ON pd.TxNumber = cd.ProcedureTxNumber AND pd.PolID = c.PrimaryInsPol
                WHERE IFNULL(cd.ClaimProcedureDenied, 0) = 0
-               GROUP BY cd.ARTransNumber) ins ON ins.ARTransNumber = a.ARTransNumber
+               GROUP BY l.ARTransNumber) ins ON ins.ARTransNumber = a.ARTransNumber
     WHERE p.PatsBillPartyNumber = FamilyID AND ao = 0
     ORDER BY a.ARRecordDate, a.ARTransNumber;
     -- 2. treatment charged on the ledger
