@@ -162,8 +162,8 @@ INSERT INTO tARSubTypes (ARCode, ARType, TypeDesc, TypeDescAbbrev, Classificatio
     (102, 8, 'Policy Terminated by System (Collections)', 'STRM', 4, 1, 0, 0, 'System Terminate Policy', 'STRM'),
     (102, 9, 'Policy Terminated by System (NB)', 'STRM', 4, 1, 0, 0, 'System Terminate Policy', 'STRM'),
     (105, 1, 'Transaction Reversal', 'REV', 2, 0, 1, 0, 'Transaction Reversal', 'REV'),
-    (106, 1, 'Post-dated Check', 'PDCK', 3, 0, -1, 0, 'Post-dated Payment', 'PD'),
-    (106, 2, 'Post-dated Credit Card', 'PDCC', 3, 0, -1, 1, 'Post-dated Payment', 'PD'),
+    (106, 1, 'Post-dated Credit Card', 'PDCC', 3, 0, -1, 1, 'Post-dated Payment', 'PD'),
+    (106, 2, 'Post-dated Bank Account', 'PDBA', 3, 0, -1, 0, 'Post-dated Payment', 'PD'),
     (106, 3, 'Post-dated Card Declined', 'PDDC', 3, 0, 0, 1, 'Post-dated Payment', 'PD'),
     (801, 1, 'Conversion Balance', 'CONV', 1, 0, 1, 0, 'Conversion Balance', 'CONV');
 
