@@ -101,14 +101,15 @@ namespace DPMS.Reports
 
 namespace DPMS.Reports.Forms
 {
-    /// <summary>The families' balances by age as the last ageing update left them (tAgeing).</summary>
+    /// <summary>The families' balances by age as the last ageing update left them (tAgeing, a row per patient): a row per family, its patients' sums.</summary>
     public class frmAccountsReceivableReport : ReportWindow
     {
         public frmAccountsReceivableReport() : base("Accounts Receivable", false,
-            @"SELECT CONCAT(b.BillPartyLastName, ', ', b.BillPartyFirstName) AS Family, g.FamDueNow AS DueNow, g.FamCurrent AS Current,
-                     g.Fam30Day AS Days30, g.Fam60Day AS Days60, g.Fam90Day AS Days90, g.Fam120Day AS Days120, g.LastPdDate AS LastPaid
+            @"SELECT CONCAT(b.BillPartyLastName, ', ', b.BillPartyFirstName) AS Family, SUM(g.FamDueNow) AS DueNow, SUM(g.FamCurrent) AS Current,
+                     SUM(g.Fam30Day) AS Days30, SUM(g.Fam60Day) AS Days60, SUM(g.Fam90Day) AS Days90, SUM(g.Fam120Day) AS Days120, MAX(g.LastPdDate) AS LastPaid
               FROM tAgeing g JOIN tBillParty b ON b.BillPartyNumber = g.FamilyID
-              WHERE g.FamDueNow <> 0 OR g.FamCurrent <> 0 OR g.Fam30Day <> 0 OR g.Fam60Day <> 0 OR g.Fam90Day <> 0 OR g.Fam120Day <> 0
+              GROUP BY g.FamilyID, b.BillPartyLastName, b.BillPartyFirstName
+              HAVING SUM(g.FamDueNow) <> 0 OR SUM(g.FamCurrent) <> 0 OR SUM(g.Fam30Day) <> 0 OR SUM(g.Fam60Day) <> 0 OR SUM(g.Fam90Day) <> 0 OR SUM(g.Fam120Day) <> 0
               ORDER BY Family") { }
     }
 
