@@ -19,7 +19,7 @@ namespace DPMS.Tests.Libraries
     [Collection("Libraries alone")]
     public class EftReturnTests : IDisposable
     {
-        private class MemoryDocumentStore : IDocumentFileService
+        internal class MemoryDocumentStore : IDocumentFileService
         {
             public readonly Dictionary<string, byte[]> Files = new Dictionary<string, byte[]>();
 
@@ -38,8 +38,8 @@ namespace DPMS.Tests.Libraries
             }
 
             public (string filename, string thumbnailFilename) GetNewFilename(int patientId, bool isPdf = false) => throw new NotSupportedException();
-            public void DeleteFile(string filePath) => throw new NotSupportedException();
-            public void GetFile(string filePath, Action<Stream> FileAction) => throw new NotSupportedException();
+            public void DeleteFile(string filePath) => Files.Remove(filePath);
+            public void GetFile(string filePath, Action<Stream> FileAction) => FileAction(new MemoryStream(Files[filePath]));
             public void GetFiles(string directoryPath, string searchTerm, Action<Stream, string> FileAction) => throw new NotSupportedException();
             public void GetImagingFiles(string patsNumber, string imagingSoftware, Action<Stream, string> FileAction) => throw new NotSupportedException();
         }

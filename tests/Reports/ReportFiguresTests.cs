@@ -202,10 +202,10 @@ namespace DPMS.Tests.Reports
         }
 
         /// <summary>A carrier and a policy of the patient's, as the new policy wizard leaves it (PolPrimary unset, the subscriber ID in PolEmployeeSSN).</summary>
-        private TInsurancePol NewPolicy(out TInsuranceCarrier carrier)
+        internal static TInsurancePol NewPolicy(ref TPat pat, string tag, out TInsuranceCarrier carrier)
         {
             carrier = TInsuranceCarrier.NewTInsuranceCarrier();
-            carrier.CarrierName = "Carrier " + _tag;
+            carrier.CarrierName = "Carrier " + tag;
             carrier.CarrierAddress1 = "1 Main St";
             carrier.CarrierCity = "Springfield";
             carrier.CarrierState = "IL";
@@ -213,11 +213,11 @@ namespace DPMS.Tests.Reports
             carrier.CarrierPhone = "2175550199";
             carrier = carrier.Save();
             var pol = TInsurancePol.NewTInsurancePol();
-            pol.PolPatientID = _pat.PatsNumber;
+            pol.PolPatientID = pat.PatsNumber;
             pol.PolCarrierID = carrier.CarrierID;
-            pol.PolEmployeeSSN = "ID" + _tag;
+            pol.PolEmployeeSSN = "ID" + tag;
             pol.PolEmployeeFirstName = "Ann";
-            pol.PolEmployeeLastName = _pat.PatsLastName;
+            pol.PolEmployeeLastName = pat.PatsLastName;
             pol.PolEmployeeAddress1 = "2 Oak St";
             pol.PolEmployeeCity = "Springfield";
             pol.PolEmployeeState = "IL";
@@ -225,8 +225,8 @@ namespace DPMS.Tests.Reports
             pol.PolEmployeeBirthDate = new DateTime(1980, 1, 2);
             pol.PolEmployeeRelationship = "S";
             pol = pol.Save();
-            _pat.PatsPrimaryInsPolID = pol.PolicyID;
-            _pat = _pat.Save();
+            pat.PatsPrimaryInsPolID = pol.PolicyID;
+            pat = pat.Save();
             return pol;
         }
 
@@ -234,7 +234,7 @@ namespace DPMS.Tests.Reports
         public void PatientsInsuranceList_ReadsThePatientsPrimaryPolicy_AndTheWizardsSubscriberID()
         {
             TInsuranceCarrier carrier;
-            var pol = NewPolicy(out carrier);
+            var pol = NewPolicy(ref _pat, _tag, out carrier);
             try
             {
                 using (var window = new frmPatsInsList())
@@ -258,7 +258,7 @@ namespace DPMS.Tests.Reports
             TreatmentResolver.Resolve(_pat.PatsNumber, new[] { tx }, TreatmentResolver.TxStatus.STATUS_COMPLETED);
             int charge = FinInfoFactory.GetByPatient(_pat.PatsNumber).FinLines.Single(l => l.ArCode == 73).ArTransNumber;
             TInsuranceCarrier carrier;
-            var pol = NewPolicy(out carrier);
+            var pol = NewPolicy(ref _pat, _tag, out carrier);
             TInsuranceCarrierList.RefreshCache();
             var claim = TInsuranceInitialClaim.NewTInsuranceInitialClaim();
             claim.PatsNumber = _pat.PatsNumber; claim.PrimaryInsPol = pol.PolicyID; claim.FilingDateTime = DateTimer.Now;

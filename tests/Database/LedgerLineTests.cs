@@ -1,0 +1,184 @@
+using System;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using DPMS.Business;
+using DPMS.Business.Financial;
+using DPMS.Business.Financial.Ledger;
+using DPMS.Business.Insurance;
+using DPMS.Business.Maint;
+using DPMS.Business.Personal;
+using DPMS.Business.Security;
+using DPMS.Business.Services;
+using DPMS.Business.Treatment;
+using Microsoft.Extensions.DependencyInjection;
+using Xunit;
+
+namespace DPMS.Tests.Database
+{
+    /// <summary>
+    /// The ledger's lines (usp_Financials_v6) beside the family's Due Now once a claim is filed and paid by its check and
+    /// the patient's bank draft comes back as an EFT return; a card auto draft's pay type as the end of day lists it; the
+    /// Collections report's row of a family of two.
+    /// </summary>
+    [Collection("Libraries alone")]
+    public class LedgerLineTests : IDisposable
+    {
+        private readonly ServiceProvider _oldServices = ServiceLocator.ServiceProvider;
+        private readonly string _tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+        private readonly TBillParty _family;
+        private readonly System.Collections.Generic.List<TPat> _pats = new System.Collections.Generic.List<TPat>();
+        private TPat _pat;
+        private TInsuranceCarrier _carrier;
+        private TInsurancePol _pol;
+
+        public LedgerLineTests()
+        {
+            ADOHelper.SetConnectionString("Data Source=127.0.0.1,1433;Initial Catalog=DPMS;User ID=dpms;Password=dpms");
+            _family = TBillParty.StartNewTBillParty("Lee", "Line" + _tag, "1 Main St", "Austin", "TX", "78701", "5125550100").Save();
+            _pat = NewPatient("Ann");
+        }
+
+        public void Dispose()
+        {
+            using (var cn = new SqlConnection(ADOHelper.ConnectionString))
+            using (var cmd = new SqlCommand(
+                "DELETE FROM tArApplyTo WHERE AppToArTrans IN (SELECT ARTransNumber FROM tAR a JOIN tPats p ON p.PatsNumber = a.ARPatsNumber WHERE p.PatsBillPartyNumber = @Family); " +
+                "DELETE FROM tARTxLookup WHERE TxNumber IN (SELECT TxNumber FROM tDentalTreatmentPlan t JOIN tPats p ON p.PatsNumber = t.TxPatsNumber WHERE p.PatsBillPartyNumber = @Family); " +
+                "DELETE FROM tInsCheckUsers WHERE CheckID IN (SELECT CheckID FROM tInsChecks WHERE CheckNumber = @Check); DELETE FROM tInsCheckDetails WHERE CheckID IN (SELECT CheckID FROM tInsChecks WHERE CheckNumber = @Check); " +
+                "DELETE FROM tInsChecks WHERE CheckNumber = @Check; " +
+                "DELETE FROM tLetterLog WHERE EntityID IN (SELECT PatsNumber FROM tPats WHERE PatsBillPartyNumber = @Family); " +
+                "DELETE FROM tInsLetterLog WHERE ClaimNumber IN (SELECT ClaimNumber FROM tInsuranceInitialClaim c JOIN tPats p ON p.PatsNumber = c.PatsNumber WHERE p.PatsBillPartyNumber = @Family); " +
+                "DELETE FROM tInsuranceInitialClaimDetails WHERE ProcedureClaimNum IN (SELECT ClaimNumber FROM tInsuranceInitialClaim c JOIN tPats p ON p.PatsNumber = c.PatsNumber WHERE p.PatsBillPartyNumber = @Family); " +
+                "DELETE FROM tInsuranceInitialClaim WHERE PatsNumber IN (SELECT PatsNumber FROM tPats WHERE PatsBillPartyNumber = @Family); " +
+                "DELETE FROM tDentalTreatmentPlan WHERE TxPatsNumber IN (SELECT PatsNumber FROM tPats WHERE PatsBillPartyNumber = @Family); " +
+                "DELETE FROM tAutoDraftTransactions WHERE AutoDraftHeaderNumber IN (SELECT AutoDraftHeaderNumber FROM tAutoDraftHeader WHERE BillPartyNumber = @Family); " +
+                "DELETE FROM tAutoDraftDetails WHERE AutoDraftHeaderNumber IN (SELECT AutoDraftHeaderNumber FROM tAutoDraftHeader WHERE BillPartyNumber = @Family); " +
+                "DELETE FROM tAutoDraftHeader WHERE BillPartyNumber = @Family; " +
+                "DELETE FROM tAR WHERE ARPatsNumber IN (SELECT PatsNumber FROM tPats WHERE PatsBillPartyNumber = @Family); " +
+                "DELETE FROM tAgeing WHERE FamilyID = @Family", cn))
+            {
+                cmd.Parameters.AddWithValue("@Family", _family.BillPartyNumber);
+                cmd.Parameters.AddWithValue("@Check", "C" + _tag);
+                cn.Open();
+                cmd.ExecuteNonQuery();
+            }
+            if (_pol != null)
+            {
+                _pol.Delete(); _pol.Save();
+                _carrier.Delete(); _carrier.Save();
+            }
+            foreach (var pat in _pats)
+            {
+                var saved = TPat.GetByPatsNumber(pat.PatsNumber);
+                saved.Delete(); saved.Save();
+            }
+            _family.Delete(); _family.Save();
+            ServiceLocator.ServiceProvider = _oldServices;
+        }
+
+        private TPat NewPatient(string first)
+        {
+            var pat = TPat.NewTPat();
+            pat.PatsFirstName = first;
+            pat.PatsLastName = _family.BillPartyLastName;
+            pat.PatsBirthDate = new DateTime(1980, 1, 2);
+            pat.PatsBillPartyNumber = _family.BillPartyNumber;
+            _pats.Add(pat.Save());
+            return _pats.Last();
+        }
+
+        [Fact]
+        public void PaidClaim_AndReturnedDraft_LinesAgreeWithDueNow()
+        {
+            var tx = TDentalTreatmentPlan.NewTDentalTreatmentPlan();
+            tx.TxPatsNumber = _pat.PatsNumber; tx.TxProcNumber = 6; tx.TxStatus = 0; tx.TxDate = DateTimer.Today; tx.TxAmount = 300m; tx.TxProvider = 1;
+            tx = tx.Save();
+            TreatmentResolver.Resolve(_pat.PatsNumber, new[] { tx }, TreatmentResolver.TxStatus.STATUS_COMPLETED);
+            int charge = FinInfoFactory.GetByPatient(_pat.PatsNumber).FinLines.Single(l => l.ArCode == 73).ArTransNumber;
+            _pol = DPMS.Tests.Reports.ReportFiguresTests.NewPolicy(ref _pat, _tag, out _carrier);
+            TInsuranceCarrierList.RefreshCache();
+
+            // File Insurance, as its window files the checked treatment (a code 78 line of the claim's total).
+            var claimInfo = new ClaimInfo(_pol, _pat);
+            claimInfo.SetTreatments(ClaimFiler.GetFileableTreatmentsByPolicy(_pol));
+            claimInfo.ClaimViews.ForEach(v => v.Selected = true);
+            new ClaimFiler(claimInfo).FileClaim();
+            decimal expected = TInsuranceInitialClaimDetailList.GetByTxNumber(tx.TxNumber).Single().AmtExpected;
+
+            // Post Check for what the claim expects, as the insurance check window posts it.
+            var check = InsuranceCheck.StartNewCheck(expected, DateTimer.Today, "C" + _tag, Credential.SystemUser);
+            check.CarrierID = _carrier.CarrierID;
+            check.LoadPatient(_pat.PatsNumber);
+            check.SearchResults.Single().Included = true;
+            check.SaveCheck();
+            check.AddDetailsToCheck(true);
+            check.PostCheck();
+
+            // The patient's part by bank draft, applied to the treatment; the end of day's EFT returns then turn it back.
+            var draft = TAR.Factory.StartNewCore(CodeType.NEW_ACH_TRANSACTION_DENTAL_80, 1, Credential.SystemUser);
+            draft.ARPatsNumber = _pat.PatsNumber; draft.ARAmount = expected - 300m;
+            draft = draft.Save();
+            var applier = new PaymentApplier(draft);
+            applier.AddApplyTo(draft.ARAmount, tx.TxNumber, charge);
+            applier.Apply(draft);
+            var store = new DPMS.Tests.Libraries.EftReturnTests.MemoryDocumentStore();
+            store.Files[Path.Combine("eftreturns", TConfig.Current.OfficeId + "_" + draft.ARTransNumber + ".xml")] = new byte[0];
+            ServiceLocator.ServiceProvider = new ServiceCollection().AddSingleton<IDocumentFileService>(store).BuildServiceProvider();
+            Assert.True(EODEFTTransInserter.Process(_pat.PatsNumber, 9001, draft.ARTransNumber, 300m - expected, Credential.SystemUser, "eftreturns"));
+
+            var fin = FinInfoFactory.GetByPatient(_pat.PatsNumber);
+            var claimLine = fin.FinLines.Single(l => l.ArCode == 78);
+            Assert.Equal(new[] { 0m, 0m, 0m }, new[] { claimLine.ChgBalance, claimLine.FamBalance, claimLine.InsBalance });
+            decimal dueNow = fin.FamilyAgeLines.Single(a => a.LineLabel == "Family").DueNow;
+            Assert.Equal(300m - expected, dueNow);
+            Assert.Equal(new[] { dueNow, dueNow }, new[] { fin.FinLines.Sum(l => l.ChgBalance), fin.FinLines.Sum(l => l.FamBalance) });
+        }
+
+        [Fact]
+        public void CardAutoDraft_IsListedAsACard()
+        {
+            // A card on file (AutoDraftType 2), as the Auto Draft dialog leaves it, and a draft due today from it.
+            using (var cn = new SqlConnection(ADOHelper.ConnectionString))
+            using (var cmd = new SqlCommand("INSERT INTO tAutoDraftHeader (BillPartyNumber, AutoDraftType, AccountActive, NameOnAccount, InstitutionName, " +
+                "CreditCardNumber, CreditCardLastFour, CreditCardExpireDate, CreditCardType, UserID, OfficeID) VALUES (@Family, 2, 1, 'Ann Lee', '798870939', " +
+                "'4XXXXXXXXXXX1111', '1111', '1230', 3, 'admin', @Office)", cn))
+            {
+                cmd.Parameters.AddWithValue("@Family", _family.BillPartyNumber);
+                cmd.Parameters.AddWithValue("@Office", TConfig.Current.OfficeId);
+                cn.Open();
+                cmd.ExecuteNonQuery();
+            }
+            var due = DPMS.Business.Financial.Payments.PostDatedPayment.NewPostDatedPayment(_pat.PatsNumber);
+            due.SelectedAutoDraftHeader = due.AutoPayAccounts.Single();
+            due.ARRecordDate = DateTimer.Today;
+            due.NonFinAmt = -25m;
+            due.EditingUser = Credential.SystemUser;
+            int draft = due.Save().ARTransNumber;
+
+            // To Do > Mid Day > Auto Drafts.
+            Assert.Equal("Post-dated Credit Card", TARGetAutoDraftInfoList.GetAutoDraftsNotPosted().Single(d => d.ARTransNumber == draft).PayTypeDesc);
+        }
+
+        [Fact]
+        public void CollectionsReport_GivesOneRowForAFamilyOfTwo()
+        {
+            foreach (var charged in new[] { Tuple.Create(_pat, 40m), Tuple.Create(NewPatient("Bo"), 25.5m) })
+            {
+                var charge = TAR.Factory.StartNewCore(CodeType.NEW_DENTAL_CODE_CHARGE_73, 1, Credential.SystemUser);
+                charge.ARPatsNumber = charged.Item1.PatsNumber;
+                charge.ARAmount = charged.Item2;
+                charge.Save();
+            }
+            // Reports > Financial > Collections brings the ageing up to date first.
+            new AgeingUpdater().UpdateAgeing();
+            using (var window = new DPMS.Reports.Forms.frmAccountsReceivableReport())
+            using (var report = window.GetReport())
+            {
+                report.CreateDocument();
+                var rows = string.Join("\n", report.Pages.Select(p => p.GetText())).Split(new[] { "Line" + _tag }, StringSplitOptions.None).Skip(1);
+                Assert.StartsWith(", Lee\n65.50\n65.50", Assert.Single(rows));
+            }
+        }
+    }
+}
