@@ -160,7 +160,7 @@ namespace DevExpress.XtraEditors
         {
             if (Properties.ReadOnly || !Properties.RaiseEditValueChanging(this, EditValue, Checked ? Properties.ValueUnchecked : Properties.ValueChecked))
                 return;
-            Checked = !Checked;
+            CheckState = Checked ? CheckState.Unchecked : CheckState.Checked; // Mono's Checked raises no CheckStateChanged, so no EditValueChanged
         }
 
         protected override void OnClick(EventArgs e)

@@ -527,8 +527,18 @@ namespace DevExpress.XtraGrid.Views.Base
                 }
                 grid.Invalidate();
             }
+            MoveSourceToFocusedRow();
             if (previous != handle || rowChanged)
                 FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, handle));
+        }
+
+        /// <summary>Makes the focused row the current item of the BindingSource the grid shows, so that boxes bound to
+        /// the same source show and edit that row.</summary>
+        private void MoveSourceToFocusedRow()
+        {
+            int index = GetDataSourceRowIndex(_focusedRowHandle);
+            if (index >= 0 && DataSource is BindingSource source && ReferenceEquals(source, _list) && source.Position != index)
+                source.Position = index;
         }
 
         private static int FirstDisplayedColumn(DataGridView grid)
@@ -754,9 +764,11 @@ namespace DevExpress.XtraGrid.Views.Base
             if (row != _focusedRowHandle)
             {
                 int previous = _focusedRowHandle;
+                PostEditor(); // the open editor's value goes to its row before the focus leaves it
                 _focusedRowHandle = row;
                 if (_editedRow != null && !ReferenceEquals(GetRow(row), _editedRow))
                     EndRowEdit();
+                MoveSourceToFocusedRow();
                 FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, _focusedRowHandle));
             }
         }

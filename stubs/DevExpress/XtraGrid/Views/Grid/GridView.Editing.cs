@@ -59,7 +59,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             int row = FocusedRowHandle;
             if (g == null || column == null || GetRow(row) == null || !CanEdit(column))
                 return;
-            HideEditor();
+            CloseEditor(); // an editor still open in another cell keeps its value
             if (column.ColumnEdit == null)
             {
                 g.BeginEdit(true);

@@ -17,9 +17,10 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public GridView()
         {
+            FocusedRowChanged += (s, e) => ShowFocusedDetail();
         }
 
-        public GridView(GridControl grid)
+        public GridView(GridControl grid) : this()
         {
             grid.MainView = this;
         }
@@ -137,18 +138,18 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event MasterRowGetRelationCountEventHandler MasterRowGetRelationCount;
         public event MasterRowGetRelationNameEventHandler MasterRowGetRelationName;
 
-        private int _expandedRow = GridControl.InvalidRowHandle;
+        /// <summary>The relation name and detail rows of each expanded master row.</summary>
+        private readonly Dictionary<object, Tuple<string, System.Collections.IList>> _expanded = new Dictionary<object, Tuple<string, System.Collections.IList>>(ReferenceComparer.Instance);
 
-        /// <summary>Shows (or hides) the detail rows of a master row under the grid, as its handlers give them.</summary>
+        /// <summary>Expands (or collapses) a master row with the detail rows its handlers give it; the detail rows of the
+        /// focused row show under the grid.</summary>
         public void SetMasterRowExpanded(int rowHandle, bool expanded)
         {
-            if (!expanded || GetRow(rowHandle) == null)
+            object row = GetRow(rowHandle);
+            if (!expanded || row == null)
             {
-                if (!expanded && rowHandle == _expandedRow)
-                {
-                    _expandedRow = GridControl.InvalidRowHandle;
-                    GridControl?.ShowDetail(null, null);
-                }
+                if (row != null && _expanded.Remove(row))
+                    ShowFocusedDetail();
                 return;
             }
             var empty = new MasterRowEmptyEventArgs(rowHandle, 0);
@@ -161,11 +162,24 @@ namespace DevExpress.XtraGrid.Views.Grid
             MasterRowGetRelationName?.Invoke(this, name);
             var children = new MasterRowGetChildListEventArgs(rowHandle, 0);
             MasterRowGetChildList?.Invoke(this, children);
-            _expandedRow = rowHandle;
-            GridControl?.ShowDetail(name.RelationName, children.ChildList);
+            _expanded[row] = Tuple.Create(name.RelationName, children.ChildList);
+            if (rowHandle == FocusedRowHandle)
+                ShowFocusedDetail();
         }
 
-        public bool GetMasterRowExpanded(int rowHandle) => rowHandle == _expandedRow;
+        public bool GetMasterRowExpanded(int rowHandle) => GetRow(rowHandle) is object row && _expanded.ContainsKey(row);
+
+        /// <summary>Shows the detail rows of the focused row under the grid, or hides them where it is not expanded.</summary>
+        private void ShowFocusedDetail()
+        {
+            if (GridControl?.MainView != this)
+                return; // a view of detail rows named by the grid before it shows them
+            object row = GetFocusedRow();
+            Tuple<string, System.Collections.IList> detail = null;
+            if (row != null)
+                _expanded.TryGetValue(row, out detail);
+            GridControl.ShowDetail(detail?.Item1, detail?.Item2);
+        }
 
         public void ExpandAllGroups()
         {
@@ -389,7 +403,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (_activeEditor != null && FindRow(_editorRow) < 0)
                 HideEditor();
             EndGrouping?.Invoke(this, EventArgs.Empty);
-            SetMasterRowExpanded(_expandedRow, false); // the rows shown anew are expanded again as they load
+            _expanded.Clear(); // the rows shown anew are expanded again as they load
+            ShowFocusedDetail();
             DataGridView g = Grid;
             if (g != null && (CalcRowHeight != null || RowLoaded != null))
                 for (int h = 0; h < g.RowCount; h++)
