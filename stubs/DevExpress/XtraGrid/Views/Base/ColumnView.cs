@@ -617,6 +617,7 @@ namespace DevExpress.XtraGrid.Views.Base
             g.AutoGenerateColumns = false;
             g.CellValueNeeded += Grid_CellValueNeeded;
             g.CellValuePushed += Grid_CellValuePushed;
+            g.CellContentClick += Grid_CellContentClick;
             g.CellFormatting += Grid_CellFormatting;
             g.CurrentCellChanged += Grid_CurrentCellChanged;
             g.ColumnHeaderMouseClick += Grid_ColumnHeaderMouseClick;
@@ -632,6 +633,7 @@ namespace DevExpress.XtraGrid.Views.Base
             DataGridView g = Grid;
             g.CellValueNeeded -= Grid_CellValueNeeded;
             g.CellValuePushed -= Grid_CellValuePushed;
+            g.CellContentClick -= Grid_CellContentClick;
             g.CellFormatting -= Grid_CellFormatting;
             g.CurrentCellChanged -= Grid_CurrentCellChanged;
             g.ColumnHeaderMouseClick -= Grid_ColumnHeaderMouseClick;
@@ -721,6 +723,14 @@ namespace DevExpress.XtraGrid.Views.Base
             BeginRowEdit(row);
             SetValue(row, c, e.Value);
             OnCellValueChanged(e.RowIndex, c, GetValue(row, c.FieldName));
+        }
+
+        /// <summary>A tick in a check cell reaches its row at once (Mono's rows' grid keeps it in the cell until the cell
+        /// or the grid is left, so a button pressed from the keyboard would not see it).</summary>
+        private void Grid_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (Grid.CurrentCell is DataGridViewCheckBoxCell && Grid.IsCurrentCellInEditMode)
+                Grid.EndEdit();
         }
 
         protected virtual void OnCellValueChanged(int rowHandle, GridColumn column, object value)
