@@ -527,8 +527,18 @@ namespace DevExpress.XtraGrid.Views.Base
                 }
                 grid.Invalidate();
             }
+            MoveSourceToFocusedRow();
             if (previous != handle || rowChanged)
                 FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, handle));
+        }
+
+        /// <summary>Makes the focused row the current item of the BindingSource the grid shows, so that boxes bound to
+        /// the same source show and edit that row.</summary>
+        private void MoveSourceToFocusedRow()
+        {
+            int index = GetDataSourceRowIndex(_focusedRowHandle);
+            if (index >= 0 && DataSource is BindingSource source && ReferenceEquals(source, _list) && source.Position != index)
+                source.Position = index;
         }
 
         private static int FirstDisplayedColumn(DataGridView grid)
@@ -607,6 +617,7 @@ namespace DevExpress.XtraGrid.Views.Base
             g.AutoGenerateColumns = false;
             g.CellValueNeeded += Grid_CellValueNeeded;
             g.CellValuePushed += Grid_CellValuePushed;
+            g.CellContentClick += Grid_CellContentClick;
             g.CellFormatting += Grid_CellFormatting;
             g.CurrentCellChanged += Grid_CurrentCellChanged;
             g.ColumnHeaderMouseClick += Grid_ColumnHeaderMouseClick;
@@ -622,6 +633,7 @@ namespace DevExpress.XtraGrid.Views.Base
             DataGridView g = Grid;
             g.CellValueNeeded -= Grid_CellValueNeeded;
             g.CellValuePushed -= Grid_CellValuePushed;
+            g.CellContentClick -= Grid_CellContentClick;
             g.CellFormatting -= Grid_CellFormatting;
             g.CurrentCellChanged -= Grid_CurrentCellChanged;
             g.ColumnHeaderMouseClick -= Grid_ColumnHeaderMouseClick;
@@ -713,6 +725,14 @@ namespace DevExpress.XtraGrid.Views.Base
             OnCellValueChanged(e.RowIndex, c, GetValue(row, c.FieldName));
         }
 
+        /// <summary>A tick in a check cell reaches its row at once (Mono's rows' grid keeps it in the cell until the cell
+        /// or the grid is left, so a button pressed from the keyboard would not see it).</summary>
+        private void Grid_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (Grid.CurrentCell is DataGridViewCheckBoxCell && Grid.IsCurrentCellInEditMode)
+                Grid.EndEdit();
+        }
+
         protected virtual void OnCellValueChanged(int rowHandle, GridColumn column, object value)
         {
         }
@@ -754,9 +774,11 @@ namespace DevExpress.XtraGrid.Views.Base
             if (row != _focusedRowHandle)
             {
                 int previous = _focusedRowHandle;
+                PostEditor(); // the open editor's value goes to its row before the focus leaves it
                 _focusedRowHandle = row;
                 if (_editedRow != null && !ReferenceEquals(GetRow(row), _editedRow))
                     EndRowEdit();
+                MoveSourceToFocusedRow();
                 FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, _focusedRowHandle));
             }
         }
