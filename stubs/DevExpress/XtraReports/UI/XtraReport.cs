@@ -71,12 +71,13 @@ namespace DevExpress.XtraReports.UI
 
         public int CurrentRowIndex => _currentRowIndex;
 
-        public object GetCurrentColumnValue(string fieldName) => GetFieldValue(_currentRow, fieldName);
+        /// <summary>The current row's value of a field, as the data holds it (a database null stays DBNull).</summary>
+        public object GetCurrentColumnValue(string fieldName) => GetFieldValue(_currentRow, fieldName, true);
 
         public T GetCurrentColumnValue<T>(string fieldName)
         {
             object v = GetCurrentColumnValue(fieldName);
-            return v == null ? default(T) : (T)Convert.ChangeType(v, Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T));
+            return v == null || v is DBNull ? default(T) : (T)Convert.ChangeType(v, Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T));
         }
 
         /// <summary>Page size in hundredths of an inch.</summary>
@@ -107,8 +108,8 @@ namespace DevExpress.XtraReports.UI
             return new[] { list };
         }
 
-        /// <summary>A field of a row; "Table.Field" names the field of the report's table.</summary>
-        internal object GetFieldValue(object row, string member)
+        /// <summary>A field of a row; "Table.Field" names the field of the report's table. A database null is null unless kept.</summary>
+        internal object GetFieldValue(object row, string member, bool keepDBNull = false)
         {
             if (row == null || string.IsNullOrEmpty(member))
                 return null;
@@ -121,11 +122,11 @@ namespace DevExpress.XtraReports.UI
                 if (p == null)
                 {
                     object inner = GetFieldValue(row, member.Substring(0, member.IndexOf('.')));
-                    return inner == null ? null : GetFieldValue(inner, rest);
+                    return inner == null ? null : GetFieldValue(inner, rest, keepDBNull);
                 }
             }
             object v = p?.GetValue(row);
-            return v is DBNull ? null : v;
+            return v is DBNull && !keepDBNull ? null : v;
         }
 
         internal void SetCurrentRow(object row, int index)
