@@ -6,7 +6,8 @@ using System.Drawing;
 namespace DevExpress.Utils
 {
     /// <summary>
-    /// Colours, font and text layout of a control or element. Empty values mean "not set": the owner keeps its own.
+    /// Colours, font and text layout of a control or element. Empty values mean "not set": the owner keeps its own
+    /// (a font not set reads as the default font; AssignedFont tells whether one is).
     /// Changed is raised after each change so the owner can apply it.
     /// </summary>
     [TypeConverter(typeof(ExpandableObjectConverter))]
@@ -29,7 +30,11 @@ namespace DevExpress.Utils
 
         /// <summary>A brush of the fore colour (black when none is set), kept by the cache.</summary>
         public Brush GetForeBrush(Drawing.GraphicsCache cache) => cache.GetSolidBrush(_foreColor.IsEmpty ? Color.Black : _foreColor);
-        public Font Font { get => _font; set { _font = value; OnChanged(); } }
+        /// <summary>The font set, or the default font (Windows Forms' own) when none is.</summary>
+        public Font Font { get => _font ?? System.Windows.Forms.Control.DefaultFont; set { _font = value; OnChanged(); } }
+
+        /// <summary>The font set, null when none is (the owner keeps its own).</summary>
+        internal Font AssignedFont => _font;
         public Image Image { get => _image; set { _image = value; OnChanged(); } }
         public Color BorderColor { get => _borderColor; set { _borderColor = value; OnChanged(); } }
         public Color BackColor2 { get; set; } = Color.Empty;

@@ -1,0 +1,167 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraReports.UI;
+using DPMS.Business;
+using DPMS.Business.Insurance;
+using DPMS.Business.Personal;
+using DPMS.Business.Treatment;
+using DPMS.Reports;
+using DPMS.Reports.Forms;
+using DPMS.Tests.Clinical;
+using DPMS.UI;
+using Microsoft.Extensions.DependencyInjection;
+using Xunit;
+
+namespace DPMS.Tests.Reports
+{
+    /// <summary>
+    /// Print Treatment of the Tx Chart's plan tab (its right-click menu) on the selected planned treatment: the
+    /// print options window (frmTreatmentReport) previews the treatment plan report, with or without its tooth
+    /// chart; the chart lists a treatment note without failing to measure its row.
+    /// </summary>
+    [Collection("Controls forms")]
+    public class PrintTreatmentTests : IDisposable
+    {
+        private readonly ServiceProvider _oldServices = ServiceLocator.ServiceProvider;
+        private readonly TBillParty _family;
+        private readonly TPat _pat;
+
+        public PrintTreatmentTests()
+        {
+            ADOHelper.SetConnectionString("Data Source=127.0.0.1,1433;Initial Catalog=DPMS;User ID=dpms;Password=dpms");
+            ServiceLocator.ServiceProvider = new ServiceCollection().BuildServiceProvider();
+            _family = TBillParty.StartNewTBillParty("Pia", "Print" + Guid.NewGuid().ToString("N").Substring(0, 6), "1 Elm St", "Austin", "TX", "78701", "5125550100").Save();
+            var pat = TPat.NewTPat();
+            pat.PatsFirstName = "Pia";
+            pat.PatsLastName = _family.BillPartyLastName;
+            pat.PatsBirthDate = new DateTime(1980, 2, 3);
+            pat.PatsBillPartyNumber = _family.BillPartyNumber;
+            _pat = pat.Save();
+            typeof(frmMain).GetField("_CurrentPatient", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frmMain.DefInstance, _pat);
+        }
+
+        public void Dispose()
+        {
+            foreach (var plan in TDentalTreatmentPlanList.GetByPatsNumberAll(_pat.PatsNumber).ToList())
+            {
+                plan.Delete();
+                plan.Save();
+            }
+            var pat = TPat.GetByPatsNumber(_pat.PatsNumber);
+            pat.Delete();
+            pat.Save();
+            TBillParty.DeleteTBillParty(_family.BillPartyNumber);
+            frmMain.DefInstance.Dispose();
+            frmMain.DefInstance = null;
+            ServiceLocator.ServiceProvider = _oldServices;
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        /// <summary>
+        /// A planned filling on tooth 3 chosen on the plan tab and Print Treatment's Preview pressed with Print
+        /// Graphics as given; returns the report the preview shows, laid out.
+        /// </summary>
+        private XtraReport PreviewPrintTreatment(bool printGraphics)
+        {
+            var plan = TxHistoryAndMacroTests.NewPlan(_pat.PatsNumber);
+            plan.TxProcNumber = TInsProcCodeList.All.First(x => x.ProcedureCode == "D2140").ProcedureCodeID;
+            plan.TxTooth = "3";
+            plan.TxSurface = (int)ToothSurfaces.Occlusal;
+            plan.Save();
+            XtraReport report = null;
+            bool pressed = false;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var viewer = Application.OpenForms.OfType<frmReportViewer>().FirstOrDefault(f => f.Visible);
+                var options = Application.OpenForms.OfType<frmTreatmentReport>().FirstOrDefault(f => f.Visible);
+                if (viewer != null)
+                {
+                    report = Field<XtraReport>(viewer, "_report");
+                    viewer.Close();
+                }
+                else if (options != null && !pressed)
+                {
+                    pressed = true;
+                    Field<DevExpress.XtraEditors.CheckEdit>(options, "chkPrintGraphics").Checked = printGraphics;
+                    var preview = Field<DevExpress.XtraEditors.SimpleButton>(options, "butPreview");
+                    options.BeginInvoke((Action)(() => { try { preview.PerformClick(); } finally { options.Close(); } }));
+                }
+            };
+            try
+            {
+                using (var chart = frmClinicalCharting.FillForm(_pat))
+                {
+                    chart.Show();
+                    Application.DoEvents();
+                    var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(chart, "gvTreatmentPlan");
+                    grid.FocusedRowHandle = Enumerable.Range(0, grid.DataRowCount).Single(h => ((TDentalTreatmentPlan)grid.GetRow(h)).TxNumber == plan.TxNumber);
+                    timer.Start();
+                    Field<ToolStripMenuItem>(chart, "printTreatment").PerformClick();
+                }
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            Assert.NotNull(report);
+            report.CreateDocument();
+            return report;
+        }
+
+        [Fact]
+        public void PrintTreatment_WithoutGraphics_BuildsItsReportForAPlannedTreatment()
+        {
+            var report = PreviewPrintTreatment(false);
+            string text = string.Join("\n", report.Pages.Select(p => p.GetText()));
+            Assert.Contains("D2140", text);
+            Assert.Contains("Pia " + _pat.PatsLastName, text);
+        }
+
+        [Fact]
+        public void PrintTreatment_WithGraphics_BuildsItsReport()
+        {
+            var report = PreviewPrintTreatment(true);
+            Assert.Contains("D2140", string.Join("\n", report.Pages.Select(p => p.GetText())));
+            // The tooth chart: every tooth drawn, the planned tooth with its occlusal surface in red.
+            var tooth3 = (System.Drawing.Bitmap)((XRPictureBox)report.FindControl("pic3", true)).Image;
+            Assert.Equal(System.Drawing.Color.Red.ToArgb(), tooth3.GetPixel(tooth3.Width / 2, tooth3.Height / 2).ToArgb());
+            Assert.NotNull(((XRPictureBox)report.FindControl("picT", true)).Image);
+        }
+
+        [Fact]
+        public void TxChart_ListsATreatmentNote_WithoutAFontError()
+        {
+            var note = TxHistoryAndMacroTests.NewPlan(_pat.PatsNumber);
+            note.TxStatus = (int)TxStatusENUM.STATUS_NOTES;
+            note.TxComments = "Patient asked about whitening; to be discussed at the next visit.";
+            note.Save();
+            string message = null;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().DeclaringType == typeof(MessageBox)).ToList())
+                {
+                    message = box.Controls.Cast<Control>().Aggregate("", (text, c) => text + c.Text);
+                    box.Close();
+                }
+            };
+            timer.Start();
+            using (timer)
+            using (var chart = frmClinicalCharting.FillForm(_pat))
+            {
+                chart.Show();
+                Application.DoEvents();
+                var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(chart, "gvTreatmentPlan");
+                Assert.Equal("Notes", grid.GetRowCellDisplayText(0, "TxProcNumber"));
+            }
+            Assert.Null(message);
+        }
+    }
+}
