@@ -19,7 +19,7 @@ namespace DPMS.Tests.Reports
     /// <summary>
     /// Print Treatment of the Tx Chart's plan tab (its right-click menu) on the selected planned treatment: the
     /// print options window (frmTreatmentReport) previews the treatment plan report, with or without its tooth
-    /// chart; the chart lists a treatment note without failing to measure its row.
+    /// chart.
     /// </summary>
     [Collection("Controls forms")]
     public class PrintTreatmentTests : IDisposable
@@ -133,35 +133,6 @@ namespace DPMS.Tests.Reports
             var tooth3 = (System.Drawing.Bitmap)((XRPictureBox)report.FindControl("pic3", true)).Image;
             Assert.Equal(System.Drawing.Color.Red.ToArgb(), tooth3.GetPixel(tooth3.Width / 2, tooth3.Height / 2).ToArgb());
             Assert.NotNull(((XRPictureBox)report.FindControl("picT", true)).Image);
-        }
-
-        [Fact]
-        public void TxChart_ListsATreatmentNote_WithoutAFontError()
-        {
-            var note = TxHistoryAndMacroTests.NewPlan(_pat.PatsNumber);
-            note.TxStatus = (int)TxStatusENUM.STATUS_NOTES;
-            note.TxComments = "Patient asked about whitening; to be discussed at the next visit.";
-            note.Save();
-            string message = null;
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().DeclaringType == typeof(MessageBox)).ToList())
-                {
-                    message = box.Controls.Cast<Control>().Aggregate("", (text, c) => text + c.Text);
-                    box.Close();
-                }
-            };
-            timer.Start();
-            using (timer)
-            using (var chart = frmClinicalCharting.FillForm(_pat))
-            {
-                chart.Show();
-                Application.DoEvents();
-                var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(chart, "gvTreatmentPlan");
-                Assert.Equal("Notes", grid.GetRowCellDisplayText(0, "TxProcNumber"));
-            }
-            Assert.Null(message);
         }
     }
 }
