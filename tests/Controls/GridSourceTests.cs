@@ -1,5 +1,6 @@
 using System;
 using System.Data.SqlClient;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -16,6 +17,7 @@ using DPMS.Business.Security;
 using DPMS.Business.Treatment;
 using DPMS.Tests.Csla;
 using DPMS.UI;
+using DPMS.UI.Forms;
 using DPMS.UI.Forms.Maintenance;
 using Microsoft.Extensions.DependencyInjection;
 using Xunit;
@@ -26,7 +28,8 @@ namespace DPMS.Tests.Controls
     /// Grids and what the rest of their window reads of them, clicked as the mouse clicks: an edit in Procedure Code
     /// Maintenance saves on the code selected in its grid; ticking a charge in Turn Over to Collections changes the
     /// amount posted; a macro's picture picked in its cell is saved though another row was clicked first; each
-    /// treatment on the Tx Chart shows its own comments under the grid.
+    /// treatment on the Tx Chart shows its own comments under the grid, and a note there is drawn as its handlers ask;
+    /// the Eservices window's checked list opens with the options its designer checks.
     /// </summary>
     [Collection("Controls forms")]
     public class GridSourceTests
@@ -245,6 +248,50 @@ namespace DPMS.Tests.Controls
             {
                 ServiceLocator.ServiceProvider = services;
                 Remove(pat);
+            }
+        }
+
+        [Fact]
+        public void ANoteOnTheTxChart_ShowsItsDateAndCode_AndItsTextRunsOnPastTheProcedureCell()
+        {
+            TPat pat = NewPatient();
+            var services = ServiceLocator.ServiceProvider;
+            ServiceLocator.ServiceProvider = new ServiceCollection().BuildServiceProvider();
+            try
+            {
+                TDentalTreatmentPlan.SaveEditNotesExtracted(ColorTranslator.ToWin32(Color.White), "Prefers mornings and asks for a call the day before each visit", 0, "admin", pat.PatsNumber);
+                using (var chart = frmClinicalCharting.FillForm(pat))
+                {
+                    chart.Show();
+                    Application.DoEvents();
+                    DataGridView rows = Rows(chart.gridChart);
+                    using (var shot = new Bitmap(rows.Width, rows.Height))
+                    {
+                        rows.DrawToBitmap(shot, new Rectangle(Point.Empty, rows.Size));
+                        // the colours in the left half of the note row's cell: one where nothing is written
+                        int Colours(string caption)
+                        {
+                            Rectangle cell = rows.GetCellDisplayRectangle(rows.Columns.Cast<DataGridViewColumn>().First(c => ((GridColumn)c.Tag).Caption == caption).Index, 0, false);
+                            return Enumerable.Range(cell.X + 1, cell.Width / 2).SelectMany(x => Enumerable.Range(cell.Y + 1, cell.Height - 3).Select(y => shot.GetPixel(x, y))).Distinct().Count();
+                        }
+                        Assert.All(new[] { "Date", "Code", "Procedure", "Tooth" }, caption => Assert.True(Colours(caption) > 3, caption));
+                    }
+                }
+            }
+            finally
+            {
+                ServiceLocator.ServiceProvider = services;
+                Remove(pat);
+            }
+        }
+
+        [Fact]
+        public void Eservices_OpensWithTheFourOptionsItsDesignerChecks()
+        {
+            using (var window = new frmEservices())
+            {
+                window.Show();
+                Assert.Equal(new[] { "Statements", "Claims", "Recall Postcard", "RRS" }, Field<CheckedListBoxControl>(window, "chkOptions").CheckedItems.Cast<object>().Select(o => o.ToString()));
             }
         }
     }

@@ -322,8 +322,12 @@ namespace DevExpress.XtraEditors
         {
         }
 
+        /// <summary>Gives the items added as CheckedListBoxItem the check state they were made with.</summary>
         public void EndInit()
         {
+            for (int i = 0; i < Items.Count; i++)
+                if (Items[i] is CheckedListBoxItem item)
+                    SetItemCheckState(i, item.CheckState);
         }
         public CheckedListBoxControl()
         {

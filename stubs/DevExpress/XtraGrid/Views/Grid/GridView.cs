@@ -344,16 +344,30 @@ namespace DevExpress.XtraGrid.Views.Grid
                 TopRowChanged?.Invoke(this, EventArgs.Empty);
         }
 
+        /// <summary>The cells of the row being painted whose handler drew them itself, in the order they were drawn.</summary>
+        private readonly List<DataGridViewCellPaintingEventArgs> _drawnCells = new List<DataGridViewCellPaintingEventArgs>();
+
         private void Grid_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
-            if (CustomDrawCell == null || e.RowIndex < 0 || e.ColumnIndex < 0)
+            if (CustomDrawCell == null && CalcRowHeight == null || e.RowIndex < 0 || e.ColumnIndex < 0)
                 return;
-            var column = Grid.Columns[e.ColumnIndex].Tag as GridColumn;
-            AppearanceObject given = CellAppearance(e.CellStyle), appearance = CellAppearance(e.CellStyle);
-            var args = new Base.RowCellCustomDrawEventArgs(e.Graphics, e.CellBounds, e.RowIndex, column, GetRowCellValue(e.RowIndex, column), Convert.ToString(e.FormattedValue), appearance);
-            CustomDrawCell(this, args);
+            DataGridViewCellPaintingEventArgs last = _drawnCells.LastOrDefault();
+            if (last != null && (last.Graphics != e.Graphics || last.RowIndex != e.RowIndex || Grid.Columns[last.ColumnIndex].DisplayIndex >= Grid.Columns[e.ColumnIndex].DisplayIndex))
+                _drawnCells.Clear(); // a new painting of the rows
+            // the grid has just cleared this cell: what the row's cells drawn by their handlers drew across it is drawn again
+            foreach (DataGridViewCellPaintingEventArgs drawn in _drawnCells)
+            {
+                System.Drawing.Drawing2D.GraphicsState state = e.Graphics.Save();
+                e.Graphics.SetClip(e.CellBounds, System.Drawing.Drawing2D.CombineMode.Intersect);
+                CustomDrawCell(this, CustomDrawArgs(drawn, CellAppearance(drawn.CellStyle, drawn.State)));
+                e.Graphics.Restore(state);
+            }
+            AppearanceObject given = CellAppearance(e.CellStyle, e.State), appearance = CellAppearance(e.CellStyle, e.State);
+            var args = CustomDrawArgs(e, appearance);
+            CustomDrawCell?.Invoke(this, args);
             if (args.Handled)
             {
+                _drawnCells.Add(e);
                 e.Handled = true;
                 return;
             }
@@ -363,12 +377,20 @@ namespace DevExpress.XtraGrid.Views.Grid
                 e.CellStyle.ForeColor = appearance.ForeColor;
             if (appearance.Font != given.Font)
                 e.CellStyle.Font = appearance.Font;
-            if (args.DisplayText != Convert.ToString(e.FormattedValue))
+            // Mono lays out a cell's text only where a whole line fits between its margins, so a row made lower draws its own
+            if (args.DisplayText != Convert.ToString(e.FormattedValue) || e.CellStyle.Font?.Height > e.CellBounds.Height - 2)
             {
-                e.PaintBackground(e.CellBounds, (e.State & DataGridViewElementStates.Selected) != 0);
-                TextRenderer.DrawText(e.Graphics, args.DisplayText, e.CellStyle.Font, e.CellBounds, e.CellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+                e.Paint(e.ClipBounds, e.PaintParts & ~DataGridViewPaintParts.ContentForeground);
+                bool selected = (e.State & DataGridViewElementStates.Selected) != 0;
+                TextRenderer.DrawText(e.Graphics, args.DisplayText, e.CellStyle.Font, e.CellBounds, selected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis);
                 e.Handled = true;
             }
+        }
+
+        private Base.RowCellCustomDrawEventArgs CustomDrawArgs(DataGridViewCellPaintingEventArgs e, AppearanceObject appearance)
+        {
+            var column = Grid.Columns[e.ColumnIndex].Tag as GridColumn;
+            return new Base.RowCellCustomDrawEventArgs(e.Graphics, e.CellBounds, e.RowIndex, column, GetRowCellValue(e.RowIndex, column), Convert.ToString(e.FormattedValue), appearance);
         }
 
         private void Grid_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
@@ -491,11 +513,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
-        /// <summary>The appearance a style handler is given: the cell's font and colours as it would be drawn.</summary>
-        private AppearanceObject CellAppearance(DataGridViewCellStyle style) => new AppearanceObject
+        /// <summary>The appearance a style or drawing handler is given: the cell's font and colours as it would be drawn
+        /// (a selected cell's, its selection colours).</summary>
+        private AppearanceObject CellAppearance(DataGridViewCellStyle style, DataGridViewElementStates state = DataGridViewElementStates.None) => new AppearanceObject
         {
-            BackColor = style.BackColor.IsEmpty ? Grid?.DefaultCellStyle.BackColor ?? Color.Empty : style.BackColor,
-            ForeColor = style.ForeColor.IsEmpty ? Grid?.DefaultCellStyle.ForeColor ?? Color.Empty : style.ForeColor,
+            BackColor = (state & DataGridViewElementStates.Selected) != 0 ? style.SelectionBackColor : style.BackColor.IsEmpty ? Grid?.DefaultCellStyle.BackColor ?? Color.Empty : style.BackColor,
+            ForeColor = (state & DataGridViewElementStates.Selected) != 0 ? style.SelectionForeColor : style.ForeColor.IsEmpty ? Grid?.DefaultCellStyle.ForeColor ?? Color.Empty : style.ForeColor,
             Font = style.Font ?? Grid?.DefaultCellStyle.Font ?? Grid?.Font
         };
 
