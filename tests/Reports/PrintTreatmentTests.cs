@@ -19,7 +19,8 @@ namespace DPMS.Tests.Reports
     /// <summary>
     /// Print Treatment of the Tx Chart's plan tab (its right-click menu) on the selected planned treatment: the
     /// print options window (frmTreatmentReport) previews the treatment plan report, with or without its tooth
-    /// chart; the chart lists a treatment note without failing to measure its row.
+    /// chart; the chart lists a treatment note without failing to measure its row; the financial view leaves no window
+    /// behind when the main window replaces it.
     /// </summary>
     [Collection("Controls forms")]
     public class PrintTreatmentTests : IDisposable
@@ -162,6 +163,16 @@ namespace DPMS.Tests.Reports
                 Assert.Equal("Notes", grid.GetRowCellDisplayText(0, "TxProcNumber"));
             }
             Assert.Null(message);
+        }
+
+        [Fact]
+        public void FinancialView_TakesItsMenuWindowWithIt()
+        {
+            // As the main window replaces the view on a visit to another window: the one it shows is disposed.
+            var view = frmFinancial.LoadMDI(frmMain.DefInstance);
+            var menu = Field<ContextMenuStrip>(view, "mnuLedger");
+            view.Dispose();
+            Assert.True(menu.IsDisposed);
         }
     }
 }

@@ -58,6 +58,8 @@ namespace DPMS.UI
             gvLedger.DoubleClick += (s, e) => OpenLine(gvLedger.GetFocusedRow() as FinLine);
             mnuLedger.Items.AddRange(new ToolStripItem[] { mnuTurnOver, mnuDiscount, mnuEditTOC, mnuDeleteTOC });
             grdLedger.ContextMenuStrip = mnuLedger;
+            // The menu is a window of its own, not one of the view's controls: it goes with the view.
+            Disposed += (s, e) => mnuLedger.Dispose();
             mnuLedger.Opening += (s, e) =>
             {
                 var line = gvLedger.GetFocusedRow() as FinLine;
