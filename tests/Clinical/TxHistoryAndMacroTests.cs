@@ -27,6 +27,9 @@ namespace DPMS.Tests.Clinical
         private readonly TBillParty _family;
         private readonly TPat _pat;
 
+        /// <summary>The main window's patient (saved, with its family), removed with its treatments on Dispose.</summary>
+        internal TPat Patient => _pat;
+
         public TxHistoryAndMacroTests()
         {
             ADOHelper.SetConnectionString("Data Source=127.0.0.1,1433;Initial Catalog=DPMS;User ID=dpms;Password=dpms");

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
-using DPMS.Business;
 using DPMS.Business.Insurance;
 using DPMS.Business.Personal;
 using DPMS.Business.Treatment;
@@ -11,7 +10,6 @@ using DPMS.Reports;
 using DPMS.Reports.Forms;
 using DPMS.Tests.Clinical;
 using DPMS.UI;
-using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 
 namespace DPMS.Tests.Reports
@@ -25,39 +23,11 @@ namespace DPMS.Tests.Reports
     [Collection("Controls forms")]
     public class PrintTreatmentTests : IDisposable
     {
-        private readonly ServiceProvider _oldServices = ServiceLocator.ServiceProvider;
-        private readonly TBillParty _family;
-        private readonly TPat _pat;
+        // The Tx Chart tests' patient of the main window, made and removed by them.
+        private readonly TxHistoryAndMacroTests _chart = new TxHistoryAndMacroTests();
+        private TPat _pat => _chart.Patient;
 
-        public PrintTreatmentTests()
-        {
-            ADOHelper.SetConnectionString("Data Source=127.0.0.1,1433;Initial Catalog=DPMS;User ID=dpms;Password=dpms");
-            ServiceLocator.ServiceProvider = new ServiceCollection().BuildServiceProvider();
-            _family = TBillParty.StartNewTBillParty("Pia", "Print" + Guid.NewGuid().ToString("N").Substring(0, 6), "1 Elm St", "Austin", "TX", "78701", "5125550100").Save();
-            var pat = TPat.NewTPat();
-            pat.PatsFirstName = "Pia";
-            pat.PatsLastName = _family.BillPartyLastName;
-            pat.PatsBirthDate = new DateTime(1980, 2, 3);
-            pat.PatsBillPartyNumber = _family.BillPartyNumber;
-            _pat = pat.Save();
-            typeof(frmMain).GetField("_CurrentPatient", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frmMain.DefInstance, _pat);
-        }
-
-        public void Dispose()
-        {
-            foreach (var plan in TDentalTreatmentPlanList.GetByPatsNumberAll(_pat.PatsNumber).ToList())
-            {
-                plan.Delete();
-                plan.Save();
-            }
-            var pat = TPat.GetByPatsNumber(_pat.PatsNumber);
-            pat.Delete();
-            pat.Save();
-            TBillParty.DeleteTBillParty(_family.BillPartyNumber);
-            frmMain.DefInstance.Dispose();
-            frmMain.DefInstance = null;
-            ServiceLocator.ServiceProvider = _oldServices;
-        }
+        public void Dispose() => _chart.Dispose();
 
         private static T Field<T>(object owner, string name)
         {
@@ -122,7 +92,7 @@ namespace DPMS.Tests.Reports
             var report = PreviewPrintTreatment(false);
             string text = string.Join("\n", report.Pages.Select(p => p.GetText()));
             Assert.Contains("D2140", text);
-            Assert.Contains("Pia " + _pat.PatsLastName, text);
+            Assert.Contains(_pat.PatsFirstName + " " + _pat.PatsLastName, text);
         }
 
         [Fact]
