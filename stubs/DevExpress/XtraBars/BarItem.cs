@@ -295,8 +295,8 @@ namespace DevExpress.XtraBars
             base.UpdateStripItem(item);
             if (!ItemAppearance.Normal.ForeColor.IsEmpty)
                 item.ForeColor = ItemAppearance.Normal.ForeColor;
-            if (ItemAppearance.Normal.Font != null)
-                item.Font = ItemAppearance.Normal.Font;
+            if (ItemAppearance.Normal.AssignedFont != null)
+                item.Font = ItemAppearance.Normal.AssignedFont;
         }
     }
 

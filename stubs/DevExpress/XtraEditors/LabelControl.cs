@@ -76,8 +76,8 @@ namespace DevExpress.XtraEditors
                 BackColor = _appearance.BackColor;
             if (!_appearance.ForeColor.IsEmpty)
                 ForeColor = _appearance.ForeColor;
-            if (_appearance.Font != null)
-                Font = _appearance.Font;
+            if (_appearance.AssignedFont != null)
+                Font = _appearance.AssignedFont;
             TextAlign = AlignmentConvert.ToContent(_appearance.TextOptions.HAlignment, _appearance.TextOptions.VAlignment);
             if (_appearance.Image != null)
                 Image = _appearance.Image;

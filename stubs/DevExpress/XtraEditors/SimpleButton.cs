@@ -176,8 +176,8 @@ namespace DevExpress.XtraEditors
             }
             if (!a.ForeColor.IsEmpty)
                 control.ForeColor = a.ForeColor;
-            if (a.Font != null)
-                control.Font = a.Font;
+            if (a.AssignedFont != null)
+                control.Font = a.AssignedFont;
         }
     }
 }

@@ -141,7 +141,7 @@ namespace DevExpress.XtraScheduler
             if (_updateCount > 0)
                 return;
             var cache = new GraphicsCache(e.Graphics);
-            Font font = Appearance.Font ?? Font;
+            Font font = Appearance.AssignedFont ?? Font;
             e.Graphics.Clear(BackColor);
             var caption = new Rectangle(0, 0, ClientSize.Width, CaptionHeight);
             TextRenderer.DrawText(e.Graphics, "‹", font, new Rectangle(0, 0, 24, CaptionHeight), ForeColor);

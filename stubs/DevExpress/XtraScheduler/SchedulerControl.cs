@@ -611,7 +611,7 @@ namespace DevExpress.XtraScheduler
                     AppearanceObject caption = header.Appearance.HeaderCaption;
                     Color back = !caption.BackColor.IsEmpty ? caption.BackColor : header.Resource?.Color.IsEmpty == false ? header.Resource.Color : SystemColors.Control;
                     e.Graphics.FillRectangle(cache.GetSolidBrush(back), header.Bounds);
-                    TextRenderer.DrawText(e.Graphics, header.Caption, caption.Font ?? Font, header.Bounds, caption.ForeColor.IsEmpty ? Color.Black : caption.ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+                    TextRenderer.DrawText(e.Graphics, header.Caption, caption.AssignedFont ?? Font, header.Bounds, caption.ForeColor.IsEmpty ? Color.Black : caption.ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
                 }
             }
             foreach (TimeRulerViewInfo ruler in ViewInfo.TimeRulers.ToList())
@@ -651,7 +651,7 @@ namespace DevExpress.XtraScheduler
                 var draw = new CustomDrawObjectEventArgs(info, info.Bounds, cache);
                 CustomDrawAppointment?.Invoke(this, draw);
                 if (!draw.Handled)
-                    TextRenderer.DrawText(e.Graphics, info.DisplayText, info.Appearance.Font ?? Font, info.Bounds, info.Appearance.ForeColor.IsEmpty ? Color.Black : info.Appearance.ForeColor, TextFormatFlags.WordBreak | TextFormatFlags.Left);
+                    TextRenderer.DrawText(e.Graphics, info.DisplayText, info.Appearance.AssignedFont ?? Font, info.Bounds, info.Appearance.ForeColor.IsEmpty ? Color.Black : info.Appearance.ForeColor, TextFormatFlags.WordBreak | TextFormatFlags.Left);
                 Color border = SelectedAppointments.Contains(info.Appointment) ? (Appearance.Selection.BackColor.IsEmpty ? Color.Blue : Appearance.Selection.BackColor) : (Appearance.Appointment.BorderColor.IsEmpty ? Color.Gray : Appearance.Appointment.BorderColor);
                 using (var pen = new Pen(border, SelectedAppointments.Contains(info.Appointment) ? 2 : 1))
                     e.Graphics.DrawRectangle(pen, info.Bounds);

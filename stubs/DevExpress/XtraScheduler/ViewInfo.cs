@@ -186,7 +186,7 @@ namespace DevExpress.XtraScheduler.Drawing
                 if (top > 0)
                 {
                     var header = new SchedulerHeader { Bounds = column, Resource = resources[c], Caption = resources[c]?.Caption ?? day.ToLongDateString(), Interval = new TimeInterval(day, day.AddDays(1)) };
-                    header.Appearance.HeaderCaption.Font = _control.Appearance.ResourceHeaderCaption.Font ?? _control.Font;
+                    header.Appearance.HeaderCaption.Font = _control.Appearance.ResourceHeaderCaption.AssignedFont ?? _control.Font;
                     ResourceHeaders.Add(header);
                 }
                 for (int r = 0; r < rows; r++)
@@ -209,7 +209,7 @@ namespace DevExpress.XtraScheduler.Drawing
                     double y1 = (a.Start - (day + from)).Ticks / (double)scale.Ticks * rowHeight;
                     double y2 = (a.End - (day + from)).Ticks / (double)scale.Ticks * rowHeight;
                     var info = new VerticalAppointmentViewInfo { Appointment = a, Resource = resources[c], DisplayText = a.Subject, Description = a.Description, Selected = _control.SelectedAppointments.Contains(a) };
-                    info.Appearance.Font = _control.Appearance.Appointment.Font ?? _control.Font;
+                    info.Appearance.Font = _control.Appearance.Appointment.AssignedFont ?? _control.Font;
                     Appointments.Add(info);
                     info.Bounds = new Rectangle(column.X + 2, top + (int)Math.Max(0, y1), colWidth - 4, (int)Math.Max(rowHeight / 2, y2 - Math.Max(0, y1)));
                 }
@@ -250,12 +250,12 @@ namespace DevExpress.XtraScheduler.Drawing
             int top = _control.HeaderHeightPx;
             int colWidth = Math.Max(20, _control.ClientSize.Width / 7);
             int rowHeight = Math.Max(_control.MinRowHeightPx * 2, (_control.ClientSize.Height - top) / weeks);
-            Font font = view.Appearance.Appointment.Font ?? _control.Appearance.Appointment.Font ?? _control.Font;
+            Font font = view.Appearance.Appointment.AssignedFont ?? _control.Appearance.Appointment.AssignedFont ?? _control.Font;
             int lineHeight = font.Height + 4;
             for (int c = 0; c < 7; c++)
             {
                 var header = new SchedulerHeader { Bounds = new Rectangle(c * colWidth, 0, colWidth, top), Caption = format.GetDayName(first.AddDays(c).DayOfWeek), Interval = new TimeInterval(first.AddDays(c), first.AddDays(c + 1)) };
-                header.Appearance.HeaderCaption.Font = _control.Appearance.HeaderCaption.Font ?? _control.Font;
+                header.Appearance.HeaderCaption.Font = _control.Appearance.HeaderCaption.AssignedFont ?? _control.Font;
                 ResourceHeaders.Add(header);
             }
             for (int w = 0; w < weeks; w++)
@@ -265,7 +265,7 @@ namespace DevExpress.XtraScheduler.Drawing
                     var cell = new Rectangle(c * colWidth, top + w * rowHeight, colWidth, rowHeight);
                     Cells.Add(new TimeCellViewInfo { ColumnIndex = c, Interval = new TimeInterval(day, day.AddDays(1)), Bounds = cell });
                     var caption = new SchedulerHeader { Bounds = new Rectangle(cell.X + 1, cell.Y + 1, cell.Width - 2, lineHeight), Caption = day.Day == 1 ? day.ToString("MMM d") : day.Day.ToString(), Interval = new TimeInterval(day, day.AddDays(1)) };
-                    caption.Appearance.HeaderCaption.Font = view.Appearance.CellHeaderCaption.Font ?? _control.Font;
+                    caption.Appearance.HeaderCaption.Font = view.Appearance.CellHeaderCaption.AssignedFont ?? _control.Font;
                     ResourceHeaders.Add(caption);
                     int y = caption.Bounds.Bottom + 2;
                     foreach (Appointment a in _control.AppointmentsOn(day))

@@ -156,6 +156,7 @@ namespace DPMS.UI
             this.nameOnAccountTextEdit1 = new DevExpress.XtraEditors.TextEdit();
             this.eFTRoutingNumberTextEdit = new DevExpress.XtraEditors.TextEdit();
             this.mnuFamily = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.components.Add(this.mnuFamily); // Mono's ContextMenuStrip(IContainer) leaves the container out
             this.mSwitchToThisPatient = new System.Windows.Forms.ToolStripMenuItem();
             this.sbRemovePicture = new DevExpress.XtraEditors.SimpleButton();
             this.patsZipTextEdit = new DPMS.Controls.TextEdits.ZipCodeEdit();
@@ -178,7 +179,7 @@ namespace DPMS.UI
             this.dpmsDateEdit1 = new DPMS.Controls.TextEdits.DPMSDateEdit();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
             this.btnRegister = new DevExpress.XtraEditors.SimpleButton();
-            this.toolTipController1 = new DevExpress.Utils.ToolTipController();
+            this.toolTipController1 = new DevExpress.Utils.ToolTipController(this.components);
             this.btnAddNewSibling = new DevExpress.XtraEditors.SimpleButton();
             this.workerPatImage = new System.ComponentModel.BackgroundWorker();
             this.textEdit1 = new DevExpress.XtraEditors.TextEdit();

@@ -70,7 +70,7 @@ namespace DevExpress.XtraEditors.Repository
             _readOnly = item.ReadOnly;
             _appearance.BackColor = item.Appearance.BackColor;
             _appearance.ForeColor = item.Appearance.ForeColor;
-            _appearance.Font = item.Appearance.Font;
+            _appearance.Font = item.Appearance.AssignedFont;
             _appearance.TextOptions.HAlignment = item.Appearance.TextOptions.HAlignment;
             // the handlers go with the settings: an editor made from them raises the events its item was given
             EditValueChanged = item.EditValueChanged;

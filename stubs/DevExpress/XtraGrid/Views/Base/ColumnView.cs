@@ -674,10 +674,10 @@ namespace DevExpress.XtraGrid.Views.Base
                     dc.ReadOnly = !IsColumnEditable(c);
                     if (c.MinWidth > 0)
                         dc.MinimumWidth = c.MinWidth;
-                    if (!c.AppearanceHeader.BackColor.IsEmpty || c.AppearanceHeader.Font != null)
+                    if (!c.AppearanceHeader.BackColor.IsEmpty || c.AppearanceHeader.AssignedFont != null)
                     {
                         dc.HeaderCell.Style.BackColor = c.AppearanceHeader.BackColor;
-                        dc.HeaderCell.Style.Font = c.AppearanceHeader.Font;
+                        dc.HeaderCell.Style.Font = c.AppearanceHeader.AssignedFont;
                     }
                     g.Columns.Add(dc);
                 }
@@ -752,8 +752,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 e.CellStyle.BackColor = a.BackColor;
             if (!a.ForeColor.IsEmpty)
                 e.CellStyle.ForeColor = a.ForeColor;
-            if (a.Font != null)
-                e.CellStyle.Font = a.Font;
+            if (a.AssignedFont != null)
+                e.CellStyle.Font = a.AssignedFont;
             if (e.RowIndex == _focusedRowHandle)
             {
                 e.CellStyle.SelectionBackColor = SystemColors.Highlight;

@@ -467,8 +467,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 : VertScrollVisibility == Base.ScrollVisibility.Never ? ScrollBars.Horizontal : ScrollBars.Both;
             if (ColumnPanelRowHeight > 0)
                 g.ColumnHeadersHeight = ColumnPanelRowHeight;
-            if (Appearance.HeaderPanel.Font != null)
-                g.ColumnHeadersDefaultCellStyle.Font = Appearance.HeaderPanel.Font;
+            if (Appearance.HeaderPanel.AssignedFont != null)
+                g.ColumnHeadersDefaultCellStyle.Font = Appearance.HeaderPanel.AssignedFont;
             g.MultiSelect = OptionsSelection.MultiSelect;
             g.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
             g.StandardTab = !OptionsNavigation.UseTabKey;
@@ -533,8 +533,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             if (!a.ForeColor.IsEmpty && a.ForeColor != given?.ForeColor)
                 style.ForeColor = style.SelectionForeColor = a.ForeColor;
-            if (a.Font != null && a.Font != given?.Font)
-                style.Font = a.Font;
+            if (a.AssignedFont != null && a.AssignedFont != given?.Font)
+                style.Font = a.AssignedFont;
         }
 
         /// <summary>What is at a point of the grid (in the grid's client coordinates).</summary>
