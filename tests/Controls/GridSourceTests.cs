@@ -1,5 +1,4 @@
 using System;
-using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
@@ -64,16 +63,7 @@ namespace DPMS.Tests.Controls
             Application.DoEvents();
         }
 
-        private static object Scalar(string sql, object value)
-        {
-            using (var connection = new SqlConnection(PayorSaveTests.ConnectionString))
-            using (var cmd = new SqlCommand(sql, connection))
-            {
-                connection.Open();
-                cmd.Parameters.AddWithValue("@Value", value);
-                return cmd.ExecuteScalar();
-            }
-        }
+        private static object Scalar(string sql, object value) => Database.ProcedureReaderTests.Scalar(sql, "@Value", value);
 
         private static TPat NewPatient()
         {

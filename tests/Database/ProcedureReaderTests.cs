@@ -50,7 +50,7 @@ namespace DPMS.Tests.Database
         }
 
         /// <summary>Runs SQL whose parameters are @P0, @P1 … in order, or given as name, value pairs.</summary>
-        private static object Scalar(string sql, params object[] parameters)
+        internal static object Scalar(string sql, params object[] parameters)
         {
             using (var cn = new SqlConnection(ConnectionString))
             {
