@@ -135,16 +135,16 @@ namespace DPMS.Tests.Database
             Assert.Equal(new[] { dueNow, dueNow }, new[] { fin.FinLines.Sum(l => l.ChgBalance), fin.FinLines.Sum(l => l.FamBalance) });
         }
 
-        [Fact]
-        public void CardAutoDraft_IsListedAsACard()
+        /// <summary>A draft due today from an account on file (AutoDraftType 2 a card, 1 a bank account), as the Auto Draft dialog leaves it.</summary>
+        private int NewAutoDraft(int autoDraftType)
         {
-            // A card on file (AutoDraftType 2), as the Auto Draft dialog leaves it, and a draft due today from it.
             using (var cn = new SqlConnection(ADOHelper.ConnectionString))
             using (var cmd = new SqlCommand("INSERT INTO tAutoDraftHeader (BillPartyNumber, AutoDraftType, AccountActive, NameOnAccount, InstitutionName, " +
-                "CreditCardNumber, CreditCardLastFour, CreditCardExpireDate, CreditCardType, UserID, OfficeID) VALUES (@Family, 2, 1, 'Ann Lee', '798870939', " +
-                "'4XXXXXXXXXXX1111', '1111', '1230', 3, 'admin', @Office)", cn))
+                "CreditCardNumber, CreditCardLastFour, CreditCardExpireDate, CreditCardType, EFTRoutingNumber, EFTAccountNumber, EFTLastFour, UserID, OfficeID) " +
+                "VALUES (@Family, @Type, 1, 'Ann Lee', '798870939', '4XXXXXXXXXXX1111', '1111', '1230', 3, '111000025', '123456789', '6789', 'admin', @Office)", cn))
             {
                 cmd.Parameters.AddWithValue("@Family", _family.BillPartyNumber);
+                cmd.Parameters.AddWithValue("@Type", autoDraftType);
                 cmd.Parameters.AddWithValue("@Office", TConfig.Current.OfficeId);
                 cn.Open();
                 cmd.ExecuteNonQuery();
@@ -154,10 +154,30 @@ namespace DPMS.Tests.Database
             due.ARRecordDate = DateTimer.Today;
             due.NonFinAmt = -25m;
             due.EditingUser = Credential.SystemUser;
-            int draft = due.Save().ARTransNumber;
+            return due.Save().ARTransNumber;
+        }
+
+        [Fact]
+        public void CardAutoDraft_IsListedAsACard()
+        {
+            int draft = NewAutoDraft(2);
 
             // To Do > Mid Day > Auto Drafts.
             Assert.Equal("Post-dated Credit Card", TARGetAutoDraftInfoList.GetAutoDraftsNotPosted().Single(d => d.ARTransNumber == draft).PayTypeDesc);
+        }
+
+        [Fact]
+        public void BankAutoDraft_OnceProcessed_LeavesTheList()
+        {
+            int draft = NewAutoDraft(1);
+            Assert.Equal("Post-dated Bank Account", TARGetAutoDraftInfoList.GetAutoDraftsNotPosted().Single(d => d.ARTransNumber == draft).PayTypeDesc);
+
+            // Mid Day > Auto Drafts > Process posts the ACH payment and links it as an auto draft.
+            Assert.Equal("ACH Posted!", AutoPaymentProcessor.Process(draft, Credential.SystemUser));
+            Assert.Contains(TARList.Get(new TARCriteria { ARPatsNumber = _pat.PatsNumber }), t => t.ARCode == (int)CodeType.NEW_ACH_TRANSACTION_DENTAL_80);
+
+            // End of Day > Process Auto Drafts lists neither the draft nor the payment it posted.
+            Assert.DoesNotContain(TARGetAutoDraftInfoList.GetAutoDraftsNotPosted(), d => d.ARPatsNumber == _pat.PatsNumber);
         }
 
         [Fact]
