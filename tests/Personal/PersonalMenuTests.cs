@@ -167,6 +167,39 @@ namespace DPMS.Tests.Personal
         }
 
         [Fact]
+        public void NicknameTypedAfterReferredBy_IsSavedWhenTheViewIsLeft()
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                // Referred By is OKed as read; the offer of the nickname to the family is skipped
+                var referral = Application.OpenForms.OfType<frmModifyReferral>().FirstOrDefault(f => f.Visible);
+                if (referral != null)
+                    ((SimpleButton)referral.Controls.Find("cmdOK", true)[0]).PerformClick();
+                Application.OpenForms.OfType<frmAccountMembers>().FirstOrDefault(f => f.Visible)?.Close();
+            };
+            try
+            {
+                using (var screen = new frmPersonalInfo())
+                {
+                    screen.FillForm(_pat.PatsNumber.ToString());
+                    screen.BindingContext = new BindingContext();
+                    timer.Start();
+                    Click(screen, "cmdReferredBy_Click");
+                    var nickname = (TextEdit)screen.Controls.Find("patsNickNameTextEdit", true).Single();
+                    screen.ActiveControl = nickname;
+                    DPMS.Tests.Controls.Keyboard.Type(nickname, "Mimi");
+                    Assert.True(screen.SaveForm());
+                }
+                Assert.Equal("Mimi", Execute("SELECT PatsNickName FROM tPats WHERE PatsNumber = @Pat"));
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+        }
+
+        [Fact]
         public void PendingMerges_NamesThePatientAndTheAppointmentsTime()
         {
             Execute("INSERT INTO tAppt (PatsNumber, dtappt, minutes, chairid, statcd, taskcd) VALUES (@Pat, @V0, 30, 1, 0, 34)", DateTimer.Today.AddHours(9.5));

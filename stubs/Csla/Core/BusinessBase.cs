@@ -632,10 +632,12 @@ namespace Csla.Core
             BeginEdit();
         }
 
+        // Mono's CurrencyManager begins an edit only on the first item it binds; the end of an edit of an item
+        // bound later (a rebound list) still reaches its list.
         void IEditableObject.EndEdit()
         {
-            if (!_bindingEdit) return;
-            ApplyEdit();
+            if (_bindingEdit)
+                ApplyEdit();
             _bindingEdit = false;
             var handler = BindingEditApplied;
             if (handler != null)
