@@ -13,7 +13,8 @@ namespace DPMS.Tests.Clinical
 {
     /// <summary>
     /// The Tx Chart plan tab's buttons on the main window's patient (made and removed as TxHistoryAndMacroTests
-    /// makes it): Unscheduled on a scheduled treatment, and New Notes / Edit Notes / Archive with the History tab.
+    /// makes it): Unscheduled on a scheduled treatment, New Notes / Edit Notes / Archive with the History tab, and a
+    /// note's Date cell opened and left unedited.
     /// </summary>
     [Collection("Controls forms")]
     public class TxChartPlanTests : IDisposable
@@ -119,6 +120,30 @@ namespace DPMS.Tests.Clinical
             Assert.Equal(new int?[] { 0, notes[0].TxNumber }, notes.Select(x => x.TxDentalReference));
             Assert.All(notes, x => Assert.Equal((int)TxStatusENUM.STATUS_NOTES_ARCHIVED, x.TxStatus));
             Assert.Equal($"EDITED({notes[1].TxDate.ToShortDateString()}): Prefers mornings (not Mondays)", shown);
+        }
+
+        [Fact]
+        public void ANoteDateCellOpenedThenAnotherRowClicked_KeepsTheNotesTime()
+        {
+            var note = TxHistoryAndMacroTests.NewPlan(_pat.PatsNumber);
+            note.TxStatus = (int)TxStatusENUM.STATUS_NOTES;
+            note.TxComments = "Call back";
+            note.TxDate = new DateTime(2024, 3, 4, 8, 53, 57);
+            note = note.Save();
+            var plan = TxHistoryAndMacroTests.NewPlan(_pat.PatsNumber);
+            using (var chart = frmClinicalCharting.FillForm(_pat))
+            {
+                chart.Show();
+                Application.DoEvents();
+                var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(chart, "gvTreatmentPlan");
+                var rows = chart.gridChart.Controls.OfType<DataGridView>().First();
+                Func<TDentalTreatmentPlan, int> row = x => Enumerable.Range(0, grid.DataRowCount).Single(h => ((TDentalTreatmentPlan)grid.GetRow(h)).TxNumber == x.TxNumber);
+                Controls.GridSourceTests.Click(rows, rows.Columns.Cast<DataGridViewColumn>().Single(c => c.Tag == Field<DevExpress.XtraGrid.Columns.GridColumn>(chart, "Date")).Index, row(note));
+                Assert.True(grid.IsEditing);
+                Controls.GridSourceTests.Click(rows, 0, row(plan));
+            }
+
+            Assert.Equal(new DateTime(2024, 3, 4, 8, 53, 57), TDentalTreatmentPlan.GetByTxNumber(note.TxNumber).TxDate);
         }
     }
 }

@@ -47,7 +47,7 @@ namespace DPMS.Tests.Controls
         private static readonly MethodInfo WndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
 
         /// <summary>Presses and lets go of the left button over the middle of a cell, as the mouse does.</summary>
-        private static void Click(DataGridView rows, int columnIndex, int rowIndex)
+        internal static void Click(DataGridView rows, int columnIndex, int rowIndex)
         {
             var cell = rows.GetCellDisplayRectangle(columnIndex, rowIndex, false);
             var at = (IntPtr)(((cell.Y + cell.Height / 2) << 16) | (cell.X + cell.Width / 2));

@@ -718,7 +718,8 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             GridColumn c = ColumnAt(e.ColumnIndex);
             object row = GetRow(e.RowIndex);
-            if (c == null || row == null)
+            // Mono's grid writes back the text of a cell opened and left unedited (a date without its time, "" for none)
+            if (c == null || row == null || Grid.EditingControl is IDataGridViewEditingControl edit && !edit.EditingControlValueChanged)
                 return;
             BeginRowEdit(row);
             SetValue(row, c, e.Value);

@@ -12,7 +12,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 {
     /// <summary>
     /// In-place editing, selection and scrolling of a grid view. A cell of a column with a ColumnEdit is edited by an
-    /// editor made from those settings, laid over the cell; its value goes to the row when the editor is posted or
+    /// editor made from those settings, laid over the cell; its value, once edited, goes to the row when the editor is posted or
     /// closed. Check cells toggle through such an editor, so the settings' CheckedChanged handlers see the click. An
     /// editor belongs to its row object: once the rows are shown again without it (the list reset or reloaded), it is
     /// closed without writing into another row.
@@ -22,6 +22,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private Control _activeEditor;
         private GridColumn _editorColumn;
         private object _editorRow;
+        private object _editorValue;
         private bool _mouseHandled;
         private int _footerPanelHeight = -1;
 
@@ -89,6 +90,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             _activeEditor = editor;
             _editorColumn = column;
             _editorRow = GetRow(row);
+            _editorValue = EditorValue(editor);
             g.Controls.Add(editor);
             editor.Leave += (s, e) =>
             {
@@ -129,13 +131,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             int row = FindRow(_editorRow);
             if (_activeEditor == null || row < 0)
                 return;
-            object value = _activeEditor is CheckEdit ce ? ce.EditValue : _activeEditor is RadioGroup group ? group.EditValue : _activeEditor is BaseEdit be ? be.EditValue : _activeEditor.Text;
-            if (Equals(value, GetRowCellValue(row, _editorColumn)))
-                return; // nothing changed: the row's edit does not begin
+            object value = EditorValue(_activeEditor);
+            if (Equals(value, _editorValue) || Equals(value, GetRowCellValue(row, _editorColumn)))
+                return; // not edited (a value the editor shows in its own way stays as it is): the row's edit does not begin
             BeginRowEdit(_editorRow);
-            SetRowCellValue(row, _editorColumn, value);
+            SetRowCellValue(row, _editorColumn, _editorValue = value);
             OnCellValueChanged(row, _editorColumn, value);
         }
+
+        private static object EditorValue(Control editor) => editor is CheckEdit ce ? ce.EditValue : editor is RadioGroup group ? group.EditValue : editor is BaseEdit be ? be.EditValue : editor.Text;
 
         /// <summary>Posts the open editor's value; false when the grid refuses it.</summary>
         public bool ValidateEditor()
