@@ -21,7 +21,8 @@ using Xunit;
 namespace DPMS.Tests.Maintenance
 {
     /// <summary>
-    /// Rows the Maintenance windows edit in their grids: a macro ticked Delete? is kept deleted by Save &amp; Close, a
+    /// Rows the Maintenance windows edit in their grids: a macro ticked Delete? is kept deleted by Save &amp; Close, and
+    /// the row clicked next is focused as the ticked one leaves the list; a
     /// note template's Definition opens for editing on one click, a multiple-choice question just added has its choices
     /// open, a choice added under a Patient Database question is saved with that question's ID; and the document scan
     /// window keeps its Cancel and Scan buttons below its scanner list.
@@ -116,6 +117,45 @@ namespace DPMS.Tests.Maintenance
             finally
             {
                 Count("DELETE FROM [dbo].[tDentalMacro] WHERE [MacroButton] = @Value; SELECT 0", macro.MacroButton);
+                TDentalMacroList.RefreshCache();
+            }
+        }
+
+        [Fact]
+        public void MacroTickedDelete_ThenTheNextRowClicked_FocusesThatRow()
+        {
+            var macros = Enumerable.Range(0, 3).Select(i =>
+            {
+                var macro = TDentalMacro.NewTDentalMacro();
+                macro.ProcedureID = 1;
+                macro.MacroName = "GrdD" + i;
+                return macro.Save();
+            }).ToList();
+            TDentalMacroList.RefreshCache();
+            try
+            {
+                using (var window = new frmMaintInsMacro())
+                {
+                    window.Show();
+                    Application.DoEvents();
+                    DataGridView rows = Rows(window, "grdMacro");
+                    var view = (DevExpress.XtraGrid.Views.Grid.GridView)All(window).OfType<GridControl>().First().MainView;
+                    Keyboard.Focus(rows);
+                    Func<int, int> row = i => view.FindRow(TDentalMacroList.All.Single(m => m.MacroButton == macros[i].MacroButton));
+                    // the next row in the middle of the list, then the last one
+                    for (int i = 0; i < 2; i++)
+                    {
+                        GridSourceTests.Click(rows, Column(rows, "Deleted").Index, row(i));
+                        GridSourceTests.Click(rows, Column(rows, "MacroPic_Int32").Index, row(i + 1));
+                        Assert.Equal(macros[i + 1].MacroButton, ((TDentalMacro)view.GetFocusedRow()).MacroButton);
+                    }
+                }
+                Assert.All(macros.Take(2), m => Assert.Equal(1, Count("SELECT COUNT(*) FROM [dbo].[tDentalMacro] WHERE [MacroButton] = @Value AND [Deleted] = 1", m.MacroButton)));
+            }
+            finally
+            {
+                foreach (var macro in macros)
+                    Count("DELETE FROM [dbo].[tDentalMacro] WHERE [MacroButton] = @Value; SELECT 0", macro.MacroButton);
                 TDentalMacroList.RefreshCache();
             }
         }

@@ -74,12 +74,41 @@ namespace DevExpress.XtraGrid
         {
             private static readonly object MouseDownKey = typeof(Control).GetField("MouseDownEvent", BindingFlags.NonPublic | BindingFlags.Static)?.GetValue(null);
 
+            private object _pressedRow;
+            private int _pressedIndex, _pressedTop;
+
+            private ColumnView View => (Parent as GridControl)?.MainView as ColumnView;
+
+            /// <summary>Mono's grid handles a press with the row index it hit, so the rows stay as shown until it is done
+            /// (leaving a row may save it and show the rows anew without it); the click and release then go to the row
+            /// pressed, wherever it is shown by then.</summary>
             protected override void OnMouseDown(MouseEventArgs e)
             {
                 if (e.Button == MouseButtons.Right && MouseDownKey != null)
                     (Events[MouseDownKey] as MouseEventHandler)?.Invoke(this, e);
+                else if (View is ColumnView view)
+                {
+                    _pressedIndex = HitTest(e.X, e.Y).RowIndex;
+                    _pressedRow = view.GetRow(_pressedIndex);
+                    _pressedTop = _pressedRow == null ? 0 : GetCellDisplayRectangle(-1, _pressedIndex, false).Y;
+                    view.KeepRowsDuring(() => base.OnMouseDown(e));
+                }
                 else
                     base.OnMouseDown(e);
+            }
+
+            private MouseEventArgs AtPressedRow(MouseEventArgs e)
+            {
+                int row = _pressedRow == null ? -1 : View?.FindRow(_pressedRow) ?? -1;
+                return row < 0 || row == _pressedIndex ? e : new MouseEventArgs(e.Button, e.Clicks, e.X, e.Y + GetCellDisplayRectangle(-1, row, false).Y - _pressedTop, e.Delta);
+            }
+
+            protected override void OnMouseClick(MouseEventArgs e) => base.OnMouseClick(AtPressedRow(e));
+
+            protected override void OnMouseUp(MouseEventArgs e)
+            {
+                base.OnMouseUp(AtPressedRow(e));
+                _pressedRow = null;
             }
         }
 

@@ -304,6 +304,21 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public void BeginUpdate() => _updateLock++;
 
+        /// <summary>Runs the action with the rows as shown; rows shown anew meanwhile are shown once it is done.</summary>
+        internal void KeepRowsDuring(Action action)
+        {
+            _updateLock++;
+            try
+            {
+                action();
+            }
+            finally
+            {
+                if (--_updateLock == 0 && _dataDirty)
+                    RefreshData();
+            }
+        }
+
         public void EndUpdate()
         {
             if (_updateLock > 0 && --_updateLock == 0)
