@@ -12,7 +12,8 @@ namespace DPMS.Tests.Libraries
     /// <summary>
     /// Merging what a patient submitted online into the office's records, as frmMerge drives 009's
     /// Merger: the office side is SmileLinkMergeDataSource over the database; the online side (the
-    /// online services API in the program) is the submission held here.
+    /// online services API in the program) is the submission held here. A row of the merge window (ucMergeItem) shown
+    /// and left alone stays undecided.
     /// </summary>
     public class MergeTests
     {
@@ -208,6 +209,17 @@ namespace DPMS.Tests.Libraries
 
             Assert.Null(merger.NextPatientDatabaseGroupName());
             Assert.Equal(new[] { "questions 0" }, online.Deleted);
+        }
+
+        [Fact]
+        public void AnEmailRowShownAndLeftUndecided_IsNotCountedAsDecided()
+        {
+            var comparer = new MergePatientComparer(new BasicMergePatientInfo { Email = "ann@example.com" }, new BasicMergePatientInfo { Email = "annie@example.com" });
+            comparer.Compare();
+            var row = new DPMS.UI.UserControls.ucMergeItem<IHaveMergePatientInfo>(comparer.Differences.Single());
+            using (DPMS.Tests.Controls.Keyboard.ShowForm(row))
+                Assert.False(comparer.AllItemsMerged);
+            Assert.Null(comparer.AcceptedItem.Email);
         }
     }
 }

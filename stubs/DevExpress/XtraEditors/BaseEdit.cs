@@ -203,6 +203,10 @@ namespace DevExpress.XtraEditors
             }
         }
 
+        /// <summary>The text; no text is empty text, as Windows Forms sets it (Mono's text box raises TextChanged for it
+        /// though it stays empty, and a binding that writes on each change writes "" to the empty field it shows).</summary>
+        public override string Text { get => base.Text; set => base.Text = value ?? string.Empty; }
+
         /// <summary>Selects text; a start before the text is its start (the suite's editors take -1 without an error,
         /// a text box refuses it).</summary>
         public new void Select(int start, int length) => base.Select(Math.Max(0, start), length);
