@@ -304,6 +304,21 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public void BeginUpdate() => _updateLock++;
 
+        /// <summary>Runs the action with the rows as shown; rows shown anew meanwhile are shown once it is done.</summary>
+        internal void KeepRowsDuring(Action action)
+        {
+            _updateLock++;
+            try
+            {
+                action();
+            }
+            finally
+            {
+                if (--_updateLock == 0 && _dataDirty)
+                    RefreshData();
+            }
+        }
+
         public void EndUpdate()
         {
             if (_updateLock > 0 && --_updateLock == 0)
@@ -718,7 +733,8 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             GridColumn c = ColumnAt(e.ColumnIndex);
             object row = GetRow(e.RowIndex);
-            if (c == null || row == null)
+            // Mono's grid writes back the text of a cell opened and left unedited (a date without its time, "" for none)
+            if (c == null || row == null || Grid.EditingControl is IDataGridViewEditingControl edit && !edit.EditingControlValueChanged)
                 return;
             BeginRowEdit(row);
             SetValue(row, c, e.Value);
