@@ -168,17 +168,24 @@ namespace DPMS.Tests.Controls
             }
         }
 
-        [Fact]
-        public void MacroPicturePicked_ThenAnotherRowClicked_IsSavedByClose()
+        /// <summary>Saved macros named <paramref name="name"/>0, 1, …, the shared macro list read anew.</summary>
+        internal static System.Collections.Generic.List<TDentalMacro> NewMacros(string name, int count)
         {
-            var macros = Enumerable.Range(0, 2).Select(i =>
+            var macros = Enumerable.Range(0, count).Select(i =>
             {
                 var macro = TDentalMacro.NewTDentalMacro();
                 macro.ProcedureID = 1;
-                macro.MacroName = "GrdP" + i;
+                macro.MacroName = name + i;
                 return macro.Save();
             }).ToList();
             TDentalMacroList.RefreshCache();
+            return macros;
+        }
+
+        [Fact]
+        public void MacroPicturePicked_ThenAnotherRowClicked_IsSavedByClose()
+        {
+            var macros = NewMacros("GrdP", 2);
             try
             {
                 using (var window = new frmMaintInsMacro())

@@ -124,14 +124,7 @@ namespace DPMS.Tests.Maintenance
         [Fact]
         public void MacroTickedDelete_ThenTheNextRowClicked_FocusesThatRow()
         {
-            var macros = Enumerable.Range(0, 3).Select(i =>
-            {
-                var macro = TDentalMacro.NewTDentalMacro();
-                macro.ProcedureID = 1;
-                macro.MacroName = "GrdD" + i;
-                return macro.Save();
-            }).ToList();
-            TDentalMacroList.RefreshCache();
+            var macros = GridSourceTests.NewMacros("GrdD", 3);
             try
             {
                 using (var window = new frmMaintInsMacro())
