@@ -278,7 +278,7 @@ BEGIN
     END WHILE;
 END //
 
--- Post-dated auto drafts (code 106, card 1 or bank 2) that no end of day has posted yet.
+-- Post-dated auto drafts (code 106, card 1 or bank 2) due today or earlier that no end of day has posted yet.
 CREATE PROCEDURE usp_tAR_GetAutoDrafts_EOD()
 BEGIN
     SELECT a.*, p.PatsLastName, p.PatsFirstName, IFNULL(st.TypeDesc, '') AS PayTypeDesc, p.PatsNumber,
@@ -289,6 +289,7 @@ BEGIN
     LEFT JOIN tAutoDraftHeader h ON h.AutoDraftHeaderNumber = t.AutoDraftHeaderNumber
     LEFT JOIN tARSubTypes st ON st.ARCode = a.ARCode AND st.ARType = a.ARType
     WHERE IFNULL(a.EODHeader, 0) = 0 AND a.ARCode = 106 AND a.ARType IN (1, 2)
+      AND a.ARRecordDate < CURDATE() + INTERVAL 1 DAY
     ORDER BY a.ARRecordDate, a.ARTransNumber;
 END //
 

@@ -18,8 +18,8 @@ namespace DPMS.Tests.Database
 {
     /// <summary>
     /// The ledger's lines (usp_Financials_v6) beside the family's Due Now once a claim is filed and paid by its check and
-    /// the patient's bank draft comes back as an EFT return; a card auto draft's pay type as the end of day lists it; the
-    /// Collections report's row of a family of two.
+    /// the patient's bank draft comes back as an EFT return; a card auto draft's pay type as the end of day lists it, and
+    /// a draft due later left out; the Collections report's row of a family of two.
     /// </summary>
     [Collection("Libraries alone")]
     public class LedgerLineTests : IDisposable
@@ -149,9 +149,15 @@ namespace DPMS.Tests.Database
                 cn.Open();
                 cmd.ExecuteNonQuery();
             }
+            return NewDraftDue(DateTimer.Today);
+        }
+
+        /// <summary>A draft from the family's one account on file, due on the day given.</summary>
+        private int NewDraftDue(DateTime recordDate)
+        {
             var due = DPMS.Business.Financial.Payments.PostDatedPayment.NewPostDatedPayment(_pat.PatsNumber);
             due.SelectedAutoDraftHeader = due.AutoPayAccounts.Single();
-            due.ARRecordDate = DateTimer.Today;
+            due.ARRecordDate = recordDate;
             due.NonFinAmt = -25m;
             due.EditingUser = Credential.SystemUser;
             return due.Save().ARTransNumber;
@@ -178,6 +184,16 @@ namespace DPMS.Tests.Database
 
             // End of Day > Process Auto Drafts lists neither the draft nor the payment it posted.
             Assert.DoesNotContain(TARGetAutoDraftInfoList.GetAutoDraftsNotPosted(), d => d.ARPatsNumber == _pat.PatsNumber);
+        }
+
+        [Fact]
+        public void AutoDraftDueLater_IsNotListedBeforeItsDay()
+        {
+            int dueToday = NewAutoDraft(1);
+            NewDraftDue(DateTimer.Today.AddMonths(1));
+
+            // Mid Day > Auto Drafts, and End of Day's Process Auto Drafts, list only the draft due today.
+            Assert.Equal(new[] { dueToday }, TARGetAutoDraftInfoList.GetAutoDraftsNotPosted().Where(d => d.ARPatsNumber == _pat.PatsNumber).Select(d => d.ARTransNumber));
         }
 
         [Fact]
