@@ -145,17 +145,17 @@ namespace DPMS.Business.Caching.Digest {
 
         public void Refresh(DigestCriteria Criteria, bool forcedRefresh = false) {
             LogManager.GetCurrentClassLogger().Trace($"Refresh ({++refreshcount})");
-            // Taken before the query runs and stored as each bag's LastModified, so the next delta
-            // window starts no later than this query did.
+            // Taken before the query runs and stored as the LastModified of each bag included in
+            // the request, so the next delta window starts no later than this query did.
             DateTime refreshDateTime = DateTimer.Now;
             var dto = GetDTO(Criteria, refreshDateTime, forcedRefresh);
             #region Load Lists
             var resultDTO = _DAL.GetData(this, dto);
-            if (Criteria.PatDigestFlag)
+            if (Criteria.PatDigestFlag && (forcedRefresh || _PatientDigestBag.LastModified.AddMilliseconds(SkipRefreshInterval) < refreshDateTime))
                 _PatientDigestBag.Refresh(resultDTO.PatientDigestList, refreshDateTime);
-            if (Criteria.QueuingDigestFlag)
+            if (Criteria.QueuingDigestFlag && (forcedRefresh || _QueuingDigestBag.LastModified.AddMilliseconds(SkipRefreshInterval) < refreshDateTime))
                 _QueuingDigestBag.Refresh(resultDTO.QueuingDigestList, refreshDateTime);
-            if (Criteria.ApptDigestFlag)
+            if (Criteria.ApptDigestFlag && (forcedRefresh || _AppointmentDigestBag.LastModified.AddMilliseconds(SkipRefreshInterval) < refreshDateTime))
                 _AppointmentDigestBag.Refresh(resultDTO.ApptDigestList, refreshDateTime);
             #endregion
         }
