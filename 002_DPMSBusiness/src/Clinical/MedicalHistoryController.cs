@@ -125,6 +125,8 @@ namespace DPMS.Business.Clinical
 
         TMedicalHistoryList _MedicalAnswers;
 
+        List<TMedicalHistory> _SavedAnswers = new List<TMedicalHistory>();
+
         /// <summary>
         /// Answers are fetched before setup because BeginSetup pairs each question with an existing
         /// answer or a fresh row.
@@ -278,7 +280,8 @@ namespace DPMS.Business.Clinical
         /// </summary>
         void SaveQuestion(MyCustomQuestion ynQuestion)
         {
-            var existing = _MedicalAnswers.FirstOrDefault(oldAnswer => oldAnswer.QuestionID == ynQuestion.QuestionID);
+            var existing = _MedicalAnswers.FirstOrDefault(oldAnswer => oldAnswer.QuestionID == ynQuestion.QuestionID)
+                ?? _SavedAnswers.FirstOrDefault(oldAnswer => oldAnswer.QuestionID == ynQuestion.QuestionID);
 
             if (existing != null)
             {
@@ -295,7 +298,7 @@ namespace DPMS.Business.Clinical
             newMedHistory.Answer = ynQuestion.Answer;
             newMedHistory.OfficeID = TConfig.Current.OfficeId;
             newMedHistory.HistoryDate = DateTimer.Now;
-            newMedHistory.Save();
+            _SavedAnswers.Add(newMedHistory.Save());
 
         }
 
