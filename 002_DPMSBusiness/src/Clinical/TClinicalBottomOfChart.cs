@@ -752,8 +752,8 @@ namespace DPMS.Business.Clinical
         /// </summary>
         protected override void DataPortal_DeleteSelf()
         {
-            // The delete uses the current key field, not OriginalBOCChartNumber.
-            DataPortal_Delete(new TClinicalBottomOfChartCriteria(_bOCChartNumber));
+            // The delete uses the stored key, OriginalBOCChartNumber, not the current key field.
+            DataPortal_Delete(new TClinicalBottomOfChartCriteria(_originalBOCChartNumber));
         }
 
 
