@@ -54,6 +54,8 @@ namespace DPMS.Business.Clinical
                 connection.Open();
                 using (SqlCommand command = new SqlCommand(_sql, connection))
                 {
+                    if (criteria._procName != string.Empty)
+                        command.CommandType = System.Data.CommandType.StoredProcedure;
                     command.Parameters.AddRange(ADOHelper.SqlParameters(criteria.StateBag));
                     using (var reader = new SafeDataReader(command.ExecuteReader()))
                     {
