@@ -65,6 +65,8 @@ namespace DPMS.Business.Clinical
 				cnn.Open();
 				using (SqlCommand cmd = new SqlCommand(strSQL, cnn))
 				{
+					if (criteria._procName != String.Empty)
+						cmd.CommandType = System.Data.CommandType.StoredProcedure;
 					cmd.Parameters.AddRange(ADOHelper.SqlParameters(criteria.StateBag));
 					using (SafeDataReader dr = new SafeDataReader(cmd.ExecuteReader()))
 					{
