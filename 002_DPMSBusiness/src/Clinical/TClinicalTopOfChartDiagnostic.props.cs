@@ -228,12 +228,12 @@ namespace DPMS.Business.Clinical
         }
 
         /// <summary>
-        /// Deletes by the current number, not the original. After an unsaved renumber, this would
-        /// target the new number.
+        /// Deletes by the original number, not the current one. After an unsaved renumber, this
+        /// still targets the stored row.
         /// </summary>
         protected override void DataPortal_DeleteSelf()
         {
-            DataPortal_Delete(new TClinicalTopOfChartDiagnosticCriteria(this._tOCDiagnosticNumber));
+            DataPortal_Delete(new TClinicalTopOfChartDiagnosticCriteria(this._originalTOCDiagnosticNumber));
         }
 
         /// <summary>
