@@ -386,7 +386,7 @@ namespace DPMS.Business.Clinical
                 // non-standard amount may fall back to zero unless edits are allowed on it.
                 var newFeeScheduleAmt = new TFeeScheduleAmt
                 {
-                    FeeID = FeeID, ProcedureID = ProcedureID, Amount = Amount, Dtmodfd = Dtmodfd, OfficeID = OfficeID,
+                    FeeID = FeeID, ProcedureID = ProcedureID, AllowAmountEdits = AllowAmountEdits, Amount = Amount, Dtmodfd = Dtmodfd, OfficeID = OfficeID,
                     LastModifiedUser = LastModifiedUser, CoPayAmount = CoPayAmount
                 };
 
@@ -451,7 +451,7 @@ namespace DPMS.Business.Clinical
 
         protected override void DataPortal_DeleteSelf()
         {
-            DataPortal_Delete(new TFeeScheduleAmtCriteria(_feeID, _procedureID));
+            DataPortal_Delete(new TFeeScheduleAmtCriteria(_originalFeeID, _originalProcedureID));
         }
 
         [Transactional(TransactionalTypes.TransactionScope)]
