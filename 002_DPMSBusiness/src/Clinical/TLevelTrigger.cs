@@ -59,6 +59,11 @@ namespace DPMS.Business.Clinical
                 using (SqlCommand cm = new SqlCommand(queryStatement, con))
                 {
 
+                    if (!(criteria._procName == string.Empty))
+                    {
+                        cm.CommandType = System.Data.CommandType.StoredProcedure;
+                    }
+
                     // Bag values are sent as parameters even when a custom WhereClause is used.
                     cm.Parameters.AddRange(ADOHelper.SqlParameters(criteria.StateBag));
 
