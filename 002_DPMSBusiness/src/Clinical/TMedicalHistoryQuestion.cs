@@ -406,9 +406,9 @@ namespace DPMS.Business.Clinical
         /// </summary>
         protected override void DataPortal_DeleteSelf()
         {
-            // Deletes by the current key rather than OriginalMedQuestionID, so a changed key that
-            // has not been saved targets a different row.
-            DataPortal_Delete(new TMedicalHistoryQuestionCriteria(_medQuestionID));
+            // Deletes by OriginalMedQuestionID, so a changed key that has not been saved still
+            // targets the stored row.
+            DataPortal_Delete(new TMedicalHistoryQuestionCriteria(_originalMedQuestionID));
         }
 
         /// <summary>
