@@ -334,9 +334,9 @@ namespace DPMS.Business.Clinical
         /// </summary>
         protected override void DataPortal_DeleteSelf()
         {
-            // Uses the current Taskcd. If the key was edited but not saved, this targets the new
-            // key, not the stored one.
-            DataPortal_Delete(new TTasklinkCriteria(_taskcd));
+            // Uses the stored key, so an unsaved edit to Taskcd does not change which row is
+            // deleted.
+            DataPortal_Delete(new TTasklinkCriteria(_originalTaskcd));
         }
 
         /// <summary>
