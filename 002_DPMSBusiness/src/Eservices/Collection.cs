@@ -175,9 +175,10 @@ namespace DPMS.Business.Eservices
             {
                 if (primary.PolCarrierID.HasValue)
                 {
-                    // An unknown carrier ID returns null, and the field reads that follow would
-                    // throw.
+                    // An unknown carrier ID returns null, and the carrier fields are then left
+                    // empty.
                     var InsPol = TInsuranceCarrierList.GetByCarrierID(primary.PolCarrierID.Value).FirstOrDefault();
+                    if (InsPol != null)
                     {
                         insName = InsPol.CarrierName;
                         insAddress = InsPol.CarrierAddress1;
