@@ -83,9 +83,8 @@ namespace DPMS.Business.Eservices
 
         /// <summary>
         /// Only runs the carrier check when GetPrimaryInsPol finds an active primary policy. It
-        /// then looks at every active or reinstated policy in the list, not just the primary one.
-        /// The last policy whose carrier is found sets the result, so a later non-Medicaid carrier
-        /// can turn an earlier true back to false.
+        /// then looks only at the active or reinstated primary policies in the list.
+        /// The last such policy whose carrier is found sets the result.
         /// </summary>
         public static bool MedicaidPatient(int patsNumber)
         {
@@ -100,7 +99,7 @@ namespace DPMS.Business.Eservices
             {
                 //check active primary ins 
                 foreach (TInsurancePol insurancePol in insurancePolList.Where(insurancePol =>
-                System.Convert.ToBoolean(((insurancePol.PolStatus == (int)InsPolStatus.INS_STATUS_ACTIVE)
+                System.Convert.ToBoolean(insurancePol.PolPrimary) && System.Convert.ToBoolean(((insurancePol.PolStatus == (int)InsPolStatus.INS_STATUS_ACTIVE)
                     || (insurancePol.PolStatus == (int)InsPolStatus.INS_STATUS_REINSTATED)))))
                 {
                     // insuranceCarrierList is not cleared between policies. A policy with no
