@@ -126,9 +126,8 @@ namespace DPMS.Business.Eservices
             _OtherSubscriberCity = insurancePol.PolEmployeeCity;
             _OtherSubscriberState = insurancePol.PolEmployeeState;
             _OtherSubscriberZip = insurancePol.PolEmployeeZIP;
-            // .Value throws when the policy has no birth date. This happens before ValidatePolicy
-            // runs.
-            _OtherSubscriberBirthDate = insurancePol.PolEmployeeBirthDate.Value;
+            // A missing birth date falls back to the default value; ValidatePolicy records the error.
+            _OtherSubscriberBirthDate = insurancePol.PolEmployeeBirthDate.GetValueOrDefault();
             _OtherSubscriberIDNumber = insurancePol.PolEmployeeSSN;
             _IsOtherSubscriberSameAsPatient = insurancePol.PolEmployeeRelationship == "S";
             _OtherSubscriberRelationship = ClaimManager.ConvertRelationshipCode(insurancePol.PolEmployeeRelationship);
@@ -174,9 +173,15 @@ namespace DPMS.Business.Eservices
                 ClaimManager.UpdateErrorForClaims(recordId, "Missing Employee SSN (PolEmployeeSSN).");
                 _Errors.Add(Error);
             }
-            // The pattern is anchored only at the start, so "12345abc" passes. A null ZIP throws
-            // here.
-            if (!Regex.IsMatch(insurancePol.PolEmployeeZIP, @"(^\d{5})(\-\d{4})?"))
+            if (!insurancePol.PolEmployeeBirthDate.HasValue)
+            {
+                Error = "Missing Employee Birth Date (PolEmployeeBirthDate).";
+                ClaimManager.UpdateErrorForClaims(recordId, Error);
+                _Errors.Add(Error);
+            }
+            // The pattern is anchored only at the start, so "12345abc" passes. A null ZIP is
+            // treated as empty.
+            if (!Regex.IsMatch(insurancePol.PolEmployeeZIP ?? "", @"(^\d{5})(\-\d{4})?"))
             {
                 Error = "Missing or incorrectly-formatted employee Zip Code (PolEmployeeZIP).";
                 ClaimManager.UpdateErrorForClaims(recordId, Error);
