@@ -69,8 +69,8 @@ namespace DPMS.Business.Eservices
 
         public Patient(TPat pat, TInsurancePol insurancePol, int recordId)
         {
-            _PatientLastName = pat.PatsLastName.Replace("~", "").Replace("*", "");
-            _PatientFirstName = pat.PatsFirstName.Replace("~", "").Replace("*", "");
+            _PatientLastName = pat.PatsLastName?.Replace("~", "").Replace("*", "");
+            _PatientFirstName = pat.PatsFirstName?.Replace("~", "").Replace("*", "");
             _PatientAddress = pat.PatsAddress1;
             _PatientCity = pat.PatsCity;
             _PatientState = pat.PatsState;
