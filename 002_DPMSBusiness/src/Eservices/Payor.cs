@@ -125,9 +125,9 @@ namespace DPMS.Business.Eservices
                 }
                 return;
             }
-            // This throws when CarrierName is null, before ValidateCarrier can report it as
+            // A null CarrierName leaves the name unset, so ValidateCarrier can report it as
             // missing.
-            _PayorName = _InsCarrier.CarrierName.Replace("~", "").Replace("*", "");
+            _PayorName = _InsCarrier.CarrierName?.Replace("~", "").Replace("*", "");
             _Payorid = "06126";
             _BCBS = _InsCarrier.BCBSCarrier;
             _Medicaid = _InsCarrier.MedicaidCarrier;
