@@ -161,8 +161,8 @@ namespace DPMS.Business.Eservices
                 _Errors.Add(_error);
             }
             // The match is not anchored at the end, so any value that starts with five digits
-            // passes, such as "123456". A null ZIP throws.
-            if (!new Regex(@"(^\d{5})(\-\d{4})?").IsMatch(insurancePol.PolEmployeeZIP))
+            // passes, such as "123456". A null ZIP is recorded as missing.
+            if (!new Regex(@"(^\d{5})(\-\d{4})?").IsMatch(insurancePol.PolEmployeeZIP ?? ""))
             {
                 _error = "Missing or incorrectly-formatted employee Zip Code (PolEmployeeZip).";
                 ClaimManager.UpdateErrorForClaims(recordId, _error);
