@@ -155,6 +155,14 @@ namespace DPMS.Business.Financial
                         }
                     }
                 }
+                else
+                {
+                    // With no auto-draft schedule the claim is released so the row is not left taken.
+                    postDatedPayment.ARAuxRef1 = postDatedPayment.ARAuxRef1 - 100;
+                    postDatedPayment.EditingUser = Credential;
+                    postDatedPayment = postDatedPayment.Save();
+                    ResultMessage = string.Format("No auto-draft schedule found for transaction. Tr:{0}", postDatedPayment.ARTransNumber);
+                }
         }
 
         
