@@ -514,8 +514,8 @@ namespace DPMS.Business.Financial
         #region Methods
 
         /// <summary>
-        /// Returns true as soon as the ledger holds any general reversal line. That line is not
-        /// matched to checkLine. Throws when checkLine is not a payment.
+        /// Returns true when the ledger holds a general reversal line that points back to
+        /// checkLine through AdjLine. Throws when checkLine is not a payment.
         /// </summary>
         public bool IsReversed(FinLine checkLine)
         {
@@ -523,7 +523,8 @@ namespace DPMS.Business.Financial
 
             if (checkLine.Classification == (int)Classification.Payment)
             {
-                var reversal = _FinLines.FirstOrDefault(x => x.ArCode == (int)CodeType.REVERSE_ADJ_OR_PAY_GENERAL_17);
+                var reversal = _FinLines.FirstOrDefault(x => x.ArCode == (int)CodeType.REVERSE_ADJ_OR_PAY_GENERAL_17 &&
+                    x.AdjLine == checkLine.ArTransNumber);
 
                 if (reversal != null)
                     result = true;
