@@ -58,6 +58,12 @@ namespace DPMS.Business.Financial.Ledger
             {
                 return false;
             }
+            catch (DataPortalException ex)
+            {
+                if (ex.BusinessException is RemovalException)
+                { return false; }
+                throw;
+            }
         }
     }
 }
