@@ -108,7 +108,11 @@ namespace DPMS.Business.Financial.Ledger
 				{
 					FinLine pymt = paymentsToApplyFrom.OrderBy(x => x.ArRecordDate).FirstOrDefault(x => x.ChgBalance != 0);
 					if (pymt == null)
-						NLog.LogManager.GetCurrentClassLogger().Error(string.Format("Method:ProcessChanges | pymt not found; {0} {1}",txChgLine.ChgNum,txChgLine.TxNum));
+					{
+						string message = string.Format("Method:ProcessChanges | pymt not found; {0} {1}",txChgLine.ChgNum,txChgLine.TxNum);
+						NLog.LogManager.GetCurrentClassLogger().Error(message);
+						throw new InvalidOperationException(message);
+					}
 					TArApplyTo applyTo = applyTos.FirstOrDefault(x => x.ArTransNumber == pymt.ArTransNumber && x.AppToTxNumber == txChgLine.TxNum && x.AppToArTrans == txChgLine.ChgNum);
 
 					if (applyTo == null)
@@ -425,6 +429,8 @@ namespace DPMS.Business.Financial.Ledger
 		private void BuildARReference()
 		{
 			// For example, carrier "Acme" with check 1234 gives "Acme: 1234".
+			if (SelectedPatientPolicy == null)
+				return;
 			ARReference = string.Format("{0}: {1}", SelectedPatientPolicy.CustomDisplayMember, CheckNumber);
 		}
 
@@ -456,6 +462,8 @@ namespace DPMS.Business.Financial.Ledger
 			switch (propertyName)
 			{
 				case "SelectedPatientPolicy":
+					if (SelectedPatientPolicy == null)
+						break;
 					this.InsPolID = SelectedPatientPolicy.PolicyID;
 					BuildARReference();
 					break;
