@@ -94,17 +94,16 @@ namespace DPMS.Business.Financial
             switch ((CodeType)ArCode)
             {
                 case CodeType.NEW_DISCOUNT_3:
-                    // Whether these fields stay editable depends on the ARType of the first record
-                    // of this code that builds the rule set.
-                    if (this.ARType == 7 ||
-                        this.ARType == 8)
-                    {
-                        canWriteIfOld = new List<IMemberInfo>{
-                            _insPolIDProperty,
-                            _EditingUserProperty,
-                            _aRReferenceProperty,
-                        };
-                    }
+                    // These fields stay editable after saving only on records with ARType 7 or 8.
+                    // The type is read each time a write is checked.
+                    canWriteIfOld = new List<IMemberInfo>{
+                        _insPolIDProperty,
+                        _EditingUserProperty,
+                        _aRReferenceProperty,
+                    };
+                    BusinessRules.AddRule(new CanNotWriteIfOldUnlessArType(_insPolIDProperty, 7, 8));
+                    BusinessRules.AddRule(new CanNotWriteIfOldUnlessArType(_EditingUserProperty, 7, 8));
+                    BusinessRules.AddRule(new CanNotWriteIfOldUnlessArType(_aRReferenceProperty, 7, 8));
                     break;
                 case CodeType.NEW_REFUND_ADJ_7:
                     if (this.ARType == 2)
@@ -225,11 +224,11 @@ namespace DPMS.Business.Financial
                 case CodeType.NEW_CARD_HOLDER_NOT_PRESENT_DENTAL_79:
                     // Card and ACH payments must be -1 or lower.
                     BusinessRules.AddRule(new MaxValue<Decimal>(_aRAmountProperty, -1));
-                    this.NoFutureDate();
+                    BusinessRules.AddRule(this.NoFutureDate());
                     break;
                 case CodeType.NEW_ACH_TRANSACTION_DENTAL_80:
                     BusinessRules.AddRule(new MaxValue<Decimal>(_aRAmountProperty, -1));
-                    this.NoFutureDate();
+                    BusinessRules.AddRule(this.NoFutureDate());
                     break;
                 case CodeType.NEW_FINANCIAL_NOTE_81:
                     // Notes carry no money: the amount must be exactly 0.
@@ -406,9 +405,13 @@ namespace DPMS.Business.Financial
         private IBusinessRule NoFutureDate()
         {
             // Worked example: today 00:00 + 1 day - 1 second = 23:59:59 today, so any time today
-            // passes.
-            DateTime endOfToday = DateTimer.Today.AddDays(1).AddSeconds(-1);
-            return new MaxValue<DateTime>(_aRRecordDateProperty, endOfToday);
+            // passes. The rule set is built once, so the end of today is worked out at each check.
+            return new Lambda(_aRRecordDateProperty, context =>
+            {
+                DateTime endOfToday = DateTimer.Today.AddDays(1).AddSeconds(-1);
+                if (((TAR)context.Target).ARRecordDate > endOfToday)
+                    context.AddErrorResult(string.Format("ARRecordDate can not exceed {0}", endOfToday));
+            });
         }
 
         /// <summary>
@@ -422,6 +425,22 @@ namespace DPMS.Business.Financial
             {
                 BusinessBase target = context.Target as BusinessBase;
                 context.HasPermission = target.IsNew;
+            }
+        }
+
+        /// <summary>
+        /// Write permission is granted while the object is new, or when its ARType is listed.
+        /// </summary>
+        private class CanNotWriteIfOldUnlessArType : AuthorizationRule
+        {
+            private readonly int[] _arTypes;
+            public override bool CacheResult { get { return false; } }
+            public CanNotWriteIfOldUnlessArType(IMemberInfo element, params int[] arTypes)
+                : base(AuthorizationActions.WriteProperty, element) { _arTypes = arTypes; }
+            protected override void Execute(AuthorizationContext context)
+            {
+                TAR target = (TAR)context.Target;
+                context.HasPermission = target.IsNew || _arTypes.Contains(target.ARType);
             }
         }
 
@@ -998,6 +1017,7 @@ namespace DPMS.Business.Financial
                 letter.Delete();
                 letter.Save();
                 tocAdjustment.MarkAsDeleted(user);
+                tocAdjustment.Save();
             }
         }
 
