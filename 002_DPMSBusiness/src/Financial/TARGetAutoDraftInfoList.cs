@@ -30,6 +30,7 @@ namespace DPMS.Business.Financial
         {
                 // Events stay off while the child fetch adds rows.
                 RaiseListChangedEvents = false;
+                IsReadOnly = false;
                 
                 var commandText = string.Empty;
                 // This list always runs a stored procedure, so _procName must be set; the Get
@@ -59,7 +60,7 @@ namespace DPMS.Business.Financial
                 }
                 RaiseListChangedEvents = true;
                 // Locking after the load keeps callers from adding or removing items; Add above
-                // only works because the lock comes afterwards.
+                // only works because the list is unlocked first and the lock comes afterwards.
                 IsReadOnly = true;
         }
     #endregion //Factory Methods
