@@ -94,9 +94,9 @@ namespace DPMS.Business.Financial
                 return TARList.NewList();
             }
             // The codes are joined into the text, so { 73, 78 } becomes "WHERE ArCode IN (73,78)".
-            // Because WhereClause is set, ARPatsNumber only travels as a parameter and is not
-            // added as a condition.
-            string sWhere = string.Format("WHERE ArCode IN ({0})", string.Join(",", list));
+            // Because WhereClause is set, the patient number is written into the text as its own
+            // condition, taking the @ARPatsNumber parameter from ARPatsNumber.
+            string sWhere = string.Format("WHERE ArCode IN ({0}) AND ArPatsNumber = @ARPatsNumber", string.Join(",", list));
             return Get(new TARCriteria() { ARPatsNumber = patsNumber, WhereClause = sWhere });
         }
 
@@ -112,9 +112,9 @@ namespace DPMS.Business.Financial
         
         public static TARList GetNewDentalCodeCharges(DateTime ARRecordDate)
         {
-            // @ARRecordDate is filled from the StateBag entry below. Because this clause is set
-            // explicitly, the bag is not turned into further conditions.
-            string where = " where ARRecordDate >= @ARRecordDate";
+            // @ARRecordDate and @ARCode are filled from the criteria below. Because this clause is
+            // set explicitly, the bag is not turned into further conditions.
+            string where = " where ARRecordDate >= @ARRecordDate and ARCode = @ARCode";
             const int AR_CODE_CHRGDENTAL = 73;
             return Get(new TARCriteria() 
                     { 
