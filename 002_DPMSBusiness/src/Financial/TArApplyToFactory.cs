@@ -91,6 +91,7 @@ namespace DPMS.Business.Financial
 
 
 
+                TArApplyTo saved;
                 if (applyt.Count == 0)
                 {
                     // When no row matches, the new row is saved and its saved copy is returned.
@@ -108,7 +109,7 @@ namespace DPMS.Business.Financial
 
 
 
-                    applyt[0].Save();
+                    saved = applyt[0].Save();
 
                     if (applyt.Count > 1)
                     {
@@ -120,8 +121,8 @@ namespace DPMS.Business.Financial
 
                 }
 
-                // This returns the list item, not the object returned by Save.
-                return applyt[0];
+                // This returns the object returned by Save, not the list item.
+                return saved;
             }
         }
     }
