@@ -14,6 +14,7 @@ using DPMS.Business.PaymentGatewayClient;
 using Microsoft.Extensions.DependencyInjection;
 using Pritavik.Lib.PaymentGateway;
 using System.Data;
+using System.Globalization;
 using Csla.Rules;
 using Csla.Rules.CommonRules;
 
@@ -357,7 +358,7 @@ namespace DPMS.Business.Financial
 
         public bool IsExpired()
         {
-            return DateTime.Compare(DateTime.Parse(CreditCardExpireDate), DateTimer.Today) < 0;
+            return DateTime.Compare(DateTime.ParseExact(CreditCardExpireDate.PadLeft(4, '0'), "MMyy", CultureInfo.InvariantCulture).AddMonths(1), DateTimer.Today) <= 0;
         }
 
         public void ClearCreditCardInfo()
@@ -421,9 +422,7 @@ namespace DPMS.Business.Financial
             User = user;
             if (user != null)
             {
-                if (user.UserLevel == Security.Userlevel.CARPENTER_0 ||
-                    user.UserLevel == Security.Userlevel.CARPENTER_0 ||
-                    user.UserLevel == Security.Userlevel.MANAGER_3)
+                if (user.UserLevel == Security.Userlevel.CARPENTER_0)
                 {
                     CanEditAutoDraft = true;
                     CanSeeAutoDraft = true;
@@ -1216,6 +1215,7 @@ namespace DPMS.Business.Financial
                     CreditCardCCV,
                     CreditCardBillAddress1);
 
+                CreditCardLastFour = CreditCardNumber.Right(4);
                 InstitutionName = result.Token;
                 CreditCardNumber = result.MaskedCC;
             }
