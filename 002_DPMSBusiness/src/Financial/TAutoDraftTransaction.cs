@@ -318,9 +318,9 @@ namespace DPMS.Business.Financial
 		
 		protected override void DataPortal_DeleteSelf()
 		{
-			// Deletes by the current key, not by OriginalARTransNumber. If the key was edited and
-			// not saved, this targets the new value.
-			DataPortal_Delete(new TAutoDraftTransactionCriteria(_aRTransNumber));
+			// Deletes by OriginalARTransNumber, not by the current key. If the key was edited and
+			// not saved, this still targets the stored row.
+			DataPortal_Delete(new TAutoDraftTransactionCriteria(_originalARTransNumber));
 		}
 		
 		[Transactional(TransactionalTypes.Manual)]
