@@ -42,9 +42,8 @@ namespace DPMS.Business.Financial
             }
             else
             {
-                // Placeholders are {2} for TOP, {0} for where and {1} for order by. The command
-                // type is never changed here, so a procedure name set on the criteria would be
-                // sent as plain text.
+                // Placeholders are {2} for TOP, {0} for where and {1} for order by. When a
+                // procedure name is set on the criteria, the command runs as a stored procedure.
                 sql = String.Format("SELECT {2} [TransID], [Description] FROM [dbo].[tDefaultFinancialTransSetting] {0} {1}", criteria.GetWhereClause(), criteria.GetOrderByClause(), criteria.GetTopNClause());
             }
             using (var cn = new SqlConnection(ADOHelper.ConnectionString))
@@ -52,6 +51,10 @@ namespace DPMS.Business.Financial
                 cn.Open();
                 using (var cm = new SqlCommand(sql, cn))
                 {
+                    if (criteria._procName != String.Empty)
+                    {
+                        cm.CommandType = System.Data.CommandType.StoredProcedure;
+                    }
                     // The StateBag values become SQL parameters named after their keys.
                     cm.Parameters.AddRange(ADOHelper.SqlParameters(criteria.StateBag));
                     using (SafeDataReader dr = new SafeDataReader(cm.ExecuteReader()))
