@@ -239,9 +239,9 @@ namespace DPMS.Business.Financial
 		
 		protected override void DataPortal_DeleteSelf()
 		{
-			// Uses the current key. If the key was edited but not saved, the original row is not
-			// the one targeted.
-			DataPortal_Delete(new TMidDayHelperClearedItemCriteria(_aRTransNumber));
+			// Uses the last persisted key, so the original row is targeted even if the key was
+			// edited but not saved.
+			DataPortal_Delete(new TMidDayHelperClearedItemCriteria(_originalARTransNumber));
 		}
 		
 		[Transactional(TransactionalTypes.Manual)]
