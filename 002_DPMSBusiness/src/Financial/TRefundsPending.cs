@@ -476,8 +476,8 @@ namespace DPMS.Business.Financial
 
         protected override void DataPortal_DeleteSelf()
         {
-            // Deletes by the current TransNumber field, not by the stored original key.
-            DataPortal_Delete(new TRefundsPendingCriteria(_transNumber));
+            // Deletes by the stored original key, not by the current TransNumber field.
+            DataPortal_Delete(new TRefundsPendingCriteria(_originalTransNumber));
         }
 
         [Transactional(TransactionalTypes.TransactionScope)]
