@@ -340,7 +340,7 @@ SELECT [TransID]
 
 		protected override void DataPortal_DeleteSelf()
 		{
-			DataPortal_Delete(new TDefaultFinancialTransSettingCriteria(_transID));
+			DataPortal_Delete(new TDefaultFinancialTransSettingCriteria(_originalTransID));
 		}
 	
 		[Transactional(TransactionalTypes.TransactionScope)]
