@@ -122,8 +122,8 @@ namespace DPMS.Business.Financial.UI
             // Child rows start hidden and show only when their root line is expanded.
             this.Visible = false;
 
-            // Value is read without a check, so a detail line with no payment date throws here.
-            this.RecordDate = DetLine.PayRecordDate.Value;
+            // A detail line with no payment date leaves the record date empty.
+            this.RecordDate = DetLine.PayRecordDate;
             this.Patient = "";
             this.Description = DetLine.PayCodeDesc;
             this.Type = DetLine.PayTypeDesc;
