@@ -51,6 +51,10 @@ namespace DPMS.Business.Personal
 				cn.Open();
 				using (SqlCommand cm = new SqlCommand(sql, cn))
 				{
+					if (criteria._procName != string.Empty)
+					{
+						cm.CommandType = System.Data.CommandType.StoredProcedure;
+					}
 					// Parameters come from the criteria's state bag.
 					cm.Parameters.AddRange(ADOHelper.SqlParameters(criteria.StateBag));
 
