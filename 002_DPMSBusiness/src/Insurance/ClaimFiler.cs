@@ -215,9 +215,9 @@ namespace DPMS.Business.Insurance
 			// Refiles get no new receivable entry. _ARRecord then keeps whatever an earlier batch
 			// set, and CreateDentalDetails does not read it for refiles.
 			if (FilingType != Insurance_Filing.FILING_REFILE) {
-				// This sums every view in ClaimList, not just this batch. Every batch from the
-				// same group is therefore booked with the group's full amount.
-				var TotalAmount = ClaimList.Sum(t => t.TxAmount);
+				// This sums only the treatments in this batch, so each batch is booked with its
+				// own amount.
+				var TotalAmount = lstPlans.Sum(t => t.TxAmount);
 
 				_ARRecord = TAR.Factory.StartInsuranceDentalClaim(_ClaimInfo.Policy, _ClaimInfo.Patient, _Claim, TotalAmount, null, blnIsAmend: false, User: _ClaimInfo.User).Save();
 			}
