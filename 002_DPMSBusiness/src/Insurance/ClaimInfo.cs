@@ -525,9 +525,9 @@ namespace DPMS.Business.Insurance
 				}
 				#endregion get FileAs code
 
-				// The second lookup uses the resolved ID and throws if no code matches, since
-				// ProcCode is dereferenced with no null check.
-				ProcCode = TInsProcCodeList.All.FirstOrDefault(x => x.ProcedureCodeID == FileAsID);
+				// The second lookup uses the resolved ID and keeps the treatment's own code if no
+				// code matches it.
+				ProcCode = TInsProcCodeList.All.FirstOrDefault(x => x.ProcedureCodeID == FileAsID) ?? ProcCode;
 
 				// Category 900 codes are skipped unless they are flagged for insurance, so they
 				// get no row at all.
