@@ -412,7 +412,7 @@ namespace DPMS.Business.Insurance.Controllers
                     newPolicy.PolEmployeeRelationship = relationship;
                     newPolicy.PolEmployeeMaritalStatus = Policy.PolEmployeeMaritalStatus;
                     newPolicy.PolEOBPercent = Policy.PolEOBPercent;
-                    newPolicy.PolEOBLimit = Policy.PolEOBPercent;
+                    newPolicy.PolEOBLimit = Policy.PolEOBLimit;
                     newPolicy.PolEmployeeBirthDate = Policy.PolEmployeeBirthDate;
                     newPolicy.PolAcceptAssignment = Policy.PolAcceptAssignment;
                     newPolicy.PolPrimary = firstPolicy;
@@ -590,7 +590,7 @@ namespace DPMS.Business.Insurance.Controllers
             if (!controller.ChildrenAreValid)
             {
                 if (!controller.Patient.IsValid) context.AddErrorResult("Patient must be valid");
-                if (!controller.Policy.IsValid) context.AddErrorResult("Policy must be valid");
+                if (controller.Policy != null && !controller.Policy.IsValid) context.AddErrorResult("Policy must be valid");
             }
         }
         #endregion
