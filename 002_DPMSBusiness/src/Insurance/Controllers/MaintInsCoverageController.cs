@@ -88,9 +88,9 @@ namespace DPMS.Business.Insurance.Controllers
 			// A null CarrierID keeps whatever carrier the new coverage was created with.
 			Coverage.CarrierID = CarrierID ?? Coverage.CarrierID;
 			this.EmployerID = EmployerID;
-			// Both public constructors set EDIT mode, so the New Carrier and New Employer buttons
-			// start hidden.
-			SetMode(Mode.EDIT);
+			// A new coverage starts in NEW mode, so the New Carrier and New Employer buttons
+			// are shown.
+			SetMode(Mode.NEW);
 		}
 		/// <summary>
 		/// Instantiate TInsCoverageController to edit an existing TInsCoverage.
