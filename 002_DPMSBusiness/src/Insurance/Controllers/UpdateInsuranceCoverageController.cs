@@ -121,6 +121,12 @@ namespace DPMS.Business.Insurance.Controllers
 						}
 						LoadBenefits();
 					}
+					else
+					{
+						OnPropertyChanged(nameof(this.HasMoreCoverage));
+						OnPropertyChanged(nameof(this.Benefits));
+						OnPropertyChanged(nameof(this.ProcCodes));
+					}
 					OnPropertyChanged(nameof(GroupFeeScheduleName));
 					break;
 				case nameof(this.SearchString):
@@ -163,9 +169,8 @@ namespace DPMS.Business.Insurance.Controllers
 				{
 					try
 					{
-						// When nothing matches, First throws and the empty catch leaves CoverageID
-						// unchanged.
-						CoverageID = Coverages.First(x => x.EmployerID == EmployerID).CoverageID;
+						// When nothing matches, CoverageID is cleared.
+						CoverageID = Coverages.FirstOrDefault(x => x.EmployerID == EmployerID)?.CoverageID;
 					}
 					catch { }
 				}
