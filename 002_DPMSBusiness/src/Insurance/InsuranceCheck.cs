@@ -426,19 +426,18 @@ namespace DPMS.Business.Insurance
                         from x in byTxNumberArray
                         where x.TxNumber == tInsuranceInitialClaimDetail.ProcedureTxNumber.GetValueOrDefault() && tInsuranceInitialClaimDetail.ProcedureTxNumber != null
                         select x).FirstOrDefault<DPMS.Business.Treatment.TDentalTreatmentPlan>();
-                // These two lookups dereference the plan without a null check. A claim detail
-                // whose treatment number has no plan throws here, before the null test on
-                // tDentalTreatmentPlan below.
+                // These two lookups yield null when the claim detail's treatment number has no
+                // plan, and the null test on tDentalTreatmentPlan below then skips the row.
                 DateTime? txCompletionDate = 
                     (
                         from x in byTxNumberArray
                         where x.TxNumber == tInsuranceInitialClaimDetail.ProcedureTxNumber.GetValueOrDefault() && tInsuranceInitialClaimDetail.ProcedureTxNumber != null
-                        select x).FirstOrDefault<DPMS.Business.Treatment.TDentalTreatmentPlan>().TxCompletionDate;
+                        select x).FirstOrDefault<DPMS.Business.Treatment.TDentalTreatmentPlan>()?.TxCompletionDate;
                 int? txProvider = 
                     (
                         from x in byTxNumberArray
                         where x.TxNumber == tInsuranceInitialClaimDetail.ProcedureTxNumber.GetValueOrDefault() && tInsuranceInitialClaimDetail.ProcedureTxNumber != null
-                        select x).FirstOrDefault<DPMS.Business.Treatment.TDentalTreatmentPlan>().TxProvider;
+                        select x).FirstOrDefault<DPMS.Business.Treatment.TDentalTreatmentPlan>()?.TxProvider;
                 if (cs)
                 {
                     if (tDentalTreatmentPlan == null)
@@ -535,7 +534,7 @@ namespace DPMS.Business.Insurance
 
         /// <summary>
         /// Same enrichment for lines already on the check, plus StandardFee and InsuranceDiscount.
-        /// Unlike the search version, a null completion date is converted with no fallback.
+        /// As in the search version, a null completion date maps to DateTime.MinValue.
         /// </summary>
         private void AddOtherPropertiesToDetails()
         {
@@ -561,7 +560,7 @@ namespace DPMS.Business.Insurance
                 }
                 detailsAddedToChk.Procedure = tDentalTreatmentPlanList.First<DPMS.Business.Treatment.TDentalTreatmentPlan>((DPMS.Business.Treatment.TDentalTreatmentPlan x) => x.TxNumber == detailsAddedToChk.TxNumber).TxProcNumber.ToString();
                 detailsAddedToChk.Procedure = all.First<TInsProcCode>((TInsProcCode x) => x.ProcedureCodeID == Convert.ToInt32(detailsAddedToChk.Procedure)).ProcedureCode;
-                detailsAddedToChk.TreatmentDate = Convert.ToDateTime(tDentalTreatmentPlanList.First<DPMS.Business.Treatment.TDentalTreatmentPlan>((DPMS.Business.Treatment.TDentalTreatmentPlan x) => x.TxNumber == detailsAddedToChk.TxNumber).TxCompletionDate.ToString());
+                detailsAddedToChk.TreatmentDate = tDentalTreatmentPlanList.First<DPMS.Business.Treatment.TDentalTreatmentPlan>((DPMS.Business.Treatment.TDentalTreatmentPlan x) => x.TxNumber == detailsAddedToChk.TxNumber).TxCompletionDate ?? DateTime.MinValue;
                 // The discount is the standard fee minus what insurance was expected to pay.
                 // Example: a 200.00 fee with 140.00 expected gives a 60.00 discount.
                 detailsAddedToChk.InsuranceDiscount = tDentalTreatmentPlanList.First<DPMS.Business.Treatment.TDentalTreatmentPlan>((DPMS.Business.Treatment.TDentalTreatmentPlan x) => x.TxNumber == detailsAddedToChk.TxNumber).TxAmount - detailsAddedToChk.InsExpectedAmt;
@@ -1116,7 +1115,7 @@ namespace DPMS.Business.Insurance
                         // Choosing a policy reruns the search over the widest date range and
                         // without the date filter. That repopulates the results, and the
                         // SearchResults case below then reapplies the check amount.
-                        this.DoSearch(this.SelectedPatientPolicy.PolicyID, DateTime.MinValue, DateTime.MaxValue, false, "aec");
+                        this.DoSearch(this.SelectedPatientPolicy.PolicyID, DateTime.MinValue, DateTime.MaxValue, false, this.UserName);
                         this.LoadFeeScheduleInfo();
                         this.OnPropertyChanged("FeeScheduleName");
                         this.OnPropertyChanged("SearchResults");
@@ -1174,7 +1173,7 @@ namespace DPMS.Business.Insurance
             decimal checkAmount = check.CheckAmount - check.DetailsAddedToChk.Sum<IInsuranceCheckDetail>((IInsuranceCheckDetail x) => x.PaymentAmt);
             // The remaining amount is held as a negative running balance, so 380.00 becomes
             // -380.00. The loop below stops when the balance reaches zero.
-            checkAmount = (checkAmount <= decimal.Zero ? checkAmount : checkAmount * new decimal(-1));
+            checkAmount = (checkAmount <= decimal.Zero ? decimal.Zero : checkAmount * new decimal(-1));
             if (chkDetails != null && chkDetails.Count > 0)
             {
                 foreach (InsuranceCheckDetail chkDetail in chkDetails)
