@@ -7,7 +7,7 @@ namespace DPMS.Business.Insurance
             // FeeID 1001 sorts ahead of every other schedule. The rest sort by ScheduleName.
             if (x.FeeID == 1001)
             {
-                return -1;
+                return y.FeeID == 1001 ? 0 : -1;
             }
 
             if (y.FeeID == 1001)
