@@ -37,11 +37,11 @@ namespace DPMS.Business.Insurance.Mashups
 
         /// <summary>
         /// Keeps only treatments whose patient is in FamilyMembers and whose primary policy is in
-        /// Policies; a family member with no primary throws on Value.
+        /// Policies; a family member with no primary is skipped.
         /// </summary>
         public static List<BackFilingsMashup> Get(IEnumerable<TxChgLine> TxList, IEnumerable<TPat> FamilyMembers, IEnumerable<TInsurancePol> Policies)
         {
-            return TxList.Join(FamilyMembers, tx => tx.PatsNumber, fm => fm.PatsNumber, (tx, fm) => new { Tx = tx, Pat = fm }).Join(Policies, 
+            return TxList.Join(FamilyMembers, tx => tx.PatsNumber, fm => fm.PatsNumber, (tx, fm) => new { Tx = tx, Pat = fm }).Where(tx => tx.Pat.PatsPrimaryInsPolID.HasValue).Join(Policies, 
                 tx => tx.Pat.PatsPrimaryInsPolID.Value, p => p.PolicyID, (tx, p) => new BackFilingsMashup(tx.Tx, tx.Pat, p)).ToList();
         }
     }
