@@ -90,8 +90,10 @@ namespace DPMS.Business.Insurance.PolicyManagers
             // being iterated.
             foreach (var detail in FilteredDetails.ToList())
             {
-                // The current amount is kept so ReinstateBalances can put it back.
-                detail.FormerAmtExpected = detail.AmtExpected;
+                // The current amount is kept so ReinstateBalances can put it back, unless an
+                // earlier amount is still waiting to be restored.
+                if (detail.FormerAmtExpected <= 0.00M)
+                    detail.FormerAmtExpected = detail.AmtExpected;
 
                 var txIns = patFinfo.TxInsDetails.FirstOrDefault(d => d.PolID == policy.PolicyID && d.TxNum == detail.ProcedureTxNumber);
 
