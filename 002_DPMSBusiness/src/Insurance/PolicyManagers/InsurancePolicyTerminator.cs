@@ -91,7 +91,7 @@ namespace DPMS.Business.Insurance.PolicyManagers
                 }
                 else
                 {
-                    TInsTermReasonHistory.UpdateTerminationHistory(ARNum, policy.PolicyID, (TermReason)policy.PolTerminateReason, policy.PolReasonOther, userID, effectiveDate);
+                    TInsTermReasonHistory.UpdateTerminationHistory(ARNum, policy.PolicyID, args.TerminationReason, args.OtherReason, userID, effectiveDate);
                 }
             }
 
