@@ -329,9 +329,9 @@ namespace DPMS.Business.Insurance
         /// </summary>
         private void Child_DeleteSelf(SqlConnection connection)
         {
-            // The delete uses the current field value, not the original key. If the key was edited
-            // since loading, the criteria differ from the stored row.
-            DataPortal_Delete(new TFeeScheduleTypeCriteria(this._scheduleTypeID), connection);
+            // The delete uses the original key, so the stored row is found even if the key was
+            // edited since loading.
+            DataPortal_Delete(new TFeeScheduleTypeCriteria(this._originalScheduleTypeID), connection);
         }
         /// <summary>
         /// Deletes the <see cref="TFeeScheduleType" />.
