@@ -421,7 +421,7 @@ namespace DPMS.Business.Insurance
 
         /// <summary>
         /// Builds labels such as "Carrier: First Last - Terminated". A policy whose carrier is not
-        /// among the family carriers throws on CarrierName.
+        /// among the family carriers gets an empty carrier name.
         /// </summary>
         private void SetDisplayMembers()
         {
@@ -429,7 +429,7 @@ namespace DPMS.Business.Insurance
             {
                 policy.CustomDisplayMember = string.Format("{0}: {1} {2}" +
                     "{3}",
-                    _FamilyCarriers.FirstOrDefault(carrier => carrier.CarrierID == policy.PolCarrierID).CarrierName,
+                    _FamilyCarriers.Where(carrier => carrier.CarrierID == policy.PolCarrierID).Select(carrier => carrier.CarrierName).FirstOrDefault(),
                     policy.PolEmployeeFirstName,
                     policy.PolEmployeeLastName,
                     policy.PolStatus == 2 ? " - Terminated" : string.Empty);
