@@ -443,9 +443,9 @@ namespace DPMS.Business.Insurance
         /// </summary>
         protected override void DataPortal_DeleteSelf()
         {
-            // Deletes by the current key fields, not the Original ones. If the key was edited and
-            // not yet saved, this targets the edited key.
-            DataPortal_Delete(new TInsBenefitCriteria(_coverageID, _benefitType, _benefitID));
+            // Deletes by the Original key fields, not the current ones. If the key was edited and
+            // not yet saved, this still targets the stored row.
+            DataPortal_Delete(new TInsBenefitCriteria(_originalCoverageID, _originalBenefitType, _originalBenefitID));
         }
 
         /// <summary>
