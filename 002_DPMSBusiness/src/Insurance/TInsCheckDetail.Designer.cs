@@ -670,7 +670,7 @@ namespace DPMS.Business.Insurance
 
         protected override void DataPortal_DeleteSelf()
         {
-            DataPortal_Delete(new TInsCheckDetailCriteria(_checkID, _txNumber));
+            DataPortal_Delete(new TInsCheckDetailCriteria(_originalCheckID, _originalTxNumber));
         }
 
         [Transactional(TransactionalTypes.TransactionScope)]
