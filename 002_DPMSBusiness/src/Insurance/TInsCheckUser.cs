@@ -415,9 +415,9 @@ namespace DPMS.Business.Insurance
 		/// </summary>
 		protected override void DataPortal_DeleteSelf()
 		{
-			// Uses the current key fields rather than the original ones, so a pending key change
-			// means the row at the new key is targeted.
-			DataPortal_Delete(new TInsCheckUserCriteria(_checkID, _userID));
+			// Uses the original key fields rather than the current ones, so a pending key change
+			// still targets the row as stored.
+			DataPortal_Delete(new TInsCheckUserCriteria(_originalCheckID, _originalUserID));
 		}
 	
 		/// <summary>
