@@ -414,8 +414,8 @@ namespace DPMS.Business.Insurance
 		
 		protected override void DataPortal_DeleteSelf()
 		{
-			 // Deletes by the current key fields, not the original ones.
-			 DataPortal_Delete(new TInsDeductibleCriteria(_policyID, _fiscalYear));
+			 // Deletes by the original key fields, the key the stored row was loaded or saved with.
+			 DataPortal_Delete(new TInsDeductibleCriteria(_originalPolicyID, _originalFiscalYear));
 		}		
 
 		/// <summary>
