@@ -331,7 +331,11 @@ namespace DPMS.Business.Insurance
 		//Self deletion
 		private void Child_DeleteSelf(SqlConnection connection)
 		{
-			// Unlike the insert and update, the connection is used as given and not opened first.
+			// Like the insert and update, the connection is only opened when it is closed.
+			if (connection.State != ConnectionState.Open)
+			{
+				connection.Open();
+			}
 			DataPortal_Delete(new TInsExplosionCriteria(_explosionNum), connection);
 		}	
 
