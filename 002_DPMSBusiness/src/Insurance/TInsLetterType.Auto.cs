@@ -273,8 +273,8 @@ namespace DPMS.Business.Insurance
 
 		protected override void DataPortal_DeleteSelf()
 		{
-			// Deletes by the current identifier, not the original one.
-			DataPortal_Delete(new TInsLetterTypeCriteria(_letterTypeID));
+			// Deletes by the original identifier, the key the stored row still holds.
+			DataPortal_Delete(new TInsLetterTypeCriteria(_originalLetterTypeID));
 		}
 
 		[Transactional(TransactionalTypes.TransactionScope)]
