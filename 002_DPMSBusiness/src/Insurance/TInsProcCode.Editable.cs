@@ -308,6 +308,9 @@ namespace DPMS.Business.Insurance
             {
                 command.Parameters.AddRange(ADOHelper.SqlParameters(criteria.StateBag));
 
+                if (connection.State != ConnectionState.Open)
+                    connection.Open();
+
                 if (command.ExecuteNonQuery() == 0)
                     throw new DBConcurrencyException("The entity is out of date on the client. Please update the entity and try again. This could also be thrown if the sql statement failed to execute.");
             }
