@@ -125,7 +125,7 @@ namespace DPMS.Business.Insurance
                     _GetIsDeleted = !TARList.GetByARTransNumber(claimDetail.ARTransNumber.Value).Any();
                 }
             }
-            return _GetIsDeleted.Value;
+            return _GetIsDeleted.GetValueOrDefault();
         }
 
 		#region " Properties "
@@ -646,7 +646,8 @@ namespace DPMS.Business.Insurance
 
         /// <summary>
         /// Validation rule on TypeOfFiling. It only applies to a claim already in the database
-        /// (IsNew false) whose filing type is currently Electronic. It adds a broken rule when the
+        /// (IsNew false) whose filing type was Electronic at the last load or save and is now
+        /// Paper. It adds a broken rule when the
         /// claim's filing date falls on a day before today. For example, a claim filed yesterday at
         /// 16:00 is blocked at any time today, while one filed at 08:00 today passes. Because it is
         /// a broken rule, Save refuses the object until the type or date changes.
@@ -654,14 +655,14 @@ namespace DPMS.Business.Insurance
         private void CanSwitchToPaper(RuleContext context)
         {
             var target = context.Target as TInsuranceInitialClaim;
-            if (target.IsNew == false && target.TypeOfFiling_Enum == ClaimFilingTypes.Electronic)
+            if (target.IsNew == false && target._OldTypeOfFiling == (int)ClaimFilingTypes.Electronic && target.TypeOfFiling_Enum == ClaimFilingTypes.Paper)
             {
                 // The clock is read through DateTimer.Now rather than DateTime.Now, so this check
                 // uses the same time source as the Dtmodfd stamps below.
                 DateTime today = DateTimer.Now;
-                // This is the last second of the 24 hours that start at the current moment. For
-                // example, 10:30:00 today gives 10:29:59 tomorrow.
-                DateTime endOfToday = today.AddDays(1).AddSeconds(-1);
+                // This is the last second of the day the claim was filed. For example, a claim
+                // filed at 10:30:00 gives 23:59:59 that same day.
+                DateTime endOfToday = target.FilingDateTime.Date.AddDays(1).AddSeconds(-1);
                 // Only the date part of FilingDateTime is compared, so the time of day it was
                 // filed does not matter.
                 if (target.FilingDateTime.Date < today.Date || today > endOfToday)
