@@ -104,10 +104,17 @@ namespace DPMS.Business.Insurance
         /// </summary>
         public void Post()
         {
-            // Save's returned instance is discarded here. A caller holding this object keeps the
-            // pre-save copy, with its old DetailID and state flags.
+            // Save returns a new instance. The key and stamped values are copied back here so a
+            // caller holding this object sees the saved row, and the object is marked old.
             MarkIdle();
-            Save();
+            var saved = Save();
+            using (BypassPropertyChecks)
+            {
+                _detailID = saved.DetailID;
+                _dtmodfd = saved.Dtmodfd;
+                _officeID = saved.OfficeID;
+            }
+            MarkOld();
         }
 
         #endregion
