@@ -353,9 +353,9 @@ namespace DPMS.Business.Insurance
         /// </summary>
         protected override void DataPortal_DeleteSelf()
             {
-                // Deletes by the current key field. After an edited key that has not been saved,
-                // this targets the new key, not the stored row.
-                DataPortal_Delete(new TInsuranceMoneyTypeCriteria(this._insuranceMoneyID));
+                // Deletes by the original key field, so an edited key that has not been saved
+                // still targets the stored row.
+                DataPortal_Delete(new TInsuranceMoneyTypeCriteria(this._originalInsuranceMoneyID));
             }
 
         /// <summary>
