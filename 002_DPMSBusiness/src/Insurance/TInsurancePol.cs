@@ -498,10 +498,10 @@ namespace DPMS.Business.Insurance
                 // Reloads the cached coverage when none is cached yet, or when PolCoverageID has
                 // been changed to a different coverage since the last read. Otherwise the cached
                 // object is returned without another lookup.
-                if ((_PolCoverage == null && _polCoverageID.HasValue) || (_PolCoverage != null && _PolCoverage.CoverageID != _polCoverageID.Value))
+                if ((_PolCoverage == null && _polCoverageID.HasValue) || (_PolCoverage != null && _PolCoverage.CoverageID != _polCoverageID))
                 {
                     // Takes the first coverage with that ID. It is null when no coverage matches.
-                    _PolCoverage = TInsCoverageList.GetByCoverageID(_polCoverageID.Value).FirstOrDefault();
+                    _PolCoverage = _polCoverageID.HasValue ? TInsCoverageList.GetByCoverageID(_polCoverageID.Value).FirstOrDefault() : null;
                 }
 
                 return _PolCoverage;
@@ -1354,20 +1354,19 @@ namespace DPMS.Business.Insurance
                     command.Parameters.AddWithValue("@PolEOBReceived", this.PolEOBReceived);
                     command.Parameters.AddWithValue("@PolEOBPercent", this.PolEOBPercent);
                     command.Parameters.AddWithValue("@PolEOBLimit", this.PolEOBLimit);
-                    // These values are passed without NullCheck. A null here is sent as a
-                    // parameter with no value, unlike the NullCheck fields, which map null to a
-                    // database null.
-                    command.Parameters.AddWithValue("@PolEmployeeFirstName", this.PolEmployeeFirstName);
-                    command.Parameters.AddWithValue("@PolEmployeeMiddleInit", this.PolEmployeeMiddleInit);
-                    command.Parameters.AddWithValue("@PolEmployeeLastName", this.PolEmployeeLastName);
-                    command.Parameters.AddWithValue("@PolEmployeeAddress1", this.PolEmployeeAddress1);
-                    command.Parameters.AddWithValue("@PolEmployeeAddress2", this.PolEmployeeAddress2);
-                    command.Parameters.AddWithValue("@PolEmployeeCity", this.PolEmployeeCity);
-                    command.Parameters.AddWithValue("@PolEmployeeState", this.PolEmployeeState);
-                    command.Parameters.AddWithValue("@PolEmployeeZIP", this.PolEmployeeZIP);
-                    command.Parameters.AddWithValue("@PolEmployeePhone", this.PolEmployeePhone);
+                    // These values are passed through NullCheck. A null here is sent as a
+                    // database null, like the other NullCheck fields.
+                    command.Parameters.AddWithValue("@PolEmployeeFirstName", ADOHelper.NullCheck(this.PolEmployeeFirstName));
+                    command.Parameters.AddWithValue("@PolEmployeeMiddleInit", ADOHelper.NullCheck(this.PolEmployeeMiddleInit));
+                    command.Parameters.AddWithValue("@PolEmployeeLastName", ADOHelper.NullCheck(this.PolEmployeeLastName));
+                    command.Parameters.AddWithValue("@PolEmployeeAddress1", ADOHelper.NullCheck(this.PolEmployeeAddress1));
+                    command.Parameters.AddWithValue("@PolEmployeeAddress2", ADOHelper.NullCheck(this.PolEmployeeAddress2));
+                    command.Parameters.AddWithValue("@PolEmployeeCity", ADOHelper.NullCheck(this.PolEmployeeCity));
+                    command.Parameters.AddWithValue("@PolEmployeeState", ADOHelper.NullCheck(this.PolEmployeeState));
+                    command.Parameters.AddWithValue("@PolEmployeeZIP", ADOHelper.NullCheck(this.PolEmployeeZIP));
+                    command.Parameters.AddWithValue("@PolEmployeePhone", ADOHelper.NullCheck(this.PolEmployeePhone));
                     command.Parameters.AddWithValue("@PolEmployeePhoneExt", ADOHelper.NullCheck(this.PolEmployeePhoneExt));
-                    command.Parameters.AddWithValue("@PolEmployeeSSN", this.PolEmployeeSSN);
+                    command.Parameters.AddWithValue("@PolEmployeeSSN", ADOHelper.NullCheck(this.PolEmployeeSSN));
                     command.Parameters.AddWithValue("@PolEmployeeGender", ADOHelper.NullCheck(this.PolEmployeeGender));
                     command.Parameters.AddWithValue("@PolEmployeeRelationship", ADOHelper.NullCheck(this.PolEmployeeRelationship));
                     command.Parameters.AddWithValue("@PolEmployeeBirthDate", ADOHelper.NullCheck(this.PolEmployeeBirthDate));
@@ -1462,17 +1461,17 @@ namespace DPMS.Business.Insurance
                     command.Parameters.AddWithValue("@PolEOBReceived", this.PolEOBReceived);
                     command.Parameters.AddWithValue("@PolEOBPercent", this.PolEOBPercent);
                     command.Parameters.AddWithValue("@PolEOBLimit", this.PolEOBLimit);
-                    command.Parameters.AddWithValue("@PolEmployeeFirstName", this.PolEmployeeFirstName);
-                    command.Parameters.AddWithValue("@PolEmployeeMiddleInit", this.PolEmployeeMiddleInit);
-                    command.Parameters.AddWithValue("@PolEmployeeLastName", this.PolEmployeeLastName);
-                    command.Parameters.AddWithValue("@PolEmployeeAddress1", this.PolEmployeeAddress1);
-                    command.Parameters.AddWithValue("@PolEmployeeAddress2", this.PolEmployeeAddress2);
-                    command.Parameters.AddWithValue("@PolEmployeeCity", this.PolEmployeeCity);
-                    command.Parameters.AddWithValue("@PolEmployeeState", this.PolEmployeeState);
-                    command.Parameters.AddWithValue("@PolEmployeeZIP", this.PolEmployeeZIP);
-                    command.Parameters.AddWithValue("@PolEmployeePhone", this.PolEmployeePhone);
+                    command.Parameters.AddWithValue("@PolEmployeeFirstName", ADOHelper.NullCheck(this.PolEmployeeFirstName));
+                    command.Parameters.AddWithValue("@PolEmployeeMiddleInit", ADOHelper.NullCheck(this.PolEmployeeMiddleInit));
+                    command.Parameters.AddWithValue("@PolEmployeeLastName", ADOHelper.NullCheck(this.PolEmployeeLastName));
+                    command.Parameters.AddWithValue("@PolEmployeeAddress1", ADOHelper.NullCheck(this.PolEmployeeAddress1));
+                    command.Parameters.AddWithValue("@PolEmployeeAddress2", ADOHelper.NullCheck(this.PolEmployeeAddress2));
+                    command.Parameters.AddWithValue("@PolEmployeeCity", ADOHelper.NullCheck(this.PolEmployeeCity));
+                    command.Parameters.AddWithValue("@PolEmployeeState", ADOHelper.NullCheck(this.PolEmployeeState));
+                    command.Parameters.AddWithValue("@PolEmployeeZIP", ADOHelper.NullCheck(this.PolEmployeeZIP));
+                    command.Parameters.AddWithValue("@PolEmployeePhone", ADOHelper.NullCheck(this.PolEmployeePhone));
                     command.Parameters.AddWithValue("@PolEmployeePhoneExt", ADOHelper.NullCheck(this.PolEmployeePhoneExt));
-                    command.Parameters.AddWithValue("@PolEmployeeSSN", this.PolEmployeeSSN);
+                    command.Parameters.AddWithValue("@PolEmployeeSSN", ADOHelper.NullCheck(this.PolEmployeeSSN));
                     command.Parameters.AddWithValue("@PolEmployeeGender", ADOHelper.NullCheck(this.PolEmployeeGender));
                     command.Parameters.AddWithValue("@PolEmployeeRelationship", ADOHelper.NullCheck(this.PolEmployeeRelationship));
                     command.Parameters.AddWithValue("@PolEmployeeBirthDate", ADOHelper.NullCheck(this.PolEmployeeBirthDate));
