@@ -319,7 +319,11 @@ namespace DPMS.Business.Insurance
 		{
 			// The object is marked idle before Save so the save starts from a non-busy state.
 			this.MarkIdle();
-			this.Save();
+			var saved = this.Save();
+			_estAutoID = saved._estAutoID;
+			_dtmodfd = saved._dtmodfd;
+			_officeID = saved._officeID;
+			MarkOld();
 		}
 
 		public void SetDetails(InsuranceCoverageEstimator.ICEDetail args)
