@@ -34,6 +34,8 @@ namespace DPMS.Business.Insurance
                 connection.Open();
                 using (var command = new SqlCommand(cmd, connection))
                 {
+                    if (criteria._procName != string.Empty)
+                        command.CommandType = System.Data.CommandType.StoredProcedure;
                     command.Parameters.AddRange(ADOHelper.SqlParameters(criteria.StateBag));
                     using (SafeDataReader dataReader = new SafeDataReader(command.ExecuteReader()))
                     {
