@@ -290,8 +290,8 @@ namespace DPMS.Business.Insurance
         /// </summary>
         protected override void DataPortal_DeleteSelf()
 		{
-            // The delete uses the current ReasonID field.
-            DataPortal_Delete(new TTerminationReasonCriteria(_reasonID));
+            // The delete uses the stored key, so it targets the row that was loaded or inserted.
+            DataPortal_Delete(new TTerminationReasonCriteria(_originalReasonID));
         }
 
 		/// <summary>
