@@ -496,9 +496,9 @@ namespace DPMS.Business.Insurance
             }
             set
             {
-                // First throws InvalidOperationException if the text matches no option. Null
-                // clears the stored value.
-                if (value != null) Benefits.VerificationPanorexBiteWings = _PanorexBiteWingsLookup.First(x => x.Value == value).Key;
+                // First throws InvalidOperationException if the text matches no option. Null or
+                // an empty string clears the stored value.
+                if (!string.IsNullOrEmpty(value)) Benefits.VerificationPanorexBiteWings = _PanorexBiteWingsLookup.First(x => x.Value == value).Key;
                 else Benefits.VerificationPanorexBiteWings = null;
             }
         }
@@ -521,9 +521,9 @@ namespace DPMS.Business.Insurance
             }
             set
             {
-                // Unknown text makes First throw. Null clears the choice. Both this property and
-                // the two bool properties below write the same field.
-                if (value != null) Benefits.VerificationPosteriorCompositesType = _PosteriorCompositeLookup.First(x => x.Value == value).Key;
+                // Unknown text makes First throw. Null or an empty string clears the choice. Both
+                // this property and the two bool properties below write the same field.
+                if (!string.IsNullOrEmpty(value)) Benefits.VerificationPosteriorCompositesType = _PosteriorCompositeLookup.First(x => x.Value == value).Key;
                 else Benefits.VerificationPosteriorCompositesType = null;
             }
         }
@@ -586,7 +586,7 @@ namespace DPMS.Business.Insurance
             }
             set
             {
-                Benefits.VerificationBasicIncludes = FlipTheBit(Benefits.VerificationBasicIncludes.GetValueOrDefault(), BitLocation.First);
+                Benefits.VerificationBasicIncludes = SetTheBit(Benefits.VerificationBasicIncludes.GetValueOrDefault(), BitLocation.First, value);
             }
         }
         public bool BasicPerio
@@ -597,7 +597,7 @@ namespace DPMS.Business.Insurance
             }
             set
             {
-                Benefits.VerificationBasicIncludes = FlipTheBit(Benefits.VerificationBasicIncludes.GetValueOrDefault(), BitLocation.Second);
+                Benefits.VerificationBasicIncludes = SetTheBit(Benefits.VerificationBasicIncludes.GetValueOrDefault(), BitLocation.Second, value);
             }
         }
         public bool BasicSimple
@@ -608,7 +608,7 @@ namespace DPMS.Business.Insurance
             }
             set
             {
-                Benefits.VerificationBasicIncludes = FlipTheBit(Benefits.VerificationBasicIncludes.GetValueOrDefault(), BitLocation.Third);
+                Benefits.VerificationBasicIncludes = SetTheBit(Benefits.VerificationBasicIncludes.GetValueOrDefault(), BitLocation.Third, value);
             }
         }
         public bool BasicOral
@@ -619,7 +619,7 @@ namespace DPMS.Business.Insurance
             }
             set
             {
-                Benefits.VerificationBasicIncludes = FlipTheBit(Benefits.VerificationBasicIncludes.GetValueOrDefault(), BitLocation.Fourth);
+                Benefits.VerificationBasicIncludes = SetTheBit(Benefits.VerificationBasicIncludes.GetValueOrDefault(), BitLocation.Fourth, value);
             }
         }
         public bool BasicFillings
@@ -630,7 +630,7 @@ namespace DPMS.Business.Insurance
             }
             set
             {
-                Benefits.VerificationBasicIncludes = FlipTheBit(Benefits.VerificationBasicIncludes.GetValueOrDefault(), BitLocation.Fifth);
+                Benefits.VerificationBasicIncludes = SetTheBit(Benefits.VerificationBasicIncludes.GetValueOrDefault(), BitLocation.Fifth, value);
             }
         }
         #endregion
@@ -646,7 +646,7 @@ namespace DPMS.Business.Insurance
             }
             set
             {
-                Benefits.VerificationMajorIncludes = FlipTheBit(Benefits.VerificationMajorIncludes.GetValueOrDefault(), BitLocation.First);
+                Benefits.VerificationMajorIncludes = SetTheBit(Benefits.VerificationMajorIncludes.GetValueOrDefault(), BitLocation.First, value);
             }
         }
         public bool MajorPerio
@@ -657,7 +657,7 @@ namespace DPMS.Business.Insurance
             }
             set
             {
-                Benefits.VerificationMajorIncludes = FlipTheBit(Benefits.VerificationMajorIncludes.GetValueOrDefault(), BitLocation.Second);
+                Benefits.VerificationMajorIncludes = SetTheBit(Benefits.VerificationMajorIncludes.GetValueOrDefault(), BitLocation.Second, value);
             }
         }
         public bool MajorSimple
@@ -668,7 +668,7 @@ namespace DPMS.Business.Insurance
             }
             set
             {
-                Benefits.VerificationMajorIncludes = FlipTheBit(Benefits.VerificationMajorIncludes.GetValueOrDefault(), BitLocation.Third);
+                Benefits.VerificationMajorIncludes = SetTheBit(Benefits.VerificationMajorIncludes.GetValueOrDefault(), BitLocation.Third, value);
             }
         }
         public bool MajorOral
@@ -679,7 +679,7 @@ namespace DPMS.Business.Insurance
             }
             set
             {
-                Benefits.VerificationMajorIncludes = FlipTheBit(Benefits.VerificationMajorIncludes.GetValueOrDefault(), BitLocation.Fourth);
+                Benefits.VerificationMajorIncludes = SetTheBit(Benefits.VerificationMajorIncludes.GetValueOrDefault(), BitLocation.Fourth, value);
             }
         }
         public bool MajorCrownBridge
@@ -690,7 +690,7 @@ namespace DPMS.Business.Insurance
             }
             set
             {
-                Benefits.VerificationMajorIncludes = FlipTheBit(Benefits.VerificationMajorIncludes.GetValueOrDefault(), BitLocation.Fifth);
+                Benefits.VerificationMajorIncludes = SetTheBit(Benefits.VerificationMajorIncludes.GetValueOrDefault(), BitLocation.Fifth, value);
             }
         }
         #endregion
@@ -814,12 +814,16 @@ namespace DPMS.Business.Insurance
                 // checked and the object is saved.
                 Benefits.ApplyEdit();
                 if (Benefits.IsSavable)
-                    Benefits.Save();
+                    Benefits = Benefits.Save();
             }
 
-            foreach (var item in _HandledBenefits)
+            for (int i = 0; i < _HandledBenefits.Count; i++)
             {
-                item.Save();
+                var item = _HandledBenefits[i];
+                var saved = item.Save();
+                _HandledBenefits[i] = saved;
+                foreach (var key in _BenefitLookup.Where(x => x.Value == item).Select(x => x.Key).ToList())
+                    _BenefitLookup[key] = saved;
             }
         }
         #endregion
@@ -914,6 +918,11 @@ namespace DPMS.Business.Insurance
         private int? FlipTheBit(int number, BitLocation location)
         {
             return number ^ (int)location;
+        }
+
+        private int? SetTheBit(int number, BitLocation location, bool value)
+        {
+            return value ? number | (int)location : number & ~(int)location;
         }
         #endregion
 
