@@ -269,9 +269,8 @@ namespace DPMS.Business.Letters {
           cm.Parameters.AddWithValue("@AdultOnly", AdultOnly);
           cm.Parameters.AddWithValue("@DentalOnly", DentalOnly);
           cm.Parameters.AddWithValue("@PedoOnly", PedoOnly);
-          // LetterData is passed as is. A null template body reaches AddWithValue without a
-          // NullCheck.
-          cm.Parameters.AddWithValue("@LetterData", LetterData);
+          // LetterData is typed as binary, and a null template body is sent as a database null.
+          cm.Parameters.Add("@LetterData", SqlDbType.VarBinary).Value = (object)LetterData ?? DBNull.Value;
           cm.Parameters.AddWithValue("@IsDPMSLetter", IsDPMSLetter);
           cm.Parameters.AddWithValue("@IsBillPartyLetter", ADOHelper.NullCheck(IsBillPartyLetter));
           cm.Parameters.AddWithValue("@LetterType", LetterType);
@@ -320,7 +319,7 @@ namespace DPMS.Business.Letters {
           cm.Parameters.AddWithValue("@AdultOnly", AdultOnly);
           cm.Parameters.AddWithValue("@DentalOnly", DentalOnly);
           cm.Parameters.AddWithValue("@PedoOnly", PedoOnly);
-          cm.Parameters.AddWithValue("@LetterData", LetterData);
+          cm.Parameters.Add("@LetterData", SqlDbType.VarBinary).Value = (object)LetterData ?? DBNull.Value;
           cm.Parameters.AddWithValue("@IsDPMSLetter", IsDPMSLetter);
           cm.Parameters.AddWithValue("@IsBillPartyLetter", ADOHelper.NullCheck(IsBillPartyLetter));
           cm.Parameters.AddWithValue("@LetterType", LetterType);
