@@ -376,7 +376,7 @@ namespace DPMS.Business.Letters
                 using (var cm = new SqlCommand("INSERT INTO [dbo].[tLetterTriggers] ([LetterName], [LetterShortKey], [LetterID], [Deleted], [SendToPrinter], [PrintPreview], [SendToQueue], [PromptWhenPrint], [Printer], [dtmodfd]) VALUES (@LetterName, @LetterShortKey, @LetterID, @Deleted, @SendToPrinter, @PrintPreview, @SendToQueue, @PromptWhenPrint, @Printer, @dtmodfd); SELECT [ID] FROM [dbo].[tLetterTriggers] WHERE ID = SCOPE_IDENTITY()", cn))
                 {
                     cm.Parameters.AddWithValue("@LetterName", LetterName);
-                    cm.Parameters.AddWithValue("@LetterShortKey", LetterShortKey);
+                    cm.Parameters.AddWithValue("@LetterShortKey", (short)LetterShortKey);
                     cm.Parameters.AddWithValue("@LetterID", LetterID);
                     cm.Parameters.AddWithValue("@Deleted", Deleted);
                     cm.Parameters.AddWithValue("@SendToPrinter", SendToPrinter);
@@ -410,7 +410,7 @@ namespace DPMS.Business.Letters
                 {
                     cm.Parameters.AddWithValue("@ID", Id);
                     cm.Parameters.AddWithValue("@LetterName", LetterName);
-                    cm.Parameters.AddWithValue("@LetterShortKey", LetterShortKey);
+                    cm.Parameters.AddWithValue("@LetterShortKey", (short)LetterShortKey);
                     cm.Parameters.AddWithValue("@LetterID", LetterID);
                     cm.Parameters.AddWithValue("@Deleted", Deleted);
                     cm.Parameters.AddWithValue("@SendToPrinter", SendToPrinter);
