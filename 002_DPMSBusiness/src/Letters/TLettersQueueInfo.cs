@@ -468,9 +468,9 @@ namespace DPMS.Business.Letters
         /// </summary>
         protected override void DataPortal_DeleteSelf()
         {
-            // Deletes by the current Order, not by OriginalOrder. If the key was changed but not
-            // yet saved, this targets the new key.
-            DataPortal_Delete(new TLettersQueueInfoCriteria(_order));
+            // Deletes by OriginalOrder, not by the current Order. If the key was changed but not
+            // yet saved, this still targets the row under its stored key.
+            DataPortal_Delete(new TLettersQueueInfoCriteria(_originalOrder));
         }
 
         /// <summary>
@@ -519,6 +519,7 @@ namespace DPMS.Business.Letters
                 // Fields are written directly inside BypassPropertyChecks. Loading then neither
                 // runs rules nor marks the object dirty.
                 _order = reader.GetInt32("Order");
+                _originalOrder = _order;
                 // GetString on SafeDataReader turns a database NULL into an empty string. A NULL
                 // in PatsOfficeAccount or OCADocsName therefore comes back as "" and not null.
                 _patsOfficeAccount = reader.GetString("PatsOfficeAccount");
