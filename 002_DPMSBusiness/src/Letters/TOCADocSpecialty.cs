@@ -323,9 +323,9 @@ namespace DPMS.Business.Letters
         /// </summary>
         protected override void DataPortal_DeleteSelf()
         {
-            // Deletes by the current DocSpecNum, not OriginalDocSpecNum, so an unsaved key change
-            // makes this target a different row.
-            DataPortal_Delete(new TOCADocSpecialtyCriteria(_docSpecNum));
+            // Deletes by OriginalDocSpecNum, the key as stored, so an unsaved key change still
+            // targets the stored row.
+            DataPortal_Delete(new TOCADocSpecialtyCriteria(_originalDocSpecNum));
         }
 
         /// <summary>
