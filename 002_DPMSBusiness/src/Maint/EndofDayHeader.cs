@@ -269,8 +269,8 @@ namespace DPMS.Business.Maint
             ICRUD
     {
         /// <summary>
-        /// Not among the registered properties, so it is not read back by Map and is saved as 0
-        /// unless set first; the dirty flag does not see changes to it.
+        /// Not among the registered properties, so it is read by the single-object fetch rather
+        /// than by Map; the dirty flag does not see changes to it.
         /// </summary>
         public int MaxPolicyID { get; set; }
 
@@ -575,7 +575,7 @@ namespace DPMS.Business.Maint
             // filters it.
             var cmdText =
                 string.Format(
-                    @"SELECT [Idn], [RecordDate], [UserID], [ArTransNumber], [Completed] FROM [dbo].[EndofDayHeader] {0}",
+                    @"SELECT [Idn], [RecordDate], [UserID], [ArTransNumber], [Completed], [MaxPolicyID] FROM [dbo].[EndofDayHeader] {0}",
                     ADOHelper.BuildWhereStatement(criteria.StateBag));
 
             using (SqlConnection cn = new SqlConnection(ADOHelper.ConnectionString))
@@ -589,6 +589,7 @@ namespace DPMS.Business.Maint
                         if (dr.Read())
                         {
                             Map(dr);
+                            MaxPolicyID = dr.GetInt32("MaxPolicyID");
                         }
                         else
                         {
