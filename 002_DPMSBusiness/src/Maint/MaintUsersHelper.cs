@@ -85,7 +85,7 @@ namespace DPMS.Business.Maint
                         _options.Add(new UserLevelOption(4, "Business Assistant"));
 
                     }
-                    else if (_crendential.UserLevel == Userlevel.DOCTOR_2)
+                    else if (_crendential.UserLevel == Userlevel.BUSINESS_ASSISTANT_4)
                     {
                         _options.Add(new UserLevelOption(4, "Business Assistant"));
                     }
