@@ -497,10 +497,11 @@ namespace DPMS.Business.Maint
         void IFileCabinetSettings.SetDefaultFolderIcon(string FolderName, string IconName)
         {
             InitDefaultFolderDefinitions();
-            // The new mapping lives only in the in-memory dictionary. Nothing here writes it back
-            // into FileCabinetDefaultDocument, and trimming the key can create an entry alongside
-            // an untrimmed key for the same folder.
+            // The new mapping is written back into FileCabinetDefaultDocument, and trimming the key
+            // can create an entry alongside an untrimmed key for the same folder.
             _DefaultFolderDefinitions[FolderName.Trim()] = IconName.Trim();
+            SetXMLProperty("FileCabinetDefaultDocument", string.Join(";", _DefaultFolderDefinitions
+                .Select(x => string.IsNullOrEmpty(x.Value) ? x.Key : x.Key + "|" + x.Value).ToArray()));
         }
 
         /// <summary>
@@ -1209,7 +1210,7 @@ namespace DPMS.Business.Maint
         public ICacheSettings CacheSettings
         {
             // Unlike the other settings accessors, this returns this instance rather than Current.
-            // The XML read still goes through Current.
+            // The XML read also uses this instance.
             get { return (ICacheSettings)this; }
         }
 
@@ -1323,7 +1324,7 @@ namespace DPMS.Business.Maint
              **/
 
             #region creating / updating MiscSettings
-            if (_current.MiscSettings == null)
+            if (this.MiscSettings == null)
             {
                 XmlDocument doc = new XmlDocument();
                 using (XmlWriter w = doc.CreateNavigator().AppendChild())
@@ -1333,14 +1334,14 @@ namespace DPMS.Business.Maint
                     w.WriteElementString(PropertyName, PropertyValue);
                     w.WriteEndDocument();
                 }
-                _current.MiscSettings = doc;
+                this.MiscSettings = doc;
             }
             else
             {
                 // The MiscSettings getter parses the stored string into a new XmlDocument on every
                 // call. Edits to this document therefore change nothing until it is assigned back
                 // below.
-                XmlDocument doc = _current.MiscSettings;
+                XmlDocument doc = this.MiscSettings;
 
                 // Adding the element if it doesn't exist in XML....
                 if (doc.GetElementsByTagName(PropertyName).Item(0) == null)
@@ -1358,7 +1359,7 @@ namespace DPMS.Business.Maint
 
                 // Assigning the document back serializes it with InnerXml into the string field.
                 // This is the step that actually records the change.
-                _current.MiscSettings = doc;
+                this.MiscSettings = doc;
             }
             #endregion
 
@@ -1404,14 +1405,13 @@ namespace DPMS.Business.Maint
         /// <seealso cref="AddTreatingDentistToPreAuthClaims"/>
         private string GetXMLProperty(string PropertyName)
         {
-            // Like the setter, this reads the shared Current instance's MiscSettings, so every
-            // instance sees Current's settings. Each call parses the XML string again, up to three
-            // times here. Malformed XML in the column throws from LoadXml.
-            if (_current.MiscSettings != null)
-                if (_current.MiscSettings.GetElementsByTagName(PropertyName).Item(0) != null)
-                    return _current.MiscSettings
+            // Like the setter, this reads this instance's MiscSettings. Each call parses the XML
+            // string again, up to three times here. Malformed XML in the column throws from LoadXml.
+            if (this.MiscSettings != null)
+                if (this.MiscSettings.GetElementsByTagName(PropertyName).Item(0) != null)
+                    return this.MiscSettings
                         .GetElementsByTagName(PropertyName).Item(0)
-                        .InnerXml;
+                        .InnerText;
             // A null result means the setting is unset. Every caller turns null or empty into its
             // own default.
             return null;

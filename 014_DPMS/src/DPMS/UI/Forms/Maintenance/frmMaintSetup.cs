@@ -375,9 +375,6 @@ namespace DPMS.UI.Forms.Maintenance
 			// cache is then refreshed so later readers of TConfig.Current see the saved values.
 			SaveConfig(false);
             DPMS.Business.Maint.TConfig.RefreshCache();
-			// Mono's bindings read every bound value again as the window closes, and the settings kept in
-			// MiscSettings read the cached Current: it is loaded again first.
-			_ = DPMS.Business.Maint.TConfig.Current;
 			this.Close();
 		}
 
