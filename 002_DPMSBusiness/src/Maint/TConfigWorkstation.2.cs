@@ -233,7 +233,7 @@ namespace DPMS.Business.Maint{
 		}
 
 		protected override void DataPortal_DeleteSelf(){
-			DataPortal_Delete(new TConfigWorkstationCriteria(_workstation));
+			DataPortal_Delete(new TConfigWorkstationCriteria(_originalWorkstation));
 		}
 
 		[Transactional(TransactionalTypes.TransactionScope)]
