@@ -363,7 +363,7 @@ namespace DPMS.Business.Maint
             
         protected override void DataPortal_DeleteSelf()
         {
-            DataPortal_Delete(new TSystemCriteria(_databaseVersion));
+            DataPortal_Delete(new TSystemCriteria(_originalDatabaseVersion));
         }
 
         [Transactional(Csla.TransactionalTypes.TransactionScope)]
