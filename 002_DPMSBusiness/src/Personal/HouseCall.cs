@@ -147,9 +147,9 @@ namespace DPMS.Business.Personal
             NeverCall,Rotary,LanguageCode,SendFax,VolumeLevel,FAXNumber,
             EMailAddress,SendEMail,MobilePhone,SendSMS};
 
-            // Values are wrapped in quotes but embedded quotes are not escaped, so a quote inside
-            // a note or name shifts the columns for that row.
-            return string.Format("\"{0}\"", string.Join("\",\"", values));
+            // Values are wrapped in quotes and embedded quotes are doubled, so a quote inside
+            // a note or name stays within its column.
+            return string.Format("\"{0}\"", string.Join("\",\"", values.Select(v => (v ?? string.Empty).Replace("\"", "\"\""))));
 
         }
 
@@ -239,8 +239,8 @@ namespace DPMS.Business.Personal
                 // A patient with several appointments in the range appears once in the file.
                 int[] patsNumbers = filteredAppt.Select(x => x.PatsNumber.Value).Distinct().ToArray();
 
-                WriteHouseCallFile(HouseCallList.GetHC(patsNumbers).HouseCalls, Filename);
-                // The result of WriteHouseCallFile is ignored; true here only means patients were
+                if (!WriteHouseCallFile(HouseCallList.GetHC(patsNumbers).HouseCalls, Filename)) return false;
+                // A failed write returns false; otherwise true here means patients were
                 // found.
                 return patsNumbers.Count() > 0;
             }
@@ -265,7 +265,7 @@ namespace DPMS.Business.Personal
             if (recallList.Count > 0)
             {
                 List<int> patsNumbers = ExcludeRecallAppoints(recallList);
-                WriteHouseCallFile(HouseCallList.GetHC(patsNumbers.Distinct().ToArray()).HouseCalls, Filename);
+                if (!WriteHouseCallFile(HouseCallList.GetHC(patsNumbers.Distinct().ToArray()).HouseCalls, Filename)) return false;
                 return patsNumbers.Count > 0;
             }
 
@@ -313,7 +313,7 @@ namespace DPMS.Business.Personal
             if (DNSAppt.Count > 0)
             {
                 List<int> PatientToExport = IsSameTypeOfAppt(DNSAppt);
-                WriteHouseCallFile(HouseCallList.GetHC(PatientToExport.Distinct().ToArray()).HouseCalls, Filename);
+                if (!WriteHouseCallFile(HouseCallList.GetHC(PatientToExport.Distinct().ToArray()).HouseCalls, Filename)) return false;
                 return PatientToExport.Count > 0;
             }
 
@@ -365,7 +365,7 @@ namespace DPMS.Business.Personal
                 // Field<decimal> and Field<int> throw on DBNull, so the procedure must return
                 // values in every ageing column and in PatientID.
                 int[] arrOfAcct = accountsdt.Where(x => x.Field<decimal>("DueNow") > 0 && (x.Field<decimal>("30Day") > 0 || x.Field<decimal>("60Day") > 0 || x.Field<decimal>("90Day") > 0 || x.Field<decimal>("120Day") > 0)).ToList().Select(x => x.Field<int>("PatientID")).Distinct().ToArray();
-                WriteHouseCallFile(HouseCallList.GetHC(arrOfAcct).HouseCalls, Filename);
+                if (!WriteHouseCallFile(HouseCallList.GetHC(arrOfAcct).HouseCalls, Filename)) return false;
                 return arrOfAcct.Count() > 0;
             }
 
@@ -404,7 +404,7 @@ namespace DPMS.Business.Personal
             if (arrOfPats.Count() > 0)
             {
                 int[] p = arrOfPats.ToArray();
-                WriteHouseCallFile(HouseCallList.GetHC(p).HouseCalls, Filename);
+                if (!WriteHouseCallFile(HouseCallList.GetHC(p).HouseCalls, Filename)) return false;
                 return p.Count() > 0;
             }
 
