@@ -153,9 +153,9 @@ namespace DPMS.Business.Personal
 			}
 			else if (CreateDirectory)
 			{
-				// Replaces the local root with the patient folder path, so later operations on
-				// this instance use the patient folder as their base.
-				_localPath = CreatePatientDirectory(_localPath);
+				// Creates the patient folder under the local root; the root stays the base for
+				// later operations on this instance.
+				CreatePatientDirectory(_localPath);
 				return true;
 			}
 			return false;
@@ -313,7 +313,7 @@ namespace DPMS.Business.Personal
 			{
 				Directory.CreateDirectory(path);
 			}
-			var existingDirectory = Directory.GetDirectories(path).FirstOrDefault(d => d.Contains(this._patient.PatsFirstName) && d.Contains(this._patient.PatsLastName) && d.Contains(this._patient.PatsNumber.ToString()));
+			var existingDirectory = Directory.GetDirectories(path).FirstOrDefault(d => Path.GetFileName(d) == string.Format("{0}, {1} - {2}", this._patient.PatsLastName, this._patient.PatsFirstName, this._patient.PatsNumber));
 			if (existingDirectory != null)
 			{
 				if (existingDirectory.EndsWith("\\"))
@@ -356,6 +356,8 @@ namespace DPMS.Business.Personal
 		private void DeletePatientImage(string path)
 		{		
 			var directoryName = string.Format("{0}{1}, {2} - {3}", path, this._patient.PatsLastName, this._patient.PatsFirstName, this._patient.PatsNumber);
+			if (!Directory.Exists(directoryName))
+				return;
 			var files = Directory.GetFiles(directoryName);
 			foreach (var file in files)
 			{
