@@ -88,6 +88,8 @@ namespace DPMS.Business.Personal
             // unsaved with no error raised.
             if (cancel) return;
 
+            if (Dtmodfd == DateTime.MinValue) Dtmodfd = DateTimer.Now;
+
             const string commandText = "INSERT INTO [dbo].[tContactDescriptions] ([ContactDescription], [dtmodfd], [OfficeID]) VALUES (@ContactDescription, @dtmodfd, @OfficeID); SELECT [ContactDescID] FROM [dbo].[tContactDescriptions] WHERE ContactDescID = SCOPE_IDENTITY()";
 
             using (var connection = new SqlConnection(ADOHelper.ConnectionString))
