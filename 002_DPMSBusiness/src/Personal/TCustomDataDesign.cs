@@ -607,9 +607,9 @@ namespace DPMS.Business.Personal
 
         protected override void DataPortal_DeleteSelf()
         {
-            // Deletion uses the current _fieldID, not _originalFieldID, so deleting an object
-            // whose key was edited but not yet saved targets the new key.
-            DataPortal_Delete(new TCustomDataDesignCriteria(_fieldID));
+            // Deletion uses _originalFieldID, not the current _fieldID, so deleting an object
+            // whose key was edited but not yet saved targets the key the row is stored under.
+            DataPortal_Delete(new TCustomDataDesignCriteria(_originalFieldID));
         }
 
         [Transactional(TransactionalTypes.TransactionScope)]
