@@ -540,8 +540,8 @@ namespace DPMS.Business.Personal {
         }
 
         protected override void DataPortal_DeleteSelf() {
-            // Deletes by the current _optionID.
-            DataPortal_Delete(new TCustomDataOptionCriteria(_optionID));
+            // Deletes by the key the row is stored under.
+            DataPortal_Delete(new TCustomDataOptionCriteria(_originalOptionID));
         }
 
         /// <summary>
