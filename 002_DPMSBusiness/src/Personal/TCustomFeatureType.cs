@@ -450,9 +450,9 @@ namespace DPMS.Business.Personal
      
         protected override void DataPortal_DeleteSelf()
         {
-            // Deletes using the current FeatureID, not OriginalFeatureID, so an object with an
-            // unsaved key change targets the new key.
-            DataPortal_Delete(new TCustomFeatureTypeCriteria(_featureID));
+            // Deletes using OriginalFeatureID, so an object with an unsaved key change still
+            // targets the stored row.
+            DataPortal_Delete(new TCustomFeatureTypeCriteria(_originalFeatureID));
         }
 
         [Transactional(TransactionalTypes.TransactionScope)]
