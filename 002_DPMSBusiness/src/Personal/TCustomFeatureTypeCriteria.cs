@@ -277,8 +277,8 @@ namespace DPMS.Business.Personal
 		/// </summary>
 		public string GetTopNClause()
 		{
-			// Any nonzero value, negative included, produces the clause.
-			return (TopNRecords != 0) ? string.Format(" TOP {0} ", TopNRecords) : "";
+			// Only a positive value produces the clause.
+			return (TopNRecords > 0) ? string.Format(" TOP {0} ", TopNRecords) : "";
 		}
 
 		/// <summary>
