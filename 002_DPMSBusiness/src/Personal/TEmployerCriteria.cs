@@ -306,9 +306,9 @@ namespace DPMS.Business.Personal
 		/// </summary>
 		public string GetWhereClause()
 		{
-			// A WhereClause that has been set, even to an empty string, takes the place of the
-			// statement built from StateBag. Only null falls back to the bag.
-			return WhereClause ?? ADOHelper.BuildWhereStatement(StateBag);
+			// A non-empty WhereClause takes the place of the statement built from StateBag.
+			// Null or empty falls back to the bag.
+			return string.IsNullOrEmpty(WhereClause) ? ADOHelper.BuildWhereStatement(StateBag) : WhereClause;
 		}
 
 
