@@ -623,7 +623,7 @@ namespace DPMS.Business.Personal
 					FieldManager.UpdateChildren(this, connection);
 				}
 
-				// The old row is removed last, keyed by the number it had before the edit. If no
+				// The old row is removed next, keyed by the number it had before the edit. If no
 				// row matches, DataPortal_Delete throws DBConcurrencyException and the transaction
 				// rolls back, so the insert rolls back with it.
 				TNewStatusCriteria criteria = new TNewStatusCriteria { NewStatusPatsNumber = OriginalNewStatusPatsNumber };
@@ -632,9 +632,8 @@ namespace DPMS.Business.Personal
 				// From here on, later saves treat the new number as the stored key. Without this,
 				// the next update would look for the row that was just deleted.
 				OriginalNewStatusPatsNumber = NewStatusPatsNumber;
-				// The plain UPDATE below is skipped because the new row was already written with
-				// every current value.
-				return;
+				// The plain UPDATE below then writes this object's values over the new row, so the
+				// DateAdded and OfficeID stamped by the insert are replaced with the kept ones.
 			}
 
 			using (SqlConnection connection = new SqlConnection(ADOHelper.ConnectionString))
@@ -715,9 +714,9 @@ namespace DPMS.Business.Personal
 
 		protected override void DataPortal_DeleteSelf()
 		{
-			// The key passed is the current number, not the original one. If the number was edited
-			// before a delete, the row looked for is the edited number.
-			DataPortal_Delete(new TNewStatusCriteria(_newStatusPatsNumber));
+			// The key passed is the original number, not the current one. If the number was edited
+			// before a delete, the row looked for is the stored one.
+			DataPortal_Delete(new TNewStatusCriteria(_originalNewStatusPatsNumber));
 		}
 
 		[Transactional(TransactionalTypes.TransactionScope)]
