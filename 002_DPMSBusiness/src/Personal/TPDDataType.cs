@@ -199,9 +199,8 @@ namespace DPMS.Business.Personal
 		/// </summary>
 		protected override void DataPortal_DeleteSelf()
 		{
-			// Deletes by the current Id, not OriginalId. The two are equal only after a fetch or a
-			// successful save.
-			DataPortal_Delete(new TPDDataTypeCriteria(_id));
+			// Deletes by OriginalId, the key the row has in the database, not the current Id.
+			DataPortal_Delete(new TPDDataTypeCriteria(_originalId));
 		}
 
 		/// <summary>
