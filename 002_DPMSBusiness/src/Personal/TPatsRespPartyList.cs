@@ -70,6 +70,10 @@ namespace DPMS.Business.Personal
                 connection.Open();
                 using (var cmd = new SqlCommand(sql, connection))
                 {
+                    if (criteria._procName != String.Empty)
+                    {
+                        cmd.CommandType = System.Data.CommandType.StoredProcedure;
+                    }
                     cmd.Parameters.AddRange(ADOHelper.SqlParameters(criteria.StateBag));
                     using (var dr = new SafeDataReader(cmd.ExecuteReader()))
                     {
