@@ -182,7 +182,7 @@ namespace DPMS.Business.Personal
             {
                 ctx.Open();
                 // PhoneID is not in the column list, so the database supplies it; the new value is
-                // not read back into PhoneID.
+                // read back into PhoneID.
                 using (SqlCommand cmd = new SqlCommand(@"INSERT INTO [dbo].[tPhoneNumbers] 
                  ([PhoneNumber], 
                  [PhoneExt], 
@@ -202,7 +202,7 @@ namespace DPMS.Business.Personal
                  @PhoneOtherDesc, 
                  @PhonePatsNumber, 
                  @dtmodfd, 
-                 @OfficeID)", ctx))
+                 @OfficeID); SET @PhoneID = SCOPE_IDENTITY();", ctx))
                 {
                     cmd.Parameters.AddWithValue("@PhoneNumber", PhoneNumber);
                     cmd.Parameters.AddWithValue("@PhoneExt", PhoneExt);
@@ -216,10 +216,15 @@ namespace DPMS.Business.Personal
                     // the caller set.
                     cmd.Parameters.AddWithValue("@dtmodfd", Dtmodfd);
                     cmd.Parameters.AddWithValue("@OfficeID", OfficeID);
+                    cmd.Parameters.Add("@PhoneID", SqlDbType.Int).Direction = ParameterDirection.Output;
                     var rowsAffected = cmd.ExecuteNonQuery();
                     if (rowsAffected == 0)
                     {
                         throw new DBConcurrencyException("The entity is out of date on the client. Please update the entity and try again. This could also be thrown if the sql statement failed to execute.");
+                    }
+                    using (BypassPropertyChecks)
+                    {
+                        _phoneID = Convert.ToInt32(cmd.Parameters["@PhoneID"].Value);
                     }
                     // Sets the original key equal to the current one, so the next update takes the
                     // plain UPDATE path instead of the key change path.
