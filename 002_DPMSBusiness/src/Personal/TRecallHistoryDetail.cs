@@ -357,9 +357,9 @@ namespace DPMS.Business.Personal {
 		/// Self deletes the DPMS.Business.Personal.TRecallHistoryDetail object from database.
 		/// </summary>
 		protected override void DataPortal_DeleteSelf() {
-			// The delete uses the current key fields, not the original ones. After an unsaved key
-			// edit, this targets the new key.
-			DataPortal_Delete(new TRecallHistoryDetailCriteria(this._recallID, this._recallDate, this._recallRecord));
+			// The delete uses the original key fields, not the current ones. After an unsaved key
+			// edit, this still targets the stored row.
+			DataPortal_Delete(new TRecallHistoryDetailCriteria(this._originalRecallID, this._originalRecallDate, this._originalRecallRecord));
 		}
 
 		/// <summary>
