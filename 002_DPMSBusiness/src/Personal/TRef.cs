@@ -244,7 +244,7 @@ namespace DPMS.Business.Personal
 
         protected override void DataPortal_DeleteSelf()
         {
-            DataPortal_Delete(new TRefCriteria(_refsType));
+            DataPortal_Delete(new TRefCriteria(_originalRefsType));
         }
 
         [Transactional(TransactionalTypes.TransactionScope)]
