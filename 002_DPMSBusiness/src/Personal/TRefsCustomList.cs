@@ -86,6 +86,8 @@ namespace DPMS.Business.Personal
 				
 				using (SqlCommand cm = new SqlCommand(storedProc, cn))
 				{
+					if (criteria._procName != string.Empty)
+						cm.CommandType = System.Data.CommandType.StoredProcedure;
 					cm.Parameters.AddRange(ADOHelper.SqlParameters(criteria.StateBag));
 
 					using (SafeDataReader dr = new SafeDataReader(cm.ExecuteReader()))
