@@ -484,8 +484,8 @@ namespace DPMS.Business.Personal
         /// </summary>
         protected override void DataPortal_DeleteSelf()
         {
-            // The criteria are built from the current key fields, not from the Original* fields.
-            DataPortal_Delete(new TTurnOverToCollectionsHistoryCriteria(this._tOCArTransNumber, this._arTransNumber));
+            // The criteria are built from the Original* fields, not from the current key fields.
+            DataPortal_Delete(new TTurnOverToCollectionsHistoryCriteria(this._originalTOCArTransNumber, this._originalArTransNumber));
         }
 
         /// <summary>
