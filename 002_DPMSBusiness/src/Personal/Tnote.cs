@@ -292,9 +292,9 @@ namespace DPMS.Business.Personal
 
 		protected override void DataPortal_DeleteSelf()
         {
-			// Deletes by the current number, not the original, so a note whose number was changed
-			// but not yet saved is looked up under the new number.
-			DataPortal_Delete(new TNoteCriteria(_notesPatsNumber));
+			// Deletes by the original number, so a note whose number was changed but not yet
+			// saved is looked up under the number it is stored under.
+			DataPortal_Delete(new TNoteCriteria(_originalNotesPatsNumber));
 		}
 		#endregion
 
