@@ -403,7 +403,7 @@ namespace DPMS.Business.Queuing
 
 			protected override void DataPortal_DeleteSelf()
 			{
-				DataPortal_Delete(new TConfigCheckinCriteria(_configID));
+				DataPortal_Delete(new TConfigCheckinCriteria(_originalConfigID));
 			}
 		#endregion
 		#region Delete
