@@ -362,9 +362,9 @@ namespace DPMS.Business.Queuing
 
 		protected override void DataPortal_DeleteSelf()
 		{
-			// Deletes by the current key, not the key as stored, so a changed but unsaved key
-			// targets a different row.
-			this.DataPortal_Delete(new TQueuingChairCriteria(this._chairID));
+			// Deletes by the key as stored, so a changed but unsaved key still targets the
+			// original row.
+			this.DataPortal_Delete(new TQueuingChairCriteria(this._originalChairID));
 		}
 
 		[Transactional(TransactionalTypes.TransactionScope)]
