@@ -597,9 +597,9 @@ namespace DPMS.Business.Queuing
         /// </summary>
         protected override void DataPortal_DeleteSelf()
         {
-            // Self-delete always uses the current ApptID, so an unsaved key change points the
-            // delete at the new key instead of the stored row.
-            DataPortal_Delete(new TQueuingInfoCriteria(_apptID));
+            // Self-delete uses OriginalApptID, the key the row was loaded or last saved under,
+            // not the edited ApptID.
+            DataPortal_Delete(new TQueuingInfoCriteria(_originalApptID));
         }
 
         /// <summary>
