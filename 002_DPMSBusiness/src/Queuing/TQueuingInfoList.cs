@@ -63,6 +63,8 @@ namespace DPMS.Business.Queuing
                 cn.Open();
                 using (SqlCommand cm = new SqlCommand(storedProc, cn))
                 {
+                    if (criteria._procName != String.Empty)
+                        cm.CommandType = System.Data.CommandType.StoredProcedure;
                     cm.Parameters.AddRange(ADOHelper.SqlParameters(criteria.StateBag));
 
                     using (var dr = new SafeDataReader(cm.ExecuteReader()))
