@@ -472,9 +472,9 @@ namespace DPMS.Business.Queuing
         /// </summary>
         protected override void DataPortal_DeleteSelf()
         {
-            // Deletes by the current key field rather than OriginalStationID, so a key changed but
-            // not yet saved would target the new value.
-            DataPortal_Delete(new TQueuingStationCriteria(_stationID));
+            // Deletes by OriginalStationID, so a key changed but not yet saved still targets the
+            // stored row.
+            DataPortal_Delete(new TQueuingStationCriteria(_originalStationID));
         }
 
         /// <summary>
