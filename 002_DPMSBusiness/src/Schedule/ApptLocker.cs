@@ -52,8 +52,8 @@ namespace DPMS.Business.Schedule
             int result = 0;
             foreach(TSchedulerLock s in sList)
             {
-                sList[0].Delete();
-                sList[0].Save();
+                s.Delete();
+                s.Save();
                 result++;
             }
             return result;
