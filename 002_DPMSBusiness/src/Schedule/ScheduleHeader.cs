@@ -19,6 +19,11 @@ namespace DPMS.Business.Schedule
 
         public ScheduleHeader(string entity, DateTime date)
         {
+            EntityCode = entity;
+            DayOfWeek = date.DayOfWeek.ToString();
+            Day = date.Day.ToString();
+            Month = date.ToString("MMMM");
+            Year = date.Year.ToString();
             NetProductionDaily =BLL.NetProductionForecast(date);
             NetProductionMTD = BLL.NetProductionForecastMTD();
             NewPatientsDaily = TApptList.GetNewAppointments(date).Count();
