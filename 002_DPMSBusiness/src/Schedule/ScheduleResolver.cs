@@ -441,7 +441,7 @@ namespace DPMS.Business.Schedule
             {
                 // The subtype is matched when set, otherwise the task code; only the first
                 // matching entry is cleared.
-                if (na.NeedsApptTaskCode == (Appt.Tasksubtype == 0 ? Appt.Taskcd : Appt.Tasksubtype))
+                if (na.NeedsApptPending == true && na.NeedsApptTaskCode == (Appt.Tasksubtype == 0 ? Appt.Taskcd : Appt.Tasksubtype))
                 {
                     na.NeedsApptPending = false;
                     na.Save();
