@@ -89,7 +89,7 @@ namespace DPMS.Business.Schedule
 		{
             // The WHERE clause comes from ADOHelper.BuildWhereStatement over the criteria's state
             // bag, and its values are bound as parameters below. ApptID and statcd, which Map
-            // reads, are not in this column list.
+            // reads only when present, are not in this column list.
             string sql = string.Format("SELECT [tmplid], [tmpldesc], [styleset], [chairid], [taskcd], [startDate], [endDate], [Provider], [minutes], [taskdesclong], [taskSubType], [day] FROM [dbo].[tApptAvailableAppointment] {0}", ADOHelper.BuildWhereStatement(criteria.StateBag));
             using (var connection = new SqlConnection(ADOHelper.ConnectionString))
             {
@@ -245,9 +245,9 @@ namespace DPMS.Business.Schedule
 		/// </summary>
 		protected override void DataPortal_DeleteSelf()
 		{
-            // Builds the criteria from the current _tmplid, not _originalTmplid, so an unsaved key
-            // change would target the new key.
-            DataPortal_Delete(new TApptAvailableAppointmentCriteria(_tmplid));
+            // Builds the criteria from _originalTmplid, so an unsaved key change still targets
+            // the stored row.
+            DataPortal_Delete(new TApptAvailableAppointmentCriteria(_originalTmplid));
 		}
 
 		/// <summary>
@@ -308,10 +308,17 @@ namespace DPMS.Business.Schedule
 				_day = reader.GetString("day");
 				// ApptID and Statcd are plain auto-properties, not registered CSLA properties, so
 				// they are neither tracked for changes nor saved.
-				ApptID = reader.GetInt32("ApptID");
-				Statcd = reader.GetInt32("statcd");
+				ApptID = HasColumn(reader, "ApptID") ? reader.GetInt32("ApptID") : 0;
+				Statcd = HasColumn(reader, "statcd") ? reader.GetInt32("statcd") : 0;
             }
             MarkOld();
+        }
+
+        private static bool HasColumn(SafeDataReader reader, string name)
+        {
+            for (int i = 0; i < reader.FieldCount; i++)
+                if (string.Equals(reader.GetName(i), name, StringComparison.OrdinalIgnoreCase)) return true;
+            return false;
         }
 
         #endregion
