@@ -167,10 +167,10 @@ namespace DPMS.Business.Schedule
       get
       {
         // The seconds part is dropped only when the time string has ":00 " right after the
-        // minutes, for example "1:30:00 PM" becomes "1:30 PM". This depends on the culture's
-        // default DateTime format containing a colon and at least seven characters after it.
+        // minutes, for example "1:30:00 PM" becomes "1:30 PM". Texts too short to hold ":00 " at
+        // that position are left as they are.
         var apptDate = Dtappt.ToString();
-        if (apptDate.Substring(apptDate.IndexOf(":") + 3, 4) == ":00 ")
+        if (apptDate.Length >= apptDate.IndexOf(":") + 7 && apptDate.Substring(apptDate.IndexOf(":") + 3, 4) == ":00 ")
           apptDate = apptDate.Replace(":00 ", " ");
 
         return string.Format("{0} - {1}", apptDate, StatusCdDesc);
@@ -183,7 +183,7 @@ namespace DPMS.Business.Schedule
       get
       {
         var apptDate = Dtappt.ToString();
-        if (apptDate.Substring(apptDate.IndexOf(":") + 3, 4) == ":00 ")
+        if (apptDate.Length >= apptDate.IndexOf(":") + 7 && apptDate.Substring(apptDate.IndexOf(":") + 3, 4) == ":00 ")
           apptDate = apptDate.Replace(":00 ", " ");
 
         return string.Format("{0}", apptDate);
