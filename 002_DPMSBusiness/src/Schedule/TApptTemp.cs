@@ -692,7 +692,7 @@ namespace DPMS.Business.Schedule
           cmd.Parameters.AddWithValue("@OCADocsName", ADOHelper.NullCheck(OCADocsName));
           cmd.Parameters.AddWithValue("@HasAlerts", ADOHelper.NullCheck(HasAlerts));
           cmd.Parameters.AddWithValue("@PatsAge", PatsAge);
-          cmd.Parameters.AddWithValue("@PatsHomePhone", PatsHomePhone);
+          cmd.Parameters.AddWithValue("@PatsHomePhone", ADOHelper.NullCheck(PatsHomePhone));
           // An insert that reports no affected rows is turned into an exception instead of being
           // silently accepted.
           if (cmd.ExecuteNonQuery() == 0) throw new DBConcurrencyException("The entity is out of date on the client. Please update the entity and try again. This could also be thrown if the sql statement failed to execute.");
@@ -818,7 +818,7 @@ namespace DPMS.Business.Schedule
             cmd.Parameters.AddWithValue("@OCADocsName", ADOHelper.NullCheck(OCADocsName));
             cmd.Parameters.AddWithValue("@HasAlerts", ADOHelper.NullCheck(HasAlerts));
             cmd.Parameters.AddWithValue("@PatsAge", PatsAge);
-            cmd.Parameters.AddWithValue("@PatsHomePhone", PatsHomePhone);
+            cmd.Parameters.AddWithValue("@PatsHomePhone", ADOHelper.NullCheck(PatsHomePhone));
             // Zero affected rows means no row had OriginalApptid, for example because it was
             // deleted elsewhere. This is reported as a concurrency conflict.
             if (cmd.ExecuteNonQuery() == 0) throw new DBConcurrencyException("The entity is out of date on the client. Please update the entity and try again. This could also be thrown if the sql statement failed to execute.");
@@ -867,7 +867,7 @@ namespace DPMS.Business.Schedule
       // rule checks or marking the object dirty.
       using (BypassPropertyChecks)
       {
-        _attachedTxs = reader.GetString("AttachedTxs");
+        _attachedTxs = HasColumn(reader, "AttachedTxs") ? reader.GetString("AttachedTxs") : _attachedTxsProperty.DefaultValue;
         _patslastName = reader.GetString("PatslastName");
         _patsFirstName = reader.GetString("PatsFirstName");
         // Nullable columns fall back to the registered default, which is null, when the value is
@@ -907,6 +907,13 @@ namespace DPMS.Business.Schedule
       // MarkOld flags the object as existing and clean, so the next Save goes to DataPortal_Update
       // rather than DataPortal_Insert.
       MarkOld();
+    }
+
+    private static bool HasColumn(SafeDataReader reader, string name)
+    {
+      for (int i = 0; i < reader.FieldCount; i++)
+        if (string.Equals(reader.GetName(i), name, StringComparison.OrdinalIgnoreCase)) return true;
+      return false;
     }
 
       #endregion
