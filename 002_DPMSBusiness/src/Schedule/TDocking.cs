@@ -235,9 +235,9 @@ namespace DPMS.Business.Schedule
         /// </summary>
         protected override void DataPortal_DeleteSelf()
         {
-            // Deletes by the current DockPatsNumber, not by the original, so a key edited but
-            // never saved points this delete at the new number.
-            DataPortal_Delete(new TDockingCriteria(_dockPatsNumber));
+            // Deletes by the original DockPatsNumber, so a key edited but never saved still
+            // points this delete at the stored row.
+            DataPortal_Delete(new TDockingCriteria(_originalDockPatsNumber));
         }
         /// <summary>
         /// Deletes the <see cref="TDocking"/> object from database based on given <see cref="TDockingCriteria"/>.
