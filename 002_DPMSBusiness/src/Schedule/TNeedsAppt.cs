@@ -666,9 +666,9 @@ namespace DPMS.Business.Schedule
 
         protected override void DataPortal_DeleteSelf()
         {
-            // This uses the backing fields directly, so it deletes by the current key rather than
-            // the original one.
-            DataPortal_Delete(new TNeedsApptCriteria(_needsApptPatsNumber, _needsApptNumber));
+            // This uses the original key backing fields, so it deletes the row as stored even if
+            // the current key was edited.
+            DataPortal_Delete(new TNeedsApptCriteria(_originalNeedsApptPatsNumber, _originalNeedsApptNumber));
         }
         #endregion
 
