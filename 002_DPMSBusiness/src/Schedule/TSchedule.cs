@@ -251,7 +251,7 @@ namespace DPMS.Business.Schedule
               // The value is the gap, in minutes, between the old start and the new start time of
               // day. It is taken within a single day, so it lies between 0 and 1439. For example,
               // an old start of 09:30 and a new start of 08:00 give 90.
-              var chairnumber = Math.Abs((currDoctorSchedule.Timestart - newStartTime.TimeOfDay).TimeOfDay.TotalMinutes);
+              var chairnumber = Math.Abs((currDoctorSchedule.Timestart.TimeOfDay - newStartTime.TimeOfDay).TotalMinutes);
               TTemplatedetailList.CopyTemplateDetail(templateDetail, newTemplate.Tmplid, (int)chairnumber, newStartTime, newEndTime);
               // Appointment slots from the new end time up to the next midnight are removed,
               // because they now fall after the adjusted day's end.
