@@ -318,8 +318,8 @@ namespace DPMS.Business.Schedule
 
 		protected override void DataPortal_DeleteSelf()
 		{
-			// Deletes by the current Workstation, not OriginalWorkstation.
-			DataPortal_Delete(new TSchedulerLockCriteria(_workstation));
+			// Deletes by OriginalWorkstation, the key the row has in the database.
+			DataPortal_Delete(new TSchedulerLockCriteria(_originalWorkstation));
 		}
 
 		[Transactional(Csla.TransactionalTypes.TransactionScope)]
