@@ -296,8 +296,8 @@ namespace DPMS.Business.Schedule
 
         protected override void DataPortal_DeleteSelf()
         {
-            // This deletes by the current key field, not by OriginalTaskcd.
-            DataPortal_Delete(new TTasklinkCriteria(_taskcd));
+            // This deletes by the key the row was loaded or last stored with, not by the current key field.
+            DataPortal_Delete(new TTasklinkCriteria(_originalTaskcd));
         }
 
         [Transactional(TransactionalTypes.TransactionScope)]
