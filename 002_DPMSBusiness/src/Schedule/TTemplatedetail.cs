@@ -203,9 +203,9 @@ namespace DPMS.Business.Schedule
 
         protected override void DataPortal_DeleteSelf()
         {
-            // Deletes by the current key fields, not the Original ones, so a deleted object whose
-            // key was edited targets the edited key.
-            DataPortal_Delete(new TTemplatedetailCriteria(_tmplid, _chairid, _timebegin));
+            // Deletes by the Original key fields, so a deleted object whose key was edited still
+            // targets the stored row.
+            DataPortal_Delete(new TTemplatedetailCriteria(_originalTmplid, _originalChairid, _originalTimebegin));
         }
 
         [Transactional(TransactionalTypes.TransactionScope)]
