@@ -88,6 +88,7 @@ namespace DPMS.Business.Schedule
             Provider = reader.GetString("Provider");
             ApptType = reader.GetString("ApptType");
             LastAppt = reader.GetDateTime("LastAppt");
+            if (LastAppt == DateTime.MinValue) LastAppt = null;
             Comments = reader.GetString("Comments");
             Taskcd = reader.GetInt32("taskcd");
             Minutes = reader.GetInt16("minutes");
