@@ -237,8 +237,8 @@ namespace DPMS.Business.Services.Imaging
                     ms.SetLength(0);
                     int newWidth = (int)(rawImage.Width * resampleFactor);
                     int newHeight = (int)(rawImage.Height * resampleFactor);
-                    var resizedImage = ResizeImage(rawImage, newWidth, newHeight);
-                    resizedImage.Save(ms, ImageFormat.Jpeg);
+                    using (var resizedImage = ResizeImage(rawImage, newWidth, newHeight))
+                        resizedImage.Save(ms, ImageFormat.Jpeg);
                     // The factor drops after the save, so the loop exits with the bytes of the
                     // last size tried.
                     resampleFactor -= 0.1f;
