@@ -54,7 +54,7 @@ namespace DPMS.Business.Services
         {
             ulong bytesUploaded = 0;
             client.UploadFile(fileStream, path, uploadedLength => bytesUploaded = uploadedLength);
-            return bytesUploaded;
+            return (ulong)client.GetAttributes(path).Size;
         }
     }
 }
