@@ -88,11 +88,11 @@ namespace DPMS.Business.Services.Statements
             var statementFileName = filePath.Substring(filePath.LastIndexOf("/") + 1);
             var sFtpPath = @"To_Kaleidoscope\" + statementFileName;
 
-            // When no client is passed, Connect is called on the SFTP service, but the null client
-            // is still passed on to the upload delegate.
+            // When no client is passed, Connect is called on the SFTP service and the client it
+            // returns is passed on to the upload delegate.
             if (sftpClient == null)
             {
-                _sftpService.Connect();
+                sftpClient = _sftpService.Connect();
             }
             var containerClient = _azureContainerService.GetBlobContainer();
 
