@@ -102,8 +102,8 @@ namespace DPMS.Business.Letters
             // the fetch throws.
             RaiseListChangedEvents = false;
             string fetchProc = string.Empty;
-            // A non-empty _procName replaces the generated SELECT. No CommandType is set here, so
-            // the default Text type runs the name as a batch.
+            // A non-empty _procName replaces the generated SELECT and is run as a stored
+            // procedure.
             if (criteria._procName != string.Empty)
             {
                 fetchProc = criteria._procName;
@@ -147,6 +147,10 @@ namespace DPMS.Business.Letters
                 cn.Open();
                 using (SqlCommand cm = new SqlCommand(fetchProc, cn))
                 {
+                    if (criteria._procName != string.Empty)
+                    {
+                        cm.CommandType = CommandType.StoredProcedure;
+                    }
                     // Values in the state bag become command parameters even when a custom
                     // WhereClause is used, so any parameter that clause refers to must be present
                     // in the bag.
