@@ -630,9 +630,9 @@ using Csla.Rules.CommonRules;
 			/// </summary>
 			protected override void DataPortal_DeleteSelf()
 			{
-				// The current field is passed, not the original number. For an object whose number
-				// was changed but not yet saved, this targets the new number.
-				DataPortal_Delete(new TClinicalTopOfChartTreatmentCriteria(_tOCTreatmentNumber));
+				// The original number is passed, not the current field. For an object whose number
+				// was changed but not yet saved, this still targets the stored row.
+				DataPortal_Delete(new TClinicalTopOfChartTreatmentCriteria(_originalTOCTreatmentNumber));
 			}
 
 			/// <summary>
