@@ -444,9 +444,9 @@ namespace DPMS.Business.Treatment
 		/// </summary>
 		protected override void DataPortal_DeleteSelf()
 		{
-			// The key is read from the field, so the current UniversalNumber is used, not
-			// OriginalUniversalNumber.
-			DataPortal_Delete(new TToothInfoCriteria(_universalNumber));
+			// The key is read from the original key field, so the stored UniversalNumber is used,
+			// not the current one.
+			DataPortal_Delete(new TToothInfoCriteria(_originalUniversalNumber));
 		}
 
 		/// <summary>
