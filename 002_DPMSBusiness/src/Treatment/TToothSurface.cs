@@ -324,8 +324,8 @@ namespace DPMS.Business.Treatment
 		/// </summary>
 		protected override void DataPortal_DeleteSelf()
 		{
-			// Deletes by the current SurfaceID field value.
-			DataPortal_Delete(new TToothSurfaceCriteria(_surfaceID));
+			// Deletes by the original (loaded or last saved) SurfaceID value.
+			DataPortal_Delete(new TToothSurfaceCriteria(_originalSurfaceID));
 		}
 
 		/// <summary>
