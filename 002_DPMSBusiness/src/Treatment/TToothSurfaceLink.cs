@@ -322,8 +322,8 @@ namespace DPMS.Business.Treatment
         protected override void DataPortal_DeleteSelf()
 		{
 			//remove old object
-		    var criteria = new TToothSurfaceLinkCriteria(this._toothType, this._surface);
-			// Deletes by the current field values, not by the Original* values.
+		    var criteria = new TToothSurfaceLinkCriteria(this._originalToothType, this._originalSurface);
+			// Deletes by the Original* values, not by the current field values.
 			DataPortal_Delete(criteria);
 		}
 
