@@ -46,9 +46,8 @@ namespace DPMS.Business.Treatment
 
         public IToothDescriptor Copy()
         {
-            // This is a shallow copy, so the copy shares reference fields with the original,
-            // including the CSLA internal state.
-            return (IToothDescriptor) this.MemberwiseClone();
+            // This is a deep copy, so the copy has its own reference fields and CSLA internal state.
+            return (IToothDescriptor) this.Clone();
         }
 
         /// <summary>
