@@ -1517,6 +1517,25 @@ namespace DPMS.Business.Treatment
                             break;
                     }
                 }
+                else if (helper.IsArch)
+                {
+                    switch (helper.ArchType)
+                    {
+                        case Arch.UA:
+                            for (var i = 1; i <= 16; i++)
+                            {
+                                SelectedTeeth.Add(i, false);
+                            }
+                            break;
+
+                        case Arch.LA:
+                            for (var i = 17; i <= 32; i++)
+                            {
+                                SelectedTeeth.Add(i, false);
+                            }
+                            break;
+                    }
+                }
                 else
                 {
                     SelectedTeeth.Add(helper.ToothID, helper.IsChildTooth);
