@@ -187,8 +187,8 @@ namespace DPMS.Business.Treatment
         /// </summary>
         public void EditTreatment(Credential cred)
         {
-            // Failures here are swallowed after an email, so the old record is still voided even
-            // if the new one was not saved.
+            // Failures here are rethrown after an email, so the old record is not voided if the
+            // new one was not saved.
             AddNewTreatment();
             MarkOldTxAsVoid(cred);
         }
@@ -225,6 +225,7 @@ namespace DPMS.Business.Treatment
             catch (Exception)
             {
                 Utilities.RTEmailer.SendMail("TreatmentEdit Failed", "TreatmentEdit failed on method AddNewTreatment.");
+                throw;
             }
         }
 
