@@ -57,7 +57,7 @@ namespace DPMS.Business.Treatment
                 // makes message non-empty, so the validity check reduces to: no message and no
                 // rejected treatments. A non-empty message with zero rejections can only come from
                 // a message set by hand, and that also reads as valid here.
-                return (this.message == "") ? numNotDeleted == 0 : this.numNotDeleted > 0;
+                return (this.message == "") ? numNotDeleted == 0 : this.numNotDeleted == 0;
             }
         }
 
