@@ -160,11 +160,12 @@ namespace DPMS.Business.Treatment
         {
             // Check if there is any payment for the treatments to be voided and return error if payment present
             var txinfo = FinInfoFactory.GetByPatient(SelectedTreatments.FirstOrDefault().TxPatsNumber);
-            // Checks only the selected treatments, not the recall group added to them, and
+            // Checks the selected treatments and the recall group added to them, and
             // compares the net applied sum to zero, so applications that cancel out, e.g. 50 and
             // -50, pass as no payment.
+            var txNumbers = SelectedTreatments.Select(y => y.TxNumber).Concat(TreatmentWithSameRecall.Select(y => y.TxNumber)).ToArray();
             if (txinfo.DetailLines
-                            .Where(x => SelectedTreatments.Select(y => y.TxNumber).ToArray().Contains(x.TxNum))
+                            .Where(x => txNumbers.Contains(x.TxNum))
                             .Sum(x => x.AppliedAmount) != 0)
             {
                 result = AuditorVoidTxResult.Failed_PaymentsAttached;
