@@ -69,8 +69,8 @@ namespace DPMS.Business.Treatment
                 using (cmd)
                 {
                     // Both completion-date bounds are always sent, even when they are null.
-                    cmd.Parameters.AddWithValue("@DateFrom", criteria.CompletionDateFrom);
-                    cmd.Parameters.AddWithValue("@DateTo", criteria.CompletionDateTo);
+                    cmd.Parameters.AddWithValue("@DateFrom", DateParam(criteria.CompletionDateFrom));
+                    cmd.Parameters.AddWithValue("@DateTo", DateParam(criteria.CompletionDateTo));
                     // A null status and -1 are treated alike: the parameter is left out, so the
                     // procedure's own default applies to the status filter.
                     if (criteria.TxStatus != null && !(criteria.TxStatus == -1))
@@ -107,6 +107,15 @@ namespace DPMS.Business.Treatment
                 }
             }
             return list;
+        }
+
+        private static object DateParam(DateTime? value)
+        {
+            if (value == null || value.Value == DateTime.MinValue)
+            {
+                return DBNull.Value;
+            }
+            return value.Value;
         }
     }
 }
