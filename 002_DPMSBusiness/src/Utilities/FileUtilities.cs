@@ -14,17 +14,21 @@ namespace DPMS.Business.Utilities
         {
             for (var numTries = 0; numTries < attempts; numTries++)
             {
+                FileStream fs = null;
                 try
                 {
-                    var fs = new FileStream(fullPath, mode, access, share);
+                    fs = new FileStream(fullPath, mode, access, share);
                     // Reading one byte makes a locked or unreadable file fail here rather than in
                     // the caller. The seek then gives the caller the stream from the start.
-                    fs.ReadByte();
+                    if (fs.CanRead)
+                        fs.ReadByte();
                     fs.Seek(0, SeekOrigin.Begin);
                     return fs;
                 }
                 catch (IOException)
                 {
+                    if (fs != null)
+                        fs.Dispose();
                     Thread.Sleep(50);
                 }
             }
