@@ -55,7 +55,7 @@ namespace DPMS.Controls.Custom
         {
             // Focus moves on only once three characters are present. Tab is excluded so that
             // arriving here by Tab with a full prefix does not skip straight to the line number.
-            if (txtPrefix.Text.Length >= 3 && (e.KeyCode != Keys.Tab))
+            if (txtPrefix.Text.Length >= 3 && (e.KeyCode != Keys.Tab & e.KeyCode != Keys.ShiftKey))
             {
                 txtLineNumber.Focus();
             }
