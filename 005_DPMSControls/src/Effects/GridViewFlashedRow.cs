@@ -24,9 +24,9 @@ namespace DPMS.Controls.Effects
             }
             set
             {
-                // Negative values and repeats of the current speed are ignored, so the timer is
-                // not restarted needlessly.
-                if (value < 0 || _speed == value)
+                // Negative values and repeats of the current speed while the timer runs are ignored,
+                // so the timer is not restarted needlessly.
+                if (value < 0 || (_speed == value && _timer.Enabled))
                 {
                     return;
                 }
@@ -81,11 +81,11 @@ namespace DPMS.Controls.Effects
             if (isColored && e.RowHandle == this.RowHandle)
             {
                 e.Appearance.BackColor = _color;
-                // A selected row would hide the flash colour, so its selection is inverted while
-                // the flash colour is shown.
+                // A selected row would hide the flash colour, so the flash appearance takes priority
+                // over the selection while the flash colour is shown.
                 if (_view.GetSelectedRows().Contains(e.RowHandle))
                 {
-                    _view.InvertRowSelection(e.RowHandle);
+                    e.HighPriority = true;
                 }
                 else
                 {

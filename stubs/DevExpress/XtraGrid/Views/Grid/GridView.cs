@@ -704,6 +704,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int RowHandle { get; }
 
         public AppearanceObject Appearance { get; }
+
+        /// <summary>Whether the appearance is drawn over the selection's; the stand-in always draws a row style's colours
+        /// over the selection.</summary>
+        public bool HighPriority { get; set; }
     }
 
     public delegate void RowCellStyleEventHandler(object sender, RowCellStyleEventArgs e);
