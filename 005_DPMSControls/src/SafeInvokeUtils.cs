@@ -41,8 +41,8 @@ namespace DPMS.Controls
 
 				if (paramValues != null && paramValues.Length > 0)
 				{
-					// A null argument leaves its slot in paramTypes null, and that null is passed
-					// to GetMethod as a parameter type.
+					// A null argument leaves its slot in paramTypes null, so that case is matched
+					// by FindMethod against the parameters of each public method instead.
 					Type[] paramTypes = new Type[paramValues.Length];
 					for (int i = 0; i < paramValues.Length; ++i)
 					{
@@ -50,7 +50,10 @@ namespace DPMS.Controls
 							paramTypes[i] = paramValues[i].GetType();
 					}
 
-					method = control.GetType().GetMethod(methodName, paramTypes);
+					if (Array.IndexOf(paramValues, null) >= 0)
+						method = FindMethod(control.GetType(), methodName, paramValues);
+					else
+						method = control.GetType().GetMethod(methodName, paramTypes);
 				}
 				else
 				{
@@ -71,6 +74,31 @@ namespace DPMS.Controls
 					throw new InvalidOperationException();
 				}
 			}
+		}
+
+		/// <summary>
+		/// Finds a public method by name whose parameters accept the given values, where a null
+		/// value matches any reference or nullable parameter type.
+		/// </summary>
+		private static MethodInfo FindMethod(Type type, string name, object[] values)
+		{
+			foreach (MethodInfo candidate in type.GetMethods())
+			{
+				ParameterInfo[] parameters = candidate.GetParameters();
+				if (candidate.Name != name || parameters.Length != values.Length)
+					continue;
+				bool match = true;
+				for (int i = 0; i < values.Length && match; ++i)
+				{
+					Type p = parameters[i].ParameterType;
+					match = values[i] == null
+						? (!p.IsValueType || Nullable.GetUnderlyingType(p) != null)
+						: p.IsInstanceOfType(values[i]);
+				}
+				if (match)
+					return candidate;
+			}
+			return null;
 		}
 
 		/// <summary>
