@@ -36,7 +36,7 @@ namespace DPMS.EFT.Library
             try
             {
                 // Open the file to write to.
-                using (FileStream fs = file.OpenWrite())
+                using (FileStream fs = file.Create())
                 {
                     eftReturn.ToXmlDocument().Save(fs);
                 }
