@@ -97,6 +97,9 @@ namespace DPMS.UI.Documents {
                             // The modal flag is true only when a window handle is given; otherwise
                             // IntPtr.Zero is passed as the parent.
                             _twainSession.CurrentSource.Enable(SourceEnableMode.ShowUI, windowHandle.HasValue, windowHandle ?? IntPtr.Zero);
+                        } else {
+                            _logger.Warn($"{_twainSession.CurrentSource.Name} does not report CapUIControllable support; scan not started.");
+                            return false;
                         }
                     } else {
                         _twainSession.CurrentSource.Enable(SourceEnableMode.NoUI, windowHandle.HasValue, windowHandle ?? IntPtr.Zero);
@@ -174,13 +177,15 @@ namespace DPMS.UI.Documents {
                     FileInfo file = new FileInfo($"{destDir}\\MelvaLor_{Guid.NewGuid()}.jpg");
                     file.Directory.Create();
                     _logger.Trace($"Scanned new image: {e.FileDataPath}\nNew Path:{file}\nScanner: {_twainSession.CurrentSource.Name}");
-                    // Moving removes the driver's file. Failures here are only mailed, not logged
-                    // or raised as Error.
+                    // Moving removes the driver's file. Failures here are logged, mailed and
+                    // raised as Error.
                     new FileInfo(e.FileDataPath).MoveTo(file.FullName);
                     OnImageScanned(this, file.FullName);
                 }
             } catch(Exception ex) {
+                _logger.Error($"{ex.Message}\n\n{ex.StackTrace}");
                 _rteEmailerService.SendMail("Scanning Error (DataTransferred)", $"{ex.Message}\n\n{ex.StackTrace}");
+                OnError(this, ex);
             }
         }
 
