@@ -179,6 +179,13 @@ namespace DPMS.Business.OnlineServices.Merge
                     var CurrentValu = CurrentValue.WithoutPhoneSymbols();
                     var CompareValu = CompareValue.WithoutPhoneSymbols();
 
+                    //the web service sends (6  ) instead of ""
+                    if (string.IsNullOrWhiteSpace(CompareValu))
+                    {
+                        NewItem = null;
+                        return false;
+                    }
+
                     //if the values are numbers, see if they are the same ignoring "non-numeric"
                     if (CompareValu.IsNumeric())
                     {
