@@ -74,6 +74,7 @@ namespace DPMS.Business.OnlineServices.Merge
         {
             get
             {
+                if (CurrentPatientDatabaseGroupName == null) { return new List<MergePatientDatabaseQuestionComparer>(); }
                 return PatientDatabaseQuestionInfos[CurrentPatientDatabaseGroupName];
             }
         }
@@ -299,13 +300,16 @@ namespace DPMS.Business.OnlineServices.Merge
         public bool SavePatientImage()
         {
             if (_PatientImageIsSaved) { return true; }
-            _PatientImageIsSaved = true;
 
             // The online image is removed in both cases, so declining it discards it for good.
             if (UseOnlineServicesPatientImage)
             {
-                _CurrentDataSource.SavePatientImage(OnlineServicesPatientImage);
+                if (!_CurrentDataSource.SavePatientImage(OnlineServicesPatientImage))
+                {
+                    return false;
+                }
             }
+            _PatientImageIsSaved = true;
 
             //  Delete Image from cloud
             //  both cases, we don't want it in our cloud anymore
