@@ -107,11 +107,13 @@ namespace DAO {
                 // Throws when the index has no columns, since the first column is read
                 // unconditionally.
                 if (String.IsNullOrEmpty(_sqlWhereInitial)) {
-                    var sb = new StringBuilder(String.Format(" where [{0}] {1} @{0} ", _columns[0].ColumnName, _comparison));
+                    bool range = _columns.Count > 1 && _comparison != "=";
+                    string c = range ? "=" : _comparison;
+                    var sb = new StringBuilder(String.Format(" where [{0}] {1} @{0} ", _columns[0].ColumnName, c));
                     for (int i = 1; i < _columns.Count; i++) {
-                        sb.Append(String.Format("and [{0}] {1} @{0} ", _columns[i].ColumnName, _comparison));
+                        sb.Append(String.Format("and [{0}] {1} @{0} ", _columns[i].ColumnName, c));
                     }
-                    _sqlWhereInitial = sb.ToString();
+                    _sqlWhereInitial = !range ? sb.ToString() : _comparison.Length == 2 ? SqlWhere + " or ( " + sb.ToString().Substring(7) + ")" : SqlWhere;
                 }
                 return _sqlWhereInitial;
             }
@@ -494,10 +496,10 @@ namespace DAO {
         }
         public bool BOF {
             get {
-                // Snapshot recordsets track a row index; table recordsets count as BOF whenever no
-                // business object is linked.
+                // Snapshot recordsets track a row index; table recordsets count as BOF when no
+                // business object is linked or a backward read found no rows.
                 if (RecordSetType == RecordsetTypeEnum.dbOpenSnapshot) return position == 0;
-                return Fields._businessObject == null;
+                return Fields._businessObject == null || (_comparison == "<=" && objectList.Count == 0);
             }
         }
         public bool EOF {
@@ -679,6 +681,7 @@ namespace DAO {
                 return;
             }
             position--;
+            LinkCurrent();
         }
 
         public void MoveLast(int Options = 0) {
@@ -689,6 +692,14 @@ namespace DAO {
             }
             // Goes to the last loaded record only, not the last row of the table.
             position = objectList.Count - 1;
+            LinkCurrent();
+        }
+
+        private void LinkCurrent() {
+            if (position >= 0 && position < objectList.Count) {
+                _fields.ChangeBusinessObject(objectList[position]);
+                if (_index != null) _index.GetValues(objectList[position], out _key1, out _key2, out _key3, out _key4);
+            }
         }
 
         private void Seek(string Comparison)
@@ -807,8 +818,8 @@ namespace DAO {
                     
                 objectList = _boListType.GetByGenericCriteria (_criteria);
 
-                if (Comparison == "=") {
-                    // After an "=" seek, the page size becomes the match count, which MoveNext
+                if (Comparison == "=" && objectList.Count > 0) {
+                    // After an "=" seek with matches, the page size becomes the match count, which MoveNext
                     // uses to know when to switch to ">=".
                     _extraRecords = objectList.Count;
                 }
@@ -852,9 +863,8 @@ namespace DAO {
             }
             ICRUD bo = (ICRUD)_boMethodInfo_NEW.Invoke (null, null);
             objectList.Add (bo);
-            // Position is set to 0, not the index of the new item, so with a page already loaded
-            // the fields link to the first record, not the new one.
-            position = 0;
+            // Position is set to the index of the new item, so the fields link to the new record.
+            position = objectList.Count - 1;
             _fields.ChangeBusinessObject(objectList[position]);
         }
 
@@ -874,8 +884,7 @@ namespace DAO {
 
         public Recordset Clone() {
 
-            // The clone shares the same objectList; snapshot tables are copied by structure only,
-            // since DataTable.Clone copies no rows.
+            // The clone shares the same objectList; snapshot tables are copied with their rows.
             var set = new Recordset {
                 TableName = TableName,
                 PreFetchCount = PreFetchCount,
@@ -885,7 +894,7 @@ namespace DAO {
                 objectList = objectList
             };
             if (sqlDataTable != null) {
-                set.sqlDataTable = sqlDataTable.Clone();
+                set.sqlDataTable = sqlDataTable.Copy();
             }
             return set;
         }
