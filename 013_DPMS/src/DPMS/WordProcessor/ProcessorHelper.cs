@@ -240,9 +240,9 @@ namespace DPMS.WordProcessor
                             processor.SecondaryInitialClaimFileDate = policy.PolInitClaimDate.HasValue ? policy.PolInitClaimDate.Value.ToString() : string.Empty;
                             processor.SecondaryInitialClaimFileYesOrNo = policy.PolICFiled ? "Yes" : "No";
                             processor.SecondaryEOBReceived = policy.PolEOBReceived ? "Yes" : "No";
-                            processor.ADAFilingCode = policy.PolADAFilingCode;
-                            processor.EOBPercentage = policy.PolEOBPercent.ToString();
-                            processor.EOBMaxium = policy.PolEOBLimit.ToString();
+                            processor.SecondaryADAFilingCode = policy.PolADAFilingCode;
+                            processor.SecondaryEOBPercentage = policy.PolEOBPercent.ToString();
+                            processor.SecondaryEOBMaxium = policy.PolEOBLimit.ToString();
 
                             var carrier = insurance.PatientCarriers.Where(a => a.CarrierID == policy.PolCarrierID).FirstOrDefault();
                             if (carrier != null)
