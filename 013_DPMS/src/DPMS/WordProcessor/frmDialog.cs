@@ -154,6 +154,14 @@ namespace DPMS.WordProcessor
                 }
                 else
                 {
+                    TLetter focusedLetter = gvLetters.GetFocusedRow() as TLetter;
+                    if (focusedLetter != null)
+                        _Letter = TLetter.GetByLetterID(focusedLetter.LetterID); //reference the selected _letter
+                    if (_Letter == null)
+                    {
+                        MessageBox.Show("No letter selected!");
+                        return;
+                    }
                     LetterManager.SaveToTLetter(_Letter, cmbFileName.Text, _FileByteArray);
                 }
 
@@ -161,7 +169,7 @@ namespace DPMS.WordProcessor
                 // the stored state.
                 if (!_IsLetterNew)
                 {
-                    _Letter = gvLetters.GetFocusedRow() as TLetter;
+                    _Letter = gvLetters.GetFocusedRow() as TLetter ?? _Letter;
                     _Letter = TLetter.GetByLetterID(_Letter.LetterID); //reference the selected _letter
                 }
 
