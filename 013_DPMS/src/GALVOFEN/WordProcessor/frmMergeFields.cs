@@ -42,6 +42,10 @@ namespace DPMS.WordProcessor
 
         private void treeListMergeFields_DoubleClick(object sender, EventArgs e)
         {
+            if (node == null || node.GetValue("ObjectValue") == null)
+            {
+                return;
+            }
             ((Owner as frmEditor)).AddMergeField(_objectValue);
         }
 
