@@ -1152,7 +1152,8 @@ namespace DPMS.UI.Forms.Financial
       this.txtBPEmail.Location = new System.Drawing.Point(95, 104);
       this.txtBPEmail.Name = "txtBPEmail";
       this.txtBPEmail.Properties.Mask.SaveLiteral = false;
-      this.txtBPEmail.Properties.Mask.UseMaskAsDisplayFormat = true;
+      this.txtBPEmail.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.None;
+      this.txtBPEmail.Properties.Mask.UseMaskAsDisplayFormat = false;
       this.txtBPEmail.Properties.NullValuePrompt = "(___)___-____";
       this.txtBPEmail.Properties.ReadOnly = true;
       this.txtBPEmail.Size = new System.Drawing.Size(229, 20);
