@@ -153,9 +153,9 @@ namespace DPMS.UI.Forms.Financial
 			// show/hide archived button logic
 			var anyArchived = _Data.Any(x => x.Status == DPMS.Business.Financial.PhoneNote.CorrespondenceStatus.Archived);
 			bbtnShowHideArchived.Enabled = anyArchived;
-			bbtnShowHideArchived.Down = !anyArchived;
 			if (!anyArchived)
 			{
+				bbtnShowHideArchived.Down = false;
 				gvCorrespondence.ActiveFilterString = string.Format("[Status] <> {0}", (int)DPMS.Business.Financial.PhoneNote.CorrespondenceStatus.Archived);
 				bbtnShowHideArchived.Caption = "Show Archived";
 			}
