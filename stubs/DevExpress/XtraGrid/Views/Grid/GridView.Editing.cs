@@ -186,6 +186,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Whether the handle is that of the new item row.</summary>
         public bool IsNewItemRow(int rowHandle) => rowHandle == GridControl.NewItemRowHandle;
 
+        /// <summary>Whether the handle is that of a data row.</summary>
+        public bool IsDataRow(int rowHandle) => rowHandle >= 0 && GetRow(rowHandle) != null;
+
         /// <summary>Scrolls the rows so that the row is shown.</summary>
         public void MakeRowVisible(int rowHandle)
         {

@@ -57,6 +57,7 @@ namespace DPMS.UI.Forms.Financial
             repLookupEdit_Code.DataSource = 
                 typeList
                 .OrderBy(x => x.ArCodeDesc)
+                .ToList()
                 ;
             // 0 selects the "[ALL]" entry added above, so a first Run is not limited to one type.
             barEditItem_Code.EditValue = 0;
@@ -146,7 +147,7 @@ namespace DPMS.UI.Forms.Financial
             // match no row and are ignored.
             System.Drawing.Point pt = gridView.GridControl.PointToClient(Control.MousePosition);
             DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo info = gridView.CalcHitInfo(pt);
-            if (info.InRow || info.InRowCell)
+            if ((info.InRow || info.InRowCell) && gridView.IsDataRow(info.RowHandle))
             {
                 // Grab the TAR
                 var t = (TAR)grdViewTARItems.GetRow(info.RowHandle);
