@@ -156,7 +156,7 @@ namespace DPMS.UI.Forms.Financial
         private void btnSave_Click(object sender, EventArgs e)
         {
             var rowsData = (CarrierGridHelper)cboPolCarrier.Properties.GetDataSourceRowByKeyValue(cboPolCarrier.EditValue);
-            int polideditvalue = rowsData.PolicyID;
+            int? polideditvalue = rowsData != null ? rowsData.PolicyID : _TAR.InsPolID;
             // Nothing is written unless a different policy is chosen. The order matters: store the
             // new policy, then clear every application of this transaction, then reopen applying
             // against the cleared state.
