@@ -186,6 +186,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Whether the handle is that of the new item row.</summary>
         public bool IsNewItemRow(int rowHandle) => rowHandle == GridControl.NewItemRowHandle;
 
+        /// <summary>Whether the handle is that of a group row (rows are shown ungrouped, so none is).</summary>
+        public bool IsGroupRow(int rowHandle) => false;
+
         /// <summary>Whether the handle is that of a data row.</summary>
         public bool IsDataRow(int rowHandle) => rowHandle >= 0 && GetRow(rowHandle) != null;
 

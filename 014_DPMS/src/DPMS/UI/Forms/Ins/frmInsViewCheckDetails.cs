@@ -85,6 +85,8 @@ namespace DPMS.UI.Forms.Ins
             foreach (int rowHandle in selectedRows)
             {
                 // Each grid row is expected to be an InsuranceCheckDetail from DetailsAddedToChk.
+                if (this.gvPymtsInChk.IsGroupRow(rowHandle))
+                    continue;
                 InsuranceCheckDetail row = (InsuranceCheckDetail)this.gvPymtsInChk.GetRow(rowHandle);
                 _selectedCheckTotal += row.PaymentAmt;
             }
