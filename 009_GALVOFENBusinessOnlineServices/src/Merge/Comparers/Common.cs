@@ -19,6 +19,14 @@ namespace DPMS.Business.OnlineServices.Merge.Comparers
 					string StrippedCurrentValue = CurrentValue.WithoutPhoneSymbols();
 					string StrippedCompareValue = CompareValue.WithoutPhoneSymbols();
 
+					// The web service sends an empty phone as its mask, such as "(   )   -"; the current value is kept.
+					if (string.IsNullOrWhiteSpace(StrippedCompareValue))
+					{
+						Setter(AcceptedInfo, CurrentValue);
+						NewItem = null;
+						return false;
+					}
+
 					if (StrippedCompareValue.IsNumeric())
 					{
 						if (StrippedCompareValue.Equals(StrippedCurrentValue, StringComparison.OrdinalIgnoreCase))
