@@ -117,7 +117,7 @@ namespace DPMS.UI
             GridHitInfo info = view.CalcHitInfo(pt);
 
             // Double-clicks on headers, the footer or empty space hit no row and open nothing.
-            if (info.InRow || info.InRowCell)
+            if ((info.InRow || info.InRowCell) && view.IsDataRow(info.RowHandle))
             {
                 // TxPatsNumber holds the patient ID that the Patient column looks up.
                 TxScanInfo tx = (TxScanInfo)this.gvItems.GetRow(info.RowHandle);
