@@ -69,6 +69,46 @@ namespace DPMS.Tests.Csla
         }
 
         [Fact]
+        public void AddNewAfterASeek_SavesANewRowAndLeavesTheLoadedOne()
+        {
+            var prefix = "D" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            try
+            {
+                var chair = DPMS.Business.Queuing.TQueuingChair.NewTQueuingChair();
+                chair.ChairID = prefix + "A";
+                chair.ChairName = "Kept chair";
+                chair.ChairColor = "Blue";
+                chair.Save();
+
+                var rs = new DAO.Database().OpenRecordset("tQueuingChairs");
+                rs.Index = "PrimaryKey";
+                rs.Seek(">=", prefix + "A");
+                Assert.Equal(prefix + "A", rs.Fields["ChairID"].Value);
+
+                rs.AddNew();
+                rs.Fields["ChairID"].Value = prefix + "B";
+                rs.Fields["ChairName"].Value = "New chair";
+                rs.Fields["ChairColor"].Value = "Red";
+                rs.Update();
+
+                Assert.Equal("Kept chair", DynamicListTests.ChairName(prefix + "A"));
+                Assert.Equal("New chair", DynamicListTests.ChairName(prefix + "B"));
+            }
+            finally
+            {
+                using (var connection = new SqlConnection(PayorSaveTests.ConnectionString))
+                {
+                    connection.Open();
+                    using (var cmd = new SqlCommand("DELETE FROM [dbo].[tQueuingChairs] WHERE [ChairID] LIKE @Prefix", connection))
+                    {
+                        cmd.Parameters.AddWithValue("@Prefix", prefix + "%");
+                        cmd.ExecuteNonQuery();
+                    }
+                }
+            }
+        }
+
+        [Fact]
         public void SnapshotRecordsetOverNoRowsStartsAtEofAndReportsNoMatch()
         {
             var rs = new DAO.Database().OpenRecordset(

@@ -16,7 +16,7 @@ namespace DPMS.Tests.Csla
             ADOHelper.SetConnectionString(PayorSaveTests.ConnectionString);
         }
 
-        private static string ChairName(string chairID)
+        internal static string ChairName(string chairID)
         {
             using (var connection = new SqlConnection(PayorSaveTests.ConnectionString))
             {
