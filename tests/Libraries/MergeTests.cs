@@ -212,6 +212,17 @@ namespace DPMS.Tests.Libraries
         }
 
         [Fact]
+        public void AnEmptyPhoneMaskSubmitted_IsNoDifferenceAndKeepsTheStoredPhone()
+        {
+            var comparer = new MergePatientComparer(new BasicMergePatientInfo { HomePhone = "555-123-4567" }, new BasicMergePatientInfo { HomePhone = "(   )   -" });
+            comparer.Compare();
+            comparer.MarkAllCompare();
+
+            Assert.Empty(comparer.Differences);
+            Assert.Null(comparer.AcceptedItem.HomePhone);
+        }
+
+        [Fact]
         public void AnEmailRowShownAndLeftUndecided_IsNotCountedAsDecided()
         {
             var comparer = new MergePatientComparer(new BasicMergePatientInfo { Email = "ann@example.com" }, new BasicMergePatientInfo { Email = "annie@example.com" });
