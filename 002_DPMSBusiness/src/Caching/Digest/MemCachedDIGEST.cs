@@ -168,13 +168,13 @@ namespace DPMS.Business.Caching.Digest {
             // The query runs on a thread-pool thread; the merges below run after the await, which
             // resumes on the caller's synchronization context when there is one.
             var resultDTO = await Task.Factory.StartNew(() => _DAL.GetData(this, dto));
-            if (Criteria.PatDigestFlag) {
+            if (Criteria.PatDigestFlag && dto.PatientDtModfd != null) {
                 _PatientDigestBag.Refresh(resultDTO.PatientDigestList, refreshDateTime);
             }
-            if (Criteria.QueuingDigestFlag) {
+            if (Criteria.QueuingDigestFlag && dto.QueuingDtModfd != null) {
                 _QueuingDigestBag.Refresh(resultDTO.QueuingDigestList, refreshDateTime);
             }
-            if (Criteria.ApptDigestFlag) {
+            if (Criteria.ApptDigestFlag && dto.TodayApptModfd != null) {
                 _AppointmentDigestBag.Refresh(resultDTO.ApptDigestList, refreshDateTime);
             }
             #endregion
