@@ -68,10 +68,12 @@ namespace DPMS.Business.Queuing
             {
                 cn.Open();
 
-                // Here the procedure name is used as the command text with the command's default
-                // type. Only the generated SELECT is built from the column list above.
+                // The command text is either the SELECT or the bare procedure name.
                 using (SqlCommand cm = new SqlCommand(sql, cn))
                 {
+                    if (criteria._procName != string.Empty)
+                        cm.CommandType = CommandType.StoredProcedure;
+
                     // Every value set on the criteria becomes a parameter. These are the same keys
                     // ADOHelper.BuildWhereStatement turns into the where clause, so the two must
                     // stay in step.
@@ -511,10 +513,13 @@ namespace DPMS.Business.Queuing
             {
                 cn.Open();
 
-                // The procedure name, if given, is used as the command text with the command's
-                // default type.
+                // The procedure name, if given, is used as the command text with the
+                // StoredProcedure type.
                 using (SqlCommand cm = new SqlCommand(sql, cn))
                 {
+                    if (criteria._procName != string.Empty)
+                        cm.CommandType = CommandType.StoredProcedure;
+
                     // Bag values become parameters that match the keys used to build the where
                     // clause.
                     cm.Parameters.AddRange(ADOHelper.SqlParameters(criteria.StateBag));
@@ -777,10 +782,13 @@ namespace DPMS.Business.Queuing
                 // The connection must be open before ExecuteReader is called.
                 cn.Open();
 
-                // The procedure name, if given, is the command text with the command's default
+                // The procedure name, if given, is the command text with the StoredProcedure
                 // type.
                 using (SqlCommand cm = new SqlCommand(sql, cn))
                 {
+                    if (criteria._procName != string.Empty)
+                        cm.CommandType = CommandType.StoredProcedure;
+
                     // The bag entries supply the parameters the generated where clause refers to.
                     cm.Parameters.AddRange(ADOHelper.SqlParameters(criteria.StateBag));
 
