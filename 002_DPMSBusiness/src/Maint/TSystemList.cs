@@ -42,6 +42,8 @@ namespace DPMS.Business.Maint
                 cn.Open();
                 using (SqlCommand cm = new SqlCommand(sql, cn))
                 {
+                    if (criteria._procName != string.Empty)
+                        cm.CommandType = System.Data.CommandType.StoredProcedure;
                     cm.Parameters.AddRange(ADOHelper.SqlParameters((criteria as TSystemCriteria).StateBag));
                     using (var dr = new Csla.Data.SafeDataReader(cm.ExecuteReader()))
                     {
