@@ -59,6 +59,8 @@ namespace DPMS.Business.Maint
 
                 using (SqlCommand cm = new SqlCommand(sql, cn))
                 {
+                    if (criteria._procName != string.Empty)
+                        cm.CommandType = System.Data.CommandType.StoredProcedure;
                     // Parameters always come from the StateBag, even when a custom WhereClause is
                     // set. The clause's @names must therefore match the bag keys.
                     cm.Parameters.AddRange(ADOHelper.SqlParameters(criteria.StateBag));
