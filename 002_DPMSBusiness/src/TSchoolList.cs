@@ -32,7 +32,7 @@ namespace DPMS.Business.Letters
             // an exception.
             RaiseListChangedEvents = false;
             string fetchProc = string.Empty;
-            // A custom name runs with the default Text command type.
+            // A custom name runs as a stored procedure.
             if (criteria._procName != string.Empty)
             {
                 fetchProc = criteria._procName;
@@ -52,6 +52,8 @@ namespace DPMS.Business.Letters
                 cn.Open();
                 using (SqlCommand cm = new SqlCommand(fetchProc,cn))
                 {
+                    if (criteria._procName != string.Empty)
+                        cm.CommandType = System.Data.CommandType.StoredProcedure;
                     cm.Parameters.AddRange(ADOHelper.SqlParameters(criteria.StateBag));
                     using (SafeDataReader dr = new SafeDataReader(cm.ExecuteReader()))
                     {
