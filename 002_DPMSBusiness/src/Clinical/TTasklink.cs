@@ -60,6 +60,11 @@ namespace DPMS.Business.Clinical
                 using (SqlCommand cm = new SqlCommand(queryStatement, con))
                 {
 
+                    if (!(criteria._procName == string.Empty))
+                    {
+                        cm.CommandType = System.Data.CommandType.StoredProcedure;
+                    }
+
                     // Each bag entry is passed as a parameter.
                     cm.Parameters.AddRange(ADOHelper.SqlParameters(criteria.StateBag));
 
