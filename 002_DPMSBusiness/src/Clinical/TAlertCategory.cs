@@ -93,6 +93,11 @@ namespace DPMS.Business.Clinical
                 using (SqlCommand cm = new SqlCommand(queryStatement, con))
                 {
 
+                    if (!(criteria._procName == string.Empty))
+                    {
+                        cm.CommandType = System.Data.CommandType.StoredProcedure;
+                    }
+
                     // Every bag entry becomes a parameter, including for a custom WhereClause that
                     // may not refer to them.
                     cm.Parameters.AddRange(ADOHelper.SqlParameters(criteria.StateBag));
