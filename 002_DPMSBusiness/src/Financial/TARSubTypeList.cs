@@ -73,9 +73,7 @@ namespace DPMS.Business.Financial
             }
             else
             {
-                // Placeholders are {2} for TOP, {0} for where and {1} for order by. The command
-                // type is never changed here, so a procedure name set on the criteria would be
-                // sent as plain text.
+                // Placeholders are {2} for TOP, {0} for where and {1} for order by.
                 sql = String.Format("SELECT {2} [ARCode], [ARType], [TypeDesc], [TypeDescAbbrev], [Classification], [IsIns], AmountFactor, IsCreditDebit, CodeDesc, CodeDescAbbrev FROM [dbo].[tARSubTypes] {0} {1}", criteria.GetWhereClause(), criteria.GetOrderByClause(), criteria.GetTopNClause());
             }
             using (var cn = new SqlConnection(ADOHelper.ConnectionString))
@@ -83,6 +81,8 @@ namespace DPMS.Business.Financial
                 cn.Open();
                 using (var cm = new SqlCommand(sql, cn))
                 {
+                    if (criteria._procName != String.Empty)
+                        cm.CommandType = System.Data.CommandType.StoredProcedure;
                     cm.Parameters.AddRange(ADOHelper.SqlParameters(criteria.StateBag));
                     using (SafeDataReader dr = new SafeDataReader(cm.ExecuteReader()))
                     {
