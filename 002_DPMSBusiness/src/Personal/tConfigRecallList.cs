@@ -36,6 +36,8 @@ namespace DPMS.Business.Personal
                 connection.Open();
                 using (var command = new SqlCommand(cmdSQL, connection))
                 {
+                    if (criteria._procName != string.Empty)
+                        command.CommandType = System.Data.CommandType.StoredProcedure;
                     command.Parameters.AddRange(ADOHelper.SqlParameters(criteria.StateBag));
                     using (var reader = new SafeDataReader(command.ExecuteReader()))
                     {
