@@ -212,6 +212,8 @@ namespace DPMS.Business.Schedule
 								
 				using (SqlCommand cm = new SqlCommand(selectText, cn)) {
 							
+					if (criteria._procName != string.Empty)
+						cm.CommandType = CommandType.StoredProcedure;
 
     			    cm.Parameters.AddRange(ADOHelper.SqlParameters(criteria.StateBag));
     			    
