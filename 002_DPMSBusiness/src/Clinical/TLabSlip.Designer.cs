@@ -233,7 +233,7 @@ namespace DPMS.Business.Clinical {
     /// Deletes the specified TLabSlip.
     /// </summary>
     protected override void DataPortal_DeleteSelf() {
-      DataPortal_Delete(new TLabSlipCriteria(this._lSNumber));
+      DataPortal_Delete(new TLabSlipCriteria(this._originalLSNumber));
     }
 
     /// <summary>
