@@ -296,7 +296,7 @@ namespace DPMS.Business.Insurance
         /// </summary>
         protected override void DataPortal_DeleteSelf()
         {
-            DataPortal_Delete(new TInsTermReasonHistoryCriteria(_aRTransNumber));
+            DataPortal_Delete(new TInsTermReasonHistoryCriteria(_originalARTransNumber));
         }
 
         /// <summary>
