@@ -303,7 +303,7 @@ namespace DPMS.Business.Letters
 		/// </summary>
 		protected override void DataPortal_DeleteSelf()
 		{
-			DataPortal_Delete(new TSchoolCriteria(this._id, this._school));
+			DataPortal_Delete(new TSchoolCriteria(this._id, this._originalSchool));
 		}
 
 		/// <summary>
