@@ -475,11 +475,11 @@ namespace DPMS.Business.Queuing
         }
 
         /// <summary>
-        /// Deletes by the current key, not the original one.
+        /// Deletes by the original key, not the current one.
         /// </summary>
         protected override void DataPortal_DeleteSelf()
         {
-            DataPortal_Delete(new TQueuingCriteria(this._apptID));
+            DataPortal_Delete(new TQueuingCriteria(this._originalApptID));
         }
 
         /// <summary>
