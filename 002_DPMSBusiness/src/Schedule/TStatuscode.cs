@@ -331,8 +331,8 @@ namespace DPMS.Business.Schedule
 
         protected override void DataPortal_DeleteSelf()
         {
-            // Deletes by the current Statcd, not OriginalStatcd.
-            DataPortal_Delete(new TStatuscodeCriteria(_statcd));
+            // Deletes by OriginalStatcd, not the current Statcd.
+            DataPortal_Delete(new TStatuscodeCriteria(_originalStatcd));
         }
 
         [Transactional(Csla.TransactionalTypes.TransactionScope)]
