@@ -291,8 +291,8 @@ namespace DPMS.Business.Treatment
         
         protected override void DataPortal_DeleteSelf()
         {
-		    // Deletes using the current key fields, not the Original* ones.
-		    DataPortal_Delete(new TARTxLookupCriteria(_aRTransNumber, _txNumber));
+		    // Deletes using the Original* key fields, not the current ones.
+		    DataPortal_Delete(new TARTxLookupCriteria(_originalARTransNumber, _originalTxNumber));
         }
 
         [Transactional(TransactionalTypes.TransactionScope)]
