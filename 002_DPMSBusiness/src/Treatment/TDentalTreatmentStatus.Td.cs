@@ -139,8 +139,8 @@ namespace DPMS.Business.Treatment
 
         protected override void DataPortal_DeleteSelf()
         {
-            // Deletes by the current key field, not by OriginalStatusID.
-            this.DataPortal_Delete(new TDentalTreatmentStatusCriteria(this._statusID));
+            // Deletes by OriginalStatusID, not by the current key field.
+            this.DataPortal_Delete(new TDentalTreatmentStatusCriteria(this._originalStatusID));
         }
 
         /// <summary>
