@@ -57,5 +57,25 @@ namespace DPMS.Tests.Business
             Assert.Equal(System.Data.SqlTypes.SqlDateTime.MinValue.Value, ((CriteriaDTO)dal.Requests[0]).PatientDtModfd);
             Assert.True(((CriteriaDTO)dal.Requests[1]).PatientDtModfd > ((CriteriaDTO)dal.Requests[0]).PatientDtModfd);
         }
+
+        [Fact]
+        public void Refresh_SkippedWithinTheInterval_KeepsTheDeltaStart()
+        {
+            var dal = new ChangesInOrder();
+            for (int i = 0; i < 3; i++)
+                dal.Changes.Enqueue(new List<PatientDigestDTO>());
+            var manager = DigestManager.NewManager(dal);
+
+            manager.Refresh(DigestCriteria.RefreshPatients(), true);
+            var firstRefresh = manager._PatientDigestBag.LastModified;
+            System.Threading.Thread.Sleep(20);
+            // Within the skip interval: the patient section is left out of the request.
+            manager.Refresh(DigestCriteria.RefreshPatients(), false);
+            manager.Refresh(DigestCriteria.RefreshPatients(), true);
+
+            Assert.Null(((CriteriaDTO)dal.Requests[1]).PatientDtModfd);
+            // The next request still asks for every row changed since the first refresh.
+            Assert.Equal(firstRefresh, ((CriteriaDTO)dal.Requests[2]).PatientDtModfd);
+        }
     }
 }
