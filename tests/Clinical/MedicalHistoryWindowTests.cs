@@ -73,5 +73,19 @@ namespace DPMS.Tests.Clinical
             var answers = TMedicalHistoryList.Get(new TMedicalHistoryCriteria { PatsNumber = _pat.PatsNumber });
             Assert.Contains(answers, a => a.Answer == "No");
         }
+
+        [Fact]
+        public void SavingTwice_AddsNoSecondAnswerRows()
+        {
+            var controller = MedicalHistoryController.CreateController(_pat.PatsNumber);
+            foreach (var question in controller.YesNoQuestions)
+                question.Answer = "No";
+
+            Assert.Equal("", controller.SaveChanges());
+            int saved = TMedicalHistoryList.Get(new TMedicalHistoryCriteria { PatsNumber = _pat.PatsNumber }).Count;
+            Assert.Equal("", controller.SaveChanges());
+
+            Assert.Equal(saved, TMedicalHistoryList.Get(new TMedicalHistoryCriteria { PatsNumber = _pat.PatsNumber }).Count);
+        }
     }
 }
