@@ -341,8 +341,12 @@ namespace DPMS.Business.Insurance
         /// <exception cref="DBConcurrencyException">The entity is out of date on the client. Please update the entity and try again. This could also be thrown if the sql statement failed to execute.</exception>
         protected void DataPortal_Delete(TFeeScheduleTypeCriteria criteria, SqlConnection connection)
         {
-            // The delete runs on the caller's connection, which must already be open. Unlike
-            // insert and update, it does not open the connection itself.
+            // The delete runs on the caller's connection. Like insert and update, it opens the
+            // connection only when it is closed.
+            if (connection.State != ConnectionState.Open)
+            {
+                connection.Open();
+            }
             using (SqlCommand cmd = new SqlCommand($"DELETE FROM [dbo].[tFeeScheduleTypes] {ADOHelper.BuildWhereStatement(criteria.StateBag)}", connection))
             {
                 cmd.Parameters.AddRange(ADOHelper.SqlParameters(criteria.StateBag));
