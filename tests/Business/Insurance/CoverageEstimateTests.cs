@@ -1,3 +1,4 @@
+using DPMS.Business;
 using DPMS.Business.Insurance;
 using Xunit;
 using ICEDetail = DPMS.Business.Insurance.InsuranceCoverageEstimator.ICEDetail;
@@ -81,6 +82,39 @@ namespace DPMS.Tests.Business
             Assert.Equal(0m, InsuranceCoverageEstimator.CalculateInsDiscount(false, true, 150m, 120m));
             Assert.Equal(0m, InsuranceCoverageEstimator.CalculateInsDiscount(true, false, 150m, 120m));
             Assert.Equal(0m, InsuranceCoverageEstimator.CalculateInsDiscount(true, true, 150m, 0m));
+        }
+
+        [Fact]
+        public void PostingALineTwice_UpdatesItsClaimLine_InsteadOfAddingAnother()
+        {
+            ADOHelper.SetConnectionString("Data Source=127.0.0.1,1433;Initial Catalog=DPMS;User ID=dpms;Password=dpms");
+            var claim = TInsuranceInitialClaim.NewTInsuranceInitialClaim();
+            claim.TreatmentMethod = "1";
+            claim.FilingDateTime = DateTimer.Today;
+            claim = claim.Save();
+            try
+            {
+                var detail = TInsuranceInitialClaimDetail.NewTInsuranceInitialClaimDetail();
+                detail.ProcedureClaimNum = claim.ClaimNumber;
+                detail.ProcedureAmount = 200m;
+                var line = Line(200m, 0m, 0m, 0m, 80);
+                line.Source = detail;
+                InsuranceCoverageEstimator.CalculatePackage(line);
+                line.Post();
+                line.Deductible = 50m;
+                InsuranceCoverageEstimator.CalculatePackage(line);
+                line.Post();
+
+                var saved = TInsuranceInitialClaimDetailList.GetByClaimNumber(claim.ClaimNumber);
+                Assert.Single(saved);
+                Assert.Equal(120m, saved[0].AmtExpected);   // (200 - 50) * 80 %
+            }
+            finally
+            {
+                foreach (var row in TInsuranceInitialClaimDetailList.GetByClaimNumber(claim.ClaimNumber))
+                    TInsuranceInitialClaimDetail.DeleteTInsuranceInitialClaimDetail(row.DetailID);
+                TInsuranceInitialClaim.DeleteTInsuranceInitialClaim(claim.ClaimNumber);
+            }
         }
     }
 }
