@@ -107,5 +107,28 @@ namespace DPMS.Tests.Insurance
                     TInsuranceCarrier.DeleteTInsuranceCarrier(carrier.CarrierID);
             }
         }
+
+        /// <summary>
+        /// The claim menu offers "Switch To Paper" only when the electronic claim, set to paper, is
+        /// valid (frmInsurance's claim grid menu); a claim filed days ago was sent at an end of day.
+        /// </summary>
+        [Fact]
+        public void ElectronicClaimFiledDaysAgo_IsNotValidOnPaper()
+        {
+            var claim = TInsuranceInitialClaim.NewTInsuranceInitialClaim();
+            claim.TreatmentMethod = "1";
+            claim.FilingDateTime = DateTimer.Today.AddDays(-3);
+            claim.TypeOfFiling_Enum = ClaimFilingTypes.Electronic;
+            claim = claim.Save();
+            try
+            {
+                claim.TypeOfFiling_Enum = ClaimFilingTypes.Paper;
+                Assert.False(claim.IsValid);
+            }
+            finally
+            {
+                TInsuranceInitialClaim.DeleteTInsuranceInitialClaim(claim.ClaimNumber);
+            }
+        }
     }
 }
