@@ -236,15 +236,14 @@ namespace DPMS.Business.Personal
 		#region Private Methods
 
 		/// <summary>
-		/// Finds the patient folder by substring match on first name, last name and number, then
-		/// loads the first file whose name starts with the patient number, shrunk to at most
-		/// 200x200.
+		/// Finds the patient folder named "Last, First - Number", then loads the first file whose
+		/// name starts with the patient number, shrunk to at most 200x200.
 		/// </summary>
 		private void GetImage(string path)
 		{
 			if (Directory.Exists(path))
 			{
-				var patientDirectory = Directory.GetDirectories(path).Where(p => p.Contains(this._patient.PatsFirstName) && p.Contains(this._patient.PatsLastName) && p.Contains(this._patient.PatsNumber.ToString()));
+				var patientDirectory = Directory.GetDirectories(path).Where(p => Path.GetFileName(p) == string.Format("{0}, {1} - {2}", this._patient.PatsLastName, this._patient.PatsFirstName, this._patient.PatsNumber));
 				if (patientDirectory.Any())
 				{
 					var file = Directory.GetFiles(patientDirectory.First()).FirstOrDefault(f => new FileInfo(f).Name.StartsWith(this._patient.PatsNumber.ToString()));
