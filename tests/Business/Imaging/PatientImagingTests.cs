@@ -1,5 +1,7 @@
 using System;
+using System.Configuration;
 using System.Data.SqlClient;
+using System.Drawing;
 using System.IO;
 using DPMS.Business;
 using DPMS.Business.Maint;
@@ -102,6 +104,41 @@ namespace DPMS.Tests.Business.Imaging
             Assert.False(bool.Parse(result[0]));
             Assert.Contains("network path", result[1]);
             Assert.False(Directory.Exists(patient.PatsNumber.ToString()));
+        }
+
+        [Fact]
+        public void SavedPicture_LeavesTheFolderOfAPatientWhoseNumberStartsTheSameAlone()
+        {
+            var patient = NewPatient();
+            var name = string.Format("{0}, {1} - ", patient.PatsLastName, patient.PatsFirstName);
+            string local = ConfigurationManager.AppSettings["LocalImagePath"], server = ConfigurationManager.AppSettings["ServerImagePath"];
+            // this patient's picture kept locally, and on the server the folder of another patient
+            // of the same name whose number is this one's followed by a 0
+            var own = Path.Combine(local + name + patient.PatsNumber, patient.PatsNumber + ".jpg");
+            var other = Path.Combine(server + name + patient.PatsNumber + "0", patient.PatsNumber + "0.jpg");
+            try
+            {
+                foreach (var file in new[] { own, other })
+                {
+                    Directory.CreateDirectory(Path.GetDirectoryName(file));
+                    using (var picture = new Bitmap(4, 4))
+                        File.WriteAllBytes(file, PatientImage.ImageToByteArray(picture));
+                }
+
+                var image = PatientImage.Get(patient);
+                image.PatientImageRender = new Bitmap(4, 4);
+                image.Save();
+
+                Assert.True(File.Exists(other));
+            }
+            finally
+            {
+                foreach (var root in new[] { local, server })
+                {
+                    foreach (var dir in Directory.GetDirectories(root, name + "*")) Directory.Delete(dir, true);
+                    foreach (var file in Directory.GetFiles(root, name + "*")) File.Delete(file);
+                }
+            }
         }
 
         [Fact]
