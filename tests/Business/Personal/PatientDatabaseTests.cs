@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.Linq;
 using DPMS.Business;
 using DPMS.Business.Maint;
@@ -66,6 +67,38 @@ namespace DPMS.Tests.Business
                 second.Delete(); second.Save();
             }
             Assert.False(TPat.Exists(new TPatCriteria { PatsLastName = last }));
+        }
+
+        [Fact]
+        public void AddedPhoneNumber_CanBeEditedAndDeleted()
+        {
+            var pat = NewPatient("PhoneTest " + Guid.NewGuid().ToString("N").Substring(0, 10), "A0097");
+            try
+            {
+                var phone = TPhoneNumber.NewTPhoneNumber();
+                phone.PhoneNumber = "5125550123";
+                phone.PhonePatsNumber = pat.PatsNumber;
+                phone = phone.Save();
+
+                phone.PhoneComments = "after five";
+                phone = phone.Save();
+                Assert.Equal("after five", TPhoneNumber.GetByPhoneID(phone.PhoneID).PhoneComments);
+
+                phone.Delete();
+                phone.Save();
+                Assert.False(TPhoneNumber.Exists(new TPhoneNumberCriteria { PhonePatsNumber = pat.PatsNumber }));
+            }
+            finally
+            {
+                using (var cn = new SqlConnection(ConnectionString))
+                using (var cm = new SqlCommand("DELETE FROM [dbo].[tPhoneNumbers] WHERE [PhonePatsNumber] = @Pat", cn))
+                {
+                    cm.Parameters.AddWithValue("@Pat", pat.PatsNumber);
+                    cn.Open();
+                    cm.ExecuteNonQuery();
+                }
+                pat.Delete(); pat.Save();
+            }
         }
     }
 }
