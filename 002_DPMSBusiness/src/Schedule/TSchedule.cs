@@ -418,8 +418,8 @@ namespace DPMS.Business.Schedule
 
     protected override void DataPortal_DeleteSelf()
     {
-      // The delete uses the current field values as the key, not the original key.
-      DataPortal_Delete(new TScheduleCriteria(_apptdate, _delid));
+      // The delete uses the original key, not the current field values.
+      DataPortal_Delete(new TScheduleCriteria(_originalApptdate, _originalDelid));
     }
 
     [Transactional(TransactionalTypes.TransactionScope)]
