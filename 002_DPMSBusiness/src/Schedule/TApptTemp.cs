@@ -833,8 +833,8 @@ namespace DPMS.Business.Schedule
     /// </summary>
     protected override void DataPortal_DeleteSelf()
     {
-      // Deletes by the current _apptid, not by OriginalApptid.
-      DataPortal_Delete(new TApptTempCriteria(_apptid));
+      // Deletes by OriginalApptid, not by the current _apptid.
+      DataPortal_Delete(new TApptTempCriteria(_originalApptid));
     }
 
     /// <summary>
