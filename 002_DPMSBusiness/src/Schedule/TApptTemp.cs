@@ -537,7 +537,7 @@ namespace DPMS.Business.Schedule
               // Dtappt is formatted with the current culture. The four characters starting three
               // places after the first ':' are tested for ":00 ", meaning zero seconds followed by
               // a space. For example, "3/4/2015 9:30:00 AM" becomes "3/4/2015 9:30 AM".
-              if( (formattedDt.Substring(formattedDt.IndexOf(":") + 3, 4)) == ":00 "){
+              if( formattedDt.Length >= formattedDt.IndexOf(":") + 7 && (formattedDt.Substring(formattedDt.IndexOf(":") + 3, 4)) == ":00 "){
                  // Replace removes every ":00 " in the string, not only the first.
                  formattedDt = formattedDt.Replace(":00 "," ");  
                 }
