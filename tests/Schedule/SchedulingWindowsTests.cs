@@ -204,6 +204,34 @@ namespace DPMS.Tests.Schedule
         }
 
         [Fact]
+        public void ManagerUnlock_FreesEveryLockOnTheSlot()
+        {
+            // Two workstations hold the same slot (chair 1, 9:00, 30 minutes), as the scheduler's manager unlock finds it.
+            var slot = new ApptSlot(_day.AddHours(9), 30, 1);
+            var stations = new[] { "T" + Guid.NewGuid().ToString("N").Substring(0, 10), "T" + Guid.NewGuid().ToString("N").Substring(0, 10) };
+            try
+            {
+                foreach (var station in stations)
+                {
+                    var lck = TSchedulerLock.NewTSchedulerLock();
+                    lck.Chair = slot.ChairID;
+                    lck.Workstation = station;
+                    lck.StartTime = slot.StartDate;
+                    lck.Length = slot.Minutes;
+                    lck.Save();
+                }
+
+                Assert.Equal(2, ApptLocker.UnLockSlotsByManager(slot));
+                Assert.Empty(TSchedulerLockList.GetByChairTimeLength(slot));
+            }
+            finally
+            {
+                foreach (var station in stations)
+                    ApptLocker.UnLockSlots(station);
+            }
+        }
+
+        [Fact]
         public void Booking_IntoAnEmptyTemplateSlot_IsSaved()
         {
             var task = TTaskcodeList.All.First(t => t.Taskcd > 0);
