@@ -74,5 +74,36 @@ namespace DPMS.Tests.Csla
                 RemoveChair(chairID);
             }
         }
+
+        [Fact]
+        public void RemovedChairWhoseKeyWasEditedDeletesItsOwnRow()
+        {
+            var chairID = "T" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            var otherID = "T" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            try
+            {
+                foreach (var id in new[] { chairID, otherID })
+                {
+                    var chair = TQueuingChair.NewTQueuingChair();
+                    chair.ChairID = id;
+                    chair.ChairName = "Test chair";
+                    chair.ChairColor = "Blue";
+                    chair.Save();
+                }
+
+                var chairs = TQueuingChairList.GetByChairID(chairID);
+                // The key is edited to another chair's, not saved, and the chair is removed.
+                chairs[0].ChairID = otherID;
+                chairs.RemoveAt(0);
+
+                Assert.Null(ChairName(chairID));
+                Assert.Equal("Test chair", ChairName(otherID));
+            }
+            finally
+            {
+                RemoveChair(chairID);
+                RemoveChair(otherID);
+            }
+        }
     }
 }
