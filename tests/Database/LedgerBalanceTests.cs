@@ -97,5 +97,22 @@ namespace DPMS.Tests.Database
             Assert.Equal(new[] { -85m, 0m }, new[] { scanned.Discounts, scanned.Balance });
             Assert.Equal(0m, FinInfoFactory.Get(_patient, _patient).TxChgLines.Single(l => l.TxNum == tx).TxBalance);
         }
+
+        [Fact]
+        public void VoidOfATreatment_WhoseRecallPartnerWasPaid_IsRefused()
+        {
+            // Two cleanings completed today under one recall; the payment went to the second one only.
+            int[] txs = new[] { 0, 1 }.Select(_ => Convert.ToInt32(Execute("INSERT INTO [dbo].[tDentalTreatmentPlan] ([TxPatsNumber], [TxProcNumber], [TxStatus], [TxDate], [TxAmount], [TxProvider]) " +
+                                                                            "VALUES (@P0, 4, 0, @P1, 90, 1); SELECT CAST(SCOPE_IDENTITY() AS INT)", _patient, DateTime.Today))).ToArray();
+            TreatmentResolver.Resolve(_patient, txs.Select(TDentalTreatmentPlan.GetByTxNumber), TreatmentResolver.TxStatus.STATUS_COMPLETED);
+            Execute("UPDATE [dbo].[tDentalTreatmentPlan] SET [TxRecallID] = 1 WHERE [TxPatsNumber] = @P0", _patient);
+            TAR payment = Post(CodeType.NEW_DENTAL_PAYMENT_74, 1, -90m);
+            var payApplier = new PaymentApplier(payment);
+            payApplier.AddApplyTo(payment.ARAmount, txs[1], TARTxLookupList.GetFromTxNumberArray(new[] { txs[1] }).Single().ARTransNumber);
+            payApplier.Apply(payment);
+
+            // Voiding the first brings in the paid second with it, so the void is refused.
+            Assert.False(new TreatmentVoid(txs.Take(1).ToList()).IsValid);
+        }
     }
 }
