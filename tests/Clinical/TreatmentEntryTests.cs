@@ -1,4 +1,6 @@
+using System.Linq;
 using DPMS.Business;
+using DPMS.Business.Insurance;
 using DPMS.Business.Personal;
 using DPMS.Business.Treatment;
 using Xunit;
@@ -34,6 +36,25 @@ namespace DPMS.Tests.Clinical
             controller.TrackTooth(8, false);
             Assert.True(controller.Incisal && controller.Facial && controller.Mesial && controller.Distal && controller.Lingual);
             Assert.False(controller.Occlusal || controller.Buccal);
+        }
+
+        [Fact]
+        public void ArchCode_OnTheLowerArch_StaysThereWhenItsEntryIsEditedAgain()
+        {
+            var controller = new TreatmentController(TPat.NewTPat());
+            // An arch code: a copy of a seeded code made an arch code, so the seeds stay as they are.
+            var archCode = TInsProcCodeList.All.First(x => x.ProcedureCode == "D1110").Clone();
+            archCode.ProcedureType = (int)TInsProcCode.ProcedureTypes.STATUS_ARCH;
+            controller.SelectedProcCode = archCode;
+            controller.TrackTooth(20, false);
+            controller.Add("", null);
+            Assert.Equal(TreatmentController.Arch.LA, Assert.Single(controller.ProcCodesToAdd).ArchType);
+
+            // The entry not saved yet is opened again and saved unchanged.
+            controller.EditNewProcedure(controller.ProcCodesToAdd.Single());
+            controller.SaveEditHelper("", null);
+
+            Assert.Equal(TreatmentController.Arch.LA, Assert.Single(controller.ProcCodesToAdd).ArchType);
         }
     }
 }
