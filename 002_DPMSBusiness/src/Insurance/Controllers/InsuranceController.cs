@@ -464,7 +464,7 @@ namespace DPMS.Business.Insurance.Controllers
             policy.PolEmployeeMaritalStatus = Policy.PolEmployeeMaritalStatus;
             policy.PolAcceptAssignment = Policy.PolAcceptAssignment;
             policy.PolEOBPercent = Policy.PolEOBPercent;
-            policy.PolEOBLimit = Policy.PolEOBPercent;
+            policy.PolEOBLimit = Policy.PolEOBLimit;
             policy.PolEmployeeBirthDate = Policy.PolEmployeeBirthDate;
         }
 
