@@ -135,6 +135,30 @@ namespace DPMS.Tests.Database
             Assert.Equal(new[] { dueNow, dueNow }, new[] { fin.FinLines.Sum(l => l.ChgBalance), fin.FinLines.Sum(l => l.FamBalance) });
         }
 
+        [Fact]
+        public void ClaimOfElevenTreatments_BooksEachClaimWithItsOwnTreatments()
+        {
+            var txs = Enumerable.Range(0, 11).Select(i =>
+            {
+                var tx = TDentalTreatmentPlan.NewTDentalTreatmentPlan();
+                tx.TxPatsNumber = _pat.PatsNumber; tx.TxProcNumber = 6; tx.TxStatus = 0; tx.TxDate = DateTimer.Today; tx.TxAmount = 100m; tx.TxProvider = 1;
+                return tx.Save();
+            }).ToArray();
+            TreatmentResolver.Resolve(_pat.PatsNumber, txs, TreatmentResolver.TxStatus.STATUS_COMPLETED);
+            _pol = DPMS.Tests.Reports.ReportFiguresTests.NewPolicy(ref _pat, _tag, out _carrier);
+            TInsuranceCarrierList.RefreshCache();
+
+            // File Insurance with all eleven checked: a claim holds ten lines, so two claims are filed.
+            var claimInfo = new ClaimInfo(_pol, _pat);
+            claimInfo.SetTreatments(ClaimFiler.GetFileableTreatmentsByPolicy(_pol));
+            claimInfo.ClaimViews.ForEach(v => v.Selected = true);
+            new ClaimFiler(claimInfo).FileClaim();
+
+            var claimLines = TARList.Get(new TARCriteria { ARPatsNumber = _pat.PatsNumber }).Where(t => t.ARCode == 78).ToList();
+            Assert.Equal(2, claimLines.Count);
+            Assert.Equal(1100m, claimLines.Sum(t => t.ARAmount));
+        }
+
         /// <summary>A draft due today from an account on file (AutoDraftType 2 a card, 1 a bank account), as the Auto Draft dialog leaves it.</summary>
         private int NewAutoDraft(int autoDraftType)
         {
