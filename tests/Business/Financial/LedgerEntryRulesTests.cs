@@ -1,4 +1,5 @@
 using System;
+using DPMS.Business;
 using DPMS.Business.Financial;
 using DPMS.Business.Security;
 using Xunit;
@@ -34,6 +35,17 @@ namespace DPMS.Tests.Business
 
             Assert.False(payment.IsValid);
             Assert.Throws<global::Csla.Rules.ValidationException>(() => payment.Save());
+        }
+
+        [Fact]
+        public void BankDraftPayment_DatedTomorrow_IsRefused()
+        {
+            var draft = TAR.Factory.StartNewCore(CodeType.NEW_ACH_TRANSACTION_DENTAL_80, 1, Credential.SystemUser);
+            draft.ARPatsNumber = 42;
+            draft.ARAmount = -50m;
+            draft.ARRecordDate = DateTimer.Today.AddDays(1);
+
+            Assert.False(draft.IsValid);
         }
 
         [Fact]
