@@ -329,9 +329,9 @@ namespace DPMS.Business.Insurance
         /// </summary>
         private void Child_DeleteSelf(SqlConnection connection)
         {
-            // The delete uses the current field value, not the original key. If the key was edited
-            // since loading, the criteria differ from the stored row.
-            DataPortal_Delete(new TFeeScheduleTypeCriteria(this._scheduleTypeID), connection);
+            // The delete uses the original key, so the stored row is found even if the key was
+            // edited since loading.
+            DataPortal_Delete(new TFeeScheduleTypeCriteria(this._originalScheduleTypeID), connection);
         }
         /// <summary>
         /// Deletes the <see cref="TFeeScheduleType" />.
@@ -341,8 +341,12 @@ namespace DPMS.Business.Insurance
         /// <exception cref="DBConcurrencyException">The entity is out of date on the client. Please update the entity and try again. This could also be thrown if the sql statement failed to execute.</exception>
         protected void DataPortal_Delete(TFeeScheduleTypeCriteria criteria, SqlConnection connection)
         {
-            // The delete runs on the caller's connection, which must already be open. Unlike
-            // insert and update, it does not open the connection itself.
+            // The delete runs on the caller's connection. Like insert and update, it opens the
+            // connection only when it is closed.
+            if (connection.State != ConnectionState.Open)
+            {
+                connection.Open();
+            }
             using (SqlCommand cmd = new SqlCommand($"DELETE FROM [dbo].[tFeeScheduleTypes] {ADOHelper.BuildWhereStatement(criteria.StateBag)}", connection))
             {
                 cmd.Parameters.AddRange(ADOHelper.SqlParameters(criteria.StateBag));

@@ -153,9 +153,9 @@ namespace DPMS.Business.Personal
 			}
 			else if (CreateDirectory)
 			{
-				// Replaces the local root with the patient folder path, so later operations on
-				// this instance use the patient folder as their base.
-				_localPath = CreatePatientDirectory(_localPath);
+				// Creates the patient folder under the local root; the root stays the base for
+				// later operations on this instance.
+				CreatePatientDirectory(_localPath);
 				return true;
 			}
 			return false;
@@ -236,15 +236,14 @@ namespace DPMS.Business.Personal
 		#region Private Methods
 
 		/// <summary>
-		/// Finds the patient folder by substring match on first name, last name and number, then
-		/// loads the first file whose name starts with the patient number, shrunk to at most
-		/// 200x200.
+		/// Finds the patient folder named "Last, First - Number", then loads the first file whose
+		/// name starts with the patient number, shrunk to at most 200x200.
 		/// </summary>
 		private void GetImage(string path)
 		{
 			if (Directory.Exists(path))
 			{
-				var patientDirectory = Directory.GetDirectories(path).Where(p => p.Contains(this._patient.PatsFirstName) && p.Contains(this._patient.PatsLastName) && p.Contains(this._patient.PatsNumber.ToString()));
+				var patientDirectory = Directory.GetDirectories(path).Where(p => Path.GetFileName(p) == string.Format("{0}, {1} - {2}", this._patient.PatsLastName, this._patient.PatsFirstName, this._patient.PatsNumber));
 				if (patientDirectory.Any())
 				{
 					var file = Directory.GetFiles(patientDirectory.First()).FirstOrDefault(f => new FileInfo(f).Name.StartsWith(this._patient.PatsNumber.ToString()));
@@ -313,7 +312,7 @@ namespace DPMS.Business.Personal
 			{
 				Directory.CreateDirectory(path);
 			}
-			var existingDirectory = Directory.GetDirectories(path).FirstOrDefault(d => d.Contains(this._patient.PatsFirstName) && d.Contains(this._patient.PatsLastName) && d.Contains(this._patient.PatsNumber.ToString()));
+			var existingDirectory = Directory.GetDirectories(path).FirstOrDefault(d => Path.GetFileName(d) == string.Format("{0}, {1} - {2}", this._patient.PatsLastName, this._patient.PatsFirstName, this._patient.PatsNumber));
 			if (existingDirectory != null)
 			{
 				if (existingDirectory.EndsWith("\\"))
@@ -356,6 +355,8 @@ namespace DPMS.Business.Personal
 		private void DeletePatientImage(string path)
 		{		
 			var directoryName = string.Format("{0}{1}, {2} - {3}", path, this._patient.PatsLastName, this._patient.PatsFirstName, this._patient.PatsNumber);
+			if (!Directory.Exists(directoryName))
+				return;
 			var files = Directory.GetFiles(directoryName);
 			foreach (var file in files)
 			{
