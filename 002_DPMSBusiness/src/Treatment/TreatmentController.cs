@@ -1481,66 +1481,7 @@ namespace DPMS.Business.Treatment
             CurrentHelperSelected = helper;
             ProcedureAmount = helper.Amount;
             helper.IsSupernumerary = IsSupernumerary;
-            if (!helper.IsWholeMouth)
-            {
-                if (helper.IsQuadrant)
-                {
-                    var quadrant = helper.QuadrantType;
-                    switch (quadrant)
-                    {
-                        case Quadrant.UL:
-                            for (var i = 9; i <= 16; i++)
-                            {
-                                SelectedTeeth.Add(i, false);
-                            }
-                            break;
-
-                        case Quadrant.UR:
-                            for (var i = 1; i <= 8; i++)
-                            {
-                                SelectedTeeth.Add(i, false);
-                            }
-                            break;
-
-                        case Quadrant.LL:
-                            for (var i = 17; i <= 24; i++)
-                            {
-                                SelectedTeeth.Add(i, false);
-                            }
-                            break;
-
-                        case Quadrant.LR:
-                            for (var i = 25; i <= 32; i++)
-                            {
-                                SelectedTeeth.Add(i, false);
-                            }
-                            break;
-                    }
-                }
-                else if (helper.IsArch)
-                {
-                    switch (helper.ArchType)
-                    {
-                        case Arch.UA:
-                            for (var i = 1; i <= 16; i++)
-                            {
-                                SelectedTeeth.Add(i, false);
-                            }
-                            break;
-
-                        case Arch.LA:
-                            for (var i = 17; i <= 32; i++)
-                            {
-                                SelectedTeeth.Add(i, false);
-                            }
-                            break;
-                    }
-                }
-                else
-                {
-                    SelectedTeeth.Add(helper.ToothID, helper.IsChildTooth);
-                }
-            }
+            SelectHelperTeeth(helper);
 
             if (helper.ProviderID != null)
             {
@@ -1776,6 +1717,29 @@ namespace DPMS.Business.Treatment
             ServiceDate = helper.OriginalDate;
             // SelectedTeeth is not cleared here, so the caller must clear it first or Add throws
             // on a tooth that is already present.
+            SelectHelperTeeth(helper);
+
+            if (helper.ProviderID != null)
+            {
+                var provider = TOCADocList.All.FirstOrDefault(x => x.OCADocPrimary == helper.ProviderID.Value);
+                if (provider != null)
+                {
+                    SelectedProvider = provider;
+                }
+                else
+                {
+                    SelectedProvider = null;
+                }
+            }
+            // For whole-mouth helpers ToothID is the default, so SetSurface finds no matching
+            // tooth and simply resets the surfaces.
+            SetSurface(helper.ToothID);
+        }
+
+        /// <summary>Adds the helper's teeth to SelectedTeeth: its quadrant's or arch's, or its one tooth;
+        /// none for a whole-mouth helper.</summary>
+        private void SelectHelperTeeth(TreatmentChartHelper helper)
+        {
             if (!helper.IsWholeMouth)
             {
                 if (helper.IsQuadrant)
@@ -1837,22 +1801,6 @@ namespace DPMS.Business.Treatment
                     SelectedTeeth.Add(helper.ToothID, helper.IsChildTooth);
                 }
             }
-
-            if (helper.ProviderID != null)
-            {
-                var provider = TOCADocList.All.FirstOrDefault(x => x.OCADocPrimary == helper.ProviderID.Value);
-                if (provider != null)
-                {
-                    SelectedProvider = provider;
-                }
-                else
-                {
-                    SelectedProvider = null;
-                }
-            }
-            // For whole-mouth helpers ToothID is the default, so SetSurface finds no matching
-            // tooth and simply resets the surfaces.
-            SetSurface(helper.ToothID);
         }
 
         public List<TDentalTreatmentPlan> SaveExit()
