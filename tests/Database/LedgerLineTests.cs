@@ -91,19 +91,9 @@ namespace DPMS.Tests.Database
         [Fact]
         public void PaidClaim_AndReturnedDraft_LinesAgreeWithDueNow()
         {
-            var tx = TDentalTreatmentPlan.NewTDentalTreatmentPlan();
-            tx.TxPatsNumber = _pat.PatsNumber; tx.TxProcNumber = 6; tx.TxStatus = 0; tx.TxDate = DateTimer.Today; tx.TxAmount = 300m; tx.TxProvider = 1;
-            tx = tx.Save();
-            TreatmentResolver.Resolve(_pat.PatsNumber, new[] { tx }, TreatmentResolver.TxStatus.STATUS_COMPLETED);
-            int charge = FinInfoFactory.GetByPatient(_pat.PatsNumber).FinLines.Single(l => l.ArCode == 73).ArTransNumber;
-            _pol = DPMS.Tests.Reports.ReportFiguresTests.NewPolicy(ref _pat, _tag, out _carrier);
-            TInsuranceCarrierList.RefreshCache();
-
             // File Insurance, as its window files the checked treatment (a code 78 line of the claim's total).
-            var claimInfo = new ClaimInfo(_pol, _pat);
-            claimInfo.SetTreatments(ClaimFiler.GetFileableTreatmentsByPolicy(_pol));
-            claimInfo.ClaimViews.ForEach(v => v.Selected = true);
-            new ClaimFiler(claimInfo).FileClaim();
+            var tx = FileClaimOfCompletedTreatments(300m).Single();
+            int charge = FinInfoFactory.GetByPatient(_pat.PatsNumber).FinLines.Single(l => l.ArCode == 73).ArTransNumber;
             decimal expected = TInsuranceInitialClaimDetailList.GetByTxNumber(tx.TxNumber).Single().AmtExpected;
 
             // Post Check for what the claim expects, as the insurance check window posts it.
@@ -138,25 +128,32 @@ namespace DPMS.Tests.Database
         [Fact]
         public void ClaimOfElevenTreatments_BooksEachClaimWithItsOwnTreatments()
         {
-            var txs = Enumerable.Range(0, 11).Select(i =>
+            // File Insurance with all eleven checked: a claim holds ten lines, so two claims are filed.
+            FileClaimOfCompletedTreatments(Enumerable.Repeat(100m, 11).ToArray());
+
+            var claimLines = TARList.Get(new TARCriteria { ARPatsNumber = _pat.PatsNumber }).Where(t => t.ARCode == 78).ToList();
+            Assert.Equal(2, claimLines.Count);
+            Assert.Equal(1100m, claimLines.Sum(t => t.ARAmount));
+        }
+
+        /// <summary>Completes a treatment of each amount for the patient, gives the patient a policy, and files
+        /// insurance with every treatment checked, as the File Insurance window does; returns the treatments.</summary>
+        private TDentalTreatmentPlan[] FileClaimOfCompletedTreatments(params decimal[] amounts)
+        {
+            var txs = amounts.Select(amount =>
             {
                 var tx = TDentalTreatmentPlan.NewTDentalTreatmentPlan();
-                tx.TxPatsNumber = _pat.PatsNumber; tx.TxProcNumber = 6; tx.TxStatus = 0; tx.TxDate = DateTimer.Today; tx.TxAmount = 100m; tx.TxProvider = 1;
+                tx.TxPatsNumber = _pat.PatsNumber; tx.TxProcNumber = 6; tx.TxStatus = 0; tx.TxDate = DateTimer.Today; tx.TxAmount = amount; tx.TxProvider = 1;
                 return tx.Save();
             }).ToArray();
             TreatmentResolver.Resolve(_pat.PatsNumber, txs, TreatmentResolver.TxStatus.STATUS_COMPLETED);
             _pol = DPMS.Tests.Reports.ReportFiguresTests.NewPolicy(ref _pat, _tag, out _carrier);
             TInsuranceCarrierList.RefreshCache();
-
-            // File Insurance with all eleven checked: a claim holds ten lines, so two claims are filed.
             var claimInfo = new ClaimInfo(_pol, _pat);
             claimInfo.SetTreatments(ClaimFiler.GetFileableTreatmentsByPolicy(_pol));
             claimInfo.ClaimViews.ForEach(v => v.Selected = true);
             new ClaimFiler(claimInfo).FileClaim();
-
-            var claimLines = TARList.Get(new TARCriteria { ARPatsNumber = _pat.PatsNumber }).Where(t => t.ARCode == 78).ToList();
-            Assert.Equal(2, claimLines.Count);
-            Assert.Equal(1100m, claimLines.Sum(t => t.ARAmount));
+            return txs;
         }
 
         /// <summary>A draft due today from an account on file (AutoDraftType 2 a card, 1 a bank account), as the Auto Draft dialog leaves it.</summary>
