@@ -151,11 +151,11 @@ namespace DPMS.Business.Caching.Digest {
             var dto = GetDTO(Criteria, refreshDateTime, forcedRefresh);
             #region Load Lists
             var resultDTO = _DAL.GetData(this, dto);
-            if (Criteria.PatDigestFlag && (forcedRefresh || _PatientDigestBag.LastModified.AddMilliseconds(SkipRefreshInterval) < refreshDateTime))
+            if (Criteria.PatDigestFlag && dto.PatientDtModfd != null)
                 _PatientDigestBag.Refresh(resultDTO.PatientDigestList, refreshDateTime);
-            if (Criteria.QueuingDigestFlag && (forcedRefresh || _QueuingDigestBag.LastModified.AddMilliseconds(SkipRefreshInterval) < refreshDateTime))
+            if (Criteria.QueuingDigestFlag && dto.QueuingDtModfd != null)
                 _QueuingDigestBag.Refresh(resultDTO.QueuingDigestList, refreshDateTime);
-            if (Criteria.ApptDigestFlag && (forcedRefresh || _AppointmentDigestBag.LastModified.AddMilliseconds(SkipRefreshInterval) < refreshDateTime))
+            if (Criteria.ApptDigestFlag && dto.TodayApptModfd != null)
                 _AppointmentDigestBag.Refresh(resultDTO.ApptDigestList, refreshDateTime);
             #endregion
         }
