@@ -87,5 +87,13 @@ namespace DPMS.Business
             object value = reader.GetValue(ordinal);
             return value as byte[] ?? System.Text.Encoding.UTF8.GetBytes(Convert.ToString(value));
         }
+
+        /// <summary>Whether the reader's rows have the column (a procedure may return columns its table has not).</summary>
+        public static bool HasColumn(SafeDataReader reader, string name)
+        {
+            for (int i = 0; i < reader.FieldCount; i++)
+                if (string.Equals(reader.GetName(i), name, StringComparison.OrdinalIgnoreCase)) return true;
+            return false;
+        }
     }
 }

@@ -308,17 +308,10 @@ namespace DPMS.Business.Schedule
 				_day = reader.GetString("day");
 				// ApptID and Statcd are plain auto-properties, not registered CSLA properties, so
 				// they are neither tracked for changes nor saved.
-				ApptID = HasColumn(reader, "ApptID") ? reader.GetInt32("ApptID") : 0;
-				Statcd = HasColumn(reader, "statcd") ? reader.GetInt32("statcd") : 0;
+				ApptID = ADOHelper.HasColumn(reader, "ApptID") ? reader.GetInt32("ApptID") : 0;
+				Statcd = ADOHelper.HasColumn(reader, "statcd") ? reader.GetInt32("statcd") : 0;
             }
             MarkOld();
-        }
-
-        private static bool HasColumn(SafeDataReader reader, string name)
-        {
-            for (int i = 0; i < reader.FieldCount; i++)
-                if (string.Equals(reader.GetName(i), name, StringComparison.OrdinalIgnoreCase)) return true;
-            return false;
         }
 
         #endregion

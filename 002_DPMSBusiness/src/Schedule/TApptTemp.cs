@@ -867,7 +867,7 @@ namespace DPMS.Business.Schedule
       // rule checks or marking the object dirty.
       using (BypassPropertyChecks)
       {
-        _attachedTxs = HasColumn(reader, "AttachedTxs") ? reader.GetString("AttachedTxs") : _attachedTxsProperty.DefaultValue;
+        _attachedTxs = ADOHelper.HasColumn(reader, "AttachedTxs") ? reader.GetString("AttachedTxs") : _attachedTxsProperty.DefaultValue;
         _patslastName = reader.GetString("PatslastName");
         _patsFirstName = reader.GetString("PatsFirstName");
         // Nullable columns fall back to the registered default, which is null, when the value is
@@ -907,13 +907,6 @@ namespace DPMS.Business.Schedule
       // MarkOld flags the object as existing and clean, so the next Save goes to DataPortal_Update
       // rather than DataPortal_Insert.
       MarkOld();
-    }
-
-    private static bool HasColumn(SafeDataReader reader, string name)
-    {
-      for (int i = 0; i < reader.FieldCount; i++)
-        if (string.Equals(reader.GetName(i), name, StringComparison.OrdinalIgnoreCase)) return true;
-      return false;
     }
 
       #endregion
