@@ -912,14 +912,9 @@ namespace DPMS.Business.Insurance
         }
 
         /// <summary>
-        /// XOR toggles the given bit. For example, 5 ^ 4 = 1 and 1 ^ 4 = 5. Applying it twice
-        /// restores the original value.
+        /// Sets or clears the given bit. For example, setting 4 in 1 gives 5 and clearing it in 5
+        /// gives 1; setting a bit that is already set changes nothing.
         /// </summary>
-        private int? FlipTheBit(int number, BitLocation location)
-        {
-            return number ^ (int)location;
-        }
-
         private int? SetTheBit(int number, BitLocation location, bool value)
         {
             return value ? number | (int)location : number & ~(int)location;
