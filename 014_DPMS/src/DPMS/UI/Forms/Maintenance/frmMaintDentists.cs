@@ -41,8 +41,8 @@ namespace DPMS.UI.Forms.Maintenance {
         }
 
         private void btnSave_Click(object sender, EventArgs e) {
-            // Closing relies on the grid having committed edits.
-            if (gvDentists.ValidateEditor())
+            // Ends the focused row's edit, which runs its validation and saves it, before closing.
+            if (gvDentists.ValidateEditor() && gvDentists.UpdateCurrentRow())
                 Close();
         }
 
