@@ -87,6 +87,8 @@ namespace DPMS.UI.Forms.Maintenance
 
         private void btnClose_Click(object sender, EventArgs e)
         {
+            gvMacro.CloseEditor();
+            gvMacro.UpdateCurrentRow();
             Close();
         }
 
