@@ -199,6 +199,10 @@ namespace DPMS.UI.Forms.Maintenance
                     using (new ShowWaitCursor())
                     {
                         savedQuestion = this.SaveQuestion(Question);
+                        if (savedQuestion == null)
+                        {
+                            return;
+                        }
                         // SetSystem reloads the question list but also calls SetEditMode(None),
                         // which clears the edit panel. Any rebinding has to come after this call.
                         this.SetSystem(Question.System);
@@ -354,11 +358,9 @@ namespace DPMS.UI.Forms.Maintenance
             try
             {
                 // The clone is what gets saved, so a failed save leaves the edited Question
-                // untouched and still bound. Save returns a new object, which is why the result is
-                // reassigned.
-                retTPDField = Question.Clone();
-
-                retTPDField = retTPDField.Save();
+                // untouched and still bound and returns null; a successful one returns the new
+                // object that Save gives back.
+                retTPDField = Question.Clone().Save();
             }
             catch (Csla.DataPortalException ex)
             {
