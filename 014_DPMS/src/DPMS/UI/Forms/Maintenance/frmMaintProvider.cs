@@ -87,7 +87,11 @@ namespace DPMS.UI.Forms.Maintenance
             if (_SaveColors != null)
             {
                 // Waits for the previous write so two tasks never write the file at once.
-                System.Threading.Tasks.Task.WaitAll(_SaveColors);
+                try
+                {
+                    System.Threading.Tasks.Task.WaitAll(_SaveColors);
+                }
+                catch (AggregateException) { }
             }
             _SaveColors = System.Threading.Tasks.Task.Factory.StartNew(() =>
             {
