@@ -28,6 +28,7 @@ namespace DPMS.UI.Forms.OnlineServices
         Mode _Mode;
         Merger _Merger;
         bool _AllMerged;
+        bool _AutoSavesOk = true;
 
         public event EventHandler<bool> MergeFinished;
 
@@ -470,7 +471,7 @@ namespace DPMS.UI.Forms.OnlineServices
                 Merge_LoadPatient();
                 if (_Merger.PatientDifferences.Count == 0)
                 {
-                    _Merger.SavePatient();
+                    _AutoSavesOk &= _Merger.SavePatient();
                     NewMode = Mode.MergeFamily;
                 }
             }
@@ -482,7 +483,7 @@ namespace DPMS.UI.Forms.OnlineServices
                 Merge_LoadFamily();
                 if (_Merger.FamilyDifferences.Count == 0)
                 {
-                    _Merger.SaveFamily();
+                    _AutoSavesOk &= _Merger.SaveFamily();
                     NewMode = Mode.MergeMedicalHistory;
                 }
             }
@@ -494,7 +495,7 @@ namespace DPMS.UI.Forms.OnlineServices
                 Merge_LoadMedicalHistory();
                 if (_Merger.MedicalHistoryDifferences.Count == 0)
                 {
-                    _Merger.SaveMedicalHistory();
+                    _AutoSavesOk &= _Merger.SaveMedicalHistory();
                     NewMode = Mode.MergePatientDatabase;
                 }
             }
@@ -509,7 +510,7 @@ namespace DPMS.UI.Forms.OnlineServices
                     Merge_LoadPatientDatabase();
                     if (_Merger.PatientDatabaseQuestionDifferences.Count == 0)
                     {
-                        _Merger.SavePatientDatabaseQuestions();
+                        _AutoSavesOk &= _Merger.SavePatientDatabaseQuestions();
                         _Merger.NextPatientDatabaseGroupName();
                         SetMode(Mode.MergePatientDatabase);
                         return;
@@ -527,7 +528,7 @@ namespace DPMS.UI.Forms.OnlineServices
                 SetStepTitle("Insurance Information");
                 Merge_LoadInsurance();
                 if (string.IsNullOrWhiteSpace(_Merger.GetInsuranceText())) {
-                    _Merger.SaveInsurance();
+                    _AutoSavesOk &= _Merger.SaveInsurance();
                     NewMode = Mode.MergePatientImage;
                 }
             }
@@ -547,11 +548,10 @@ namespace DPMS.UI.Forms.OnlineServices
 
                 // With no online photo there is nothing to choose, so the image step saves and
                 // closes the form itself. The form can therefore close while it is still loading,
-                // and it reports every step as merged.
+                // and it reports whether every automatic save succeeded.
                 if (_Merger.OnlineServicesPatientImage?.PatientImage == null)
                 {
-                    _Merger.SavePatientImage();
-                    _AllMerged = true;
+                    _AllMerged = _Merger.SavePatientImage() && _AutoSavesOk;
                     this.Close();
                 }
             }
