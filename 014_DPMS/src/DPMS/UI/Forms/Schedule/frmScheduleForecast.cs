@@ -131,10 +131,10 @@ namespace DPMS.UI.Forms.Schedule
                 }
             }
 
-            DateTime date;
+            DateTime date = DateTime.MinValue;
             // The range check runs only when parsing fails, and then date is DateTime.MinValue, so
             // a bad entry always becomes null here.
-            if (!DateTime.TryParse(e.Value.ToString(), out date))
+            if (e.Value == null || !DateTime.TryParse(e.Value.ToString(), out date))
             {
                 if (date <= DateTime.Now.AddYears(-10))
                 {
@@ -170,9 +170,9 @@ namespace DPMS.UI.Forms.Schedule
 
             Cursor.Current = Cursors.WaitCursor;
             lblMonth.Text = dtDatePicker.DateTime.ToString("MMMM yyyy");
-            // Moves the picked date back to day 1 of its month, keeping the time of day: 24 Aug
-            // 14:51 becomes 1 Aug 14:51.
-            var monthFirst = dtDatePicker.DateTime.AddDays(1 - dtDatePicker.DateTime.Date.Day);
+            // Moves the picked date back to midnight on day 1 of its month: 24 Aug
+            // 14:51 becomes 1 Aug 00:00.
+            var monthFirst = dtDatePicker.DateTime.Date.AddDays(1 - dtDatePicker.DateTime.Date.Day);
             // Last calendar day at midnight: 1 Aug plus one month is 1 Sep, minus one day is 31
             // Aug.
             var monthLast = monthFirst.AddMonths(1).AddDays(-1).Date;
@@ -182,7 +182,7 @@ namespace DPMS.UI.Forms.Schedule
             var dataSet = BLL.NetProductionForecast_Grouped(monthFirst, monthLast.AddDays(1));
 
             schForecast.LimitInterval.Start = monthFirst;
-            schForecast.LimitInterval.End = monthLast;
+            schForecast.LimitInterval.End = monthLast.AddDays(1);
             schedulerStorage1.Appointments.DataSource = dataSet.Tables[0];
             schForecast.Start = monthFirst;
 
@@ -215,7 +215,7 @@ namespace DPMS.UI.Forms.Schedule
                 printStyle.UseDefaultRange = false;
                 printStyle.OneMonthPerPage = true;
                 printStyle.StartRangeDate = schForecast.LimitInterval.Start;
-                // LimitInterval.End was set to the last day, so this range stops a day before it.
+                // LimitInterval.End was set to the day after month end, so this range stops on the last day.
                 printStyle.EndRangeDate = schForecast.LimitInterval.End.AddDays(-1);
                 printStyle.AppointmentFont = new System.Drawing.Font("Verdana", 8F);
                 printStyle.CalendarHeaderVisible = false;
