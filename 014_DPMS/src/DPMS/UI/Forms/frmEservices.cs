@@ -131,6 +131,9 @@ namespace DPMS.UI.Forms
             {
                 var logger = LogManager.GetCurrentClassLogger();
                 logger.Error(String.Format("Not sent: ({0}): {1}", string.Format("Recall Notification Upload [{0}]", TConfig.Current.ConfigECODE), ex.Message));
+                XtraMessageBox.Show(
+                    string.Format("The recall upload email was not sent: {0}\r\nPlease send the file {1} for upload manually.", ex.Message, fileName),
+                    "Recall Notification Upload", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
