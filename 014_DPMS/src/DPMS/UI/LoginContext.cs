@@ -175,10 +175,11 @@ namespace DPMS.UI
             catch (Exception exc)
             {
                 MessageBox.Show(exc.Message, "Error loading program");
+                Application.Exit();
+                return;
             }
 
-            // This reads TConfig.Current even when the config load above failed and was only
-            // reported in a message box.
+            // This reads TConfig.Current only after the config load above has succeeded.
             Global.OfficeID = TConfig.Current.OfficeId.ToString();
 
             // Auditor mode is stored in the static ApplicationInformation, not in the IsAuditor
