@@ -151,7 +151,8 @@ namespace DPMS.UI
         {
             // The marker shows only while a type is chosen.
             pictureBox1.Visible = cmbRefsType.EditValue != null;
-            int refType = int.Parse("" + this.cmbRefsType.EditValue);
+            int refType;
+            if (!int.TryParse("" + this.cmbRefsType.EditValue, out refType)) refType = int.MinValue;
             switch (refType)
             {
                 case (int)TRefList.TRefType.Patient:
@@ -254,6 +255,9 @@ namespace DPMS.UI
                     var dentist = f2.AddNewDentist();
                     if (dentist != null)
                     {
+                        _ProfList = TProfList.Get(new TProfCriteria { Deleted = false });
+                        this.cmbDoctor.Properties.DataSource = _ProfList.OrderBy(p => p.ProfLastName).ThenBy(p => p.ProfFirstName).ThenBy(p => p.ProfClinicName).ToList();
+                        this.cmbDoctor.Properties.DropDownRows = Math.Min(_ProfList.Count, 7);
                         // Selecting the new dentist raises lookupDoctor_EditValueChanged, which
                         // stores "type:ProfNumber".
                         this.cmbDoctor.EditValue = dentist.ProfNumber;
@@ -315,6 +319,7 @@ namespace DPMS.UI
                     // visibility, txtPatient and _Answer for that type. The patient name is
                     // therefore filled in after this line.
                     this.cmbRefsType.EditValue = 1;
+                    Answer = _Answer;
                     var num = 0;
                     // A numeric value is read as a patient number and shown as the patient's name.
                     // Anything else is shown as typed.
