@@ -21,12 +21,14 @@ namespace DPMS.UI.Services
                 var memoryStream = new MemoryStream(pdfBytes);
                 viewer.LoadDocument(memoryStream);
                 // Renders page 1 with its largest edge at 800 pixels.
-                var bitmap = viewer.CreateBitmap(1, 800);
-                var scaledBitmap = _imageService.ResizeIfGreater(bitmap, 800);
+                using (var bitmap = viewer.CreateBitmap(1, 800))
+                using (var scaledBitmap = _imageService.ResizeIfGreater(bitmap, 800))
                 // The thumbnail is drawn from the full render, sized to the resized image's
                 // dimensions.
-                var thumbnail = bitmap.GetThumbnailImage(scaledBitmap.Width,scaledBitmap.Height,()=>false,System.IntPtr.Zero);
-                return _imageService.ToBytes(thumbnail);
+                using (var thumbnail = bitmap.GetThumbnailImage(scaledBitmap.Width,scaledBitmap.Height,()=>false,System.IntPtr.Zero))
+                {
+                    return _imageService.ToBytes(thumbnail);
+                }
             }
         }
         public Bitmap ConvertPdfToImage_Legacy(Stream stream)
