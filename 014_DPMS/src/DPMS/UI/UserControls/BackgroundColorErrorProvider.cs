@@ -50,6 +50,9 @@ namespace DPMS.UI.UserControls
         /// </summary>
         private Container components = null;
 
+        // single tooltip component reused for controls that are not DevExpress editors
+        private ToolTip _toolTip = new ToolTip();
+
         // stores the original foreground colors so the controls styles
         // can be reset depending on if they are valid or not
         private Dictionary<Control, Color> _originalColors = new Dictionary<Control, Color>();
@@ -179,9 +182,9 @@ namespace DPMS.UI.UserControls
 
         /// <summary>
         /// DevExpress editors have their own ToolTip property. Other controls get their tooltip
-        /// through a new ToolTip component.
+        /// through the one ToolTip component this provider keeps.
         /// </summary>
-        private static void SetToolTip(Control control, string Message)
+        private void SetToolTip(Control control, string Message)
         {
             if (control is BaseEdit)
             {
@@ -190,7 +193,7 @@ namespace DPMS.UI.UserControls
             }
             else
             {
-                new ToolTip().SetToolTip(control, Message);
+                _toolTip.SetToolTip(control, Message);
             }
         }
 
@@ -362,6 +365,8 @@ namespace DPMS.UI.UserControls
             {
                 if (components != null)
                     components.Dispose();
+                if (_toolTip != null)
+                    _toolTip.Dispose();
             }
             base.Dispose(disposing);
         }
