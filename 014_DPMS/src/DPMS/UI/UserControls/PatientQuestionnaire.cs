@@ -110,14 +110,20 @@ namespace DPMS.UI.UserControls
                     if (question.QuestionID == 1017)//PreviousDentist
                     {
                         TCustomDataValue preValue = preValues.FirstOrDefault(x => x.FieldID == question.QuestionID);
-                        (question.ControlHandle as PreviousDentist).LoadAnswer(preValue.Value);
-                        question.Answer = preValue.Value;
+                        if (preValue != null)
+                        {
+                            (question.ControlHandle as PreviousDentist).LoadAnswer(preValue.Value);
+                            question.Answer = preValue.Value;
+                        }
                     }
                     else if (question.QuestionID == 1008) //Referal
                     {
                         TCustomDataValue preValue = preValues.FirstOrDefault(x => x.FieldID == question.QuestionID);
-                        (question.ControlHandle as Referral).LoadAnswer(preValue.Value);
-                        question.Answer = preValue.Value;
+                        if (preValue != null)
+                        {
+                            (question.ControlHandle as Referral).LoadAnswer(preValue.Value);
+                            question.Answer = preValue.Value;
+                        }
                     }
                 }
             }
@@ -259,6 +265,7 @@ namespace DPMS.UI.UserControls
                                     LogManager.GetCurrentClassLogger()
                                         .Debug(
                                             "Object \"policy\" is null and is attempting to be saved in DPMS.UI.UserControls.PatientQuestionnaire.");
+                                    continue;
                                 }
                                 TInsurancePol savedPolicy = policy.Save();
                                 if (_InsPolicies == null)
