@@ -88,10 +88,9 @@ namespace DPMS.UI
         public void AddNewIcon(int NewData)
         {
 
-            // The array is resized to NewData+1 elements. For example, icons at locations 0, 5 and
-            // 2, loaded in that order, leave a 3-element array after the third call. The element
-            // at 5 is cut off, and the later index then throws.
-            LibSupport.RedimPreserve<NewIcon>(ref this.Iconbar, NewData + 1);
+            // The array is grown to at least NewData+1 elements and never shrunk, so icons
+            // loaded in any order keep their entries.
+            LibSupport.RedimPreserve<NewIcon>(ref this.Iconbar, Math.Max(NewData + 1, this.Iconbar == null ? 0 : this.Iconbar.Length));
             this.Iconbar[NewData].Location = NewData;
             this.Iconbar[NewData].Name = "New Icon";
             this.Iconbar[NewData].Value = 3;
