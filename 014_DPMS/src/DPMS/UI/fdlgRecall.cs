@@ -920,14 +920,16 @@ namespace DPMS.UI {
             this.ShowDialog();
         }
         /// <summary>
-        /// Shows the dialog without resetting or loading recall values; strCurRecall only holds the
+        /// Shows the dialog with values loaded from the stored recalls; strCurRecall only holds the
         /// passed RecallID.
         /// </summary>
         public void InitAutoRenew(TPat patient, string RecallID)
         {
             _Patient = patient;
             strCurRecall = RecallID;
+            SetRecallDefault();
             Text = string.Format("Recall Appointment - {0}", _Patient.NameLF);
+            LoadRecallInformation(patient.PatsNumber);
             this.ShowDialog();
         }
         private void cmdCancel_Click(object sender, EventArgs e) {
@@ -1095,14 +1097,13 @@ namespace DPMS.UI {
                         case 3:
                             txtMonths_Dental.Value = item.RecallMonths;
                             // Convert.ToDateTime turns a null RecallDate into DateTime.MinValue,
-                            // but the summary line below reads RecallDate.Value and throws on
-                            // null.
+                            // and the summary line below uses the same conversion.
                             SSDateRecallDate_Dental.DateTime = Convert.ToDateTime(item.RecallDate);
                             txtRecallReason_Dental.Text = item.RecallReason;
                             CheckRecallEnabled_Dental.Checked = item.RecallEnabled;
                             EnableDentalControl(item.RecallEnabled);
                             Grid.Add(new {
-                                Recall = string.Format("Dental Recall for {0}", item.RecallDate.Value.ToShortDateString()),
+                                Recall = string.Format("Dental Recall for {0}", Convert.ToDateTime(item.RecallDate).ToShortDateString()),
                                 RecallID = item.RecallRecord,
                                 RecallType = item.RecallType
                             });
@@ -1115,7 +1116,7 @@ namespace DPMS.UI {
                             CheckRecallEnabled_Prophy.Checked = item.RecallEnabled;
                             EnableProphyControl(item.RecallEnabled);
                             Grid.Add(new {
-                                Recall = string.Format("Prophy Recall for {0}{1}", item.RecallDate.Value.ToShortDateString(), item.RecallRenew ? " - Renew" : ""),
+                                Recall = string.Format("Prophy Recall for {0}{1}", Convert.ToDateTime(item.RecallDate).ToShortDateString(), item.RecallRenew ? " - Renew" : ""),
                                 RecallID = item.RecallRecord,
                                 RecallType = item.RecallType
                             });
