@@ -607,6 +607,7 @@ namespace DPMS.UI
                 Font f = gvTreatmentPlan.Columns[0].AppearanceCell.Font;
                 string text = gvTreatmentPlan.GetRowCellDisplayText(e.RowHandle, "TxProcNumber").ToString();
                 SizeF strSize = g.MeasureString(text, f, widthSum);
+                g.Dispose();
                 elem.NoteHeight = Convert.ToInt32(strSize.Height);
                 // The 100 pixels added to the measured width give the note some horizontal slack
                 // beyond the text itself.
@@ -643,6 +644,7 @@ namespace DPMS.UI
                 Font f = gvTreatmentHistory.Columns[0].AppearanceCell.Font;
                 string text = gvTreatmentHistory.GetRowCellDisplayText(e.RowHandle, "TxProcNumber").ToString();
                 SizeF strSize = g.MeasureString(text, f, widthSum);
+                g.Dispose();
                 elem.NoteHeight = Convert.ToInt32(strSize.Height);
                 elem.NoteWidth = Convert.ToInt32(strSize.Width + 100);
                 e.RowHeight = elem.NoteHeight;
