@@ -68,9 +68,13 @@ namespace DPMS.UI
 
         private void gvTreatmentHistory_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
         {
-            // Delete is disabled only for status 17. The cast row is used without a null check, so
-            // focus must be on a data row.
+            // Delete is disabled only for status 17. When no data row is focused, the button state
+            // is left as it is.
             var row = (TDentalTreatmentPlan)gvTreatmentHistory.GetFocusedRow();
+            if (row == null)
+            {
+                return;
+            }
 
             if (row.TxStatus == 17)
             {
@@ -86,9 +90,8 @@ namespace DPMS.UI
         {
             var selectedRows = gvTreatmentPlan.GetSelectedRows();
 
-            // With one row or none selected, the focused row decides the button state. The row is
-            // dereferenced without a null check, so a focused group row or an empty grid would
-            // fail here.
+            // With one row or none selected, the focused row decides the button state. A focused
+            // group row or an empty grid falls back to the default button state.
             if (selectedRows.Count() > 1)
             {
                 MultipleSelectionEnableDisableButton(selectedRows);
@@ -97,7 +100,11 @@ namespace DPMS.UI
             {
                 groupControl1.Enabled = true;
                 TDentalTreatmentPlan row = (TDentalTreatmentPlan)gvTreatmentPlan.GetRow(gvTreatmentPlan.FocusedRowHandle);
-                EnableDisableButtons(row.TxStatus);
+                if (row != null)
+                {
+                    EnableDisableButtons(row.TxStatus);
+                }
+                else EnableDisableButtons();
             }
         }
 
