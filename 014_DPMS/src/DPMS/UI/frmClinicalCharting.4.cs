@@ -345,12 +345,8 @@ namespace DPMS.UI
                 }
                 else
                 {
-                    // A selected note without a reference adds every selected row, not just
-                    // itself. With two such notes, each selected row is added twice.
-                    foreach (var selRow in selectedRow)
-                    {
-                        notesToArchive.Add(((TDentalTreatmentPlan)view.GetRow(selRow)).Clone() as TDentalTreatmentPlan);
-                    }
+                    // A selected note without a reference adds only itself.
+                    notesToArchive.Add(row);
                 }
             }
         }
