@@ -143,9 +143,9 @@ namespace DPMS.UI
                 frmMain.RefreshPatient(true);
             }
 
-            // Both batches finish with a rebind of the medical history tab, even when nothing was
+            // Both batches finish with a rebind of the dental history tab, even when nothing was
             // selected.
-            BindGrid(mdlClinicalCharting.TabScreenType.TAB_SCREEN_MEDICAL_HISTORY);
+            BindGrid(mdlClinicalCharting.TabScreenType.TAB_SCREEN_DENTAL_HISTORY);
 
         }
 
@@ -245,9 +245,9 @@ namespace DPMS.UI
 
         private void btnNotePrint_Click(object sender, EventArgs e)
         {
-            // Every selected handle is passed to GetRow and cast to TDentalTreatmentPlan, with no
-            // filter for negative handles.
-            int[] selectionTx = gvTreatmentPlan.GetSelectedRows();
+            // Negative handles are skipped so group rows never reach GetRow; each data row is cast
+            // to TDentalTreatmentPlan.
+            int[] selectionTx = gvTreatmentPlan.GetSelectedRows().Where(x => x >= 0).ToArray();
             var txList = new List<TDentalTreatmentPlan>();
             
             foreach (int selection in selectionTx)
