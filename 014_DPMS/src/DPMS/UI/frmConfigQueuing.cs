@@ -336,7 +336,7 @@ namespace DPMS.UI
 				}
 				rst.Fields["ChairUsed"].Value = (chkChairUsed[i].CheckState == CheckState.Checked) ? "True" : "False";
 				rst.Fields["ChairName"].Value = (string.IsNullOrEmpty(txtChairName[i].Text)) ? "" : txtChairName[i].Text;
-				rst.Fields["ChairColor"].Value = lblChairColor[i].BackColor;
+				rst.Fields["ChairColor"].Value = System.Drawing.ColorTranslator.ToOle(lblChairColor[i].BackColor);
 				rst.Update();
 			}
 			rst.Close();
