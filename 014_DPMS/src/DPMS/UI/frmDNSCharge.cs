@@ -205,6 +205,7 @@ namespace DPMS.UI
             strMessage = strMessage + "\r\n" + "Charges apply.  What action do you want to take?";
             Label1.Text = strMessage;
             bCheckDNSCancel = false;
+            DefInstance = this;
             DefInstance.MdiParent = MdiParent;
             // This blocks until a button hides the form. With ControlBox off, those three buttons
             // are the way out.
