@@ -399,7 +399,7 @@ namespace DPMS.UI
         /// <returns>True if canceled the function</returns>
         public bool Run()
         {
-            fAbort = false;
+            fAbort = true;
             LoadForm();
             SetupDisplay();
 
