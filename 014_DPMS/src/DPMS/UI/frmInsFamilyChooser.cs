@@ -189,9 +189,9 @@ namespace DPMS.UI {
                     }
                     gcPatsSelected.VisibleIndex = 0;
                     gcPatsName.VisibleIndex = 1;
-                    // A visible index of -1 hides the column from the grid even though SetUpGrid
-                    // set Visible to true.
-                    gcSubscriberName.VisibleIndex = -1;
+                    // The subscriber column stays visible here, as SetUpGrid set it, so the
+                    // warning it carries is shown.
+                    gcSubscriberName.VisibleIndex = 2;
                     gcRelationship.VisibleIndex = 3;
                     break;
                 case FamilyChooseMode.DELETE_POLICY:
