@@ -364,9 +364,12 @@ namespace DPMS.UI
                 currentPymtAmt = check.SearchResults.Sum(x => x.PaymentAmt);
                 decimal newPaymentAmt;
                 newPaymentAmt = 0;
-                // CalculatePaymentAmt sets PaymentAmt as well as returning a value, so the zero
-                // payment set above is replaced by a value worked out from the check balance.
-                newPaymentAmt = CalculatePaymentAmt(detail, newPaymentAmt);
+                // CalculatePaymentAmt sets PaymentAmt as well as returning a value, so it only
+                // runs for an included line that is not denied, which keeps the zero payment above.
+                if (detail.Included && !chkDeny.Checked)
+                {
+                    newPaymentAmt = CalculatePaymentAmt(detail, newPaymentAmt);
+                }
 
             }
         }
