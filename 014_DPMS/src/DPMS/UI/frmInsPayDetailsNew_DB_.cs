@@ -327,7 +327,7 @@ namespace DPMS.UI
                 {// Cleared Amount has to equal check amount.
                     // The other-monies carrier must have an ID above zero; the red colour and
                     // focus point the user at the missing choice, and nothing is posted.
-                    if (Convert.ToInt32(cboCarrierInsOtherMonies.EditValue.ToString()) > 0) //Must select an account
+                    if (cboCarrierInsOtherMonies.EditValue != null && Convert.ToInt32(cboCarrierInsOtherMonies.EditValue.ToString()) > 0) //Must select an account
                     {
                         txtClearedAmt.BackColor = System.Drawing.SystemColors.Window;
                         check.PostCheck();
