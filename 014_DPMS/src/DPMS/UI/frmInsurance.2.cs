@@ -524,7 +524,7 @@ namespace DPMS.UI
             // Looks in FamilyClaims, unlike the view and resubmit actions, which look in
             // PatientClaims. claim may be null here; the auditor item below does not check for
             // that.
-            var claim = this._Controller.InsuranceInfo.FamilyClaims.FirstOrDefault(x => x.ClaimNumber == line.ClaimNumber);
+            var claim = line == null ? null : this._Controller.InsuranceInfo.FamilyClaims.FirstOrDefault(x => x.ClaimNumber == line.ClaimNumber);
 
             if (e.MenuType == GridMenuType.Row)
             {
