@@ -232,6 +232,7 @@ namespace DPMS.UI
                         QuickFind = new SearchPatient.frmSearchPatient();
                     }
                     
+                    QuickFind.PatientSelected -= SetPatient;
                     QuickFind.PatientSelected += SetPatient;
 
                     QuickFind.ShowDialog();
@@ -263,7 +264,7 @@ namespace DPMS.UI
 
         public static void SetPatient(int PatsNumber, bool forceRefresh, Global.MDIChildForms button, bool skipAlertsPopup)
         {
-            SetPatient(DPMS.Business.Personal.TPat.GetByPatsNumber(PatsNumber), forceRefresh, button, skipAlertsPopup);
+            SetPatient(DPMS.Business.Personal.TPat.GetByPatsNumber(PatsNumber), forceRefresh, button, false, skipAlertsPopup);
         }
 
         public static void RefreshPatient(bool skipAlertsPopup = false, bool ForcePatientReload = false)
@@ -388,8 +389,7 @@ namespace DPMS.UI
 
                 WaitStatus.Show("Filling Form data...");
 
-                // The new child form is built from Global.CurrentButton, not from the button
-                // argument. Callers therefore set Global.CurrentButton before reaching this point.
+                // The new child form is built from the button argument.
                 // For scheduler and document buttons this returns null.
                 newMdiChildForm = GetFormFromButtonIndex(button, Patient);
 
@@ -426,14 +426,14 @@ namespace DPMS.UI
                     defInstance.UpdateStatusBar();
                 }
 
-                // Document views are not hosted as MDI children, because GetFormFromButtonIndex
-                // returns null for them.
-                if (button != Global.MDIChildForms.CHILD_DOCUMENT)
+                // Document and scheduler views are not hosted as MDI children, because
+                // GetFormFromButtonIndex returns null for them.
+                if (newMdiChildForm != null)
                 {
                     newMdiChildForm.MdiParent = defInstance;
                 }
 
-                if (button != Global.MDIChildForms.CHILD_DOCUMENT)
+                if (newMdiChildForm != null)
                 {
                     newMdiChildForm.Show();
                 }
@@ -628,7 +628,7 @@ namespace DPMS.UI
 
         private static System.Windows.Forms.Form GetFormFromButtonIndex(Global.MDIChildForms buttonIndex, DPMS.Business.Personal.TPat pat)
         {
-            switch (Global.CurrentButton)
+            switch (buttonIndex)
             {
                 case Global.MDIChildForms.CHILD_PERSONAL:
                     {
@@ -841,9 +841,9 @@ namespace DPMS.UI
                 }
             }
 
-            // A handler is added on every call to a form that may be reused. Repeated calls on the
-            // same instance stack up subscriptions, and one selection then runs SetPatient once
-            // per subscription.
+            // The form may be reused, so the handler is removed before it is added again and one
+            // selection runs SetPatient once.
+            QuickFind.PatientSelected -= SetPatient;
             QuickFind.PatientSelected += SetPatient;
 
             if (!QuickFind.Visible)
