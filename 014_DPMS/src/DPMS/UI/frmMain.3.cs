@@ -994,7 +994,12 @@ namespace DPMS.UI
 
         private void mnu_TDLetterQue_Click(object sender, EventArgs e)
         {
-            // Converts the current PatsNumber string without a check; an empty string throws.
+            // Converts the current PatsNumber string; an empty string means no patient is selected.
+            if (this.CurrentPatsNumberString.Length < 1)
+            {
+                MessageBox.Show("You must select a patient first", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             LettersQue.ShowLetterQueue(Convert.ToInt32(this.CurrentPatsNumberString));
         }
 
