@@ -148,10 +148,10 @@ namespace DPMS.UI
         private void frmMain_Shown(object sender, EventArgs e)
         {
             // set custom menu items based on the user level
-            DefInstance.integrityCheckToolStripMenuItem.Visible = LoggedInUser.UserLevel == Userlevel.Manager || LoggedInUser.UserLevel == Userlevel.Manager;
-            DefInstance.eservicesToolStripMenuItem.Visible = LoggedInUser.UserLevel == Userlevel.Manager || LoggedInUser.UserLevel == Userlevel.Manager;
-            DefInstance.mnuToggleAuditorMode.Visible = LoggedInUser.UserLevel == Userlevel.Manager || LoggedInUser.UserLevel == Userlevel.Manager;
-            DefInstance.sendTestRTEToolStripMenuItem.Visible = LoggedInUser.UserLevel == Userlevel.Manager || LoggedInUser.UserLevel == Userlevel.Manager;
+            DefInstance.integrityCheckToolStripMenuItem.Visible = LoggedInUser?.UserLevel == Userlevel.Manager || LoggedInUser?.UserLevel == Userlevel.Manager;
+            DefInstance.eservicesToolStripMenuItem.Visible = LoggedInUser?.UserLevel == Userlevel.Manager || LoggedInUser?.UserLevel == Userlevel.Manager;
+            DefInstance.mnuToggleAuditorMode.Visible = LoggedInUser?.UserLevel == Userlevel.Manager || LoggedInUser?.UserLevel == Userlevel.Manager;
+            DefInstance.sendTestRTEToolStripMenuItem.Visible = LoggedInUser?.UserLevel == Userlevel.Manager || LoggedInUser?.UserLevel == Userlevel.Manager;
             if (LoggedInUser != null)
             {
                 // Each of these financial menus is shown only to users who cannot edit
@@ -742,9 +742,13 @@ namespace DPMS.UI
         private void btnCorrespondence_Click(object sender, EventArgs e)
         {
             var pat = DefInstance.CurrentPatient;
-            // The patient's bill party number is read with .Value and the first matching bill
-            // party is used.
-            var bill = DPMS.Business.Personal.TBillPartyList.GetByBillPartyNumber(pat.PatsBillPartyNumber.Value).FirstOrDefault();
+            // When the patient has a bill party number, the first matching bill party is used.
+            var bill = pat.PatsBillPartyNumber.HasValue ? DPMS.Business.Personal.TBillPartyList.GetByBillPartyNumber(pat.PatsBillPartyNumber.Value).FirstOrDefault() : null;
+            if (bill == null)
+            {
+                MessageBox.Show("There is no billing party associated with the current patient.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             using (var corr = new frmCorrespondenceNote(bill, pat))
             {
                 corr.ShowDialog();
