@@ -36,9 +36,9 @@ namespace DPMS.UI
             var merged = answers.Join(questions, a => a.FieldID, b => b.FieldID, (a, b) => new { Question = b.Caption, Answer = a.Value }).ToList();
             gcQuestions.DataSource = merged;
             lblPatientName.Text = pat.NameLF;
-            // This shows the shared DefInstance, not necessarily this object; if another form was
-            // constructed first and is still live, the grid and label filled above are not on the
-            // form shown.
+            // This makes this object the shared DefInstance and shows it, so the grid and label
+            // filled above are on the form shown.
+            DefInstance = this;
             DefInstance.MdiParent = MdiParent;
 			DefInstance.ShowDialog();
 		}
