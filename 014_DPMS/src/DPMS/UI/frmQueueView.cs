@@ -306,18 +306,15 @@ namespace DPMS.UI
 
 		private async Task LoadPatientPicture(int patientNumber)
 		{
-			await Task.Factory.StartNew(() =>
+			var image = await Task.Factory.StartNew(() => _fileCabinetService.GetPatientImage(patientNumber));
+			if (image != null)
 			{
-				var image = _fileCabinetService.GetPatientImage(patientNumber);
-				if (image != null)
-				{
-					pbPatientImage.Image = image;					
-				}
-				else
-				{
-					pbPatientImage.Image = null;
-				}
-			});
+				pbPatientImage.Image = image;					
+			}
+			else
+			{
+				pbPatientImage.Image = null;
+			}
 		}
 
 		#region Private methods
@@ -385,10 +382,10 @@ namespace DPMS.UI
 
 		public static void OpenMiniQueue()
 		{
-			// PopulateGrid runs before ShowDialog, so the grid is bound before Load fires.
+			// PopulateGrid runs when Load fires, after the form's own Load handler has filled the data.
 			using (var frmQueueView = new frmQueueView())
 			{
-				frmQueueView.PopulateGrid();
+				frmQueueView.Load += (s, e) => frmQueueView.PopulateGrid();
 				frmQueueView.ShowDialog();
 			}
 		}
