@@ -148,6 +148,7 @@ namespace DPMS.UI
         private DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo downHitInfo;
         private BindingList<QueuingDigest> _Data;
         private QueuingDigest row;
+        private readonly List<Control> _stationControls = new List<Control>();
 
         public frmQueuing()
         {
@@ -1063,6 +1064,7 @@ namespace DPMS.UI
                 {
                     form.lblNoAppts.Visible = true;
                     form.gvQueuing.Visible = false;
+                    form.gvQueuing.DataSource = form._Data;
                     form.lblNoAppts.BringToFront();
                 }
 
@@ -1221,11 +1223,19 @@ namespace DPMS.UI
         }
 
         /// <summary>
-        /// Each call adds a fresh set of labels and a refresh button to Controls. It is called on
+        /// Each call replaces the labels and refresh button from the previous call. It is called on
         /// load, on resize and after queue configuration.
         /// </summary>
         public void FillStations()
         {
+            foreach (Control oldControl in _stationControls)
+            {
+                Font oldFont = oldControl.Font;
+                Controls.Remove(oldControl);
+                oldControl.Dispose();
+                oldFont.Dispose();
+            }
+            _stationControls.Clear();
             // Labels start at 163, just below the picture box (27 + 130 = 157). They are spaced 36
             // apart: a height of 30 plus a gap of 6. With three labels they sit at 163, 199 and
             // 235.
@@ -1256,6 +1266,7 @@ namespace DPMS.UI
                     lbl.DragDrop += lblStation_DragDrop;
                     lbl.DragOver += lblStation_DragOver;
                     Controls.Add(lbl);
+                    _stationControls.Add(lbl);
                     yPos += 36;
                 }
 
@@ -1275,6 +1286,7 @@ namespace DPMS.UI
             btnRefresh.Font = new Font("Verdana", 13.0f, FontStyle.Bold);
             btnRefresh.Click += btnRefresh_Click;
             Controls.Add(btnRefresh);
+            _stationControls.Add(btnRefresh);
         }
 
         private void Form_Unload(object sender, EventArgs e)
