@@ -53,8 +53,7 @@ namespace DPMS.UI
             // on once that dialog returns.
             DPMS.UI.frmReceiptVerify frm = new DPMS.UI.frmReceiptVerify();
             frm.SetResultLabel(false);
-            frm.MdiParent = this.MdiParent;
-            frm.ShowDialog();
+            frm.ShowDialog(this.MdiParent);
             this.Close();
         }
 
