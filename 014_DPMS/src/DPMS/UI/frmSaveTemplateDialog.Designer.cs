@@ -262,7 +262,10 @@ namespace DPMS.UI
 		{
             using (frmSaveTemplateDialog dialog = new frmSaveTemplateDialog())
             {
-                dialog.ShowDialog();
+                if (dialog.ShowDialog() != DialogResult.OK)
+                {
+                    return 0;
+                }
                 return dialog._tmpID;
             }
 		}
@@ -296,6 +299,7 @@ namespace DPMS.UI
 
 		private void cmdSaveTemplate_Click(object sender, System.EventArgs e)
 		{
+			this.DialogResult = DialogResult.OK;
 			this.Close();
 		}
 
