@@ -77,6 +77,7 @@ namespace DPMS.UI
             using (var frm = new frmNewApptTypes()) frm.ShowDialog();
             // The reload shows any appointment type changes.
             LoadScheduler();
+            EnableDisableTimers(true);
         }
 
         /// <summary>Offers if schedule maint.</summary>
@@ -122,6 +123,8 @@ namespace DPMS.UI
                 frm.FormClosed += template_FormClosed;
                 frm.Show(this);
             }
+            else
+                EnableDisableTimers(true);
         }
 
         /// <summary>Templates the form closed.</summary>
@@ -130,6 +133,7 @@ namespace DPMS.UI
         private void template_FormClosed(object sender, FormClosedEventArgs e)
         {
             LoadScheduler();
+            EnableDisableTimers(true);
         }
 
         /// <summary>Mnus the show template click.</summary>
@@ -154,10 +158,9 @@ namespace DPMS.UI
 
             if (selectedDate != null)
             {
-                // The date is cut to its day by formatting and parsing it back with the current
-                // culture.
-                calDate.HotDate = Convert.ToDateTime(selectedDate.Value.ToString("MM/dd/yyyy"));
-                calDate.DateTime = Convert.ToDateTime(selectedDate.Value.ToString("MM/dd/yyyy"));
+                // The date is cut to its day.
+                calDate.HotDate = selectedDate.Value.Date;
+                calDate.DateTime = selectedDate.Value.Date;
                 devScheduler.Start = calDate.DateTime;
                 LoadScheduler();
             }
