@@ -554,6 +554,8 @@ namespace DPMS.UI
 
                 // The bitmap is anchored to the top-right corner of the appointment.
                 e.Cache.Paint.DrawImage(e.Graphics, Image, new Point(e.Bounds.Right - Image.Width, e.Bounds.Top));
+                indicatorGraphics.Dispose();
+                Image.Dispose();
                 _printingConfiguration.IsPrinting = false;//mark as false to ensure that everything is in default state
             }
 
