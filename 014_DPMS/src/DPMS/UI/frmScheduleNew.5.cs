@@ -558,7 +558,13 @@ namespace DPMS.UI
                     return;
                 }
             }
-            Appointment rtnAppt = _SelectedAppt;
+            Appointment currentAppt = _SelectedAppt == null ? null
+                : (from x in schedulerStorage.Appointments.Items
+                   where Convert.ToInt32(x.CustomFields["Apptid"]) == Convert.ToInt32(_SelectedAppt.CustomFields["Apptid"])
+                   && Convert.ToInt32(x.CustomFields["Chairid"]) == Convert.ToInt32(_SelectedAppt.CustomFields["Chairid"])
+                   && x.Start == _SelectedAppt.Start
+                   select x).FirstOrDefault();
+            Appointment rtnAppt = currentAppt;
 
             if (_SelectedAppt != null)
             {
@@ -611,14 +617,14 @@ namespace DPMS.UI
                 devScheduler.BeginUpdate();
                 devScheduler.SelectedAppointments.Clear();
                 // When no appointment is found in the chosen direction, the current appointment is
-                // selected again, so the selection is never left empty.
+                // selected again from storage.
                 if (rtnAppt != null)
                 {
                     devScheduler.SelectedAppointments.Add(rtnAppt);
                     _SelectedAppt = devScheduler.SelectedAppointments[0].Copy();
                 }
-                else
-                    devScheduler.SelectedAppointments.Add(_SelectedAppt);
+                else if (currentAppt != null)
+                    devScheduler.SelectedAppointments.Add(currentAppt);
 
                 devScheduler.EndUpdate();
 
