@@ -127,8 +127,9 @@ namespace DPMS.UI
             TNeedsAppt.RemoveFromNeedsAppt(((WaitingListItemInfo)grvNeedsAppt.GetFocusedRow()).Number);
             Cursor.Current = cursor;
 
-            // Throws if the appointment worker is still busy from an earlier load.
-            workerLoadAppts.RunWorkerAsync();
+            // Skipped while the appointment worker is still busy from an earlier load.
+            if (!workerLoadAppts.IsBusy)
+                workerLoadAppts.RunWorkerAsync();
         }
 
         private void mnuFinancial_Click(object sender, EventArgs e)
