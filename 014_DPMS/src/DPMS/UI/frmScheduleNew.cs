@@ -494,15 +494,15 @@ namespace DPMS.UI
                     scheduleInstance.LoadScheduler();
                     scheduleInstance.Resize();
                     scheduleInstance._InitialLoading = false;
-                    // The credential is attached only to a newly created form. When an open
-                    // scheduler is reused, its earlier _schedulerUser stays in place even though a
-                    // new login may just have been taken.
+                    // The credential is attached to the newly created form here. A reused
+                    // scheduler receives the credential from the latest login in the branch below.
                     scheduleInstance._schedulerUser = userCredential;
                     Cursor.Current = Cursors.Default;
                 }
                 else
                 {
                     scheduleInstance = (frmScheduleNew)mySchedule;
+                    scheduleInstance._schedulerUser = userCredential;
                     // The reused form is hidden and then shown again on the next line, so it comes
                     // back maximized and in front of the main window instead of remaining behind
                     // it.
@@ -523,8 +523,7 @@ namespace DPMS.UI
         /// <summary>
         /// Shows the scheduler on the date of the given appointment, using the same audit-mode
         /// login rule as ShowScheduler. The appointment must not be null, because its Dtappt is
-        /// read to choose the date. Nothing here calls Show, so a newly created form only becomes
-        /// visible if something else shows it.
+        /// read to choose the date. A newly created form is shown here, owned by the main window.
         /// </summary>
         public static void JumpToAppt(TAppt appointmentToJumpTo)
         {
@@ -575,6 +574,10 @@ namespace DPMS.UI
                     // The target is only stored here, after the schedule has loaded. Selecting or
                     // scrolling to it is left to code that reads AppointmentToJumpTo later.
                     scheduleInstance.AppointmentToJumpTo = appointmentToJumpTo;
+                    if (!bolFormIsOpen)
+                    {
+                        scheduleInstance.Show(frmMain.DefInstance);
+                    }
                 }
                 catch (Exception exc)
                 {
