@@ -740,8 +740,12 @@ namespace DPMS.UI
 
         private void EditHelperChanged()
         {
-            // Assumes a data row is focused. A null row would throw when Comments is read.
+            // Does nothing when no data row is focused.
             var helper = gvTreatment.GetFocusedRow();
+            if (helper == null)
+            {
+                return;
+            }
             controller.CurrentHelperSelected = (TreatmentChartHelper)helper;
             txtComments.Text = controller.CurrentHelperSelected.Comments;
             controller.SetUpHelper(controller.CurrentHelperSelected);
