@@ -66,13 +66,9 @@ namespace DPMS.UI
 
         private void cmdSaveComplete_Click(object sender, EventArgs e)
         {
-            _ListTreatments.AddRange(controller.SaveExitComplete());
-
             if (controller.Mode == TreatmentController.ChartMode.Add)
             {
-                // The provider check runs after SaveExitComplete has already added rows to
-                // _ListTreatments, so pressing the button again after a failed check adds them a
-                // second time.
+                // The provider check runs before SaveExitComplete adds rows to _ListTreatments.
                 if (controller.ProcCodesToAdd.Where(x => x.ProviderID == null || x.ProviderID.Value == 0).Any())
                 {
                     // Red marks the missing provider; cboProvider_EditValueChanged sets it back to
@@ -80,6 +76,7 @@ namespace DPMS.UI
                     cboProvider.BackColor = System.Drawing.Color.Red;
                     return;
                 }
+                _ListTreatments.AddRange(controller.SaveExitComplete());
                 //HANDLE STATUSES
                 NLog.LogManager.GetCurrentClassLogger().Debug("cmdSaveComplete_Click: " + controller.CurrentPatient.PatsNumber.ToString());
                                
@@ -91,6 +88,7 @@ namespace DPMS.UI
             }
             else
             {
+                _ListTreatments.AddRange(controller.SaveExitComplete());
                 // In edit mode, rows with TxStatus 18 are saved directly here; every other row
                 // goes to the charting form to be completed.
                 var ListExisting = _ListTreatments.Where(x => x.TxStatus == 18).ToList();
@@ -315,7 +313,7 @@ namespace DPMS.UI
         private void gvTreatment_SelectionChanged(object sender, DevExpress.Data.SelectionChangedEventArgs e)
         {
             // When several rows are selected, amount, comments and surface are disabled, because
-            // multi-row saves take only a comment (see cmdSaveEditExit_Click).
+            // multi-row saves apply only the provider (see SaveMultipleEditHelper).
             if (gvTreatment.GetSelectedRows().Count() > 1)
             {
                 txtAmount.Enabled = txtComments.Enabled = gcSurface.Enabled = false;
