@@ -610,10 +610,10 @@ namespace DPMS.UI
 			chkIncludeFeeToAgency.Checked = DPMS.Business.Maint.TConfig.Current.SendFeeToAgency;
 			TOCAmount.Text = System.Convert.ToString(DPMS.Business.Maint.TConfig.Current.CollectionFee);
 			// The radio button showing the percentage is checked when the configured option is
-			// Amount, and the "Amount" button when it is Percent. Any fee logic keyed on these
+			// Percent, and the "Amount" button when it is Amount. Any fee logic keyed on these
 			// buttons depends on this pairing.
-			_optCollectionFee_0.Checked = DPMS.Business.Maint.TConfig.Current.CollectionOption == DPMS.Business.Maint.TConfig.ColOption.Amount;
-			_optCollectionFee_1.Checked = DPMS.Business.Maint.TConfig.Current.CollectionOption == DPMS.Business.Maint.TConfig.ColOption.Percent;
+			_optCollectionFee_0.Checked = DPMS.Business.Maint.TConfig.Current.CollectionOption == DPMS.Business.Maint.TConfig.ColOption.Percent;
+			_optCollectionFee_1.Checked = DPMS.Business.Maint.TConfig.Current.CollectionOption == DPMS.Business.Maint.TConfig.ColOption.Amount;
 			// The percentage radio button's caption shows the configured percent, replacing the
 			// "%" set in the designer.
 			_optCollectionFee_0.Text = System.Convert.ToString(DPMS.Business.Maint.TConfig.Current.CollectionPercent) + " %";
@@ -830,16 +830,15 @@ namespace DPMS.UI
 			{
 				var items = scCharges.DataSource as List<FinLine>;
 				var finLines = DPMS.Business.Financial.FinInfoFactory.GetPastDueTreatments(int.Parse(mstrPatsNumber));
-				// The new lines are appended to the existing list, so lines already in the grid
-				// can appear twice. The button disables itself after one use.
-				items.AddRange(finLines);
+				// The new lines are appended to the existing list, skipping lines already in the
+				// grid. The button disables itself after one use.
+				items.AddRange(finLines.Where(f => !items.Any(i => Equals(i.ArTransNumber, f.ArTransNumber))).ToList());
 				scCharges.DataSource = items;
 				scCharges.RefreshDataSource();
 				scCharges.Refresh();
 
-				// Only txtAmount is updated here, so the fee and breakdown stay stale until a
-				// selection or option changes.
-				txtAmount.Text = (scCharges.DataSource as List<FinLine>).Where(x => x.IsSelected).Sum(x => x.ChgBalance).ToString();
+				// The amount, fee and breakdown are recomputed from the current selection.
+				SetupControlsText((scCharges.DataSource as List<FinLine>).Where(x => x.IsSelected).Sum(x => x.ChgBalance));
 				cmdAddUnpaidCharges.Enabled = false;
 			}
 		}
