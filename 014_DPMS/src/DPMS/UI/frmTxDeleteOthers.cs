@@ -150,7 +150,7 @@ namespace DPMS.UI
             this.columnSelect.FieldName = "IsSelected";
             this.columnSelect.Name = "columnSelect";
             this.columnSelect.OptionsColumn.ShowCaption = false;
-            this.columnSelect.UnboundType = DevExpress.Data.UnboundColumnType.Boolean;
+            this.columnSelect.UnboundType = DevExpress.Data.UnboundColumnType.Bound;
             this.columnSelect.Visible = true;
             this.columnSelect.VisibleIndex = 0;
             this.columnSelect.Width = 21;
