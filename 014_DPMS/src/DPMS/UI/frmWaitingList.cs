@@ -283,7 +283,7 @@ private void  FilterSetup()
         {
             // The DNS and Cancelled hiding is only a grid view filter and does not change the data
             // source, so it is applied again here for the report.
-            var waitList = (gcWaitList.DataSource as List<WaitingListItemInfo>).AsEnumerable();
+            var waitList = (gcWaitList.DataSource as List<WaitingListItemInfo> ?? new List<WaitingListItemInfo>()).AsEnumerable();
 
             waitList = CheckHidden(chkHideDns.Checked, "DNS", waitList);
             waitList = CheckHidden(chkHideCancelled.Checked, "Cancelled", waitList);
