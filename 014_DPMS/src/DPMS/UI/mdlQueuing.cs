@@ -44,9 +44,12 @@ namespace DPMS.UI
             DateTime now = DateTimer.Now;
             foreach (TApptTemp appt in list)
             {
-                // Every appointment needs a match in patList. First throws otherwise, including
-                // for appointments with a null PatsNumber, which the lookup array leaves out.
-                TQueuing.CreateNewTQueuing(appt, patList.First(x => x.PatsNumber == appt.PatsNumber), now);
+                // Appointments without a match in patList are skipped, including those with
+                // a null PatsNumber, which the lookup array leaves out.
+                var pat = patList.FirstOrDefault(x => x.PatsNumber == appt.PatsNumber);
+                if (pat == null)
+                    continue;
+                TQueuing.CreateNewTQueuing(appt, pat, now);
             }
         }
 
