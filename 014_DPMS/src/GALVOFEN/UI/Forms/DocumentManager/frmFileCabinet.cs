@@ -899,8 +899,8 @@ namespace DPMS.UI.Forms.DocumentManager
                 var tabpage = GetOrCreateGalleryGroup(appointment.ApptLongDesc);
                 tabpage.Items.Clear();
                 // The items here go through CreateGalleryItem directly, so a listing whose
-                // thumbnail fails adds a null to the array.
-                tabpage.Items.AddRange(listings.Select(CreateGalleryItem).ToArray());
+                // thumbnail fails is left out of the array.
+                tabpage.Items.AddRange(listings.Select(CreateGalleryItem).Where(x => x != null).ToArray());
 
                 SetSelectedTab(tabpage.Caption);
             }
@@ -1066,10 +1066,17 @@ namespace DPMS.UI.Forms.DocumentManager
             LoginContext.DigestManagerTask.Wait();
             Cursor.Current = Cursors.Default;
             var quickFind = frmMain.DefInstance.QuickFind;
-            // A handler is added on each click to the shared QuickFind dialog and never removed,
-            // so later selections raise it once per earlier click.
+            // A handler is added to the shared QuickFind dialog for this showing only and removed
+            // once the dialog closes.
             quickFind.PatientSelected += QuickFind_PatientSelected;
-            quickFind.ShowDialog();
+            try
+            {
+                quickFind.ShowDialog();
+            }
+            finally
+            {
+                quickFind.PatientSelected -= QuickFind_PatientSelected;
+            }
         }
 
 
@@ -1093,7 +1100,14 @@ namespace DPMS.UI.Forms.DocumentManager
         {
             var quickFind = frmMain.DefInstance.QuickFind;
             quickFind.PatientSelected += QuickFind_PatientSelectedForTransfer;
-            quickFind.ShowDialog();
+            try
+            {
+                quickFind.ShowDialog();
+            }
+            finally
+            {
+                quickFind.PatientSelected -= QuickFind_PatientSelectedForTransfer;
+            }
         }
 
         private void QuickFind_PatientSelectedForTransfer(object sender, int toPatientId)
