@@ -97,7 +97,14 @@ namespace DPMS.UI.Forms.EOD
 
         private void btnPostAndContinue_Click(object sender, EventArgs e)
         {
-            PostStatements();
+            try
+            {
+                PostStatements();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             DialogResult = DialogResult.OK;
             mdlEndOfDay.LoadNextEODScreen();
             Close();
@@ -118,6 +125,7 @@ namespace DPMS.UI.Forms.EOD
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
