@@ -95,6 +95,8 @@ namespace DPMS.UI.Forms.Maintenance
             // Rebinding shows added or renamed schedules in the dropdown. It also raises
             // CurrentChanged, which reloads the grid.
             bsFeeSchedules.DataSource = TFeeScheduleList.SortedTFeeSchedule();
+            // Return to the schedule still selected in the dropdown.
+            cboFeeSchedules_EditValueChanged(cboFeeSchedules, EventArgs.Empty);
         }
         private void btnAdd_Click(object sender, EventArgs e)
         {
