@@ -15,7 +15,7 @@ namespace DPMS.UI
     {
         private readonly TAppt _appt;
         private bool _reasonEnabled;
-        private bool _cancelled;
+        private bool _cancelled = true;
 
         private frmApptCancelPrompt(TAppt appt)
         {
@@ -52,7 +52,7 @@ namespace DPMS.UI
                 WaiveCharge = f.rbWaive.Checked;
                 cancelled = f._cancelled;
             }
-            // Returns true only when the dialog did not end through the Cancel button.
+            // Returns true only when the dialog ended through the OK button.
             return !cancelled;
         }
 
