@@ -152,19 +152,23 @@ namespace DPMS.UI
                 catch(DataPortalException ex)
                 {
 
-                    // The popup appears only when the portal error wraps two nested inner
-                    // exceptions. The dialog closes with Cancel either way.
+                    // The service popup appears when the portal error wraps two nested inner
+                    // exceptions; otherwise the error message is shown. The dialog closes with Cancel either way.
                     if(ex.InnerException != null && ex.InnerException.InnerException != null)
                     {
                         frmPopup.Popup("Autopay Services are currently unavailable. Please contact Helpdesk.", "Error", PopupIconType.Information);
                     }
+                    else
+                    {
+                        frmPopup.Popup(ex.Message, "Error", PopupIconType.Information);
+                    }
                     this.DialogResult = DialogResult.Cancel;
 
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
 
-                    
+                    frmPopup.Popup(ex.Message, "Error", PopupIconType.Information);
                     
                     this.DialogResult = DialogResult.Cancel;
 
@@ -377,7 +381,9 @@ namespace DPMS.UI
             {
                 // Writing Text here raises TextChanged again. The second pass produces the same
                 // string.
+                int caret = txtBox.SelectionStart;
                 txtBox.Text = FirstCharToUpper(txtBox.Text);
+                txtBox.SelectionStart = caret;
             }
         }
 
@@ -387,7 +393,9 @@ namespace DPMS.UI
 
             if (txtBox != null)
             {
+                int caret = txtBox.SelectionStart;
                 txtBox.Text = FirstCharToUpper(txtBox.Text);
+                txtBox.SelectionStart = caret;
             }
         }
 
@@ -397,7 +405,9 @@ namespace DPMS.UI
 
             if (txtBox != null)
             {
+                int caret = txtBox.SelectionStart;
                 txtBox.Text = FirstCharToUpper(txtBox.Text);
+                txtBox.SelectionStart = caret;
             }
         }
 
@@ -407,7 +417,9 @@ namespace DPMS.UI
 
             if (txtBox != null)
             {
+                int caret = txtBox.SelectionStart;
                 txtBox.Text = FirstCharToUpper(txtBox.Text);
+                txtBox.SelectionStart = caret;
             }
         }
 
@@ -417,7 +429,9 @@ namespace DPMS.UI
 
             if (txtBox != null)
             {
+                int caret = txtBox.SelectionStart;
                 txtBox.Text = FirstCharToUpper(txtBox.Text);
+                txtBox.SelectionStart = caret;
             }
         }
 
@@ -427,7 +441,9 @@ namespace DPMS.UI
 
             if (txtBox != null)
             {
+                int caret = txtBox.SelectionStart;
                 txtBox.Text = FirstCharToUpper(txtBox.Text);
+                txtBox.SelectionStart = caret;
             }
         }
 
