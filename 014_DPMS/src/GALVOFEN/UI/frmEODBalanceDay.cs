@@ -180,7 +180,7 @@ namespace DPMS.UI
 		private void gvChecks_CustomUnboundColumnData(object sender, CustomColumnDataEventArgs e)
 		{
 			var view = sender as GridView;
-			var id = view.GetRowCellValue(e.ListSourceRowIndex, "ARTransNumber");
+			var id = view.GetListSourceRowCellValue(e.ListSourceRowIndex, "ARTransNumber");
 
 			if (e.Column.FieldName == "columnChecksCI")
 			{
@@ -205,7 +205,7 @@ namespace DPMS.UI
 		private void gvCash_CustomUnboundColumnData(object sender, CustomColumnDataEventArgs e)
 		{
 			var view = sender as GridView;
-			var id = view.GetRowCellValue(e.ListSourceRowIndex, "ARTransNumber");
+			var id = view.GetListSourceRowCellValue(e.ListSourceRowIndex, "ARTransNumber");
 
 			if (e.Column.FieldName == "columnCashCI")
 			{
@@ -230,7 +230,7 @@ namespace DPMS.UI
 		private void gvCreditCard_CustomUnboundColumnData(object sender, CustomColumnDataEventArgs e)
 		{
 			var view = sender as GridView;
-			var id = view.GetRowCellValue(e.ListSourceRowIndex, "ARTransNumber");
+			var id = view.GetListSourceRowCellValue(e.ListSourceRowIndex, "ARTransNumber");
 
 			if (e.Column.FieldName == "columnCreditCardCI")
 			{
@@ -255,7 +255,7 @@ namespace DPMS.UI
 		private void gvThirdPartyFinancing_CustomUnboundColumnData(object sender, CustomColumnDataEventArgs e)
 		{
 			var view = sender as GridView;
-			var id = view.GetRowCellValue(e.ListSourceRowIndex, "ARTransNumber");
+			var id = view.GetListSourceRowCellValue(e.ListSourceRowIndex, "ARTransNumber");
 
 			if (e.Column.FieldName == "columnThirdPartyFinancingCI")
 			{

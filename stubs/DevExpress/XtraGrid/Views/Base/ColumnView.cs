@@ -424,6 +424,10 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public object GetRowCellValue(int rowHandle, string fieldName) => GetValue(GetRow(rowHandle), fieldName);
 
+        /// <summary>A field's value of the row at a place of the data source, whatever the view's sort and filter.</summary>
+        public object GetListSourceRowCellValue(int listSourceRowIndex, string fieldName) =>
+            _list != null && listSourceRowIndex >= 0 && listSourceRowIndex < _list.Count ? GetValue(_list[listSourceRowIndex], fieldName) : null;
+
         /// <summary>The text a cell shows.</summary>
         public string GetRowCellDisplayText(int rowHandle, GridColumn column) => column == null ? string.Empty : DisplayText(column, GetRowCellValue(rowHandle, column), rowHandle);
 
