@@ -264,6 +264,8 @@ namespace DPMS.UI
                         {
                             DoReinstate(data.PolicyID, ucLogin.CurrentValidatedUser, dt, _IsEdit);
                         }
+                        else
+                            return;
                         break;
                     case ModifyMode.MODE_TERMINATE:
                         if (DateTime.TryParse(txtTerminationDate.Text, out dt))
@@ -280,10 +282,12 @@ namespace DPMS.UI
                             string other = txtOtherReason.Text;
                             DoTerminate(data.PolicyID, ucLogin.CurrentValidatedUser, dt, reason, other, _IsEdit);
                         }
+                        else
+                            return;
                         break;
                 }
-                // This runs after the main action whatever that action did, including when the
-                // date fails to parse and nothing was saved. Family members are then offered the
+                // This runs after the main action. If the date fails to parse, Save returns
+                // above and the dialog stays open. Family members are then offered the
                 // same change.
                 CheckFamilyMembers();
 
@@ -292,7 +296,7 @@ namespace DPMS.UI
                 if (_Mode == ModifyMode.MODE_REINSTATE)
                     CheckBackFiles();
 
-                // The dialog reports OK even if the date failed to parse in the step above.
+                // The dialog reports OK only once the main action has run.
                 DialogResult = DialogResult.OK;
                 this.Close();
             }
