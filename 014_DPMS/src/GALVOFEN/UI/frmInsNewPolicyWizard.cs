@@ -356,7 +356,7 @@ namespace DPMS.UI
 			{
 				((TextEdit)parent).Text = String.Empty;
 			}
-			else if (parent is RadioGroup)
+			else if (parent is RadioGroup && parent != rdgPolicyType)
 			{
 				((RadioGroup)parent).EditValue = null;
 			}
