@@ -104,7 +104,7 @@ namespace DPMS.UI
         {
             int Percent;
             // Non-integer text leaves the benefit unchanged, but it still counts as a change.
-            if (int.TryParse(((TextEdit)sender).EditValue.ToString(), out Percent))
+            if (int.TryParse(Convert.ToString(((TextEdit)sender).EditValue), out Percent))
                 UpdateInsuranceCoverageController.UpdateBenefitPercent(gvBenefits.GetFocusedRow(), Percent);
 
             _SomethingChanged = true;
