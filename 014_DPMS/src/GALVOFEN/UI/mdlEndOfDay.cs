@@ -222,6 +222,7 @@ namespace DPMS.UI
                             {
                                 DevExpress.XtraEditors.XtraMessageBox.Show("There are no statements to process!", "Processing Statements",
                                         System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                                LoadNextEODScreen();
                             }
                         }
 						break;
