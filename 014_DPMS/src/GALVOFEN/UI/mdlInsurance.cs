@@ -316,7 +316,9 @@ namespace DPMS.UI
             var fStandard = (string.Empty);
             mdlInsuranceGetStandardFee = 0;
             fStandard = GetStandardPlan();
-            // With no standard schedule, Convert.ToInt32 on the empty string throws. It also runs
+            if (string.IsNullOrEmpty(fStandard))
+                return mdlInsuranceGetStandardFee;
+            // With no standard schedule, the fee is zero. Convert.ToInt32 runs
             // for every element, because the conversion sits inside the lambda.
             var feeSchedule = TFeeScheduleAmtList.All.FirstOrDefault(x => x.FeeID == Convert.ToInt32(fStandard) && x.ProcedureID == Convert.ToInt32(ProcCodeID));
             if(feeSchedule != null)
