@@ -37,7 +37,7 @@ namespace DPMS.UI
 
 		public static void MakeFileCopy(string Source, string Destination)
 		{
-			Interaction.CallByName(null, "FileCopy", CallType.Method, Source, Destination);
+			FileSystem.FileCopy(Source, Destination);
 		}
 
 		#region internal Enum
@@ -134,7 +134,10 @@ namespace DPMS.UI
             if (tarList == null || tarList.Count == 0)
                 return ""; // Empty string
 
-            // Max throws when the list has rows but none for this patient.
+            // No rows for this patient also gives an empty string.
+            if (!tarList.Any(x => x.ARPatsNumber == PatientNumber))
+                return "";
+
             var maxTransNum = tarList
                 .Where(x => x.ARPatsNumber == PatientNumber)
                 .Max(x => x.ARTransNumber);
