@@ -93,7 +93,7 @@ namespace DPMS.Reports.Forms
             System.Collections.Generic.List<InsProcCodeInfo> selectedList = this.procCodeInfoSelected.DataSource as System.Collections.Generic.List<InsProcCodeInfo>;
             System.Collections.Generic.List<InsProcCodeInfo> availableList = this.procCodeInfoAvailable.DataSource as System.Collections.Generic.List<InsProcCodeInfo>;
 
-            foreach (object item in lbDoNotInclude.SelectedItems)
+            foreach (object item in lbDoNotInclude.SelectedItems.Cast<object>().ToList())
             {
                 if (item != null)
                 {
@@ -114,7 +114,7 @@ namespace DPMS.Reports.Forms
             System.Collections.Generic.List<InsProcCodeInfo> selectedList = this.procCodeInfoSelected.DataSource as System.Collections.Generic.List<InsProcCodeInfo>;
             System.Collections.Generic.List<InsProcCodeInfo> availableList = this.procCodeInfoAvailable.DataSource as System.Collections.Generic.List<InsProcCodeInfo>;
 
-            foreach (object item in lbInclude.SelectedItems)
+            foreach (object item in lbInclude.SelectedItems.Cast<object>().ToList())
             {
                 if (item != null)
                 {
@@ -149,10 +149,12 @@ namespace DPMS.Reports.Forms
 
         /// <summary>
         /// The lists are edited directly rather than through the binding sources, so no change
-        /// notice is raised and the list boxes are redrawn here.
+        /// notice is raised; the bindings are reset and the list boxes are redrawn here.
         /// </summary>
         private void RefreshControls()
         {
+            this.procCodeInfoAvailable.ResetBindings(false);
+            this.procCodeInfoSelected.ResetBindings(false);
             this.lbDoNotInclude.Refresh();
             this.lbInclude.Refresh();
         }
