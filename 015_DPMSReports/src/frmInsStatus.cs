@@ -444,13 +444,13 @@ namespace DPMS.Reports
 			int X = 0;
 			int ColWidth = 0;
 			//Add the table field to the list view control
-			X = lvPrint.Items.Add(Convert.ToString(lvCoAvail.SelectedItems[FieldToAdd]));
+			X = lvPrint.Items.Add(Convert.ToString(lvCoAvail.Items[FieldToAdd]));
 			//Get the width of the displayed column
 
-			ColWidth = Convert.ToInt32(lvCoAvail.Items[FieldToAdd]);
+			int.TryParse(Convert.ToString(lvCoAvail.Items[FieldToAdd]), out ColWidth);
 			//Add a width-column
 
-			lvPrint.Items[X] = ColWidth;
+			lvPrint.Items[X] = lvCoAvail.Items[FieldToAdd];
 			// The source entry is removed last, so FieldToAdd still points at it during the copy.
 			lvCoAvail.Items.RemoveAt(FieldToAdd);
 		}
@@ -459,7 +459,7 @@ namespace DPMS.Reports
 		{
 			int X = 0;
 			//Add the printed list entry back to the field to add list
-			X = lvCoAvail.Items.Add(Convert.ToString(lvPrint.SelectedItems[FieldToRemove]));
+			X = lvCoAvail.Items.Add(Convert.ToString(lvPrint.Items[FieldToRemove]));
 
 			//Add the width to the new added list
 
