@@ -161,7 +161,7 @@ namespace DPMS.Reports
 			// Always take index 0, because each removal shifts the rest of the entries up by one.
 			while (lstInclude.Items.Count > 0)
 			{
-				lstDontInclude.Items.Add(lstInclude.SelectedItems[0].ToString());
+				lstDontInclude.Items.Add(lstInclude.Items[0].ToString());
 				lstInclude.Items.RemoveAt(0);
 			}
 
@@ -203,7 +203,7 @@ namespace DPMS.Reports
 
 			while (lstDontInclude.Items.Count > 0)
 			{
-				lstInclude.Items.Add(lstDontInclude.SelectedItems[0].ToString());
+				lstInclude.Items.Add(lstDontInclude.Items[0].ToString());
 				lstDontInclude.Items.RemoveAt(0);
 			}
 
@@ -560,7 +560,7 @@ namespace DPMS.Reports
         {
           for (i = 0; i <= lstApptDontInclude.Items.Count - 1; i++)
           {
-            if (ApptType == lstApptDontInclude.SelectedItems[i].ToString())
+            if (ApptType == lstApptDontInclude.Items[i].ToString())
             {
               IncludeType = false;
 
@@ -573,7 +573,7 @@ namespace DPMS.Reports
 
           for (i = 0; i <= lstStationTypeDontInclude.Items.Count - 1; i++)
           {
-            if (StationName == lstStationTypeDontInclude.SelectedItems[i].ToString())
+            if (StationName == lstStationTypeDontInclude.Items[i].ToString())
             {
               IncludeStation = false;
 
@@ -583,7 +583,7 @@ namespace DPMS.Reports
 
           for (i = 0; i <= lstCliniciansDontInclude.Items.Count - 1; i++)
           {
-            if (Clinicians == lstCliniciansDontInclude.SelectedItems[i].ToString())
+            if (Clinicians == lstCliniciansDontInclude.Items[i].ToString())
             {
               IncludeClinician = false;
 
@@ -595,7 +595,7 @@ namespace DPMS.Reports
           // below.
           for (i = 0; i <= lstChairDontInclude.Items.Count - 1; i++)
           {
-            if (Chair_id == lstChairDontInclude.SelectedItems[i].ToString())
+            if (Chair_id == lstChairDontInclude.Items[i].ToString())
             {
               IncludeChair = false;
 
@@ -622,7 +622,7 @@ namespace DPMS.Reports
             for (i = 0; i <= lstCliniciansDontInclude.Items.Count - 1; i++)
             {
                 // The entry must equal this literal exactly, including case and spacing, to count.
-                if (lstCliniciansDontInclude.SelectedItems[i].ToString() == "No Provider")
+                if (lstCliniciansDontInclude.Items[i].ToString() == "No Provider")
                 {
                     ExCludeNoProvider = true;
                     break;
