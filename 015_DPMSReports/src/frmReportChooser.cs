@@ -74,11 +74,13 @@ namespace DPMS.Reports
         }
 
         /// <summary>
-        /// This needs a patient chosen with Get Patient, because _CurrentPat stays null until then.
-        /// The same holds for every handler that reads the current patient.
+        /// This does nothing until a patient is chosen with Get Patient, because _CurrentPat stays
+        /// null until then. The same holds for every handler that reads the current patient.
         /// </summary>
         private void butRoutingSlip_Click(object sender, EventArgs e)
         {
+            if (_CurrentPat == null)
+                return;
             using (var frm = new frmRoutingChart(_CurrentPat.PatsNumber.ToString()))
                 frm.ShowDialog();
         }
@@ -110,6 +112,8 @@ namespace DPMS.Reports
 
         private void butApptReminder_Click(object sender, EventArgs e)
         {
+            if (_CurrentPat == null)
+                return;
             using (var rpt = new rptApptReminder())
             {
                 string apptList = "Future Appointment  \n" +
@@ -201,6 +205,8 @@ namespace DPMS.Reports
 
         private void butPaymentHistory_Click(object sender, EventArgs e)
         {
+            if (_CurrentPat == null)
+                return;
             // PatsBillPartyNumber is nullable, and .Value throws InvalidOperationException when
             // the patient has no bill party number.
             using (var frm = new frmPaymentHistory(_CurrentPat.PatsBillPartyNumber.Value, _CurrentPat.PatsNumber))
@@ -209,6 +215,8 @@ namespace DPMS.Reports
 
         private void butSuperBill_Click(object sender, EventArgs e)
         {
+            if (_CurrentPat == null)
+                return;
             using (var frm = new frmSuperBill(_CurrentPat.PatsNumber))
                frm.ShowDialog();
         }
@@ -256,6 +264,8 @@ namespace DPMS.Reports
 
         private void butWalkOutStatement_Click(object sender, EventArgs e)
         {
+            if (_CurrentPat == null)
+                return;
             using (var frm = new frmWalkOutStatement(_CurrentPat.PatsNumber))
                 frm.ShowDialog();
         }
@@ -388,18 +398,24 @@ namespace DPMS.Reports
 
         private void btnDiscountAdjustment_Click(object sender, EventArgs e)
         {
+            if (_CurrentPat == null)
+                return;
             using(var rpt = new rptDiscountAdjustment())
                 rpt.GenerateForm($"{_CurrentPat.PatsFirstName} {_CurrentPat.PatsLastName}", "d005187", DateTime.Today.AddDays(-1), 50.0M, 10.0M, "Because insurance company won't pay $50.00", "Testing Comment");
         }
 
         private void btnTreatmentPlan_Click(object sender, EventArgs e)
         {
+            if (_CurrentPat == null)
+                return;
             using(var frm = new frmTreatmentReport(_CurrentPat.PatsNumber, null, false, true))
                 frm.ShowDialog();
         }
 
         private void btnPaymentAuth_Click(object sender, EventArgs e)
         {
+            if (_CurrentPat == null)
+                return;
             using(var rpt = new rptPaymentAuthorization($"{_CurrentPat.PatsFirstName}{_CurrentPat.PatsLastName}", "Q1234", "Test AP Account", "50.00", DateTime.Today.AddDays(4)))
             {
                 rpt.GetForm();
