@@ -272,7 +272,7 @@ namespace DPMS.Reports
 
 					// In Dates mode only entries whose entry date falls between the two pickers,
 					// both ends inclusive, are kept; the other modes keep every remaining entry.
-					if (rdgPrintOptions.SelectedIndex != 2 || (objTPI.EntryDate >= deStartDate.DateTime && objTPI.EntryDate <= deEndDate.DateTime))
+					if (rdgPrintOptions.SelectedIndex != 2 || (objTPI.EntryDate >= deStartDate.DateTime && objTPI.EntryDate < deEndDate.DateTime.Date.AddDays(1)))
 					    _tpi.Add(objTPI);
 				}
 			}
