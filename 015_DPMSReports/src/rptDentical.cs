@@ -121,6 +121,8 @@ namespace DPMS.Reports.Forms.Insurance
                 // panelLocation moves the whole data panel down the page, which shifts every
                 // filled field together against the printed form.
                 report.xrPanel1.LocationF = new PointF(0, panelLocation);
+                report.lblSignatureOnFile.Visible = signature;
+                report.lblDate.Visible = signature;
                 report.FillData(Claim, take.ToList());
                 chunck.Add(report);
             }
@@ -250,7 +252,7 @@ namespace DPMS.Reports.Forms.Insurance
                 }
 
                 DebugNumber++;
-                lblMedicalBenefitsID.Text = primaryPol.PolEmployeeSSN;
+                lblMedicalBenefitsID.Text = primaryPol?.PolEmployeeSSN;
                 lblPatientRecordID.Text = patient.PatsChartNumber;
 
                 //---------------- billing information -----------------
@@ -287,7 +289,7 @@ namespace DPMS.Reports.Forms.Insurance
                 lblAccident.Visible = (!string.IsNullOrWhiteSpace(claim.Accident) && (claim.Accident == "Yes" || claim.Accident == "Auto Accident"));
                 lblEmploymentRelated.Visible = claim.WorkRelated;
                 lblOtherDentalCoverage.Visible = claim.SecondaryInsPol.HasValue;
-                lblMedicareDentalCoverage.Visible = primaryInsurance.MedicareCarrier;
+                lblMedicareDentalCoverage.Visible = primaryInsurance?.MedicareCarrier == true;
 
                 // ---------------- declaration information -------------------
 
@@ -310,7 +312,7 @@ namespace DPMS.Reports.Forms.Insurance
                 // The join matches each detail to its treatment by transaction number. Details
                 // without a transaction number have no match.
                 var individualDetailList = from t in treatmentList
-                                           join d in detailList on t.TxNumber equals d.ProcedureTxNumber.Value
+                                           join d in detailList.Where(x => x.ProcedureTxNumber.HasValue) on t.TxNumber equals d.ProcedureTxNumber.Value
                                            select new { Treatment = t, Detail = d };
 
                 DebugNumber++;
@@ -324,6 +326,14 @@ namespace DPMS.Reports.Forms.Insurance
                     // This looks up the joined pair for the same detail object, so the row order
                     // follows detailList rather than the treatment query.
                     var detailItem = individualDetailList.FirstOrDefault(d => d.Detail == detailList[i]);
+                    if (detailItem == null)
+                    {
+                        if (i != detailList.Count - 1)
+                        {
+                            tblDetails.InsertRowBelow(tblDetails.Rows[i]);
+                        }
+                        continue;
+                    }
                     var treatment = detailItem.Treatment;
                     var detail = detailItem.Detail;
 
