@@ -208,6 +208,10 @@ namespace DPMS.Reports
                         var PrintData = Convert.ToDateTime(compDate);
                         label.Text = PrintData.ToString(dateFormat);
                     }
+                    else
+                    {
+                        label.Text = string.Empty;
+                    }
                 }
             }
         }
