@@ -50,7 +50,7 @@ namespace Pritavik.Core.Encryption
         //Encrypt the data using the public key
         public byte[] Encrypt(string input)
         {
-            byte[] inputBytes = System.Text.Encoding.ASCII.GetBytes(input);
+            byte[] inputBytes = System.Text.Encoding.UTF8.GetBytes(input);
             _RSAProvider.FromXmlString(_PublicKey);
             return _RSAProvider.Encrypt(inputBytes, _UseOEAP); //do not use OEAP, will cause exception on some platforms
         }
@@ -69,7 +69,7 @@ namespace Pritavik.Core.Encryption
         public static byte[] Encrypt(string key, string input)
         {
             var rsa = new System.Security.Cryptography.RSACryptoServiceProvider(1024);
-            byte[] inputBytes = System.Text.Encoding.ASCII.GetBytes(input);
+            byte[] inputBytes = System.Text.Encoding.UTF8.GetBytes(input);
             rsa.FromXmlString(key);
             return rsa.Encrypt(inputBytes, false); //do not use OEAP, will cause exception on some platforms
         }
@@ -91,7 +91,7 @@ namespace Pritavik.Core.Encryption
 
         public static string DecryptFromBase64(string key, string input)
         {
-            return Encoding.ASCII.GetString(Decrypt(key, Convert.FromBase64String(input)));
+            return Encoding.UTF8.GetString(Decrypt(key, Convert.FromBase64String(input)));
         }
     }
 }
