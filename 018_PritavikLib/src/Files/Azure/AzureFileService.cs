@@ -172,17 +172,18 @@ namespace Pritavik.Lib.Files.Azure
             try
             {
                 CloudBlockBlob blockBlob = container.GetBlockBlobReference(filePath);
-                // Metadata.Add throws if the key is already in the local dictionary, and that
-                // exception is swallowed by the general catch. SetMetadata replaces the blob's
-                // whole metadata set with what is held locally, and attributes are not fetched
+                // The key is set or overwritten in the local dictionary. SetMetadata replaces the
+                // blob's whole metadata set with what is held locally, so attributes are fetched
                 // first.
-                blockBlob.Metadata.Add(key, value);
+                blockBlob.FetchAttributes();
+                blockBlob.Metadata[key] = value;
                 blockBlob.SetMetadata();
             }
             catch (StorageException)
             {
                 CloudBlockBlob blockBlob = container.GetBlockBlobReference(filePath.ToLower());
-                blockBlob.Metadata.Add(key, value);
+                blockBlob.FetchAttributes();
+                blockBlob.Metadata[key] = value;
                 blockBlob.SetMetadata();
             }
             catch (Exception)
@@ -193,12 +194,14 @@ namespace Pritavik.Lib.Files.Azure
         {
             try
             {
-                blockBlob.Metadata.Add(key, value);
+                blockBlob.FetchAttributes();
+                blockBlob.Metadata[key] = value;
                 blockBlob.SetMetadata();
             }
             catch (StorageException)
             {
-                blockBlob.Metadata.Add(key, value);
+                blockBlob.FetchAttributes();
+                blockBlob.Metadata[key] = value;
                 blockBlob.SetMetadata();
             }
             catch (Exception)
