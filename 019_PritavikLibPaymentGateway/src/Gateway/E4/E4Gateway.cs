@@ -69,9 +69,9 @@ namespace Pritavik.Lib.PaymentGateway.Gateway.E4
             ASCIIEncoding ascii = new ASCIIEncoding();
             SHA1CryptoServiceProvider sha = new SHA1CryptoServiceProvider();
 
-            // The bytes hashed must match the bytes sent; non-ASCII characters would turn into '?'
-            // here but be sent as UTF-8, so the digest would no longer match.
-            var SHAHash = ascii.GetBytes(doc.InnerXml);
+            // The bytes hashed must match the bytes sent, so the body is hashed as UTF-8, the
+            // encoding the request writer uses.
+            var SHAHash = Encoding.UTF8.GetBytes(doc.InnerXml);
             var KeyID = merchantInfoModel.KeyID;
             var HashAlgorithm = merchantInfoModel.HmacKey;
 
@@ -101,9 +101,8 @@ namespace Pritavik.Lib.PaymentGateway.Gateway.E4
             req.Headers.Add("x-gge4-date", dateString);
             req.Headers.Add("x-gge4-content-sha1", contentDigest);
             req.Headers.Add("Authorization", string.Format("GGE4_API {0}:{1}", KeyID, hashValue.ToString()));
-            // This is the character count, which equals the byte count only while the body is pure
-            // ASCII.
-            req.ContentLength = doc.InnerXml.Length;
+            // This is the UTF-8 byte count of the body as written below.
+            req.ContentLength = SHAHash.Length;
 
             // Disposing the writer flushes the body and closes the request stream before
             // GetResponse runs.
