@@ -113,8 +113,8 @@ namespace Pritavik.Lib.PaymentGateway.Gateway.E4.Payload
         public void SetAmount(decimal amount)
         {
             // The amount is always sent with two decimals, e.g. 12.5 becomes "12.50". The
-            // separator follows the current culture.
-            _payload.DollarAmount = amount.ToString("0.00");
+            // separator is always a dot.
+            _payload.DollarAmount = amount.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /** GETTERS AND SETTERS */
