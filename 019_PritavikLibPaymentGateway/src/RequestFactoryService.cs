@@ -250,7 +250,7 @@ namespace Pritavik.Lib.PaymentGateway
                 CardType = cardType,
                 Clover_EntityToken = token,
                 Clover_LocationId = locationId,
-                ExpiryDate = expiryDate,
+                ExpiryDate = expiryDate.Left(2) + expiryDate.Right(2),
                 Invoice = invoice1,
                 Invoice2 = invoice2,
                 Invoice3 = invoice3,
