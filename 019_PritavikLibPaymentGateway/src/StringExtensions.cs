@@ -33,7 +33,7 @@ namespace Pritavik.Lib.PaymentGateway
                 return null;
             }
 
-            var endIndex = source.IndexOf(second, startIndex);
+            var endIndex = source.IndexOf(second, startIndex + first.Length);
 
             if (endIndex == -1)
             {
