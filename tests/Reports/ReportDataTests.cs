@@ -155,14 +155,7 @@ namespace DPMS.Tests.Reports
             string preview = null, error = null;
             try
             {
-                var appt = Book(pats, day.AddHours(9), TAppt.SCHD_CELL_NEW_APPT, 46);
-                var tx = TDentalTreatmentPlan.NewTDentalTreatmentPlan();
-                tx.TxPatsNumber = pats;
-                tx.TxApptID = appt.Apptid;
-                tx.TxStatus = (int)TxStatusENUM.STATUS_SCHEDULED;
-                tx.TxAmount = 120m;
-                tx.TxDate = DateTime.Today;
-                tx.Save();
+                ScheduledTreatment(pats, day.AddHours(9), 46, 120m);
                 using (var window = new frmScheduleForecast())
                 {
                     window.Show();
@@ -197,6 +190,43 @@ namespace DPMS.Tests.Reports
             {
                 Sql("DELETE FROM tDentalTreatmentPlan WHERE TxPatsNumber = @Pats; DELETE FROM tAppt WHERE PatsNumber = @Pats", pats);
             }
+        }
+
+        [Fact]
+        public void ProductionForecast_PickedInTheAfternoon_CountsTheFirstDaysMorning()
+        {
+            // A month far ahead that no other test books; the picker holds the 15th at 2 PM, the treatment is at 9 AM on the 1st.
+            var first = new DateTime(2090, 1, 1).AddMonths(new Random().Next(0, 1200));
+            int pats = new Random().Next(800000, 899999);
+            try
+            {
+                ScheduledTreatment(pats, first.AddHours(9), 2, 75m);
+                using (var window = new frmScheduleForecast())
+                {
+                    window.Show();
+                    window.Controls.Find("dtDatePicker", true).OfType<DateEdit>().Single().DateTime = first.AddDays(14).AddHours(14);
+                    window.Controls.Find("btnLoad", true).OfType<SimpleButton>().Single().PerformClick();
+                    Assert.Contains("Rem. Est. Prod: $75.00", window.Controls.Find("lblProduction", true).Single().Text);
+                    window.Close();
+                }
+            }
+            finally
+            {
+                Sql("DELETE FROM tDentalTreatmentPlan WHERE TxPatsNumber = @Pats; DELETE FROM tAppt WHERE PatsNumber = @Pats", pats);
+            }
+        }
+
+        /// <summary>A new-patient appointment booked at a time, with a scheduled treatment of the amount on it.</summary>
+        private static void ScheduledTreatment(int pats, DateTime at, short type, decimal amount)
+        {
+            var appt = Book(pats, at, TAppt.SCHD_CELL_NEW_APPT, type);
+            var tx = TDentalTreatmentPlan.NewTDentalTreatmentPlan();
+            tx.TxPatsNumber = pats;
+            tx.TxApptID = appt.Apptid;
+            tx.TxStatus = (int)TxStatusENUM.STATUS_SCHEDULED;
+            tx.TxAmount = amount;
+            tx.TxDate = DateTime.Today;
+            tx.Save();
         }
 
         private static System.Collections.Generic.IEnumerable<Control> AllControls(Control parent)
