@@ -122,6 +122,41 @@ namespace DPMS.Tests.Maintenance
         }
 
         [Fact]
+        public void DentistRenamedInTheGrid_IsSavedBySaveAndCloseWhileItsRowIsStillEdited()
+        {
+            string last = "Dent" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var dentist = DPMS.Business.Letters.TProf.NewTProf();
+            dentist.ProfLastName = last;
+            dentist = dentist.Save();
+            DPMS.Business.Letters.TProfList.RefreshCache();
+            try
+            {
+                using (var window = new frmMaintDentists())
+                {
+                    window.Show();
+                    Application.DoEvents();
+                    DataGridView rows = Rows(window, "grdDentists");
+                    Keyboard.Focus(rows);
+                    rows.CurrentCell = rows[Column(rows, "ProfLastName").Index, RowIndex(rows, "ProfLastName", last)];
+                    rows.BeginEdit(true);
+                    rows.EditingControl.Text = last + "x";
+                    rows.EndEdit();
+                    Application.DoEvents();
+                    // Alt+S clicks Save & Close without taking the focus from the grid.
+                    All(window).OfType<Button>().First(b => b.Name == "btnSave").PerformClick();
+                    Application.DoEvents();
+                    Assert.False(window.Visible);
+                }
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM [dbo].[tProfs] WHERE [ProfLastName] = @Value", last + "x"));
+            }
+            finally
+            {
+                Count("DELETE FROM [dbo].[tProfs] WHERE [ProfNumber] = @Value; SELECT 0", dentist.ProfNumber);
+                DPMS.Business.Letters.TProfList.RefreshCache();
+            }
+        }
+
+        [Fact]
         public void MacroTickedDelete_ThenTheNextRowClicked_FocusesThatRow()
         {
             var macros = GridSourceTests.NewMacros("GrdD", 3);
