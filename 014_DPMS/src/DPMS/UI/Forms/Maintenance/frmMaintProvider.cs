@@ -45,7 +45,9 @@ namespace DPMS.UI.Forms.Maintenance
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            // Closing is the only save step here; nothing is persisted in this handler.
+            // Ends the focused row's edit, which saves it, before closing.
+            gvProviders.CloseEditor();
+            gvProviders.UpdateCurrentRow();
             Close();
         }
 
