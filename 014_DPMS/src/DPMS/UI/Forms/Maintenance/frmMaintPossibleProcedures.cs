@@ -52,6 +52,8 @@ namespace DPMS.UI.Forms.Maintenance
 
         private void btnSaveAndClose_Click(object sender, EventArgs e)
         {
+            gvPossibleProcedures.CloseEditor();
+            gvPossibleProcedures.UpdateCurrentRow();
             Close();
         }
 
