@@ -40,6 +40,8 @@ namespace DPMS.UI.Forms.Maintenance
 
         private void btnSaveAndClose_Click(object sender, EventArgs e)
         {
+            gvNoteTemplates.CloseEditor();
+            gvNoteTemplates.UpdateCurrentRow();
             this.Close();
         }
 
