@@ -30,13 +30,15 @@ namespace DPMS.UI.Forms.Maintenance
 
         private void btnSave_Click(object sender, EventArgs e)
         {
+            gvLetters.CloseEditor();
+            gvLetters.UpdateCurrentRow();
             Close();
         }
 
         private void frmMaintLetterRecipients_Load(object sender, EventArgs e)
         {
-            // The grid edits the shared letter list directly; the Save button only closes, so
-            // flags are not written here.
+            // The grid edits the shared letter list directly, which saves each row as its edit
+            // ends; the Save button ends the focused row's edit and closes.
             bsLetters.DataSource = TLetterList.All;
         }
 
