@@ -45,6 +45,9 @@ namespace DPMS.UI.Forms.Maintenance
 		
 		private void btnClose_Click(object sender, EventArgs e)
 		{
+			gvExplosionCode.CloseEditor();
+			gvExplosionCode.UpdateCurrentRow();
+
 			// An invalid list is neither saved nor closed, and the dialog stays open.
 			if (TInsExplosionList.All.IsValid)
 			{
