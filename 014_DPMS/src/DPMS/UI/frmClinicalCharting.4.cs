@@ -171,17 +171,17 @@ namespace DPMS.UI
                         {
                             case (int)Recallcode.Retention:
                                 // Retention prints RecallDate as it is, while Dental and Prophy
-                                // call .Value and format it as a short date. A null date therefore
-                                // throws only for those two types.
+                                // format it as a short date. A null date prints as empty for all
+                                // three types.
                                 lblRecall[i].Text = string.Format("Retention: {0} {1}", recall.RecallDate, recallText);
                                 break;
 
                             case (int)Recallcode.Dental:
-                                lblRecall[i].Text = string.Format("Dental: {0} {1}", recall.RecallDate.Value.ToShortDateString(), recallText);
+                                lblRecall[i].Text = string.Format("Dental: {0} {1}", recall.RecallDate?.ToShortDateString(), recallText);
                                 break;
 
                             case (int)Recallcode.Prophy:
-                                lblRecall[i].Text = string.Format("Prophy: {0} {1}", recall.RecallDate.Value.ToShortDateString(), recallText);
+                                lblRecall[i].Text = string.Format("Prophy: {0} {1}", recall.RecallDate?.ToShortDateString(), recallText);
                                 break;
                         }
 
