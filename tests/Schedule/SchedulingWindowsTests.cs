@@ -204,6 +204,39 @@ namespace DPMS.Tests.Schedule
         }
 
         [Fact]
+        public void Recall_ForAnEnabledRecallStoredWithoutADate_Opens()
+        {
+            // The appointment's Recall item (fdlgRecall.Init) for a patient whose enabled dental recall has no date.
+            using (var connection = new System.Data.SqlClient.SqlConnection("Data Source=127.0.0.1,1433;Initial Catalog=DPMS;User ID=dpms;Password=dpms"))
+            {
+                connection.Open();
+                using (var cmd = new System.Data.SqlClient.SqlCommand("INSERT INTO [dbo].[tRecall] ([RecallPatsNumber], [RecallType], [RecallMonths], [RecallEnabled]) VALUES (@Pat, 3, 6, 1)", connection))
+                {
+                    cmd.Parameters.AddWithValue("@Pat", _pat.PatsNumber);
+                    cmd.ExecuteNonQuery();
+                }
+                try
+                {
+                    bool dentalShown = false;
+                    var window = ShowModal<fdlgRecall>(() => fdlgRecall.DefInstance.Init(_pat, false),
+                        f => dentalShown = Field<CheckBox>(f, "CheckRecallEnabled_Dental").Checked);
+
+                    Assert.NotNull(window);
+                    Assert.True(dentalShown);
+                    Assert.Empty(_messages);
+                }
+                finally
+                {
+                    using (var cmd = new System.Data.SqlClient.SqlCommand("DELETE FROM [dbo].[tRecall] WHERE [RecallPatsNumber] = @Pat", connection))
+                    {
+                        cmd.Parameters.AddWithValue("@Pat", _pat.PatsNumber);
+                        cmd.ExecuteNonQuery();
+                    }
+                }
+            }
+        }
+
+        [Fact]
         public void ManagerUnlock_FreesEveryLockOnTheSlot()
         {
             // Two workstations hold the same slot (chair 1, 9:00, 30 minutes), as the scheduler's manager unlock finds it.
