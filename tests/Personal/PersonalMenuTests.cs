@@ -231,6 +231,40 @@ namespace DPMS.Tests.Personal
         }
 
         [Fact]
+        public void EftReturns_SignInClosedWithoutNext_OpensNoReturns()
+        {
+            bool signInClosed = false, returnsShown = false;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                // the mid-day helper's sign-in closed from its window (as its system close key does), not by Next
+                var signIn = Application.OpenForms.OfType<frmEODWiz>().FirstOrDefault(f => f.Visible);
+                if (signIn != null && !signInClosed)
+                {
+                    signInClosed = true;
+                    signIn.Close();
+                    return;
+                }
+                var returns = Application.OpenForms.OfType<DPMS.UI.Forms.EOD.frmEODEFTReturns>().FirstOrDefault(f => f.Visible);
+                if (returns == null)
+                    return;
+                returnsShown = true;
+                returns.Close();
+            };
+            try
+            {
+                timer.Start();
+                Field<ToolStripMenuItem>(frmMain.DefInstance, "mnuEftReturns").PerformClick();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            Assert.True(signInClosed);
+            Assert.False(returnsShown);
+        }
+
+        [Fact]
         public void EftReturns_FromTheMenu_ListsTheReturnsWaiting()
         {
             // an ACH return waiting in the office's storage, as the EFT service leaves it
