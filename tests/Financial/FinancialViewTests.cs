@@ -8,6 +8,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DPMS.Business;
 using DPMS.Business.Financial;
 using DPMS.Business.Financial.Ledger;
+using DPMS.Business.Maint;
 using DPMS.Business.Personal;
 using DPMS.Business.Security;
 using DPMS.UI;
@@ -83,6 +84,23 @@ namespace DPMS.Tests.Financial
             var financial = (frmFinancial)frmFinancial.LoadMDI(frmMain.DefInstance);
             financial.FillForm(pat.PatsNumber, false, pat.PatsBillPartyNumber);
             return financial;
+        }
+
+        /// <summary>Fills in and posts the Turn Over to Collections window, signed in as admin, once it shows.</summary>
+        private static Timer PostTurnOverWhenShown()
+        {
+            return Every(() =>
+            {
+                var form = Application.OpenForms.OfType<frmTurnOverToCollections>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return false;
+                Field<TextBox>(form, "txtComments").Text = "Sent to agency";
+                var login = Field<DPMS.Security.LoginUserControl>(form, "loginControl");
+                login.txtUserName.Text = "admin";
+                login.txtPassword.Text = "admin";
+                form.BeginInvoke((Action)Field<Button>(form, "btnPost").PerformClick);
+                return true;
+            });
         }
 
         /// <summary>Runs the step on each tick until it returns true (a modal window it waits for has shown).</summary>
@@ -165,18 +183,7 @@ namespace DPMS.Tests.Financial
                 charge.ARRecordDate = DateTime.Today.AddDays(-60);
                 charge = charge.Save();
 
-                var timer = Every(() =>
-                {
-                    var form = Application.OpenForms.OfType<frmTurnOverToCollections>().FirstOrDefault(f => f.Visible);
-                    if (form == null)
-                        return false;
-                    Field<TextBox>(form, "txtComments").Text = "Sent to agency";
-                    var login = Field<DPMS.Security.LoginUserControl>(form, "loginControl");
-                    login.txtUserName.Text = "admin";
-                    login.txtPassword.Text = "admin";
-                    form.BeginInvoke((Action)Field<Button>(form, "btnPost").PerformClick);
-                    return true;
-                });
+                var timer = PostTurnOverWhenShown();
                 using (timer)
                 using (var financial = OpenLedger(pat))
                 {
@@ -190,6 +197,42 @@ namespace DPMS.Tests.Financial
             }
             finally
             {
+                Remove(pat);
+            }
+        }
+
+        [Fact]
+        public void CollectionFeeSetUpAsAnAmount_IsTheFeeTurnedOver()
+        {
+            var tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+            var pat = NewPatient(tag);
+            var config = TConfig.Current;
+            int option = config.CollectionOption;
+            decimal amount = config.CollectionFee;
+            double percent = config.CollectionPercent;
+            // The office charges a flat $25.00 (its percent, unused, is 10).
+            config.CollectionOption = TConfig.ColOption.Amount;
+            config.CollectionFee = 25m;
+            config.CollectionPercent = 10;
+            try
+            {
+                var charge = TAR.Factory.StartNewCore(CodeType.NEW_NSF_CHARGE_10, 1, Credential.SystemUser);
+                charge.ARPatsNumber = pat.PatsNumber;
+                charge.ARAmount = 30m;
+                charge.ARRecordDate = DateTime.Today.AddDays(-60);
+                charge.Save();
+
+                var timer = PostTurnOverWhenShown();
+                using (timer)
+                    frmTurnOverToCollections.DefInstance.NewEntry(pat, pat.PatsBillPartyNumber.Value);
+
+                Assert.Equal(25m, TARList.GetPatient(pat.PatsNumber).Single(t => t.ARCode == 97).ARAmount);
+            }
+            finally
+            {
+                config.CollectionOption = option;
+                config.CollectionFee = amount;
+                config.CollectionPercent = percent;
                 Remove(pat);
             }
         }
