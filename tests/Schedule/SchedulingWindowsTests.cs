@@ -18,7 +18,7 @@ namespace DPMS.Tests.Schedule
     /// <summary>
     /// The scheduling windows a user books through: Schedule Next (File > Make Appointment) for the
     /// current patient (booking ties the ticked treatments to the appointment), and the scheduler's booking
-    /// dialog on an empty template slot.
+    /// dialog on an empty template slot; the waiting list's Print.
     /// </summary>
     [Collection("Controls forms")]
     public class SchedulingWindowsTests : IDisposable
@@ -297,6 +297,30 @@ namespace DPMS.Tests.Schedule
             Assert.Equal(start, saved.Dtappt);
             Assert.Equal(1, (int)saved.Chairid);
             Assert.Equal(30, (int)saved.Minutes);
+        }
+
+        [Fact]
+        public void WaitingList_PrintedBeforeARefresh_PreviewsAnEmptyList()
+        {
+            bool previewed = false;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var preview = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal);
+                if (preview == null)
+                    return;
+                previewed = true;
+                preview.Close();
+            };
+            using (timer)
+            using (var list = new frmWaitingList())
+            {
+                list.Show();
+                Application.DoEvents();
+                timer.Start();
+                Field<Button>(list, "cmdPrint").PerformClick();
+            }
+            Assert.True(previewed);
         }
     }
 }
