@@ -108,6 +108,24 @@ namespace DPMS.Tests.Schedule
         }
 
         [Fact]
+        public void CancelPrompt_ClosedByItsCloseBox_DoesNotConfirmTheCancel()
+        {
+            var appt = Book(DateTime.Now.AddDays(7));
+            // The window's close box, as soon as the prompt (asking about the $25 fee) is up.
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.OfType<DPMS.UI.frmApptCancelPrompt>().FirstOrDefault(f => f.Visible)?.Close();
+            timer.Start();
+            try
+            {
+                Assert.False(DPMS.UI.frmApptCancelPrompt.Run(appt, out bool waive));
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+        }
+
+        [Fact]
         public void CancelFee_OnlyInsideTheNoticeWindow_AndWaiversAreLimited()
         {
             // A week ahead is outside the two-day window: cancelled without any fee line.
