@@ -134,6 +134,23 @@ namespace DPMS.Tests.Personal
         }
 
         [Fact]
+        public void NameOnCard_TypedWithALowerCaseWord_KeepsTheLettersInOrder()
+        {
+            var header = TAutoDraftHeader.NewTAutoDraftHeader();
+            header.BillPartyNumber = _family.BillPartyNumber;
+            header.AccountActive = true;
+            using (var form = new frmAutoDraftHeader(header))
+            {
+                ShowSignedIn(form);
+                var name = (TextEdit)form.Controls.Find("nameOnAccountTextEdit", true)[0];
+                // the second word's first letter is capitalized as it is typed
+                DPMS.Tests.Controls.Keyboard.Type(name, "Bea bank");
+
+                Assert.Equal("Bea Bank", name.Text);
+            }
+        }
+
+        [Fact]
         public void CardDraft_IsSavedWithTheCardTypeTheDialogShows()
         {
             var services = ServiceLocator.ServiceProvider;
