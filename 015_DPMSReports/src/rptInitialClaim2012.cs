@@ -277,7 +277,7 @@ namespace DPMS.Reports.Forms.Insurance
 
             // Pairs each treatment with the detail lines that share its TxNumber. The loop below
             // looks each line up here by reference.
-            var join = dt.Join(detailList, t => t.TxNumber, d => d.ProcedureTxNumber.Value, (t, d) => new { Treatment = t, Detail = d });
+            var join = dt.Join(detailList.Where(d => d.ProcedureTxNumber != null), t => t.TxNumber, d => d.ProcedureTxNumber.Value, (t, d) => new { Treatment = t, Detail = d });
 
             decimal total = 0;
 
@@ -292,6 +292,8 @@ namespace DPMS.Reports.Forms.Insurance
                 var render = true;
 
                 var pr = join.FirstOrDefault(d => d.Detail == detailList[i]);
+                if (pr == null)
+                    continue;
 
                 var curT = pr.Treatment;
 
