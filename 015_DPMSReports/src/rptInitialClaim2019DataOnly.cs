@@ -362,7 +362,7 @@ namespace DPMS.Reports.Forms.Insurance
             // ProcedureTxNumber were left out of txs and get no pair.
             var treatmentItemsPairs =
                     from t in txs
-                    join d in detailList
+                    join d in detailList.Where(x => x.ProcedureTxNumber.HasValue)
                     on t.TxNumber equals (int)d.ProcedureTxNumber.Value
                     select new
                     {
@@ -385,6 +385,8 @@ namespace DPMS.Reports.Forms.Insurance
                 // The cast to object makes this a reference match, so each detail finds its own
                 // pair even when two details carry the same values.
                 var combinedRecord = treatmentItemsPairs.FirstOrDefault(d => (object)d.Detail == detailList[iDetail]);
+                if (combinedRecord == null)
+                    continue;
 
                 var item = combinedRecord.Treatment;
                 var useThisDetail = true;
