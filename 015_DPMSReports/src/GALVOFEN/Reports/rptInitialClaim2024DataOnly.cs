@@ -383,8 +383,8 @@ namespace DPMS.Reports.Forms.Insurance
             txtPatInfoID.Text = pat.PatsOfficeAccount;
 
             // Pairs each detail with its treatment plan by tx number. The loop below finds a
-            // detail's pair by reference, so each detail needs a matching plan.
-            var q = plans.Join(detailList, t => t.TxNumber, d => (int)d.ProcedureTxNumber, (t, d) => new { Treatment = t, Detail = d });
+            // detail's pair by reference; a detail without a matching plan is left off the form.
+            var q = plans.Join(detailList.Where(d => d.ProcedureTxNumber != null), t => t.TxNumber, d => (int)d.ProcedureTxNumber, (t, d) => new { Treatment = t, Detail = d });
             decimal Fee = 0;
             int index = 0;
             // Rows are filled by index. After each one, a new row is inserted below so the next
@@ -399,6 +399,7 @@ namespace DPMS.Reports.Forms.Insurance
                 bool IncludeProc = true;
                 bool IncludeTooth = true;
                 var obj = q.FirstOrDefault(d => d.Detail == detailList[i]);
+                if (obj == null) continue;
                 var t = obj.Treatment;
                 bool implant = false;
                 if (IncludeProc)
