@@ -315,7 +315,7 @@ namespace DPMS.Reports.Forms.Insurance
 			// This pairs each treatment with the detail rows that share its number. A detail is
 			// matched by reference to its own pair below.
 			var combList = from t in txList
-			               join d in detailList
+			               join d in detailList.Where(x => x.ProcedureTxNumber != null)
 					   on t.TxNumber equals d.ProcedureTxNumber.Value
 					   select new { Treatment = t, Detail = d };
 
@@ -325,6 +325,11 @@ namespace DPMS.Reports.Forms.Insurance
 			for (int i=0; i< detailList.Count; i++)
 			{
 				var temp = combList.FirstOrDefault(d => d.Detail == detailList[i]);
+				if (temp == null)
+				{
+					tblDetails.InsertRowBelow(tblDetails.Rows[i]);
+					continue;
+				}
 				var td = temp.Treatment;
 				var d = temp.Detail;
 
