@@ -105,6 +105,52 @@ namespace DPMS.Tests.Reports
             Assert.NotNull(((XRPictureBox)report.FindControl("picT", true)).Image);
         }
 
+        /// <summary>
+        /// The print options window opened over the given plans, with Dates chosen from start to end when given;
+        /// Preview pressed, returns the report the viewer shows, laid out.
+        /// </summary>
+        private XtraReport PreviewOptions(DateTime? start, DateTime? end, params TDentalTreatmentPlan[] plans)
+        {
+            XtraReport report = null;
+            using (var options = new frmTreatmentReport(_pat.PatsNumber, plans))
+            using (var timer = new Timer { Interval = 200 })
+            {
+                options.Show();
+                if (start != null)
+                {
+                    Field<DevExpress.XtraEditors.RadioGroup>(options, "rdgPrintOptions").SelectedIndex = 2;
+                    Field<DevExpress.XtraEditors.DateEdit>(options, "deStartDate").DateTime = start.Value;
+                    Field<DevExpress.XtraEditors.DateEdit>(options, "deEndDate").DateTime = end.Value;
+                }
+                timer.Tick += (s, e) =>
+                {
+                    var viewer = Application.OpenForms.OfType<frmReportViewer>().FirstOrDefault(f => f.Visible);
+                    if (viewer != null)
+                    {
+                        timer.Stop();
+                        report = Field<XtraReport>(viewer, "_report");
+                        viewer.Close();
+                    }
+                };
+                timer.Start();
+                Field<DevExpress.XtraEditors.SimpleButton>(options, "butPreview").PerformClick();
+            }
+            Assert.NotNull(report);
+            report.CreateDocument();
+            return report;
+        }
+
+        [Fact]
+        public void PrintTreatment_Dates_KeepsATreatmentEnteredLaterOnTheEndDay()
+        {
+            var plan = TxHistoryAndMacroTests.NewPlan(_pat.PatsNumber);
+            plan.TxDate = new DateTime(2026, 3, 2, 14, 30, 0);
+            plan.TxTooth = "3";
+            plan = plan.Save();
+            var report = PreviewOptions(new DateTime(2026, 3, 1), new DateTime(2026, 3, 2), plan);
+            Assert.Contains("D1110", string.Join("\n", report.Pages.Select(p => p.GetText())));
+        }
+
         [Fact]
         public void FinancialView_TakesItsMenuWindowWithIt()
         {
