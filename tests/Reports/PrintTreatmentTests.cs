@@ -152,6 +152,24 @@ namespace DPMS.Tests.Reports
         }
 
         [Fact]
+        public void PrintTreatment_LeavesTheCompletedDateBlank_ForATreatmentNotCompleted()
+        {
+            var done = TxHistoryAndMacroTests.NewPlan(_pat.PatsNumber);
+            done.TxDate = new DateTime(2026, 3, 2);
+            done.TxTooth = "3";
+            done.TxCompletionDate = new DateTime(2026, 3, 9);
+            done = done.Save();
+            var planned = TxHistoryAndMacroTests.NewPlan(_pat.PatsNumber);
+            planned.TxDate = new DateTime(2026, 3, 2);
+            planned.TxTooth = "4";
+            planned = planned.Save();
+            var report = PreviewOptions(null, null, done, planned);
+            string text = string.Join("\n", report.Pages.Select(p => p.GetText()));
+            // Only the completed treatment's row shows its completion date.
+            Assert.Equal(1, System.Text.RegularExpressions.Regex.Matches(text, "03/09/").Count);
+        }
+
+        [Fact]
         public void FinancialView_TakesItsMenuWindowWithIt()
         {
             // As the main window replaces the view on a visit to another window: the one it shows is disposed.
