@@ -110,5 +110,19 @@ namespace DPMS.Tests.Reports
                 pat.Delete(); pat.Save();
             }
         }
+
+        [Fact]
+        public void Chooser_RoutingSlip_BeforeAPatientIsChosen_DoesNothing()
+        {
+            using (var chooser = new frmReportChooser())
+            {
+                chooser.Show();
+                Application.DoEvents();
+                var button = Find<SimpleButton>(chooser, "butRoutingSlip");
+                Find<XtraTabControl>(chooser, "xtraTabControl1").SelectedTabPage = (XtraTabPage)button.Parent;
+                Assert.Null(Record.Exception(() => button.PerformClick()));
+                chooser.Close();
+            }
+        }
     }
 }
