@@ -13,30 +13,30 @@ namespace Pritavik.Lib.PaymentGateway
         /// </summary>
         /// <param name="me"></param>
         /// <returns></returns>
-        public static bool IsApproved(this CreditCardTransaction me) => me?.TransactionResult.Equals("APPROVED", StringComparison.OrdinalIgnoreCase) ?? false;
+        public static bool IsApproved(this CreditCardTransaction me) => me?.TransactionResult?.Equals("APPROVED", StringComparison.OrdinalIgnoreCase) ?? false;
         /// <summary>
         /// Checks a CreditCardTransaction object for a declined response
         /// </summary>
         /// <param name="me"></param>
         /// <returns></returns>
-        public static bool IsDeclined(this CreditCardTransaction me) => me?.TransactionResult.Equals("DECLINED", StringComparison.OrdinalIgnoreCase) ?? false;
+        public static bool IsDeclined(this CreditCardTransaction me) => me?.TransactionResult?.Equals("DECLINED", StringComparison.OrdinalIgnoreCase) ?? false;
         /// <summary>
         /// Checks a CreditCardTransaction object for an error response
         /// </summary>
         /// <param name="me"></param>
         /// <returns></returns>
-        public static bool IsError(this CreditCardTransaction me) => me?.TransactionResult.Equals("ERROR", StringComparison.OrdinalIgnoreCase) ?? false;
+        public static bool IsError(this CreditCardTransaction me) => me?.TransactionResult?.Equals("ERROR", StringComparison.OrdinalIgnoreCase) ?? false;
         /// <summary>
         /// Checks a CreditCardTransaction object for an failed response
         /// </summary>
         /// <param name="me"></param>
         /// <returns></returns>
-        public static bool IsFailed(this CreditCardTransaction me) => me?.TransactionResult.Equals("FAILED", StringComparison.OrdinalIgnoreCase) ?? false;
+        public static bool IsFailed(this CreditCardTransaction me) => me?.TransactionResult?.Equals("FAILED", StringComparison.OrdinalIgnoreCase) ?? false;
         /// <summary>
         /// Checks a CreditCardTransaction object for a voided response
         /// </summary>
         /// <param name="me"></param>
         /// <returns></returns>
-        public static bool IsVoided(this CreditCardTransaction me) => me?.TransactionResult.Equals("VOIDED", StringComparison.OrdinalIgnoreCase) ?? false;
+        public static bool IsVoided(this CreditCardTransaction me) => me?.TransactionResult?.Equals("VOIDED", StringComparison.OrdinalIgnoreCase) ?? false;
     }
 }
