@@ -1,6 +1,10 @@
 using System;
+using System.Globalization;
+using System.Threading;
 using Microsoft.Extensions.Logging.Abstractions;
 using Pritavik.Lib.PaymentGateway;
+using Pritavik.Lib.PaymentGateway.Gateway.E4;
+using Pritavik.Lib.PaymentGateway.Gateway.E4.Payload;
 using Xunit;
 using GatewayMD5 = Pritavik.Lib.PaymentGateway.Encryption.MD5;
 
@@ -120,6 +124,26 @@ namespace DPMS.Tests.Pritavik
             Assert.Equal(CardType.AmericanExpress, request.CardType);
             Assert.True(gateway.IsValid(request, out var response));
             Assert.Equal(string.Empty, response.ErrorMessage);
+        }
+
+        [Fact]
+        public void E4Sale_SendsTheAmountWithADot_OnAHostWithADecimalComma()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var payload = new E4Payload(new CreditCardService());
+                payload.LoadPayload(new Request { CreditCardNumber = "4111111111111111", ExpiryDate = "0427", Amount = 125.5m, RequestType = CloverRequestTypeEnum.Sale });
+
+                var sent = new E4Gateway(new XmlService(), new PaymentGatewaySettings(), NullLogger<E4Gateway>.Instance).ConvertToE4XmlDocument(payload.GetDynamicPayload());
+
+                Assert.Contains("<DollarAmount>125.50</DollarAmount>", sent.InnerXml);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
     }
 }
