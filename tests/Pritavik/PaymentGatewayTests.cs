@@ -1,7 +1,11 @@
 using System;
 using System.Globalization;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using Microsoft.Extensions.Logging.Abstractions;
+using PaymentGateway.Library.Gateway;
 using Pritavik.Lib.PaymentGateway;
 using Pritavik.Lib.PaymentGateway.Gateway.E4;
 using Pritavik.Lib.PaymentGateway.Gateway.E4.Payload;
@@ -143,6 +147,34 @@ namespace DPMS.Tests.Pritavik
             finally
             {
                 Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
+        public void E4Sale_ForACardholderWithAnAccentedName_IsPostedWithTheDigestOfTheBytesSent()
+        {
+            // A listening socket takes the connection; the request is only written, not answered.
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            try
+            {
+                var settings = new PaymentGatewaySettings { E4Gateway = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port, E4ApiVersion = "v12" };
+                var gateway = new E4Gateway(new XmlService(), settings, NullLogger<E4Gateway>.Instance);
+                var payload = new E4Payload(new CreditCardService());
+                payload.LoadPayload(new Request { CreditCardNumber = "4111111111111111", CardHolder = "Jos\u00e9 Nu\u00f1ez", ExpiryDate = "0427", Amount = 10m, RequestType = CloverRequestTypeEnum.Sale });
+                var doc = gateway.ConvertToE4XmlDocument(payload.GetDynamicPayload());
+
+                var request = gateway.StartE4PostRequest(doc, new MerchantInfoModel { KeyID = "77", HmacKey = "hmac" });
+                request.Abort();
+
+                var body = Encoding.UTF8.GetBytes(doc.InnerXml);
+                Assert.Equal(body.Length, request.ContentLength);
+                using (var sha = System.Security.Cryptography.SHA1.Create())
+                    Assert.Equal(BitConverter.ToString(sha.ComputeHash(body)).Replace("-", "").ToLower(), request.Headers["x-gge4-content-sha1"]);
+            }
+            finally
+            {
+                listener.Stop();
             }
         }
     }
