@@ -112,8 +112,10 @@ namespace DPMS.UI.Forms.Maintenance
         private void btnSave_Click(object sender, EventArgs e)
         {
             MessageBox.Show("Users must log out and log back in for the fee update to go in effect.");
-            // No amounts are written here. Only the cached amount list is refreshed before the
-            // form closes.
+            // Ending the grid's edit saves an amount still being typed; the cached amount list is
+            // then refreshed before the form closes.
+            gvFeeSchedules.CloseEditor();
+            gvFeeSchedules.UpdateCurrentRow();
             TFeeScheduleAmtList.RefreshCache();
             this.Close();
         }
