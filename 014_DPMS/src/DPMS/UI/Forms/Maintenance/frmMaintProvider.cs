@@ -45,7 +45,9 @@ namespace DPMS.UI.Forms.Maintenance
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            // Closing is the only save step here; nothing is persisted in this handler.
+            // Ends the focused row's edit, which saves it, before closing.
+            gvProviders.CloseEditor();
+            gvProviders.UpdateCurrentRow();
             Close();
         }
 
@@ -87,7 +89,11 @@ namespace DPMS.UI.Forms.Maintenance
             if (_SaveColors != null)
             {
                 // Waits for the previous write so two tasks never write the file at once.
-                System.Threading.Tasks.Task.WaitAll(_SaveColors);
+                try
+                {
+                    System.Threading.Tasks.Task.WaitAll(_SaveColors);
+                }
+                catch (AggregateException) { }
             }
             _SaveColors = System.Threading.Tasks.Task.Factory.StartNew(() =>
             {

@@ -95,6 +95,8 @@ namespace DPMS.UI.Forms.Maintenance
             // Rebinding shows added or renamed schedules in the dropdown. It also raises
             // CurrentChanged, which reloads the grid.
             bsFeeSchedules.DataSource = TFeeScheduleList.SortedTFeeSchedule();
+            // Return to the schedule still selected in the dropdown.
+            cboFeeSchedules_EditValueChanged(cboFeeSchedules, EventArgs.Empty);
         }
         private void btnAdd_Click(object sender, EventArgs e)
         {
@@ -110,8 +112,10 @@ namespace DPMS.UI.Forms.Maintenance
         private void btnSave_Click(object sender, EventArgs e)
         {
             MessageBox.Show("Users must log out and log back in for the fee update to go in effect.");
-            // No amounts are written here. Only the cached amount list is refreshed before the
-            // form closes.
+            // Ending the grid's edit saves an amount still being typed; the cached amount list is
+            // then refreshed before the form closes.
+            gvFeeSchedules.CloseEditor();
+            gvFeeSchedules.UpdateCurrentRow();
             TFeeScheduleAmtList.RefreshCache();
             this.Close();
         }
