@@ -442,12 +442,9 @@ namespace DPMS.Reports
 			// X holds the index that Add returns. Because Sorted is set, this is the sorted
 			// position rather than the end of the list.
 			int X = 0;
-			int ColWidth = 0;
 			//Add the table field to the list view control
 			X = lvPrint.Items.Add(Convert.ToString(lvCoAvail.Items[FieldToAdd]));
-			//Get the width of the displayed column
 
-			int.TryParse(Convert.ToString(lvCoAvail.Items[FieldToAdd]), out ColWidth);
 			//Add a width-column
 
 			lvPrint.Items[X] = lvCoAvail.Items[FieldToAdd];

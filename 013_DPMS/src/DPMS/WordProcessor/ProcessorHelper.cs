@@ -404,7 +404,7 @@ namespace DPMS.WordProcessor
                     // The recall is taken from the last entry in list order, not by date. An
                     // entry with no date leaves the recall date empty.
                     processor.recallReason = recall.Count > 0 ? recall.LastOrDefault().RecallReason : "";
-                    processor.RecallDate = recall.Count > 0 && recall.LastOrDefault().RecallDate.HasValue ? recall.LastOrDefault().RecallDate.Value.ToString("M/d/yy") : "";
+                    processor.RecallDate = recall.LastOrDefault()?.RecallDate?.ToString("M/d/yy") ?? "";
 
                     // Only the first pending entry in the returned order is used. With none, the
                     // needs-appointment fields stay unset.

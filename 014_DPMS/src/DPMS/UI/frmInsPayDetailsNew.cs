@@ -361,16 +361,9 @@ namespace DPMS.UI
 
             if (!check.IsInEditMode)
             {
+                // The line keeps the zero payment set above; CalculatePaymentAmt, which would
+                // replace it with an amount from the check balance, is not run for it.
                 currentPymtAmt = check.SearchResults.Sum(x => x.PaymentAmt);
-                decimal newPaymentAmt;
-                newPaymentAmt = 0;
-                // CalculatePaymentAmt sets PaymentAmt as well as returning a value, so it only
-                // runs for an included line that is not denied, which keeps the zero payment above.
-                if (detail.Included && !chkDeny.Checked)
-                {
-                    newPaymentAmt = CalculatePaymentAmt(detail, newPaymentAmt);
-                }
-
             }
         }
 

@@ -697,17 +697,27 @@ namespace DPMS.UI
         }
 
         /// <summary>
-        /// An empty PatsNumber string means no patient is selected. A non-numeric string would make
-        /// Convert.ToInt32 throw.
+        /// An empty PatsNumber string means no patient is selected: the user is told to select one
+        /// first, and true is returned.
+        /// </summary>
+        private bool NoPatientSelected()
+        {
+            if (this.CurrentPatsNumberString.Length < 1)
+            {
+                MessageBox.Show("You must select a patient first", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// A non-numeric PatsNumber string would make Convert.ToInt32 throw.
         /// </summary>
         private void mnu_SuperBill_Click(object sender, EventArgs e)
         {
             // find patient PatsNumber
-            if (this.CurrentPatsNumberString.Length < 1)
-            {
-                MessageBox.Show("You must select a patient first", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            if (NoPatientSelected())
                 return;
-            }
 
             /* Report: Superbill */
             using (DPMS.Reports.frmSuperBill frSuperBill = new DPMS.Reports.frmSuperBill(
@@ -994,12 +1004,9 @@ namespace DPMS.UI
 
         private void mnu_TDLetterQue_Click(object sender, EventArgs e)
         {
-            // Converts the current PatsNumber string; an empty string means no patient is selected.
-            if (this.CurrentPatsNumberString.Length < 1)
-            {
-                MessageBox.Show("You must select a patient first", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            // Converts the current PatsNumber string once a patient is selected.
+            if (NoPatientSelected())
                 return;
-            }
             LettersQue.ShowLetterQueue(Convert.ToInt32(this.CurrentPatsNumberString));
         }
 

@@ -719,11 +719,8 @@ namespace DPMS.UI
 
         private void Alerts_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (this.CurrentPatsNumberString.Length < 1)
-            {
-                MessageBox.Show("You must select a patient first", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            if (NoPatientSelected())
                 return;
-            }
 
             dlgAlertsList.DoAlertPopup(int.Parse(CurrentPatsNumberString), AlertManager.AllContext(), false);
         }

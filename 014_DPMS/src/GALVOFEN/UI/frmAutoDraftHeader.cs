@@ -373,6 +373,16 @@ namespace DPMS.UI
 
             return s.ToString();
         }
+        /// <summary>
+        /// Writes the box's text back through FirstCharToUpper and puts the caret where it was, so
+        /// what is typed next follows it.
+        /// </summary>
+        private void SetFirstCharToUpper(TextEdit txtBox)
+        {
+            int caret = txtBox.SelectionStart;
+            txtBox.Text = FirstCharToUpper(txtBox.Text);
+            txtBox.SelectionStart = caret;
+        }
         private void nameOnAccountTextEdit_TextChanged(object sender, EventArgs e)
         {
             TextEdit txtBox = (TextEdit) sender;
@@ -381,9 +391,7 @@ namespace DPMS.UI
             {
                 // Writing Text here raises TextChanged again. The second pass produces the same
                 // string.
-                int caret = txtBox.SelectionStart;
-                txtBox.Text = FirstCharToUpper(txtBox.Text);
-                txtBox.SelectionStart = caret;
+                SetFirstCharToUpper(txtBox);
             }
         }
 
@@ -393,9 +401,7 @@ namespace DPMS.UI
 
             if (txtBox != null)
             {
-                int caret = txtBox.SelectionStart;
-                txtBox.Text = FirstCharToUpper(txtBox.Text);
-                txtBox.SelectionStart = caret;
+                SetFirstCharToUpper(txtBox);
             }
         }
 
@@ -405,9 +411,7 @@ namespace DPMS.UI
 
             if (txtBox != null)
             {
-                int caret = txtBox.SelectionStart;
-                txtBox.Text = FirstCharToUpper(txtBox.Text);
-                txtBox.SelectionStart = caret;
+                SetFirstCharToUpper(txtBox);
             }
         }
 
@@ -417,9 +421,7 @@ namespace DPMS.UI
 
             if (txtBox != null)
             {
-                int caret = txtBox.SelectionStart;
-                txtBox.Text = FirstCharToUpper(txtBox.Text);
-                txtBox.SelectionStart = caret;
+                SetFirstCharToUpper(txtBox);
             }
         }
 
@@ -429,9 +431,7 @@ namespace DPMS.UI
 
             if (txtBox != null)
             {
-                int caret = txtBox.SelectionStart;
-                txtBox.Text = FirstCharToUpper(txtBox.Text);
-                txtBox.SelectionStart = caret;
+                SetFirstCharToUpper(txtBox);
             }
         }
 
@@ -441,9 +441,7 @@ namespace DPMS.UI
 
             if (txtBox != null)
             {
-                int caret = txtBox.SelectionStart;
-                txtBox.Text = FirstCharToUpper(txtBox.Text);
-                txtBox.SelectionStart = caret;
+                SetFirstCharToUpper(txtBox);
             }
         }
 

@@ -172,19 +172,12 @@ namespace Pritavik.Lib.Files.Azure
             try
             {
                 CloudBlockBlob blockBlob = container.GetBlockBlobReference(filePath);
-                // The key is set or overwritten in the local dictionary. SetMetadata replaces the
-                // blob's whole metadata set with what is held locally, so attributes are fetched
-                // first.
-                blockBlob.FetchAttributes();
-                blockBlob.Metadata[key] = value;
-                blockBlob.SetMetadata();
+                SetMetadataKey(blockBlob, key, value);
             }
             catch (StorageException)
             {
                 CloudBlockBlob blockBlob = container.GetBlockBlobReference(filePath.ToLower());
-                blockBlob.FetchAttributes();
-                blockBlob.Metadata[key] = value;
-                blockBlob.SetMetadata();
+                SetMetadataKey(blockBlob, key, value);
             }
             catch (Exception)
             { }
@@ -194,18 +187,25 @@ namespace Pritavik.Lib.Files.Azure
         {
             try
             {
-                blockBlob.FetchAttributes();
-                blockBlob.Metadata[key] = value;
-                blockBlob.SetMetadata();
+                SetMetadataKey(blockBlob, key, value);
             }
             catch (StorageException)
             {
-                blockBlob.FetchAttributes();
-                blockBlob.Metadata[key] = value;
-                blockBlob.SetMetadata();
+                SetMetadataKey(blockBlob, key, value);
             }
             catch (Exception)
             { }
+        }
+
+        /// <summary>
+        /// Sets or overwrites one key. SetMetadata replaces the blob's whole metadata set with what
+        /// is held locally, so the blob's attributes are fetched first and its other keys kept.
+        /// </summary>
+        private static void SetMetadataKey(CloudBlockBlob blockBlob, string key, string value)
+        {
+            blockBlob.FetchAttributes();
+            blockBlob.Metadata[key] = value;
+            blockBlob.SetMetadata();
         }
 
         public List<string> ListFiles(CloudBlobContainer container, string path)

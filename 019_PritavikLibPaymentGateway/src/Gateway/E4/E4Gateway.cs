@@ -66,7 +66,6 @@ namespace Pritavik.Lib.PaymentGateway.Gateway.E4
 
         public HttpWebRequest StartE4PostRequest(XmlDocument doc, MerchantInfoModel merchantInfoModel)
         {
-            ASCIIEncoding ascii = new ASCIIEncoding();
             SHA1CryptoServiceProvider sha = new SHA1CryptoServiceProvider();
 
             // The bytes hashed must match the bytes sent, so the body is hashed as UTF-8, the

@@ -123,10 +123,6 @@ namespace DPMS.UI.Forms.EOD
                 }
                 _eodService.PostStatements(statements);
             }
-            catch (Exception)
-            {
-                throw;
-            }
             finally
             {
                 SplashScreenManager.CloseDefaultWaitForm();
