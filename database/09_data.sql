@@ -321,7 +321,7 @@ INSERT INTO tNotPayableReasons (NPReasonID, NPReasonDesc) VALUES (1, 'Deductible
 
 -- Keys of the tables that forms open through the DAO recordsets (Recordset.Seek): cslaTable is
 -- the business object the recordset maps the table to, cslaKey the property of each key;
--- Category the namespace of that class (010_DAO TypeFactory.GetTableNameSpace: 3 Personal,
+-- Category the namespace of that class (DAO TypeFactory.GetTableNameSpace: 3 Personal,
 -- 4 Clinical, 7 Queuing, 8 Insurance, 9 Treatment).
 INSERT INTO import_TableIndexes (SchemaName, TableName, IndexName, PK, IndexUnique, IndexType, IndexSort1, IndexSort2, Key1, Key2,
     cslaTable, cslaIndex, cslaKey1, cslaKey2, CreateIndex, Category) VALUES

@@ -1,5 +1,5 @@
 // Stand-in for the payment gateway that the program's PaymentGatewayClientService posts to at
-// PaymentGateway_ApiEndpoint (014's App.config): every call is a POST of the JSON
+// PaymentGateway_ApiEndpoint (DPMS/App.config): every call is a POST of the JSON
 //   { "Hash": md5, "Request": { RequestType, RequestID, Amount, CreditCardNumber, TrackData, TransarmorToken, ... } }
 // answered with a Response { RequestID, TransactionResult, ErrorMessage, MaskedCC, TransarmorToken, CardType, ... }.
 // Saving a card (RequestType 6, Tokenize) gives a token and the masked number, as the client stores them; every

@@ -1,4 +1,4 @@
-// Tests of 010_DAO, the Access-style recordsets the program opens over its database.
+// Tests of DAO, the Access-style recordsets the program opens over its database.
 using System;
 using System.Data.SqlClient;
 using DAO;

@@ -93,7 +93,8 @@ namespace DPMS.Tests.Database
         /// <summary>The program's C# sources, read as the code stands (tests and stand-ins left out).</summary>
         IEnumerable<string> SourceTexts()
         {
-            return Directory.EnumerateDirectories(_db.RepoRoot, "0*")
+            return Directory.EnumerateDirectories(_db.RepoRoot)
+                .Where(d => Path.GetFileName(d) != "tests" && Directory.EnumerateFiles(d, "*.csproj").Any())
                 .SelectMany(d => Directory.EnumerateFiles(d, "*.cs", SearchOption.AllDirectories))
                 .Where(f => !f.Contains(Path.DirectorySeparatorChar + "obj" + Path.DirectorySeparatorChar)
                          && !f.Contains(Path.DirectorySeparatorChar + "bin" + Path.DirectorySeparatorChar))
