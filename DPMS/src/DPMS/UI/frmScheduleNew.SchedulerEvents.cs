@@ -138,14 +138,14 @@ namespace DPMS.UI
                 var end = aptInfo.Appointment.End.ToString("h:mm tt");
                 var timelength = aptInfo.Appointment.Duration.TotalMinutes.ToString();
                 num = 40;
-                var apntNote = pp(aptInfo, "Apptnotes");
+                var apntNote = CustomFieldText(aptInfo, "Apptnotes");
                 num = 50;
-                var pAge = pp(aptInfo, "PatsAge");
+                var pAge = CustomFieldText(aptInfo, "PatsAge");
                 num = 60;
-                var pNumber = po(pp(aptInfo, "PatsHomePhone"));
-                var patName = pp(aptInfo, "PatFullName");
+                var pNumber = FormatTenDigitPhone(CustomFieldText(aptInfo, "PatsHomePhone"));
+                var patName = CustomFieldText(aptInfo, "PatFullName");
                 num = 65;
-                var attached = pp(aptInfo, "AttachedTxs");
+                var attached = CustomFieldText(aptInfo, "AttachedTxs");
                 num = 70;
                 var s = new StringBuilder()
                     .AppendLine(patName.Length == 1 ? string.Empty : patName)
