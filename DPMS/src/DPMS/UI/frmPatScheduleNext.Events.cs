@@ -277,7 +277,7 @@ namespace DPMS.UI
                         this.Hide();
                         fdlgPrint.OpenPrintDialog(Convert.ToInt32(_patsNumber),
                                                   Convert.ToDateTime(gvAppointments.GetRowCellValue(_FocusedRowHandle, "StartDate")),
-                                                  Convert.ToInt32(0),
+                                                  0,
                                                   _newApptID,
                                                   string.Empty);
                     }

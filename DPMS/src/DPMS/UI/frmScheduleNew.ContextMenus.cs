@@ -184,10 +184,10 @@ namespace DPMS.UI
 
                     var objSlot = new ApptSlot();
                     short shtTemp;
-                    if (Int16.TryParse(((((DevExpress.XtraScheduler.IPersistentObject)(apptA)).CustomFields["Chairid"].ToString())), out shtTemp))
+                    if (Int16.TryParse(apptA.CustomFields["Chairid"].ToString(), out shtTemp))
                         objSlot.ChairID = shtTemp;
                     short mins;
-                    if (Int16.TryParse(((((DevExpress.XtraScheduler.IPersistentObject)(apptA)).CustomFields["Minutes"].ToString())), out mins))
+                    if (Int16.TryParse(apptA.CustomFields["Minutes"].ToString(), out mins))
                         objSlot.Minutes = mins;
 
                     iStepWhereErrorOccurrs = 110;
@@ -208,7 +208,7 @@ namespace DPMS.UI
                     // If Statcd does not parse, TryParse leaves 0, which counts as Assumed. A
                     // missing or odd status therefore enables the same actions as an Assumed
                     // appointment.
-                    Int32.TryParse(((((DevExpress.XtraScheduler.IPersistentObject)(apptA)).CustomFields["Statcd"])).ToString(), out iStatcode);
+                    Int32.TryParse(apptA.CustomFields["Statcd"].ToString(), out iStatcode);
                     bool isAssumed = iStatcode == 0;
                     bool bHold = iStatcode == -2;
 
@@ -222,7 +222,7 @@ namespace DPMS.UI
                     iStepWhereErrorOccurrs = 150;
                     // As with Statcd, a Taskcd that does not parse becomes 0. It only counts as a
                     // break when it equals Break or MultiBow and the subject is not empty.
-                    Int32.TryParse(((((DevExpress.XtraScheduler.IPersistentObject)(apptA)).CustomFields["Taskcd"])).ToString(), out iTaskcode);
+                    Int32.TryParse(apptA.CustomFields["Taskcd"].ToString(), out iTaskcode);
                     var isBreak = (iTaskcode == Convert.ToInt16(TTaskcode.SchedTaskType.Break) ||
                                    iTaskcode == Convert.ToInt16(TTaskcode.SchedTaskType.MultiBow)) && apptA.Subject != String.Empty;
 
@@ -235,7 +235,7 @@ namespace DPMS.UI
                     // _EditPatsNumber is kept at form level for the menu click handlers. A value
                     // of 0, or text that does not parse, means the block holds no patient, so it
                     // gets the booking items instead of the patient actions.
-                    Int32.TryParse(((((DevExpress.XtraScheduler.IPersistentObject)(apptA)).CustomFields["PatsNumber"])).ToString(), out _EditPatsNumber);
+                    Int32.TryParse(apptA.CustomFields["PatsNumber"].ToString(), out _EditPatsNumber);
                     if (_EditPatsNumber == 0)
                     {
                         (e.Menu as DXSubMenuItem).Items.Add(menuCreateNewAppt);
@@ -306,7 +306,7 @@ namespace DPMS.UI
                                 (e.Menu as DXSubMenuItem).Items.Add(menuQueue);
                                 // Look at the appt to determine what queue it is at and disable the menu that shows it is at a station like Xrays
                                 int queuingStationID = 0;
-                                if (Int32.TryParse((((DevExpress.XtraScheduler.IPersistentObject)(apptA)).CustomFields["Apptid"]).ToString(), out apptId))
+                                if (Int32.TryParse(apptA.CustomFields["Apptid"].ToString(), out apptId))
                                 {
                                     // The queue station comes from the cached queuing digest by
                                     // appointment id. If there is no entry, the station stays 0,
@@ -520,16 +520,16 @@ namespace DPMS.UI
 
             // Convert.ToInt32 throws on text that is not a number. Unlike the scheduler popup, no
             // TryParse fallback protects this method.
-            _EditPatsNumber = Convert.ToInt32(((DevExpress.XtraScheduler.IPersistentObject)(appt)).CustomFields["PatsNumber"]);
+            _EditPatsNumber = Convert.ToInt32(appt.CustomFields["PatsNumber"]);
 
             // Both sides are formatted the same way, so this compares calendar dates only. For
             // example, an appointment ending at 17:30 on the 3rd still matches at 09:00 on the
             // 3rd.
             bool isEndDateToday = appt.End.ToString("MM/dd/yyyy") == today.Date.ToString("MM/dd/yyyy");
-            bool isAssumed = Convert.ToInt32(((DevExpress.XtraScheduler.IPersistentObject)(appt)).CustomFields["Statcd"]) == 0;
-            bool bHold = Convert.ToInt32(((DevExpress.XtraScheduler.IPersistentObject)(appt)).CustomFields["Statcd"]) == -2;
-            bool isNewAppointment = ((Convert.ToInt32(((DevExpress.XtraScheduler.IPersistentObject)(appt)).CustomFields["PatsNumber"]) == 0) && (control.Name != "grdDockControl"));
-            bool isAppointment = Convert.ToInt32(((DevExpress.XtraScheduler.IPersistentObject)(appt)).CustomFields["PatsNumber"]) != 0 || control.Name == "grdDockControl";
+            bool isAssumed = Convert.ToInt32(appt.CustomFields["Statcd"]) == 0;
+            bool bHold = Convert.ToInt32(appt.CustomFields["Statcd"]) == -2;
+            bool isNewAppointment = ((Convert.ToInt32(appt.CustomFields["PatsNumber"]) == 0) && (control.Name != "grdDockControl"));
+            bool isAppointment = Convert.ToInt32(appt.CustomFields["PatsNumber"]) != 0 || control.Name == "grdDockControl";
 
             menuCreateNewAppt.Visible = isNewAppointment;
             menuCreateNewApptForCurrentPatient.Visible = isNewAppointment;

@@ -47,7 +47,7 @@ namespace DPMS.UI
                         baseCollection.Add(apt);
                         SchedulerDragData data = new SchedulerDragData(baseCollection, 0);
 
-                        (view.GridControl as Control).DoDragDrop(data, DragDropEffects.All);
+                        view.GridControl.DoDragDrop(data, DragDropEffects.All);
                         // DoDragDrop blocks until the drop ends; clearing the hit info afterwards
                         // stops the next move from starting a second drag without a new
                         // mouse-down.

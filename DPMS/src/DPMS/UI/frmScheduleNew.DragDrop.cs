@@ -43,8 +43,7 @@ namespace DPMS.UI
 					}
 				}
 			}
-			int res = Convert.ToInt32(interval.Duration.TotalMinutes) - result;
-			return res;
+			return Convert.ToInt32(interval.Duration.TotalMinutes) - result;
 		}
 		/// <summary>
 		/// A resize is refused as soon as any conflicting appointment carries a patient (PatsNumber
@@ -428,7 +427,7 @@ namespace DPMS.UI
 				newApptAdded.CustomFields["Tasksubtype"] = appts[0].CustomFields["Tasksubtype"];
 				newApptAdded.CustomFields["RGBVal"] = appts[0].CustomFields["RGBVal"];
 				newApptAdded.CustomFields["Taskdescshort"] = appts[0].CustomFields["Taskdescshort"];
-				newApptAdded.CustomFields["PatsAge"] = ((Appointment)appts[0]).CustomFields["PatsAge"];
+				newApptAdded.CustomFields["PatsAge"] = appts[0].CustomFields["PatsAge"];
 			}
 		}
 		/// <summary>
