@@ -310,7 +310,7 @@ namespace DPMS.UI
             apt.CustomFields["Taskcd"] = 0;
             // New slots start as template rows with status -2 and no patient, matching how empty
             // time is represented in loaded data.
-            apt.CustomFields["Statcd"] = Convert.ToInt32(-2);
+            apt.CustomFields["Statcd"] = TAppt.SCHD_CELL_TEMPLATE;
             apt.CustomFields["Apptnotes"] = string.Empty;
             apt.CustomFields["Provider"] = 0;
             apt.CustomFields["Tasksubtype"] = 0;

@@ -481,7 +481,7 @@ namespace DPMS.UI
 				Convert.ToInt16(minutesDiff.TotalMinutes), (int)originalAppts.CustomFields["Provider"],
 				Convert.ToInt16(originalAppts.CustomFields["Taskcd"]), originalAppts.CustomFields["Apptnotes"].ToString(),
 				Convert.ToInt16(originalAppts.CustomFields["Tasksubtype"]), null);
-				spaceTAppt.Statcd = Convert.ToInt16(-2);
+				spaceTAppt.Statcd = TAppt.SCHD_CELL_TEMPLATE;
 				spaceTAppt.UserName = _schedulerUser?.UserID ?? String.Empty;
 				spaceTAppt.OtherNotes = this.Name;
 				spaceTAppt.Save();
