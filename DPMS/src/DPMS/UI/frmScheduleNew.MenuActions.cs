@@ -114,16 +114,16 @@ namespace DPMS.UI
                 case "Patient Reschedule":
                     // The status code is passed through to ScheduleResolver. The patient and
                     // office reschedule options differ only in this value.
-                    mnuApptReschedule(appoint, 3);
+                    mnuApptReschedule(appoint, TAppt.SCHD_CELL_RESCHEDULED);
                     break;
                 case "Office Reschedule":
-                    mnuApptReschedule(appoint, 8);
+                    mnuApptReschedule(appoint, TAppt.SCHD_CELL_OFFICE_RESCHEDULED);
                     break;
                 case "Did Not Show":
                     mnuDidnotShow(appoint);
                     break;
                 case "Cancel Appointment":
-                    mnuApptCancel(appoint, 2);
+                    mnuApptCancel(appoint, TAppt.SCHD_CELL_CANCELLED);
                     break;
                 case "Print":
                     mnuPrintAppointmentCard(appoint);
@@ -266,16 +266,16 @@ namespace DPMS.UI
                     mnuNewRecall(appoint);
                     break;
                 case "Patient Reschedule":
-                    mnuApptReschedule(appoint, 3);
+                    mnuApptReschedule(appoint, TAppt.SCHD_CELL_RESCHEDULED);
                     break;
                 case "Office Reschedule":
-                    mnuApptReschedule(appoint, 8);
+                    mnuApptReschedule(appoint, TAppt.SCHD_CELL_OFFICE_RESCHEDULED);
                     break;
                 case "Did Not Show":
                     mnuDidnotShow(appoint);
                     break;
                 case "Cancel Appointment":
-                    mnuApptCancel(appoint, 2);
+                    mnuApptCancel(appoint, TAppt.SCHD_CELL_CANCELLED);
                     break;
                 case "Print":
                     mnuPrintAppointmentCard(appoint);
