@@ -98,8 +98,8 @@ namespace DPMS.UI
             cboTaskCode.DataSource = null;
             // _isLoading suppresses combo change handlers while the task list is rebound.
             _isLoading = true;
-            List<TTaskcode> taskCodes = TTaskcodeList.GetByType(TConfig.Current.ConfigCenterType == 4,
-                                                                TConfig.Current.ConfigCenterType == 2,
+            List<TTaskcode> taskCodes = TTaskcodeList.GetByType(TConfig.Current.ConfigCenterType == ConfigCenterTypeEnum.Fixed,
+                                                                TConfig.Current.ConfigCenterType == ConfigCenterTypeEnum.Flex,
                                                                 TConfig.Current.ConfigFreeFormScheduler)
                 .Where(t => t.Taskcd > 0 && t.Taskcd != 898 && t.Taskcd != -2 && t.Taskcd != -1)
                 .ToList();
