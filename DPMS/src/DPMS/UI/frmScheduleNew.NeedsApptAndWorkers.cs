@@ -208,16 +208,16 @@ namespace DPMS.UI
         /// <summary>
         /// Async void because it acts as an event handler; exceptions thrown after the first await
         /// are not returned to any caller. Throws if no active station has the given name, and if
-        /// no queuing digest matches the appointment, d is null when it reaches MoveStageAsync.
+        /// no queuing digest matches the appointment, queuingDigest is null when it reaches MoveStageAsync.
         /// </summary>
         private async void mnuMoveStage(Appointment appt, string newStation)
         {
             var apptID = Convert.ToInt32(appt.CustomFields["Apptid"]);
-            var d = (QueuingDigest)DigestManager.Current._QueuingDigestBag.FirstOrDefault(x => x.ApptID == apptID);
+            var queuingDigest = (QueuingDigest)DigestManager.Current._QueuingDigestBag.FirstOrDefault(x => x.ApptID == apptID);
 
             var stationID = (from TQueuingStation x in TQueuingStationList.ActiveStations where x.StationName == newStation select x).FirstOrDefault().StationID;
 
-            await MoveStageAsync(d, stationID);
+            await MoveStageAsync(queuingDigest, stationID);
 
             // The digest cache is refreshed only after the move has finished, so the queue display
             // shows the new stage.
