@@ -294,7 +294,7 @@ namespace DPMS.UI
         /// <param name="e"></param>
         private void CustomDrawDayViewTimeRuler(CustomDrawObjectEventArgs e)
         {
-            TimeRulerDrawState locals;
+            CustomDrawState locals;
             locals.e = e;
 
             if (devScheduler.IsDisposed)
@@ -387,7 +387,7 @@ namespace DPMS.UI
                     Font fnt = DeriveFont(tempDT);
                     string displayTimeFormat = DeriveFormatted(tempDT);
 
-                    DrawTimeRulerLabel(locals.e.Cache, displayTimeFormat, fnt, ypos, dayViewRow.Bounds.Height, ref locals);
+                    DrawRightAlignedString(locals.e.Cache, displayTimeFormat, fnt, ypos, dayViewRow.Bounds.Height, ref locals);
                     ypos += dayViewRow.Bounds.Height;
                     tempDT = tempDT.AddMinutes(dayViewRow.Interval.Duration.Minutes);
                 }

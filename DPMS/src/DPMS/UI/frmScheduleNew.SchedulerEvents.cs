@@ -138,14 +138,14 @@ namespace DPMS.UI
                 var end = aptInfo.Appointment.End.ToString("h:mm tt");
                 var timelength = aptInfo.Appointment.Duration.TotalMinutes.ToString();
                 num = 40;
-                var apntNote = CustomFieldText(aptInfo, "Apptnotes");
+                var apntNote = GetCustomFieldText(aptInfo, "Apptnotes");
                 num = 50;
-                var pAge = CustomFieldText(aptInfo, "PatsAge");
+                var pAge = GetCustomFieldText(aptInfo, "PatsAge");
                 num = 60;
-                var pNumber = FormatTenDigitPhone(CustomFieldText(aptInfo, "PatsHomePhone"));
-                var patName = CustomFieldText(aptInfo, "PatFullName");
+                var pNumber = FormatPhoneNumber(GetCustomFieldText(aptInfo, "PatsHomePhone"));
+                var patName = GetCustomFieldText(aptInfo, "PatFullName");
                 num = 65;
-                var attached = CustomFieldText(aptInfo, "AttachedTxs");
+                var attached = GetCustomFieldText(aptInfo, "AttachedTxs");
                 num = 70;
                 var s = new StringBuilder()
                     .AppendLine(patName.Length == 1 ? string.Empty : patName)
