@@ -138,15 +138,15 @@ namespace DPMS.Business.DevExpress
         }
 
         /// <summary>
-        /// The field name differs from the property, but SetPropertyValue is keyed by the string
-        /// "ChairId", which must stay equal to the property name.
+        /// SetPropertyValue is keyed by the string "ChairId", which must stay equal to the property
+        /// name.
         /// </summary>
-        private int _chaidId;
+        private int _chairId;
 
         public int ChairId
         {
-            get { return _chaidId; }
-            set { SetPropertyValue("ChairId", ref _chaidId, value); }
+            get { return _chairId; }
+            set { SetPropertyValue("ChairId", ref _chairId, value); }
         }
 
         private int _minutes;
