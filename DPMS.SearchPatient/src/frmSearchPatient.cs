@@ -240,7 +240,7 @@ namespace DPMS.SearchPatient
             //Use a sorted list so we can keep the original column order.
             SortedList<int, DevExpress.XtraGrid.Columns.GridColumn> sortedColumns = new SortedList<int, DevExpress.XtraGrid.Columns.GridColumn>();
             //Original direction
-            Dictionary<int, DevExpress.Data.ColumnSortOrder> reverseSortedColumns = new Dictionary<int, DevExpress.Data.ColumnSortOrder>();
+            Dictionary<int, DevExpress.Data.ColumnSortOrder> originalSortOrders = new Dictionary<int, DevExpress.Data.ColumnSortOrder>();
             // The exact match column is skipped here so it is not recorded twice. It is put back
             // at index 0 below.
             foreach (DevExpress.XtraGrid.Columns.GridColumn col in gvPatient.SortedColumns)
@@ -250,12 +250,12 @@ namespace DPMS.SearchPatient
                     // Keyed by the old SortIndex so the SortedList replays the columns in their
                     // original priority.
                     sortedColumns.Add(col.SortIndex, col);
-                    reverseSortedColumns.Add(col.SortIndex, col.SortOrder);
+                    originalSortOrders.Add(col.SortIndex, col.SortOrder);
                 }
             }
 
             // ClearSorting drops every column's sort, so the original directions must already be
-            // saved in reverseSortedColumns.
+            // saved in originalSortOrders.
             gvPatient.ClearSorting();
             gcExactMatch.SortIndex = 0;
             gcExactMatch.SortOrder = DevExpress.Data.ColumnSortOrder.Descending;
@@ -265,7 +265,7 @@ namespace DPMS.SearchPatient
                 //Note: Add 1 to compensate for the exact match sorting. 
                 sortedColumns[key].SortIndex = gvPatient.SortedColumns.Count + 1;
                 // Restores the direction each column had before ClearSorting.
-                sortedColumns[key].SortOrder = reverseSortedColumns[key];
+                sortedColumns[key].SortOrder = originalSortOrders[key];
 
             }
 
