@@ -76,7 +76,7 @@ namespace DICOM_Final_Project
 
             ConcurrentDictionary<string, FilterManager> imageLookup = new ConcurrentDictionary<string, FilterManager>();
 
-            var progress = new Progress<(string, Image, DateTime)>(
+            var thumbnailProgress = new Progress<(string, Image, DateTime)>(
                 img =>
             {
                 // Tag holds the count minus one: the first report sets it to 0 and the text adds 1
@@ -86,7 +86,7 @@ namespace DICOM_Final_Project
 
                 // Thumbnails and full images arrive through separate reports. The item's Tag
                 // therefore defers the lookup: when the thumbnail is clicked, the lookup polls
-                // every 100 ms until progress2 has stored a FilterManager under the same image
+                // every 100 ms until imageProgress has stored a FilterManager under the same image
                 // name.
                 var item = new GalleryItem(img.Item2, "", img.Item3.ToString())
                 {
@@ -162,7 +162,7 @@ namespace DICOM_Final_Project
                 }
             });
 
-            var progress2 = new Progress<(string, Image, DateTime)>(
+            var imageProgress = new Progress<(string, Image, DateTime)>(
                 img =>
                 {
                     mpbImages.Tag = mpbImages.Tag == null ? 0 : ((int)mpbImages.Tag + 1);
@@ -177,7 +177,7 @@ namespace DICOM_Final_Project
             var folder = new DirectoryInfo(System.IO.Path.Combine(DPMS.Business.Maint.TConfig.Current.CacheSettings.CacheFolder, "Xrays"));
             // Create does nothing if the folder already exists.
             folder.Create();
-            await _patientImageService.GetPatientImages(folder.FullName, _patient.PatsNumber, progress, progress2);
+            await _patientImageService.GetPatientImages(folder.FullName, _patient.PatsNumber, thumbnailProgress, imageProgress);
 
             // The bars are hidden only after the service has finished reporting every image.
             mpbImages.Visible = false;
