@@ -499,10 +499,10 @@ namespace DPMS.UI.Documents
 			{
 				await _twainSource.Load();
 
-				var sProfiles = _twainSource.GetSources();
-				this.lstScannerSources.Items.AddRange(sProfiles.ToArray());
+				var sourceNames = _twainSource.GetSources();
+				this.lstScannerSources.Items.AddRange(sourceNames.ToArray());
 
-				if (sProfiles.Any())
+				if (sourceNames.Any())
 				{
 					// Restores the saved scanner choice; this fires
 					// lstScannerSources_SelectedIndexChanged.
