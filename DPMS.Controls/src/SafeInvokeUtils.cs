@@ -184,8 +184,7 @@ namespace DPMS.Controls
 					{
 						if (item.CanRead)
 						{
-							object retVal = item.GetValue(control, null);
-							return retVal;
+							return item.GetValue(control, null);
 						}
 						else
 						{
