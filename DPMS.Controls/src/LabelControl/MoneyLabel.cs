@@ -43,7 +43,7 @@ namespace DPMS.Controls.LabelControl
 			{
 				// Formats with the current culture's currency, e.g. 5 shows as "$5.00" under
 				// en-US.
-				base.Text = string.Format("{0:c2}", (object)value);
+				base.Text = string.Format("{0:c2}", value);
 				this._moneyValue = value;
 			}
 		}
