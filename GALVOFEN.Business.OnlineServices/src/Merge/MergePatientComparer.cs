@@ -176,21 +176,21 @@ namespace DPMS.Business.OnlineServices.Merge
                 if (CompareValue[0] == '(')
                 {
                     //for phone, ignore non-numeric when comparing.
-                    var CurrentValu = CurrentValue.WithoutPhoneSymbols();
-                    var CompareValu = CompareValue.WithoutPhoneSymbols();
+                    var StrippedCurrentValue = CurrentValue.WithoutPhoneSymbols();
+                    var StrippedCompareValue = CompareValue.WithoutPhoneSymbols();
 
                     //the web service sends (6  ) instead of ""
-                    if (string.IsNullOrWhiteSpace(CompareValu))
+                    if (string.IsNullOrWhiteSpace(StrippedCompareValue))
                     {
                         NewItem = null;
                         return false;
                     }
 
                     //if the values are numbers, see if they are the same ignoring "non-numeric"
-                    if (CompareValu.IsNumeric())
+                    if (StrippedCompareValue.IsNumeric())
                     {
                         //match, no diff
-                        if (CompareValu.Equals(CurrentValu, StringComparison.OrdinalIgnoreCase))
+                        if (StrippedCompareValue.Equals(StrippedCurrentValue, StringComparison.OrdinalIgnoreCase))
                         {
                             // Same digits with different formatting, for example "(555) 123-4567"
                             // and "555.123.4567", is not a difference.
@@ -201,7 +201,7 @@ namespace DPMS.Business.OnlineServices.Merge
                         {
                             // Phone differences store the digits-only forms, so the values shown
                             // and accepted for this item have their formatting removed.
-                            NewItem = new MergeItem<IHaveMergePatientInfo>(Label, CurrentValu, CompareValu, AcceptedInfo, Getter, Setter);
+                            NewItem = new MergeItem<IHaveMergePatientInfo>(Label, StrippedCurrentValue, StrippedCompareValue, AcceptedInfo, Getter, Setter);
                             NewItem.PropertyChanged += newItem_PropertyChanged;
                             return true;
                         }
