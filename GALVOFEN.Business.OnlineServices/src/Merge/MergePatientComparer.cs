@@ -157,12 +157,12 @@ namespace DPMS.Business.OnlineServices.Merge
         }
         private void newItem_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
-            MergeItem<IHaveMergePatientInfo> MergeItem = sender as MergeItem<IHaveMergePatientInfo>;
+            MergeItem<IHaveMergePatientInfo> item = sender as MergeItem<IHaveMergePatientInfo>;
             // Each item is recorded once, however many times its value changes, so the count stays
             // at most the number of differences.
-            if (!_HaveChanged.Contains(MergeItem))
+            if (!_HaveChanged.Contains(item))
             {
-                _HaveChanged.Add(MergeItem);
+                _HaveChanged.Add(item);
             }
         }
 
