@@ -108,11 +108,9 @@ namespace DPMS.Business.OnlineServices.Merge
 
         private void LoadPatientImage()
         {
-            IHaveMergePatientImageInfo currentInfo = _CurrentDataSource.GetPatientImage(_PatientID);
-            SmileLinkPatientImage = currentInfo;
+            SmileLinkPatientImage = _CurrentDataSource.GetPatientImage(_PatientID);
             
-            IHaveMergePatientImageInfo compareInfo = _CompareDataSource.GetPatientImage(_PatientID);
-            OnlineServicesPatientImage = compareInfo;
+            OnlineServicesPatientImage = _CompareDataSource.GetPatientImage(_PatientID);
         }
         private void LoadMedicalHistories()
         {
