@@ -333,11 +333,11 @@ namespace DPMS.Business.OnlineServices.Merge
 
         public string GetInsuranceText()
         {
-            List<IHaveMergeInsuranceInfo> current = _CompareDataSource.GetInsuranceInfo(_PatientID);
+            List<IHaveMergeInsuranceInfo> policies = _CompareDataSource.GetInsuranceInfo(_PatientID);
 
             StringBuilder text = new StringBuilder();
 
-            foreach (IHaveMergeInsuranceInfo info in current)
+            foreach (IHaveMergeInsuranceInfo info in policies)
             {
                 // This uses an AppendLine overload that takes a format string, from
                 // GALVOFEN.Extensions. The BCL's StringBuilder.AppendLine accepts no format
