@@ -33,12 +33,12 @@ namespace DPMS.Business.OnlineServices.Merge
 		/// </summary>
 		public SmileLinkMergeDataSource(int PatientID)
 		{
-			TPat _Pat = TPat.GetByPatsNumber(PatientID);
+			TPat patient = TPat.GetByPatsNumber(PatientID);
 
-			if (!_Pat.PatsBillPartyNumber.HasValue)
+			if (!patient.PatsBillPartyNumber.HasValue)
 				throw new ArgumentException("Patient has no bill party number.");
 
-			_Patient = _Pat;
+			_Patient = patient;
 			_Family = TBillParty.GetByBillPartyNumber(_Patient.PatsBillPartyNumber.Value);
 
 			_MedicalHistory = TMedicalHistoryList.Get(new TMedicalHistoryCriteria { PatsNumber = _Patient.PatsNumber }).ToList();
@@ -246,10 +246,10 @@ namespace DPMS.Business.OnlineServices.Merge
 
 		public IHaveMergePatientImageInfo GetPatientImage(int PatientID)
 		{
-			BasicMergePatientImageInfo MergeItem = new BasicMergePatientImageInfo();
-			MergeItem.PatientID = _Patient.PatsNumber;
+			BasicMergePatientImageInfo imageInfo = new BasicMergePatientImageInfo();
+			imageInfo.PatientID = _Patient.PatsNumber;
 			int? ImageID = _Patient.PatsImagePageID;
-			return MergeItem;
+			return imageInfo;
 		}
 
 		public List<IHaveMergeInsuranceInfo> GetInsuranceInfo(int PatientID)
