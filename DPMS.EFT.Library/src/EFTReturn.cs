@@ -59,16 +59,16 @@ namespace DPMS.EFT.Library
         public XmlDocument ToXmlDocument()
         {
             var xmldoc = new XmlDocument();
-            var reader = new MemoryStream();
+            var stream = new MemoryStream();
 
             XmlSerializer serializer = new XmlSerializer(typeof(EFTReturn));
-            serializer.Serialize(reader, this);
-            reader.Flush();
+            serializer.Serialize(stream, this);
+            stream.Flush();
             // Rewind is needed because serializing leaves the stream position at the end, and Load
             // would read nothing.
-            reader.Seek(0, SeekOrigin.Begin);
-            xmldoc.Load(reader);
-            reader.Dispose();
+            stream.Seek(0, SeekOrigin.Begin);
+            xmldoc.Load(stream);
+            stream.Dispose();
             return xmldoc;
         }
 
