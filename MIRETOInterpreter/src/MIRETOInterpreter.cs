@@ -58,10 +58,8 @@ namespace MIRETOInterpreter
             // Takes the sibling Value of the first Office element whose text equals the office
             // database name. With no match the root is null, and the concatenation in the callers
             // treats it as empty.
-            var  MIRETOTargetPath = MIRETOPaths.Descendants("Office").Where(t => t.Value == officeDB)
+            return MIRETOPaths.Descendants("Office").Where(t => t.Value == officeDB)
                     .Select(t => t.Parent.Element("Value").Value).FirstOrDefault();
-            
-           return MIRETOTargetPath;
         }
 
         /// <summary>
