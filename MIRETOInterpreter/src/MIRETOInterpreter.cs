@@ -113,7 +113,7 @@ namespace MIRETOInterpreter
             return k;
         }
         
-        private static string GenerateConnectionString(string officeBD)
+        private static string GenerateConnectionString(string officeDB)
         {
             string sqlServer = ConfigurationManager.AppSettings["SqlServer"].ToString();
 
@@ -121,7 +121,7 @@ namespace MIRETOInterpreter
             builder.DataSource = sqlServer;
             // A null office name becomes an empty catalog, which leaves the choice of database to
             // the server login.
-            builder.InitialCatalog = officeBD ?? string.Empty;
+            builder.InitialCatalog = officeDB ?? string.Empty;
             builder.UserID = "dpms";
             builder.Password = "<db-password>";
             builder.ConnectTimeout = 65;
