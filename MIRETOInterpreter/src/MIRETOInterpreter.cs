@@ -89,13 +89,13 @@ namespace MIRETOInterpreter
                 // text.
                 cmd.Parameters.Add(new SqlParameter("@patID", patientID));
 
-                SqlDataReader sda = cmd.ExecuteReader();
+                SqlDataReader reader = cmd.ExecuteReader();
 
                 // The result of Read is not checked, so an unknown patient number makes the column
                 // read throw and the catch reports it as a failure.
-                sda.Read();
+                reader.Read();
 
-                k.FilePath = sda["PatsFirstName"] + " " + sda["PatsLastName"] + " " + patientID.ToString(); 
+                k.FilePath = reader["PatsFirstName"] + " " + reader["PatsLastName"] + " " + patientID.ToString(); 
                 k.Success = true;
 
             }
