@@ -22,31 +22,31 @@ namespace MIRETOInterpreter
             string myRoot = GetImageRootFolderForOffice(officeDB);
 
             //Get the patient folder
-            MIRETOInterpreterResponse k = GetPatientFolder(patientID, officeDB);
+            MIRETOInterpreterResponse response = GetPatientFolder(patientID, officeDB);
 
             // The root is joined before the Success check, so a failed lookup still returns the
             // root alone as FilePath. No separator is added here, so the configured root must end
             // with one.
-            k.FilePath = myRoot + k.FilePath;
+            response.FilePath = myRoot + response.FilePath;
 
             //return to the caller if we were unsuccessful
-            if (k.Success == false) return k;
+            if (response.Success == false) return response;
 
             try
             {
                 // Matching is by name ending, not a dot extension, so any name ending in "dcm" or
                 // "dicom" counts. A missing folder lands in the catch below instead of throwing.
-                k.Files = Directory.GetFiles(k.FilePath, "*.*").Where(file => file.ToLower().EndsWith("dcm")
+                response.Files = Directory.GetFiles(response.FilePath, "*.*").Where(file => file.ToLower().EndsWith("dcm")
                                                                 || file.ToLower().EndsWith("dicom")).ToList();
                         
             }
             catch (Exception ex)
             {
-                k.Success = false;
-                k.ErrorMessage = ex.Message;
+                response.Success = false;
+                response.ErrorMessage = ex.Message;
             }
 
-            return k;
+            return response;
            
 
         }
@@ -68,7 +68,7 @@ namespace MIRETOInterpreter
         private static MIRETOInterpreterResponse GetPatientFolder(int patientID, string officeDB)
         {
             // START DATABASE CONNECT BLOCK
-            MIRETOInterpreterResponse k = new MIRETOInterpreterResponse();
+            MIRETOInterpreterResponse response = new MIRETOInterpreterResponse();
 
             string xsql = @"SELECT PatsFirstName, PatsLastName 
                              FROM dbo.tPats
@@ -95,14 +95,14 @@ namespace MIRETOInterpreter
                 // read throw and the catch reports it as a failure.
                 reader.Read();
 
-                k.FilePath = reader["PatsFirstName"] + " " + reader["PatsLastName"] + " " + patientID.ToString(); 
-                k.Success = true;
+                response.FilePath = reader["PatsFirstName"] + " " + reader["PatsLastName"] + " " + patientID.ToString(); 
+                response.Success = true;
 
             }
             catch (Exception ex)
             {
-                k.Success = false;
-                k.ErrorMessage = ex.Message;
+                response.Success = false;
+                response.ErrorMessage = ex.Message;
             }
             finally
             {
@@ -110,7 +110,7 @@ namespace MIRETOInterpreter
                 myCn.Close();
             }
 
-            return k;
+            return response;
         }
         
         private static string GenerateConnectionString(string officeDB)
@@ -138,21 +138,21 @@ namespace MIRETOInterpreter
             string myRoot = GetImageRootFolderForOffice(officeDB);
 
             //Get the patient folder
-            MIRETOInterpreterResponse k = GetPatientFolder(patientID, officeDB);
+            MIRETOInterpreterResponse response = GetPatientFolder(patientID, officeDB);
 
             //return to the caller if we were unsuccessful
-            if (k.Success == false) return k;
+            if (response.Success == false) return response;
 
             // The trailing backslash is kept in FilePath whenever there is more than one file or
             // none.
-            k.FilePath = myRoot + k.FilePath + "\\";
+            response.FilePath = myRoot + response.FilePath + "\\";
 
-            k.Files = Directory.GetFiles(k.FilePath, "*.*").Where(file => file.ToLower().EndsWith("dcm")
+            response.Files = Directory.GetFiles(response.FilePath, "*.*").Where(file => file.ToLower().EndsWith("dcm")
                                                                 || file.ToLower().EndsWith("dicom")).ToList();
 
-            if (k.Files.Count == 1)
-                k.FilePath = k.Files[0];
-            return k;
+            if (response.Files.Count == 1)
+                response.FilePath = response.Files[0];
+            return response;
 
 
         }
