@@ -33,10 +33,10 @@ namespace MIRETOInterpreter
             if (patientListing != null)
             {
                 // Get filtered list
-                var dataSet = patientListing.Tables[0].AsEnumerable().Where(myRow => myRow.Field<string>(1) == lastName.ToUpper() 
+                var matchingRows = patientListing.Tables[0].AsEnumerable().Where(myRow => myRow.Field<string>(1) == lastName.ToUpper() 
                                     & myRow.Field<string>(2) == firstName.ToUpper()).ToList();
 
-                foreach(var row in dataSet)
+                foreach(var row in matchingRows)
                 {
                     MIRETOImageUser iu = new MIRETOImageUser();
 
