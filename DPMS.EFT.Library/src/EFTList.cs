@@ -56,7 +56,7 @@ namespace DPMS.EFT.Library
         /// </summary>
         public static List<EFTReturn> GetData()
         {
-            List<EFTReturn> List = new List<EFTReturn>();
+            List<EFTReturn> returns = new List<EFTReturn>();
 
             // Throws if no "EFT" connection string is configured.
             using (SqlConnection conn = new SqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["EFT"].ConnectionString))
@@ -70,12 +70,12 @@ namespace DPMS.EFT.Library
                         while (reader.Read())
                         {
                             EFTReturn eftReturn = new EFTReturn(reader);
-                            List.Add(eftReturn);
+                            returns.Add(eftReturn);
                         }
                     }// using reader
                 }// using cmd
             } //using conn
-            return List;
+            return returns;
         }
     }
 }
