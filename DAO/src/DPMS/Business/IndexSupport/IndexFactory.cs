@@ -12,7 +12,7 @@ namespace DPMS.Business.IndexSupport {
         /// <summary>
         ///     Get an Index for searching. If Index is empty or == "primarykey" get primary key.
         /// </summary>
-        public static Index Get(string Table, string Index, string Comparision) {
+        public static Index Get(string Table, string Index, string Comparison) {
             var iti = ImportTableIndexList.All;
             if (String.IsNullOrEmpty(Index)) {
                 Index = "primarykey";
@@ -31,7 +31,7 @@ namespace DPMS.Business.IndexSupport {
             else {
                 t = q.FirstOrDefault(x => String.Equals(x.CslaIndex, Index, StringComparison.OrdinalIgnoreCase));
             }
-            Index idx = new Index(Table, Comparision);
+            Index idx = new Index(Table, Comparison);
 
             // Up to four key columns are taken in order and underscores are dropped, so "Pats_Key"
             // becomes the property-style name "PatsKey".
