@@ -191,7 +191,7 @@ namespace DPMS.UI
 
         private void frmMain_MdiChildActivate(object sender, EventArgs e)
         {
-            // WX-2728 ensure form is not one of the schedule forms
+            // ensure form is not one of the schedule forms
             if (this.ActiveMdiChild != null && !string.Equals(this.ActiveMdiChild.Name, "frmschedulenew", StringComparison.OrdinalIgnoreCase))
             {
                 // Every other MDI child resets the main caption to the product name.
