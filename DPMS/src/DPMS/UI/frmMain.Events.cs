@@ -127,14 +127,14 @@ namespace DPMS.UI
         {
             switch (e.KeyValue)
             {
-                // The key code 40 for Down steps to the Previous result and 38 for Up steps to
-                // Next, so the arrow direction follows the list order on screen.
-                case 40: // down arrow
+                // Down steps to the Previous result and Up steps to Next, so the arrow direction
+                // follows the list order on screen.
+                case (int)Keys.Down:
                     {
                         SetPatient(SetPatientOptions.Previous);
                         break;
                     }
-                case 38: // up arrow
+                case (int)Keys.Up:
                     {
                         SetPatient(SetPatientOptions.Next);
                         break;

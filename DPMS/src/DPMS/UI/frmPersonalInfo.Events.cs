@@ -114,13 +114,13 @@ namespace DPMS.UI
                 this.tAutoDraftHeaderBindingSource.DataSource = this._PersonalController.SelectedAutoDraftHeader;
                 this.gcAutoPayTabInfo.Visible = true;
 
-                // Type 1 shows the bank account tab and type 2 the credit card tab; any other type
-                // leaves the current tab as it is.
-                if (this._PersonalController.SelectedAutoDraftHeader.AutoDraftType == 1)
+                // An ACH draft shows the bank account tab and a credit card draft the credit card
+                // tab; any other type leaves the current tab as it is.
+                if (this._PersonalController.SelectedAutoDraftHeader.AutoDraftType == (byte)DPMS.Business.Financial.TAutoDraftHeader.AutoDraftTypes.AUTOPAY_ACH_TYPE)
                 {
                     this.xtcAutoPayInfo.SelectedTabPage = this.tpAccount;
                 }
-                else if (this._PersonalController.SelectedAutoDraftHeader.AutoDraftType == 2)
+                else if (this._PersonalController.SelectedAutoDraftHeader.AutoDraftType == (byte)DPMS.Business.Financial.TAutoDraftHeader.AutoDraftTypes.AUTOPAY_CREDITCARD_TYPE)
                 {
                     this.xtcAutoPayInfo.SelectedTabPage = this.tpCreditCard;
                 }
