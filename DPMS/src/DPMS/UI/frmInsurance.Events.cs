@@ -355,8 +355,7 @@ namespace DPMS.UI
         private void SetBindingSourcePositionFromEditor(LookUpEdit editor, BindingSource bs)
         {
             bs.CancelEdit();
-            int newpos = bs.IndexOf(editor.Properties.GetDataSourceRowByKeyValue(editor.EditValue));
-            bs.Position = newpos;
+            bs.Position = bs.IndexOf(editor.Properties.GetDataSourceRowByKeyValue(editor.EditValue));
         }
 
         private void btnFileClaim_Click(object sender, EventArgs e)

@@ -673,10 +673,7 @@ namespace DPMS.UI
 
         public void UpdateStatusBar()
         {
-            DPMS.Business.Schedule.TApptList appt = DPMS.Business.Schedule.TApptList.GetFutureApptForPats(CurrentPatient.PatsNumber, Global.ServerDate);
-          
-
-            UpdateStatusBar(appt);
+            UpdateStatusBar(DPMS.Business.Schedule.TApptList.GetFutureApptForPats(CurrentPatient.PatsNumber, Global.ServerDate));
         }
 
         public void UpdateStatusBar(IEnumerable<DPMS.Business.Schedule.TAppt> PatientAppointments)
