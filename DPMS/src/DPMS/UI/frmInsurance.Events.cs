@@ -584,9 +584,9 @@ namespace DPMS.UI
 
         private void txtInsEmployeeSSN_EditValueChanged(object sender, EventArgs e)
         {
-            // Looked up by the policy's carrier ID. carriear is read below without a null check,
+            // Looked up by the policy's carrier ID. carrier is read below without a null check,
             // only after Controller.Carrier is checked.
-            var carriear = this._Controller.Carriers.FirstOrDefault(x => x.CarrierID == this._Controller.Policy.PolCarrierID);
+            var carrier = this._Controller.Carriers.FirstOrDefault(x => x.CarrierID == this._Controller.Policy.PolCarrierID);
 
             if (this._Controller.Carrier != null)
             {
@@ -594,7 +594,7 @@ namespace DPMS.UI
                 {
                     // A carrier with RequiredID 1 uses an SSN. Otherwise the field holds a general
                     // ID. The label text decides whether masking and the SSN login apply.
-                    if (carriear.RequiredID == 1)
+                    if (carrier.RequiredID == 1)
                     {
                         this.lblInsEmployeeSSN.Text = "SSN";
                     }

@@ -176,10 +176,10 @@ namespace DPMS.UI
 
             // An optional defaultPatient app setting opens that patient at startup; it must parse
             // as an int or Convert.ToInt32 throws.
-            string sDp = ConfigurationManager.AppSettings["defaultPatient"];
-            if (!string.IsNullOrWhiteSpace(sDp))
+            string defaultPatient = ConfigurationManager.AppSettings["defaultPatient"];
+            if (!string.IsNullOrWhiteSpace(defaultPatient))
             {
-                SetPatient(Convert.ToInt32(sDp), true, true, false);
+                SetPatient(Convert.ToInt32(defaultPatient), true, true, false);
             }
 
         }
@@ -631,20 +631,20 @@ namespace DPMS.UI
         {
             try
             {
-                bool flag = false;
+                bool cabinetOpen = false;
                 foreach (Form openForm in Application.OpenForms)
                 {
                     // An open form whose caption contains the patient's name is treated as that
                     // patient's file cabinet and brought forward instead of opening a duplicate.
                     if (openForm.Text.Contains(DefInstance.CurrentPatient.NameLF))
                     {
-                        flag = true;
+                        cabinetOpen = true;
                         openForm.WindowState = FormWindowState.Normal;
                         openForm.Focus();
                         break;
                     }
                 }
-                if (!flag)
+                if (!cabinetOpen)
                 {
                     var frm = new DPMS.UI.Forms.DocumentManager.frmFileCabinet(DefInstance.CurrentPatient, false);
                     frm.Show();

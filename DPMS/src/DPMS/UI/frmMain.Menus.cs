@@ -828,11 +828,11 @@ namespace DPMS.UI
         #region "Toobar"
         /// <summary>
         /// Adapts an (object, int) signature to the four-argument SetPatient, always passing true,
-        /// false, false after the view number.
+        /// false, false after the patient number.
         /// </summary>
-        private void SetPatient(object sender, int e)
+        private void SetPatient(object sender, int patsNumber)
         {
-            SetPatient(e, true, false, false);
+            SetPatient(patsNumber, true, false, false);
         }
         #endregion
 

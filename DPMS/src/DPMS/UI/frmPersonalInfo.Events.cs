@@ -271,12 +271,12 @@ namespace DPMS.UI
 
         private void EditRespParty(int respID)
         {
-            var r = TPatsRespParty.GetById(respID);
-            frmNewPersonalResp frm = new frmNewPersonalResp(r);
+            var respParty = TPatsRespParty.GetById(respID);
+            frmNewPersonalResp frm = new frmNewPersonalResp(respParty);
             var res = frm.ShowDialog();
             // The lookup is set back to the edited party whether the dialog was confirmed or
             // cancelled, so the selection stays on the row that was clicked.
-            this.lookupOtherResp.EditValue = r.Id;
+            this.lookupOtherResp.EditValue = respParty.Id;
 
             if (res == System.Windows.Forms.DialogResult.OK)
             {
@@ -451,12 +451,12 @@ namespace DPMS.UI
         {
             bool emailIsRegistered = false;
             bool zipCodeIsValid = false;
-            var b = _PersonalController.PersonalInfo.PatsBillParty;
-            if (b != null)
+            var billParty = _PersonalController.PersonalInfo.PatsBillParty;
+            if (billParty != null)
             {
                 // Any non-blank zip counts as valid; its format is not checked.
-                zipCodeIsValid = !string.IsNullOrWhiteSpace(b.BillPartyZip);
-                emailIsRegistered = Regex.IsMatch(b.BillPartyEMail ?? string.Empty, @"\A(?:[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?)\Z", RegexOptions.IgnoreCase);
+                zipCodeIsValid = !string.IsNullOrWhiteSpace(billParty.BillPartyZip);
+                emailIsRegistered = Regex.IsMatch(billParty.BillPartyEMail ?? string.Empty, @"\A(?:[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?)\Z", RegexOptions.IgnoreCase);
             }
             // On initial load the saved bill party email decides; afterwards the text in the
             // editor decides, so edits not yet pushed to the object are taken into account.
@@ -481,12 +481,12 @@ namespace DPMS.UI
                 DPMS.UI.Forms.frmNewPatientWizard wiz = new DPMS.UI.Forms.frmNewPatientWizard(credential);
                 wiz.Show();
 
-                var p = DPMS.Business.Personal.TPat.GetByPatsNumber(this._PersonalController.PatsNumber);
+                var patient = DPMS.Business.Personal.TPat.GetByPatsNumber(this._PersonalController.PatsNumber);
                 // When the current patient has a bill party, the wizard starts with that family's
                 // bill party so the new patient joins the same account.
-                if (p.PatsBillPartyNumber != null)
+                if (patient.PatsBillPartyNumber != null)
                 {
-                    var bp = DPMS.Business.Personal.TBillParty.GetByBillPartyNumber((int)p.PatsBillPartyNumber);
+                    var bp = DPMS.Business.Personal.TBillParty.GetByBillPartyNumber((int)patient.PatsBillPartyNumber);
                     wiz.chkResponsible.Checked = false;
                     wiz.SetBillParty(bp);
                     wiz.btnUseBPAddress.Focus();
