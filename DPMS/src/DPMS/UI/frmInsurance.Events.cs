@@ -49,39 +49,39 @@ namespace DPMS.UI
                 .Where(d => d.ProcedureClaimNum == line.ClaimNumber)
                 .ToList();
 
-            // Each claim version has its own print layout. Versions 5 and 6 share one report and
-            // differ only by its last flag. Version 8 and any version not listed fall through to
-            // the 2024 layout.
-            if (claim.ClaimVersion == 3)
+            // Each claim version has its own print layout. The red form and its data-only version
+            // share one report and differ only by its last flag. The 2024 form and any version not
+            // listed fall through to the 2024 layout.
+            if (claim.ClaimVersion == (int)InitialClaim.ClaimVersion.DC217)
             {
                 rptDentical.Get(claim, details, 0f, false).ShowPreviewDialog();
                 return;
             }
 
-            if (claim.ClaimVersion == 2)
+            if (claim.ClaimVersion == (int)InitialClaim.ClaimVersion.J400)
             {
                 rptInitialClaim.Get(claim, details).ShowPreviewDialog();
                 return;
             }
 
-            if (claim.ClaimVersion == 5)
+            if (claim.ClaimVersion == (int)InitialClaim.ClaimVersion.J430DRed)
             {
                 rptInitialClaimRed2012.Get(claim, details, false).ShowPreviewDialog();
                 return;
             }
 
-            if (claim.ClaimVersion == 6)
+            if (claim.ClaimVersion == (int)InitialClaim.ClaimVersion.J430DDataOnly)
             {
                 rptInitialClaimRed2012.Get(claim, details, true).ShowPreviewDialog();
                 return;
             }
 
-            if (claim.ClaimVersion == 4)
+            if (claim.ClaimVersion == (int)InitialClaim.ClaimVersion.J430D)
             {
                 rptInitialClaim2012.Get(claim, details).ShowPreviewDialog();
                 return;
             }
-            if (claim.ClaimVersion == 8)
+            if (claim.ClaimVersion == (int)InitialClaim.ClaimVersion.J43024)
             {
                 rptInitialClaim2024.Get(claim, details).ShowPreviewDialog();
                 return;
