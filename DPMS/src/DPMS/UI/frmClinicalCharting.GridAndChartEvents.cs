@@ -221,7 +221,7 @@ namespace DPMS.UI
         {
             // The detail shows the master row itself, wrapped in a one-item list, so the comments
             // level binds to the same object.
-            TDentalTreatmentPlan row = (TDentalTreatmentPlan)((BaseView)((ColumnView)sender)).GetRow(e.RowHandle);
+            TDentalTreatmentPlan row = (TDentalTreatmentPlan)((ColumnView)sender).GetRow(e.RowHandle);
             TDentalTreatmentPlanList list = TDentalTreatmentPlanList.NewList();
             list.Add(row);
             // This handler and the history one differ only in relation name. Keep them in step.
@@ -526,7 +526,7 @@ namespace DPMS.UI
 
         private void gvTreatmentHistory_MasterRowEmpty(object sender, MasterRowEmptyEventArgs e)
         {
-            TDentalTreatmentPlan row = (TDentalTreatmentPlan)((BaseView)this.gvTreatmentHistory).GetRow(e.RowHandle);
+            TDentalTreatmentPlan row = (TDentalTreatmentPlan)this.gvTreatmentHistory.GetRow(e.RowHandle);
             // Only non-note rows that have comments get an expandable detail. Note rows already
             // show their comments inline.
             if ((row != null) && ((row.TxStatus != 0x11) && !string.IsNullOrEmpty(row.TxComments)))
@@ -541,7 +541,7 @@ namespace DPMS.UI
 
         private void gvTreatmentHistory_MasterRowGetChildList(object sender, MasterRowGetChildListEventArgs e)
         {
-            TDentalTreatmentPlan row = (TDentalTreatmentPlan)((BaseView)((ColumnView)sender)).GetRow(e.RowHandle);
+            TDentalTreatmentPlan row = (TDentalTreatmentPlan)((ColumnView)sender).GetRow(e.RowHandle);
             TDentalTreatmentPlanList list = TDentalTreatmentPlanList.NewList();
             list.Add(row);
             e.ChildList = list;

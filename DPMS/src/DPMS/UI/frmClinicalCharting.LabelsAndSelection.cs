@@ -470,7 +470,7 @@ namespace DPMS.UI
                     list.Add((TDentalTreatmentPlan)gvTreatmentPlan.GetRow(selectedIndex[i]));
                 }
                 // The report gets the bound row objects themselves, not clones.
-                using (frmTreatmentReport _reportPrintTxPlan = new frmTreatmentReport((int?)_pat.PatsNumber, list, true, true))
+                using (frmTreatmentReport _reportPrintTxPlan = new frmTreatmentReport(_pat.PatsNumber, list, true, true))
 
                 {
                     _reportPrintTxPlan.ShowDialog();
@@ -483,7 +483,7 @@ namespace DPMS.UI
                 {
                     list.Add((TDentalTreatmentPlan)gvTreatmentHistory.GetRow(selectedIndex[i]));
                 }
-                using (frmTreatmentReport _reportPrintTxPlan = new frmTreatmentReport((int?)_pat.PatsNumber, list, true, true))
+                using (frmTreatmentReport _reportPrintTxPlan = new frmTreatmentReport(_pat.PatsNumber, list, true, true))
                 {
                     _reportPrintTxPlan.ShowDialog();
                 }

@@ -252,14 +252,14 @@ namespace DPMS.UI
                 { //for adult tooth chart
                     // The image list is zero-based while tooth keys start at 1, hence the minus
                     // one.
-                    Teeth[(int)PreviousToothIndex.Key].Image = ilTooth.Images[(int)PreviousToothIndex.Key - 1];
-                    ToothLabels[(int)PreviousToothIndex.Key].BackColor = Color.Empty;
+                    Teeth[PreviousToothIndex.Key].Image = ilTooth.Images[PreviousToothIndex.Key - 1];
+                    ToothLabels[PreviousToothIndex.Key].BackColor = Color.Empty;
                 }
                 
                 else
                 { //for child tooth chart
-                    Teeth[(int)PreviousToothIndex.Key].Image = ilTooth.Images[(int)PreviousToothIndex.Key - 1];
-                    ChildToothLabels[(int)PreviousToothIndex.Key].BackColor = Color.Empty;
+                    Teeth[PreviousToothIndex.Key].Image = ilTooth.Images[PreviousToothIndex.Key - 1];
+                    ChildToothLabels[PreviousToothIndex.Key].BackColor = Color.Empty;
                 }
                 
                    
@@ -395,8 +395,8 @@ namespace DPMS.UI
 
             if (PreviousToothIndex.Key > 0)
             {
-                Teeth[(int)PreviousToothIndex.Key].Image = ilTooth.Images[(int)PreviousToothIndex.Key - 1];
-                ToothLabels[(int)PreviousToothIndex.Key].BackColor = Color.Empty;
+                Teeth[PreviousToothIndex.Key].Image = ilTooth.Images[PreviousToothIndex.Key - 1];
+                ToothLabels[PreviousToothIndex.Key].BackColor = Color.Empty;
             }
 
         }
