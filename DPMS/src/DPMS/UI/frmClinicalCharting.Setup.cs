@@ -563,7 +563,6 @@ namespace DPMS.UI
                     // The estimate colour takes priority. The early return keeps the
                     // complete/cancelled colour below from overwriting it.
                     e.Appearance.BackColor = ColorTranslator.FromOle(65535);
-                    var rgbBack = ColorTranslator.ToWin32(e.Appearance.BackColor);
                     return;
                 }
 

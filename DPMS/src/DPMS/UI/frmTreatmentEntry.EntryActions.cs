@@ -318,8 +318,7 @@ namespace DPMS.UI
                 MessageBox.Show("Please select the correct number of surfaces");
                 // Moves focus to the first enabled surface box. A default pair has key 0, so when
                 // none is enabled, focus is left alone.
-                var painted = SurfaceDictionary.FirstOrDefault(x => x.Value.Enabled == true);
-                var surfaceID = painted.Key;
+                var surfaceID = SurfaceDictionary.FirstOrDefault(x => x.Value.Enabled == true).Key;
 
                 if (surfaceID != 0)
                 {
