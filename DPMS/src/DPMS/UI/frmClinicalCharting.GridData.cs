@@ -323,15 +323,15 @@ namespace DPMS.UI
             // status rules as the buttons.
             switch (PressedKey)
             {
-                case 65:
+                case (int)Keys.A:
                     if (btnAddNewPlan.Enabled)
                         btnAddNewPlan_Click(null, new EventArgs());
                     break;
-                case 86:
+                case (int)Keys.V:
                     if (btnPropose.Enabled)
                         btnPropose_Click(null, new EventArgs());
                     break;
-                case 69:
+                case (int)Keys.E:
                     if (btnEditPlan.Enabled)
                         btnEditPlan_Click(null, new EventArgs());
                     break;

@@ -178,18 +178,18 @@ namespace DPMS.UI
             {
                 // Key value 69 is the E key and opens the treatment chart. Key value 82 is the R
                 // key and prints the treatment report.
-                case 69:
+                case (int)Keys.E:
                     LoadTreatmentChart(null, new EventArgs());
 
                     break;
-                case 82:
+                case (int)Keys.R:
                     PrintTxReport();
                     break;
                 default:
 
                     // Number keys with Control show a message only. Every other key goes to
                     // CheckHotKeys.
-                    if (e.KeyCode == Keys.Control && (e.KeyValue >= 48 && e.KeyValue <= 57))
+                    if (e.KeyCode == Keys.Control && (e.KeyValue >= (int)Keys.D0 && e.KeyValue <= (int)Keys.D9))
                     {
                         MessageBox.Show("Not implemented", "Bug 5655");
                         return;
