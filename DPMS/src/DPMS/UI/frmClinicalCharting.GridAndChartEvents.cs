@@ -22,7 +22,7 @@ namespace DPMS.UI
             Line line2 = this.line.FirstOrDefault(x => x.Index == e.RowHandle);
             // Status 8 marks a note row in the plan grid. The same drawing rules apply as for
             // status 17 in the history grid. int.Parse throws if TxStatus is null or not numeric.
-            if (int.Parse(this.gvTreatmentPlan.GetRowCellValue(e.RowHandle, "TxStatus").ToString()) == 8)
+            if (int.Parse(this.gvTreatmentPlan.GetRowCellValue(e.RowHandle, "TxStatus").ToString()) == (int)TxStatusENUM.STATUS_NOTES)
             {
                 if ((e.Column.Caption == "Date") || (e.Column.Caption == "Code"))
                 {
@@ -87,7 +87,7 @@ namespace DPMS.UI
             // Rows with status 0x11 (17) are drawn as note rows, which mirrors how status 8 is
             // treated in the plan grid. Date and Code keep their left divider, every other cell is
             // blanked, and Procedure is painted by hand below.
-            if (int.Parse(this.gvTreatmentHistory.GetRowCellValue(e.RowHandle, "TxStatus").ToString()) == 0x11)
+            if (int.Parse(this.gvTreatmentHistory.GetRowCellValue(e.RowHandle, "TxStatus").ToString()) == (int)TxStatusENUM.STATUS_NOTES_ARCHIVED)
             {
                 if ((e.Column.Caption == "Date") || (e.Column.Caption == "Code"))
                 {
@@ -168,33 +168,33 @@ namespace DPMS.UI
                 // keep the default back colour.
                 switch (((int)this.gvTreatmentHistory.GetRowCellValue(e.RowHandle, "TxStatus")))
                 {
-                    case 3:
-                    case 5:
+                    case (int)TxStatusENUM.STATUS_COMPLETED:
+                    case (int)TxStatusENUM.STATUS_IGNORE:
                         // FromOle reads the value as 0x00BBGGRR, so the bytes run in the reverse
                         // order of an RGB hex literal.
                         e.Appearance.BackColor = ColorTranslator.FromOle(0xcec5fa);
                         break;
 
-                    case 4:
+                    case (int)TxStatusENUM.STATUS_PAT_CANCELLED:
                         e.Appearance.BackColor = ColorTranslator.FromOle(0xc0ffff);
                         break;
 
-                    case 12:
+                    case (int)TxStatusENUM.STATUS_VOIDED:
                         e.Appearance.BackColor = ColorTranslator.FromOle(0xdfdfdf);
                         break;
 
-                    case 15:
+                    case (int)TxStatusENUM.STATUS_EXISTING_OUT_OF_OFFICE:
                         e.Appearance.BackColor = ColorTranslator.FromOle(0x90ee90);
                         break;
 
-                    case 0x12:
+                    case (int)TxStatusENUM.STATUS_CONDITION:
                         e.Appearance.BackColor = ColorTranslator.FromOle(0xface87);
                         break;
                 }
                 // For note rows, the row's own TxColor replaces the status colour set above. A
                 // white value (0xffffff) is replaced with the same colour used for statuses 3 and
                 // 5.
-                if ((this.gvTreatmentHistory.GetRowCellValue(e.RowHandle, "TxColor") != null) && (((int)this.gvTreatmentHistory.GetRowCellValue(e.RowHandle, "TxStatus")) == 0x11))
+                if ((this.gvTreatmentHistory.GetRowCellValue(e.RowHandle, "TxColor") != null) && (((int)this.gvTreatmentHistory.GetRowCellValue(e.RowHandle, "TxStatus")) == (int)TxStatusENUM.STATUS_NOTES_ARCHIVED))
                 {
                     int num = Convert.ToInt32(this.gvTreatmentHistory.GetRowCellValue(e.RowHandle, "TxColor").ToString());
                     if (num == 0xffffff)
@@ -459,7 +459,7 @@ namespace DPMS.UI
                 // The surface is stored as an int and shown as a readable description.
                 e.DisplayText = TDentalTreatmentPlan.GetToothSurfaceDesc(int.Parse(e.Value.ToString()));
             }
-            else if ((e.Column.Name == "historyProcedure") && (Convert.ToInt32(this.gvTreatmentHistory.GetRowCellValue(rowHandle, "TxStatus")) == 0x11))
+            else if ((e.Column.Name == "historyProcedure") && (Convert.ToInt32(this.gvTreatmentHistory.GetRowCellValue(rowHandle, "TxStatus")) == (int)TxStatusENUM.STATUS_NOTES_ARCHIVED))
             {
                 // A reference of 0 marks an original note. Any other value marks an edit and shows
                 // the TxDate before the text.
@@ -472,11 +472,11 @@ namespace DPMS.UI
                     e.DisplayText = string.Format("EDITED({0}): {1}", Convert.ToDateTime(this.gvTreatmentHistory.GetRowCellValue(rowHandle, "TxDate")).ToShortDateString(), this.gvTreatmentHistory.GetRowCellValue(rowHandle, "TxComments"));
                 }
             }
-            else if ((e.Column.Name == "historyAmount") && (Convert.ToInt32(this.gvTreatmentHistory.GetRowCellValue(rowHandle, "TxStatus")) == 0x11))
+            else if ((e.Column.Name == "historyAmount") && (Convert.ToInt32(this.gvTreatmentHistory.GetRowCellValue(rowHandle, "TxStatus")) == (int)TxStatusENUM.STATUS_NOTES_ARCHIVED))
             {
                 e.DisplayText = string.Empty;
             }
-            else if ((e.Column.Name == "historyCode") && (Convert.ToInt32(this.gvTreatmentHistory.GetRowCellValue(rowHandle, "TxStatus")) == 0x11))
+            else if ((e.Column.Name == "historyCode") && (Convert.ToInt32(this.gvTreatmentHistory.GetRowCellValue(rowHandle, "TxStatus")) == (int)TxStatusENUM.STATUS_NOTES_ARCHIVED))
             {
                 e.DisplayText = "Notes";
             }
@@ -506,15 +506,15 @@ namespace DPMS.UI
                     }
                     switch (treatmentPlan.TxStatus)
                     {
-                        case 3:
+                        case (int)TxStatusENUM.STATUS_COMPLETED:
                             // Completed rows (status 3) show the completion date when it has one,
                             // and otherwise fall back to TxDate.
                             e.DisplayText = treatmentPlan.TxCompletionDate.HasValue ? Convert.ToDateTime(treatmentPlan.TxCompletionDate).ToString(format) : Convert.ToDateTime(treatmentPlan.TxDate).ToString(format);
                             return;
 
-                        case 4:
-                        case 15:
-                        case 0x12:
+                        case (int)TxStatusENUM.STATUS_PAT_CANCELLED:
+                        case (int)TxStatusENUM.STATUS_EXISTING_OUT_OF_OFFICE:
+                        case (int)TxStatusENUM.STATUS_CONDITION:
                             // Statuses 4, 15 and 0x12 show the last-modified date. Other statuses
                             // keep the default text.
                             e.DisplayText = Convert.ToDateTime(treatmentPlan.Dtmodfd).ToString(format);
@@ -529,7 +529,7 @@ namespace DPMS.UI
             TDentalTreatmentPlan row = (TDentalTreatmentPlan)this.gvTreatmentHistory.GetRow(e.RowHandle);
             // Only non-note rows that have comments get an expandable detail. Note rows already
             // show their comments inline.
-            if ((row != null) && ((row.TxStatus != 0x11) && !string.IsNullOrEmpty(row.TxComments)))
+            if ((row != null) && ((row.TxStatus != (int)TxStatusENUM.STATUS_NOTES_ARCHIVED) && !string.IsNullOrEmpty(row.TxComments)))
             {
                 e.IsEmpty = false;
             }

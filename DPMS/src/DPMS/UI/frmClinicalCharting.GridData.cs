@@ -76,7 +76,7 @@ namespace DPMS.UI
                 return;
             }
 
-            if (row.TxStatus == 17)
+            if (row.TxStatus == (int)TxStatusENUM.STATUS_NOTES_ARCHIVED)
             {
                 btnDeleteTx.Enabled = false;
             }
@@ -135,7 +135,7 @@ namespace DPMS.UI
                 }
             }
 
-            var row = selectRowList.Where(x => x.TxStatus == 8);
+            var row = selectRowList.Where(x => x.TxStatus == (int)TxStatusENUM.STATUS_NOTES);
 
             // When every selected row has status 8, most actions are turned off and the method
             // returns early. Add-new, new-notes and archive stay enabled. An empty list also
@@ -180,7 +180,7 @@ namespace DPMS.UI
 
                 // A null row is skipped when building the list, but this status check still reads
                 // it, so every handle passed here must resolve to a row.
-                if (row.TxStatus == 12)
+                if (row.TxStatus == (int)TxStatusENUM.STATUS_VOIDED)
                 {
                     btnUndoComplete.Enabled = false;
                     btnDeleteTx.Enabled = false;
@@ -188,13 +188,13 @@ namespace DPMS.UI
 
                 // Statuses 15 and 18 block undo but leave delete as it is, unlike status 12, which
                 // blocks both.
-                if (row.TxStatus == 15 || row.TxStatus == 18)
+                if (row.TxStatus == (int)TxStatusENUM.STATUS_EXISTING_OUT_OF_OFFICE || row.TxStatus == (int)TxStatusENUM.STATUS_CONDITION)
                 {
                     btnUndoComplete.Enabled = false;
                 }
             }
 
-            var rowName = selectRowList.Where(x => x.TxStatus == 17);
+            var rowName = selectRowList.Where(x => x.TxStatus == (int)TxStatusENUM.STATUS_NOTES_ARCHIVED);
 
             // A mix of status 17 rows and other rows disables both undo and delete. A selection
             // made only of status 17 rows keeps undo enabled and disables only delete.
@@ -219,7 +219,7 @@ namespace DPMS.UI
             {
                 var row = (TDentalTreatmentPlan)gvTreatmentHistory.GetRow(id);
 
-                if (row.TxStatus == 12)
+                if (row.TxStatus == (int)TxStatusENUM.STATUS_VOIDED)
                 {
                     e.Allow = false;
                     break;
@@ -384,7 +384,7 @@ namespace DPMS.UI
 
             // Only rows with these statuses appear in history. The order of the array has no
             // effect because only Contains is used.
-            var txstatus = new int[] { 3, 12, 4, 16, 17, 15, 18 };
+            var txstatus = new int[] { (int)TxStatusENUM.STATUS_COMPLETED, (int)TxStatusENUM.STATUS_VOIDED, (int)TxStatusENUM.STATUS_PAT_CANCELLED, (int)TxStatusENUM.STATUS_PRESCRIPTION, (int)TxStatusENUM.STATUS_NOTES_ARCHIVED, (int)TxStatusENUM.STATUS_EXISTING_OUT_OF_OFFICE, (int)TxStatusENUM.STATUS_CONDITION };
 
             var items = txhistory.Where(a => txstatus.Contains(a.TxStatus)).ToList();
             foreach (var t in txhistory.Where(a => txstatus.Contains(a.TxStatus)).ToList())

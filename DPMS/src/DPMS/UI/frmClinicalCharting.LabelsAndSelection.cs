@@ -90,7 +90,7 @@ namespace DPMS.UI
         {
             // Finds the first financial line with ArCode 97 and ArType 0.
             var finInfo = DPMS.Business.Financial.FinInfoFactory.GetByPatient(this._pat.PatsNumber);
-            FinLine finLine = finInfo.FinLines.FirstOrDefault(x => x.ArCode == 97 && x.ArType == 0);
+            FinLine finLine = finInfo.FinLines.FirstOrDefault(x => x.ArCode == (int)CodeType.NEW_TURN_OVER_TO_COLLECTIONS && x.ArType == 0);
         }
 
         private void LoadAppointmentNotes()
@@ -105,7 +105,7 @@ namespace DPMS.UI
             _lblNotes_0.Visible = true;
             _lblNotes_1.Visible = false;
 
-            int[] apptstatus = { 0, 1 };
+            int[] apptstatus = { (int)Apptsts.Pending, (int)Apptsts.Kept };
 
             TApptList apptList = TApptList.Get(new TApptCriteria() { PatsNumber = _pat.PatsNumber });
             DateTime dtNow = DateTimer.Now;
@@ -433,7 +433,7 @@ namespace DPMS.UI
                         if (frmApptCancelPrompt.Run(appt, out blnDeleting))
                         {
                             AppointmentCanceler apptCanceler = new AppointmentCanceler(appt, null);
-                            apptCanceler.CancelAppointment(2, false, blnDeleting, null);
+                            apptCanceler.CancelAppointment(TAppt.SCHD_CELL_CANCELLED, false, blnDeleting, null);
                         }
                     }
                 }

@@ -375,7 +375,7 @@ namespace DPMS.UI
                     {
                         // Status code 1 on today's appointment gives CONFIRMED, and any other
                         // status gives TODAYS_DATE.
-                        if (appt.Statcd == 1)
+                        if (appt.Statcd == (int)Apptsts.Kept)
                         {
                             result = TreatmentResolver.TxApptState.CONFIRMED;
                         }

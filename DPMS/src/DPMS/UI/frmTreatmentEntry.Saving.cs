@@ -91,14 +91,14 @@ namespace DPMS.UI
                 _ListTreatments.AddRange(controller.SaveExitComplete());
                 // In edit mode, rows with TxStatus 18 are saved directly here; every other row
                 // goes to the charting form to be completed.
-                var ListExisting = _ListTreatments.Where(x => x.TxStatus == 18).ToList();
+                var ListExisting = _ListTreatments.Where(x => x.TxStatus == (int)TxStatusENUM.STATUS_CONDITION).ToList();
                 //handle treatment
                 for (int i = 0; i < ListExisting.Count; i++)
                     ListExisting[i] = ListExisting[i].Save();
 
                 // Drop the rows already saved above so they are not completed a second time; the
                 // charting call is skipped when nothing is left.
-                _ListTreatments = _ListTreatments.Where(x => x.TxStatus != 18).ToList();
+                _ListTreatments = _ListTreatments.Where(x => x.TxStatus != (int)TxStatusENUM.STATUS_CONDITION).ToList();
                 if (_ListTreatments.Count > 0)
                     frmClinicalCharting.CompleteTreatmentsFromEntryForm(_ListTreatments, controller.CurrentPatient);
                 Close();
