@@ -445,12 +445,12 @@ namespace DPMS.UI
             this.gvTreatmentPlan.GridControl = this.gridChart;
             this.gvTreatmentPlan.Name = "gvTreatmentPlan";
             this.gvTreatmentPlan.MasterRowEmpty += this.gvTreatmentPlan_MasterRowEmpty;
-            this.gvTreatmentPlan.CustomColumnDisplayText += this.gridView2_CustomColumnDisplayText;
-            this.gvTreatmentPlan.RowStyle += this.gridView2_RowStyle;
-            this.gvTreatmentPlan.CalcRowHeight += this.gridView2_CalcRowHeight;
+            this.gvTreatmentPlan.CustomColumnDisplayText += this.gvTreatmentPlan_CustomColumnDisplayText;
+            this.gvTreatmentPlan.RowStyle += this.gvTreatmentPlan_RowStyle;
+            this.gvTreatmentPlan.CalcRowHeight += this.gvTreatmentPlan_CalcRowHeight;
             this.gvTreatmentPlan.SelectionChanged += this.gvTreatmentPlan_SelectionChanged;
-            this.gvTreatmentPlan.CustomDrawCell += this.gridView2_CustomDrawCell;
-            this.gvTreatmentPlan.FocusedRowChanged += this.gridView2_FocusedRowChanged;
+            this.gvTreatmentPlan.CustomDrawCell += this.gvTreatmentPlan_CustomDrawCell;
+            this.gvTreatmentPlan.FocusedRowChanged += this.gvTreatmentPlan_FocusedRowChanged;
             this.gvTreatmentPlan.MasterRowGetRelationName += this.gvTreatmentPlan_MasterRowGetRelationName;
             this.gvTreatmentPlan.MasterRowGetRelationCount += this.gvTreatmentPlan_MasterRowGetRelationCount;
             this.gvTreatmentPlan.MasterRowGetChildList += this.gvTreatmentPlan_MasterRowGetChildList;

@@ -15,7 +15,7 @@ namespace DPMS.UI
 
     public partial class frmClinicalCharting : XtraForm, ISavable
     {
-        private void gridView2_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
+        private void gvTreatmentPlan_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
         {
             // This looks up the precomputed size of the note for the row. It is only read on the
             // note-row Procedure path.
@@ -148,7 +148,7 @@ namespace DPMS.UI
             }
         }
 
-        private void gridView2_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
+        private void gvTreatmentPlan_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
         {
             object rowCellValue = this.gvTreatmentPlan.GetRowCellValue(e.FocusedRowHandle, "TxStatus");
             if (rowCellValue != null)

@@ -34,7 +34,7 @@ namespace DPMS.UI
         /// </summary>
         /// <param name="validatedUser"></param>
         /// <param name="undoType"></param>
-        private void UndoDeleleteCompletedTreatment(Credential validatedUser, TreatmentUndoer.TreatmentUndoerType undoType)
+        private void UndoDeleteCompletedTreatment(Credential validatedUser, TreatmentUndoer.TreatmentUndoerType undoType)
         {
             string msgtext = string.Empty;
             TDentalTreatmentPlanList selectedTxListToDelete = TDentalTreatmentPlanList.NewList();
@@ -61,7 +61,7 @@ namespace DPMS.UI
                 // row, so a rejected row never lands in either list.
                 if (tx.TxStatus == (int)TreatmentResolver.TxStatus.Completed)
                 {
-                    LogManager.GetCurrentClassLogger().Debug($"UndoDeleleteCompletedTreatment: patsNumber={_patsNumber} : TxNumber={tx.TxNumber}");
+                    LogManager.GetCurrentClassLogger().Debug($"UndoDeleteCompletedTreatment: patsNumber={_patsNumber} : TxNumber={tx.TxNumber}");
                     selectedTxListToDelete.Add(tx);
                 }
                 else if (tx.TxStatus == (int)TreatmentResolver.TxStatus.Accepted || tx.TxStatus == (int)TreatmentResolver.TxStatus.InTreatment)
@@ -158,7 +158,7 @@ namespace DPMS.UI
             var validatedUser = frmLogin.GetCredential(Userlevel.Administrator, ((Control)sender).Text);
             if (validatedUser != null && validatedUser.UserLevel == Userlevel.Administrator)
             {
-                UndoDeleleteCompletedTreatment(validatedUser, sender == btnDeleteTx ? TreatmentUndoer.TreatmentUndoerType.Delete : TreatmentUndoer.TreatmentUndoerType.UNDOER_UNDO);
+                UndoDeleteCompletedTreatment(validatedUser, sender == btnDeleteTx ? TreatmentUndoer.TreatmentUndoerType.Delete : TreatmentUndoer.TreatmentUndoerType.UNDOER_UNDO);
             }
         }
 

@@ -53,7 +53,7 @@ namespace DPMS.UI
 
         private void btnViewNotes_Click(object sender, EventArgs e)
         {
-            ViewNotest();
+            ViewNotes();
         }
 
         private void btnArchive_Click(object sender, EventArgs e)
@@ -86,7 +86,7 @@ namespace DPMS.UI
                 }
             }
         }
-        private void ViewNotest()
+        private void ViewNotes()
         {
             GridView grid = null;
             int txStatus = 0;
@@ -220,7 +220,7 @@ namespace DPMS.UI
 
         private void viewNotes_Click(object sender, EventArgs e)
         {
-            ViewNotest();
+            ViewNotes();
         }
 
         private void generateEstimate_Click(object sender, EventArgs e)

@@ -501,7 +501,7 @@ namespace DPMS.UI
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void gridView2_CustomColumnDisplayText(object sender, CustomColumnDisplayTextEventArgs e)
+        private void gvTreatmentPlan_CustomColumnDisplayText(object sender, CustomColumnDisplayTextEventArgs e)
         {
             int row = gvTreatmentPlan.GetRowHandle(e.ListSourceRowIndex);
             if (e.Column.FieldName == "TxSurface" && e.Value != null)
@@ -542,7 +542,7 @@ namespace DPMS.UI
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void gridView2_RowStyle(object sender, RowStyleEventArgs e)
+        private void gvTreatmentPlan_RowStyle(object sender, RowStyleEventArgs e)
         {
             try
             {
@@ -574,11 +574,11 @@ namespace DPMS.UI
             }
             catch (Exception ex)
             {
-                LogManager.GetCurrentClassLogger().Error("{0} {1}", "gridView2_RowStyle", ex.Message);
+                LogManager.GetCurrentClassLogger().Error("{0} {1}", "gvTreatmentPlan_RowStyle", ex.Message);
             }
         }
 
-        private void gridView2_CalcRowHeight(object sender, RowHeightEventArgs e)
+        private void gvTreatmentPlan_CalcRowHeight(object sender, RowHeightEventArgs e)
         {
             // Every row handle seen gets a single Line entry, reused across recalculations. The
             // list is shared with the history grid, so equal row handles in both grids share one

@@ -432,12 +432,12 @@ namespace DPMS.UI
                         // On an enabled tooth, only a child-tooth result is highlighted.
                         if(toothInfo.Value)
                         {
-                              toothInfo = HightlightTooth(toothInfo);
+                              toothInfo = HighlightTooth(toothInfo);
                         }
                     }
                     else
                     {
-                          toothInfo = HightlightTooth(toothInfo);
+                          toothInfo = HighlightTooth(toothInfo);
                     }
                     
                   }
@@ -504,7 +504,7 @@ namespace DPMS.UI
         /// Shows a provisional keyboard pick in the light image set and pink labels. Only one is
         /// shown at a time, because ClearLightTooth runs first.
         /// </summary>
-        private KeyValuePair<int?, bool> HightlightTooth(KeyValuePair<int?, bool> toothInfo)
+        private KeyValuePair<int?, bool> HighlightTooth(KeyValuePair<int?, bool> toothInfo)
         {
             ClearLightTooth();
             // Image lists are zero-based and tooth numbers start at 1, so tooth 32 uses image 31.
