@@ -135,12 +135,12 @@ namespace DPMS.UI
                 }
             }
 
-            var row = selectRowList.Where(x => x.TxStatus == (int)TxStatusENUM.STATUS_NOTES);
+            var notes = selectRowList.Where(x => x.TxStatus == (int)TxStatusENUM.STATUS_NOTES);
 
             // When every selected row has status 8, most actions are turned off and the method
             // returns early. Add-new, new-notes and archive stay enabled. An empty list also
             // passes this check, because zero equals zero.
-            if (selectRowList.Count == row.Count())
+            if (selectRowList.Count == notes.Count())
             {
                 btnScheduleAppt.Enabled = false;
                 btnCompleted.Enabled = false;
@@ -194,16 +194,16 @@ namespace DPMS.UI
                 }
             }
 
-            var rowName = selectRowList.Where(x => x.TxStatus == (int)TxStatusENUM.STATUS_NOTES_ARCHIVED);
+            var archivedNotes = selectRowList.Where(x => x.TxStatus == (int)TxStatusENUM.STATUS_NOTES_ARCHIVED);
 
             // A mix of status 17 rows and other rows disables both undo and delete. A selection
             // made only of status 17 rows keeps undo enabled and disables only delete.
-            if (rowName.Any() && selectRowList.Count != rowName.Count())
+            if (archivedNotes.Any() && selectRowList.Count != archivedNotes.Count())
             {
                 btnUndoComplete.Enabled = false;
                 btnDeleteTx.Enabled = false;
             }
-            else if (rowName.Any())
+            else if (archivedNotes.Any())
             {
                 btnDeleteTx.Enabled = false;
             }

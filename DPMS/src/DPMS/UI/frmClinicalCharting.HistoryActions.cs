@@ -49,12 +49,12 @@ namespace DPMS.UI
                 // GetNotesList, and it does so on every rejected row in the selection.
                 if (tx.TxStatus == (int)TreatmentResolver.TxStatus.Rejected)
                 {
-                    GetNotesList(out var visTeeth, out var chartLines);
-                    // The chart lines are reloaded by TxNumber so that ChangeTxStatus works on
+                    GetNotesList(out var selectedRows, out var notes);
+                    // The notes are reloaded by TxNumber so that ChangeTxStatus works on
                     // current records rather than on the grid copies.
-                    chartLines = TDentalTreatmentPlanList.GetByTxNumberArray(chartLines.Select(x => x.TxNumber).ToArray()).ToList();
+                    notes = TDentalTreatmentPlanList.GetByTxNumberArray(notes.Select(x => x.TxNumber).ToArray()).ToList();
 
-                    TreatmentResolver.ChangeTxStatus(chartLines, TreatmentResolver.TxStatus.Locked, string.Empty);
+                    TreatmentResolver.ChangeTxStatus(notes, TreatmentResolver.TxStatus.Locked, string.Empty);
                 }
 
                 // This check runs after the relock above, but it tests the status held in the grid
@@ -273,7 +273,7 @@ namespace DPMS.UI
         private void markedAsPreExisting_Click(object sender, EventArgs e)
         {
             refreshChart = true;
-            GetTreatmentsList(out var selTxs, out var txList, out var delTxs, out var completedTxs);
+            GetTreatmentsList(out var rows, out var txList, out var unselected, out var txNotes);
             // Treatments are reloaded by TxNumber so that Resolve sees current records and not the
             // grid's cached rows.
             txList = TDentalTreatmentPlanList.GetByTxNumberArray(txList.Select(x => x.TxNumber).ToArray()).ToList();

@@ -228,9 +228,9 @@ namespace DPMS.UI
             var list = (List<TDentalTreatmentPlan>)gvTreatmentPlan.DataSource;
             int[] rows = null;
             List<TDentalTreatmentPlan> txTreatments;
-            List<TDentalTreatmentPlan> txHistory;
+            List<TDentalTreatmentPlan> unselected;
             List<TDentalTreatmentPlan> txNotes;
-            GetTreatmentsList(out rows, out txTreatments, out txHistory, out txNotes);
+            GetTreatmentsList(out rows, out txTreatments, out unselected, out txNotes);
             var amt = txTreatments.Sum(x => x.TxAmount);
             // Estimates are only produced when the selected treatments add up to a positive
             // amount, and a selection totalling zero does nothing.
@@ -246,9 +246,9 @@ namespace DPMS.UI
             var list = (List<TDentalTreatmentPlan>)gvTreatmentPlan.DataSource;
             int[] rows = null;
             List<TDentalTreatmentPlan> txTreatments;
-            List<TDentalTreatmentPlan> txHistory;
+            List<TDentalTreatmentPlan> unselected;
             List<TDentalTreatmentPlan> txNotes;
-            GetTreatmentsList(out rows, out txTreatments, out txHistory, out txNotes);
+            GetTreatmentsList(out rows, out txTreatments, out unselected, out txNotes);
             var backupList = TDentalTreatmentPlanList.NewList();
             foreach (var item in txTreatments)
             {
@@ -298,35 +298,35 @@ namespace DPMS.UI
             var list = (List<TDentalTreatmentPlan>)gvTreatmentPlan.DataSource;
             int[] rows = null;
             List<TDentalTreatmentPlan> txTreatments;
-            List<TDentalTreatmentPlan> txHistory;
+            List<TDentalTreatmentPlan> unselected;
             List<TDentalTreatmentPlan> txNotes;
-            GetTreatmentsList(out rows, out txTreatments, out txHistory, out txNotes);
+            GetTreatmentsList(out rows, out txTreatments, out unselected, out txNotes);
             // Notes in the selection are archived before the remaining treatments go through
             // completion.
             ArchiveNotes(txNotes);
 
-            CompleteTreatments(txLinkedList, ref isLinkedTx, ref isAppt, ref state, list, ref txTreatments, txHistory);
+            CompleteTreatments(txLinkedList, ref isLinkedTx, ref isAppt, ref state, list, ref txTreatments, unselected);
         }
 
         public static void CompleteTreatmentsFromEntryForm(List<TDentalTreatmentPlan> treatmentList, TPat pat)
         {
-            bool isFuture = false;
-            bool recalculate = false;
-            // CheckForProvider decides through isFuture whether completion goes ahead.
-            CheckForProvider(ref isFuture, ref recalculate, treatmentList);
-            if (isFuture)
+            bool blnProceed = false;
+            bool blnRefreshOnly = false;
+            // CheckForProvider decides through blnProceed whether completion goes ahead.
+            CheckForProvider(ref blnProceed, ref blnRefreshOnly, treatmentList);
+            if (blnProceed)
             {
                 LogManager.GetCurrentClassLogger().Debug("CompleteTreatmentsFromEntryForm: " + frmMain.DefInstance.CurrentPatsNumberString);
                 // The current patient number is parsed from a string, and a value that is not
                 // numeric throws.
                 Resolve(int.Parse(frmMain.DefInstance.CurrentPatsNumberString), treatmentList, TxStatus.TX_COM, Credential.SystemUser);
                 var trx = TreatmentResolver.GetAutoRenewRecalls(treatmentList, pat);
-                List<TDentalTreatmentPlan> autoreNewList = new List<TDentalTreatmentPlan>();
-                autoreNewList.AddRange(trx);
+                List<TDentalTreatmentPlan> autoRenewList = new List<TDentalTreatmentPlan>();
+                autoRenewList.AddRange(trx);
                 // The auto-renew dialog only opens when at least one recall qualifies for renewal.
                 if (trx.Count() > 0)
                 {
-                    frmUpdateAutoRenew.DefInstance.Run(frmMain.DefInstance.CurrentPatsNumberString, autoreNewList);
+                    frmUpdateAutoRenew.DefInstance.Run(frmMain.DefInstance.CurrentPatsNumberString, autoRenewList);
                 }
             }
             else

@@ -75,7 +75,7 @@ namespace DPMS.UI
         /// offered for update afterwards.
         /// </summary>
         private void CompleteTreatments(List<int> txLinkedList, ref bool isLinkedTx, ref bool isAppt, ref TreatmentResolver.TxApptState state,
-            List<TDentalTreatmentPlan> list, ref List<TDentalTreatmentPlan> txTreatments, List<TDentalTreatmentPlan> txHistory)
+            List<TDentalTreatmentPlan> list, ref List<TDentalTreatmentPlan> txTreatments, List<TDentalTreatmentPlan> unselected)
         {
             if (!txTreatments.Any())
                 return;
@@ -92,7 +92,7 @@ namespace DPMS.UI
                     return;
                 }
 
-                txLinkedList.AddRange(txHistory.Where(x => x.TxApptID.HasValue && apptIDs.Contains(x.TxApptID.Value) && x.TxStatus != (int)Txsts.Note)
+                txLinkedList.AddRange(unselected.Where(x => x.TxApptID.HasValue && apptIDs.Contains(x.TxApptID.Value) && x.TxStatus != (int)Txsts.Note)
                     .Select(x => x.TxNumber).Where(x => !txLinkedList.Contains(x)));
                 isLinkedTx = txLinkedList.Any();
                 if (isLinkedTx && XtraMessageBox.Show("Other treatments are scheduled on the same appointment. Complete them as well?", "", MessageBoxButtons.YesNo) == DialogResult.Yes)

@@ -535,12 +535,12 @@ namespace DPMS.UI
 
         /// <summary>
         /// Ticks one box per known surface letter. Other characters are ignored. The existing ticks
-        /// are cleared first, so the result reflects only p. p must not be null.
+        /// are cleared first, so the result reflects only the surfaces given, which must not be null.
         /// </summary>
-        private void SetSurface(string p)
+        private void SetSurface(string surfaces)
         {
             ClearSurface();
-            foreach (char c in p.ToCharArray())
+            foreach (char c in surfaces.ToCharArray())
             {
                 switch (c)
                 {

@@ -22,28 +22,28 @@ namespace DPMS.UI
         {
             // The form is built with no patient. Each listed treatment number is loaded as an
             // existing procedure, and the editors are filled from the first one.
-            using (var filter = new frmTreatmentEntry(null, false))
+            using (var editEntry = new frmTreatmentEntry(null, false))
             {
-                filter.controller.Mode = TreatmentController.ChartMode.Add;
+                editEntry.controller.Mode = TreatmentController.ChartMode.Add;
 
                 foreach (var i in strTxNumber)
                 {
                     // int.Parse throws on any entry that is not a whole number, before the dialog
                     // opens.
-                    filter.controller.EditOldProcedure(int.Parse(i), false);
+                    editEntry.controller.EditOldProcedure(int.Parse(i), false);
                 }
 
                 // First() throws if strTxNumber is empty, because nothing was loaded.
-                filter.controller.SetUpHelper(filter.controller.ProcCodesToAdd.First());
+                editEntry.controller.SetUpHelper(editEntry.controller.ProcCodesToAdd.First());
 
-                filter.txtComments.Text = filter.controller.CurrentHelperSelected.Comments;
-                filter.SetSurface(filter.controller.CurrentHelperSelected.Surface);
+                editEntry.txtComments.Text = editEntry.controller.CurrentHelperSelected.Comments;
+                editEntry.SetSurface(editEntry.controller.CurrentHelperSelected.Surface);
 
-                filter.tabAddEdit.SelectedTabPage = filter.tabEdit;
-                filter.SetSelectedTooth(filter.ilColorTooth);
-                filter.EnableDisableSupernumeraryCheckbox();
-                filter.chkSupernumerary.Checked = filter.controller.CurrentHelperSelected.IsSupernumerary;
-                filter.ShowDialog();
+                editEntry.tabAddEdit.SelectedTabPage = editEntry.tabEdit;
+                editEntry.SetSelectedTooth(editEntry.ilColorTooth);
+                editEntry.EnableDisableSupernumeraryCheckbox();
+                editEntry.chkSupernumerary.Checked = editEntry.controller.CurrentHelperSelected.IsSupernumerary;
+                editEntry.ShowDialog();
 
             }
             // This always returns true, whatever the user does in the dialog.

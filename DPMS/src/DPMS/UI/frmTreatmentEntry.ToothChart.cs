@@ -266,8 +266,8 @@ namespace DPMS.UI
         {
             txtToothChart.Focus();
             ClearSurface();
-            LabelControl pe = sender as LabelControl;
-            var toothkv = this.ToothLabels.FirstOrDefault(x => x.Value == pe);
+            LabelControl lbl = sender as LabelControl;
+            var toothkv = this.ToothLabels.FirstOrDefault(x => x.Value == lbl);
             var toothID = this.controller.TrackTooth(toothkv.Key,false);
             this.SetTooth(toothID);
             EnableDisableSupernumeraryCheckbox();
@@ -277,8 +277,8 @@ namespace DPMS.UI
         {
             txtToothChart.Focus();
             ClearSurface();
-            LabelControl pe = sender as LabelControl;
-            var toothkv = this.ChildToothLabels.FirstOrDefault(x => x.Value == pe);
+            LabelControl lbl = sender as LabelControl;
+            var toothkv = this.ChildToothLabels.FirstOrDefault(x => x.Value == lbl);
             var toothID = this.controller.TrackTooth(toothkv.Key,true);
             this.SetTooth(toothID);
             EnableDisableSupernumeraryCheckbox();
