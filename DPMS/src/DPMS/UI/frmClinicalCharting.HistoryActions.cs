@@ -66,7 +66,7 @@ namespace DPMS.UI
                 }
                 else if (tx.TxStatus == (int)TreatmentResolver.TxStatus.Accepted || tx.TxStatus == (int)TreatmentResolver.TxStatus.InTreatment)
                 {
-                    //this to resolve sf#2716-3239 mark as completed to change back to TP or In Treatment as the case may be. 
+                    //mark as completed to change back to TP or In Treatment as the case may be.
                     selectedTxListIntreatment.Add(tx);
                 }
             }
