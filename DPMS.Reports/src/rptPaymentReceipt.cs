@@ -120,7 +120,7 @@ namespace DPMS.Reports
             xrlPaymentMethod.Text = "???";
             switch (tar.ARCode)
             {
-                case 74: // Cash Payment
+                case (int)CodeType.NEW_DENTAL_PAYMENT_74: // Cash Payment
                     switch (tar.ARType)
                     {
                         case 1:
@@ -147,7 +147,7 @@ namespace DPMS.Reports
                     xrlTransCard.Text = tar.ARTransNumber.ToString();
                     lblCardNumber.Visible = false;
                     break;
-                case 92: // Credit/Debit
+                case (int)CodeType.NEW_CREDIT_CARD_PAYMENT_92: // Credit/Debit
                     xrlPaymentMethod.Text = "Credit/Debit Card";                    
                     lblCardNumber.Visible = true;
                     lblTransNumber.Visible = false;
