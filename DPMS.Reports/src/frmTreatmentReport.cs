@@ -225,8 +225,8 @@ namespace DPMS.Reports
 
 			foreach (var i in _list)
 			{
-				// Entries with status 8 or 17 never appear on the report, whatever mode is chosen.
-				if (i.TxStatus != 8 && i.TxStatus != 17)
+				// Notes and archived notes never appear on the report, whatever mode is chosen.
+				if (i.TxStatus != (int)TxStatusENUM.STATUS_NOTES && i.TxStatus != (int)TxStatusENUM.STATUS_NOTES_ARCHIVED)
 				{
 					TreatmentPlanInfo objTPI = new TreatmentPlanInfo();
 
