@@ -363,7 +363,7 @@ namespace DPMS.Reports.Forms.Insurance
             var treatmentItemsPairs =
                     from t in txs
                     join d in detailList.Where(x => x.ProcedureTxNumber.HasValue)
-                    on t.TxNumber equals (int)d.ProcedureTxNumber.Value
+                    on t.TxNumber equals d.ProcedureTxNumber.Value
                     select new
                     {
                         Treatment = t,
