@@ -149,13 +149,13 @@ namespace DPMS.Reports
                 {
                     // A database null turns into an empty string through ToString and takes the
                     // blank branch, but a plain null column value would throw here.
-                    string stest = GetCurrentColumnValue("Surface").ToString();
-                    if (stest != string.Empty)
+                    string surfaceValue = GetCurrentColumnValue("Surface").ToString();
+                    if (surfaceValue != string.Empty)
                     {
                         // int.Parse throws on whitespace or non-numeric text. The cast does not
                         // check the number against the defined ToothSurfaces members, so any
                         // stored integer reaches GetToothSurfaceDesc.
-                        var enmToothSurface = (ToothSurfaces)int.Parse(stest);
+                        var enmToothSurface = (ToothSurfaces)int.Parse(surfaceValue);
                         label.Text = TDentalTreatmentPlan.GetToothSurfaceDesc(enmToothSurface);
                     }
                     else
