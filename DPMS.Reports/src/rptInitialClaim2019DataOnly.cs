@@ -380,7 +380,7 @@ namespace DPMS.Reports.Forms.Insurance
             for (var iDetail = 0; iDetail < detailList.Count; ++iDetail)
             {
                 const int Each = 1;
-                bool logic = false;
+                bool showQuantity = false;
 
                 // The cast to object makes this a reference match, so each detail finds its own
                 // pair even when two details carry the same values.
@@ -408,7 +408,7 @@ namespace DPMS.Reports.Forms.Insurance
                     tblDetails.Rows[currentItemRow].Cells[dtlDescription.Index].Text =
                         DPMS.Business.Insurance.TInsProcCodeList.All.FirstOrDefault(x => x.ProcedureCode == detail.ProcedureCode).ADADesc;
 
-                    if (logic)
+                    if (showQuantity)
                     {
                         tblDetails.Rows[currentItemRow].Cells[dtlSpacer.Index].Text = Each.ToString();
                         tblDetails.Rows[currentItemRow].Cells[dtlSpacer.Index].TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
