@@ -488,17 +488,17 @@ namespace DPMS.Reports.Forms.Insurance
                     xmlReader.MoveToContent();
                     xmlData = XDocument.Load(xmlReader);
                 }
-                var queue = xmlData.Descendants("Claim").First();
-                txtTreatingName.Text = (string)queue.Element("TreatingDoctorName");
+                var claimElement = xmlData.Descendants("Claim").First();
+                txtTreatingName.Text = (string)claimElement.Element("TreatingDoctorName");
                 txtTreatingDate.Text = Today.ToShortDateString();
-                txtTreatingNPI.Text = (string)queue.Element("TreatingDoctorNPI");
-                txtTreatingLicenseNumber.Text = (string)queue.Element("TreatingDoctorLicenseNumber");
-                txtTreatingSpecialty.Text = (string)queue.Element("TreatingDoctorSpecialty");
-                txtTreatingPhone.Text = (string)queue.Element("TreatingDoctorPhone");
-                txtTreatingID.Text = (string)queue.Element("TreatingDoctorTreatingID");
+                txtTreatingNPI.Text = (string)claimElement.Element("TreatingDoctorNPI");
+                txtTreatingLicenseNumber.Text = (string)claimElement.Element("TreatingDoctorLicenseNumber");
+                txtTreatingSpecialty.Text = (string)claimElement.Element("TreatingDoctorSpecialty");
+                txtTreatingPhone.Text = (string)claimElement.Element("TreatingDoctorPhone");
+                txtTreatingID.Text = (string)claimElement.Element("TreatingDoctorTreatingID");
                 txtTreatingInfo.Text = string.Format("{0}\n{1}",
-                    (string.IsNullOrWhiteSpace((string)queue.Element("TreatingDoctorTreatingAddress2")) ? (string)queue.Element("TreatingDoctorTreatingAddress1") : string.Format("{0}, {1}", (string)queue.Element("TreatingDoctorTreatingAddress1"), (string)queue.Element("TreatingDoctorTreatingAddress2"))),
-                    string.Format("{0} {1} {2}", (string)queue.Element("TreatingDoctorTreatingCity"), (string)queue.Element("TreatingDoctorTreatingState"), (string)queue.Element("TreatingDoctorTreatingZip")));
+                    (string.IsNullOrWhiteSpace((string)claimElement.Element("TreatingDoctorTreatingAddress2")) ? (string)claimElement.Element("TreatingDoctorTreatingAddress1") : string.Format("{0}, {1}", (string)claimElement.Element("TreatingDoctorTreatingAddress1"), (string)claimElement.Element("TreatingDoctorTreatingAddress2"))),
+                    string.Format("{0} {1} {2}", (string)claimElement.Element("TreatingDoctorTreatingCity"), (string)claimElement.Element("TreatingDoctorTreatingState"), (string)claimElement.Element("TreatingDoctorTreatingZip")));
             }
             catch
             {
