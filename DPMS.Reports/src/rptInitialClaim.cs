@@ -191,11 +191,11 @@ namespace DPMS.Reports.Forms.Insurance
             // Tooth and surface data comes only from treatment plan entries whose numbers appear
             // in the first ten details with a treatment number. A page never holds more than ten
             // details, so this covers the page.
-            var dr = TDentalTreatmentPlanList.GetByTxNumberArray(detailList.Where(d => d.ProcedureTxNumber.HasValue)
-                                                                           .Select(d => d.ProcedureTxNumber.Value)
-                                                                           .Take(10)
-                                                                           .Distinct()
-                                                                           .ToArray());
+            var treatments = TDentalTreatmentPlanList.GetByTxNumberArray(detailList.Where(d => d.ProcedureTxNumber.HasValue)
+                                                                                   .Select(d => d.ProcedureTxNumber.Value)
+                                                                                   .Take(10)
+                                                                                   .Distinct()
+                                                                                   .ToArray());
 
             // Without a primary policy the method returns before any field is set, including the
             // header boxes.
@@ -373,7 +373,7 @@ namespace DPMS.Reports.Forms.Insurance
             txtPatInfoID.Text = patient.PatsOfficeAccount;
 
             // Details
-            var detailsWithTreatments = from t in dr
+            var detailsWithTreatments = from t in treatments
                                         join d in detailList.Where(x => x.ProcedureTxNumber.HasValue) on t.TxNumber equals d.ProcedureTxNumber.Value
                                         select new { t, d };
 
@@ -526,9 +526,9 @@ namespace DPMS.Reports.Forms.Insurance
             catch
             {
                 // From treatment plan and OCA Providers Table
-                var ocaDocs = TOCADocList.GetByTxProviderArray(dr.Where(x => x.TxProvider != null).Select(x => x.TxProvider.Value).ToArray());
+                var ocaDocs = TOCADocList.GetByTxProviderArray(treatments.Where(x => x.TxProvider != null).Select(x => x.TxProvider.Value).ToArray());
 
-                var treatingDentist = TreatingDentist.GetTreatingDentist(ClaimFiler.GetTreatingDentist(dr, ocaDocs, claim.FileType_Enum));
+                var treatingDentist = TreatingDentist.GetTreatingDentist(ClaimFiler.GetTreatingDentist(treatments, ocaDocs, claim.FileType_Enum));
 
                 // When no treating dentist is found, every treating field keeps the empty text
                 // from the designer.
