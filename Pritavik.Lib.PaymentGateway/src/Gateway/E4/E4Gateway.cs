@@ -32,10 +32,10 @@ namespace Pritavik.Lib.PaymentGateway.Gateway.E4
             // Sets a process-wide TLS setting that affects every connection in the app, not just
             // this one.
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
-            XmlDocument payloadDynaMicXmlString = ConvertToE4XmlDocument(payload.GetDynamicPayload());
+            XmlDocument payloadXmlDoc = ConvertToE4XmlDocument(payload.GetDynamicPayload());
             // Builds the request and writes the body now; only the response is read later.
-            var payloadXmlDoc = StartE4PostRequest(payloadDynaMicXmlString, model);
-            var resultModel = await SendAsync(payloadXmlDoc);
+            var webRequest = StartE4PostRequest(payloadXmlDoc, model);
+            var resultModel = await SendAsync(webRequest);
             
             // The whole parsed reply is logged, including the token fields.
             _logger.LogInformation("E4 Response: " + JsonConvert.SerializeObject(resultModel));
@@ -45,17 +45,17 @@ namespace Pritavik.Lib.PaymentGateway.Gateway.E4
         public GatewayResponseModel Process(E4Payload payload, MerchantInfoModel model)
         {
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
-            XmlDocument payloadDynaMicXmlString = ConvertToE4XmlDocument(payload.GetDynamicPayload());
-            var payloadXmlDoc = StartE4PostRequest(payloadDynaMicXmlString, model);
-            var resultModel = Send(payloadXmlDoc);
+            XmlDocument payloadXmlDoc = ConvertToE4XmlDocument(payload.GetDynamicPayload());
+            var webRequest = StartE4PostRequest(payloadXmlDoc, model);
+            var resultModel = Send(webRequest);
             
             _logger.LogInformation("E4 Response: " + JsonConvert.SerializeObject(resultModel));
             return resultModel;
         }
 
-        public XmlDocument ConvertToE4XmlDocument(dynamic payloadDynanmicString)
+        public XmlDocument ConvertToE4XmlDocument(dynamic dynamicPayload)
         {
-            var serializeFromJsonObj = JsonConvert.SerializeObject(payloadDynanmicString);
+            var serializeFromJsonObj = JsonConvert.SerializeObject(dynamicPayload);
             // The JSON is wrapped under a Transaction root; only the inner XML is kept, so the
             // signed body is exactly that element.
             dynamic xmlNodeObj = JsonConvert.DeserializeXmlNode(serializeFromJsonObj, "Transaction");
@@ -70,9 +70,9 @@ namespace Pritavik.Lib.PaymentGateway.Gateway.E4
 
             // The bytes hashed must match the bytes sent, so the body is hashed as UTF-8, the
             // encoding the request writer uses.
-            var SHAHash = Encoding.UTF8.GetBytes(doc.InnerXml);
+            var bodyBytes = Encoding.UTF8.GetBytes(doc.InnerXml);
             var KeyID = merchantInfoModel.KeyID;
-            var HashAlgorithm = merchantInfoModel.HmacKey;
+            var hmacKey = merchantInfoModel.HmacKey;
 
             // The path in the signature must equal the one posted to, for example
             // "/transaction/v12".
@@ -82,14 +82,13 @@ namespace Pritavik.Lib.PaymentGateway.Gateway.E4
             // The same UTC timestamp goes into both the signature and the x-gge4-date header.
             var dateString = System.DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ssZ");
             // Lowercase hex SHA-1 of the body, sent as x-gge4-content-sha1 and also signed.
-            var contentDigest = BitConverter.ToString(sha.ComputeHash(SHAHash)).Replace("-", "").ToLower();
+            var contentDigest = BitConverter.ToString(sha.ComputeHash(bodyBytes)).Replace("-", "").ToLower();
 
             // The signed string is method, content type, digest, date and path, each on its own
             // line, in that order.
             string dataString = string.Format("{0}{1}\n{2}\n{3}\n{4}", "POST\n", "application/xml", contentDigest, dateString, uri);
 
-            // HmacKey is the HMAC secret despite its local name.
-            HMACSHA1 hmac = new HMACSHA1(Encoding.UTF8.GetBytes(HashAlgorithm));
+            HMACSHA1 hmac = new HMACSHA1(Encoding.UTF8.GetBytes(hmacKey));
 
             var hashValue = Convert.ToBase64String(hmac.ComputeHash(Encoding.UTF8.GetBytes(dataString)));
 
@@ -101,7 +100,7 @@ namespace Pritavik.Lib.PaymentGateway.Gateway.E4
             req.Headers.Add("x-gge4-content-sha1", contentDigest);
             req.Headers.Add("Authorization", string.Format("GGE4_API {0}:{1}", KeyID, hashValue.ToString()));
             // This is the UTF-8 byte count of the body as written below.
-            req.ContentLength = SHAHash.Length;
+            req.ContentLength = bodyBytes.Length;
 
             // Disposing the writer flushes the body and closes the request stream before
             // GetResponse runs.
