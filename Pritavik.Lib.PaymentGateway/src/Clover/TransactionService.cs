@@ -23,12 +23,12 @@ namespace Pritavik.Lib.PaymentGateway.Clover
 		private readonly IXmlService _xmlService;
 		private readonly ILogger<TransactionService> _logger;
 
-		public TransactionService(ICreditCardService ccService, IGateway e4Gateway, ICloverEntityService cloverEntityService, IGatewayResponseModelMapper responsseMapper, IXmlService xmlService, ILogger<TransactionService> logger)
+		public TransactionService(ICreditCardService ccService, IGateway e4Gateway, ICloverEntityService cloverEntityService, IGatewayResponseModelMapper responseMapper, IXmlService xmlService, ILogger<TransactionService> logger)
 		{
 			_ccService = ccService;
 			_e4Gateway = e4Gateway;
 			_cloverEntityService = cloverEntityService;
-			_responseMapper = responsseMapper;
+			_responseMapper = responseMapper;
 			_xmlService = xmlService;
 			_logger = logger;
 		}
