@@ -15,9 +15,9 @@ namespace Pritavik.Lib.PaymentGateway
             RequestID = request.RequestID;
         }
 
-        public Response(int zero)
+        public Response(int requestId)
         {
-            RequestID = zero;
+            RequestID = requestId;
         }
 
         [XmlIgnore]
