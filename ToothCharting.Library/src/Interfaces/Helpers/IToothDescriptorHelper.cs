@@ -21,9 +21,9 @@ namespace ToothCharting.Library.Interfaces.Helpers
         /// Returns the first matching entry's Movement, or 0 when none matches, so "no entry" and
         /// "zero movement" look alike.
         /// </summary>
-        public static float GetMovement(IEnumerable<IToothDescriptor> Movements, string ToothNum, ToothDescriptorType ToothType)
+        public static float GetMovement(IEnumerable<IToothDescriptor> Movements, string ToothNum, ToothDescriptorType descriptorType)
         {
-            IToothDescriptor td = Movements.FirstOrDefault(x => x.ToothNum == ToothNum && x.DescriptorType == ToothType);
+            IToothDescriptor td = Movements.FirstOrDefault(x => x.ToothNum == ToothNum && x.DescriptorType == descriptorType);
 			if (td != null) {
 				return td.Movement;
 			}
