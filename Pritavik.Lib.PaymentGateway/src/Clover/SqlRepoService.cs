@@ -153,10 +153,9 @@ namespace Pritavik.Lib.PaymentGateway.Clover
 				cmd.CommandType = System.Data.CommandType.StoredProcedure;
 				AddRequestParameters(request, cmd);
 				// Update Request with new ID
-				int Id = Convert.ToInt32(cmd.ExecuteScalar());
 				// Writes the id back into the caller's request object so later steps can link the
 				// response to it.
-				request.Id = Id;
+				request.Id = Convert.ToInt32(cmd.ExecuteScalar());
 			});
 		}
 
@@ -171,8 +170,7 @@ namespace Pritavik.Lib.PaymentGateway.Clover
 				cmd.CommandType = System.Data.CommandType.StoredProcedure;
 				AddRequestParameters(request, cmd);
 				// Update Request with new ID
-				int Id = Convert.ToInt32(await cmd.ExecuteScalarAsync());
-				request.Id = Id;
+				request.Id = Convert.ToInt32(await cmd.ExecuteScalarAsync());
 			});
 		}
 
