@@ -16,8 +16,7 @@ namespace Pritavik.Core.Encryption
             byte[] masterKey = new byte[16];
             Buffer.BlockCopy(part01, 0, masterKey, 0, 8);
             Buffer.BlockCopy(part02, 0, masterKey, 8, 8);
-            string base64Key = Convert.ToBase64String(masterKey);
-            return base64Key;
+            return Convert.ToBase64String(masterKey);
         }
 
         /// <summary>

@@ -60,8 +60,7 @@ namespace Pritavik.Core.Encryption
         public byte[] Decrypt(byte[] input)
         {
             _RSAProvider.FromXmlString(_PrivateKey);
-            byte[] plaintext = _RSAProvider.Decrypt(input, _UseOEAP); //do not use OEAP, will cause exception on some platforms
-            return plaintext;
+            return _RSAProvider.Decrypt(input, _UseOEAP); //do not use OEAP, will cause exception on some platforms
         }
 
         //http://security.stackexchange.com/a/33900
@@ -80,8 +79,7 @@ namespace Pritavik.Core.Encryption
         {
             var RSA = new System.Security.Cryptography.RSACryptoServiceProvider(1024);
             RSA.FromXmlString(key);
-            byte[] plaintext = RSA.Decrypt(input, false); //do not use OEAP, will cause exception on some platforms
-            return plaintext;
+            return RSA.Decrypt(input, false); //do not use OEAP, will cause exception on some platforms
         }
 
         public static string EncryptToBase64(string key, string input)
