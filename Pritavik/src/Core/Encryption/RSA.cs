@@ -77,9 +77,9 @@ namespace Pritavik.Core.Encryption
         //Decrypt the data using the private key
         public static byte[] Decrypt(string key, byte[] input)
         {
-            var RSA = new System.Security.Cryptography.RSACryptoServiceProvider(1024);
-            RSA.FromXmlString(key);
-            return RSA.Decrypt(input, false); //do not use OEAP, will cause exception on some platforms
+            var rsa = new System.Security.Cryptography.RSACryptoServiceProvider(1024);
+            rsa.FromXmlString(key);
+            return rsa.Decrypt(input, false); //do not use OEAP, will cause exception on some platforms
         }
 
         public static string EncryptToBase64(string key, string input)
