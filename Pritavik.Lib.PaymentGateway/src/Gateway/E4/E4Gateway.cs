@@ -98,7 +98,7 @@ namespace Pritavik.Lib.PaymentGateway.Gateway.E4
             req.Accept = "*/*";
             req.Headers.Add("x-gge4-date", dateString);
             req.Headers.Add("x-gge4-content-sha1", contentDigest);
-            req.Headers.Add("Authorization", string.Format("GGE4_API {0}:{1}", KeyID, hashValue.ToString()));
+            req.Headers.Add("Authorization", string.Format("GGE4_API {0}:{1}", KeyID, hashValue));
             // This is the UTF-8 byte count of the body as written below.
             req.ContentLength = bodyBytes.Length;
 
