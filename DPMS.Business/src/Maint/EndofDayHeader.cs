@@ -297,9 +297,9 @@ namespace DPMS.Business.Maint
 
             // Order of AddRange calls sets the order in the result: code 75 type 1, then 74 type
             // 2, then all 96 regardless of type.
-            checkPayments.AddRange(unpostedPymts.Where(x => x.ARCode == 75 && x.ARType == 1).ToList());
-            checkPayments.AddRange(unpostedPymts.Where(x => x.ARCode == 74 && x.ARType == 2).ToList());
-            checkPayments.AddRange(unpostedPymts.Where(x => x.ARCode == 96).ToList());
+            checkPayments.AddRange(unpostedPymts.Where(x => x.ARCode == (int)CodeType.NEW_DENTAL_INS_PAYMENT_75 && x.ARType == 1).ToList());
+            checkPayments.AddRange(unpostedPymts.Where(x => x.ARCode == (int)CodeType.NEW_DENTAL_PAYMENT_74 && x.ARType == 2).ToList());
+            checkPayments.AddRange(unpostedPymts.Where(x => x.ARCode == (int)CodeType.NEW_INS_INTEREST_PAYMENT_96).ToList());
             
             return checkPayments;
         }
@@ -310,7 +310,7 @@ namespace DPMS.Business.Maint
 
             // Code 74 is split by ARType across the checks, cash, offline card and financing
             // lists; a type outside 1 to 6 and 10 lands in none of them.
-            payments.AddRange(unpostedPymts.Where(x => x.ARCode == 74 && x.ARType == 10).ToList());
+            payments.AddRange(unpostedPymts.Where(x => x.ARCode == (int)CodeType.NEW_DENTAL_PAYMENT_74 && x.ARType == 10).ToList());
 
             return payments;
         }
@@ -319,7 +319,7 @@ namespace DPMS.Business.Maint
         {
             var ccPayments = TARList.NewList();
 
-            var credit = from payment in unpostedPymts where payment.ARCode == 92 && (payment.ARType == 1 || payment.ARType == 2) select payment;
+            var credit = from payment in unpostedPymts where payment.ARCode == (int)CodeType.NEW_CREDIT_CARD_PAYMENT_92 && (payment.ARType == 1 || payment.ARType == 2) select payment;
 
             ccPayments.AddRange(credit.ToList());
 
@@ -331,7 +331,7 @@ namespace DPMS.Business.Maint
             var ccPayments = TARList.NewList();
 
             // Types 3 to 6 of code 74 all count as offline card payments here.
-            var credit = from payment in unpostedPymts where payment.ARCode == 74 && (payment.ARType == 3 || payment.ARType == 4 || payment.ARType == 5 || payment.ARType == 6) select payment;
+            var credit = from payment in unpostedPymts where payment.ARCode == (int)CodeType.NEW_DENTAL_PAYMENT_74 && (payment.ARType == 3 || payment.ARType == 4 || payment.ARType == 5 || payment.ARType == 6) select payment;
             ccPayments.AddRange(credit.ToList());
             return ccPayments;
         }
@@ -340,7 +340,7 @@ namespace DPMS.Business.Maint
         {
             var cashPayments = TARList.NewList();
 
-            cashPayments.AddRange(unpostedPymts.Where(x => x.ARCode == 74 && x.ARType == 1).ToList());
+            cashPayments.AddRange(unpostedPymts.Where(x => x.ARCode == (int)CodeType.NEW_DENTAL_PAYMENT_74 && x.ARType == 1).ToList());
 
             return cashPayments;
         }
@@ -350,8 +350,8 @@ namespace DPMS.Business.Maint
 
             // Type 0 is excluded for both auto payment codes; all code 79 rows come before code 80
             // rows.
-            autoPayments.AddRange(unpostedPymts.Where(x => x.ARCode == 79 && x.ARType != 0).ToList());
-            autoPayments.AddRange(unpostedPymts.Where(x => x.ARCode == 80 && x.ARType != 0).ToList());
+            autoPayments.AddRange(unpostedPymts.Where(x => x.ARCode == (int)CodeType.NEW_CARD_HOLDER_NOT_PRESENT_DENTAL_79 && x.ARType != 0).ToList());
+            autoPayments.AddRange(unpostedPymts.Where(x => x.ARCode == (int)CodeType.NEW_ACH_TRANSACTION_DENTAL_80 && x.ARType != 0).ToList());
 
             return autoPayments;
         }
@@ -359,12 +359,12 @@ namespace DPMS.Business.Maint
         {
             // These two codes match the insurance-related entries in the check list; code 74 is
             // treated separately as a regular payment.
-            return ArCode == 75 || ArCode == 96;
+            return ArCode == (int)CodeType.NEW_DENTAL_INS_PAYMENT_75 || ArCode == (int)CodeType.NEW_INS_INTEREST_PAYMENT_96;
         }
 
         public static bool IsRegPayment(int ArCode)
         {
-            return ArCode == 74;
+            return ArCode == (int)CodeType.NEW_DENTAL_PAYMENT_74;
         }
 
         public static EndofDayHeader AddEoDHeader(EndofDayHeader eod, Credential credential)
