@@ -330,7 +330,7 @@ namespace DPMS.Business.Financial
 
 				// The Count check skips the per-treatment search when no insurance details were
 				// loaded. Only the first detail for this TxNum is used.
-				if (payLine.ArCode == 75 && payLine.ArType == 1 && Parent.TxInsDetails.Count > 0)
+				if (payLine.ArCode == (int)CodeType.NEW_DENTAL_INS_PAYMENT_75 && payLine.ArType == 1 && Parent.TxInsDetails.Count > 0)
 				{
                     var txIns = Parent.TxInsDetails.Where(x => x.TxNum == this.TxNum).FirstOrDefault();
                     if ((txIns != null) && (!string.IsNullOrWhiteSpace(txIns.NotPayableReason)))

@@ -716,7 +716,7 @@ namespace DPMS.Business.Insurance
                     DPMS.Business.Financial.Ledger.PaymentApplier andApplier = DPMS.Business.Financial.Ledger.PaymentApplier.EmptyApplier();
                     foreach (TInsCheckDetail entry in pat1.Entries)
                     {
-                        andApplier.AddApplyTo(entry.PaymentAmt * decimal.MinusOne, new int?(Convert.ToInt32(entry.TxNumber)), fromTxNumberArray.First<DPMS.Business.Treatment.TARTxLookup>((DPMS.Business.Treatment.TARTxLookup x) => x.TxNumber == entry.TxNumber).ARTransNumber, DPMS.Business.Financial.Apply_To_Type.APPLYTO_UNKNOWN_0, new int?(75));
+                        andApplier.AddApplyTo(entry.PaymentAmt * decimal.MinusOne, new int?(Convert.ToInt32(entry.TxNumber)), fromTxNumberArray.First<DPMS.Business.Treatment.TARTxLookup>((DPMS.Business.Treatment.TARTxLookup x) => x.TxNumber == entry.TxNumber).ARTransNumber, DPMS.Business.Financial.Apply_To_Type.APPLYTO_UNKNOWN_0, new int?((int)DPMS.Business.Financial.CodeType.NEW_DENTAL_INS_PAYMENT_75));
                     }
                     andApplier.Apply(tAR);
                     // Financial data is reloaded after the payment is applied, so the discount

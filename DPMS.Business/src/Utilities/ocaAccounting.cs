@@ -142,7 +142,7 @@ namespace DPMS.Business.Utilities
         /// </summary>
         public static bool IsInsPayment(int ArCode)
         {
-            return (ArCode == 75 || ArCode == 96);
+            return (ArCode == (int)Financial.CodeType.NEW_DENTAL_INS_PAYMENT_75 || ArCode == (int)Financial.CodeType.NEW_INS_INTEREST_PAYMENT_96);
         }
 
         public static bool IsRegPayment(int ArCode)

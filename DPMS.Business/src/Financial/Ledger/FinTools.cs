@@ -526,7 +526,7 @@ namespace DPMS.Business.Financial.Ledger
             #region  other?
 
             // No return, so ArCode 96 lines continue to the checks below.
-            if (line.ArCode == 96)
+            if (line.ArCode == (int)CodeType.NEW_INS_INTEREST_PAYMENT_96)
             {
                 if (ApplicationInformation.AuditorMode)
                 {

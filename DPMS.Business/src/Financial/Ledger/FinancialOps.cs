@@ -403,7 +403,7 @@ namespace DPMS.Business.Financial.Ledger
 
 			DateTime now = DateTimer.Now;
 			// Code 75 is the one PaymentApplier.AddApplyTo accepts even with a zero amount.
-			ar.ARCode = 75;
+			ar.ARCode = (int)CodeType.NEW_DENTAL_INS_PAYMENT_75;
 			ar.ARSystemDate = now;
 			ar.ARRecordDate = now;
 			ar.ARType = 1;
@@ -598,7 +598,7 @@ namespace DPMS.Business.Financial.Ledger
 		public void AddApplyTo(decimal amount, int? TxNum, int chgNum, Apply_To_Type appToType = Apply_To_Type.APPLYTO_UNKNOWN_0, int? ArCode = null)
 		{
 			// Zero amounts are dropped, except for ArCode 75, which always gets a row.
-			if (amount != decimal.Zero || ArCode == 75)
+			if (amount != decimal.Zero || ArCode == (int)CodeType.NEW_DENTAL_INS_PAYMENT_75)
 			{
 				TArApplyTo applyTo = TArApplyTo.NewTArApplyTo();
 

@@ -23,7 +23,7 @@ namespace DPMS.Business.Financial.Payments
             InterestCheckPayment x = new InterestCheckPayment();
             TPat pat = TPat.GetByFirstNameLastName("Insurance", "Other Monies");
             x.ARSystemDate = DateTimer.Now;
-            x.ARCode = 96;
+            x.ARCode = (int)CodeType.NEW_INS_INTEREST_PAYMENT_96;
             x.ARType = 0;
             x.ARPatsNumber = pat.PatsNumber;
             x.ARAuxRef1 = CheckID;
