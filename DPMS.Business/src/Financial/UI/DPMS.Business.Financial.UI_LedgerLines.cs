@@ -281,8 +281,8 @@ namespace DPMS.Business.Financial.UI
 
             HiddenItems.AddRange(
                 summaryLines.Where(x =>
-                    (ShowFinancialNotes == false && x.RootLine.ArCode == 81) ||
-                    (ShowOfficeNotes == false && x.RootLine.ArCode == 82)
+                    (ShowFinancialNotes == false && x.RootLine.ArCode == ARCodes.NEW_FINANCIAL_NOTE_81) ||
+                    (ShowOfficeNotes == false && x.RootLine.ArCode == ARCodes.NEW_FIN_OFFICE_NOTE_82)
                     ));
 
             var TransactionsFilterType = summaryLines;
@@ -307,7 +307,7 @@ namespace DPMS.Business.Financial.UI
                     OpenCharges.AddRange(summaryLines.Where(x => relatedItems.Contains(x.RootLine.ArTransNumber)));
 
                     // Notes are left to the note switches and never hidden by the open filter.
-                    HiddenItems.AddRange(summaryLines.Where(x => !OpenCharges.Contains(x) && x.RootLine.ArCode != 81 && x.RootLine.ArCode != 82));
+                    HiddenItems.AddRange(summaryLines.Where(x => !OpenCharges.Contains(x) && x.RootLine.ArCode != ARCodes.NEW_FINANCIAL_NOTE_81 && x.RootLine.ArCode != ARCodes.NEW_FIN_OFFICE_NOTE_82));
                     break;
                 case FinLine.View_Transaction_Types.VIEW_PAID_TRANSACTION:
                     HiddenItems.AddRange(summaryLines

@@ -48,8 +48,8 @@ namespace DPMS.Business.Financial.UI
             get
             {
                 // Codes 81 and 82 are never bold, whatever their level or header.
-                if (this.RootLine.ArCode == 81
-                    || this.RootLine.ArCode == 82)
+                if (this.RootLine.ArCode == ARCodes.NEW_FINANCIAL_NOTE_81
+                    || this.RootLine.ArCode == ARCodes.NEW_FIN_OFFICE_NOTE_82)
                 {
                     return false;
                 }
