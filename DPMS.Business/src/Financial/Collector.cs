@@ -36,7 +36,7 @@ namespace DPMS.Business.Financial
             tocAR.ARRecordDate = now;
 
             tocAR.EditingUser = cred;
-            tocAR.ARCode = 97;
+            tocAR.ARCode = (int)CodeType.NEW_TURN_OVER_TO_COLLECTIONS;
             tocAR.ARType = 0;
             tocAR.ARAmount = TOCFee;
             tocAR.ARReference = reference;
@@ -201,7 +201,7 @@ namespace DPMS.Business.Financial
 
             foreach (FinLine line in listFinLine)
             {
-                if (line.ArCode == 97)
+                if (line.ArCode == (int)CodeType.NEW_TURN_OVER_TO_COLLECTIONS)
                 {
                     //charge is a turn over to collection adjustment
                     if (IsTOCPaidInFull(line))
@@ -240,7 +240,7 @@ namespace DPMS.Business.Financial
         /// </summary>
         private static bool IsTOCPaidInFull(FinLine line)
         {
-            if (line.ArCode == 97)
+            if (line.ArCode == (int)CodeType.NEW_TURN_OVER_TO_COLLECTIONS)
             {
                 return true;
             }

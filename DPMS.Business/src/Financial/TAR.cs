@@ -1003,7 +1003,7 @@ namespace DPMS.Business.Financial
 
         public static void Delete_TOCAdjustment(TAR tocAdjustment, Security.Credential user)
         {
-            if (tocAdjustment.ARCode != 97)
+            if (tocAdjustment.ARCode != (int)CodeType.NEW_TURN_OVER_TO_COLLECTIONS)
                 throw new DPMSException("TAR record must be a TurnOverToCollections record.");
             if (tocAdjustment.IsDirty)
                 throw new DPMSException("TurnOverToCollections must not be in an edited state before deleting.");

@@ -536,7 +536,7 @@ namespace DPMS.Business.Financial.Ledger
                 }
             }
             // Tested by ArCode, not by code type. Edit and Delete work only before posting.
-            if (line.ArCode == 97)
+            if (line.ArCode == (int)CodeType.NEW_TURN_OVER_TO_COLLECTIONS)
             {
                 if (line.IsPosted)
                 {
@@ -720,7 +720,7 @@ namespace DPMS.Business.Financial.Ledger
         /// </summary>
         private string TypeDescOverride(int ArCode, int PolID, string defaultString)
         {
-            if (ArCode == 97)
+            if (ArCode == (int)CodeType.NEW_TURN_OVER_TO_COLLECTIONS)
             {
                 if (PolID == -1) return "ON";
                 if (PolID == 0) return "OFF";
