@@ -638,22 +638,22 @@ namespace DPMS.Business.Insurance
 
         public decimal TotalClearedAmount()
         {
-            decimal num = new decimal();
-            foreach (InsuranceCheckDetail detailsAddedToChk in this.DetailsAddedToChk)
+            decimal total = new decimal();
+            foreach (InsuranceCheckDetail detail in this.DetailsAddedToChk)
             {
-                num += detailsAddedToChk.PaymentAmt;
+                total += detail.PaymentAmt;
             }
-            return num + this.InterestCheckAmount + this.CapitationAmount;
+            return total + this.InterestCheckAmount + this.CapitationAmount;
         }
 
         public decimal AmountPaidToPatients()
         {
-            decimal num = new decimal();
-            foreach (InsuranceCheckDetail detailsAddedToChk in this.DetailsAddedToChk)
+            decimal total = new decimal();
+            foreach (InsuranceCheckDetail detail in this.DetailsAddedToChk)
             {
-                num += detailsAddedToChk.PaymentAmt;
+                total += detail.PaymentAmt;
             }
-            return num;
+            return total;
         }
 
         /// <summary>
@@ -684,7 +684,7 @@ namespace DPMS.Business.Insurance
             DPMS.Business.Treatment.TARTxLookupList fromTxNumberArray = DPMS.Business.Treatment.TARTxLookupList.GetFromTxNumberArray(
                 (from x in byCheckID
                  select x.TxNumber).ToArray<int>());
-            decimal num = new decimal();
+            decimal discountTotal = new decimal();
             using (var enumerator = (
                     from e in byCheckID
                     group e by new { e.PatsNumber } into g
@@ -697,33 +697,33 @@ namespace DPMS.Business.Insurance
             {
                 while (enumerator.MoveNext())
                 {
-                    var pat1 = enumerator.Current;
-                    DPMS.Business.Financial.FinInfoFactory byPatient = DPMS.Business.Financial.FinInfoFactory.GetByPatient(pat1.PatientID);
+                    var patient = enumerator.Current;
+                    DPMS.Business.Financial.FinInfoFactory byPatient = DPMS.Business.Financial.FinInfoFactory.GetByPatient(patient.PatientID);
                     // The policy comes from the in-memory list for the first line of this patient.
                     // Every patient on the check must also be in DetailsAddedToChk.
-                    int policyID = this.DetailsAddedToChk.First<IInsuranceCheckDetail>((IInsuranceCheckDetail x) => x.PatsNumber == pat1.PatientID).PolicyID;
+                    int policyID = this.DetailsAddedToChk.First<IInsuranceCheckDetail>((IInsuranceCheckDetail x) => x.PatsNumber == patient.PatientID).PolicyID;
                     TInsurancePol tInsurancePol = byPatient.FamilyPolicies.First<TInsurancePol>((TInsurancePol x) => x.PolicyID == policyID);
                     TInsuranceCarrier tInsuranceCarrier1 = TInsuranceCarrierList.All.First<TInsuranceCarrier>((TInsuranceCarrier x) => {
                         int carrierID = x.CarrierID;
                         int? polCarrierID = tInsurancePol.PolCarrierID;
                         return carrierID == polCarrierID.GetValueOrDefault() & polCarrierID.HasValue;
                     });
-                    string str = string.Concat(tInsuranceCarrier1.CarrierName, ": ", this.CheckNumber);
+                    string reference = string.Concat(tInsuranceCarrier1.CarrierName, ": ", this.CheckNumber);
                     // The discount total resets for each patient, so every patient gets their own
                     // adjustment.
-                    num = 0.00m;
-                    DPMS.Business.Financial.TAR tAR = DPMS.Business.Financial.TAR.Factory.StartInsurancePayment(str, this.Credential, pat1.PatientID, pat1.TotalApplyAmount, policyID, this.CheckID.ToString()).Save();
-                    DPMS.Business.Financial.Ledger.PaymentApplier andApplier = DPMS.Business.Financial.Ledger.PaymentApplier.EmptyApplier();
-                    foreach (TInsCheckDetail entry in pat1.Entries)
+                    discountTotal = 0.00m;
+                    DPMS.Business.Financial.TAR tAR = DPMS.Business.Financial.TAR.Factory.StartInsurancePayment(reference, this.Credential, patient.PatientID, patient.TotalApplyAmount, policyID, this.CheckID.ToString()).Save();
+                    DPMS.Business.Financial.Ledger.PaymentApplier applier = DPMS.Business.Financial.Ledger.PaymentApplier.EmptyApplier();
+                    foreach (TInsCheckDetail entry in patient.Entries)
                     {
-                        andApplier.AddApplyTo(entry.PaymentAmt * decimal.MinusOne, new int?(Convert.ToInt32(entry.TxNumber)), fromTxNumberArray.First<DPMS.Business.Treatment.TARTxLookup>((DPMS.Business.Treatment.TARTxLookup x) => x.TxNumber == entry.TxNumber).ARTransNumber, DPMS.Business.Financial.Apply_To_Type.APPLYTO_UNKNOWN_0, new int?((int)DPMS.Business.Financial.CodeType.NEW_DENTAL_INS_PAYMENT_75));
+                        applier.AddApplyTo(entry.PaymentAmt * decimal.MinusOne, new int?(Convert.ToInt32(entry.TxNumber)), fromTxNumberArray.First<DPMS.Business.Treatment.TARTxLookup>((DPMS.Business.Treatment.TARTxLookup x) => x.TxNumber == entry.TxNumber).ARTransNumber, DPMS.Business.Financial.Apply_To_Type.APPLYTO_UNKNOWN_0, new int?((int)DPMS.Business.Financial.CodeType.NEW_DENTAL_INS_PAYMENT_75));
                     }
-                    andApplier.Apply(tAR);
+                    applier.Apply(tAR);
                     // Financial data is reloaded after the payment is applied, so the discount
                     // controller works with balances that include it.
-                    byPatient = DPMS.Business.Financial.FinInfoFactory.GetByPatient(pat1.PatientID);
-                    DPMS.Business.Financial.DiscountAdjustmentController discountAdjustmentController = new DPMS.Business.Financial.DiscountAdjustmentController(byPatient, tInsuranceCarrier1.CarrierID, num);
-                    foreach (TInsCheckDetail entry1 in pat1.Entries)
+                    byPatient = DPMS.Business.Financial.FinInfoFactory.GetByPatient(patient.PatientID);
+                    DPMS.Business.Financial.DiscountAdjustmentController discountAdjustmentController = new DPMS.Business.Financial.DiscountAdjustmentController(byPatient, tInsuranceCarrier1.CarrierID, discountTotal);
+                    foreach (TInsCheckDetail entry1 in patient.Entries)
                     {
                         // Only lines with a non-negative payment have their claim detail updated
                         // and are considered for a discount.
@@ -765,20 +765,20 @@ namespace DPMS.Business.Insurance
                             int num1 = policyID;
                             return insPolID.GetValueOrDefault() == num1 & insPolID.HasValue;
                         }).ApplyAmt = byDetailID.InsuranceDiscount;
-                        num = num + byDetailID.InsuranceDiscount;
+                        discountTotal = discountTotal + byDetailID.InsuranceDiscount;
                     }
-                    discountAdjustmentController.DiscountAmount = num;
+                    discountAdjustmentController.DiscountAmount = discountTotal;
                     // A discount is posted only when the patient's total is positive and the
                     // controller validates it.
-                    if (num > decimal.Zero && discountAdjustmentController.IsValid())
+                    if (discountTotal > decimal.Zero && discountAdjustmentController.IsValid())
                     {
                         discountAdjustmentController.Post(this.Credential, string.Format("{0}: {1}", tInsuranceCarrier1.CarrierName, this.CheckNumber));
                     }
                     // Each line is reloaded and flagged as posted once per patient, after that
                     // patient's payment and discount are done.
-                    foreach (TInsCheckDetail variable in pat1.Entries)
+                    foreach (TInsCheckDetail line in patient.Entries)
                     {
-                        TInsCheckDetail tInsCheckDetail = TInsCheckDetail.GetByCheckIDTxNumber(this.CheckID, variable.TxNumber);
+                        TInsCheckDetail tInsCheckDetail = TInsCheckDetail.GetByCheckIDTxNumber(this.CheckID, line.TxNumber);
                         tInsCheckDetail.Posted = true;
                         tInsCheckDetail.Save();
                     }
@@ -1051,15 +1051,15 @@ namespace DPMS.Business.Insurance
         /// </summary>
         public void FileSecondaryInsClaims()
         {
-            foreach (var variable in
+            foreach (var patientLines in
                 from x in this.DetailsAddedToChk
                 where x.CanFileSecondary
                 group x by new { x.PatsNumber })
             {
-                DPMS.Business.Personal.TPat byPatsNumber = DPMS.Business.Personal.TPat.GetByPatsNumber(variable.Key.PatsNumber);
+                DPMS.Business.Personal.TPat byPatsNumber = DPMS.Business.Personal.TPat.GetByPatsNumber(patientLines.Key.PatsNumber);
                 TInsurancePol byPolicyID = TInsurancePol.GetByPolicyID(byPatsNumber.PatsSecondaryInsPolID.Value);
                 DPMS.Business.Treatment.TDentalTreatmentPlanList byTxNumberArray = DPMS.Business.Treatment.TDentalTreatmentPlanList.GetByTxNumberArray(
-                    (from x in variable
+                    (from x in patientLines
                      select x.TxNumber).Distinct<int>().ToArray<int>());
                 ClaimInfo claimInfo = new ClaimInfo(byPolicyID, byPatsNumber);
                 claimInfo.SetTreatments(byTxNumberArray);
