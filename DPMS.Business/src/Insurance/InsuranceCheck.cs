@@ -466,8 +466,7 @@ namespace DPMS.Business.Insurance
                         continue;
                     }
                     int? primaryInsPol = tInsuranceInitialClaim.PrimaryInsPol;
-                    int num = policyID;
-                    if (!(primaryInsPol.GetValueOrDefault() == num & primaryInsPol.HasValue))
+                    if (!(primaryInsPol.GetValueOrDefault() == policyID & primaryInsPol.HasValue))
                     {
                         continue;
                     }
@@ -762,8 +761,7 @@ namespace DPMS.Business.Insurance
                                 return false;
                             }
                             int? insPolID = x.InsPolID;
-                            int num1 = policyID;
-                            return insPolID.GetValueOrDefault() == num1 & insPolID.HasValue;
+                            return insPolID.GetValueOrDefault() == policyID & insPolID.HasValue;
                         }).ApplyAmt = byDetailID.InsuranceDiscount;
                         discountTotal = discountTotal + byDetailID.InsuranceDiscount;
                     }
@@ -1086,8 +1084,7 @@ namespace DPMS.Business.Insurance
                 if (insFeeSchedule.HasValue)
                 {
                     insFeeSchedule = this.coverages[0].InsFeeSchedule;
-                    int num = 0;
-                    if (!(insFeeSchedule.GetValueOrDefault() == num & insFeeSchedule.HasValue))
+                    if (!(insFeeSchedule.GetValueOrDefault() == 0 & insFeeSchedule.HasValue))
                     {
                         insFeeSchedule = this.coverages[0].InsFeeSchedule;
                         this.FeeScheduleName = TFeeScheduleList.GetByFeeID(int.Parse(insFeeSchedule.ToString()))[0].ScheduleName;
