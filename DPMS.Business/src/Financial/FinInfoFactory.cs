@@ -728,9 +728,7 @@ namespace DPMS.Business.Financial
                 a.ArType == (int)ADJ_TypeCodes.ADJTYPE_CHARGE &&
                 !_FinLines.Any(x => x.AdjLine == a.ArTransNumber)).ToList();
 
-            int count = q1.Count();
-
-            return count;
+            return q1.Count();
         }
 
         public int DNSWaivedTotal(int patsnumber)
@@ -738,9 +736,7 @@ namespace DPMS.Business.Financial
             var q1 = _FinLines.Where(a => a.PatNum == patsnumber && a.ArCode == (int)CodeType.NEW_DNS_CHARGE_11 &&
                 (a.ArType == (int)ADJ_TypeCodes.ADJTYPE_INSURANCE || a.ArType == (int)ADJ_TypeCodes.ADJTYPE_COLLECTION)).ToList();
 
-            int count = q1.Count();
-
-            return count;
+            return q1.Count();
         }
 
         public int ApptCancelWaivedCount(int patsnumber)
@@ -748,9 +744,7 @@ namespace DPMS.Business.Financial
             var q1 = _FinLines.Where(a => a.PatNum == patsnumber && a.ArCode == (int)CodeType.NEW_APPT_CANCEL_86 &&
                 (a.ArType == (int)ADJ_TypeCodes.ADJTYPE_INSURANCE || a.ArType == (int)ADJ_TypeCodes.ADJTYPE_COLLECTION)).ToList();
 
-            int count = q1.Count();
-
-            return count;
+            return q1.Count();
         }
 
         #endregion totals counters and summaries

@@ -28,8 +28,7 @@ namespace DPMS.Business.Letters
         public static TLettersQueueInfoList GetLettersQueueAll()
         {
             // No bag entries are set, so the procedure is called with no parameters.
-            var list = Get(new TLettersQueueInfoCriteria { _procName = "usp_tLettersQueue_GetAllLetters" });
-            return list;
+            return Get(new TLettersQueueInfoCriteria { _procName = "usp_tLettersQueue_GetAllLetters" });
         }
         #endregion
 

@@ -242,9 +242,7 @@ namespace DPMS.Business.PaymentGatewayClient
 
                 // Throws if MaskedCC has fewer than four characters; the catch below turns that
                 // into an empty reference.
-                var result = string.Format("{0} Auth:{1} Aux:{2} Ref:{3}", cardType, Response.AuthCode, Response.MaskedCC.Substring(Response.MaskedCC.Length - 4, 4), Response.RequestID);
-
-                return result;
+                return string.Format("{0} Auth:{1} Aux:{2} Ref:{3}", cardType, Response.AuthCode, Response.MaskedCC.Substring(Response.MaskedCC.Length - 4, 4), Response.RequestID);
             }
             catch (Exception)
             {

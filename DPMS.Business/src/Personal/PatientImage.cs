@@ -412,9 +412,7 @@ namespace DPMS.Business.Personal
 
 		public static Image ByteArrayToImage(byte[] byteArray)
 		{
-			Image image = Image.FromStream(new MemoryStream(byteArray));
-
-			return image;
+			return Image.FromStream(new MemoryStream(byteArray));
 		}
 		#endregion
 	}

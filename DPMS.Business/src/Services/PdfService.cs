@@ -168,8 +168,7 @@ namespace DPMS.Business.Services
         /// <returns></returns>
         public PdfDocument ToDocument(byte[] pdfBytes, PdfDocumentOpenMode openMode = PdfDocumentOpenMode.Modify)
         {
-            var result = ToDocument(new MemoryStream(pdfBytes), openMode);
-            return result;
+            return ToDocument(new MemoryStream(pdfBytes), openMode);
         }
         /// <summary>
         /// Converts a Stream into a PdfDocument
@@ -179,8 +178,7 @@ namespace DPMS.Business.Services
         public PdfDocument ToDocument(Stream stream, PdfDocumentOpenMode openMode = PdfDocumentOpenMode.Modify)
         {
             // Modify mode is the default so the document returned can be edited and saved again.
-            var result = PdfReader.Open(stream,openMode);
-            return result;
+            return PdfReader.Open(stream,openMode);
         }
         #endregion/Convert To Pdf
 

@@ -193,13 +193,11 @@ namespace Csla.CustomFieldData
 			var flag = typeof(T).IsAssignableFrom(typeof(String));
 			if (!flag)
 			{
-				Csla.Core.FieldManager.IFieldData returnValue = new FieldDataUsingOriginalValueViaDuplicate<T>(name);
-				return returnValue;
+				return new FieldDataUsingOriginalValueViaDuplicate<T>(name);
 			}
 			else
 			{
-				Csla.Core.FieldManager.IFieldData returnValue = new FieldDataUsingOriginalValueViaHashCode<T>(name);
-				return returnValue;
+				return new FieldDataUsingOriginalValueViaHashCode<T>(name);
 			}
 		}
 

@@ -52,8 +52,7 @@ namespace DPMS.Business.Security.Services
             if (response.IsSuccessStatusCode)
             {
                 var json = await response.Content.ReadAsStringAsync();
-                var model = JsonConvert.DeserializeObject<T>(json);
-                return model;
+                return JsonConvert.DeserializeObject<T>(json);
             }
 
             throw new Exception("There was an error retrieving your security information.");
@@ -69,8 +68,7 @@ namespace DPMS.Business.Security.Services
             if (response.IsSuccessStatusCode)
             {
                 var json = await response.Content.ReadAsStringAsync();
-                var model = JsonConvert.DeserializeObject<T>(json);
-                return model;
+                return JsonConvert.DeserializeObject<T>(json);
             }
 
             throw new Exception("There was an error retrieving your security information.");
