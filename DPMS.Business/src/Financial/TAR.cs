@@ -1049,7 +1049,7 @@ namespace DPMS.Business.Financial
                 apt.UserName = user.UserID;
                 apt.OtherNotes = "DNS Reversal";
                 // Status 0 puts the appointment back to future.
-                apt.Statcd = 0; // future
+                apt.Statcd = TAppt.SCHD_CELL_NEW_APPT; // future
                 apt.Save();
             }
             pdAdjustment.MarkAsDeleted(user);

@@ -231,8 +231,8 @@ namespace DPMS.Business.Personal
         public static Boolean ExportByAppointment(DateTime StartDate, DateTime EndDate, string Filename, bool IncludeNewPatient)
         {
             IEnumerable<DPMS.Business.Schedule.TAppt> filteredAppt = IncludeNewPatient ?
-                DPMS.Business.Schedule.TApptList.GetByDateRange(StartDate, EndDate).Where(x => x.PatsNumber.HasValue && x.Statcd == 0 && x.Taskcd != 949) :
-                DPMS.Business.Schedule.TApptList.GetByDateRange(StartDate, EndDate).Where(x => x.PatsNumber.HasValue && x.Statcd == 0 && x.Taskcd != 946 && x.Taskcd != 949);
+                DPMS.Business.Schedule.TApptList.GetByDateRange(StartDate, EndDate).Where(x => x.PatsNumber.HasValue && x.Statcd == DPMS.Business.Schedule.TAppt.SCHD_CELL_NEW_APPT && x.Taskcd != 949) :
+                DPMS.Business.Schedule.TApptList.GetByDateRange(StartDate, EndDate).Where(x => x.PatsNumber.HasValue && x.Statcd == DPMS.Business.Schedule.TAppt.SCHD_CELL_NEW_APPT && x.Taskcd != 946 && x.Taskcd != 949);
 
             if (filteredAppt.Count() > 0)
             {

@@ -69,7 +69,7 @@ namespace DPMS.Business.Queuing
 
             // Only Statcd 1 puts the row in the lobby with a check-in time; any other status
             // stores Stage 1000 with no check-in time.
-            if (appt.Statcd == 1)
+            if (appt.Statcd == TAppt.SCHD_CELL_KEPT)
             {
                 newQueue.Stage = (int)QueueStages.Lobby;
                 // A freshly created object has a null CheckInTime, so on this path it is always

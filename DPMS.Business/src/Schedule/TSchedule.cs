@@ -216,7 +216,7 @@ namespace DPMS.Business.Schedule
     /// </summary>
     public static bool CanRemoveTemplate(TApptList appList)
     {
-      var invalidTransactions = appList.Where(a => a.Statcd == 1 || a.Statcd == 0 || a.Statcd == 4 || a.Statcd == 5 || a.Statcd == 7).ToList();
+      var invalidTransactions = appList.Where(a => a.Statcd == TAppt.SCHD_CELL_KEPT || a.Statcd == TAppt.SCHD_CELL_NEW_APPT || a.Statcd == TAppt.SCHD_CELL_RECALLED || a.Statcd == TAppt.SCHD_CELL_DNS || a.Statcd == TAppt.SCHD_CELL_RESOLVED).ToList();
       return invalidTransactions.Count == 0;
     }
 

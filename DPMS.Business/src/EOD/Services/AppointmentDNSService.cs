@@ -117,7 +117,7 @@ namespace DPMS.Business.EOD.Services {
         private void MarkApptAsDNS(
             TAppt              appt) {
             // Status code 5 is the value this service writes as the did-not-show status.
-            appt.Statcd = 5;
+            appt.Statcd = TAppt.SCHD_CELL_DNS;
             appt.Dtresolved = DateTimer.Now;
             lock (Lock) {
                 appt.Save();
