@@ -225,7 +225,7 @@ namespace DPMS.Business.Clinical
                 }
 
                 //old object
-                var obj = new TLabSlipCriteria
+                var oldSlipCriteria = new TLabSlipCriteria
 				{
 					LSNumber = OriginalLSNumber
 				};
@@ -233,7 +233,7 @@ namespace DPMS.Business.Clinical
 				// The criteria carry OriginalLSNumber, so the delete removes the old row and
 				// leaves the one just inserted. It has to run before OriginalLSNumber is
 				// overwritten below.
-				this.DataPortal_Delete(obj);
+				this.DataPortal_Delete(oldSlipCriteria);
 
 				// update object properties - may be databound
 				OriginalLSNumber = LSNumber;

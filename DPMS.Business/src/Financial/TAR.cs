@@ -464,8 +464,8 @@ namespace DPMS.Business.Financial
             protected override void Execute(AuthorizationContext context)
             {
                 if (context == null) return;
-                TAR obj = (TAR)context.Target;
-                context.HasPermission = !obj.EODHeader.HasValue;
+                TAR target = (TAR)context.Target;
+                context.HasPermission = !target.EODHeader.HasValue;
             }
         }
 
@@ -480,11 +480,11 @@ namespace DPMS.Business.Financial
             protected override void Execute(AuthorizationContext context)
             {
                 if (context == null) return;
-                TAR obj = (TAR)context.Target;
-                if (obj.iReallyWantToBeDeleted)
+                TAR target = (TAR)context.Target;
+                if (target.iReallyWantToBeDeleted)
                 {
-                    if (!obj.EODHeader.HasValue ||
-                        obj.IsPostDatedAutoPay())
+                    if (!target.EODHeader.HasValue ||
+                        target.IsPostDatedAutoPay())
                         context.HasPermission = true;
                 }
             }

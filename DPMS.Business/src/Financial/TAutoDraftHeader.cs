@@ -667,7 +667,7 @@ namespace DPMS.Business.Financial
 				// The type value is read through ToString and int.Parse. The property is a byte,
 				// so this yields 0–255.
 				int value = int.Parse(context.InputPropertyValues[this.PrimaryProperty].ToString());
-                int value2 = int.Parse(ReadProperty(target, _eFTAcctTypeProperty).ToString());
+                int eftAcctType = int.Parse(ReadProperty(target, _eFTAcctTypeProperty).ToString());
 				
 				if (value == (byte)AutoDraftTypes.AUTOPAY_ACH_TYPE)
 				{
@@ -675,7 +675,7 @@ namespace DPMS.Business.Financial
                     
                     // The inner rule runs only while the account type is still 0. Any non-zero
                     // type passes without it.
-                    if (value2 == 0)
+                    if (eftAcctType == 0)
                     {
                         // Validate the second property
                         RuleContext childContext = context.GetChainedContext(_innerRule);

@@ -162,16 +162,16 @@ namespace DPMS.Business.Insurance {
 
 		protected override TInsCoverage AddNewCore()
 		{
-			var obj = TInsCoverage.NewTInsCoverage();
-			if (obj == null)
+			var item = TInsCoverage.NewTInsCoverage();
+			if (item == null)
 			{
 				// Object creation failed due to login or other security problem.
 				// Returning null will cause BindingSource to throw,
 				// so we do a reasonable thing:
-				obj = TInsCoverage.NewTInsCoverage();
+				item = TInsCoverage.NewTInsCoverage();
 			}
-			Add(obj);
-			return obj;
+			Add(item);
+			return item;
 		}
 
 		// Method to get an empty list -- to be used with Add()

@@ -169,16 +169,16 @@ namespace DPMS.Business.Insurance
 
         protected override object AddNewCore()
 		{
-			var obj = TInsProcCode.NewTInsProcCode();
-			if (obj == null)
+			var item = TInsProcCode.NewTInsProcCode();
+			if (item == null)
 			{
 				// Object creation failed due to login or other security problem.
 				// Returning null will cause BindingSource to throw,
 				// so we do a reasonable thing:
-				obj = TInsProcCode.NewTInsProcCode();
+				item = TInsProcCode.NewTInsProcCode();
 			}
-			Add(obj);
-			return obj;
+			Add(item);
+			return item;
 		}
 
 		#region Public Static Methods

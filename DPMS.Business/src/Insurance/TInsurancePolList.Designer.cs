@@ -139,16 +139,16 @@ namespace DPMS.Business.Insurance {
 
 		protected override object AddNewCore()
 		{
-			var obj = TInsurancePol.NewTInsurancePol();
-			if (obj == null)
+			var item = TInsurancePol.NewTInsurancePol();
+			if (item == null)
 			{
 				// Object creation failed due to login or other security problem.
 				// Returning null will cause BindingSource to throw,
 				// so we do a reasonable thing:
-				obj = TInsurancePol.NewTInsurancePol();
+				item = TInsurancePol.NewTInsurancePol();
 			}
-			Add(obj);
-			return obj;
+			Add(item);
+			return item;
 		}
 
 		// Method to get an empty list -- to be used with Add()

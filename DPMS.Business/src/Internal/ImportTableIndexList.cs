@@ -63,13 +63,13 @@ namespace DPMS.Business.Internal
 		/// </summary>
 		protected override ImportTableIndex AddNewCore()
 		{
-			var obj = ImportTableIndex.NewImportTableIndex();
-			if (obj == null)
+			var item = ImportTableIndex.NewImportTableIndex();
+			if (item == null)
 			{
-				obj = ImportTableIndex.NewImportTableIndex();
+				item = ImportTableIndex.NewImportTableIndex();
 			}
-			Add(obj);
-			return obj;
+			Add(item);
+			return item;
 		}
 		#endregion
 

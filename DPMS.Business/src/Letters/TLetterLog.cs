@@ -170,10 +170,10 @@ namespace DPMS.Business.Letters
 
         private void CannotDeleteAfterEOD(RuleContext context)
         {
-            TLetterLog obj = context.Target as TLetterLog;
+            TLetterLog letterLog = context.Target as TLetterLog;
 
             // Only claim entries are restricted. Other letter types can be deleted at any time.
-            if (obj.IsDeleted && obj.LetLogLetterID == (int)LetterManager.LetterType.ClaimEntry)
+            if (letterLog.IsDeleted && letterLog.LetLogLetterID == (int)LetterManager.LetterType.ClaimEntry)
             {
                 var now = DateTimer.Now;
                 // EOD is one second before the same clock time tomorrow, so now is never later
@@ -181,7 +181,7 @@ namespace DPMS.Business.Letters
                 // For example, an entry dated the 3rd can be deleted on the 3rd but not on the
                 // 4th.
                 var EOD = now.AddDays(1).AddSeconds(-1);
-                if (obj.LetLogDate.Date != now.Date || now > EOD)
+                if (letterLog.LetLogDate.Date != now.Date || now > EOD)
                 {
                     context.AddErrorResult("Cannot delete letter after EOD");
                 }

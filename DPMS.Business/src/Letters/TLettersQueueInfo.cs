@@ -372,7 +372,7 @@ namespace DPMS.Business.Letters
             if (OriginalOrder != Order)
             {
                 //Save a temp copy of current object
-                TLettersQueueInfo obj = new TLettersQueueInfo
+                TLettersQueueInfo copy = new TLettersQueueInfo
                 {
                     Order = Order,
                     PatsOfficeAccount = PatsOfficeAccount,
@@ -390,12 +390,12 @@ namespace DPMS.Business.Letters
                 // The nullable columns are copied only when they hold a value, leaving the copy's
                 // own nulls otherwise. The copy therefore carries the same null or non-null state
                 // as this object.
-                if (PatsBillPartyNumber != null) obj.PatsBillPartyNumber = (int)PatsBillPartyNumber;
-                if (OCADocPrimary != null) obj.OCADocPrimary = (int)OCADocPrimary;
-                if (LetterClass != null) obj.LetterClass = (int)LetterClass;
+                if (PatsBillPartyNumber != null) copy.PatsBillPartyNumber = (int)PatsBillPartyNumber;
+                if (OCADocPrimary != null) copy.OCADocPrimary = (int)OCADocPrimary;
+                if (LetterClass != null) copy.LetterClass = (int)LetterClass;
 
                 //Insert copy of object with the new primary key
-                obj = obj.Save();
+                copy = copy.Save();
 
 
                 //Update the children

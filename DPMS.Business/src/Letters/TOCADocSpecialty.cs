@@ -280,8 +280,8 @@ namespace DPMS.Business.Letters
             if (OriginalDocSpecNum != DocSpecNum)
             {
                 // A fresh object holding the new key and current values is saved as an insert.
-                TOCADocSpecialty obj = new TOCADocSpecialty { DocSpecNum = DocSpecNum, DocSpecDesc = DocSpecDesc, DocSpecLongDesc = DocSpecLongDesc, DocSpecialtyCode = DocSpecialtyCode };
-                obj.Save();
+                TOCADocSpecialty newSpecialty = new TOCADocSpecialty { DocSpecNum = DocSpecNum, DocSpecDesc = DocSpecDesc, DocSpecLongDesc = DocSpecLongDesc, DocSpecialtyCode = DocSpecialtyCode };
+                newSpecialty.Save();
                 using (SqlConnection cn = new SqlConnection(ADOHelper.ConnectionString))
                 {
                     cn.Open();

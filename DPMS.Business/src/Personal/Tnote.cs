@@ -127,9 +127,9 @@ namespace DPMS.Business.Personal
         /// new object is dirty and will be inserted on Save.
         /// </summary>
         public static TNote NewTNote(int PatientID) {
-			TNote obj = NewTNote();
-			obj.NotesPatsNumber = PatientID;
-			return obj;
+			TNote note = NewTNote();
+			note.NotesPatsNumber = PatientID;
+			return note;
 		}
 		protected bool AddBusinessValidationRules() 
 		{

@@ -258,13 +258,13 @@ namespace DPMS.Business.Treatment
 			if (OriginalToothType != ToothType || OriginalSurface != Surface)
 			{
 				//save new object
-				var obj = new TToothSurfaceLink
+				var newLink = new TToothSurfaceLink
 					{
 						ToothType = ToothType,
 						Surface = Surface
 					};
 
-				obj.Save();
+				newLink.Save();
 				using (var connection = new SqlConnection(ADOHelper.ConnectionString))
 				{
 					connection.Open();

@@ -190,8 +190,8 @@ namespace Csla.CustomFieldData
 		{
 			// True for String and types String converts to, such as Object; for example, T =
 			// Object takes the hash path and T = Int32 the duplicate path.
-			var flag = typeof(T).IsAssignableFrom(typeof(String));
-			if (!flag)
+			var acceptsString = typeof(T).IsAssignableFrom(typeof(String));
+			if (!acceptsString)
 			{
 				return new FieldDataUsingOriginalValueViaDuplicate<T>(name);
 			}
