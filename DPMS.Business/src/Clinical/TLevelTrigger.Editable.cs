@@ -414,7 +414,7 @@ namespace DPMS.Business.Clinical
                 _triggID = reader.GetString("TriggID");
                 // dtmodfd is read as a date. The reader must hold a value that converts to
                 // DateTime.
-                _dtmodfd = (DateTime)reader.GetDateTime("dtmodfd");
+                _dtmodfd = reader.GetDateTime("dtmodfd");
             }
             MarkOld();
         }

@@ -451,7 +451,7 @@ namespace DPMS.Business.Financial
                 _transId = reader.IsDBNull("TransId") ? null : reader.GetString("TransId");
                 // A null card type is stored as 0 and is cast through byte by the CardType getter.
                 // Any stored value above 255 wraps around before it becomes the enum.
-                _cardType = reader.IsDBNull("CardType") ? (int)0 : reader.GetInt32("CardType");
+                _cardType = reader.IsDBNull("CardType") ? 0 : reader.GetInt32("CardType");
             }
 
             // MarkOld makes the next Save run DataPortal_Update instead of Insert. It applies to

@@ -257,7 +257,7 @@ namespace DPMS.Business.Letters
                 connection.Open();
                 using (var cmd = new SqlCommand("INSERT INTO [dbo].[tSchools] ([School], [dtmodfd]) VALUES (@School, @dtmodfd); SELECT [ID], [School] FROM [dbo].[tSchools] WHERE ID = SCOPE_IDENTITY()", connection)) {
                     cmd.Parameters.AddWithValue("@School", this.School);
-					cmd.Parameters.AddWithValue("@dtmodfd", (object) ADOHelper.NullCheck(this.Dtmodfd));
+					cmd.Parameters.AddWithValue("@dtmodfd", ADOHelper.NullCheck(this.Dtmodfd));
 					using (var dr = new SafeDataReader(cmd.ExecuteReader()))
 					{
 						if(dr.Read())
@@ -284,7 +284,7 @@ namespace DPMS.Business.Letters
                     cmd.Parameters.AddWithValue("@ID", this.Id);
 					cmd.Parameters.AddWithValue("@OriginalSchool", this.OriginalSchool);
 					cmd.Parameters.AddWithValue("@School", this.School);
-					cmd.Parameters.AddWithValue("@dtmodfd", (object) ADOHelper.NullCheck(this.Dtmodfd));
+					cmd.Parameters.AddWithValue("@dtmodfd", ADOHelper.NullCheck(this.Dtmodfd));
 					using (var dr = new SafeDataReader(cmd.ExecuteReader()))
 					{
 						if (dr.RecordsAffected != 0)

@@ -49,7 +49,7 @@ namespace DPMS.Business.Maint
                     {
                         cm.CommandType = System.Data.CommandType.StoredProcedure;
                     }
-                    cm.Parameters.AddRange(ADOHelper.SqlParameters((criteria as TConfigCriteria).StateBag));
+                    cm.Parameters.AddRange(ADOHelper.SqlParameters(criteria.StateBag));
                     using (var dr = new Csla.Data.SafeDataReader(cm.ExecuteReader()))
                     {
                         if (dr.Read())

@@ -44,7 +44,7 @@ namespace DPMS.Business.Maint
                 {
                     if (criteria._procName != string.Empty)
                         cm.CommandType = System.Data.CommandType.StoredProcedure;
-                    cm.Parameters.AddRange(ADOHelper.SqlParameters((criteria as TSystemCriteria).StateBag));
+                    cm.Parameters.AddRange(ADOHelper.SqlParameters(criteria.StateBag));
                     using (var dr = new Csla.Data.SafeDataReader(cm.ExecuteReader()))
                     {
                         if (dr.Read())

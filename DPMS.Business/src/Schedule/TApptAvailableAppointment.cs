@@ -63,7 +63,7 @@ namespace DPMS.Business.Schedule
             get
             {
                 var result = DateTime.MinValue;
-                var time = (TimeSpan)StartDate.Value.TimeOfDay;
+                var time = StartDate.Value.TimeOfDay;
                 return result + time;
             }
         }

@@ -150,7 +150,7 @@ namespace DPMS.Business.Schedule
             // nothing.
             if (tm.TotalMinutes >= 5)
             {
-                var k = TAppt.CreateNewAppointment(null, start,(short)appt.Chairid, Convert.ToInt16(tm.TotalMinutes),null, Convert.ToInt16(appt.Taskcd), appt.Apptnotes, appt.Tasksubtype);
+                var k = TAppt.CreateNewAppointment(null, start,appt.Chairid, Convert.ToInt16(tm.TotalMinutes),null, Convert.ToInt16(appt.Taskcd), appt.Apptnotes, appt.Tasksubtype);
 
                 // statcd -2 marks the new row as a template slot, so later slot searches find it.
                 k.Statcd = -2;

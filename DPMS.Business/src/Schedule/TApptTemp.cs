@@ -916,7 +916,7 @@ namespace DPMS.Business.Schedule
       public DPMS.Business.Interfaces.ICRUD SaveForRecordSetSupport(){
           // Save may return a different instance from this one, so callers must use the returned
           // object.
-          return (TApptTemp)this.Save();
+          return this.Save();
           }
       #endregion
   }

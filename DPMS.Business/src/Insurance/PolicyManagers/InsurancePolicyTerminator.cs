@@ -95,7 +95,7 @@ namespace DPMS.Business.Insurance.PolicyManagers
                 }
             }
 
-            policy.PolStatus = (int)PolicyStatus.TERMINATED;
+            policy.PolStatus = PolicyStatus.TERMINATED;
             policy.PolPrimary = false;
             policy.PolTerminatedDate = effectiveDate;
             policy.PolTerminatedUser = userID;
