@@ -702,26 +702,26 @@ namespace DPMS.Business.Insurance
                     // Every patient on the check must also be in DetailsAddedToChk.
                     int policyID = this.DetailsAddedToChk.First<IInsuranceCheckDetail>((IInsuranceCheckDetail x) => x.PatsNumber == patient.PatientID).PolicyID;
                     TInsurancePol tInsurancePol = byPatient.FamilyPolicies.First<TInsurancePol>((TInsurancePol x) => x.PolicyID == policyID);
-                    TInsuranceCarrier tInsuranceCarrier1 = TInsuranceCarrierList.All.First<TInsuranceCarrier>((TInsuranceCarrier x) => {
+                    TInsuranceCarrier carrier = TInsuranceCarrierList.All.First<TInsuranceCarrier>((TInsuranceCarrier x) => {
                         int carrierID = x.CarrierID;
                         int? polCarrierID = tInsurancePol.PolCarrierID;
                         return carrierID == polCarrierID.GetValueOrDefault() & polCarrierID.HasValue;
                     });
-                    string reference = string.Concat(tInsuranceCarrier1.CarrierName, ": ", this.CheckNumber);
+                    string reference = string.Concat(carrier.CarrierName, ": ", this.CheckNumber);
                     // The discount total resets for each patient, so every patient gets their own
                     // adjustment.
                     discountTotal = 0.00m;
-                    DPMS.Business.Financial.TAR tAR = DPMS.Business.Financial.TAR.Factory.StartInsurancePayment(reference, this.Credential, patient.PatientID, patient.TotalApplyAmount, policyID, this.CheckID.ToString()).Save();
+                    DPMS.Business.Financial.TAR payment = DPMS.Business.Financial.TAR.Factory.StartInsurancePayment(reference, this.Credential, patient.PatientID, patient.TotalApplyAmount, policyID, this.CheckID.ToString()).Save();
                     DPMS.Business.Financial.Ledger.PaymentApplier applier = DPMS.Business.Financial.Ledger.PaymentApplier.EmptyApplier();
                     foreach (TInsCheckDetail entry in patient.Entries)
                     {
                         applier.AddApplyTo(entry.PaymentAmt * decimal.MinusOne, new int?(Convert.ToInt32(entry.TxNumber)), fromTxNumberArray.First<DPMS.Business.Treatment.TARTxLookup>((DPMS.Business.Treatment.TARTxLookup x) => x.TxNumber == entry.TxNumber).ARTransNumber, DPMS.Business.Financial.Apply_To_Type.APPLYTO_UNKNOWN_0, new int?((int)DPMS.Business.Financial.CodeType.NEW_DENTAL_INS_PAYMENT_75));
                     }
-                    applier.Apply(tAR);
+                    applier.Apply(payment);
                     // Financial data is reloaded after the payment is applied, so the discount
                     // controller works with balances that include it.
                     byPatient = DPMS.Business.Financial.FinInfoFactory.GetByPatient(patient.PatientID);
-                    DPMS.Business.Financial.DiscountAdjustmentController discountAdjustmentController = new DPMS.Business.Financial.DiscountAdjustmentController(byPatient, tInsuranceCarrier1.CarrierID, discountTotal);
+                    DPMS.Business.Financial.DiscountAdjustmentController discountAdjustmentController = new DPMS.Business.Financial.DiscountAdjustmentController(byPatient, carrier.CarrierID, discountTotal);
                     foreach (TInsCheckDetail entry1 in patient.Entries)
                     {
                         // Only lines with a non-negative payment have their claim detail updated
@@ -734,20 +734,20 @@ namespace DPMS.Business.Insurance
                             from x in byCheckID
                             where x.ClaimDetailID == entry1.ClaimDetailID
                             select x).FirstOrDefault<TInsCheckDetail>().FeeScheduleID;
-                        TInsuranceInitialClaimDetail byDetailID = TInsuranceInitialClaimDetail.GetByDetailID(entry1.ClaimDetailID);
-                        byDetailID.AmtExpected = entry1.InsExpectedAmt;
-                        byDetailID.ClaimProcedureDenied = entry1.ClaimDenied;
+                        TInsuranceInitialClaimDetail claimDetail = TInsuranceInitialClaimDetail.GetByDetailID(entry1.ClaimDetailID);
+                        claimDetail.AmtExpected = entry1.InsExpectedAmt;
+                        claimDetail.ClaimProcedureDenied = entry1.ClaimDenied;
                         // AmtExpected is overwritten with the payment amount, replacing the
                         // expected amount set two lines above.
-                        byDetailID.AmtExpected = entry1.PaymentAmt;
-                        byDetailID.InsCoveredAmt = entry1.InsCoveredAmount;
-                        byDetailID.InsCovOverMax = entry1.InsCoverageOverMax;
-                        byDetailID.Deductible = entry1.PatsDeductible;
-                        byDetailID.NotPayableReason = entry1.NotPayableReason;
-                        byDetailID.NotPayableComments = entry1.NotPayableComments;
-                        byDetailID.BenefitPercent = entry1.BenefitPercent;
-                        byDetailID.ExpectedOverRidden = entry1.ExpectedOverRidden;
-                        byDetailID = byDetailID.Save();
+                        claimDetail.AmtExpected = entry1.PaymentAmt;
+                        claimDetail.InsCoveredAmt = entry1.InsCoveredAmount;
+                        claimDetail.InsCovOverMax = entry1.InsCoverageOverMax;
+                        claimDetail.Deductible = entry1.PatsDeductible;
+                        claimDetail.NotPayableReason = entry1.NotPayableReason;
+                        claimDetail.NotPayableComments = entry1.NotPayableComments;
+                        claimDetail.BenefitPercent = entry1.BenefitPercent;
+                        claimDetail.ExpectedOverRidden = entry1.ExpectedOverRidden;
+                        claimDetail = claimDetail.Save();
                         if (!feeScheduleID.HasValue)
                         {
                             continue;
@@ -762,15 +762,15 @@ namespace DPMS.Business.Insurance
                             }
                             int? insPolID = x.InsPolID;
                             return insPolID.GetValueOrDefault() == policyID & insPolID.HasValue;
-                        }).ApplyAmt = byDetailID.InsuranceDiscount;
-                        discountTotal = discountTotal + byDetailID.InsuranceDiscount;
+                        }).ApplyAmt = claimDetail.InsuranceDiscount;
+                        discountTotal = discountTotal + claimDetail.InsuranceDiscount;
                     }
                     discountAdjustmentController.DiscountAmount = discountTotal;
                     // A discount is posted only when the patient's total is positive and the
                     // controller validates it.
                     if (discountTotal > decimal.Zero && discountAdjustmentController.IsValid())
                     {
-                        discountAdjustmentController.Post(this.Credential, string.Format("{0}: {1}", tInsuranceCarrier1.CarrierName, this.CheckNumber));
+                        discountAdjustmentController.Post(this.Credential, string.Format("{0}: {1}", carrier.CarrierName, this.CheckNumber));
                     }
                     // Each line is reloaded and flagged as posted once per patient, after that
                     // patient's payment and discount are done.
