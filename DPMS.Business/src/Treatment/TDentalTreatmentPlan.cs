@@ -1173,7 +1173,7 @@ namespace DPMS.Business.Treatment
                 TDentalTreatmentPlan trx = TDentalTreatmentPlan.NewTDentalTreatmentPlan();
                 trx.TxPatsNumber = PatsNumber;
                 trx.TxComments = Note;
-                trx.TxStatus = 8;
+                trx.TxStatus = (int)TreatmentResolver.TxStatus.STATUS_NOTES;
 
                 return trx;
             }

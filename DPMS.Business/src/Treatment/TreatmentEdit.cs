@@ -209,7 +209,7 @@ namespace DPMS.Business.Treatment
                 newTxPlan.TxComments = "";
                 newTxPlan.TxAmount = _amount;
                 newTxPlan.TxCompletionDate = _dateOfService;
-                newTxPlan.TxStatus = 0;
+                newTxPlan.TxStatus = (int)TreatmentResolver.TxStatus.STATUS_UNSCHEDULED;
                 newTxPlan.TxDate = _dateOfService;
 
                 // Save returns a new instance, so the reassignment is needed to hand the saved

@@ -25,7 +25,7 @@ namespace DPMS.Business.Treatment
             var tom = new List<int>();
 			// Distinct references of status 17 rows that point at another record.
 			var fancySet = from x in career
-						   where x.TxStatus == 17
+						   where x.TxStatus == (int)TreatmentResolver.TxStatus.STATUS_NOTES_ARCHIVED
                                    && x.TxDentalReference != null && x.TxDentalReference > 0
 						   select x.TxDentalReference.Value;
 			// For each such reference, the highest TxNumber among all rows carrying it, e.g. rows
@@ -42,7 +42,7 @@ namespace DPMS.Business.Treatment
 
 			// Status 17 rows with reference 0 always qualify.
 			var slimSet = from x in career
-							where x.TxStatus == 17 && x.TxDentalReference == 0
+							where x.TxStatus == (int)TreatmentResolver.TxStatus.STATUS_NOTES_ARCHIVED && x.TxDentalReference == 0
 							select x.TxNumber;
     		tom.AddRange(slimSet);
 
@@ -57,7 +57,7 @@ namespace DPMS.Business.Treatment
                     {
                         // Estimate flag is set only when one of the row's AR links has code 87; it
                         // is never cleared here.
-                        if (treatment.TxStatus != 17 && treatment.TxStatus != 16) 
+                        if (treatment.TxStatus != (int)TreatmentResolver.TxStatus.STATUS_NOTES_ARCHIVED && treatment.TxStatus != (int)TreatmentResolver.TxStatus.STATUS_PRESCRIPTION) 
                         {
                             foreach (var lookup in txLookupArray.Where(x => x.TxNumber == treatment.TxNumber))
                             {
@@ -73,7 +73,7 @@ namespace DPMS.Business.Treatment
                         }
                         else
                         {
-                            if (treatment.TxStatus == 17)
+                            if (treatment.TxStatus == (int)TreatmentResolver.TxStatus.STATUS_NOTES_ARCHIVED)
                             {
                                 if (whatsDeleted.Contains(treatment.TxNumber))
                                 {
@@ -82,7 +82,7 @@ namespace DPMS.Business.Treatment
                             }
                             else
                             {
-                                if (treatment.TxStatus == 16)
+                                if (treatment.TxStatus == (int)TreatmentResolver.TxStatus.STATUS_PRESCRIPTION)
                                 {
                                     requested.Add(treatment);
                                 }
@@ -109,7 +109,7 @@ namespace DPMS.Business.Treatment
 
             var tom = new List<int>();
             var fancySet = from x in career
-                           where x.TxStatus == 8
+                           where x.TxStatus == (int)TreatmentResolver.TxStatus.STATUS_NOTES
                                    && x.TxDentalReference != null && x.TxDentalReference > 0
                            select x.TxDentalReference.Value;
             var fancyNoDaddyGroup = from x in fancySet.Distinct()
@@ -122,7 +122,7 @@ namespace DPMS.Business.Treatment
             tom.AddRange(fancyNoDaddyGroup);
 
             var slimSet = from x in career
-                          where x.TxStatus == 8 && x.TxDentalReference == 0
+                          where x.TxStatus == (int)TreatmentResolver.TxStatus.STATUS_NOTES && x.TxDentalReference == 0
                           select x.TxNumber;
             tom.AddRange(slimSet);
 
@@ -134,8 +134,8 @@ namespace DPMS.Business.Treatment
                 if (BadNote(treatment)) continue;
                 if (SelectedStatus(treatment, showScheduled, showUnscheduled, false))
                 {
-                    if (treatment.TxStatus != 8
-                        && treatment.TxStatus != 16)
+                    if (treatment.TxStatus != (int)TreatmentResolver.TxStatus.STATUS_NOTES
+                        && treatment.TxStatus != (int)TreatmentResolver.TxStatus.STATUS_PRESCRIPTION)
                     {
                         // One lookup query per listed row; the history method loads all links at
                         // once instead.
@@ -158,7 +158,7 @@ namespace DPMS.Business.Treatment
                     }
                     else
                     {
-                        if (treatment.TxStatus == 8)
+                        if (treatment.TxStatus == (int)TreatmentResolver.TxStatus.STATUS_NOTES)
                         {
                             if (whatsDeleted.Contains(treatment.TxNumber))
                             {
@@ -167,7 +167,7 @@ namespace DPMS.Business.Treatment
                         }
                         else
                         {
-                            if (treatment.TxStatus == 16)
+                            if (treatment.TxStatus == (int)TreatmentResolver.TxStatus.STATUS_PRESCRIPTION)
                             {
                                 requested.Add(treatment);
                             }
@@ -248,8 +248,8 @@ namespace DPMS.Business.Treatment
         /// </summary>
         public static bool BadNote(TDentalTreatmentPlan treatment)
         {
-            return (treatment.TxStatus != 8
-                    && treatment.TxStatus != 16
+            return (treatment.TxStatus != (int)TreatmentResolver.TxStatus.STATUS_NOTES
+                    && treatment.TxStatus != (int)TreatmentResolver.TxStatus.STATUS_PRESCRIPTION
                         && treatment.TxProcNumber == null
                         && treatment.TxComments.Length > 0);
         }
@@ -260,8 +260,8 @@ namespace DPMS.Business.Treatment
         /// </summary>
         public static bool BadNoteHistory(TDentalTreatmentPlan treatment)
         {
-            if (treatment.TxStatus != 17
-                    && treatment.TxStatus != 16
+            if (treatment.TxStatus != (int)TreatmentResolver.TxStatus.STATUS_NOTES_ARCHIVED
+                    && treatment.TxStatus != (int)TreatmentResolver.TxStatus.STATUS_PRESCRIPTION
                         && treatment.TxProcNumber == null
                         && treatment.TxComments.Length > 0)
             {

@@ -84,7 +84,7 @@ namespace DPMS.Business.Treatment
                             var relatedTx = TDentalTreatmentPlanList.Get(new TDentalTreatmentPlanCriteria
                             {
                                 TxPatsNumber = treat.TxPatsNumber,
-                                TxStatus = 3,
+                                TxStatus = (int)TreatmentResolver.TxStatus.STATUS_COMPLETED,
                                 TxRecallID = treat.TxRecallID
                             });
 

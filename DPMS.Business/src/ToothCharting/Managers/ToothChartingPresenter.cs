@@ -41,7 +41,7 @@ namespace DPMS.Business.ToothCharting.Managers
             // Historical plans are this patient's treatment history filtered to completed entries.
             TxPlansHistorical = new BasicTreatmentPlanListProvider(TreatmentHistory.PatientTreatmentHistory(PatientID, true, true, true).Completed());
             // Pre-existing plans are this patient's plans with status 15.
-            TxPlansPreExisting = new BasicTreatmentPlanListProvider(TDentalTreatmentPlanList.Get(new TDentalTreatmentPlanCriteria { TxPatsNumber = PatientID, TxStatus = 15 }));
+            TxPlansPreExisting = new BasicTreatmentPlanListProvider(TDentalTreatmentPlanList.Get(new TDentalTreatmentPlanCriteria { TxPatsNumber = PatientID, TxStatus = (int)TreatmentResolver.TxStatus.STATUS_EXISTING_OUT_OF_OFFICE }));
             // Every list is loaded in the constructor, so creating a presenter runs all of these
             // queries right away.
             ToothDescriptors = ToothDescriptorList.GetByPatsNumber(PatientID);
