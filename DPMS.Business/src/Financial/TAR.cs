@@ -1887,7 +1887,7 @@ namespace DPMS.Business.Financial
                 throw new DPMSException("Cannot delete a transaction that has an offsetting entry.");
 
             // An unposted refund also drops its pending refund row.
-            if (ARCode == 7 && !EODHeader.HasValue)
+            if (ARCode == (int)CodeType.NEW_REFUND_ADJ_7 && !EODHeader.HasValue)
             {
                 var pendingRefund = TRefundsPendingList.GetByTransNumber(ARTransNumber).FirstOrDefault();
                 if (pendingRefund != null)

@@ -245,7 +245,7 @@ namespace DPMS.Business.Insurance
                 // Keeps claim details whose AR transaction matches a financial line with ArCode
                 // 78. This is an inner join, so a detail matching several such lines appears once
                 // per match.
-                txClaimDetails = txClaimDetails.Where(d => d.ARTransNumber.HasValue).Join(_FinInfo.FinLines.Where(r => r.ArCode == 78), d => d.ARTransNumber.Value, r => r.ArTransNumber, (d, r) => d);
+                txClaimDetails = txClaimDetails.Where(d => d.ARTransNumber.HasValue).Join(_FinInfo.FinLines.Where(r => r.ArCode == (int)CodeType.NEW_INS_DENTAL_CLAIM_78), d => d.ARTransNumber.Value, r => r.ArTransNumber, (d, r) => d);
                 var matchedClaims = FamilyClaims.Where(c => activeClaimStatus.Contains((ClaimStatus)c.ClaimStatus) && ((c.FileType_Enum == Insurance_Filing.FILING_INITIAL_CLAIM) || (c.FileType_Enum == Insurance_Filing.FILING_INS_DISCOUNT_OR_CAPITATION)) && c.PatsNumber == _Patient.PatsNumber);
                 _Claims = matchedClaims.ToList();
 

@@ -728,7 +728,7 @@ namespace DPMS.Business.Financial.Ledger
             else
             {
                 if (ArCode == 87)  return "Future Treatments";
-                if (ArCode == 7)
+                if (ArCode == (int)CodeType.NEW_REFUND_ADJ_7)
                 {
                     if (PolID == 0) return "Patient";
                     else
@@ -859,7 +859,7 @@ namespace DPMS.Business.Financial.Ledger
         /// </summary>
         public bool IsDiscountExist()
         {
-            var FL = _Parent.FinLines.FirstOrDefault(x => x.ArCode == 3 && x.ArAuxRef1 == this.ArTransNumber);
+            var FL = _Parent.FinLines.FirstOrDefault(x => x.ArCode == (int)CodeType.NEW_DISCOUNT_3 && x.ArAuxRef1 == this.ArTransNumber);
             if (FL != null)
             { return true; }
             else

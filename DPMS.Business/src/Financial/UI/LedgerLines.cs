@@ -79,7 +79,7 @@ namespace DPMS.Business.Financial.UI
 
             foreach (FinLine x in FinInfo.FinLines.OrderBy(s => s.ArRecordDate).ThenBy(x => x.ArTransNumber))
             {
-                if (x.ArCode != 78)
+                if (x.ArCode != (int)CodeType.NEW_INS_DENTAL_CLAIM_78)
                 {
                     Add(new LedgerLine(x));
                     AddChgLines(FinInfo, x, this);
