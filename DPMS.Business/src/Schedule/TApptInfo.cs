@@ -462,7 +462,7 @@ namespace DPMS.Business.Schedule
 
           //# remove doctor no show charge if exists
           var ft_DNSCharge = Financial.FinInfoFactory.GetByPatient(pt.PatsNumber).FinLines
-                              .Where(x => x.ArCode == 11 && x.EodHeader == 0).FirstOrDefault();
+                              .Where(x => x.ArCode == (int)Financial.CodeType.NEW_DNS_CHARGE_11 && x.EodHeader == 0).FirstOrDefault();
 
           if (ft_DNSCharge != null)
           {

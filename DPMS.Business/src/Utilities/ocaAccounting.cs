@@ -147,7 +147,7 @@ namespace DPMS.Business.Utilities
 
         public static bool IsRegPayment(int ArCode)
         {
-            return (ArCode == 74);
+            return (ArCode == (int)Financial.CodeType.NEW_DENTAL_PAYMENT_74);
         }
 
         public static bool MedicaidPatient(int patsNumber)

@@ -26,7 +26,7 @@ namespace DPMS.Business.Financial.Actions
       // Cap is the card amount net of offsetting entries, negated; a payment of -100 with 30
       // already offset gives a cap of 70.
       cb.MaxValue = (cb.CCTransaction.ARAmount + cb.CCTransaction.OffSettingEntries().Sum(x => x.ARAmount)) * -1;
-      cb.ARCode = 71;
+      cb.ARCode = (int)CodeType.NEW_CHARGE_BACK_71;
       cb.ARType = 2;
       cb.ARPatsNumber = cb.CCTransaction.ARPatsNumber;
       cb.ARAmount = cb.CCTransaction.ARAmount * -1m;
@@ -76,7 +76,7 @@ namespace DPMS.Business.Financial.Actions
         throw DPMSException.NewDPMSException("NSFCharge must take a patient payment as input.");
 
       Factory.StartNewCore(nsf);
-      nsf.ARCode = 17;
+      nsf.ARCode = (int)CodeType.NEW_NSF_REVERSAL_17;
       nsf.ARType = 1;
       nsf.ARPatsNumber = nsf._Check.ARPatsNumber;
       nsf.ARReference = "Check#" + nsf._Check.ARReference;
@@ -108,7 +108,7 @@ namespace DPMS.Business.Financial.Actions
     {
       var fee = TAR.Factory.StartNewCore(CodeType.NEW_NSF_CHARGE_10, 0, Security.Credential.SystemUser);
       fee.ARPatsNumber = this.ARPatsNumber;
-      fee.ARCode = 10;
+      fee.ARCode = (int)CodeType.NEW_NSF_CHARGE_10;
       fee.AdjLine = this._Check.ARTransNumber;
       fee.ARReference = "Check#" + _Check.ARReference;
       // The fee amount comes from current office configuration at save time, not from the check.
@@ -159,7 +159,7 @@ namespace DPMS.Business.Financial.Actions
         throw DPMSException.NewDPMSException("Refund must take in a payment as input.");
 
       Factory.StartNewCore(refund);
-      refund.ARCode = 7;
+      refund.ARCode = (int)CodeType.NEW_REFUND_ADJ_7;
       refund.ARType = 8;
       refund.ARPatsNumber = refund.PaymentBeingRefunded.ARPatsNumber;
       refund.InsPolID = refund.PaymentBeingRefunded.InsPolID;

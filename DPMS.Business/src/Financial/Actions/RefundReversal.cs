@@ -15,13 +15,13 @@ namespace DPMS.Business.Financial.Actions
     {
       // Only refund records (code 7, type 8) can be reversed; anything else is rejected before any
       // field is copied.
-      if (RefundArRecord.ARCode != 7 || RefundArRecord.ARType != 8)
+      if (RefundArRecord.ARCode != (int)CodeType.NEW_REFUND_ADJ_7 || RefundArRecord.ARType != 8)
         throw new ArgumentException("Refund reversals can only reverse refunds: arcode 7 artype 8");
 
       _Refund = RefundArRecord;
       AdjLine = _Refund.AdjLine;
       ARAuxRef1 = _Refund.ARAuxRef1;
-      ARCode = 7;
+      ARCode = (int)CodeType.NEW_REFUND_ADJ_7;
       ARNotes = _Refund.ARNotes;
       ARPatsNumber = _Refund.ARPatsNumber;
       ARRecordDate = DateTimer.Now;
