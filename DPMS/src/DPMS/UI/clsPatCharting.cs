@@ -77,7 +77,7 @@ namespace DPMS.UI
                     this.AddNewIcon(treatmentIcon.IconLocation);
                     // AddNewIcon must come first: it grows the array so that IconLocation is a
                     // valid index, and then these lines overwrite its placeholder name and value.
-                    this.Iconbar[treatmentIcon.IconLocation].iD = (int) treatmentIcon.IconID;
+                    this.Iconbar[treatmentIcon.IconLocation].iD = treatmentIcon.IconID;
                     this.Iconbar[treatmentIcon.IconLocation].Name = treatmentIcon.IconName;
                     this.Iconbar[treatmentIcon.IconLocation].Value = treatmentIcon.IconValue;
                     // Deleted is copied from IconVisible, which is always true on this path.

@@ -324,7 +324,7 @@ namespace DPMS.UI
             // sort element into two groups: those less than the middle element, and
             // those greater than the middle element. Recursively sort both groups.
 
-            Middle = ((LowerBound + UpperBound) / (int)2);
+            Middle = ((LowerBound + UpperBound) / 2);
             // The pivot is copied out before the loop. Swaps can move the element that sat at
             // Middle, and comparisons must keep using the original value.
             MidElement = Item[Middle];

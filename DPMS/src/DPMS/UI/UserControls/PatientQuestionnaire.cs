@@ -74,7 +74,7 @@ namespace DPMS.UI.UserControls
             _Patient = patient;
             flowPanel.Controls.Clear();
             // A null IsPreRegistering is treated as false.
-            _questions = MyQuestions.Get((int)_Patient.PatsNumber, IsPreRegistering.GetValueOrDefault());
+            _questions = MyQuestions.Get(_Patient.PatsNumber, IsPreRegistering.GetValueOrDefault());
 
             foreach (var question in _questions)
             {

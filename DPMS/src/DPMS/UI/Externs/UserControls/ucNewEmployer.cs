@@ -45,14 +45,14 @@ namespace DPMS.UI.Externs.UserControls
         {
             if (CancelButtonClicked == null)
                 return;
-            CancelButtonClicked((object)this, new EventArgs());
+            CancelButtonClicked(this, new EventArgs());
         }
 
         private void OnSaveButtonClick()
         {
             if (SaveButtonClicked == null)
                 return;
-            SaveButtonClicked((object)this, new EventArgs());
+            SaveButtonClicked(this, new EventArgs());
         }
 
         /// <summary>
@@ -73,7 +73,7 @@ namespace DPMS.UI.Externs.UserControls
                 newTemployer.EmployerZIP = this.txtEmployerZIP.Text;
                 newTemployer.EmployerPhone = this.txtEmployerPhone.Text;
                 newTemployer.EmployerPhoneExt = txtEmployerExt.Text;
-                ((Csla.BusinessBase<TEmployer>)newTemployer).Save();
+                newTemployer.Save();
                 int num = (int)MessageBox.Show("Employer was successfully added!", "Add employer", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.OnSaveButtonClick();
             }
@@ -96,37 +96,37 @@ namespace DPMS.UI.Externs.UserControls
             if (this.txtEmployerName.Text == string.Empty)
             {
                 this.txtEmployerName.BackColor = Color.Red;
-                return (Control)this.txtEmployerName;
+                return this.txtEmployerName;
             }
             if (this.txtEmployerAddress1.Text == string.Empty)
             {
                 this.txtEmployerAddress1.BackColor = Color.Red;
-                return (Control)this.txtEmployerAddress1;
+                return this.txtEmployerAddress1;
             }
             if (this.txtEmployerCity.Text == string.Empty)
             {
                 this.txtEmployerCity.BackColor = Color.Red;
-                return (Control)this.txtEmployerCity;
+                return this.txtEmployerCity;
             }
             // Needs exactly two characters, matching the field's MaxLength of 2. An empty state
             // fails here too.
             if (this.txtEmployerState.Text.Length != 2)
             {
                 this.txtEmployerState.BackColor = Color.Red;
-                return (Control)this.txtEmployerState;
+                return this.txtEmployerState;
             }
             // Five or nine characters pass. Anything else fails, including empty.
             if (this.txtEmployerZIP.Text.Length != 5 && this.txtEmployerZIP.Text.Length != 9)
             {
                 this.txtEmployerZIP.BackColor = Color.Red;
-                return (Control)this.txtEmployerZIP;
+                return this.txtEmployerZIP;
             }
             // Reaching this point means every earlier field passed, so the phone alone decides the
             // result.
             if (this.txtEmployerPhone.Text.Length == 10)
-                return (Control)null;
+                return null;
             this.txtEmployerPhone.BackColor = Color.Red;
-            return (Control)this.txtEmployerPhone;
+            return this.txtEmployerPhone;
         }
 
         protected override void Dispose(bool disposing)
