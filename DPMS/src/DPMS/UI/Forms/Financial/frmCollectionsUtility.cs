@@ -106,10 +106,10 @@ namespace DPMS.UI.Forms.Financial
     {
       var sl = new List<string>();
 
-      var f = string.Empty;
+      var filter = string.Empty;
 
-      var f1 = string.Empty;
-      var f2 = string.Empty;
+      var statusFilter = string.Empty;
+      var tagFilter = string.Empty;
 
       // Days Past Due
       sl.Clear();
@@ -125,9 +125,9 @@ namespace DPMS.UI.Forms.Financial
       if (chkCurrent.Checked)
         sl.Add("'Current'");
 
-      f1 = string.Join(@", ", sl);
-      if (f1.Length > 0)
-        f1 = string.Format(@"([Status] IN ({0}))", f1);
+      statusFilter = string.Join(@", ", sl);
+      if (statusFilter.Length > 0)
+        statusFilter = string.Format(@"([Status] IN ({0}))", statusFilter);
 
       // Tag Types
       sl.Clear();
@@ -148,21 +148,21 @@ namespace DPMS.UI.Forms.Financial
       if (chkPaid.Checked)
         sl.Add(string.Format(@"'{0}'", AgeingCollectionsSnapshotDetail.TagTypeFriendlyStringLookup[AgeingCollectionsSnapshotDetail.AgeingCollectionsTagType.PAID]));
 
-      f2 = string.Join(@", ", sl);
-      if (f2.Length > 0)
-        f2 = string.Format(@"([TagType] IN ({0}))", f2);
+      tagFilter = string.Join(@", ", sl);
+      if (tagFilter.Length > 0)
+        tagFilter = string.Format(@"([TagType] IN ({0}))", tagFilter);
 
-      if (f1.Length > 0)
-        f = f1;
-      if (f2.Length > 0)
+      if (statusFilter.Length > 0)
+        filter = statusFilter;
+      if (tagFilter.Length > 0)
       {
-        if (f.Length > 0)
-          f = string.Format(@"{0} AND {1}", f, f2);
+        if (filter.Length > 0)
+          filter = string.Format(@"{0} AND {1}", filter, tagFilter);
         else
-          f = f2;
+          filter = tagFilter;
       }
 
-      return f;
+      return filter;
     }
 
     /// <summary>
