@@ -31,7 +31,7 @@ namespace DPMS.UI
         {
             // AutoDraftType 1 means a bank account. Every other value is handled as a card.
             var refText = "Account";
-            if (header.AutoDraftType != 1)
+            if (header.AutoDraftType != (int)TAutoDraftHeader.AutoDraftTypes.AUTOPAY_ACH_TYPE)
                 refText = "Card";
 
             InitializeComponent();
@@ -135,7 +135,7 @@ namespace DPMS.UI
                     // A credit card save (type 2) that comes back with no InstitutionName is
                     // treated as a service failure. The user is told, and the dialog closes with
                     // Cancel rather than OK.
-                    if (_AutoDraftHeader.AutoDraftType == 2 && _AutoDraftHeader.InstitutionName == null)
+                    if (_AutoDraftHeader.AutoDraftType == (int)TAutoDraftHeader.AutoDraftTypes.AUTOPAY_CREDITCARD_TYPE && _AutoDraftHeader.InstitutionName == null)
                     {
                         frmPopup.Popup("Autopay Services are currently unavailable. Please contact Helpdesk.", "Error", PopupIconType.Information);
                         this.DialogResult = DialogResult.Cancel;
@@ -253,7 +253,7 @@ namespace DPMS.UI
                 // account number binds through a ByUserLevel property.
                 this._AutoDraftHeader.SetUser(validatedCredentials);
                 ChangeFormSize(true);
-                if (_AutoDraftHeader.AutoDraftType == 1)
+                if (_AutoDraftHeader.AutoDraftType == (int)TAutoDraftHeader.AutoDraftTypes.AUTOPAY_ACH_TYPE)
                 {
                     tcFrame.SelectedTabPage = tpAccount;
                     eFTAcctTypeLookUpEdit.Visible = true;

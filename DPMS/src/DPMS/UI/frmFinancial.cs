@@ -65,7 +65,7 @@ namespace DPMS.UI
                 var line = gvLedger.GetFocusedRow() as FinLine;
                 mnuTurnOver.Enabled = _finInfo != null;
                 mnuDiscount.Enabled = line != null && line.IsChg && !line.IsDiscountExist();
-                mnuEditTOC.Enabled = mnuDeleteTOC.Enabled = line != null && line.ArCode == 97 && !line.IsPosted;
+                mnuEditTOC.Enabled = mnuDeleteTOC.Enabled = line != null && line.ArCode == (int)CodeType.NEW_TURN_OVER_TO_COLLECTIONS && !line.IsPosted;
             };
             mnuTurnOver.Click += (s, e) =>
             {
@@ -97,7 +97,7 @@ namespace DPMS.UI
         {
             if (line == null)
                 return;
-            if (line.ArCode == 97)
+            if (line.ArCode == (int)CodeType.NEW_TURN_OVER_TO_COLLECTIONS)
             {
                 frmTurnOverToCollections.DefInstance.ViewEntry(line);
                 frmTurnOverToCollections.DefInstance.ShowDialog();

@@ -158,7 +158,7 @@ namespace DPMS.UI
 
                 // This sets the appearance of the whole Procedure column, not just this cell, so
                 // the colour shown follows whichever row was styled last.
-                view.Columns["Procedure"].AppearanceCell.ForeColor = (txStatus == 3) ? System.Drawing.Color.Black : System.Drawing.Color.Red;
+                view.Columns["Procedure"].AppearanceCell.ForeColor = (txStatus == (int)mdlClinicalCharting.TxStatus.STATUS_COMPLETED) ? System.Drawing.Color.Black : System.Drawing.Color.Red;
 
                 // The conditions run in order and only the first match counts: the not payable
                 // amount alone, then the deductible alone, then the two together going over the

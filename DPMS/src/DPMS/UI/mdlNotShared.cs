@@ -21,7 +21,7 @@ namespace DPMS.UI
 			// the first prophy match wins.
 			foreach( var tx in (from x in familyTxList where x.TxPatsNumber == PatsNumber
 								where x.TxCompletionDate.HasValue && x.TxCompletionDate.Value >= DPMS.Business.DateTimer.Now
-								&& x.TxStatus == 3 orderby x.TxCompletionDate select x) )
+								&& x.TxStatus == (int)TxStatusENUM.STATUS_COMPLETED orderby x.TxCompletionDate select x) )
 			{
 				if (tx.TxCompletionDate != null)
 				{
@@ -65,7 +65,7 @@ namespace DPMS.UI
 		{
 			string buffer = string.Empty;
 			var txPlans = TDentalTreatmentPlanList.Get(new TDentalTreatmentPlanCriteria
-			{ TxPatsNumber = PatsNumber, TxCompletionDate = DateTimer.Now, TxStatus = 3,
+			{ TxPatsNumber = PatsNumber, TxCompletionDate = DateTimer.Now, TxStatus = (int)TxStatusENUM.STATUS_COMPLETED,
 				WhereClause = "where TxPatsNumber = @TxPatsNumber and TxCompletionDate <= @TxCompletionDate and TxStatus = @TxStatus" });
             var procCodes = DPMS.Business.Insurance.TInsProcCodeList.All;
 			var types = new List<peProphyProcType>() { peProphyProcType.Teeth, peProphyProcType.Medical, peProphyProcType.ScalingRoot, peProphyProcType.SpScaling, peProphyProcType.Perio };

@@ -307,7 +307,7 @@ namespace DPMS.WordProcessor
                     processor.status = "";
 
                     var keptAppointments = finInfo.FamilyAppts
-                        .Where(a => a.PatsNumber == patsNumber && a.Statcd == 1)
+                        .Where(a => a.PatsNumber == patsNumber && a.Statcd == TAppt.SCHD_CELL_KEPT)
                         .OrderBy(a => a.Dtappt)
                         .ToList();
                     // The list is sorted ascending, so its first and last entries are the earliest
@@ -467,7 +467,7 @@ namespace DPMS.WordProcessor
                         processor.referredByDetail = GetRefTypeDesc(info.PatsReferenceTypeDesc.Value);
                     }
 
-                    if (pat.PatsRefType == 1)
+                    if (pat.PatsRefType == (int)TRefList.TRefType.Patient)
                     {
                         // Any failure, including an unknown patient number, is swallowed. The
                         // referring-patient fields then stay unset.
@@ -486,7 +486,7 @@ namespace DPMS.WordProcessor
                         }
                         catch { }
                     }
-                    else if (pat.PatsRefType == 2)
+                    else if (pat.PatsRefType == (int)TRefList.TRefType.Dentist)
                     {
                         // This block has no try. A non-numeric reference makes int.Parse throw,
                         // and that aborts the whole record.

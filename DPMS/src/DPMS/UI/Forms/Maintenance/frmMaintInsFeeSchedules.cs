@@ -33,7 +33,7 @@ namespace DPMS.UI.Forms.Maintenance
             bsProcedures.DataSource = TInsProcCodeList.ActiveCodes.ToList();
 
             // set default dropdown box
-            var i = TFeeScheduleList.All.FirstOrDefault(schedule => schedule.ScheduleType == 1);
+            var i = TFeeScheduleList.All.FirstOrDefault(schedule => schedule.ScheduleType == (int)TFeeSchedule.FeeScheduleTypes.STANDARD_FEE);
             // Setting EditValue raises EditValueChanged, which loads the first grid. It must come
             // after the schedule list is bound on line 32.
             cboFeeSchedules.EditValue = i.FeeID;
@@ -78,7 +78,7 @@ namespace DPMS.UI.Forms.Maintenance
             bsFeeScheduleTypes.DataSource = TFeeScheduleTypeList.All.Where(fsType => fsType.ScheduleTypeID == feeSchedule.ScheduleType).ToList();
 
             // disable Edit button?
-            btnEdit.Enabled = feeSchedule.ScheduleType != 1;
+            btnEdit.Enabled = feeSchedule.ScheduleType != (int)TFeeSchedule.FeeScheduleTypes.STANDARD_FEE;
 
             // hide copay column
             gvFeeSchedules.Columns["CoPayAmount"].Visible = feeSchedule.AcceptsCoPay;
