@@ -141,7 +141,6 @@ namespace DPMS.UI
         }
         public static string GetCustomRef(Recordset rs, int RefID)
         {
-            string functionReturnValue = null;
             string sRefText = null;
             // rs must be a table-type recordset with a PrimaryKey index, because Seek needs one.
             // Its current record is moved.
@@ -156,8 +155,7 @@ namespace DPMS.UI
             {
                 sRefText = Convert.ToString(rs.Fields["RefDescription"].Value);
             }
-            functionReturnValue = sRefText;
-            return functionReturnValue;
+            return sRefText;
 
         }
 

@@ -42,9 +42,7 @@ namespace DPMS.UI.Services
                 // The longer page side times 72: a side of 11 gives a height argument of 792
                 // pixels.
                 var imageHeight = (int)(System.Math.Max(pageSize.Height, pageSize.Width) * dpi);
-                var bitmap = viewer.CreateBitmap(1, imageHeight);
-
-                return bitmap;
+                return viewer.CreateBitmap(1, imageHeight);
             }
         }
     }
