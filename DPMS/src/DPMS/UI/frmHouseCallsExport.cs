@@ -493,12 +493,12 @@ namespace DPMS.UI
             // File number 2 must be free; FileSystem file numbers are shared across the program,
             // and the matching FileClose below uses the same number.
             FileSystem.FileOpen(2, sFile, OpenMode.Output, OpenAccess.Default, OpenShare.Default, -1);
-            string rGetPhoneNumber = "";
-            rGetPhoneNumber = "";
+            string headerLine = "";
+            headerLine = "";
             // The header row is one comma separated line with each column name in double quotes.
-            rGetPhoneNumber = rGetPhoneNumber + Quotes + "Name" + Quotes + Comma + Quotes + "HomePhone" + Quotes + Comma + Quotes + "WorkPhone" + Quotes + Comma;
-            rGetPhoneNumber = rGetPhoneNumber + Quotes + "DateOfBirth" + Quotes + Comma + Quotes + "Age" + Quotes;
-            FileSystem.PrintLine(2, rGetPhoneNumber);
+            headerLine = headerLine + Quotes + "Name" + Quotes + Comma + Quotes + "HomePhone" + Quotes + Comma + Quotes + "WorkPhone" + Quotes + Comma;
+            headerLine = headerLine + Quotes + "DateOfBirth" + Quotes + Comma + Quotes + "Age" + Quotes;
+            FileSystem.PrintLine(2, headerLine);
             rsExport = dbTS.OpenRecordset("tPats", null, null, null);
             while (!rsExport.EOF)
             {

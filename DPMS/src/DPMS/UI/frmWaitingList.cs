@@ -398,13 +398,13 @@ private void  FilterSetup()
     {
         var conditions = new List<string>();
 
-        var isDns = chkHideDns.Checked;
-        var isCancelled = chkHideCancelled.Checked;
+        var hideDns = chkHideDns.Checked;
+        var hideCancelled = chkHideCancelled.Checked;
 
-        if(isDns)
+        if(hideDns)
             conditions.Add("(Not Contains([Comments],'DNS'))");
 
-        if(isCancelled)
+        if(hideCancelled)
             conditions.Add("(Not Contains([Comments],'Cancelled'))");
 
         if(conditions.Any())

@@ -33,10 +33,10 @@ namespace DPMS.UI.Forms.Maintenance
             bsProcedures.DataSource = TInsProcCodeList.ActiveCodes.ToList();
 
             // set default dropdown box
-            var i = TFeeScheduleList.All.FirstOrDefault(schedule => schedule.ScheduleType == (int)TFeeSchedule.FeeScheduleTypes.STANDARD_FEE);
+            var standardSchedule = TFeeScheduleList.All.FirstOrDefault(schedule => schedule.ScheduleType == (int)TFeeSchedule.FeeScheduleTypes.STANDARD_FEE);
             // Setting EditValue raises EditValueChanged, which loads the first grid. It must come
             // after the schedule list is bound on line 32.
-            cboFeeSchedules.EditValue = i.FeeID;
+            cboFeeSchedules.EditValue = standardSchedule.FeeID;
             cboFeeSchedules.MouseWheel += cboFeeSchedules_MouseWheel;
         }
         private void cboFeeSchedules_EditValueChanged(object sender, EventArgs e)
