@@ -47,7 +47,7 @@ namespace DPMS.UI.Forms.Financial
                 grdTx.DataSource =
                     _FinInfo.TxChgLines.Where(x => x.ChgNum == _TAR.ARTransNumber);
                 // Code 7 reuses the receipt button to print a refund request form.
-                if (_TAR.ARCode == 7)
+                if (_TAR.ARCode == (int)CodeType.NEW_REFUND_ADJ_7)
                 {
                     btnReprintReceipt.Visible = true;
                     btnReprintReceipt.Text = "Refund Form";
@@ -62,7 +62,7 @@ namespace DPMS.UI.Forms.Financial
                 xtabTx.PageVisible = false;
                 xtabPayment.PageVisible = true;
                 xtabCharge.PageVisible = false;
-                if (_TAR.ARCode == 75)
+                if (_TAR.ARCode == (int)CodeType.NEW_DENTAL_INS_PAYMENT_75)
                 {
                     btnReprintReceipt.Visible = false;
                 }
@@ -97,7 +97,7 @@ namespace DPMS.UI.Forms.Financial
         {
             Cursor.Current = Cursors.WaitCursor;
 
-            if (_TAR.ARCode == 7)
+            if (_TAR.ARCode == (int)CodeType.NEW_REFUND_ADJ_7)
             {
                 using (var report = new DPMS.Reports.rptRefundRequestForm())
                 {
@@ -173,7 +173,7 @@ namespace DPMS.UI.Forms.Financial
         private void ReAppliedInsPaymentDiscount()
         {
             FinLine tar = _FinInfo.FinLines.Where(x => x.ArTransNumber == _TAR.ARTransNumber).FirstOrDefault();
-            if (tar.ArCode == 75 || (tar.ArCode == 3 && tar.ArType == 7 || tar.ArType == 8))
+            if (tar.ArCode == (int)CodeType.NEW_DENTAL_INS_PAYMENT_75 || (tar.ArCode == (int)CodeType.NEW_DISCOUNT_3 && tar.ArType == 7 || tar.ArType == 8))
             {
                 frmInsuranceApplyTo.EditInsuranceCheck(tar);
             }
@@ -202,12 +202,12 @@ namespace DPMS.UI.Forms.Financial
             cboPolCarrier_Fill();
             // The tab is shown only for code 75, or for code 3 with type 7 or 8, and only to the
             // two administrator levels.
-            xtabAuditor.PageVisible = (_TAR.ARCode == 75 ||
-                (_TAR.ARCode == 3 && (_TAR.ARType == 7 || _TAR.ARType == 8)))
+            xtabAuditor.PageVisible = (_TAR.ARCode == (int)CodeType.NEW_DENTAL_INS_PAYMENT_75 ||
+                (_TAR.ARCode == (int)CodeType.NEW_DISCOUNT_3 && (_TAR.ARType == 7 || _TAR.ARType == 8)))
                 && (frmMain.DefInstance.LoggedInUser.UserLevel == DPMS.Business.Security.Userlevel.Admin ||
                     frmMain.DefInstance.LoggedInUser.UserLevel == DPMS.Business.Security.Userlevel.Administrator);
             // Code 75 is called a payment here and every other code a discount.
-            lblWarning.Text = string.Format("{0} will be unapplied when policy is changed", _TAR.ARCode == 75 ?"Payment":"Discount");
+            lblWarning.Text = string.Format("{0} will be unapplied when policy is changed", _TAR.ARCode == (int)CodeType.NEW_DENTAL_INS_PAYMENT_75 ?"Payment":"Discount");
         }
 
         private void cboPolCarrier_Fill()
