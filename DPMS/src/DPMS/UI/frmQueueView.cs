@@ -151,7 +151,7 @@ namespace DPMS.UI
 		private void m_Station_Click(object sender, EventArgs e)
 		{
 			var sMenu = (ToolStripMenuItem)sender;
-			var index = m_Station.Keys[m_Station.IndexOfValue((ToolStripMenuItem)sMenu)];
+			var index = m_Station.Keys[m_Station.IndexOfValue(sMenu)];
 			var param = string.Format("{0}00100{1}", string.Empty, Convert.ToString(index));
 		}
 

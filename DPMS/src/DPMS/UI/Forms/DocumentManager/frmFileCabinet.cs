@@ -248,7 +248,7 @@ namespace DPMS.UI.Forms.DocumentManager
 
         private void ClearGallery()
         {
-            foreach (GalleryItemGroup g in ((BaseGallery)galleryControl.Gallery).Groups)
+            foreach (GalleryItemGroup g in galleryControl.Gallery.Groups)
                 g.Items.Clear();
         }
 
