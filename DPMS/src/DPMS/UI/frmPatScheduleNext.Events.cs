@@ -63,14 +63,14 @@ namespace DPMS.UI
             cboNumberOfAppt.DataSource = null;
             List<object> numberItems = new List<object>()
             {
-                new ac<string, int>("1", 1),
-                new ac<string, int>("2", 2),
-                new ac<string, int>("3", 3),
-                new ac<string, int>("4", 4),
-                new ac<string, int>("5", 5),
-                new ac<string, int>("6", 6),
-                new ac<string, int>("7", 7),
-                new ac<string, int>("8", 8)
+                new ComboEntry<string, int>("1", 1),
+                new ComboEntry<string, int>("2", 2),
+                new ComboEntry<string, int>("3", 3),
+                new ComboEntry<string, int>("4", 4),
+                new ComboEntry<string, int>("5", 5),
+                new ComboEntry<string, int>("6", 6),
+                new ComboEntry<string, int>("7", 7),
+                new ComboEntry<string, int>("8", 8)
             };
             cboNumberOfAppt.DisplayMember = "Text";
             cboNumberOfAppt.ValueMember = "ID";
@@ -85,7 +85,7 @@ namespace DPMS.UI
             List<object> weekItems = new List<object>();
             for (int week = 1; week <= 12; week++)
             {
-                weekItems.Add(new ac<int, int>(week, week));
+                weekItems.Add(new ComboEntry<int, int>(week, week));
             }
             cboWeeks.DisplayMember = "Text";
             cboWeeks.ValueMember = "ID";
@@ -116,11 +116,11 @@ namespace DPMS.UI
             cboTimeOfDay.DataSource = null;
             List<object> timeItems = new List<object>()
             {
-                new ac<string, int>("All Day", -1),
-                new ac<string, int>("Morning", 1),
-                new ac<string, int>("Afternoon", 2),
-                new ac<string, int>("Specific Time", 3),
-                new ac<string, int>("After Specific Time", 4)
+                new ComboEntry<string, int>("All Day", -1),
+                new ComboEntry<string, int>("Morning", 1),
+                new ComboEntry<string, int>("Afternoon", 2),
+                new ComboEntry<string, int>("Specific Time", 3),
+                new ComboEntry<string, int>("After Specific Time", 4)
             };
             cboTimeOfDay.DisplayMember = "Text";
             cboTimeOfDay.ValueMember = "ID";

@@ -36,9 +36,9 @@ namespace DPMS.UI
     }
 
     /// <summary>An entry of a plain combo box: the text shown and the value behind it.</summary>
-    public class ac<TText, TID>
+    public class ComboEntry<TText, TID>
     {
-        public ac(TText text, TID id)
+        public ComboEntry(TText text, TID id)
         {
             Text = text;
             ID = id;
