@@ -841,34 +841,34 @@ namespace DPMS.Business.Insurance
             // Carrier is required.
             BusinessRules.AddRule(new Csla.Rules.CommonRules.Required(_polCarrierIDProperty, "Carrier is required."));
 
-            // PolEmployeeFirstName is required (QFFX-68050)
+            // PolEmployeeFirstName is required
             BusinessRules.AddRule(new CommonRules.WarningIfNULLorEmptyRule<string>(_polEmployeeFirstNameProperty));
 
-            // PolEmployeeLastName is required (QFFX-68050)
+            // PolEmployeeLastName is required
             BusinessRules.AddRule(new CommonRules.WarningIfNULLorEmptyRule<string>(_polEmployeeLastNameProperty));
 
-            // PolEmployeeAddress1 is required (QFFX-68050)
+            // PolEmployeeAddress1 is required
             BusinessRules.AddRule(new CommonRules.WarningIfNULLorEmptyRule<string>(_polEmployeeAddress1Property));
 
-            // PolEmployeeCity is required (QFFX-68050)
+            // PolEmployeeCity is required
             BusinessRules.AddRule(new CommonRules.WarningIfNULLorEmptyRule<string>(_polEmployeeCityProperty));
 
-            // PolEmployeeState is required (QFFX-68050)
+            // PolEmployeeState is required
             BusinessRules.AddRule(new CommonRules.WarningIfNULLorEmptyRule<string>(_polEmployeeStateProperty));
 
-            // PolEmployeeZIP is required (QFFX-68050)
+            // PolEmployeeZIP is required
             BusinessRules.AddRule(new CommonRules.WarningIfNULLorEmptyRule<string>(_polEmployeeZIPProperty));
 
-            // PolEmployeePhone is required (QFFX-68050)
+            // PolEmployeePhone is required
             BusinessRules.AddRule(new CommonRules.WarningIfNULLorEmptyRule<string>(_polEmployeePhoneProperty));
 
-            // PolEmployeeMaritalStatus is required (QFFX-68050)
+            // PolEmployeeMaritalStatus is required
             BusinessRules.AddRule(new CommonRules.WarningIfNULLorEmptyRule<string>(_polEmployeeMaritalStatusProperty));
 
-            // PolEmployeeGender is required (QFFX-68050)
+            // PolEmployeeGender is required
             BusinessRules.AddRule(new CommonRules.WarningIfNULLorEmptyRule<string>(_polEmployeeGenderProperty));
 
-            // PolEmployeeBirthDate is required (QFFX-68050)
+            // PolEmployeeBirthDate is required
             BusinessRules.AddRule(new Csla.Rules.CommonRules.MinValue<DateTime>(_polEmployeeBirthDateProperty, new DateTime(1900, 1, 1)));
             // MinValue alone does not catch a missing date, so this lambda adds a separate
             // "required" error when PolEmployeeBirthDate is null. The MinValue rule above rejects
@@ -878,10 +878,10 @@ namespace DPMS.Business.Insurance
             // SSN and ID cannot be the same
             BusinessRules.AddRule(new Csla.Rules.CommonRules.Lambda(_polEmployeeSSNProperty, SSNandIDRequiredRule));
 
-            // PolEmployeeRelationship is required (QFFX-68050)
+            // PolEmployeeRelationship is required
             BusinessRules.AddRule(new Csla.Rules.CommonRules.Lambda(_polEmployeeRelationshipProperty, RelationshipRequiredRule));
 
-            // PolEmployeeZIP is required and can't be less than 5 digits (QFFX-68050)
+            // PolEmployeeZIP is required and can't be less than 5 digits
             BusinessRules.AddRule(new Csla.Rules.CommonRules.Lambda(_polEmployeeZIPProperty, ZipCodeLengthAndTypeRule));
 
             return false;
@@ -1041,7 +1041,7 @@ namespace DPMS.Business.Insurance
             // that get inserted.
             Dtmodfd = DateTimer.Now;
 
-            //QFFX-15598: Set office code automatically from the current user's active office code.
+            // Set office code automatically from the current user's active office code.
             OfficeID = TConfig.Current.OfficeId;
         }
 

@@ -339,7 +339,7 @@ namespace DPMS.Business.Maint
         #endregion
         #region AllowApptOnDNS
         /// <summary>
-        /// Gets and sets the value of AllowApptOnDNS (task #63076).
+        /// Gets and sets the value of AllowApptOnDNS.
         /// </summary>
         public bool AllowApptOnDNS
         {
@@ -354,7 +354,7 @@ namespace DPMS.Business.Maint
 
         #region ConfigFeeToAgency
         /// <summary>
-        /// Gets or sets value to show the fee to agency on insurance tab on treatment page if new red claim form is enabled (task #43498).
+        /// Gets or sets value to show the fee to agency on insurance tab on treatment page if new red claim form is enabled.
         /// </summary>
         public bool SendFeeToAgency
         {
