@@ -1,5 +1,6 @@
 using System.Reflection;
 using DPMS.Business;
+using DPMS.Business.Insurance;
 using DPMS.Controls.TextEdits;
 using DPMS.UI;
 using Xunit;
@@ -24,6 +25,9 @@ namespace DPMS.Tests.Insurance
             using (var form = new frmInsPayDetailsNew())
             {
                 var cleared = (MoneyEdit)typeof(frmInsPayDetailsNew).GetField("txtClearedAmt", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                // A new check, as AddInsCheckDetails gives the window before it is shown.
+                typeof(frmInsPayDetailsNew).GetField("check", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .SetValue(form, InsuranceCheck.StartNewCheck(0m, DateTimer.Today, string.Empty, DPMS.Business.Security.Credential.SystemUser));
                 form.Show();
                 cleared.Text = 90m.ToString("0.0000");
                 Assert.Equal(90m, cleared.MoneyValue);
