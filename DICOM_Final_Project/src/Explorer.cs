@@ -491,10 +491,6 @@ namespace DICOM_Final_Project
         {
             _Logger.Lap("Explorer_ItemClick");
 
-            // The ribbon starts disabled in the designer. It is enabled only once an image is
-            // chosen, so the filter handlers always have a _FilterManager.
-            rbnExplorer.Enabled = true;
-
             var item = (GalleryItem)sender;
 
             mpbImages.Visible = false;
@@ -509,6 +505,9 @@ namespace DICOM_Final_Project
 
 
             SetFilterManager(filterManager);
+            // The ribbon starts disabled in the designer. It is enabled only once the chosen image
+            // has arrived, so the filter handlers always have a _FilterManager.
+            rbnExplorer.Enabled = true;
 
             _Logger.Lap("Explorer_ItemClick");
         }

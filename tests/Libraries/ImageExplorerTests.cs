@@ -4,11 +4,13 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DICOM_Final_Project;
+using DICOM_Final_Project.Filters;
 using DPMS.Business;
 using DPMS.Business.Imaging;
 using DPMS.Business.Maint;
@@ -184,6 +186,23 @@ namespace DPMS.Tests.Libraries
 
             Assert.Equal(Color.White.ToArgb(), shown?.ToArgb());
             Assert.Equal(Color.Black.ToArgb(), inverted?.ToArgb());
+        }
+
+        [Fact]
+        public void ThumbnailClicked_RibbonStaysDisabledUntilItsImageArrives()
+        {
+            var image = new TaskCompletionSource<FilterManager>();
+            var item = new GalleryItem(new Bitmap(4, 4), "", "") { Tag = (Func<Task<FilterManager>>)(() => image.Task) };
+            using (var form = new Explorer(null))
+            {
+                typeof(Explorer).GetMethod("Explorer_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { item, null });
+                bool enabledWhileLoading = Field<RibbonControl>(form, "rbnExplorer").Enabled;
+                image.SetResult(FilterManager.Load("bw1.png", new Bitmap(4, 4)));
+                Application.DoEvents();
+
+                Assert.False(enabledWhileLoading);
+                Assert.True(Field<RibbonControl>(form, "rbnExplorer").Enabled);
+            }
         }
     }
 }
