@@ -65,6 +65,13 @@ namespace DPMS.Tests.Controls
         }
 
         [Fact]
+        public void MoneyEdit_NullAllowedAndNull_MoneyValueReadsZero()
+        {
+            var money = new MoneyEdit { AllowNull = true, EditValue = null };
+            Assert.Equal(0m, money.MoneyValue);
+        }
+
+        [Fact]
         public void PhoneNumberEdit_DefaultAreaCodeThenTypedNumber_ShowsMaskAndReturnsDigits()
         {
             var phone = new PhoneNumberEdit { DefaultAreaCode = "4155" };

@@ -29,8 +29,8 @@ namespace DPMS.Controls.TextEdits
 
 		public decimal MoneyValue
 		{
-			// Throws when EditValue holds null, which is possible when AllowNull is true.
-			get => (decimal)EditValue;
+			// EditValue holds null when AllowNull is true and the entry is empty; that reads as zero.
+			get => (decimal)(EditValue ?? 0M);
 			set => this.EditValue = value;
 		}
 
