@@ -5,6 +5,8 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DPMS.Business;
 using DPMS.Business.Insurance;
+using DPMS.Business.Insurance.Controllers;
+using DPMS.Business.Personal;
 using DPMS.UI;
 using Xunit;
 
@@ -111,6 +113,41 @@ namespace DPMS.Tests.Controls
                 }
                 carrier.Delete();
                 carrier.Save();
+            }
+        }
+
+        /// <summary>
+        /// The coverage controller over an existing coverage (its edit constructor): Save stores the edit and the
+        /// employer chosen.
+        /// </summary>
+        [Fact]
+        public void CoverageController_SavesAnExistingCoverage()
+        {
+            var carrier = NewCarrier();
+            var employer = TEmployer.NewTEmployer();
+            employer.EmployerName = "Employer " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            employer = employer.Save();
+            var coverage = TInsCoverage.NewTInsCoverage();
+            try
+            {
+                coverage.CarrierID = carrier.CarrierID;
+                coverage.GroupNumber = "G1";
+                coverage = coverage.Save();
+                var controller = new MaintInsCoverageController(coverage) { EmployerID = employer.EmployerID };
+                controller.Coverage.PercentCoveredPrev = 80;
+
+                controller.Save();
+
+                var stored = TInsCoverage.GetByCoverageID(coverage.CoverageID);
+                Assert.Equal(80, stored.PercentCoveredPrev);
+                Assert.Equal(employer.EmployerID, stored.EmployerID);
+            }
+            finally
+            {
+                if (!coverage.IsNew)
+                    TInsCoverage.DeleteTInsCoverage(coverage.CoverageID);
+                TEmployer.DeleteTEmployer(employer.EmployerID);
+                TInsuranceCarrier.DeleteTInsuranceCarrier(carrier.CarrierID);
             }
         }
     }

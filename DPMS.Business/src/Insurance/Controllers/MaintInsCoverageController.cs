@@ -128,9 +128,9 @@ namespace DPMS.Business.Insurance.Controllers
 			// when an employer is chosen.
 			if (IsValid)
 			{
-				// Only a new coverage gets saved here. An existing coverage is not saved, but
-				// NewCoverageID is still set to its ID.
-				if (Coverage.IsNew)
+				// A new coverage and an existing one (EDIT mode) are both saved here; only one
+				// marked for deletion is left alone.
+				if (!Coverage.IsDeleted)
 				{
 					// Value cannot throw here, because the NotNullRule has just passed.
 					Coverage.EmployerID = EmployerID.Value;
