@@ -1,10 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using DPMS.Business;
 using DPMS.Business.Services;
 using DPMS.Business.Services.EOD;
 using DPMS.Business.Services.Statements;
+using DPMS.Business.Statements;
 using Microsoft.Extensions.DependencyInjection;
 using PdfSharp.Pdf;
 using Xunit;
@@ -45,6 +47,28 @@ namespace DPMS.Tests.Letters
             // Outside production the file is written beside the program instead of uploaded.
             foreach (string file in sent)
                 File.Delete(@"C:\Contoso\" + file.Replace("/", "\\"));
+        }
+
+        /// <summary>
+        /// A statement's running balance adds its lines in the order it shows them (by day, then patient), whatever
+        /// order the stored procedure returned them in.
+        /// </summary>
+        [Fact]
+        public void StatementRunningBalance_FollowsTheShownOrder()
+        {
+            var day = new DateTime(2024, 3, 5);
+            var statement = new StatementModel
+            {
+                FamilyId = 1, Balance_Total = 300m, StatementDate = day, Details = new List<StatementDetailModel>
+                {
+                    new StatementDetailModel { FamilyId = 1, Patient = "Zed Seed", Date = day, Amount = 85m, Description = "Exam" },
+                    new StatementDetailModel { FamilyId = 1, Patient = "Amy Seed", Date = day, Amount = -105m, Description = "Payment" }
+                }
+            };
+
+            var report = ServiceLocator.ServiceProvider.GetService<IStatementService>().ToStatementReportModel(statement);
+
+            Assert.Equal(new[] { "320.00", "215.00", "300.00" }, report.Details.Select(d => d.Balance));
         }
     }
 }

@@ -214,13 +214,13 @@ namespace DPMS.Business.Services.Statements
             };
 
             // The running balance starts from the amount owed before the listed items. Each item
-            // group adds to it in the order the stored procedure returned the rows, which is the
-            // order the sort below shows them in (by day, then patient).
+            // group adds to it in the order the sort below shows them in (by day, then patient),
+            // whatever order the stored procedure returned the rows in.
             var balance = statementModel.Balance_Forward;
 
             // Items for the same patient on the same day are merged into one row, with one line
             // for each entry ordered by description.
-            statementModel.Details = statement.Details.Where(x => x.FamilyId == statement.FamilyId).GroupBy(x => new { x.Patient, x.Date }).Select(x =>
+            statementModel.Details = statement.Details.Where(x => x.FamilyId == statement.FamilyId).GroupBy(x => new { x.Patient, x.Date }).OrderBy(x => x.Key.Date.Date).ThenBy(x => x.Key.Patient).Select(x =>
             {
                 balance += x.Select(y => y.Amount).Select(Convert.ToDecimal).Sum();
 
