@@ -7,10 +7,12 @@ using DPMS.Business;
 using DPMS.Business.Security.Services;
 using DPMS.Business.Services;
 using DPMS.Business.Services.Storage;
+using DPMS.Business.Services.Storage.Converter;
 using DPMS.UI;
 using Microsoft.Extensions.DependencyInjection;
 using Newtonsoft.Json.Linq;
 using PdfSharp.Pdf;
+using Pritavik.Lib.Files.Azure;
 using Xunit;
 
 namespace DPMS.Tests.Files
@@ -59,28 +61,33 @@ namespace DPMS.Tests.Files
             Execute("DELETE FROM tPats WHERE PatsNumber = @Pat");
         }
 
-        private int Execute(string sql)
+        private int Execute(string sql, string path = null)
         {
             using (var cn = new SqlConnection(ADOHelper.ConnectionString))
             using (var cmd = new SqlCommand(sql, cn))
             {
                 cmd.Parameters.AddWithValue("@Pat", _Patient);
+                cmd.Parameters.AddWithValue("@Path", (object)path ?? DBNull.Value);
                 cn.Open();
                 return Convert.ToInt32(cmd.ExecuteScalar() ?? 0);
+            }
+        }
+
+        private static byte[] OnePagePdf()
+        {
+            using (var document = new PdfDocument())
+            using (var stream = new MemoryStream())
+            {
+                document.AddPage();
+                document.Save(stream);
+                return stream.ToArray();
             }
         }
 
         [Fact]
         public void AddFile_ADocumentIsListedAndReadsBackTheSameBytes()
         {
-            byte[] pdf;
-            using (var document = new PdfDocument())
-            using (var stream = new MemoryStream())
-            {
-                document.AddPage();
-                document.Save(stream);
-                pdf = stream.ToArray();
-            }
+            byte[] pdf = OnePagePdf();
             var files = ServiceLocator.ServiceProvider.GetService<IFileCabinetFileService>();
             var cabinet = ServiceLocator.ServiceProvider.GetService<IFileCabinetService>();
             var file = files.CreateFile(pdf, FileCabinetFileType.Pdf, "consent.pdf");
@@ -91,6 +98,33 @@ namespace DPMS.Tests.Files
             var listing = Assert.Single(cabinet.GetFileListings(_Patient));
             Assert.Equal(_Patient, listing.MetaData.DemographicId);
             Assert.Equal(pdf, cabinet.GetFiles(new[] { listing }).Single().Data);
+        }
+
+        /// <summary>
+        /// The file cabinet converter (FileCabinetConverter.ConvertPage) over an old document page whose file is in
+        /// blob storage: the converted file is stored in the patient's file cabinet, in the page's folder.
+        /// </summary>
+        [Fact]
+        public void ConvertPage_StoresTheFileInThePatientsCabinet()
+        {
+            var container = ServiceLocator.ServiceProvider.GetService<IAzureContainerService>().GetBlobContainer();
+            var blobs = ServiceLocator.ServiceProvider.GetService<IAzureFileService>();
+            string blob = "converter/" + _Patient + "/page.pdf";
+            blobs.UploadFile(container, blob, new MemoryStream(OnePagePdf()));
+            try
+            {
+                int page = Execute("INSERT INTO DocumentPage (PatientID, PageData, Folders, FileCabinetType, Signature) VALUES (@Pat, @Path, 'Scans', 1, ''); SELECT CAST(SCOPE_IDENTITY() AS INT)", blob.Replace("/", "\\"));
+
+                Assert.True(((FileCabinetConverter)ServiceLocator.ServiceProvider.GetService<IFileCabinetConverter>()).ConvertPage(page));
+
+                var listing = Assert.Single(ServiceLocator.ServiceProvider.GetService<IFileCabinetService>().GetFileListings(_Patient));
+                Assert.Contains(listing.MetaData.Folders, f => f.Name == "Scans");
+            }
+            finally
+            {
+                Execute("DELETE FROM DocumentPage WHERE PatientID = @Pat");
+                blobs.DeleteFile(container, blob);
+            }
         }
     }
 }

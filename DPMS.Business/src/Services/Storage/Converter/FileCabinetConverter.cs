@@ -193,7 +193,7 @@ namespace DPMS.Business.Services.Storage.Converter
 		/// <summary>
 		/// Returns false on any exception, which keeps the page's conversion rows for a retry. Rows
 		/// sharing every field except the signature become one file, and each of their signatures
-		/// is stamped onto it.
+		/// is stamped onto it before it is stored in the patient's file cabinet.
 		/// </summary>
 		public bool ConvertPage(int pageId)
 		{
@@ -287,6 +287,8 @@ namespace DPMS.Business.Services.Storage.Converter
 							}
 						}
 					}
+					// The turned, foldered and signed file goes into the patient's file cabinet.
+					_fileCabinetService.AddFile(FileCabinetDemographicType.Patient, m.PatientId, fileCabinet);
 				}
 
 				return true;
