@@ -158,9 +158,10 @@ namespace DPMS.Business.Personal
         }
         else if(propertyName == "RecallMonths")
         {
-            // The due date is always counted from today rather than from the current RecallDate,
-            // plus one extra day. Example: today 2025-01-10 with RecallMonths 6 gives 2025-07-11.
-            DateTime dueDate = DateTime.Now.AddMonths(RecallMonths).AddDays(1);
+            // The due date is always counted from today rather than from the current RecallDate.
+            // Example: today 2025-01-10 with RecallMonths 6 gives 2025-07-10. It stays in the month
+            // TotalMonths counts, so a RenewSameInterval resync gives back the same RecallMonths.
+            DateTime dueDate = DateTime.Now.AddMonths(RecallMonths);
             
             // A null RecallDate is left null here, so changing RecallMonths only moves a date that
             // already exists.
