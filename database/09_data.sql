@@ -322,7 +322,7 @@ INSERT INTO tNotPayableReasons (NPReasonID, NPReasonDesc) VALUES (1, 'Deductible
 -- Keys of the tables that forms open through the DAO recordsets (Recordset.Seek): cslaTable is
 -- the business object the recordset maps the table to, cslaKey the property of each key;
 -- Category the namespace of that class (DAO TypeFactory.GetTableNameSpace: 3 Personal,
--- 4 Clinical, 7 Queuing, 8 Insurance, 9 Treatment).
+-- 4 Clinical, 5 Maint, 7 Queuing, 8 Insurance, 9 Treatment).
 INSERT INTO import_TableIndexes (SchemaName, TableName, IndexName, PK, IndexUnique, IndexType, IndexSort1, IndexSort2, Key1, Key2,
     cslaTable, cslaIndex, cslaKey1, cslaKey2, CreateIndex, Category) VALUES
     ('dbo', 'tPats', 'PrimaryKey', 'PK', 'UNIQUE', 'CLUSTERED', 'ASC', NULL, 'PatsNumber', NULL, 'tPat', 'PrimaryKey', 'PatsNumber', NULL, 0, 3),
@@ -342,4 +342,5 @@ INSERT INTO import_TableIndexes (SchemaName, TableName, IndexName, PK, IndexUniq
     ('dbo', 'tQueuingChairs', 'PrimaryKey', 'PK', 'UNIQUE', 'CLUSTERED', 'ASC', NULL, 'ChairID', NULL, 'tQueuingChair', 'PrimaryKey', 'ChairID', NULL, 0, 7),
     ('dbo', 'tClinicalSetting', 'PrimaryKey', 'PK', 'UNIQUE', 'CLUSTERED', 'ASC', NULL, 'SetID', NULL, 'tClinicalSetting', 'PrimaryKey', 'SetID', NULL, 0, 4),
     ('dbo', 'tInsProcCodes', 'PrimaryKey', 'PK', 'UNIQUE', 'CLUSTERED', 'ASC', NULL, 'ProcedureCodeID', NULL, 'tInsProcCode', 'PrimaryKey', 'ProcedureCodeID', NULL, 0, 8),
-    ('dbo', 'tQueuingConfig', 'PrimaryKey', 'PK', 'UNIQUE', 'CLUSTERED', 'ASC', NULL, 'QueuingConfigID', NULL, 'tQueuingConfig', 'PrimaryKey', 'QueuingConfigID', NULL, 0, 7);
+    ('dbo', 'tQueuingConfig', 'PrimaryKey', 'PK', 'UNIQUE', 'CLUSTERED', 'ASC', NULL, 'QueuingConfigID', NULL, 'tQueuingConfig', 'PrimaryKey', 'QueuingConfigID', NULL, 0, 7),
+    ('dbo', 'tUsers', 'PrimaryKey', 'PK', 'UNIQUE', 'CLUSTERED', 'ASC', NULL, 'UserID', NULL, 'tUser', 'PrimaryKey', 'UserID', NULL, 0, 5);

@@ -108,6 +108,56 @@ namespace DPMS.Tests.Csla
             }
         }
 
+        private static void Execute(string sql, object id)
+        {
+            using (var connection = new SqlConnection(PayorSaveTests.ConnectionString))
+            using (var cmd = new SqlCommand(sql, connection))
+            {
+                connection.Open();
+                cmd.Parameters.AddWithValue("@Id", id ?? "");
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        [Fact]
+        public void NextCustomFieldAndOptionIds_FollowTheLastKeyOfTheOffice()
+        {
+            DPMS.UI.Global.OfficeID = "1";
+            string field = null, option = null;
+            try
+            {
+                field = DPMS.UI.mdlCustomDataDesign.GetNextCustomFieldID();
+                Execute("INSERT INTO tCustomDataDesign (FieldID, Caption, OfficeID) VALUES (@Id, 'DAO next id', 1)", field);
+                option = DPMS.UI.mdlCustomDataDesign.GetNextCustomOptionID();
+                Execute("INSERT INTO tCustomDataOptions (OptionID, OptionDesc, OfficeID) VALUES (@Id, 'DAO next id', 1)", option);
+
+                Assert.Equal(long.Parse(field) + 1, long.Parse(DPMS.UI.mdlCustomDataDesign.GetNextCustomFieldID()));
+                Assert.Equal(long.Parse(option) + 1, long.Parse(DPMS.UI.mdlCustomDataDesign.GetNextCustomOptionID()));
+            }
+            finally
+            {
+                Execute("DELETE FROM tCustomDataDesign WHERE FieldID = @Id", field);
+                Execute("DELETE FROM tCustomDataOptions WHERE OptionID = @Id", option);
+            }
+        }
+
+        [Fact]
+        public void GetUserAccess_ReadsTheUsersPrescriptionFlags()
+        {
+            var user = "dao" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            Execute("INSERT INTO tUsers (UserID, UserLevel, AllowPrintPrescription, AllowDeletePrescription, AllowEditPrescription) VALUES (@Id, 3, 1, 0, 1)", user);
+            try
+            {
+                bool print = false, delete = true, edit = false;
+                DPMS.UI.mdlShared.GetUserAccess(user, ref print, ref delete, ref edit);
+                Assert.Equal(new[] { true, false, true }, new[] { print, delete, edit });
+            }
+            finally
+            {
+                Execute("DELETE FROM tUsers WHERE UserID = @Id", user);
+            }
+        }
+
         [Fact]
         public void SnapshotRecordsetOverNoRowsStartsAtEofAndReportsNoMatch()
         {

@@ -50,8 +50,8 @@ namespace DPMS.UI
         }
 
         /// <summary>
-        /// Both branches return Global.OfficeID as it is, so the seek result never changes the
-        /// returned value; callers get the office id with nothing appended.
+        /// The highest key below the office id plus "999999", plus one; the office id itself when
+        /// no key sorts below that bound.
         /// </summary>
         public static string GetNextCustomFieldID()
 		{
@@ -74,7 +74,7 @@ namespace DPMS.UI
 			}
 			else
 			{
-				functionReturnValue = Global.OfficeID;
+				functionReturnValue = System.Convert.ToString(System.Convert.ToInt64(rs.Fields["FieldID"].Value) + 1);
 
 			}
 
@@ -118,8 +118,7 @@ namespace DPMS.UI
 		}
 
         /// <summary>
-        /// Same seek and return as GetNextCustomFieldID, but on tCustomDataOptions; the result is
-        /// always Global.OfficeID.
+        /// Same seek and return as GetNextCustomFieldID, but on tCustomDataOptions.
         /// </summary>
         public static string GetNextCustomOptionID()
         {
@@ -140,7 +139,7 @@ namespace DPMS.UI
             }
             else
             {
-                functionReturnValue = Global.OfficeID;
+                functionReturnValue = System.Convert.ToString(System.Convert.ToInt64(rs.Fields["OptionID"].Value) + 1);
 
             }
 

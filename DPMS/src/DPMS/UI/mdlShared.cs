@@ -88,7 +88,7 @@ namespace DPMS.UI
         
 		public static void GetUserAccess(string UserID, ref bool blnPrintAccess, ref bool blnDeleteAccess, ref bool blnEditTemplate)
 		{
-			Recordset rst = null;
+			Recordset rst = new Database().OpenRecordset("tUsers");
 		    rst.Index = "PrimaryKey";
 		    rst.Seek("=", UserID);
 
