@@ -338,6 +338,8 @@ namespace DPMS.UI.Documents
 
 						steps = 7;
 						_fileCabinetFileService.AddFolder(file, docName);
+						file.MetaData.AppointmentId = appt?.Apptid;
+						file.MetaData.Comments = txtComment.Text;
 						
 						steps = 8;
 						_fileCabinetService.AddFile(FileCabinetDemographicType.Patient, _PatientID, file);
@@ -368,6 +370,8 @@ namespace DPMS.UI.Documents
 					steps = 13;
 					//add to or create new folder and select an optional appointment, then save the folder to the db.
 					_fileCabinetFileService.AddFolder(_fileToUpload, docName);
+					_fileToUpload.MetaData.AppointmentId = appt?.Apptid;
+					_fileToUpload.MetaData.Comments = txtComment.Text;
 					steps = 14;
 
 					_fileCabinetService.AddFile(FileCabinetDemographicType.Patient, _PatientID, _fileToUpload);
