@@ -69,7 +69,6 @@ namespace DPMS.UI.Forms.Personal {
         private void LoadDropDowns() {
             System.Collections.Generic.List<DPMS.Business.Personal.RecallNotification.RecallActions> invalidActions = new System.Collections.Generic.List<DPMS.Business.Personal.RecallNotification.RecallActions>() { DPMS.Business.Personal.RecallNotification.RecallActions.NoAction };
             if (!DPMS.Business.Maint.TConfig.Current.ConfigHouseCalls) { invalidActions.Add(DPMS.Business.Personal.RecallNotification.RecallActions.HouseCall); }
-            invalidActions.Add(DPMS.Business.Personal.RecallNotification.RecallActions.HouseCall);
             invalidActions.Add(DPMS.Business.Personal.RecallNotification.RecallActions.AutoDial);
             System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<int, string>> listings =
                 DPMS.Business.Personal.RecallNotification.RecallStrings.RecallActionsFilterStrings
