@@ -76,5 +76,41 @@ namespace DPMS.Tests.Personal
                 TBillParty.DeleteTBillParty(family.BillPartyNumber);
             }
         }
+
+        /// <summary>The doctor lookup of a patient with a doctor shows that doctor's name and initials.</summary>
+        [Fact]
+        public void DoctorLookup_ShowsThePatientsDoctor()
+        {
+            ADOHelper.SetConnectionString("Data Source=127.0.0.1,1433;Initial Catalog=DPMS;User ID=dpms;Password=dpms");
+            var old = ServiceLocator.ServiceProvider;
+            ServiceLocator.ServiceProvider = new ServiceCollection().BuildServiceProvider();
+            var doctor = DPMS.Business.Letters.TOCADocList.All.First(d => !d.Deleted && d.OCADoctor);
+            var family = TBillParty.StartNewTBillParty("Dot", "Doctors" + Guid.NewGuid().ToString("N").Substring(0, 6), "1 Elm St", "Austin", "TX", "78701", "5125550100").Save();
+            var pat = TPat.NewTPat();
+            pat.PatsFirstName = "Dan";
+            pat.PatsLastName = family.BillPartyLastName;
+            pat.PatsBirthDate = new DateTime(2012, 5, 6);
+            pat.PatsBillPartyNumber = family.BillPartyNumber;
+            pat.PatsOCADocNumber = doctor.OCADocPrimary;
+            pat = pat.Save();
+            try
+            {
+                typeof(frmMain).GetField("_CurrentPatient", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frmMain.DefInstance, pat);
+                using (var screen = new frmPersonalInfo())
+                {
+                    screen.FillForm(pat.PatsNumber.ToString());
+                    // As the shown screen has: its own binding context, which binds its editors.
+                    screen.BindingContext = new BindingContext();
+                    Assert.Equal(doctor.OCADocsNameInitial, screen.Controls.Find("patsOCADocNumberLookUpEdit", true).Single().Text);
+                }
+            }
+            finally
+            {
+                ServiceLocator.ServiceProvider = old;
+                pat = TPat.GetByPatsNumber(pat.PatsNumber);
+                pat.Delete(); pat.Save();
+                TBillParty.DeleteTBillParty(family.BillPartyNumber);
+            }
+        }
     }
 }

@@ -141,7 +141,7 @@ namespace DPMS.UI
                 items.Add(new {obj.OCADocsNameInitial, obj.OCADocPrimary});
             }
 
-            patsOCADocNumberLookUpEdit.Properties.DisplayMember = "OCADocsName";
+            patsOCADocNumberLookUpEdit.Properties.DisplayMember = "OCADocsNameInitial";
             patsOCADocNumberLookUpEdit.Properties.ValueMember = "OCADocPrimary";
             patsOCADocNumberLookUpEdit.Properties.DataSource = items;
             patsOCADocNumberLookUpEdit.Properties.EndUpdate();
