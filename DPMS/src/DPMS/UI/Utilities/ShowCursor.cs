@@ -21,11 +21,10 @@ namespace DPMS.UI.Utilities
         {
             // Restore the old cursor now that this object is getting cleaned up
             Cursor.Current = _OldCursor;
-            // The saved cursor is disposed right after it is made current again; clearing the
-            // field makes a second Dispose call do nothing.
+            // The saved cursor is only borrowed (often a shared stock cursor), so it is made
+            // current again and let go, not disposed.
             if (_OldCursor != null)
             {
-                _OldCursor.Dispose();
                 _OldCursor = null;
             }
         }
