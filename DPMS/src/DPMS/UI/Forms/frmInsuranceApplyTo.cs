@@ -99,11 +99,11 @@ namespace DPMS.UI.Forms
 
         private void cmdReapply_Click(object sender, EventArgs e)
         {
+            // EndEdit commits any pending binding edit before the check and Save; without it, a
+            // value still held by a bound control would be neither checked nor saved.
+            this.bsInsuranceCheckReapplier.EndEdit();
             if (Reapplier.IsValid)
             {
-                // EndEdit commits any pending binding edit before Save; without it, a value still
-                // held by a bound control might not be saved.
-                this.bsInsuranceCheckReapplier.EndEdit();
                 Reapplier.Save();
                 this.DialogResult = DialogResult.OK;
             }
