@@ -239,7 +239,6 @@ namespace DPMS.UI.Forms.Maintenance
             txtOfficeSample.LookAndFeel.ParentLookAndFeel = _OfficeLAF;
 
             // Theme
-            grpOffice.LookAndFeel.ParentLookAndFeel = _OfficeLAF;
             // The theme picker and its buttons follow the previewed skin too, so they match the
             // sample controls.
             cboOfficeTheme.LookAndFeel.ParentLookAndFeel = _OfficeLAF;
