@@ -344,7 +344,7 @@ BEGIN
     SELECT dp.ApptID, IFNULL(dp.Comment, '') AS Comment, dpms_bit(IFNULL(dp.FileCabinetType, 0)) AS FileCabinetType,
            dp.PageData AS FilePath, IFNULL(dp.Folders, '') AS Folders, dp.PatientID AS PatientId,
            dpms_int(IFNULL(NULLIF(ExtractValue(IFNULL(dp.XmlPage, ''), '/Rotate'), ''), 0)) AS RotationAngle,
-           dp.Signature, IFNULL(dp.SignatureLocation, '') AS SignatureLocation
+           IFNULL(dp.Signature, '') AS Signature, IFNULL(dp.SignatureLocation, '') AS SignatureLocation
     FROM DocumentPage dp WHERE dp.PageID = PageId;
 END //
 

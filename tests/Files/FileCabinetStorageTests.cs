@@ -102,7 +102,7 @@ namespace DPMS.Tests.Files
 
         /// <summary>
         /// The file cabinet converter (FileCabinetConverter.ConvertPage) over an old document page whose file is in
-        /// blob storage: the converted file is stored in the patient's file cabinet, in the page's folder.
+        /// blob storage, unsigned: the converted file is stored in the patient's file cabinet, in the page's folder.
         /// </summary>
         [Fact]
         public void ConvertPage_StoresTheFileInThePatientsCabinet()
@@ -113,7 +113,7 @@ namespace DPMS.Tests.Files
             blobs.UploadFile(container, blob, new MemoryStream(OnePagePdf()));
             try
             {
-                int page = Execute("INSERT INTO DocumentPage (PatientID, PageData, Folders, FileCabinetType, Signature) VALUES (@Pat, @Path, 'Scans', 1, ''); SELECT CAST(SCOPE_IDENTITY() AS INT)", blob.Replace("/", "\\"));
+                int page = Execute("INSERT INTO DocumentPage (PatientID, PageData, Folders, FileCabinetType) VALUES (@Pat, @Path, 'Scans', 1); SELECT CAST(SCOPE_IDENTITY() AS INT)", blob.Replace("/", "\\"));
 
                 Assert.True(((FileCabinetConverter)ServiceLocator.ServiceProvider.GetService<IFileCabinetConverter>()).ConvertPage(page));
 
