@@ -23,10 +23,7 @@ namespace DPMS.UI.Utilities
             Cursor.Current = _OldCursor;
             // The saved cursor is only borrowed (often a shared stock cursor), so it is made
             // current again and let go, not disposed.
-            if (_OldCursor != null)
-            {
-                _OldCursor = null;
-            }
+            _OldCursor = null;
         }
     }
 
