@@ -21,19 +21,33 @@ namespace DPMS.Tests.Personal
             form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
         }
 
+        /// <summary>A patient of a family of its own (the last name made unique), saved.</summary>
+        private static TPat NewPatientOfNewFamily(string firstName, string lastName, DateTime birthDate, int? doctor)
+        {
+            var family = TBillParty.StartNewTBillParty(firstName, lastName + Guid.NewGuid().ToString("N").Substring(0, 6), "1 Elm St", "Austin", "TX", "78701", "5125550100").Save();
+            var pat = TPat.NewTPat();
+            pat.PatsFirstName = firstName;
+            pat.PatsLastName = family.BillPartyLastName;
+            pat.PatsBirthDate = birthDate;
+            pat.PatsBillPartyNumber = family.BillPartyNumber;
+            pat.PatsOCADocNumber = doctor;
+            return pat.Save();
+        }
+
+        private static void DeletePatientAndFamily(TPat pat)
+        {
+            pat = TPat.GetByPatsNumber(pat.PatsNumber);
+            pat.Delete(); pat.Save();
+            TBillParty.DeleteTBillParty(pat.PatsBillPartyNumber.Value);
+        }
+
         [Fact]
         public void PhonesSavedThroughMorePhone_StayAfterTheScreensNextSave()
         {
             ADOHelper.SetConnectionString("Data Source=127.0.0.1,1433;Initial Catalog=DPMS;User ID=dpms;Password=dpms");
             var old = ServiceLocator.ServiceProvider;
             ServiceLocator.ServiceProvider = new ServiceCollection().BuildServiceProvider();
-            var family = TBillParty.StartNewTBillParty("Pam", "Phones" + Guid.NewGuid().ToString("N").Substring(0, 6), "1 Elm St", "Austin", "TX", "78701", "5125550100").Save();
-            var pat = TPat.NewTPat();
-            pat.PatsFirstName = "Pia";
-            pat.PatsLastName = family.BillPartyLastName;
-            pat.PatsBirthDate = new DateTime(2011, 3, 4);
-            pat.PatsBillPartyNumber = family.BillPartyNumber;
-            pat = pat.Save();
+            var pat = NewPatientOfNewFamily("Pia", "Phones", new DateTime(2011, 3, 4), null);
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
@@ -71,9 +85,7 @@ namespace DPMS.Tests.Personal
             {
                 timer.Dispose();
                 ServiceLocator.ServiceProvider = old;
-                pat = TPat.GetByPatsNumber(pat.PatsNumber);
-                pat.Delete(); pat.Save();
-                TBillParty.DeleteTBillParty(family.BillPartyNumber);
+                DeletePatientAndFamily(pat);
             }
         }
 
@@ -85,14 +97,7 @@ namespace DPMS.Tests.Personal
             var old = ServiceLocator.ServiceProvider;
             ServiceLocator.ServiceProvider = new ServiceCollection().BuildServiceProvider();
             var doctor = DPMS.Business.Letters.TOCADocList.All.First(d => !d.Deleted && d.OCADoctor);
-            var family = TBillParty.StartNewTBillParty("Dot", "Doctors" + Guid.NewGuid().ToString("N").Substring(0, 6), "1 Elm St", "Austin", "TX", "78701", "5125550100").Save();
-            var pat = TPat.NewTPat();
-            pat.PatsFirstName = "Dan";
-            pat.PatsLastName = family.BillPartyLastName;
-            pat.PatsBirthDate = new DateTime(2012, 5, 6);
-            pat.PatsBillPartyNumber = family.BillPartyNumber;
-            pat.PatsOCADocNumber = doctor.OCADocPrimary;
-            pat = pat.Save();
+            var pat = NewPatientOfNewFamily("Dan", "Doctors", new DateTime(2012, 5, 6), doctor.OCADocPrimary);
             try
             {
                 typeof(frmMain).GetField("_CurrentPatient", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frmMain.DefInstance, pat);
@@ -107,9 +112,7 @@ namespace DPMS.Tests.Personal
             finally
             {
                 ServiceLocator.ServiceProvider = old;
-                pat = TPat.GetByPatsNumber(pat.PatsNumber);
-                pat.Delete(); pat.Save();
-                TBillParty.DeleteTBillParty(family.BillPartyNumber);
+                DeletePatientAndFamily(pat);
             }
         }
     }
