@@ -114,5 +114,18 @@ namespace DPMS.Tests.Database
             // Voiding the first brings in the paid second with it, so the void is refused.
             Assert.False(new TreatmentVoid(txs.Take(1).ToList()).IsValid);
         }
+
+        [Fact]
+        public void ReApply_OfAChargeDiscount_IsRefused_AndKeepsItsApplication()
+        {
+            TAR charge = Post(CodeType.NEW_DENTAL_CODE_CHARGE_73, 1, 85m);
+            TAR discount = Post(CodeType.NEW_CHARGE_DISCOUNT, 1, -85m);
+            var applier = new PaymentApplier(discount);
+            applier.AddApplyTo(discount.ARAmount, null, charge.ARTransNumber);
+            applier.Apply(discount);
+
+            Assert.ThrowsAny<Exception>(() => new PaymentApplier(discount).ReApply(discount));
+            Assert.Equal(-85m, TArApplyToList.GetByArTransNumber(discount.ARTransNumber).Sum(a => a.Amount));
+        }
     }
 }

@@ -616,12 +616,12 @@ namespace DPMS.Business.Financial.Ledger
 		/// <param name="Payment"></param>
 		public void ReApply(TAR Payment)
 		{
-			// Saved rows are deleted before validation runs, so a failing check still leaves the
-			// payment with no apply-to rows.
-			ClearAllApplyTo(Payment);
-
+			// Validation runs before the saved rows are deleted, so a refused payment keeps its
+			// apply-to rows.
 			if (!IsValid(Payment))
 				throw new Exception(BrokenRules[0]);
+
+			ClearAllApplyTo(Payment);
 
 			foreach (TArApplyTo item in _ApplyToList)
 			{
