@@ -127,5 +127,24 @@ namespace DPMS.Tests.Database
             Assert.ThrowsAny<Exception>(() => new PaymentApplier(discount).ReApply(discount));
             Assert.Equal(-85m, TArApplyToList.GetByArTransNumber(discount.ARTransNumber).Sum(a => a.Amount));
         }
+
+        [Fact]
+        public void SecondReversal_OfAPaymentPartlyReversedBefore_OffsetsTheTreatmentOnce()
+        {
+            int tx = Convert.ToInt32(Execute("INSERT INTO [dbo].[tDentalTreatmentPlan] ([TxPatsNumber], [TxProcNumber], [TxStatus], [TxDate], [TxAmount], [TxProvider]) " +
+                                             "VALUES (@P0, 6, 0, @P1, 60, 1); SELECT CAST(SCOPE_IDENTITY() AS INT)", _patient, DateTime.Today));
+            TreatmentResolver.Resolve(_patient, new[] { TDentalTreatmentPlan.GetByTxNumber(tx) }, TreatmentResolver.TxStatus.STATUS_COMPLETED);
+            int charge = TARTxLookupList.GetFromTxNumberArray(new[] { tx }).Single().ARTransNumber;
+            // 60 of a 100 payment goes to the treatment; a refund of 20 comes back out of it, then the other 80.
+            TAR payment = Post(CodeType.NEW_DENTAL_PAYMENT_74, 1, -100m);
+            var payApplier = new PaymentApplier(payment);
+            payApplier.AddApplyTo(-60m, tx, charge);
+            payApplier.Apply(payment);
+            TArApplyTo.ReverseApplied(payment, Post(CodeType.NEW_REFUND_ADJ_7, 8, 20m));
+            TArApplyTo.ReverseApplied(payment, Post(CodeType.NEW_REFUND_ADJ_7, 8, 80m));
+
+            // The treatment's application is offset in full, once: -60 + 20 + 40.
+            Assert.Equal(0m, TArApplyToList.GetByArTransNumber(payment.ARTransNumber).Where(a => a.AppToArTrans == charge).Sum(a => a.Amount));
+        }
     }
 }

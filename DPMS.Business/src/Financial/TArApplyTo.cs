@@ -64,9 +64,10 @@ namespace DPMS.Business.Financial
 
 
 
-            // Once the remaining amount reaches exactly zero, the rest of the loop writes no more
-            // rows.
-            foreach (var a in appliedTo)
+            // Each charge and transaction number is visited once, even when an earlier reversal
+            // left offset rows beside its application. Once the remaining amount reaches exactly
+            // zero, the rest of the loop writes no more rows.
+            foreach (var a in appliedTo.GroupBy(x => new { x.AppToArTrans, x.AppToTxNumber }).Select(g => g.First()))
             {
                 if (AmountLeftToOffset != 0)
                 {
