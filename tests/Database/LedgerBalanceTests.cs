@@ -146,5 +146,14 @@ namespace DPMS.Tests.Database
             // The treatment's application is offset in full, once: -60 + 20 + 40.
             Assert.Equal(0m, TArApplyToList.GetByArTransNumber(payment.ARTransNumber).Where(a => a.AppToArTrans == charge).Sum(a => a.Amount));
         }
+
+        [Fact]
+        public void MiscAdjustment_AddedByAUser_IsSavedOnTheLedger()
+        {
+            TAR adjustment = TAR.Factory.AddNewMiscAdjustment(_patient, Credential.SystemUser, "misc test", "", 25m);
+
+            Assert.Equal(new[] { 28, 0 }, new[] { adjustment.ARCode, adjustment.ARType });
+            Assert.Equal(25m, FinInfoFactory.Get(_patient, _patient).FinLines.Single(l => l.ArTransNumber == adjustment.ARTransNumber).ArAmount);
+        }
     }
 }

@@ -1318,9 +1318,9 @@ namespace DPMS.Business.Financial
                 return inst;
             }
 
-            public static TAR AddNewMiscAdjustment(Int32 PatsNumber, Int32 ArType, String UserName, String Reference, String Notes, Decimal Amount)
+            public static TAR AddNewMiscAdjustment(Int32 PatsNumber, Security.Credential User, String Reference, String Notes, Decimal Amount)
             {
-                TAR newMiscAdjustment = StartNewCore(CodeType.NEW_MISC_ADJ_28, ArType, UserName);
+                TAR newMiscAdjustment = StartNewCore(CodeType.NEW_MISC_ADJ_28, 0, User);
                 newMiscAdjustment.ARPatsNumber = PatsNumber;
                 newMiscAdjustment.ARReference = Reference;
                 newMiscAdjustment.ARAmount = Amount;
