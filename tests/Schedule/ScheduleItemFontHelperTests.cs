@@ -49,5 +49,19 @@ namespace DPMS.Tests.Schedule
                 Assert.Equal("Smithson, Jon", helper.Messages.Single(m => m.MessagePosition == ScheduleItemFontHelper.MessagePosition.MiddleLeft).Message);
             }
         }
+
+        [Fact]
+        public void DisposingTheHelper_LeavesTheCallersFontWhole()
+        {
+            using (var bitmap = new Bitmap(200, 100))
+            using (Graphics canvas = Graphics.FromImage(bitmap))
+            using (var font = new Font(FontFamily.GenericSansSerif, 9f))
+            {
+                string family = font.FontFamily.Name;
+                new ScheduleItemFontHelper(new Rectangle(0, 0, 160, 60), font, canvas).Dispose();
+
+                Assert.Equal(family, font.FontFamily.Name);
+            }
+        }
     }
 }

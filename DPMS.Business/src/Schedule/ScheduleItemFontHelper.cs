@@ -184,11 +184,9 @@ namespace DPMS.Business.Schedule
 
         public void Dispose()
         {
-            if (_FontFamily != null)
-            {
-                _FontFamily.Dispose();
-                _FontFamily = null;
-            }
+            // The font family is the caller's font's own, only borrowed, so it is let go, not
+            // disposed.
+            _FontFamily = null;
         }
 
     }
