@@ -168,10 +168,10 @@ namespace DPMS.Business.Personal
             if (RecallDate.HasValue)
             {
                 DateTime recallDate = RecallDate.Value;
-                // Only the date parts are compared, so a due date with the same day but a
-                // different time of day does not reassign RecallDate and does not raise another
-                // change.
-                if (recallDate.Date != dueDate.Date)
+                // Only the months are compared, so a date already in the due month (such as the
+                // day the user chose, which RenewSameInterval turned into RecallMonths) is kept
+                // and does not raise another change.
+                if (TotalMonths(recallDate, dueDate) != 0)
                 {
                     // This assignment raises the RecallDate change again. If RenewSameInterval is
                     // on, RecallMonths is recomputed from the new date, and the guards on both

@@ -51,5 +51,18 @@ namespace DPMS.Tests.Business
             pat.PatsBirthDate = new DateTime(1700, 1, 1);
             Assert.True(pat.IsValid);
         }
+
+        [Fact]
+        public void RecallRenewingTheSameInterval_KeepsTheChosenDay()
+        {
+            var recall = TRecall.NewTRecall();
+            recall.RenewSameInterval = true;
+            DateTime month = DateTime.Today.AddMonths(4);
+            var chosen = new DateTime(month.Year, month.Month, month.Day == 15 ? 16 : 15);
+
+            recall.RecallDate = chosen;
+
+            Assert.Equal(chosen, recall.RecallDate);
+        }
     }
 }
