@@ -140,12 +140,12 @@ namespace DPMS.Business.Personal
         // silently.
         if (propertyName == "RecallDate")
         {
-            if (RenewSameInterval)
+            // A cleared RecallDate leaves RecallMonths as it is, as turning RenewSameInterval on
+            // does below.
+            if (RenewSameInterval && _recallDate.HasValue)
             {
                 
-                // When RecallDate is cleared this falls back to DateTime.MinValue, which makes the
-                // interval a large negative month count that is then written into RecallMonths.
-                DateTime recallDate = _recallDate.HasValue ? _recallDate.Value : DateTime.MinValue;
+                DateTime recallDate = _recallDate.Value;
                 int interval = TotalMonths(recallDate, DateTime.Now);
                 // The guard keeps RecallMonths from raising a change when the value is already
                 // equal, which ends the loop between RecallDate and RecallMonths.

@@ -64,5 +64,18 @@ namespace DPMS.Tests.Business
 
             Assert.Equal(chosen, recall.RecallDate);
         }
+
+        [Fact]
+        public void RecallRenewingTheSameInterval_ClearedDate_KeepsTheMonths()
+        {
+            var recall = TRecall.NewTRecall();
+            recall.RenewSameInterval = true;
+            recall.RecallDate = DateTime.Today.AddMonths(3);
+            int months = recall.RecallMonths;
+
+            recall.RecallDate = null;
+
+            Assert.Equal(months, recall.RecallMonths);
+        }
     }
 }
