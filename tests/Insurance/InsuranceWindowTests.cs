@@ -130,5 +130,20 @@ namespace DPMS.Tests.Insurance
                 TInsuranceInitialClaim.DeleteTInsuranceInitialClaim(claim.ClaimNumber);
             }
         }
+
+        /// <summary>
+        /// The verification of benefits (opened from the insurance window for a coverage): its two
+        /// posterior-composite boxes, bound together, write false to the one not checked.
+        /// </summary>
+        [Fact]
+        public void VerificationOfBenefits_CheckedDowngraded_StaysWhenPaidAtFullIsUnchecked()
+        {
+            var benefits = new VerificationOfBenefits(TInsCoverage.NewTInsCoverage(), 0);
+
+            benefits.DowngradedToAltBenefit = true;
+            benefits.PaidAtFullBenefit = false;
+
+            Assert.True(benefits.DowngradedToAltBenefit);
+        }
     }
 }

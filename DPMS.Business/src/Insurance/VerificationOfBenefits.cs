@@ -555,8 +555,10 @@ namespace DPMS.Business.Insurance
             set
             {
                 // The value 3 matches the "Neither" key in _PosteriorCompositeLookup, so
-                // unchecking this box leaves a value that the dropdown can still display.
-                Benefits.VerificationPosteriorCompositesType = value ? (int)PosteriorCompositesTypes.PaidAtFullBenefit : 3; // Neither
+                // unchecking this box leaves a value that the dropdown can still display. Unchecking
+                // writes it only while this box's choice is the stored one.
+                if (value || PaidAtFullBenefit)
+                    Benefits.VerificationPosteriorCompositesType = value ? (int)PosteriorCompositesTypes.PaidAtFullBenefit : 3; // Neither
             }
         }
         public bool DowngradedToAltBenefit
@@ -567,9 +569,10 @@ namespace DPMS.Business.Insurance
             }
             set
             {
-                // The value 3 is the same "Neither" key used above. Setting either bool overwrites
-                // whatever the other one set.
-                Benefits.VerificationPosteriorCompositesType = value ? (int)PosteriorCompositesTypes.DowngradedToAltBenefit : 3; // Neither
+                // The value 3 is the same "Neither" key used above. Checking either bool overwrites
+                // whatever the other one set; unchecking one leaves the other's choice.
+                if (value || DowngradedToAltBenefit)
+                    Benefits.VerificationPosteriorCompositesType = value ? (int)PosteriorCompositesTypes.DowngradedToAltBenefit : 3; // Neither
 
             }
         }
