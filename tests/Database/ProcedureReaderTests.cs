@@ -193,5 +193,25 @@ namespace DPMS.Tests.Database
 
             Assert.Equal(75m, ageing.Single(x => x.PatientID == _patient).Current);
         }
+
+        [Fact]
+        public void InsuranceCheckReapplier_OpenedAgain_LeavesTheDetailLinesBalance()
+        {
+            int tx = Insert("INSERT INTO [dbo].[tDentalTreatmentPlan] ([TxPatsNumber], [TxProcNumber], [TxStatus], [TxDate], [TxAmount]) VALUES (@Pat, 6, 1, @Day, 120)",
+                "tDentalTreatmentPlan", "TxNumber", "@Pat", _patient, "@Day", DateTime.Today);
+            int claim = NewClaim(DateTime.Today, 0);
+            Execute("UPDATE [dbo].[tInsuranceInitialClaimDetails] SET [ProcedureTxNumber] = @P0 WHERE [ProcedureClaimNum] = @P1", tx, claim);
+            Insert("INSERT INTO [dbo].[tAR] ([ARPatsNumber], [ARCode], [ARType], [ARAmount], [ARRecordDate], [ARReference]) VALUES (@Pat, 75, 1, -40, @Day, 'reapply test')",
+                "tAR", "ARTransNumber", "@Pat", _patient, "@Day", DateTime.Today);
+            var fin = FinInfoFactory.Get(_patient, _patient);
+            var check = fin.FinLines.Single(l => l.ArCode == 75);
+            var detail = Assert.Single(fin.TxInsDetails);
+
+            new InsuranceCheckReapplier(check);
+            decimal balance = detail.Balance;
+            new InsuranceCheckReapplier(check);   // the reapply screen opened again on the same ledger
+
+            Assert.Equal(balance, detail.Balance);
+        }
     }
 }

@@ -103,14 +103,14 @@ namespace DPMS.Business.Insurance
 						AmountToApply.Add(tx.UniqueString(), applied);
 					}
 
-					// Amounts applied by other transactions to the same charge and treatment are
-					// taken out of the detail line's Balance. Only this check's share stays open
-					// to re-spread.
+					// The detail line's Balance is set afresh (the line is the parent's, shared with
+					// any earlier reapplier) from the amounts applied by other transactions to the
+					// same charge and treatment. Only this check's share stays open to re-spread.
 					var otherApplied = line.Parent.DetailLines.Where(x => x.TranNum != line.ArTransNumber 
 					                                                      &&
 											 x.ChgNum == tx.ChgNum &&
 											 x.TxNum == tx.TxNum).Sum(x => x.AppliedAmount);
-					tx.Balance +=
+					tx.Balance =
 							otherApplied * -1;
 
 
