@@ -119,6 +119,23 @@ namespace DPMS.Tests.Database
         }
 
         [Fact]
+        public void Estimate_OfAPolicyWhoseCarrierIsMissing_FailsInsteadOfComingBackHalfBuilt()
+        {
+            int policy = Insert("tInsurancePol", "PolicyID", "INSERT INTO [dbo].[tInsurancePol] ([PolPatientID], [PolCarrierID], [PolPrimary], [PolStatus]) VALUES (@P0, -1, 1, @P1)",
+                _patient, (int)InsPolStatus.INS_STATUS_ACTIVE);
+            Execute("UPDATE [dbo].[tPats] SET [PatsPrimaryInsPolID] = @P1 WHERE [PatsNumber] = @P0", _patient, policy);
+            var tx = TDentalTreatmentPlan.NewTDentalTreatmentPlan();
+            tx.TxPatsNumber = _patient;
+            tx.TxDate = DateTime.Today;
+            tx.TxProcNumber = 6;
+            tx.TxAmount = 120m;
+            tx = tx.Save();
+            _cleanup.Add("DELETE FROM [dbo].[tDentalTreatmentPlan] WHERE [TxNumber] = " + tx.TxNumber);
+
+            Assert.Throws<InvalidOperationException>(() => InsuranceCoverageEstimator.GetICEByTxList(new[] { tx }));
+        }
+
+        [Fact]
         public void NeedsAppointmentList_ForTheScheduler_HasThePatientOfACancelledAppointment()
         {
             Insert("tAppt", "apptid", "INSERT INTO [dbo].[tAppt] ([dtappt], [chairid], [PatsNumber], [taskcd], [minutes], [statcd]) VALUES (@P0, 1, @P1, 2, 30, @P2)",

@@ -229,8 +229,8 @@ namespace DPMS.Business.Insurance
 
         internal InsuranceCoverageEstimator(TDentalTreatmentPlan tx, FinInfoFactory finInfo, IEnumerable<TInsuranceInitialClaimDetail> txClaimDetails, List<TInsuranceInitialClaim> FamilyClaims, List<TInsuranceTxEstimate> FamilyEstimates, bool ActivePoliciesOnly = true)
         {
-            // Any failure while loading is logged at Debug level and swallowed. A partly built
-            // estimator, with fewer lines or InsFee 0, is returned rather than an exception.
+            // Any failure while loading is logged at Debug level and passed on, so the caller never
+            // gets a partly built estimator, with fewer lines or InsFee 0.
             try
             {
                 System.Diagnostics.Stopwatch sw = new System.Diagnostics.Stopwatch();
@@ -295,6 +295,7 @@ namespace DPMS.Business.Insurance
             {
                 var log = NLog.LogManager.GetCurrentClassLogger();
                 log.Debug(ex.Message);
+                throw;
             }
         }
 
@@ -343,8 +344,8 @@ namespace DPMS.Business.Insurance
                 // and leaves the fee at 0.
                 if (_PrimaryFeeScheduleID != 0)
                 {
-                    // First throws when the ID is not in the schedule list. The constructor's
-                    // catch then leaves InsFee at 0.
+                    // First throws when the ID is not in the schedule list, which the constructor
+                    // passes on.
                     _PrimaryFeeSchedule = TFeeScheduleList.All.First(fs => fs.FeeID == _PrimaryFeeScheduleID.Value);
 
                     var feeScheduleAmt = TFeeScheduleAmtList.GetByFeeIDProcedureID(_PrimaryFeeScheduleID.Value, _Tx.TxProcNumber.Value).FirstOrDefault();
