@@ -71,5 +71,36 @@ namespace DPMS.Tests.Maintenance
                 TConfig.RefreshCache();
             }
         }
+
+        [Fact]
+        public void AFailedSave_KeepsTheWindowOpen_WithTheUnsavedSettings()
+        {
+            TConfig.RefreshCache();
+            string city = TConfig.Current.ConfigOfficeCity;
+            using (var window = new frmMaintSetup(Credential.CarpenterCredential("auditor")))
+            {
+                window.Show();
+                Application.DoEvents();
+                var box = Field<Control>(window, "txtOfficeInfoCity");
+                // An empty city breaks the settings' Required rule, so the save fails.
+                box.Text = string.Empty;
+                foreach (Binding binding in box.DataBindings)
+                    binding.WriteValue();
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form message in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm").ToList())
+                        message.Close();
+                };
+                timer.Start();
+                Field<Button>(window, "btnSave").PerformClick();
+                timer.Dispose();
+                Assert.False(window.IsDisposed);
+                Assert.True(window.Visible);
+                Assert.Equal(string.Empty, box.Text);
+            }
+            TConfig.RefreshCache();
+            Assert.Equal(city, TConfig.Current.ConfigOfficeCity);
+        }
     }
 }

@@ -300,10 +300,10 @@ namespace DPMS.UI.Forms.Maintenance
 		#region private functions for CRUD operaitons ...
 		/// <summary>
 		/// Saves a clone of the controller's config rather than the bound instance, so the form
-		/// keeps a usable object after the save. On failure the error is shown and the method
-		/// returns normally, so callers cannot tell a failed save from a good one.
+		/// keeps a usable object after the save. On failure the error is shown and false is
+		/// returned, so the caller can keep the form open with the unsaved settings.
 		/// </summary>
-		private void SaveConfig(bool rebind)
+		private bool SaveConfig(bool rebind)
 		{
 			//  ASSERTS:	assume values from bsConfig are valid
 			// First tell binding source to stop firing events
@@ -330,6 +330,7 @@ namespace DPMS.UI.Forms.Maintenance
 					bsConfig.DataSource = null;
 					bsConfig.DataSource = config;
 				}
+				return true;
 			}
 			catch(Csla.DataPortalException ex)
 			{
@@ -349,6 +350,7 @@ namespace DPMS.UI.Forms.Maintenance
 				// on and the controls are refreshed.
 				bsConfig.ResetBindings(false);
 			}
+			return false;
 		}
 		#endregion
 
@@ -372,7 +374,7 @@ namespace DPMS.UI.Forms.Maintenance
 		{
 			// The config is saved without rebinding because the form closes straight away. The
 			// cache is then refreshed so later readers of TConfig.Current see the saved values.
-			SaveConfig(false);
+			if (!SaveConfig(false)) return;
             DPMS.Business.Maint.TConfig.RefreshCache();
 			this.Close();
 		}
