@@ -142,6 +142,30 @@ namespace DPMS.Tests.Csla
         }
 
         [Fact]
+        public void CustomReferralCombo_ShowsTheDescriptions()
+        {
+            string description = "Referral " + Guid.NewGuid().ToString("N").Substring(0, 10);
+            Execute("INSERT INTO tRefsCustom (RefDescription, RefActive) VALUES (@Id, 1)", description);
+            try
+            {
+                var combo = new System.Windows.Forms.ComboBox();
+                DPMS.UI.mdlReferral.LoadCustomRefCombo(combo, 0);
+                int index = -1;
+                for (int i = 0; i < combo.Items.Count; i++)
+                    if (combo.GetItemText(combo.Items[i]) == description)
+                        index = i;
+                Assert.NotEqual(-1, index);
+                combo.SelectedIndex = -1;
+                DPMS.UI.mdlReferral.SetCustomRefCombo(combo, ((DPMS.UI.clsComboBoxItem)combo.Items[index]).ID);
+                Assert.Equal(index, combo.SelectedIndex);
+            }
+            finally
+            {
+                Execute("DELETE FROM tRefsCustom WHERE RefDescription = @Id", description);
+            }
+        }
+
+        [Fact]
         public void GetUserAccess_ReadsTheUsersPrescriptionFlags()
         {
             var user = "dao" + Guid.NewGuid().ToString("N").Substring(0, 10);

@@ -166,10 +166,9 @@ namespace DPMS.UI
             // Only active references are loaded. Items are appended, not cleared first.
             foreach (TRefsCustom custRef in TRefsCustomList.Get(filter))
             {
-                int index = combo.Items.Add(custRef.RefDescription);
-                // The description only reserves the slot. The item is then replaced by the RefID,
-                // and SetCustomRefCombo depends on this when it converts items to int.
-                combo.Items[index] = custRef.RefID;
+                // Each item shows the description and carries the RefID, which SetCustomRefCombo
+                // compares.
+                int index = combo.Items.Add(new clsComboBoxItem(custRef.RefID, custRef.RefDescription));
                 if (selectedId == custRef.RefID)
                     combo.SelectedIndex = index;
             }
@@ -183,7 +182,7 @@ namespace DPMS.UI
 
             for (i = 0; i <= combo.Items.Count - 1; i++)
             {
-                if (Convert.ToInt32(combo.Items[i]) == SelectedID)
+                if (((clsComboBoxItem)combo.Items[i]).ID == SelectedID)
                 {
 
                     combo.SelectedIndex = i;
