@@ -115,5 +115,43 @@ namespace DPMS.Tests.Personal
                 DeletePatientAndFamily(pat);
             }
         }
+
+        /// <summary>Filling the screen again while the patient's picture is still loading does not fail.</summary>
+        [Fact]
+        public void FillingAgainWhileThePictureLoads_DoesNotFail()
+        {
+            ADOHelper.SetConnectionString("Data Source=127.0.0.1,1433;Initial Catalog=DPMS;User ID=dpms;Password=dpms");
+            var old = ServiceLocator.ServiceProvider;
+            ServiceLocator.ServiceProvider = new ServiceCollection().BuildServiceProvider();
+            var pat = NewPatientOfNewFamily("Pete", "Pictures", new DateTime(2013, 7, 8), null);
+            pat.PatsImagePageID = 5;
+            pat = pat.Save();
+            // The load (which finds no file cabinet here) reports its error in a message box, closed as it opens.
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm").ToList())
+                    box.Close();
+            };
+            try
+            {
+                typeof(frmMain).GetField("_CurrentPatient", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frmMain.DefInstance, pat);
+                using (var screen = new frmPersonalInfo())
+                {
+                    screen.FillForm(pat.PatsNumber.ToString());
+                    screen.FillForm(pat.PatsNumber.ToString());
+                    timer.Start();
+                    var worker = (System.ComponentModel.BackgroundWorker)typeof(frmPersonalInfo).GetField("workerPatImage", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen);
+                    while (worker.IsBusy)
+                        Application.DoEvents();
+                }
+            }
+            finally
+            {
+                timer.Dispose();
+                ServiceLocator.ServiceProvider = old;
+                DeletePatientAndFamily(pat);
+            }
+        }
     }
 }

@@ -317,9 +317,10 @@ namespace DPMS.UI
             if (pageId != null && pageId != 0)
             {
                 var model = new workerPatImageModel { PatsNumber = _PersonalController.PatsNumber , PageId = pageId.Value};
-                // RunWorkerAsync throws if the worker is still busy, so calling this again before
-                // the previous load finishes raises an exception.
-                workerPatImage.RunWorkerAsync(model);
+                // RunWorkerAsync throws if the worker is still busy, so no new load is started
+                // before the previous one finishes.
+                if (!workerPatImage.IsBusy)
+                    workerPatImage.RunWorkerAsync(model);
             }
         }
 
