@@ -322,5 +322,33 @@ namespace DPMS.Tests.Schedule
             }
             Assert.True(previewed);
         }
+
+        /// <summary>With the clear-checked-out setting off, the queue windows keep a patient who checked out long ago.</summary>
+        [Fact]
+        public void Queue_WithClearCheckedOutOff_KeepsTheCheckedOutPatients()
+        {
+            var checkedOut = DPMS.Business.Queuing.TQueuingStationList.ActiveStations.OrderByDescending(a => a.StationID).First();
+            var row = new DPMS.Business.Caching.Digest.QueuingDigest(new DPMS.Business.Caching.Digest.DTO.QueuingDigestDTO
+                { ApptID = 1, Stage = checkedOut.StationID, TimeInStage = DateTime.Now.AddHours(-2), PatID = _pat.PatsNumber });
+            bool clear = mdlQueuing.ClearCheckedOut;
+            mdlQueuing.ClearCheckedOut = false;
+            try
+            {
+                // The queue board and the queue view filter the rows alike.
+                foreach (Form queue in new Form[] { new frmQueuing(), new frmQueueView() })
+                    using (queue)
+                    {
+                        var flags = System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                        var data = queue.GetType().GetField("_Data", flags);
+                        data.SetValue(queue, new System.ComponentModel.BindingList<DPMS.Business.Caching.Digest.QueuingDigest> { row });
+                        queue.GetType().GetMethod("PopulateGrid", flags).Invoke(queue, null);
+                        Assert.Same(row, Assert.Single((IEnumerable<DPMS.Business.Caching.Digest.QueuingDigest>)data.GetValue(queue)));
+                    }
+            }
+            finally
+            {
+                mdlQueuing.ClearCheckedOut = clear;
+            }
+        }
     }
 }

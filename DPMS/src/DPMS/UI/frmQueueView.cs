@@ -349,11 +349,12 @@ namespace DPMS.UI
 				}
 				else
 				{
-					// Checked-out rows stay only while ClearCheckedOut is set and the patient has
+					// With ClearCheckedOut set, checked-out rows stay only while the patient has
 					// been in that stage no longer than CheckOutMinutes. When ClearCheckedOut is
-					// off, they are all dropped.
-					if (mdlQueuing.ClearCheckedOut)
-						if (queuingDigest.Stage == perOfficeStation.StationID)
+					// off, they all stay.
+					if (!mdlQueuing.ClearCheckedOut)
+						returnarray.Add(queuingDigest);
+					else if (queuingDigest.Stage == perOfficeStation.StationID)
 						{
 							if (queuingDigest.MinutesInStage <= mdlQueuing.CheckOutMinutes)
 								returnarray.Add(queuingDigest);

@@ -1566,11 +1566,11 @@ namespace DPMS.UI
                     continue;
                 }
 
-                // Checked-out rows are kept only while ClearCheckedOut is on and the patient has
+                // With ClearCheckedOut on, checked-out rows are kept only while the patient has
                 // been in that stage no longer than CheckOutMinutes. With CheckOutMinutes 10, a
                 // row at 7 minutes stays and a row at 12 is dropped. When ClearCheckedOut is off,
-                // no checked-out row is kept.
-                if (mdlQueuing.ClearCheckedOut && dig.Stage == checkedOutStation.StationID && Convert.ToInt32(dig.MinutesInStage) <= mdlQueuing.CheckOutMinutes)
+                // every checked-out row is kept.
+                if (!mdlQueuing.ClearCheckedOut || dig.Stage == checkedOutStation.StationID && Convert.ToInt32(dig.MinutesInStage) <= mdlQueuing.CheckOutMinutes)
                 {
                     allData.Add(dig);
                 }
