@@ -137,5 +137,49 @@ namespace DPMS.Tests.Controls
             timer.Dispose();
             Assert.Same(second, Assert.Single(chosen));
         }
+
+        private static int Treatment(string sql, object value)
+        {
+            using (var connection = new SqlConnection(PayorSaveTests.ConnectionString))
+            using (var cmd = new SqlCommand(sql, connection))
+            {
+                connection.Open();
+                cmd.Parameters.AddWithValue("@Value", value);
+                return Convert.ToInt32(cmd.ExecuteScalar());
+            }
+        }
+
+        [Fact]
+        public void TreatmentTickedInGetTxToDelete_JoinsTheOnesToDelete()
+        {
+            const string add = "INSERT INTO [dbo].[tDentalTreatmentPlan] ([TxPatsNumber], [TxComments]) VALUES (-1, @Value); SELECT CAST(SCOPE_IDENTITY() AS INT)";
+            string filed = Treatment(add, "GetTxToDelete").ToString(), other = Treatment(add, "GetTxToDelete").ToString();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                frmTxDeleteOthers picker = Application.OpenForms.OfType<frmTxDeleteOthers>().FirstOrDefault(f => f.Visible);
+                if (picker == null)
+                    return;
+                timer.Stop();
+                DataGridView rows = Rows(picker);
+                DataGridViewColumn tick = rows.Columns.Cast<DataGridViewColumn>().First(c => ((GridColumn)c.Tag).FieldName == "IsSelected");
+                if (rows.Rows.Count > 0)
+                    Click(rows, tick.Index, 0);
+                All(picker).OfType<Button>().First(b => b.Name == "cmdClose").PerformClick();
+            };
+            try
+            {
+                var all = new Microsoft.VisualBasic.Collection { filed, other };
+                var delete = new Microsoft.VisualBasic.Collection { filed };
+                timer.Start();
+                frmTxDeleteOthers.DefInstance.GetTxToDelete(all, ref delete, false, new string[0], "");
+                Assert.Equal(new[] { filed, other }, delete.Cast<object>().Select(Convert.ToString));
+            }
+            finally
+            {
+                timer.Dispose();
+                Treatment("DELETE FROM [dbo].[tDentalTreatmentPlan] WHERE [TxComments] = @Value; SELECT 0", "GetTxToDelete");
+            }
+        }
     }
 }

@@ -276,7 +276,7 @@ namespace DPMS.UI
 
         #region My Members
 
-        private List<TDentalTreatmentPlan> txsToAdd;
+        private List<TDentalTreatmentPlan> txsToAdd = new List<TDentalTreatmentPlan>();
 
         /// <summary>
         /// Binds the treatments to the columns
@@ -324,10 +324,15 @@ namespace DPMS.UI
             SetupForm(blnUndo);
             AddColsToGrid();
             AddTxToGrid(colAll, colDelete, strClaims, strCurClaim);
+            gcDeleteTreatments.DataSource = txsToAdd;
 
             DefInstance.MdiParent = this.MdiParent;
 
             DefInstance.ShowDialog();
+
+            // The treatments ticked in the grid join the ones to delete.
+            foreach (var tx in txsToAdd.Where(x => x.IsSelected))
+                colDelete.Add(Convert.ToString(tx.TxNumber));
 
             this.Close();
         }
@@ -477,6 +482,8 @@ namespace DPMS.UI
             var RS = db.OpenRecordset("tDentalTreatmentPlan", null, null, null);
 			RS.Index = "PrimaryKey";
 			RS.Seek("=", strTxNumber, null, null, null, null, null, null, null, null, null, null, null, null);
+			if (!RS.NoMatch)
+				txsToAdd.Add(TDentalTreatmentPlan.GetByTxNumber(Convert.ToInt32(strTxNumber)));
 			RS.Close();
         }
         #endregion
