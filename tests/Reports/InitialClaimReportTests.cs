@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using DPMS.Business;
+using DPMS.Business.Eservices;
 using DPMS.Business.Insurance;
 using DPMS.Business.Personal;
 using DPMS.Business.Treatment;
@@ -116,6 +118,23 @@ namespace DPMS.Tests.Reports
                 codes.Remove(codes.Single(c => c.ProcedureCodeID == code.ProcedureCodeID));
                 codes.Save();
                 TInsProcCodeList.RefreshCache();
+            }
+        }
+
+        /// <summary>
+        /// The claim print dialog with the 2019 form (J430T) chosen: its BeforePrint handlers are told the 2019
+        /// version, as the button's click tells them before the forms are built.
+        /// </summary>
+        [Fact]
+        public void ClaimDialog_2019FormChosen_BeforePrintIsToldThe2019Version()
+        {
+            using (var dialog = new frmInitialClaimDialog())
+            {
+                int version = -1;
+                dialog.BeforePrint += (s, e) => version = e.ClaimVersion;
+                ((DevExpress.XtraEditors.RadioGroup)dialog.Controls.Find("rdgClaimForm", true).Single()).EditValue = "J430T";
+                typeof(frmInitialClaimDialog).GetMethod("OnBeforePrint", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, null);
+                Assert.Equal((int)InitialClaim.ClaimVersion.CLAIM_2019, version);
             }
         }
     }

@@ -283,6 +283,7 @@ namespace DPMS.Reports.Forms.Insurance
             ClaimVersion ClaimVersion = DPMS.Business.Eservices.InitialClaim.ClaimVersion.J43024;
             if (this.rdgClaimForm.EditValue.ToString() == "J400") ClaimVersion = DPMS.Business.Eservices.InitialClaim.ClaimVersion.J400;
             else if (this.rdgClaimForm.EditValue.ToString() == "J430D") ClaimVersion = DPMS.Business.Eservices.InitialClaim.ClaimVersion.J430D;
+            else if (this.rdgClaimForm.EditValue.ToString() == "J430T") ClaimVersion = DPMS.Business.Eservices.InitialClaim.ClaimVersion.CLAIM_2019;
             else if (this.rdgClaimForm.EditValue.ToString() == "J430DRed") ClaimVersion = DPMS.Business.Eservices.InitialClaim.ClaimVersion.J430DRed;
             else if (this.rdgClaimForm.EditValue.ToString() == "J430DDataOnly") ClaimVersion = DPMS.Business.Eservices.InitialClaim.ClaimVersion.J430DDataOnly;
             else if (this.rdgClaimForm.EditValue.ToString() == "J434DataOnly") ClaimVersion = DPMS.Business.Eservices.InitialClaim.ClaimVersion.J434DataOnly;
