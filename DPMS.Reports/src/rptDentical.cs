@@ -363,7 +363,7 @@ namespace DPMS.Reports.Forms.Insurance
                     tblDetails.Rows[i].Cells[5].Text = TInsProcCodeList.All.FirstOrDefault(x => x.ProcedureCode == detail.ProcedureCode).ProcedureCode;
 
                     tblDetails.Rows[i].Cells[6].TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-                    tblDetails.Rows[i].Cells[6].Text = string.Format("{0:C}", treatment.TxAmount);
+                    tblDetails.Rows[i].Cells[6].Text = string.Format("{0:C}", detail.ProcedureAmount);
 
                     tblDetails.Rows[i].Cells[7].TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
                     tblDetails.Rows[i].Cells[7].Text = dentist.TreatingDoctorNPI;

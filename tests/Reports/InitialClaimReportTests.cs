@@ -24,26 +24,16 @@ namespace DPMS.Tests.Reports
             ADOHelper.SetConnectionString("Data Source=127.0.0.1,1433;Initial Catalog=DPMS;User ID=dpms;Password=dpms");
         }
 
-        [Fact]
-        public void ClaimForm2024_ShowsThePatientTheSubscriberTheCarrierAndEachProcedure_TenToAForm()
+        /// <summary>The patient "Claim{tag}, Ann", the carrier "Carrier {tag}" and the patient's primary policy with it.</summary>
+        private static void SavePatientCarrierAndPolicy(string tag, out TPat pat, out TInsuranceCarrier carrier, out TInsurancePol pol)
         {
-            var tag = Guid.NewGuid().ToString("N").Substring(0, 6).ToUpper();
-            var codes = TInsProcCodeList.GetAll();
-            var code = (TInsProcCode)((System.ComponentModel.IBindingList)codes).AddNew();
-            code.ProcedureCode = "T" + tag.Substring(0, 4);
-            code.ProcedureCodeDesc = "Exam " + tag;
-            code.ADADesc = "Periodic exam " + tag;
-            codes = codes.Save();
-            TInsProcCodeList.RefreshCache();
-            code = TInsProcCodeList.All.Single(c => c.ProcedureCode == "T" + tag.Substring(0, 4));
-
-            var pat = TPat.NewTPat();
+            pat = TPat.NewTPat();
             pat.PatsFirstName = "Ann";
             pat.PatsLastName = "Claim" + tag;
             pat.PatsBirthDate = new DateTime(1980, 1, 2);
             pat.PatsOCADocNumber = 1;
             pat = pat.Save();
-            var carrier = TInsuranceCarrier.NewTInsuranceCarrier();
+            carrier = TInsuranceCarrier.NewTInsuranceCarrier();
             carrier.CarrierName = "Carrier " + tag;
             carrier.CarrierAddress1 = "1 Main St";
             carrier.CarrierCity = "Springfield";
@@ -51,7 +41,7 @@ namespace DPMS.Tests.Reports
             carrier.CarrierZIP = "62701";
             carrier.CarrierPhone = "2175550199";
             carrier = carrier.Save();
-            var pol = TInsurancePol.NewTInsurancePol();
+            pol = TInsurancePol.NewTInsurancePol();
             pol.PolPatientID = pat.PatsNumber;
             pol.PolCarrierID = carrier.CarrierID;
             pol.PolPrimary = true;
@@ -65,6 +55,22 @@ namespace DPMS.Tests.Reports
             pol.PolEmployeeSSN = "S" + tag;
             pol.PolEmployeeRelationship = "S";
             pol = pol.Save();
+        }
+
+        [Fact]
+        public void ClaimForm2024_ShowsThePatientTheSubscriberTheCarrierAndEachProcedure_TenToAForm()
+        {
+            var tag = Guid.NewGuid().ToString("N").Substring(0, 6).ToUpper();
+            var codes = TInsProcCodeList.GetAll();
+            var code = (TInsProcCode)((System.ComponentModel.IBindingList)codes).AddNew();
+            code.ProcedureCode = "T" + tag.Substring(0, 4);
+            code.ProcedureCodeDesc = "Exam " + tag;
+            code.ADADesc = "Periodic exam " + tag;
+            codes = codes.Save();
+            TInsProcCodeList.RefreshCache();
+            code = TInsProcCodeList.All.Single(c => c.ProcedureCode == "T" + tag.Substring(0, 4));
+
+            SavePatientCarrierAndPolicy(tag, out var pat, out var carrier, out var pol);
 
             var plans = new List<TDentalTreatmentPlan>();
             var details = new List<TInsuranceInitialClaimDetail>();
@@ -135,6 +141,47 @@ namespace DPMS.Tests.Reports
                 ((DevExpress.XtraEditors.RadioGroup)dialog.Controls.Find("rdgClaimForm", true).Single()).EditValue = "J430T";
                 typeof(frmInitialClaimDialog).GetMethod("OnBeforePrint", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, null);
                 Assert.Equal((int)InitialClaim.ClaimVersion.CLAIM_2019, version);
+            }
+        }
+
+        /// <summary>
+        /// The Denti-Cal form (rptDentical.Get, as the print dialog and the claim view call it) for a claim line whose
+        /// claimed amount differs from the treatment's: the row prints the claimed amount, which the total sums.
+        /// </summary>
+        [Fact]
+        public void DentiCalForm_RowFeeIsTheClaimedAmountTheTotalSums()
+        {
+            var tag = Guid.NewGuid().ToString("N").Substring(0, 6).ToUpper();
+            var code = TInsProcCodeList.All.First();
+            SavePatientCarrierAndPolicy(tag, out var pat, out var carrier, out var pol);
+            var plan = TDentalTreatmentPlan.NewTDentalTreatmentPlan();
+            plan.TxPatsNumber = pat.PatsNumber;
+            plan.TxDate = new DateTime(2026, 3, 1);
+            plan.TxProcNumber = code.ProcedureCodeID;
+            plan.TxTooth = "3";
+            plan.TxAmount = 123.45m;
+            plan = plan.Save();
+            var detail = TInsuranceInitialClaimDetail.NewTInsuranceInitialClaimDetail();
+            detail.ProcedureTxNumber = plan.TxNumber;
+            detail.ProcedureCode = code.ProcedureCode;
+            detail.ProcedureAmount = 67.89m;
+            var claim = TInsuranceInitialClaim.NewTInsuranceInitialClaim();
+            claim.PatsNumber = pat.PatsNumber;
+            claim.PrimaryInsPol = pol.PolicyID;
+            claim.PlaceOfTreatment = "Office";
+            claim.Note = string.Empty;
+            try
+            {
+                var text = string.Join("\n", rptDentical.Get(claim, new List<TInsuranceInitialClaimDetail> { detail }, 0f, false).Pages.Select(p => p.GetText()));
+                Assert.Equal(2, text.Split('\n').Count(l => l.Contains(67.89m.ToString("C"))));   // the row and the total
+                Assert.DoesNotContain(123.45m.ToString("C"), text);
+            }
+            finally
+            {
+                plan.Delete(); plan.Save();
+                pol.Delete(); pol.Save();
+                carrier.Delete(); carrier.Save();
+                pat.Delete(); pat.Save();
             }
         }
     }
