@@ -124,5 +124,31 @@ namespace DPMS.Tests.Reports
                 chooser.Close();
             }
         }
+
+        [Fact]
+        public void Chooser_DepositSlip_OpensTheDepositSlip()
+        {
+            Form opened = null;
+            using (var chooser = new frmReportChooser())
+            {
+                chooser.Show();
+                Application.DoEvents();
+                var button = Find<SimpleButton>(chooser, "butDepositSlip");
+                Find<XtraTabControl>(chooser, "xtraTabControl1").SelectedTabPage = (XtraTabPage)button.Parent;
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    // The report window opens modally; note it and close it.
+                    timer.Tick += (s, e) =>
+                    {
+                        opened = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f != chooser && f.Visible);
+                        if (opened != null) { timer.Stop(); opened.Close(); }
+                    };
+                    timer.Start();
+                    button.PerformClick();
+                }
+                chooser.Close();
+            }
+            Assert.IsType<frmDepslip>(opened);
+        }
     }
 }
