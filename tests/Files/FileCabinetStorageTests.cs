@@ -126,5 +126,27 @@ namespace DPMS.Tests.Files
                 blobs.DeleteFile(container, blob);
             }
         }
+
+        /// <summary>
+        /// Setting metadata fails before any storage call (no blob name; no key): the caller is told, not left
+        /// believing it was written.
+        /// </summary>
+        [Fact]
+        public void SetBlobMetadata_AFailureBeforeTheStorageCall_IsReported()
+        {
+            var container = ServiceLocator.ServiceProvider.GetService<IAzureContainerService>().GetBlobContainer();
+            var blobs = ServiceLocator.ServiceProvider.GetService<IAzureFileService>();
+            string blob = "metadata/" + _Patient + "/note.txt";
+            blobs.UploadFile(container, blob, new MemoryStream(new byte[] { 1 }));
+            try
+            {
+                Assert.ThrowsAny<ArgumentException>(() => blobs.SetBlobMetadata(container, "", "note", "x"));
+                Assert.ThrowsAny<ArgumentException>(() => blobs.SetBlobMetadata(container.GetBlockBlobReference(blob), null, "x"));
+            }
+            finally
+            {
+                blobs.DeleteFile(container, blob);
+            }
+        }
     }
 }

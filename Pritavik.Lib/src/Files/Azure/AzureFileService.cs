@@ -179,8 +179,6 @@ namespace Pritavik.Lib.Files.Azure
                 CloudBlockBlob blockBlob = container.GetBlockBlobReference(filePath.ToLower());
                 SetMetadataKey(blockBlob, key, value);
             }
-            catch (Exception)
-            { }
         }
 
         public void SetBlobMetadata(CloudBlockBlob blockBlob, string key, string value)
@@ -193,8 +191,6 @@ namespace Pritavik.Lib.Files.Azure
             {
                 SetMetadataKey(blockBlob, key, value);
             }
-            catch (Exception)
-            { }
         }
 
         /// <summary>
