@@ -193,5 +193,29 @@ namespace DPMS.Tests.Csla
             Assert.True(rs.NoMatch);
             Assert.Equal(0, rs.RecordCount);
         }
+
+        [Fact]
+        public void TableRecordset_RecordCount_CountsTheRecordsTheSeekFound()
+        {
+            var id = "D" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            var chair = DPMS.Business.Queuing.TQueuingChair.NewTQueuingChair();
+            chair.ChairID = id + "A";
+            chair.ChairName = "Counted chair";
+            chair.ChairColor = "Blue";
+            chair.Save();
+            try
+            {
+                var rs = new DAO.Database().OpenRecordset("tQueuingChairs");
+                rs.Index = "PrimaryKey";
+                rs.Seek("=", id + "A");
+                Assert.Equal(1, rs.RecordCount);
+                rs.Seek("=", id + "B");
+                Assert.Equal(0, rs.RecordCount);
+            }
+            finally
+            {
+                Execute("DELETE FROM tQueuingChairs WHERE ChairID = @Id", id + "A");
+            }
+        }
     }
 }

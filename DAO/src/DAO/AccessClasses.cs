@@ -543,8 +543,9 @@ namespace DAO {
         public int RecordCount {
             get {
                 if (RecordSetType == RecordsetTypeEnum.dbOpenSnapshot) return sqlDataTable.Rows.Count;
-                // Table recordsets report the field count here, not a row count.
-                if (RecordSetType == RecordsetTypeEnum.dbOpenTable) return Fields.Count; // handled like autonumber record
+                // Table recordsets count the records of the loaded page (the first read runs the
+                // initial seek, as EOF does), so 0 means the seek found none.
+                if (objectList == null) DoSeek(_comparison, null, null, null, null);
                 return objectList.Count;
             }
         }
