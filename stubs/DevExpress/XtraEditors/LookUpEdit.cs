@@ -150,8 +150,10 @@ namespace DevExpress.XtraEditors
                 MultiSelect = false,
                 AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill
             };
+            // Not sortable: the rows stay in the data source's order, so a row's shown index is its index there
+            // (the one GetDataSourceValue and Choose read).
             foreach (LookUpColumnInfo c in columns)
-                grid.Columns.Add(c.FieldName, c.Caption);
+                grid.Columns[grid.Columns.Add(c.FieldName, c.Caption)].SortMode = DataGridViewColumnSortMode.NotSortable;
             foreach (object row in rows)
                 grid.Rows.Add(columns.Select(c => (object)c.Format(Properties.GetFieldValue(row, c.FieldName))).ToArray());
             int selected = IndexOf(rows, GetSelectedDataRow());
