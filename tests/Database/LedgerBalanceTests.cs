@@ -148,6 +148,22 @@ namespace DPMS.Tests.Database
         }
 
         [Fact]
+        public void Reversal_OfAPaymentSpreadOverTwoChargesWithoutTreatments_OffsetsEachCharge()
+        {
+            TAR first = Post(CodeType.NEW_DENTAL_CODE_CHARGE_73, 1, 60m);
+            TAR second = Post(CodeType.NEW_DENTAL_CODE_CHARGE_73, 1, 40m);
+            TAR payment = Post(CodeType.NEW_DENTAL_PAYMENT_74, 1, -100m);
+            var payApplier = new PaymentApplier(payment);
+            payApplier.AddApplyTo(-60m, null, first.ARTransNumber);
+            payApplier.AddApplyTo(-40m, null, second.ARTransNumber);
+            payApplier.Apply(payment);
+            TArApplyTo.ReverseApplied(payment, Post(CodeType.NEW_REFUND_ADJ_7, 8, 100m));
+
+            var applies = TArApplyToList.GetByArTransNumber(payment.ARTransNumber);
+            Assert.Equal(new[] { 0m, 0m }, new[] { first, second }.Select(c => applies.Where(a => a.AppToArTrans == c.ARTransNumber).Sum(a => a.Amount)));
+        }
+
+        [Fact]
         public void MiscAdjustment_AddedByAUser_IsSavedOnTheLedger()
         {
             TAR adjustment = TAR.Factory.AddNewMiscAdjustment(_patient, Credential.SystemUser, "misc test", "", 25m);

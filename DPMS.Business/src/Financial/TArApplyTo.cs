@@ -72,10 +72,10 @@ namespace DPMS.Business.Financial
                 if (AmountLeftToOffset != 0)
                 {
 
-                    // This sums every row of this payment against the same transaction number, so
-                    // an earlier offset row nets against its application. Example: 60 applied plus
-                    // -20 offset gives CurOff 40.
-                    decimal CurOff = allTarApplies.Where(x => x.ArTransNumber == TarPayment.ARTransNumber && x.AppToTxNumber == a.AppToTxNumber).Sum(x => x.Amount);
+                    // This sums every row of this payment against the same charge and transaction
+                    // number, so an earlier offset row nets against its application. Example: 60
+                    // applied plus -20 offset gives CurOff 40.
+                    decimal CurOff = allTarApplies.Where(x => x.ArTransNumber == TarPayment.ARTransNumber && x.AppToArTrans == a.AppToArTrans && x.AppToTxNumber == a.AppToTxNumber).Sum(x => x.Amount);
 
                     decimal AmountToOff;
 
