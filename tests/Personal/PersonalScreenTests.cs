@@ -116,6 +116,37 @@ namespace DPMS.Tests.Personal
             }
         }
 
+        /// <summary>More Info's Other Responsible Parties lookup names the patient's party and holds its id.</summary>
+        [Fact]
+        public void OtherResponsiblePartyLookup_NamesTheParty()
+        {
+            ADOHelper.SetConnectionString("Data Source=127.0.0.1,1433;Initial Catalog=DPMS;User ID=dpms;Password=dpms");
+            var old = ServiceLocator.ServiceProvider;
+            ServiceLocator.ServiceProvider = new ServiceCollection().BuildServiceProvider();
+            var pat = NewPatientOfNewFamily("Rita", "Parties", new DateTime(2012, 5, 6), null);
+            var party = TPatsRespParty.NewTPatsRespParty();
+            party.PatsNumber = pat.PatsNumber;
+            party.FirstName = "Zelda";
+            party.LastName = "Zimmer";
+            party = party.Save();
+            try
+            {
+                typeof(frmMain).GetField("_CurrentPatient", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frmMain.DefInstance, pat);
+                using (var screen = new frmPersonalInfo())
+                {
+                    screen.FillForm(pat.PatsNumber.ToString());
+                    var lookup = (DevExpress.XtraEditors.LookUpEdit)screen.Controls.Find("lookupOtherResp", true).Single();
+                    Assert.Equal(new object[] { party.Id, "Zelda Zimmer" }, new[] { lookup.EditValue, lookup.Text });
+                }
+            }
+            finally
+            {
+                ServiceLocator.ServiceProvider = old;
+                TPatsRespParty.DeleteTPatsRespParty(party.Id);
+                DeletePatientAndFamily(pat);
+            }
+        }
+
         /// <summary>Filling the screen again while the patient's picture is still loading does not fail.</summary>
         [Fact]
         public void FillingAgainWhileThePictureLoads_DoesNotFail()

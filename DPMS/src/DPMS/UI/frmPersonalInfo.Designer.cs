@@ -927,6 +927,8 @@ namespace DPMS.UI
             this.lookupOtherResp.Name = "lookupOtherResp";
             this.lookupOtherResp.TabIndex = 73;
             this.lookupOtherResp.Properties.DataSource = this.tPatsRespPartyListBindingSource;
+            this.lookupOtherResp.Properties.DisplayMember = "FullName";
+            this.lookupOtherResp.Properties.ValueMember = "Id";
             this.lookupOtherResp.Popup += new System.EventHandler(this.lookupOtherResp_Popup);
             // 
             // patsDeceasedCheckEdit
