@@ -352,13 +352,8 @@ namespace DPMS.UI
 					// With ClearCheckedOut set, checked-out rows stay only while the patient has
 					// been in that stage no longer than CheckOutMinutes. When ClearCheckedOut is
 					// off, they all stay.
-					if (!mdlQueuing.ClearCheckedOut)
+					if (!mdlQueuing.ClearCheckedOut || queuingDigest.MinutesInStage <= mdlQueuing.CheckOutMinutes)
 						returnarray.Add(queuingDigest);
-					else if (queuingDigest.Stage == perOfficeStation.StationID)
-						{
-							if (queuingDigest.MinutesInStage <= mdlQueuing.CheckOutMinutes)
-								returnarray.Add(queuingDigest);
-						}
 				}
 			}
 
