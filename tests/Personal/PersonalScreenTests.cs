@@ -14,8 +14,28 @@ namespace DPMS.Tests.Personal
     /// The personal screen (frmPersonalInfo) of the main window's current patient, against the program's database.
     /// </summary>
     [Collection("Controls forms")]
-    public class PersonalScreenTests
+    public class PersonalScreenTests : IDisposable
     {
+        private readonly ServiceProvider _oldServices = ServiceLocator.ServiceProvider;
+
+        public PersonalScreenTests()
+        {
+            ADOHelper.SetConnectionString("Data Source=127.0.0.1,1433;Initial Catalog=DPMS;User ID=dpms;Password=dpms");
+            ServiceLocator.ServiceProvider = new ServiceCollection().BuildServiceProvider();
+        }
+
+        public void Dispose()
+        {
+            ServiceLocator.ServiceProvider = _oldServices;
+        }
+
+        /// <summary>The personal screen, with the patient made the main window's current patient.</summary>
+        private static frmPersonalInfo ScreenOf(TPat pat)
+        {
+            typeof(frmMain).GetField("_CurrentPatient", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frmMain.DefInstance, pat);
+            return new frmPersonalInfo();
+        }
+
         private static void Click(Form form, string handler)
         {
             form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
@@ -44,9 +64,6 @@ namespace DPMS.Tests.Personal
         [Fact]
         public void PhonesSavedThroughMorePhone_StayAfterTheScreensNextSave()
         {
-            ADOHelper.SetConnectionString("Data Source=127.0.0.1,1433;Initial Catalog=DPMS;User ID=dpms;Password=dpms");
-            var old = ServiceLocator.ServiceProvider;
-            ServiceLocator.ServiceProvider = new ServiceCollection().BuildServiceProvider();
             var pat = NewPatientOfNewFamily("Pia", "Phones", new DateTime(2011, 3, 4), null);
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
@@ -60,8 +77,7 @@ namespace DPMS.Tests.Personal
             };
             try
             {
-                typeof(frmMain).GetField("_CurrentPatient", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frmMain.DefInstance, pat);
-                using (var screen = new frmPersonalInfo())
+                using (var screen = ScreenOf(pat))
                 {
                     // The main window is not shown here: the screen's editors are bound through its binding
                     // context, and its buttons are pressed through their click handlers.
@@ -84,7 +100,6 @@ namespace DPMS.Tests.Personal
             finally
             {
                 timer.Dispose();
-                ServiceLocator.ServiceProvider = old;
                 DeletePatientAndFamily(pat);
             }
         }
@@ -93,15 +108,11 @@ namespace DPMS.Tests.Personal
         [Fact]
         public void DoctorLookup_ShowsThePatientsDoctor()
         {
-            ADOHelper.SetConnectionString("Data Source=127.0.0.1,1433;Initial Catalog=DPMS;User ID=dpms;Password=dpms");
-            var old = ServiceLocator.ServiceProvider;
-            ServiceLocator.ServiceProvider = new ServiceCollection().BuildServiceProvider();
             var doctor = DPMS.Business.Letters.TOCADocList.All.First(d => !d.Deleted && d.OCADoctor);
             var pat = NewPatientOfNewFamily("Dan", "Doctors", new DateTime(2012, 5, 6), doctor.OCADocPrimary);
             try
             {
-                typeof(frmMain).GetField("_CurrentPatient", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frmMain.DefInstance, pat);
-                using (var screen = new frmPersonalInfo())
+                using (var screen = ScreenOf(pat))
                 {
                     screen.FillForm(pat.PatsNumber.ToString());
                     // As the shown screen has: its own binding context, which binds its editors.
@@ -111,7 +122,6 @@ namespace DPMS.Tests.Personal
             }
             finally
             {
-                ServiceLocator.ServiceProvider = old;
                 DeletePatientAndFamily(pat);
             }
         }
@@ -120,9 +130,6 @@ namespace DPMS.Tests.Personal
         [Fact]
         public void OtherResponsiblePartyLookup_NamesTheParty()
         {
-            ADOHelper.SetConnectionString("Data Source=127.0.0.1,1433;Initial Catalog=DPMS;User ID=dpms;Password=dpms");
-            var old = ServiceLocator.ServiceProvider;
-            ServiceLocator.ServiceProvider = new ServiceCollection().BuildServiceProvider();
             var pat = NewPatientOfNewFamily("Rita", "Parties", new DateTime(2012, 5, 6), null);
             var party = TPatsRespParty.NewTPatsRespParty();
             party.PatsNumber = pat.PatsNumber;
@@ -131,8 +138,7 @@ namespace DPMS.Tests.Personal
             party = party.Save();
             try
             {
-                typeof(frmMain).GetField("_CurrentPatient", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frmMain.DefInstance, pat);
-                using (var screen = new frmPersonalInfo())
+                using (var screen = ScreenOf(pat))
                 {
                     screen.FillForm(pat.PatsNumber.ToString());
                     var lookup = (DevExpress.XtraEditors.LookUpEdit)screen.Controls.Find("lookupOtherResp", true).Single();
@@ -141,7 +147,6 @@ namespace DPMS.Tests.Personal
             }
             finally
             {
-                ServiceLocator.ServiceProvider = old;
                 TPatsRespParty.DeleteTPatsRespParty(party.Id);
                 DeletePatientAndFamily(pat);
             }
@@ -151,9 +156,6 @@ namespace DPMS.Tests.Personal
         [Fact]
         public void FillingAgainWhileThePictureLoads_DoesNotFail()
         {
-            ADOHelper.SetConnectionString("Data Source=127.0.0.1,1433;Initial Catalog=DPMS;User ID=dpms;Password=dpms");
-            var old = ServiceLocator.ServiceProvider;
-            ServiceLocator.ServiceProvider = new ServiceCollection().BuildServiceProvider();
             var pat = NewPatientOfNewFamily("Pete", "Pictures", new DateTime(2013, 7, 8), null);
             pat.PatsImagePageID = 5;
             pat = pat.Save();
@@ -166,8 +168,7 @@ namespace DPMS.Tests.Personal
             };
             try
             {
-                typeof(frmMain).GetField("_CurrentPatient", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frmMain.DefInstance, pat);
-                using (var screen = new frmPersonalInfo())
+                using (var screen = ScreenOf(pat))
                 {
                     screen.FillForm(pat.PatsNumber.ToString());
                     screen.FillForm(pat.PatsNumber.ToString());
@@ -180,7 +181,6 @@ namespace DPMS.Tests.Personal
             finally
             {
                 timer.Dispose();
-                ServiceLocator.ServiceProvider = old;
                 DeletePatientAndFamily(pat);
             }
         }
