@@ -63,7 +63,7 @@ namespace DPMS.Tests.Maintenance
         }
 
         /// <summary>Answers each message box shown while the action runs with the given button; returns their texts.</summary>
-        private static List<string> AnsweringMessages(DialogResult answer, Action action)
+        internal static List<string> AnsweringMessages(DialogResult answer, Action action)
         {
             var texts = new List<string>();
             var timer = new Timer { Interval = 50 };

@@ -86,15 +86,7 @@ namespace DPMS.Tests.Maintenance
                 box.Text = string.Empty;
                 foreach (Binding binding in box.DataBindings)
                     binding.WriteValue();
-                var timer = new Timer { Interval = 50 };
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form message in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm").ToList())
-                        message.Close();
-                };
-                timer.Start();
-                Field<Button>(window, "btnSave").PerformClick();
-                timer.Dispose();
+                MaintenanceListWindowTests.AnsweringMessages(DialogResult.OK, () => Field<Button>(window, "btnSave").PerformClick());
                 Assert.False(window.IsDisposed);
                 Assert.True(window.Visible);
                 Assert.Equal(string.Empty, box.Text);
