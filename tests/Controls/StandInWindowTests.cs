@@ -218,7 +218,7 @@ namespace DPMS.Tests.Controls
         }
 
         /// <summary>Runs what is posted to it on the thread that made it, as that thread handles its messages.</summary>
-        private class ThisThreadContext : System.Threading.SynchronizationContext
+        internal class ThisThreadContext : System.Threading.SynchronizationContext
         {
             private readonly Control _control = new Control();
 

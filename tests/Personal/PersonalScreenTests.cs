@@ -159,28 +159,29 @@ namespace DPMS.Tests.Personal
             var pat = NewPatientOfNewFamily("Pete", "Pictures", new DateTime(2013, 7, 8), null);
             pat.PatsImagePageID = 5;
             pat = pat.Save();
-            // The load (which finds no file cabinet here) reports its error in a message box, closed as it opens.
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm").ToList())
-                    box.Close();
-            };
+            // The worker's completion comes to this thread (see StandInWindowTests.ThisThreadContext).
+            var context = System.Threading.SynchronizationContext.Current;
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new DPMS.Tests.Controls.StandInWindowTests.ThisThreadContext());
             try
             {
                 using (var screen = ScreenOf(pat))
                 {
                     screen.FillForm(pat.PatsNumber.ToString());
                     screen.FillForm(pat.PatsNumber.ToString());
-                    timer.Start();
                     var worker = (System.ComponentModel.BackgroundWorker)typeof(frmPersonalInfo).GetField("workerPatImage", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen);
-                    while (worker.IsBusy)
-                        Application.DoEvents();
+                    // The load (which finds no file cabinet here) reports its error in a message box, closed as it opens.
+                    DPMS.Tests.Maintenance.MaintenanceListWindowTests.AnsweringMessages(DialogResult.OK, () =>
+                    {
+                        while (worker.IsBusy)
+                            Application.DoEvents();
+                    });
                 }
             }
             finally
             {
-                timer.Dispose();
+                WindowsFormsSynchronizationContext.AutoInstall = true;
+                System.Threading.SynchronizationContext.SetSynchronizationContext(context);
                 DeletePatientAndFamily(pat);
             }
         }
