@@ -26,6 +26,11 @@ namespace Csla
         protected CriteriaBase()
         {
         }
+
+        /// <summary>Names the business type fetched; the stand-in's data portal does not route by it.</summary>
+        protected CriteriaBase(Type objectType)
+        {
+        }
     }
 }
 

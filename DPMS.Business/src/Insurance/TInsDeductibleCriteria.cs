@@ -6,13 +6,8 @@ using DPMS.Business.Interfaces;
 
 namespace DPMS.Business.Insurance
 {
-    [Serializable]
-    public class TInsDeductibleCriteria : CriteriaBase<TInsDeductibleCriteria>, IGeneratedCriteria
+    public partial class TInsDeductibleCriteria : CriteriaBase<TInsDeductibleCriteria>, IGeneratedCriteria
     {
-        public TInsDeductibleCriteria()
-        {
-        }
-
         public TInsDeductibleCriteria(int policyID, int fiscalYear)
         {
             this.PolicyID = policyID;

@@ -6,13 +6,8 @@ using DPMS.Business.Interfaces;
 
 namespace DPMS.Business.Insurance
 {
-    [Serializable]
-    public class TInsExplosionCriteria : CriteriaBase<TInsExplosionCriteria>, IGeneratedCriteria
+    public partial class TInsExplosionCriteria : CriteriaBase<TInsExplosionCriteria>, IGeneratedCriteria
     {
-        public TInsExplosionCriteria()
-        {
-        }
-
         public TInsExplosionCriteria(int explosionNum)
         {
             this.ExplosionNum = explosionNum;
