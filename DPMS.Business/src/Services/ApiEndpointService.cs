@@ -3,12 +3,6 @@ using System.Configuration;
 
 namespace DPMS.Business.Services
 {
-    public interface IApiEndpointService
-    {
-        Uri OnlineServices_PreRegister();
-        Uri PaymentGateway_Process();
-    }
-
     public class ApiEndpointService : IApiEndpointService
     {
         public Uri OnlineServices_PreRegister() => new Uri($@"{ConfigurationManager.AppSettings.Get("OnlineServices_ApiEndpoint")}\RegistrationService\PreRegister");

@@ -4,11 +4,6 @@ using Pritavik.Lib.Files.Azure;
 
 namespace DPMS.Business.Services
 {
-    public interface IAzureContainerService
-    {
-        CloudBlobContainer GetBlobContainer();
-    }
-
     public class AzureContainerService : IAzureContainerService
     {
         private readonly IAzureContainerConfig _azureContainerConfig;

@@ -2,11 +2,6 @@ using DPMS.Business.Maint;
 
 namespace DPMS.Business.Services
 {
-    public interface IEmailService
-    {
-        void SendMail(string subject, string body);
-    }
-
     public class EmailService : IEmailService
     {
         private readonly ISmileLinkConfig _smileLinkConfig;

@@ -5,12 +5,6 @@ using System.Text;
 
 namespace DPMS.Business.Services
 {
-    public interface IEncryptionService
-    {
-        bool Encrypt(Func<string> getKey, Stream dataStream, Stream encryptedStream);
-        bool Decrypt(Func<string> getKey, Stream encryptedStream, Stream dataStream);
-    }
-
     public class EncryptionService : IEncryptionService
     {
         public const string DEFAULT_KEY = "<DEFAULT_ENCRYPTION_KEY>";

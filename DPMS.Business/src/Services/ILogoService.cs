@@ -5,6 +5,9 @@ using System.IO;
 
 namespace DPMS.Business.Services
 {
+    /// <summary>
+    /// Loads the practice logo and the statement logo.
+    /// </summary>
     public interface ILogoService
     {
         Image Logo_Practice();

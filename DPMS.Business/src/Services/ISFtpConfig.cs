@@ -9,5 +9,6 @@ namespace DPMS.Business.Services
         int Port();
         string Username();
         string Password();
+        void Deconstruct(out string hostname, out int port, out string username, out string password);
     }
 }

@@ -9,11 +9,6 @@ using System.Threading.Tasks;
 
 namespace DPMS.Business.Services
 {
-    public interface IOnlineServicesService
-    {
-        Task<bool> PreRegister(TPat patient, TBillParty responsibleParty);
-    }
-
     public class OnlineServicesService : IOnlineServicesService
     {
         private readonly IApiEndpointService _apiConnectionService;

@@ -3,17 +3,6 @@ using SendGrid.Helpers.Mail;
 
 namespace DPMS.Business.Services
 {
-    public interface IRteEmailerService
-    {
-        void SendMail(string subject, string body);
-        void SendMail(string subject, string body, Attachment attachment);
-        void SendMail(string subject, string body, Attachment[] attachments);
-        void SendMail(string from, string to, string subject, string body);
-        void SendMail(string from, string to, string subject, string body, bool sendAsHtml = false);
-        void SendMail(string from, string to, string subject, string body, Attachment attachment, bool sendAsHtml = false);
-        void SendMail(string from, string to, string subject, string body, Attachment[] attachments);
-    }
-
     public class RteEmailerService : IRteEmailerService
     {
         public void SendMail(string subject, string body)

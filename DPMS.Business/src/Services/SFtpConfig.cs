@@ -2,15 +2,6 @@ using DPMS.Business.Maint;
 
 namespace DPMS.Business.Services
 {
-    public interface ISFtpConfig
-    {
-        string Hostname();
-        string Password();
-        int Port();
-        string Username();
-        void Deconstruct(out string hostname, out int port, out string username, out string password);
-    }
-
     public class SFtpConfig : ISFtpConfig
     {
         public string Hostname() => TConfig.Statement_SFTP_Config.Hostname;

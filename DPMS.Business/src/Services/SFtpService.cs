@@ -5,14 +5,6 @@ using System.IO;
 
 namespace DPMS.Business.Services
 {
-    public interface ISFtpService
-    {
-        SftpClient Connect();
-        T ConnectAnd<T>(Func<SftpClient, T> func);
-        void ConnectAnd(Action<SftpClient> action);
-        ulong Upload(SftpClient client, Stream fileStream, string path);
-    }
-
 
     public class SFtpService : ISFtpService
     {

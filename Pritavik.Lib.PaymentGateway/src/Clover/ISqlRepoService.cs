@@ -11,11 +11,17 @@ namespace Pritavik.Lib.PaymentGateway.Clover
 	public interface ISqlRepoService
 	{
 
+		/// <summary>
+		/// Passes the SqlCommand to the callback, and the generic form returns the callback's result.
+		/// </summary>
 		void RunCommand(string command, System.Action<SqlCommand> commandAction);
 		T RunCommand<T>(string command, System.Func<SqlCommand, T> commandAction);
 		Task RunCommandAsync(string command, System.Func<SqlCommand, Task> commandActionAsync);
 		Task<List<CloverEntity>> CloverEntity_AllAsync();
 		List<CloverEntity> CloverEntity_All();
+		/// <summary>
+		/// Yields integer IDs for the given request, possibly none.
+		/// </summary>
 		IEnumerable<int> FindDuplicates(Request request);
 		/// <summary>
 		/// Expected to set request.Id to the newly stored row's id, which the response insert later
